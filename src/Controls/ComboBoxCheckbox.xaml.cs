@@ -1,0 +1,55 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Controls
+{
+    public partial class ComboBoxCheckbox : UserControl
+    {
+        public ComboBoxCheckbox()
+        {
+            InitializeComponent();
+        }
+
+        public static readonly DependencyProperty ItemsSourceProperty =
+            DependencyProperty.Register("ItemsSource", typeof(object), typeof(ComboBoxCheckbox), new PropertyMetadata(Singletons.PropertyChangedHandlers.Handler));
+
+        public object ItemsSource
+        {
+            get { return (object)GetValue(ItemsSourceProperty); }
+            // Bindings and XAML set the value through SetValue without this wrapper, so the
+            // refresh here runs only for assignments made in code.
+            set { SetValue(ItemsSourceProperty, value); Combo_box_item_source_updated(); }
+        }
+
+
+        public static readonly DependencyProperty MyDefaultTextProperty =
+            DependencyProperty.Register("MyDefaultText", typeof(string), typeof(ComboBoxCheckbox), new PropertyMetadata(string.Empty));
+
+        /// <summary>
+        /// The empty default keeps Text non-null until something sets null.
+        /// </summary>
+        public static readonly DependencyProperty TextProperty =
+            DependencyProperty.Register("Text", typeof(string), typeof(ComboBoxCheckbox), new PropertyMetadata(string.Empty));
+
+        public string MyDefaultText
+        {
+            get { return ((string)GetValue(MyDefaultTextProperty)); }
+            set { SetValue(MyDefaultTextProperty, value); }
+        }
+
+        public string Text
+        {
+            get { return ((string)GetValue(TextProperty)); }
+            set { SetValue(TextProperty, value); }
+        }
+
+        /// <summary>
+        /// Click is raised by user toggles, not by IsChecked changes made in code, so only user
+        /// clicks refresh.
+        /// </summary>
+        private void CheckBox_Click(object sender, RoutedEventArgs e)
+        {
+            Combo_box_item_source_updated();
+        }
+    }
+}

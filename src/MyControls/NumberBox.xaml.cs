@@ -1,0 +1,19 @@
+using SYLELIA.System4000.Resources;
+
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace MyControls
+{
+    /// <summary>
+    /// Chooses how the number box reads its input; the member order gives Double 0, Integer 1,
+    /// PadLeft 2.
+    /// </summary>
+    public enum NumberInputTypes
+    {
+        Double,
+        Integer,
+        PadLeft,
+    }
+}

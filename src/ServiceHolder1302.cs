@@ -1,0 +1,1 @@
+using System;using System.IO;using System.Collections;using System.Collections.Generic;using System.Threading;namespace Singletons{internal sealed class ServiceHolder1302{internal static Semaphore Gate;}}

@@ -1,0 +1,1 @@
+using System;using System.IO;using System.Collections;using System.Collections.Generic;namespace Singletons{internal sealed class ServiceHolder1342{internal static List<SYLELIA.System4000.TKDIMTFuncAlias> FuncAliases;}}

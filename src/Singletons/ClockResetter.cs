@@ -1,0 +1,14 @@
+namespace Singletons {
+    using SYLELIA.SyleliaUtils;
+    
+    
+    internal sealed class ClockResetter {
+        
+        /// <summary>
+        /// Overwrites the caller's variable in place with the default Clock value.
+        /// </summary>
+        internal static void Reset(ref Clock value) {
+            value = default(Clock);
+        }
+    }
+}

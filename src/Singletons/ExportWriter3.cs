@@ -1,0 +1,558 @@
+namespace Singletons {
+    using System;
+    using System.Collections.ObjectModel;
+    using System.IO;
+    using System.Linq;
+    using System.Runtime.Serialization.Formatters.Binary;
+    
+    
+    /// <summary>
+    /// Singleton that builds the binary image of a configuration and keeps the length of its header
+    /// part from the last run. It also deep-copies a configuration's collections into another.
+    /// </summary>
+    internal class ExportWriter3 {
+        public const int FormatVersion = 9;
+        static private ExportWriter3 instance;
+        /// <summary>
+        /// Holds a preset value until SerializeToBytes first runs.
+        /// </summary>
+        private int _serializedLength = IntConstants.Get(11276);
+        private ExportWriter3() {
+        }
+        /// <summary>
+        /// Created on first call. Every caller shares the instance and so sees the length recorded
+        /// by the most recent serialization.
+        /// </summary>
+        public static ExportWriter3 GetInstance() {
+            if ((instance == null)) {
+                instance = new ExportWriter3();
+            }
+            return instance;
+        }
+        /// <summary>
+        /// Builds the image in one pass. It writes a ushort start offset, one byte per kdf char,
+        /// three header bytes, then the mode. After that come one directory entry per table and a
+        /// checksum byte, then every record in directory order.
+        /// </summary>
+        public byte[] SerializeToBytes(MelreTia.FixHeaderClass header, MelreTia.EndianBitConverter converter) {
+            MemoryStream stream = new MemoryStream();
+            MelreTia.EndianBinaryWriter writer = new MelreTia.EndianBinaryWriter(converter, stream);
+            // Convert.ToChar(string) throws unless each substring is exactly one character long.
+            // KdfBytes must be at least as long as KdfText or the indexer throws.
+            for (int position = IntConstants.Get(10908); position < header.KdfText.Length; position += IntConstants.Get(10916)) {
+                header.KdfBytes[position] = Convert.ToChar(header.KdfText.Substring(position, IntConstants.Get(10912)));
+            }
+            byte mode = header._Mode;
+            int clipboardBase = IntConstants.Get(10920) + header.__ClipBoardValues.Count;
+            // Start of the first data block, i.e. where records begin after the header and the
+            // directory. It grows with each clipboard collection, since each adds its own
+            // directory entry. It also grows with KdfBytes.Length, because those chars are written
+            // one byte each.
+            int offset = clipboardBase * IntConstants.Get(10924)
+                        + (int)header.KdfBytes.Length
+                        + IntConstants.Get(10928)
+                        + IntConstants.Get(10932)
+                        + IntConstants.Get(10936)
+                        + IntConstants.Get(10940)
+                        + IntConstants.Get(10944)
+                        + IntConstants.Get(10948);
+            // Cast to ushort, so a start offset above 65535 wraps silently here. The per-table
+            // offsets below are written as full ints.
+            writer.Write((ushort)offset);
+            char[] kdf = header.KdfBytes;
+            for (int charPosition = IntConstants.Get(10952); charPosition < (int)kdf.Length; charPosition += IntConstants.Get(10956)) {
+                char character = kdf[charPosition];
+                // Each char is narrowed to one byte, so only the low 8 bits of characters above
+                // U+00FF reach the image.
+                writer.Write((byte)character);
+            }
+            writer.Write((byte)IntConstants.Get(10960));
+            writer.Write((byte)IntConstants.Get(10964));
+            // Addition binds tighter than &, so this is (constant + count) masked, not constant +
+            // (count masked). Convert.ToByte throws OverflowException if the masked result is
+            // above 255.
+            writer.Write(Convert.ToByte(IntConstants.Get(10968) + header.__ClipBoardValues.Count & IntConstants.Get(10972)));
+            writer.Write(mode);
+            // Directory entry for one table: type, count as ushort, _ID as ushort, then a 4-byte
+            // data offset. The tables must stay in the same order as the record loops further
+            // down, because each offset is the running total of the blocks before it.
+            if ((uint)header.__Regel.Count > (uint)IntConstants.Get(10976)) {
+                foreach (MelreTia.Collective entry in header.__Regel) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__Regel.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    // Only the first entry is read, since the break leaves the loop after it. The
+                    // next offset moves by that entry's _ID times the count. For example, an _ID
+                    // of 40 with 3 rules advances it by 120. So every entry in a table is taken to
+                    // share the first entry's _ID.
+                    offset += entry._ID * header.__Regel.Count;
+                    break;
+                }
+            }
+            else {
+                // An empty table still gets a directory entry. It is built from a default instance
+                // so the type and _ID are present. Its offset is a fixed value and the running
+                // offset is not advanced.
+                MelreTia.QUAVIDEXEspaRegel emptyEntry = new MelreTia.QUAVIDEXEspaRegel();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__Regel.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(10980));
+            }
+            if ((uint)header.__Ausnahme.Count > (uint)IntConstants.Get(10984)) {
+                foreach (MelreTia.Collective entry in header.__Ausnahme) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__Ausnahme.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__Ausnahme.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXEspaAusnahme emptyEntry = new MelreTia.QUAVIDEXEspaAusnahme();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__Ausnahme.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(10988));
+            }
+            if ((uint)header.__Pager.Count > (uint)IntConstants.Get(10992)) {
+                foreach (MelreTia.Collective entry in header.__Pager) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__Pager.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__Pager.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXEspaPager emptyEntry = new MelreTia.QUAVIDEXEspaPager();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__Pager.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(10996));
+            }
+            if ((uint)header.__PagerGrp.Count > (uint)IntConstants.Get(11000)) {
+                foreach (MelreTia.Collective entry in header.__PagerGrp) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__PagerGrp.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__PagerGrp.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXEspaPagerGrp emptyEntry = new MelreTia.QUAVIDEXEspaPagerGrp();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__PagerGrp.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(11004));
+            }
+            if ((uint)header.__rel_Pager_N.Count > (uint)IntConstants.Get(11008)) {
+                foreach (MelreTia.Collective entry in header.__rel_Pager_N) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__rel_Pager_N.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__rel_Pager_N.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXPagerRelation_N emptyEntry = new MelreTia.QUAVIDEXPagerRelation_N();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__rel_Pager_N.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(11012));
+            }
+            if ((uint)header.__rel_Pager_B.Count > (uint)IntConstants.Get(11016)) {
+                foreach (MelreTia.Collective entry in header.__rel_Pager_B) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__rel_Pager_B.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__rel_Pager_B.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXPagerRelation_B emptyEntry = new MelreTia.QUAVIDEXPagerRelation_B();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__rel_Pager_B.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(11020));
+            }
+            if ((uint)header.__TextTrigger.Count > (uint)IntConstants.Get(11024)) {
+                foreach (MelreTia.Collective entry in header.__TextTrigger) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__TextTrigger.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__TextTrigger.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXTextTrigger emptyEntry = new MelreTia.QUAVIDEXTextTrigger();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__TextTrigger.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(11028));
+            }
+            if ((uint)header.__rel_Trigger_Q.Count > (uint)IntConstants.Get(11032)) {
+                foreach (MelreTia.Collective entry in header.__rel_Trigger_Q) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__rel_Trigger_Q.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__rel_Trigger_Q.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXTriggerRelation_Q emptyEntry = new MelreTia.QUAVIDEXTriggerRelation_Q();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__rel_Trigger_Q.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(11036));
+            }
+            if ((uint)header.__rel_Trigger_W.Count > (uint)IntConstants.Get(11040)) {
+                foreach (MelreTia.Collective entry in header.__rel_Trigger_W) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__rel_Trigger_W.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__rel_Trigger_W.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXTriggerRelation_W emptyEntry = new MelreTia.QUAVIDEXTriggerRelation_W();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__rel_Trigger_W.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(11044));
+            }
+            if ((uint)header.__rel_Settings_b.Count > (uint)IntConstants.Get(11048)) {
+                foreach (MelreTia.Collective entry in header.__rel_Settings_b) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__rel_Settings_b.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__rel_Settings_b.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXSettingsRelation_b emptyEntry = new MelreTia.QUAVIDEXSettingsRelation_b();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__rel_Settings_b.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(11052));
+            }
+            if ((uint)header.__rel_Settings_d.Count > (uint)IntConstants.Get(11056)) {
+                foreach (MelreTia.Collective entry in header.__rel_Settings_d) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__rel_Settings_d.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__rel_Settings_d.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXSettingsRelation_d emptyEntry = new MelreTia.QUAVIDEXSettingsRelation_d();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__rel_Settings_d.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(11060));
+            }
+            if ((uint)header.__PgrpZuPager.Count > (uint)IntConstants.Get(11064)) {
+                foreach (MelreTia.Collective entry in header.__PgrpZuPager) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__PgrpZuPager.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__PgrpZuPager.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXPagerGrpZuPager emptyEntry = new MelreTia.QUAVIDEXPagerGrpZuPager();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__PgrpZuPager.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(11068));
+            }
+            if ((uint)header.__OutputSettings.Count > (uint)IntConstants.Get(11072)) {
+                foreach (MelreTia.Collective entry in header.__OutputSettings) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__OutputSettings.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__OutputSettings.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXOutputSettings_New emptyEntry = new MelreTia.QUAVIDEXOutputSettings_New();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__OutputSettings.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(11076));
+            }
+            if ((uint)header.__Value.Count > (uint)IntConstants.Get(11080)) {
+                foreach (MelreTia.Collective entry in header.__Value) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__Value.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__Value.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXValueContainer emptyEntry = new MelreTia.QUAVIDEXValueContainer();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__Value.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(11084));
+            }
+            if ((uint)header.__EspaKonfig.Count > (uint)IntConstants.Get(11088)) {
+                foreach (MelreTia.Collective entry in header.__EspaKonfig) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__EspaKonfig.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__EspaKonfig.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXEspaKonfig emptyEntry = new MelreTia.QUAVIDEXEspaKonfig();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__EspaKonfig.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(11092));
+            }
+            if ((uint)header.__Allgemein.Count > (uint)IntConstants.Get(11096)) {
+                foreach (MelreTia.Collective entry in header.__Allgemein) {
+                    writer.Write(entry._Type);
+                    writer.Write((ushort)header.__Allgemein.Count);
+                    writer.Write((ushort)entry._ID);
+                    writer.Write(offset);
+                    offset += entry._ID * header.__Allgemein.Count;
+                    break;
+                }
+            }
+            else {
+                MelreTia.QUAVIDEXAllgemein emptyEntry = new MelreTia.QUAVIDEXAllgemein();
+                writer.Write(emptyEntry._Type);
+                writer.Write((ushort)header.__Allgemein.Count);
+                writer.Write((ushort)emptyEntry._ID);
+                writer.Write(IntConstants.Get(11100));
+            }
+            // Each clipboard collection gets its own directory entry. Unlike the tables above,
+            // nothing is written when there are none, which matches the clipboardBase term in the
+            // start offset. First() throws InvalidOperationException on an empty inner collection.
+            if ((uint)header.__ClipBoardValues.Count > (uint)IntConstants.Get(11104)) {
+                foreach (ObservableCollection<MelreTia.DefaultClass> values in header.__ClipBoardValues) {
+                    writer.Write(values.First()._Type);
+                    writer.Write((ushort)values.Count);
+                    writer.Write((ushort)values.First()._ID);
+                    writer.Write(offset);
+                    offset += values.First()._ID * values.Count;
+                }
+            }
+            // Rewind and sum every byte written so far. The read loop leaves the position at the
+            // end of the stream, so the byte written next is appended after the directory and
+            // overwrites nothing.
+            writer.BaseStream.Position = IntConstants.Get(11108);
+            int checksum = IntConstants.Get(11112);
+            for (int bytePosition = IntConstants.Get(11116); bytePosition < writer.BaseStream.Length; bytePosition += IntConstants.Get(11120)) {
+                checksum += writer.BaseStream.ReadByte();
+            }
+            // Same precedence as above: constant minus the sum, then masked. This byte depends on
+            // every byte before it, so any change to the header or directory layout changes it.
+            writer.Write((byte)(IntConstants.Get(11124) - checksum & IntConstants.Get(11128)));
+            // Covers the header, directory and checksum only, taken before any record is appended.
+            // GetSerializedLength returns this value.
+            _serializedLength = Convert.ToInt32(writer.BaseStream.Length);
+            // Indices restart for every table, so an index is only unique within its own
+            // collection. SetIndex runs before Serialize so the record is written with the index
+            // it was just given.
+            int recordIndex = IntConstants.Get(11132);
+            foreach (MelreTia.Collective entry in header.__Regel) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11136);
+            }
+            recordIndex = IntConstants.Get(11140);
+            foreach (MelreTia.Collective entry in header.__Ausnahme) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11144);
+            }
+            recordIndex = IntConstants.Get(11148);
+            foreach (MelreTia.Collective entry in header.__Pager) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11152);
+            }
+            recordIndex = IntConstants.Get(11156);
+            foreach (MelreTia.Collective entry in header.__PagerGrp) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11160);
+            }
+            recordIndex = IntConstants.Get(11164);
+            foreach (MelreTia.Collective entry in header.__rel_Pager_N) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11168);
+            }
+            recordIndex = IntConstants.Get(11172);
+            foreach (MelreTia.Collective entry in header.__rel_Pager_B) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11176);
+            }
+            recordIndex = IntConstants.Get(11180);
+            foreach (MelreTia.Collective entry in header.__TextTrigger) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11184);
+            }
+            recordIndex = IntConstants.Get(11188);
+            foreach (MelreTia.Collective entry in header.__rel_Trigger_Q) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11192);
+            }
+            recordIndex = IntConstants.Get(11196);
+            foreach (MelreTia.Collective entry in header.__rel_Trigger_W) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11200);
+            }
+            recordIndex = IntConstants.Get(11204);
+            foreach (MelreTia.Collective entry in header.__rel_Settings_b) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11208);
+            }
+            recordIndex = IntConstants.Get(11212);
+            foreach (MelreTia.Collective entry in header.__rel_Settings_d) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11216);
+            }
+            recordIndex = IntConstants.Get(11220);
+            foreach (MelreTia.Collective entry in header.__PgrpZuPager) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11224);
+            }
+            recordIndex = IntConstants.Get(11228);
+            foreach (MelreTia.Collective entry in header.__OutputSettings) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11232);
+            }
+            recordIndex = IntConstants.Get(11236);
+            foreach (MelreTia.Collective entry in header.__Value) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11240);
+            }
+            recordIndex = IntConstants.Get(11244);
+            foreach (MelreTia.Collective entry in header.__EspaKonfig) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11248);
+            }
+            recordIndex = IntConstants.Get(11252);
+            foreach (MelreTia.Collective entry in header.__Allgemein) {
+                entry.SetIndex(recordIndex);
+                entry.Serialize(writer);
+                entry._RBl1Rgl(writer, converter);
+                recordIndex += IntConstants.Get(11256);
+            }
+            // Clipboard values are written without SetIndex or _RBl1Rgl, unlike the table records
+            // above. Their order must match the clipboard directory entries.
+            foreach (ObservableCollection<MelreTia.DefaultClass> values in header.__ClipBoardValues) {
+                foreach (MelreTia.DefaultClass value in values) {
+                    value.Serialize(writer);
+                }
+            }
+            // Rewind before copying out. Without this, Read would start at the end of the stream
+            // and return nothing.
+            writer.BaseStream.Position = IntConstants.Get(11264);
+            byte[] result = new byte[writer.BaseStream.Length];
+            writer.BaseStream.Read(result, IntConstants.Get(11268), Convert.ToInt32(writer.BaseStream.Length));
+            return result;
+        }
+        /// <summary>
+        /// Replaces the target's collections with independent copies, so later edits on one
+        /// configuration do not reach the other. __ClipBoardValues is not copied, so the target
+        /// keeps its own.
+        /// </summary>
+        public static void CopyCollections(MelreTia.FixHeaderClass source, MelreTia.FixHeaderClass target) {
+            target.__Regel = DeepCopy(source.__Regel);
+            target.__Ausnahme = DeepCopy(source.__Ausnahme);
+            target.__Pager = DeepCopy(source.__Pager);
+            target.__PagerGrp = DeepCopy(source.__PagerGrp);
+            target.__rel_Pager_N = DeepCopy(source.__rel_Pager_N);
+            target.__rel_Pager_B = DeepCopy(source.__rel_Pager_B);
+            target.__TextTrigger = DeepCopy(source.__TextTrigger);
+            target.__rel_Trigger_Q = DeepCopy(source.__rel_Trigger_Q);
+            target.__rel_Trigger_W = DeepCopy(source.__rel_Trigger_W);
+            target.__rel_Settings_b = DeepCopy(source.__rel_Settings_b);
+            target.__rel_Settings_d = DeepCopy(source.__rel_Settings_d);
+            target.__PgrpZuPager = DeepCopy(source.__PgrpZuPager);
+            target.__OutputSettings = DeepCopy(source.__OutputSettings);
+            target.__Value = DeepCopy(source.__Value);
+            target.__EspaKonfig = DeepCopy(source.__EspaKonfig);
+            target.__Allgemein = DeepCopy(source.__Allgemein);
+        }
+        /// <summary>
+        /// Round-trips the collection through BinaryFormatter to get a copy with no shared
+        /// references. T and everything reachable from it must be marked [Serializable], or
+        /// Serialize throws SerializationException.
+        /// </summary>
+        public static ObservableCollection<T> DeepCopy<T>(ObservableCollection<T> collection) {
+            using (MemoryStream stream = new MemoryStream()) {
+                BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Serialize(stream, collection);
+                // Rewind so Deserialize reads from the start of what was just written.
+                stream.Position = IntConstants.Get(11272);
+                return ((ObservableCollection<T>)(formatter.Deserialize(stream)));
+            }
+        }
+        /// <summary>
+        /// Returns the preset value until SerializeToBytes has run, then the length from its most
+        /// recent run.
+        /// </summary>
+        public int GetSerializedLength() {
+            return _serializedLength;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Singletons {
+    using System;
+    using SYLELIA.System4000;
+    
+    
+    internal sealed class SioParitaetTypeProvider {
+        
+        /// <summary>
+        /// Returns the runtime type handle without needing an instance.
+        /// </summary>
+        internal static RuntimeTypeHandle GetTypeHandle() {
+            return typeof(SioParitaet).TypeHandle;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+#pragma warning disable CA1416, CS8600
+#region Using Directives
+using IFDefs;
+using System.Windows;
+using System.Windows.Controls;
+using SYLELIA.System4000;
+#endregion
+
+namespace System4000
+{
+public partial class Adapter_OUT_Window : System.Windows.Window, System.ComponentModel.INotifyPropertyChanged
+{
+/// <summary>
+/// Selects which of the three output views this window shows.
+/// </summary>
+public enum WindowStatus
+{
+    ADAPTER_OUT,
+    CPU_OUT,
+    GMT_OUT
+}
+}
+}

@@ -1,0 +1,77 @@
+namespace System4000
+{
+    using System;
+    using System.ComponentModel;
+
+    /// <summary>
+    /// Exception entry shown in a bound view; its display text follows the exception name.
+    /// </summary>
+    public class Ausnahme : BaseInclude
+    {
+        private string _changedName = "";
+
+        /// <summary>
+        /// The name starts empty even though a display text is given.
+        /// </summary>
+        public Ausnahme(string _displayText)
+        {
+            DisplayText = _displayText;
+        }
+
+        public String Ausnamename
+        {
+
+            get { return _changedName; }
+            set
+            {
+                // DisplayText is set before the name, so a view sees the new text before the name
+                // change is reported.
+                DisplayText = value;
+                SetField(ref _changedName, value, nameof(Ausnamename));
+            }
+        }
+    }
+
+    public partial class SimulationAdapter : INotifyPropertyChanged
+    {
+        private SYLELIA.System4000.eTriggerEvent triggerEvent = SYLELIA.System4000.eTriggerEvent.TriggerEventExternal;
+        private SYLELIA.System4000.TKDIMTIn welvirelIn;
+
+        public SimulationAdapter()
+        {
+        }
+        public SYLELIA.System4000.eTriggerEvent TriggerEvent
+        {
+            get { return triggerEvent; }
+            set
+            {
+                // Equal values raise no notification, so bindings do not refresh for repeated
+                // assignments.
+                if (triggerEvent == value)
+                {
+                    return;
+                }
+                triggerEvent = value;
+                OnPropertyChanged(nameof(TriggerEvent));
+            }
+        }
+
+        public SYLELIA.System4000.TKDIMTIn WelvirelIn
+        {
+            get { return welvirelIn; }
+            set
+            {
+                // Compared with ==, so a different object holding equal values still counts as a
+                // change.
+                if (welvirelIn == value)
+                {
+                    return;
+                }
+                welvirelIn = value;
+                OnPropertyChanged(nameof(WelvirelIn));
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+    }
+}

@@ -1,0 +1,144 @@
+using Ext.Srl.Base.Extensions;
+
+using SYLELIA.System4000;
+using SYLELIA.System4000.Resources;
+
+using Microsoft.Win32;
+
+using RestSharp;
+
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using System.Runtime.InteropServices.ComTypes;
+using System.Timers;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Threading;
+using GMT4000Window;
+
+namespace System4000
+{
+    /// <summary>
+    /// Interaktionslogik für ConfigurationWindow.xaml
+    /// </summary>
+    public partial class ConfigurationWindow : Window, INotifyPropertyChanged
+    {
+        #region DataGrid.ItemSource
+
+        private static void LoadViewDataSets(GlobalViewItem viewItem, ObservableCollection<DataSet> dataSets)
+        {
+
+            // Clears the grid's rows on every call, so rows from an earlier load never mix with
+            // the new ones, for controller and other hardware alike.
+            dataSets.Clear();
+
+            if (viewItem.SelectedHardwareType == e_HARDWARETYPE.QUAVIDEX5 ||
+                viewItem.SelectedHardwareType == e_HARDWARETYPE.QuavidexMulticontroller)
+            {
+                ObservableCollection<SYLELIA.System4000.QUAVIDEXLed> leds = viewItem.DerivatStationItem.QuavidexLeds;
+
+                ObservableCollection<SYLELIA.System4000.QUAVIDEXAnsteuerbedingung> controlConditions = viewItem.DerivatStationItem.QuavidexControlConditions;
+
+                foreach (SYLELIA.System4000.QUAVIDEXLed led in leds)
+                {
+                    // Fixed LEDs produce exactly one row and use no control condition, so they
+                    // never advance through QuavidexControlConditions.
+                    if (led.IsFixed)
+                    {
+                        DataSet dataSet = new DataSet(viewItem.SelectedHardwareType);
+                        dataSet.DataSetType = e_DATASETTYP.NON_FBF_ASSIGN;
+                        dataSet.DataSetFunction = e_DATASETFUNCTION.NON_FBF_ASSIGN;
+
+                        //NOTE: Daten für die QUAVIDEXLed bzw. FBF-Funktion
+                        dataSet.Source = led.Text;
+                        dataSet.FunctionType = e_FUNCTIONTYP.FBF;
+
+                        // Maps the LED's own blink enum onto the grid's enum by name. A value with
+                        // no case leaves FbfFunctionLed at whatever the DataSet constructor set.
+                        switch (led.FbfFunctionType)
+                        {
+                            case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.On_n:
+                                dataSet.FbfFunctionLed = SYLELIA.System4000.FbfFunctionLedEnum.On_n;
+                                break;
+                            case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.Flickering:
+                                dataSet.FbfFunctionLed = SYLELIA.System4000.FbfFunctionLedEnum.Flickering;
+                                break;
+                            case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.Flashing:
+                                dataSet.FbfFunctionLed = SYLELIA.System4000.FbfFunctionLedEnum.Flashing;
+                                break;
+                            case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.FlashingAndFlickering:
+                                dataSet.FbfFunctionLed = SYLELIA.System4000.FbfFunctionLedEnum.FlashingAndFlickering;
+                                break;
+                            case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.Prewarning:
+                                dataSet.FbfFunctionLed = SYLELIA.System4000.FbfFunctionLedEnum.Prewarning;
+                                break;
+                            case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.PrewarningTime:
+                                dataSet.FbfFunctionLed = SYLELIA.System4000.FbfFunctionLedEnum.PrewarningTime;
+                                break;
+                        }
+
+                        dataSets.Add(dataSet);
+                    }
+                    else
+                    {
+                        // DerivatStation is taken as a 1-based position into QuavidexControlConditions,
+                        // so a value of 1 selects the first condition. A value of 0, or one past
+                        // the list end, makes the indexer throw.
+                        int conditionIndex = Convert.ToInt32(led.DerivatStation) - 1;
+
+                        // Steps by two, yet each pass takes only one control condition, so a
+                        // StateCount of 4 yields two rows and consumes two consecutive conditions.
+                        // An odd count rounds up, for example 3 gives rows for 0 and 2.
+                        for (int stateIndex = 0; stateIndex < Convert.ToInt32(led.StateCount); stateIndex += 2)
+                        {
+                            DataSet ledDataSet = new DataSet(viewItem.SelectedHardwareType);
+                            ledDataSet.DataSetType = e_DATASETTYP.ASSIGN_1;
+                            ledDataSet.DataSetFunction = e_DATASETFUNCTION.LED;
+
+                            //NOTE: Daten für die QUAVIDEXLed bzw. FBF-Funktion
+                            ledDataSet.Source = led.Text;
+                            ledDataSet.FbfDestinationDescription = led.FbfDestinationDescription;
+                            ledDataSet.FbfActivationDescription = led.FbfActivationDescription;
+
+                            ApplyControlConditions(controlConditions[conditionIndex], ledDataSet);
+                            ledDataSet.SelectedQuavidexMulticontrollerTuple = controlConditions[conditionIndex].GetSelectedMulticontrollerTuple();
+                            ledDataSet.DestinationDescription = controlConditions[conditionIndex].DestinationDescription;
+                            ledDataSet.ActivationDescription = controlConditions[conditionIndex].ActivationDescription;
+                            // First() throws when the condition has no source objects, and the
+                            // lines below need at least one target object as well, so every
+                            // referenced condition must have both.
+                            ledDataSet.SourceObjectName = controlConditions[conditionIndex].SourceObjects.First().Name;
+                            ledDataSet.IsTriggered = IsTriggerSatisfied(controlConditions[conditionIndex]);
+                            ledDataSet.SourceObjectType = Convert.ToInt32(controlConditions[conditionIndex].SourceObjects.First().ObjectType);
+                            ledDataSet.TargetObjectType = Convert.ToInt32(controlConditions[conditionIndex].TargetObjects.First().ObjectType);
+                            ledDataSet.SourceObjectNumber = Convert.ToInt32(controlConditions[conditionIndex].SourceObjects.First().ObjectNumber);
+                            ledDataSet.TargetObjectNumber = Convert.ToInt32(controlConditions[conditionIndex].TargetObjects.First().ObjectNumber);
+                            ledDataSet.SourceBitNumber = Convert.ToInt32(controlConditions[conditionIndex].SourceObjects.First().BitNumber);
+                            ledDataSet.TargetBitNumber = Convert.ToInt32(controlConditions[conditionIndex].TargetObjects.First().BitNumber);
+                            dataSets.Add(ledDataSet);
+
+                            // Each further row of the same LED reads the next condition, so an
+                            // LED's conditions must lie next to each other in
+                            // QuavidexControlConditions, starting at its DerivatStation position.
+                            conditionIndex += 1;
+                        }
+                    }
+
+
+                }
+            }
+            else
+            {
+                // For any other hardware type the station's LED and condition lists are emptied
+                // too, not only the grid, so switching hardware discards them on the station item.
+                viewItem.DerivatStationItem.QuavidexLeds.Clear();
+                viewItem.DerivatStationItem.QuavidexControlConditions.Clear();
+            }
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,279 @@
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using Microsoft.Win32;
+using GMT4000Window;
+
+namespace System4000
+{
+    /// <summary>
+    /// Interaktionslogik für ConfigurationWindow.xaml
+    /// </summary>
+    public partial class ConfigurationWindow : Window, INotifyPropertyChanged
+    {
+        /// <summary>
+        /// Ermitteln, welche Taste vom Modul gedrückt wurde
+        /// </summary>
+        /// <param name="_dataSet">Datenpaket vom Eingangsmodul</param>
+        /// <returns>KeyID</returns>
+        public static SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum GetTastenID(DataSet _dataSet)
+        {
+            // Incoming key IDs are compared as raw bytes against the enum values cast to byte, so
+            // a key is only recognised when the module sends exactly that enum's numeric value.
+            if (_dataSet.Module == (byte)SYLELIA.Modultype.Touch)
+            {
+                switch (_dataSet.KeyId)
+                {
+                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1;
+                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2;
+                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3;
+                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4;
+                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T5: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T5;
+                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T6: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T6;
+                    default: break;
+                }
+            }
+            else if (_dataSet.Module == (byte)SYLELIA.Modultype.iOFAM)
+            {
+                // The iOFAM branch accepts only T1 to T4. Any other byte from this module type
+                // falls through to NotDefined.
+                switch (_dataSet.KeyId)
+                {
+                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1:
+                        return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1;
+                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2: 
+                        return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2;
+                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3:
+                        return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3;
+                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4: 
+                        return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4;
+
+                    default: break;
+                }
+            }
+
+            // Unknown module types and unmatched key bytes both end here, so callers must treat
+            // NotDefined as "no key recognised" rather than as a real key.
+            return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_NotDefined;
+        }
+
+        /// <summary>
+        /// Ermitteln, welche Taste vom Modul gedrückt wurde (Bit-Kodierung: 2^0 = T1, 2^1 = T2, 2^2 = T3, 2^3 = T4, 2^4 = T5, 2^5 = T6)
+        /// </summary>
+        /// <param name="_quavidexTaste">Taste</param>
+        /// <param name="_gviTyp">Taste / Schalter</param>
+        /// <returns>KeyID (Byte)</returns>
+        public static byte GetTastenID(SYLELIA.System4000.QUAVIDEXTaste _quavidexTaste, GlobalViewItem.ElementType _gviTyp)
+        {
+            // The byte returned for push keys is a bit mask, one bit per key, so several keys can
+            // be combined with OR. For example, T3 gives 2^2 = 4, and T1 together with T3 gives 1
+            // | 4 = 5.
+            if (_gviTyp == GlobalViewItem.ElementType.Taste_Push)
+            {
+                switch (_quavidexTaste.tastenID)
+                {
+                    case SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1: return 1;
+                    case SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2: return 2;
+                    case SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3: return 4;
+                    case SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4: return 8;
+                    case SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T5: return 16;
+                    case SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T6: return 32;
+                    default: break;
+                }
+            }
+            else if (_gviTyp == GlobalViewItem.ElementType.Taste_IOFAM)
+            {
+                // iOFAM keys use plain sequential numbers instead of bits. T3 gives 3 here but 4
+                // for a push key, so the element type decides how the same key is encoded.
+                switch (_quavidexTaste.tastenID)
+                {
+                    case SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1: return 1;
+                    case SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2: return 2;
+                    case SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3: return 3;
+                    case SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4: return 4;
+                    case SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T5: return 5;
+
+                    default: break;
+                }
+            }
+
+            // Zero is never a valid key value in either encoding. It stands for an unmapped key or
+            // an element type other than push or iOFAM.
+            return 0;
+        }
+
+
+        /// <summary>
+        /// Ermitteln, welche LED vom Modul durch einen anderen Taster geschaltet werden kann
+        /// </summary>
+        /// <param name="_dataSet">Datenpaket vom Eingangsmodul</param>
+        /// <returns>LedID</returns>
+        public static SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum GetLedID(DataSet _dataSet)
+        {
+            // The LED is taken from the KeyId field of the data set, and the byte must equal the
+            // enum's numeric value to match.
+            switch (_dataSet.KeyId)
+            {
+                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L1:
+                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L1;
+
+                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L2:
+                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L2;
+
+                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L3:
+                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L3;
+
+                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L4:
+                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L4;
+
+                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L5:
+                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L5;
+
+                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L6:
+                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L6;
+
+                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT1:
+                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT1;
+
+                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT2:
+                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT2;
+
+                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT3:
+                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT3;
+
+                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT4:
+                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT4;
+
+                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT5:
+                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT5;
+
+                default:
+                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_NotDefined;
+            }
+        }
+
+
+        /// <summary>
+        /// Ermitteln, welche LED vom Modul durch einen anderen Taster geschaltet werden kann
+        /// </summary>
+        /// <param name="_quavidexLed">LED</param>
+        /// <returns>LedID (Byte)</returns>
+        public static byte GetLedID(SYLELIA.System4000.QUAVIDEXLed _quavidexLed)
+        {
+            // The numbering is contiguous. L1 to L6 take 0 to 5, and LT1 to LT5 continue at 6 to
+            // 10.
+            switch (_quavidexLed.ledID)
+            {
+                case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT1: return 6;
+                case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT2: return 7;
+                case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT3: return 8;
+                case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT4: return 9;
+                case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT5: return 10;
+
+                case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L1: return 0;
+                case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L2: return 1;
+                case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L3: return 2;
+                case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L4: return 3;
+                case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L5: return 4;
+                case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L6: return 5;
+
+                default:
+                    // 11 is the first value after LT5's 10, so it cannot collide with a real LED.
+                    return 11;          //ungültig
+            }
+        }
+
+
+        /// <summary>
+        /// Übergebene Liste soll mit zuküfnitgen DeviceIDs für einen interallScan befüllt werden
+        /// - bei Direktschaltung soll Liste DeviceID des schaltenden Tasters enthalten! (immer abwechslend 1 / 2)
+        /// - bei anderen Schaltungen soll DeviceIDs enthalten, welche von den mit betroffenen Tastern der Gruppen verwendet werden (immer abwechslend 1 / 2)
+        /// </summary>
+        /// <param name="_deviceIdList">Liste mit zu berücksichtigenden DeviceIDs für den Intervall</param>
+        public static void IntervallDeviceIdList(ObservableCollection<byte> _deviceIdList)
+        {
+            // The list is emptied before it is refilled, so earlier IDs never linger. If no iOFAM
+            // keys exist, it stays empty.
+            _deviceIdList.Clear(); //zu berücksichtigende DeviceIDs löschen
+
+            // The 'as' cast yields null if the application's main window is not a MainWindow, and
+            // the member access that follows then throws.
+            var localGviList = (App.Current.MainWindow as MainWindow).mainPage.mainFrame.GlobalViewItemsList.OfType<GlobalViewItem>();           //GVI Liste holen
+            var gcviList = localGviList.Where(_gvi => _gvi.myElementType == GlobalViewItem.ElementType.Taste_IOFAM);            //Tasten IOFAM holen
+
+            if (gcviList.Any())
+            {
+                // A single iOFAM key whose nrDevice is 1 counts as a direct switch. Only its own
+                // nr is added, exactly once.
+                if ((gcviList.Count() == 1) && gcviList.First().nrDevice == 1)
+                {
+                    _deviceIdList.Add(gcviList.First().nr);                        //Taste wird direkt geschaltet, DeviceID ermitteln und einmalig einfügen
+                }
+                else
+                {
+                    #region DeviceIDs aller Tasten der Gruppen ermitteln
+                    // Keys without a quavidexTaste are skipped before checkForCyclicInterval is called,
+                    // which avoids dereferencing null. Only keys that pass the check contribute an
+                    // ID.
+                    var selectedGviList = gcviList.Where(_gvi => (_gvi.quavidexTaste != null) && _gvi.quavidexTaste.checkForCyclicInterval(_gvi)); //selektierte Tasten holen, welche betroffen sind (Gruppenschaltung)
+
+                    foreach (var item in selectedGviList)
+                    {
+                        // IDs are added in the order the GVI list yields the keys. Nothing here
+                        // removes repeats.
+                        _deviceIdList.Add(item.nr);
+                    }
+                    #endregion //DeviceIDs aller Tasten der Gruppen ermitteln
+                } 
+
+            }
+        }
+
+
+        /// <summary>
+        /// Durchlauf für die Gruppen der aktuell geklickten Tasten. Hier werden Intervall Listen pro Gruppe aufgebaut.
+        /// Listen enthalten die anzusteuernden IDs der entsprechenden Gruppe
+        /// </summary>
+        /// <param name="_gvi">aktuell geklickte Taste</param>
+        /// <param name="_gruppenIntervall">Liste für Gruppenintervalle</param>
+        /// <param name="_steuerGruppenIntervall">Liste für Steuergruppenintervalle</param>
+        /// <param name="_zentralenIntervall">Liste für Zentralenintervalle</param>
+        private static void AddIntervalAdapters(GlobalViewItem _gvi, ObservableCollection<IntervallAdapter> _gruppenIntervall, ObservableCollection<IntervallAdapter> _steuerGruppenIntervall, ObservableCollection<IntervallAdapter> _zentralenIntervall)
+        {
+            // Element types other than iOFAM keys leave all three lists untouched, including any
+            // previous contents.
+            if (_gvi.myElementType == GlobalViewItem.ElementType.Taste_IOFAM)
+            {
+                #region Gruppenintervalle setzen
+                // All three lists are cleared before any are filled, so they always reflect only
+                // the clicked key and never mix entries from earlier calls.
+                _gruppenIntervall.Clear();
+                _steuerGruppenIntervall.Clear();
+                _zentralenIntervall.Clear();
+
+                foreach (var gruppenintervall in _gvi.quavidexTaste.mylGruppenintervall)
+                {
+                    // Each adapter receives the collection it is added to, so it is tied to that
+                    // list.
+                    _gruppenIntervall.Add(new IntervallAdapter(_gruppenIntervall, gruppenintervall, IntervallAdapter.IntervallTyp.Group));
+                }
+
+                foreach (var steuergruppenintervall in _gvi.quavidexTaste.mylSteuergruppenintervall)
+                {
+                    // Same pattern for control groups, with the Steuergroup type.
+                    _steuerGruppenIntervall.Add(new IntervallAdapter(_steuerGruppenIntervall, steuergruppenintervall, IntervallAdapter.IntervallTyp.Steuergroup));
+                }
+
+                foreach (var zentralenintervall in _gvi.quavidexTaste.mylZentralenintervall)
+                {
+                    // Same pattern for central units, with the Zentrale type.
+                    _zentralenIntervall.Add(new IntervallAdapter(_zentralenIntervall, zentralenintervall, IntervallAdapter.IntervallTyp.Zentrale));
+                }
+                #endregion // Gruppenintervalle setzen
+            }
+        }
+    }
+}

@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Interop;
+using System.Windows.Media;
+using System.Windows.Shapes;
+using RestSharp;
+using SYLELIA.System4000;
+using System.Windows.Markup;
+using System.IO;
+using System.Windows.Media.Animation;
+using MigraDoc.DocumentObjectModel;
+
+using MigraDoc.DocumentObjectModel.Tables;
+using MigraDoc.Rendering;
+
+using PdfSharp.Drawing;
+using PdfSharp.Fonts;
+using PdfSharp.Pdf;
+using PdfSharp;
+using MigraDoc.DocumentObjectModel.Shapes;
+using System.Windows.Media.Effects;
+using MessageBox = System.Windows.MessageBox;
+using Border = System.Windows.Controls.Border;
+using MigraDoc.DocumentObjectModel.Internals;
+using System.Windows.Controls.Primitives;
+using Microsoft.Win32;
+using Color = MigraDoc.DocumentObjectModel.Color;
+using Cell = MigraDoc.DocumentObjectModel.Tables.Cell;
+using System.Reflection.Emit;
+using RoutedEventArgs = System.Windows.RoutedEventArgs;
+using System.Diagnostics.Eventing.Reader;
+
+namespace System4000
+{
+    /// <summary>
+    /// Interaktionslogik für ConfigurationWindow.xaml
+    /// </summary>
+    public partial class ConfigurationWindow : Window, INotifyPropertyChanged
+    {
+        
+        private void cbSimuationRecord_Loaded(object sender, RoutedEventArgs e)
+        {
+            // This is a flag test, so it matches any device type mask that includes the VDK
+            // install bit.
+            if ((App.Collector.m_System.deviceType & DeviceTypes.No36_KDF4W_VDK_install) == DeviceTypes.No36_KDF4W_VDK_install)
+            {
+                // AntiRepeat is used directly as the item index, so it has to lie within the combo
+                // box's item range.
+                DeviceNineteenthComboBox.SelectedIndex = App.Collector.m_General.AntiRepeat;
+            }
+        }
+        private void SystemEventTyp_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var cb = (ComboBox)sender;
+            var itemtyp = cb.SelectedItem.ToString();
+            // The container is null for rows the DataGrid has not generated, for example rows
+            // virtualized out of view. In that case nothing is changed.
+            DataGridRow row = (DataGridRow)(dgINTIn.ItemContainerGenerator.ContainerFromItem(dgINTIn.CurrentItem as TKDIMTIn));
+            if (row == null) return;
+            ContentPresenter presenter = DataGridHelper.GetFirstVisualChild<ContentPresenter>(row);
+            if (presenter != null)
+            {
+                ComboBox combo = DataGridHelper.GetFirstChildByType<ComboBox>(presenter);
+                int col = getCurrentColumnIndex();
+                DataGridColumn column = dgINTIn.Columns[col];
+                // The cast expects the current column to be a bound column with a Binding. Other
+                // column kinds throw here.
+                var bind = ((System.Windows.Data.Binding)((DataGridBoundColumn)column).Binding).Path.Path;
+                if (bind.Contains("SubDevice"))
+                {
+                    combo.Visibility = Visibility.Visible;
+                }
+            }
+            // Remote-control interrupt types are switched to the entry at index 12.
+            if (((eInterruptType)(cb.SelectedItem)).ToString().Contains("emote controll"))
+            {
+                cb.SelectedIndex = 12;
+            }
+
+            // Switch-like types also show the combo box when the current column binds to ObjectNo.
+            if (itemtyp.Contains("itch"))
+            {
+                DataGridRow gridrow = (DataGridRow)(dgINTIn.ItemContainerGenerator.ContainerFromItem(dgINTIn.CurrentItem as TKDIMTIn));
+                if (gridrow != null)
+                {
+                    ContentPresenter cpresenter = DataGridHelper.GetFirstVisualChild<ContentPresenter>(gridrow);
+                    if (cpresenter != null)
+                    {
+                        ComboBox combo = DataGridHelper.GetFirstChildByType<ComboBox>(cpresenter);
+                        int col = getCurrentColumnIndex();
+                        DataGridColumn column = dgINTIn.Columns[col];
+                        var bind = ((System.Windows.Data.Binding)((DataGridBoundColumn)column).Binding).Path.Path;
+                        if (bind.Contains("ObjectNo"))
+                        {
+                            combo.Visibility = Visibility.Visible;
+                        }
+                    }
+                }
+            }
+        }
+        private void ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            // Any combo box change rebuilds the event handlers through SetEvents.
+            this.SetEvents();
+        }
+
+        private void dgKDFIMTIn_Loaded(object sender, RoutedEventArgs e)
+        {
+            this.SetEvents();
+        }
+
+        private void AddTimeInterrupt_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            var act = DateTime.Now;
+            int n = 1, ioNO = 250;
+            TKDIMTInterrupt tki = new TKDIMTInterrupt();
+            tki.station = (byte)RectStations.Antirepeat;
+            tki.time = act.ToString("DHHmmss");
+
+            TKDIMTInterrupt tkI = tki;
+            // The id is the current time of day as a number, for example 14:05:09 gives 140509.
+            // Two adds within the same second get the same id.
+            tkI.id = int.Parse(act.ToString("HHmmss"));
+            TKDIMTInterrupt tkI1 = tki;
+            tkI1.ccs = int.Parse(act.ToString("mm"));
+            TKDIMTInterrupt tkI2 = tki;
+            tkI2.sectorID = int.Parse(act.ToString("HH"));
+            TKDIMTInterrupt tkI3 = tki;
+            // For example the 3rd at minute 05, second 09 gives "030509", which parses to 30509.
+            tkI3.time_in_min = int.Parse(act.ToString("ddmmss"));
+            TKDIMTInterrupt tkI4 = tki;
+            tkI4.DateTimeValid = true;
+            TKDIMTInterrupt tkin = tki;
+            for (int addr = 100; addr < ushort.MaxValue; addr += 200)
+            {
+                // Each pass looks at a 200-wide address window starting at 100, 300, 500 and so
+                // on. Both ends are inclusive, so an entry at addr + 200 also counts for the next
+                // window.
+                var quer = ((List<TKDIMT>)(m_eloptsTKDIMT))[0].tkdimtin.Where(x => x.address >= addr && x.address <= addr + 200).ToList();
+                // This takes the lowest ObjectNo from 250 to 65534 that is not used in the window.
+                // FirstOrDefault gives 0 only when every number is taken, and then the next window
+                // is tried.
+                ioNO = Enumerable.Range(250, ushort.MaxValue - 250).Except(quer.Select(x => (int)x.ObjectNo).ToList()).FirstOrDefault();
+                // If no window has a free number, n stays 1 and ioNO ends as 0 from the last pass.
+                if (ioNO != 0) { n = addr; break; }
+            }
+            // The interrupt and the matching input entry below get the same address and ObjectNo,
+            // so they stay paired.
+            tki.address = n;
+            tkin.ObjectNo = ioNO;
+            ((List<TKDIMT>)(m_eloptsTKDIMT))[0].tkdimtinterrupt.Add(tkin);
+            TKDIMTIn welvirelIn = new TKDIMTIn();
+            welvirelIn.ObjectNo = ioNO;
+            welvirelIn.address = n;
+            ((List<TKDIMT>)(m_eloptsTKDIMT))[0].tkdimtin.Add(welvirelIn);
+        }
+
+        private void AddSystemInterrupt_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            int n = 1, ioNO = 250;
+            TKDIMTInterrupt tki = new TKDIMTInterrupt();
+            tki.station = (byte)RectStations.Antirepeat;
+            tki.DateTimeValid = true;
+            TKDIMTInterrupt tkin = tki;
+            for (int addr = 100; addr < ushort.MaxValue; addr += 200)
+            {
+                var quer = ((List<TKDIMT>)(m_eloptsTKDIMT))[0].tkdimtin.Where(x => x.address >= addr && x.address <= addr + 200).ToList();
+                ioNO = Enumerable.Range(250, ushort.MaxValue - 250).Except(quer.Select(x => (int)x.ObjectNo).ToList()).FirstOrDefault();
+                if (ioNO != 0) { n = addr; break; }
+            }
+            tki.address = n;
+            tkin.ObjectNo = ioNO;
+            ((List<TKDIMT>)(m_eloptsTKDIMT))[0].tkdimtinterrupt.Add(tkin);
+            TKDIMTIn welvirelIn = new TKDIMTIn();
+            welvirelIn.ObjectNo = ioNO;
+            welvirelIn.address = n;
+            ((List<TKDIMT>)(m_eloptsTKDIMT))[0].tkdimtin.Add(welvirelIn);
+        }
+
+        private void AddProgrammedFunctions_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            // The command is enabled only for device types at or after KDF4W3 in enum order.
+            e.CanExecute = m_CurEloptsType >= eKDF4WIM.KDF4W3;
+        }
+        private void AddProgrammedFunctions_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            TKDIMTFuncAlias tkimfnc = new TKDIMTFuncAlias();
+
+            tkimfnc.ValueFunctionType = (byte)eMakroValueType.Direkt2Byte;
+            tkimfnc.ByLink = (byte)eMakroValueType.NoLink;
+            tkimfnc.MakroOP1 = (byte)eMakroValueType.NoLink;
+            tkimfnc.MakroOP2 = (byte)eMakroValueType.NoLink;
+            tkimfnc.MakroOP3 = (byte)eMakroValueType.NoLink;
+            tkimfnc.AliasY = (byte)eMakroValueType.NoLink;
+            tkimfnc.MakroTesterG = (byte)eMakroValueType.NoLink;
+            tkimfnc.MakroTesterNextStep = (byte)eMakroValueType.NoLink;
+            tkimfnc.MakroTesterSwitchOff = (byte)eMakroValueType.NoLink;
+            tkimfnc.MakroOP4 = (byte)eMakroValueType.NoLink;
+            tkimfnc.Undefine = (byte)eMakroValueType.NoLink;
+
+
+            TKDIMTFuncAlias tKDIMTFuncAlias = tkimfnc;
+
+            NewFuncAliasWindow newFuncAliasWindow = new NewFuncAliasWindow(tKDIMTFuncAlias, this);
+            newFuncAliasWindow.Owner = this;
+            newFuncAliasWindow.Application = true;
+            NewFuncAliasWindow newFuncAliasWindow1 = newFuncAliasWindow;
+            bool? nullable = newFuncAliasWindow1.ShowDialog();
+            // The dialog returns null, false or true, and only true adds the result.
+            if ((nullable.GetValueOrDefault() == true ? true : false) & nullable.HasValue)
+            {
+                int index = DeviceSixteenthDataGrid.SelectedIndex;
+                TKDIMTFuncAlias madjustment = newFuncAliasWindow1.MakroAdjustments;
+
+                ((List<TKDIMTFuncAlias>)(m_eloptsSTAlias)).Add(madjustment);
+                // This puts back the selection index read before the add, so the grid keeps the
+                // same row selected.
+                DeviceSixteenthDataGrid.SelectedIndex = index;
+            }
+
+        }
+    }
+}

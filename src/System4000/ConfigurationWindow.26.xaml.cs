@@ -1,0 +1,296 @@
+using SYLELIA.System4000;
+using SYLELIA.System4000.Properties;
+using Microsoft.Win32;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace System4000
+{
+    /// <summary>
+    /// Interaction logic for ConfigurationWindow.xaml
+    /// </summary>
+    public partial class ConfigurationWindow : Window
+    {
+        public Dictionary<string, Int32> EspaBeepCodeDictionary { get { return EventCodeIndex; } set { EventCodeIndex = value; } }
+
+        #region DataContext - Properties
+        private QUAVIDEXSio m_SioExtern { get { return SioConfig; } set { SioConfig = value; } }
+
+        public KonfigData_PRINTER Extern_Printer { get { return PrinterConfig; } set { PrinterConfig = value; } }
+
+        public KonfigData_ICP2 Extern_ICP2 { get { return Icp2Config; } set { Icp2Config = value; } }
+
+        public KonfigData_SEP Extern_SEP { get { return SepConfig; } set { SepConfig = value; } }
+
+        public KonfigData_PRAENITEO Extern_PRAENITEO { get { return PraeniteoConfig; } set { PraeniteoConfig = value; } }
+
+        public KonfigData_BAFF Extern_BAFF { get { return BaffConfig; } set { BaffConfig = value; } }
+
+        public bool ShowExternInterface
+        {
+            get { return IsPrinterChanged; }
+            set
+            {
+                if (IsPrinterChanged == value) return;
+                IsPrinterChanged = value;
+                NotifyPropertyChanged("m_ShowExternInterface");
+            }
+        }
+
+        public bool Show_EspaBasic_GroupBox
+        {
+            get
+            {
+                return IsIcp2Changed;
+            }
+        }
+
+        #endregion
+
+        #region Events
+
+        /// <summary>
+        /// Guarded by IsAustrianDevice so that selection changes raised while this handler rewrites
+        /// combo boxes (including the deferred SelectedIndex = 1 below) return at once instead of
+        /// re-entering. The flag is cleared only at the end, so an exception here leaves both
+        /// manufacturer handlers ignoring every later change.
+        /// </summary>
+        private void cobHerstellerQUADANOR_SelectionChanged(Object sender, SelectionChangedEventArgs e)
+        {
+            if (IsAustrianDevice) return;
+            IsAustrianDevice = true;
+            System.Diagnostics.Trace.TraceInformation("cobHerstellerQUADANOR_SelectionChanged Start");
+
+            // The manufacturer paired with model UPC_R4000 decides the branch; First() throws if
+            // gDictProtokollHersteller holds no such entry.
+            var group = gDictProtokollHersteller.Where(x => x.Key.Modell == eModell.UPC_R4000.ToString());
+            var item = group.First();
+            var selectedHerstellerModelQUADANOR = item.Key.Hersteller;
+
+            if (selectedHerstellerModelQUADANOR == cobHerstellerQUADANOR.Text)
+            {
+                // Choosing the UPC_R4000 manufacturer restores the stored external-interface
+                // settings only when the interface status allows it; otherwise the selection is
+                // pushed back.
+                if (clsInterfaceStatusModel.GetInterfaceExtern_Status())
+                {
+                    SetEnableInterfaceExtern(konfigData_ExternInterface.ExternInterfaceActive);
+                    SetDefaultExternInterface(konfigData_ExternInterface.DefaultInterfaceExtern);
+                    // Clearing ItemsSource before assigning makes the combo box rebuild its items
+                    // even when the same collection instance is assigned again.
+                    DeviceTenthComboBox.ItemsSource = null;
+                    DeviceTenthComboBox.ItemsSource = gDictHerstellerProtokoll[konfigData_ExternInterface.Hersteller];
+                    DeviceTenthComboBox.Text = konfigData_ExternInterface.Protokoll;
+
+
+                    cobHerstellerQUADANOR.IsEnabled = konfigData_ExternInterface.chkEnableTestFunction;
+
+                    if (ListSioClass.Id_Selected_FromList(cobHerstellerQUADANOR) > 0)
+                    {
+                        selectedDevice = null;
+                    }
+                    // The result of SerialPortSetSelected always replaces selectedDevice, so the
+                    // null assignment above changes nothing it leaves behind.
+                    selectedDevice = SerialPortSetSelected(cobHerstellerQUADANOR);
+
+                    System.Diagnostics.Trace.TraceInformation("cobHerstellerQUADANOR_SelectionChanged D");
+
+                }
+                else
+                {
+                    if (sender is ComboBox c)
+                    {
+                        if (c.Items.Count > 1)
+                        {
+                            // Deferred through the dispatcher because changing SelectedIndex
+                            // inside its own SelectionChanged is unreliable; by the time it runs
+                            // the guard flag is cleared, so this handler runs again for index 1.
+                            // Needs at least two items.
+                            c.Dispatcher.BeginInvoke(new Action(() => c.SelectedIndex = 1));
+                        }
+                    }
+                }
+                LabelStandardExterneSchnittstelleShow();
+                System.Diagnostics.Trace.TraceInformation("cobHerstellerQUADANOR_SelectionChanged E");
+            }
+            else
+            {
+                // Switching to another manufacturer loads its protocol list, enables the COM port
+                // choice, and unchecks and disables the interface until the user confirms it
+                // again.
+                DeviceTenthComboBox.ItemsSource = null;
+                DeviceTenthComboBox.ItemsSource = gDictHerstellerProtokoll[cobHerstellerQUADANOR.Text];
+                DeviceTenthComboBox.Text = konfigData_ExternInterface.Protokoll;
+                // Finds the first entry whose protocol list contains the shown protocol text and
+                // stores its model; First() throws if no entry matches, e.g. when the text is
+                // empty.
+                var group1 = gDictProtokollHersteller.Where(x => x.Value.Contains(DeviceTenthComboBox.Text));
+                var index1 = group1.ToList();
+                var item1 = index1.First();
+                konfigData_ExternInterface.ModellProtokoll = item1.Key.Modell;
+                PopulateComboBox_ExternInterfaceComPort(cobComPortExtern);
+                cobComPortExtern.IsEnabled = true;
+                lbComPortExtern.IsEnabled = true;
+                cbExternInterfaceActive.IsEnabled = true;
+                cbExternInterfaceActive.IsChecked = false;
+                spExternInterface.IsEnabled = false;
+            }
+            System.Diagnostics.Trace.TraceInformation("cobHerstellerQUADANOR_SelectionChanged End");
+
+            IsAustrianDevice = false;
+        }
+
+        /// <summary>
+        /// Same flow as cobHerstellerQUADANOR_SelectionChanged, driven by GeneralSecondComboBox, and
+        /// also restores COM port, baud rate and the ESPA/BAFF group boxes. Shares the
+        /// IsAustrianDevice guard, so the two handlers cannot run inside each other.
+        /// </summary>
+        private void cobHersteller_SelectionChanged(Object sender, SelectionChangedEventArgs e)
+        {
+            if (IsAustrianDevice) return;
+            IsAustrianDevice = true;
+            System.Diagnostics.Trace.TraceInformation("cobHersteller_SelectionChanged Start");
+
+            String selectedHersteller = GeneralSecondComboBox.Text;
+
+            var group = gDictProtokollHersteller.Where(x => x.Key.Modell == eModell.UPC_R4000.ToString());
+            var item = group.First();
+            var selectedHerstellerModel = item.Key.Hersteller;
+
+            if (selectedHerstellerModel == selectedHersteller)
+            {
+                if (clsInterfaceStatusModel.GetInterfaceExtern_Status())
+                {
+                    DeviceTenthComboBox.ItemsSource = null;
+                    DeviceTenthComboBox.ItemsSource = gDictHerstellerProtokoll[konfigData_ExternInterface.Hersteller];
+                    DeviceTenthComboBox.Text = konfigData_ExternInterface.Protokoll;
+
+                    cobComPortExtern.Text = konfigData_ExternInterface.ComPort;
+ 
+                    cobBaudRateExtern.Text = konfigData_ExternInterface.Baudrate;
+                    // Pairs each baud-rate entry with its position, but index.First() always takes
+                    // the first entry, so Id_Selected_Baudrate_FromList is 0 whenever the list is
+                    // non-empty; First() throws on an empty list.
+                    var index = cobBaudRateExtern.ItemsSource.Cast<object>().Select((entry, position) => new { entry, position }).ToList();
+                    Id_Selected_Baudrate_FromList = index.First().position;
+
+
+                    chkEspaControlGroupBoxGetSelectedProtokoll();
+                    chkBAFFControlGroupBox();
+
+                    SetEnableInterfaceExtern(konfigData_ExternInterface.ExternInterfaceActive);
+                    SetDefaultExternInterface(konfigData_ExternInterface.DefaultInterfaceExtern);
+
+                    if (ListSioClass.Id_Selected_FromList(cobComPortExtern) > 0)
+                    {
+                        m_SioExtern = null;
+                    }
+                    m_SioExtern = SerialPortSetSelected(cobComPortExtern);
+
+                    System.Diagnostics.Trace.TraceInformation("cobHersteller_SelectionChanged A");
+                }
+                else
+                {
+                    if (sender is ComboBox c)
+                    {
+                        if (c.Items.Count > 1)
+                        {
+                            c.Dispatcher.BeginInvoke(new Action(() => c.SelectedIndex = 1));
+                        }
+                    }
+                }
+                System.Diagnostics.Trace.TraceInformation("cobHersteller_SelectionChanged B");
+            }
+            else
+            {
+                DeviceTenthComboBox.ItemsSource = null;
+                DeviceTenthComboBox.ItemsSource = gDictHerstellerProtokoll[selectedHersteller];
+                // Unlike the QUADANOR handler, the first protocol is selected instead of the stored
+                // one, so ModellProtokoll follows the new manufacturer's first protocol.
+                DeviceTenthComboBox.SelectedIndex = 0;
+                var group1 = gDictProtokollHersteller.Where(x => x.Value.Contains(DeviceTenthComboBox.Text));
+                var index1 = group1.ToList();
+                var item1 = index1.First();
+                konfigData_ExternInterface.ModellProtokoll = item1.Key.Modell;
+
+                PopulateComboBox_ExternInterfaceComPort(cobComPortExtern);
+                cobComPortExtern.IsEnabled = true;
+                lbComPortExtern.IsEnabled = true;
+                cbExternInterfaceActive.IsEnabled = true;
+                cbExternInterfaceActive.IsChecked = false;
+                spExternInterface.IsEnabled = false;
+            }
+
+            System.Diagnostics.Trace.TraceInformation("cobHersteller_SelectionChanged End");
+            IsAustrianDevice = false;
+        }
+        private void cbSysStörungToQUADANOR_Checked(object sender, RoutedEventArgs e)
+        {
+            // The grid is shown while FirstCheckBox is unchecked or indeterminate (IsChecked null)
+            // and hidden only when it is checked.
+            if (!(FirstCheckBox.IsChecked == true))
+            {
+                ConditionGrid.Visibility = Visibility.Visible;
+            }
+            else
+            {
+                ConditionGrid.Visibility = Visibility.Hidden;
+            }
+        }
+
+        private void btNotifierMappingXMLFile_Click(object sender, RoutedEventArgs e)
+        {
+            OpenFileDialog fileDialog = new OpenFileDialog();
+            fileDialog.Multiselect = false;
+            // The trailing wildcard in "*.xml*" also lists files whose extension only starts with
+            // xml.
+            fileDialog.Filter = "Excel Dateien (*.xml*)|*.xml*";
+            fileDialog.Title = "Datei Öffnen: " + btNotifierMappingXMLFile.Content + " Mapping Datei:";
+            fileDialog.RestoreDirectory = false;
+            // CheckFileExists is off, so a path that does not exist yet can be entered and is
+            // taken as is.
+            fileDialog.CheckFileExists = false;
+            if (fileDialog.ShowDialog() == true)
+            {
+                if (fileDialog.FileName != null)
+                {
+                    DeviceFifthInfoText.Text = fileDialog.FileName;
+                }
+            }
+        }
+
+        private void btNotifierMappingMDBFile_Click(object sender, RoutedEventArgs e)
+        {
+            OpenFileDialog fileDialog = new OpenFileDialog();
+            fileDialog.Multiselect = false;
+            fileDialog.Filter = "Excel Dateien (*.mdb*)|*.mdb*";
+            fileDialog.Title = "Datei Öffnen: " + btNotifierMappingMDBFile.Content + " Mapping Datei:";
+            fileDialog.RestoreDirectory = false;
+            fileDialog.CheckFileExists = false;
+            if (fileDialog.ShowDialog() == true)
+            {
+                if (fileDialog.FileName != null)
+                {
+                    // Only the path text is stored; the file is not opened or checked here.
+                    DeviceFourthInfoText.Text = fileDialog.FileName;
+                }
+            }
+        }
+        /// <summary>
+        /// Clearing sets the path to an empty string rather than null.
+        /// </summary>
+        private void btNotifierMappingMDBFile_Clear_Click(object sender, RoutedEventArgs e)
+        {
+            DeviceFourthInfoText.Text = String.Empty;
+        }
+
+        private void btNotifierMappingXMLFile_Clear_Click(object sender, RoutedEventArgs e)
+        {
+            DeviceFifthInfoText.Text = String.Empty;
+        }
+        #endregion
+    }
+}

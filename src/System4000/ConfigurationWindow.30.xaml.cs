@@ -1,0 +1,86 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using EspaProgWin.ConfigurationBase;
+using EspaProgWin.Database;
+using EspaProgWin.Settings;
+using EspaProgWin.UserControls;
+using SYLELIA.EspaProgWin;
+using SYLELIA.System4000;
+using Microsoft.Win32;
+using MigraDoc.DocumentObjectModel;
+using MigraDoc.DocumentObjectModel.Shapes;
+using MigraDoc.DocumentObjectModel.Shapes.Charts;
+using MigraDoc.DocumentObjectModel.Tables;
+using MigraDoc.DocumentObjectModel.Fields;
+using UPC.Config.PreviousConfiguration;
+using System.Xml.Serialization;
+using System.ComponentModel.Design;
+using System.Windows.Threading;
+using Image = MigraDoc.DocumentObjectModel.Shapes.Image;
+using SYLELIA.Message;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
+using static System4000.Extensions;
+
+namespace System4000
+{
+    /// <summary>
+    /// Interaction logic for ConfigurationWindow.xaml
+    /// </summary>
+    public partial class ConfigurationWindow
+    {
+        /// <summary>
+        /// Clears every Dnsm protocol data list held by the given configuration header; the header
+        /// must not be null.
+        /// </summary>
+        public static void DeleteSystem4000EspaLists(FixHeaderClass _kdf)
+        {
+            _kdf.Delete_DnsmLookupTransformerInIdEspaList();
+            _kdf.Delete_DnsmTransformerTypesList();
+            _kdf.Delete_DnsmGroupDataList();
+            _kdf.Delete_DnsmGroupOrdersList();
+            _kdf.Delete_DnsmGroupOrderTimesList();
+            _kdf.Delete_DnsmGroupDataCpList();
+            _kdf.Delete_DnsmGroupDataSsList();
+            _kdf.Delete_DnsmGroupDataDsList();
+            _kdf.Delete_DnsmLoadStepModeList();
+            _kdf.Delete_DnsmLoadStepIndList();
+            _kdf.Delete_DnsmGroupReservedCpIndList();
+            _kdf.Delete_DnsmGroupCpConstraintStatusIndList();
+            _kdf.Delete_DnsmGroupCpCurcStatusIndList();
+        }
+        
+        private MainView CreateMainView()
+        {
+            // The view type is resolved by name from the configured system type, so a view class
+            // must exist in EspaProgWin.UserControls named exactly ConfigurationTypeName plus
+            // "View", in an assembly Type.GetType can search.
+            var type = Type.GetType("EspaProgWin.UserControls." + GlobalVariables.ConfigurationTypeName + "View");
+            var userControl = (MainView)Activator.CreateInstance(type);
+            userControl.DataSource = this;
+            
+
+            // Only HOL, MOD and UNI build hardware objects; any other protocol value returns a
+            // view with no hardware created.
+            switch (GlobalVariables.ProtocolType)
+            {
+                case ExtProtEnum.HOL:
+                    userControl.CreateHardwareObjects(this, ExtProtEnum.HOL);
+                    break;
+                case ExtProtEnum.MOD:
+                    userControl.CreateHardwareObjects(this, ExtProtEnum.MOD);
+                    break;
+                case ExtProtEnum.UNI:
+                    userControl.CreateHardwareObjects(this, ExtProtEnum.UNI);
+                    break;
+            }
+
+            // Read-only mode disables the whole view rather than single controls, so every child
+            // control is locked with it.
+            userControl.IsEnabled = (!GlobalVariables.ReadOnlyMode);
+
+            return userControl;
+        }
+    }
+}

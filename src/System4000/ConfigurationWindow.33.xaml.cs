@@ -1,0 +1,373 @@
+using Entities.EntityBrowser;
+using ExcelDataReader;
+using SYLELIA.Core;
+using SYLELIA.DB.Linq;
+using SYLELIA.DB.Query;
+using SYLELIA.EDM;
+using SYLELIA.System4000;
+using Microsoft.CSharp.RuntimeBinder;
+using Microsoft.Win32;
+using MigraDoc.DocumentObjectModel;
+using MigraDoc.DocumentObjectModel.Tables;
+using MigraDoc.Rendering;
+using MigraDoc.Rendering.Printing;
+using Newtonsoft.Json.Linq;
+using PdfSharp.Pdf;
+using RestSharp;
+using RibbonTabControl;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Data;
+using System.IO.Compression;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Markup;
+using SYRETIA.Common.Configuration;
+using IntConstants = Helpers.IntConstants;
+
+namespace System4000
+{
+    /// <summary>
+    /// Interaction logic for ConfigurationWindow.xaml
+    /// </summary>
+    public partial class ConfigurationWindow : Window, INotifyPropertyChanged, IComponentConnector, IStyleConnector
+    {
+        /// <summary>
+        /// Builds the grid sources for the window from CurrentViewItem and sets tab, group and
+        /// check box visibility from its element type. CurrentViewItem and its QUAVIDEX4000 must be set
+        /// before this runs.
+        /// </summary>
+        private void InitializeDataSetViews() {
+            LedDataSets.CollectionChanged += new NotifyCollectionChangedEventHandler(DataSetList_LED_CollectionChanged);
+            KeyDataSets.CollectionChanged += new NotifyCollectionChangedEventHandler(DataSetList_KEY_CollectionChanged);
+            LoadViewDataSets(CurrentViewItem, LedDataSets);
+            DataSetCollectionView_LED = CollectionViewSource.GetDefaultView(LedDataSets);
+            DataSetCollectionView_LED.GroupDescriptions.Add(new PropertyGroupDescription(Helpers.ResourceStrings.Get(67980)));
+            LoadKeyViewDataSets(CurrentViewItem, KeyDataSets);
+            DataSource = DateTime.Now;
+            m_adapterCTElist = new ObservableCollection<AdapterCTE>();
+            // Adapter entries are first gathered in a separate collection, so that the handler
+            // attached below sees each one as an Add on m_adapterCTElist.
+            ObservableCollection<AdapterCTE> observableCollection = new ObservableCollection<AdapterCTE>();
+            foreach (QUAVIDEXCode current in CurrentViewItem.QUAVIDEX4000.QUAVIDEXCodes) {
+                observableCollection.Add(new AdapterCTE(current, this));
+            }
+            ((INotifyCollectionChanged)m_adapterCTElist).CollectionChanged += new NotifyCollectionChangedEventHandler(m_adapterCTElist_CollectionChanged);
+            // status is switched before the copy and switched again after it, which lets the
+            // handler tell the initial load from later edits.
+            status = IntConstants.Get(123664) != 0;
+            foreach (AdapterCTE item in observableCollection) {
+                m_adapterCTElist.Add(item);
+            }
+            status = IntConstants.Get(123668) != 0;
+            // Both grids come from CollectionViewSource.GetDefaultView on the same list, which
+            // hands back one shared view. AdapterCTEView and AdapterCTEView2 are therefore the
+            // same object.
+            AdapterCTEView = CollectionViewSource.GetDefaultView(m_adapterCTElist);
+            CteDataGrid.ItemsSource = AdapterCTEView;
+            // Because the view is shared, the filter set through AdapterCTEView2 replaces the one
+            // set through AdapterCTEView, and both grids show only what FilterAdapterCTE2 keeps.
+            AdapterCTEView2 = CollectionViewSource.GetDefaultView(m_adapterCTElist);
+            CteDataGrid2.ItemsSource = AdapterCTEView2;
+            // The selection is set before any filter is attached, so Items.Count still counts
+            // every adapter entry.
+            if (m_adapterCTElist.Count > IntConstants.Get(123672)) {
+                CteDataGrid.SelectedIndex = CteDataGrid.Items.Count - IntConstants.Get(123676);
+            }
+            AdapterCTEView.Filter = new Predicate<object>(FilterAdapterCTE);
+            AdapterCTEView2.Filter = new Predicate<object>(FilterAdapterCTE2);
+            FourthDataGrid.ItemsSource = DataSetCollectionView_LED;
+            // FifthDataGrid and SixthDataGrid share this view, so the filter set on it below
+            // applies to both grids.
+            DataSetCollectionView_KEY = CollectionViewSource.GetDefaultView(KeyDataSets);
+            FifthDataGrid.ItemsSource = DataSetCollectionView_KEY;
+            SixthDataGrid.ItemsSource = DataSetCollectionView_KEY;
+            if ((int)CurrentViewItem.ElementTypeToDisplay == IntConstants.Get(123680)) {
+                // Takes the first key data set that the cached predicate accepts. Any further
+                // matches are left as they are.
+                GMT4000Window.DataSet dataSet = ((IEnumerable<GMT4000Window.DataSet>)KeyDataSets).FirstOrDefault(DelegateCache.Instance.IsDataSetOfKind);
+                if (dataSet != null) {
+                    // The property is cleared before the flag is changed and then set again, so
+                    // the change to the same object still shows as a new assignment.
+                    ABT4000_KEY_DataSet_SETTING = null;
+                    dataSet.IsReadOnly = IntConstants.Get(123684) != 0;
+                    ABT4000_KEY_DataSet_SETTING = dataSet;
+                    SeventhOptionCheckBox.IsChecked = IntConstants.Get(123688) != 0;
+                } else if (ABT4000_KEY_DataSet_SETTING == null) {
+                    GMT4000Window.DataSet dataSet2 = new GMT4000Window.DataSet(CurrentViewItem.ElementTypeToDisplay) {
+                        ID = IntConstants.Get(123692),
+                        DataSetType = (GMT4000Window.e_DATASETTYP)IntConstants.Get(123696),
+                        DataSetFunction = (GMT4000Window.e_DATASETFUNCTION)IntConstants.Get(123700),
+                        Value = (byte)IntConstants.Get(123704),
+                        Function = (GMT4000Window.e_FUNCTIONTYP)IntConstants.Get(123708),
+                        IsFBFFunctionKey = (FbfFunctionKeyEnum)(byte)IntConstants.Get(123712),
+                        IsReadOnly = IntConstants.Get(123716) != 0,
+                    };
+                    ABT4000_KEY_DataSet_SETTING = dataSet2;
+                    SeventhOptionCheckBox.IsChecked = IntConstants.Get(123720) != 0;
+                }
+                // This filter is attached only for the one element type checked above. For any
+                // other type the key grids show every key data set.
+                DataSetCollectionView_KEY.Filter = new Predicate<object>(FilterABT4000_Key_DataSet);
+            }
+            if (Globals.IsExtendedMode) {
+                int elementKind = (int)CurrentViewItem.ElementTypeToDisplay;
+                bool showDeviceGroups = false;
+                bool showFourthGroup = false;
+                if (elementKind <= IntConstants.Get(123724)) {
+                    // The unsigned cast turns a two-sided range check into one comparison. Values
+                    // below the lower bound wrap to large numbers and fail the test.
+                    if ((uint)(elementKind - IntConstants.Get(123728)) <= (uint)IntConstants.Get(123732)) {
+                        showDeviceGroups = true;
+                    } else if (elementKind == IntConstants.Get(123736)) {
+                        showFourthGroup = true;
+                    } else if (elementKind == IntConstants.Get(123740)) {
+                        showDeviceGroups = true;
+                    }
+                } else if (elementKind <= IntConstants.Get(123744)) {
+                    if (elementKind == IntConstants.Get(123748) || elementKind == IntConstants.Get(123752)) {
+                        showFourthGroup = true;
+                    }
+                } else if ((uint)(elementKind - IntConstants.Get(123756)) <= (uint)IntConstants.Get(123760) || elementKind == IntConstants.Get(123764)) {
+                    showDeviceGroups = true;
+                }
+                // In extended mode some element types show the device groups and others show the
+                // fourth group. The two never both apply, because each type sets at most one flag.
+                if (showDeviceGroups) {
+                    // Device settings and options are only changed for one user level. For every
+                    // other level they keep their current values.
+                    if ((int)Globals.UserLevel == IntConstants.Get(123768)) {
+                        DeviceSettingsEnabled = IntConstants.Get(123772) != 0;
+                        DeviceOptionsEnabled = IntConstants.Get(123776) != 0;
+                    }
+                    DeviceOneHundredThirdGrid.Visibility = (Visibility)IntConstants.Get(123780);
+                    DeviceSixthGroupBox.Visibility = (Visibility)IntConstants.Get(123784);
+                }
+                if (showFourthGroup) {
+                    DeviceFourthGroupBox.Visibility = (Visibility)IntConstants.Get(123788);
+                }
+            } else {
+                int elementKind = (int)CurrentViewItem.ElementTypeToDisplay;
+                bool showFourthGroup;
+                if (elementKind <= IntConstants.Get(123792)) {
+                    if (elementKind <= IntConstants.Get(123796)) {
+                        // The range test is joined by && to an exact match, so showFourthGroup
+                        // follows only that exact match. The same holds for the != tests below.
+                        showFourthGroup = (uint)(elementKind - IntConstants.Get(123800)) > (uint)IntConstants.Get(123804) && elementKind == IntConstants.Get(123808);
+                    } else {
+                        showFourthGroup = elementKind != IntConstants.Get(123812) && elementKind == IntConstants.Get(123816);
+                    }
+                } else if (elementKind <= IntConstants.Get(123820)) {
+                    showFourthGroup = elementKind == IntConstants.Get(123824);
+                } else {
+                    showFourthGroup = elementKind != IntConstants.Get(123836) && elementKind == IntConstants.Get(123840);
+                }
+                if (showFourthGroup) {
+                    DeviceFourthGroupBox.Visibility = (Visibility)IntConstants.Get(123844);
+                }
+            }
+            // Counts the global view items that the cached predicate accepts. Only whether this
+            // count passes a threshold is used below, to show or hide
+            // DeviceFiftiethOptionCheckBox.
+            int num = Navigator.coreControl.GlobalItems.OfType<GlobalViewItem>().Count(DelegateCache.Instance.IsSpecialViewItem);
+            // This visibility is set for every element type and is overridden only in the full
+            // options section.
+            GeneralOptionCheckBoxTwo.Visibility = (Visibility)IntConstants.Get(123848);
+
+            const int FullOptions = 1;
+            const int KeyOptions = 2;
+            const int BasicOptions = 3;
+            const int DeviceOptions = 4;
+            const int WelvirelOptions = 5;
+            GlobalViewItem.ElementType viewType = CurrentViewItem.ElementTypeToDisplay;
+            int typeValue = (int)viewType;
+            // Zero means no options section, and no case of the switch below handles it. Element
+            // types that map to nothing leave all tab and group visibility as set in XAML.
+            int section = 0;
+            if (typeValue <= IntConstants.Get(123852)) {
+                // The offset covers three consecutive element types. Values outside 0 to 2 fall
+                // through to the exact-match tests.
+                int offset = typeValue - IntConstants.Get(123856);
+                if (offset == 0) {
+                    section = BasicOptions;
+                } else if (offset == 1) {
+                    section = KeyOptions;
+                } else if (offset == 2) {
+                    section = DeviceOptions;
+                } else if (typeValue == IntConstants.Get(123860)) {
+                    section = WelvirelOptions;
+                } else if (typeValue == IntConstants.Get(123864)) {
+                    section = DeviceOptions;
+                }
+            } else if (typeValue == IntConstants.Get(123868)) {
+                section = DeviceOptions;
+            } else {
+                switch (typeValue - IntConstants.Get(123872)) {
+                case 0:
+                    section = BasicOptions;
+                    break;
+                case 1:
+                case 2:
+                    section = FullOptions;
+                    break;
+                // These three element types are left at section zero on purpose. They get no
+                // options section.
+                case 3:
+                case 4:
+                case 5:
+                    break;
+                case 6:
+                    section = KeyOptions;
+                    break;
+                default:
+                    if (typeValue == IntConstants.Get(123876)) {
+                        section = DeviceOptions;
+                    }
+                    break;
+                }
+            }
+
+            switch (section) {
+            case FullOptions:
+                displaying_elements = IntConstants.Get(123880) != 0;
+                SecondOptionCheckBoxThree.Visibility = (Visibility)IntConstants.Get(123884);
+                SecondOptionCheckBoxFive.Visibility = (Visibility)IntConstants.Get(123888);
+                GeneralOptionCheckBoxTwo.Visibility = (Visibility)IntConstants.Get(123892);
+                SecondOptionCheckBoxTwo.Visibility = (Visibility)IntConstants.Get(123896);
+                AkustikAbImpulsCheckBox.Visibility = (Visibility)IntConstants.Get(123900);
+                SecondGroupBox.Visibility = (Visibility)IntConstants.Get(123904);
+                SecondOptionGroupBox.Visibility = (Visibility)IntConstants.Get(123908);
+                SecondTabItem.Visibility = (Visibility)IntConstants.Get(123912);
+                NinthTabItem.Visibility = (Visibility)IntConstants.Get(123916);
+                ThirdTabItem.Visibility = (Visibility)IntConstants.Get(123920);
+                SixteenthTabItem.Visibility = (Visibility)IntConstants.Get(123924);
+                SeventeenthTabItem.Visibility = (Visibility)IntConstants.Get(123928);
+                EighteenthTabItem.Visibility = (Visibility)IntConstants.Get(123932);
+                // In the first three sections applyDataSet runs before firstRun is changed, so it
+                // still sees the value firstRun had beforehand.
+                applyDataSet();
+                firstRun = IntConstants.Get(123936) != 0;
+                GeneralOptionCheckBoxNine.IsChecked = IntConstants.Get(123940) != 0;
+                GeneralOptionGrid.Visibility = (Visibility)IntConstants.Get(123944);
+                // This check box depends only on how many special view items exist, not on the
+                // element type.
+                DeviceFiftiethOptionCheckBox.Visibility = (Visibility)(num > IntConstants.Get(123948) ? IntConstants.Get(123956) : IntConstants.Get(123952));
+                DeviceEighthGroupBox.Visibility = (Visibility)IntConstants.Get(123960);
+                break;
+            case KeyOptions:
+                displaying_elements = IntConstants.Get(123964) != 0;
+                SecondOptionCheckBoxThree.Visibility = (Visibility)IntConstants.Get(123968);
+                SecondOptionCheckBoxTwo.Visibility = (Visibility)IntConstants.Get(123972);
+                AkustikAbImpulsCheckBox.Visibility = (Visibility)IntConstants.Get(123976);
+                SecondGroupBox.Visibility = (Visibility)IntConstants.Get(123980);
+                SecondOptionGroupBox.Visibility = (Visibility)IntConstants.Get(123984);
+                // The data set tab depends on the item: its visibility value changes only when the
+                // item has neither keys nor LEDs.
+                SecondTabItem.Visibility = (Visibility)((!CurrentViewItem.HasKeys && !CurrentViewItem.HasLeds) ? IntConstants.Get(123988) : IntConstants.Get(123992));
+                NinthTabItem.Visibility = (Visibility)IntConstants.Get(123996);
+                ThirdTabItem.Visibility = (Visibility)IntConstants.Get(124000);
+                SixteenthTabItem.Visibility = (Visibility)IntConstants.Get(124004);
+                SeventeenthTabItem.Visibility = (Visibility)IntConstants.Get(124008);
+                EighteenthTabItem.Visibility = (Visibility)IntConstants.Get(124012);
+                SecondOptionCheckBoxFive.Visibility = (Visibility)(CurrentViewItem.HasLeds ? IntConstants.Get(124020) : IntConstants.Get(124016));
+                applyDataSet();
+                firstRun = IntConstants.Get(124024) != 0;
+                GeneralOptionCheckBoxNine.IsChecked = IntConstants.Get(124028) != 0;
+                GeneralOptionGrid.Visibility = (Visibility)IntConstants.Get(124032);
+                DeviceFiftiethOptionCheckBox.Visibility = (Visibility)(num > IntConstants.Get(124036) ? IntConstants.Get(124044) : IntConstants.Get(124040));
+                break;
+            case BasicOptions:
+                displaying_elements = IntConstants.Get(124048) != 0;
+                SecondOptionCheckBoxTwo.Visibility = (Visibility)IntConstants.Get(124052);
+                SecondOptionCheckBoxThree.Visibility = (Visibility)IntConstants.Get(124056);
+                AkustikAbImpulsCheckBox.Visibility = (Visibility)IntConstants.Get(124060);
+                SecondGroupBox.Visibility = (Visibility)IntConstants.Get(124064);
+                SecondOptionGroupBox.Visibility = (Visibility)IntConstants.Get(124068);
+                SecondTabItem.Visibility = (Visibility)IntConstants.Get(124072);
+                NinthTabItem.Visibility = (Visibility)IntConstants.Get(124076);
+                ThirdTabItem.Visibility = (Visibility)IntConstants.Get(124080);
+                SixteenthTabItem.Visibility = (Visibility)IntConstants.Get(124084);
+                SeventeenthTabItem.Visibility = (Visibility)IntConstants.Get(124088);
+                EighteenthTabItem.Visibility = (Visibility)IntConstants.Get(124092);
+                SecondOptionCheckBoxFive.Visibility = (Visibility)(CurrentViewItem.HasLeds ? IntConstants.Get(124100) : IntConstants.Get(124096));
+                applyDataSet();
+                firstRun = IntConstants.Get(124104) != 0;
+                GeneralOptionCheckBoxNine.IsChecked = IntConstants.Get(124108) != 0;
+                GeneralOptionGrid.Visibility = (Visibility)IntConstants.Get(124112);
+                DeviceFiftiethOptionCheckBox.Visibility = (Visibility)(num > IntConstants.Get(124116) ? IntConstants.Get(124124) : IntConstants.Get(124120));
+                break;
+            // The device and WELVIREL sections do not call applyDataSet and do not change firstRun.
+            case DeviceOptions:
+                displaying_elements = IntConstants.Get(124128) != 0;
+                SecondOptionCheckBoxOne.Visibility = (Visibility)IntConstants.Get(124132);
+                FourteenthTabItem.Visibility = (Visibility)IntConstants.Get(124136);
+                SecondTabItem.Visibility = (Visibility)IntConstants.Get(124140);
+                GeneralOptionCheckBoxFive.Visibility = (Visibility)IntConstants.Get(124144);
+                ThirdTabItem.Visibility = (Visibility)IntConstants.Get(124148);
+                GeneralOptionCheckBoxSix.Visibility = (Visibility)IntConstants.Get(124152);
+                SixteenthTabItem.Visibility = (Visibility)IntConstants.Get(124156);
+                SeventeenthTabItem.Visibility = (Visibility)IntConstants.Get(124160);
+                EighteenthTabItem.Visibility = (Visibility)IntConstants.Get(124164);
+                GeneralOptionCheckBoxNine.IsChecked = IntConstants.Get(124168) != 0;
+                GeneralOptionGrid.Visibility = (Visibility)IntConstants.Get(124172);
+                // Two element types in the device section take a different visibility here, and
+                // the next two group boxes use the same pair of types.
+                NinthTabItem.Visibility = (Visibility)((typeValue != IntConstants.Get(124176) && typeValue != IntConstants.Get(124180)) ? IntConstants.Get(124184) : IntConstants.Get(124188));
+                SecondGroupBox.Visibility = (Visibility)((typeValue != IntConstants.Get(124192) && typeValue != IntConstants.Get(124196)) ? IntConstants.Get(124200) : IntConstants.Get(124204));
+                SecondOptionGroupBox.Visibility = (Visibility)((typeValue != IntConstants.Get(124208) && typeValue != IntConstants.Get(124212)) ? IntConstants.Get(124216) : IntConstants.Get(124220));
+                // Each of these four grids matches exactly one element type, so at most one of
+                // them takes the matching value.
+                DeviceFortyFirstGrid.Visibility = (Visibility)(typeValue == IntConstants.Get(124224) ? IntConstants.Get(124232) : IntConstants.Get(124228));
+                DeviceFortySecondGrid.Visibility = (Visibility)(typeValue == IntConstants.Get(124236) ? IntConstants.Get(124244) : IntConstants.Get(124240));
+                DeviceFortyThirdGrid.Visibility = (Visibility)(typeValue == IntConstants.Get(124248) ? IntConstants.Get(124256) : IntConstants.Get(124252));
+                DeviceFortyFourthGrid.Visibility = (Visibility)(typeValue == IntConstants.Get(124260) ? IntConstants.Get(124268) : IntConstants.Get(124264));
+                break;
+            case WelvirelOptions:
+                displaying_elements = IntConstants.Get(124272) != 0;
+                SecondOptionCheckBoxOne.Visibility = (Visibility)IntConstants.Get(124276);
+                SecondOptionCheckBoxTwo.Visibility = (Visibility)IntConstants.Get(124280);
+                FourteenthTabItem.Visibility = (Visibility)IntConstants.Get(124284);
+                SecondTabItem.Visibility = (Visibility)IntConstants.Get(124288);
+                GeneralOptionCheckBoxFive.Visibility = (Visibility)IntConstants.Get(124292);
+                ThirdTabItem.Visibility = (Visibility)IntConstants.Get(124296);
+                GeneralOptionCheckBoxSix.Visibility = (Visibility)IntConstants.Get(124300);
+                NinthTabItem.Visibility = (Visibility)IntConstants.Get(124304);
+                SixteenthTabItem.Visibility = (Visibility)IntConstants.Get(124308);
+                SeventeenthTabItem.Visibility = (Visibility)IntConstants.Get(124312);
+                EighteenthTabItem.Visibility = (Visibility)IntConstants.Get(124316);
+                GeneralOptionGrid.Visibility = (Visibility)IntConstants.Get(124320);
+                ThirteenthTabItem.Visibility = (Visibility)IntConstants.Get(124324);
+                FifteenthTabItem.Visibility = (Visibility)IntConstants.Get(124328);
+                // The check box state is taken from the first WELVIREL configuration entry only. If
+                // there is none, IsChecked stays as it was.
+                if (CurrentViewItem.QUAVIDEX4000.GetTKDIMTConf().Any()) {
+                    byte welvirelType = Convert.ToByte(CurrentViewItem.QUAVIDEX4000.GetTKDIMTConf().First().Type);
+                    // The same unsigned range check as above. An WELVIREL type inside the range takes
+                    // one state and any other type takes the other.
+                    if ((uint)(welvirelType - IntConstants.Get(124332)) > (uint)IntConstants.Get(124336)) {
+                        GeneralOptionCheckBoxNine.IsChecked = IntConstants.Get(124344) != 0;
+                    } else {
+                        GeneralOptionCheckBoxNine.IsChecked = IntConstants.Get(124340) != 0;
+                    }
+                }
+                break;
+            }
+
+            // The column span of the two adapter grids changes only when the adapter count goes
+            // over the threshold. Otherwise they keep their XAML spans.
+            if (CurrentViewItem.QUAVIDEX4000.Adapters.Count > IntConstants.Get(124348)) {
+                Grid.SetColumnSpan(adapterGrid, IntConstants.Get(124352));
+                Grid.SetColumnSpan(DeviceFirstDataGrid, IntConstants.Get(124356));
+            }
+        }
+    }
+}

@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Data;
+
+using Designer.Navigation;
+
+using SYLELIA.EN54;
+using SYLELIA.EN54.Settings;
+using SYLELIA.SystemAFx;
+using SYLELIA.System4000;
+
+using SYLELIA.G4000.ViewModels;
+
+using static ASx;
+using static HardwareConfigrationExporter;
+
+namespace System4000
+{
+    public partial class ConfigurationWindow
+    {
+        public bool NotifierConvTabView_Vip_Filter(object item)
+        {
+            QUAVIDEXDriverNtfConvTable spec = (QUAVIDEXDriverNtfConvTable)item;
+            return ((UInt16)(spec.µNtf_conv_typ[1]) == 0x4100);
+        }
+
+        public bool NotifierConvTabView_Device_Filter(object item)
+        {
+            QUAVIDEXDriverNtfConvTable spec = (QUAVIDEXDriverNtfConvTable)item;
+            // Exact complement of the Vip filter: an entry whose second conversion type word is
+            // 0x4100 goes to the priority view, every other entry to the device view, so each
+            // entry shows in exactly one grid.
+            return ((((UInt16)(spec.µNtf_conv_typ[1]) == 0x4100) ? 1 : 0) == 0);
+        }
+
+        private void LoadDevices()
+        {
+            var allSIOs = µConfigModel.AllQUAVIDEXSio;
+            // Only serial interfaces whose module is not QUAVIDEX_SIO_Disp count; if none remain the
+            // window switches to standalone mode.
+            List<QUAVIDEXSio> sios = allSIOs.Where(s => s.SC_Module != MOD_000005_Aux.QUAVIDEX_SIO_Disp).ToList();
+            if (sios.Any())
+            {
+                DeviceOneHundredThirdGrid.Visibility = Visibility.Visible;
+                DeviceSixthGroupBox.Visibility = Visibility.Visible;
+                selectedDevice = sios.First();
+                AdapterQUAVIDEXSio sio = new AdapterQUAVIDEXSio(selectedDevice);
+                var parit = sio.µSIO_Parität;
+                // With even or odd parity the speed is forced to 9600 bps through the adapter
+                // before any controls are bound to it.
+                if (parit == SioParitaet.Even || parit == SioParitaet.Odd)
+                {
+                    sio.µGeschwindigkeitBps = 9600;
+                }
+                // First() throws if AllQUAVIDEXAllgemein is empty, so at least one entry is required
+                // whenever a serial interface exists.
+                DeviceThirdPanelAlt.DataContext = µConfigModel.AllQUAVIDEXAllgemein.First();
+                ConfigGroupBox.DataContext = selectedDevice;
+                DeviceSeventyFirstGrid.DataContext = selectedDevice;
+                DeviceSeventyFirstGridAlt.DataContext = selectedDevice;
+                cb_Kommunikationstype(HerstellerType);
+                Uebersetzungstabelle_befuellen(cb_Herstellertyp.SelectedItem);
+                foreach (QUAVIDEXDriverQuadanorTable quadanorTabel in µConfigModel.QUAVIDEXDriverQuadanorTable)
+                {
+                    driver_Quadanor_table.Add(quadanorTabel);
+                }
+
+                DeviceSeventhDataGrid.ItemsSource = driver_Quadanor_table;
+
+                switch (PanelTypeID)
+                {
+                    case GlobalViewItem.ElementType.EventSourceGatewayTransparent:
+                    case GlobalViewItem.ElementType.EventSourceGatewayFire:
+                    case GlobalViewItem.ElementType.EventSourceGatewayWork:
+                    case GlobalViewItem.ElementType.EventSourceComGate:
+                    case GlobalViewItem.ElementType.EventSourceGatewayCarmenRS:
+                    case GlobalViewItem.ElementType.EventSourceGatewayASTRARS:
+                        DeviceSeventhNumeric.DataContext = sio;
+                        DeviceSixthOptionCheckBox.DataContext = sio;
+                        break;
+                }
+
+                switch (PanelTypeID)
+                {
+                    case GlobalViewItem.ElementType.EventSourceGatewayTransparent:
+                    case GlobalViewItem.ElementType.EventSourceGatewayFire:
+                    case GlobalViewItem.ElementType.EventSourceGatewayWork:
+                    case GlobalViewItem.ElementType.EventSourceComGate:
+                        // Cleared before refilling so a repeated load does not duplicate entries;
+                        // the quadanor and zone tables above and below are not cleared this way.
+                        driver_Ntf_conv_tab.Clear();
+                        foreach (QUAVIDEXDriverNtfConvTable t in µConfigModel.QUAVIDEXDriverNtfConvTable)
+                        {
+                            driver_Ntf_conv_tab.Add(t);
+                        }
+                        // Both views wrap the same collection, so an edit through either grid
+                        // changes the shared entries, and each view filters independently.
+                        m_fire_tab = new ListCollectionView(driver_Ntf_conv_tab);
+                        DeviceNinthDataGrid.ItemsSource = m_fire_tab;
+                        m_fire_tab.Filter = new Predicate<object>(NotifierConvTabView_Device_Filter);
+
+                        m_vip_tab = new ListCollectionView(driver_Ntf_conv_tab);
+                        DeviceTenthDataGrid.ItemsSource = m_vip_tab;
+                        m_vip_tab.Filter = new Predicate<object>(NotifierConvTabView_Vip_Filter);
+                        break;
+                }
+
+                driver_Zone_range_table = GetCollection_QUAVIDEXDriverZoneRange();
+                foreach (QUAVIDEXDriverZoneRange z in µConfigModel.QUAVIDEXDriverZoneRange)
+                {
+                    driver_Zone_range_table.Add(z);
+                }
+
+                DeviceEighthDataGrid.ItemsSource = driver_Zone_range_table;
+
+                // Enum values 5 and 6 are left out of the parity choices. If the current parity is
+                // one of them, IndexOf returns -1 and the box shows no selection.
+                var depre = Enum.GetValues(typeof(SioParitaet)).Cast<SioParitaet>().Where(t => !((int)t == 5 || (int)t == 6)).ToList();
+                QuadanorParityBox.ItemsSource = depre;
+                QuadanorParityBox.SelectedIndex = depre.IndexOf(sio.µSIO_Parität);
+            }
+            else
+            {
+                // No device panels are loaded here, so the grids and data contexts set in the
+                // other branch stay unset.
+                IsStandaloneMode = true;
+                QuadanorParityBox.Visibility = Visibility.Visible;
+                Speed.Visibility = Visibility.Visible;
+                DeviceOneHundredThirdGrid.Visibility = Visibility.Hidden;
+                DeviceSeventhGroupBox.Visibility = Visibility.Hidden;
+            }
+        }
+
+        private void ResetComboBoxes()
+        {
+            DeviceEleventhComboBox.Items.Clear();
+            DeviceEleventhComboBox.Items.Add("Option 1");
+            DeviceEleventhComboBox.Items.Add("Option 2");
+            DeviceEleventhComboBox.Items.Add("Option 3");
+            DeviceEleventhComboBox.Items.Add("Option 4");
+            DeviceEleventhComboBox.Items.Add("Option 5");
+            DeviceEleventhComboBox.Items.Add("Option 6");
+            DeviceEleventhComboBox.Items.Add("Option 7");
+            DeviceEleventhComboBox.Items.Add("Option 8");
+            DeviceEleventhComboBox.Items.Add("Option 9");
+            DeviceEleventhComboBox.Items.Add("Option 10");
+            DeviceEleventhComboBox.Items.Add("Option 11");
+            DeviceEleventhComboBox.Items.Add("Option 12");
+            QuadanorDataBitsBox.Items.Clear();
+            QuadanorDataBitsBox.Items.Add("Option 1");
+            QuadanorDataBitsBox.Items.Add("Option 2");
+            DeviceFourteenthComboBox.Items.Clear();
+            DeviceFourteenthComboBox.Items.Add("Option 1");
+            DeviceFourteenthComboBox.Items.Add("Option 2");
+        }
+
+        private void InitializeWindowData()
+        {
+            InitializeResources();
+            // Must run after InitializeResources and before the module and driver table steps,
+            // which can depend on the selected device and tables filled here.
+            LoadDevices();
+            InitializeModules();
+            InitializeDriverTables();
+            InitializeDataSetViews();
+            InitializeAdapters();
+            InitializeRecipients();
+            InitializeControlSettings();
+            object context = DataContext;
+            // Clearing and restoring the same DataContext makes every binding in the window
+            // re-evaluate, so bindings read the values filled in by the steps above.
+            DataContext = null;
+            DataContext = context;
+            SelectPage(0);
+        }
+    }
+}

@@ -1,0 +1,253 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using SYLELIA.System4000;
+using System.Windows.Input;
+
+namespace System4000
+{
+    public partial class ConfigurationWindow : Window
+    {
+
+        public void SwitchDeviceType(GlobalViewItem _gvi)
+        {
+            // Only the two panel kinds fill device lists; any other item leaves the lists
+            // unchanged. Each list is handed to its own EnumDisplayer through Eingabe_2nd.
+            if ((_gvi == Loop.Instance.GlobalViewInit.Zentrale) || (_gvi == Loop.Instance.GlobalViewInit.Teilzentrale))
+            {
+                if (_gvi == Loop.Instance.GlobalViewInit.Zentrale)
+                {
+                    // The first list holds AlpineIns and the AV_6000 language variants, the second
+                    // the devices offered after them.
+                    EnumDisplayer edCmbItems = new EnumDisplayer();
+                    List<object> cmbItems = new List<object>();
+                    cmbItems.Add(ModbusDeviceType.AlpineIns);
+                    cmbItems.Add(ModbusDeviceType.AV_6000_De);
+                    cmbItems.Add(ModbusDeviceType.AV_6000_En);
+                    cmbItems.Add(ModbusDeviceType.AV_6000_Es);
+                    cmbItems.Add(ModbusDeviceType.AV_6000_It);
+                    edCmbItems.Eingabe_2nd(cmbItems);
+                    EnumDisplayer edNach = new EnumDisplayer();
+
+                    List<object> nach = new List<object>();
+                    nach.Add(ModbusDeviceType.SC_1000_1);
+                    nach.Add(ModbusDeviceType.SC_1200_1);
+                    nach.Add(ModbusDeviceType.SC_1200S_1);
+                    nach.Add(ModbusDeviceType.SCenario);
+                    nach.Add(ModbusDeviceType.SC_2000);
+                    nach.Add(ModbusDeviceType.AV6000_FC7);
+                    nach.Add(ModbusDeviceType.GPI32_1);
+                    nach.Add(ModbusDeviceType.MiniPlexToMaster);
+                    edNach.Eingabe_2nd(nach);
+                }
+                else if (_gvi == Loop.Instance.GlobalViewInit.Teilzentrale)
+                {
+                    #region Teilzentrale
+
+                    // Device types a sub-panel may use, followed by the IQ8Control variants in a
+                    // separate list.
+                    EnumDisplayer edTrTyp = new EnumDisplayer();
+                    List<object> trTyp = new List<object>();
+                    trTyp.Add(ModbusDeviceType.MMZ1000_1);
+                    trTyp.Add(ModbusDeviceType.MlPlx_IL_EW);
+                    trTyp.Add(ModbusDeviceType.Safenet_ASP_iL);
+                    trTyp.Add(ModbusDeviceType.MiniPlex_II_1);
+                    trTyp.Add(ModbusDeviceType.KSZ_Kombi);
+                    trTyp.Add(ModbusDeviceType.KSZ_Kombi_neu);
+                    trTyp.Add(ModbusDeviceType.MiniPlexToSalve);
+                    edTrTyp.Eingabe_2nd(trTyp);
+
+                    EnumDisplayer edMgTyp = new EnumDisplayer();
+                    List<object> mgnTyp = new List<object>();
+                    mgnTyp.Add(ModbusDeviceType.IQ8Control);
+                    mgnTyp.Add(ModbusDeviceType.IQ8Control_S);
+                    mgnTyp.Add(ModbusDeviceType.IQ8Control_HS);
+                    mgnTyp.Add(ModbusDeviceType.IQ8Control_PD);
+                    mgnTyp.Add(ModbusDeviceType.IQ8Control_I);
+                    mgnTyp.Add(ModbusDeviceType.IQ8Control_Graphic);
+                    edMgTyp.Eingabe_2nd(mgnTyp);
+                    #endregion
+                }
+            }
+        }
+
+
+        #region Properties
+        public bool PreviewOtherDevice
+        {
+            get { return IsOptionOneChecked; }
+            set
+            {
+                // The change is raised only when the value really differs, so setting the same
+                // value again sends no notification.
+                if (IsOptionOneChecked != value)
+                {
+                    IsOptionOneChecked = value;
+                    OnPropertyChanged("PreviewOtherDevice");
+                }
+            }
+        }
+        #endregion
+        #region Helpers
+        private void NewTDERow_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            // The add and refresh commands are enabled only when the active view item's level is
+            // not 0.
+            e.CanExecute = Loop.Instance.GlobalViewInit.Getlvl(Loop.Instance.GlobalViewInit.ActiveViewItem) != 0;
+        }
+        private void ChachTDE_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = Loop.Instance.GlobalViewInit.Getlvl(Loop.Instance.GlobalViewInit.ActiveViewItem) != 0;
+        }
+
+
+        private void ChachTDE_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            SelectAdaptersForView();
+        }
+        #endregion
+        #region Events
+
+        /// <summary>
+        /// Builds a row numbered 1/1/1 that takes the current object texts for panel, group and
+        /// detector. The handlers use it when the grid already has two or more rows.
+        /// </summary>
+        private void AddDefaultAdapter()
+        {
+            AdapterTDE _apNew = new AdapterTDE();
+            _apNew.KSNummer = 1;
+            _apNew.Loop = 1;
+            _apNew.ID = 1;
+            _apNew.TextZentrale = ObjectTextZentrale;
+            _apNew.TextGruppe = ObjectTextGruppe;
+            _apNew.TextMelder = ObjectTextMelder;
+
+            AddTDE(_apNew);
+        }
+        public static bool CheckAlphaNumericElement(object _element, long _min, uint _max)
+        {
+            uint _temp;
+            // Empty text, and any text that does not parse as an unsigned 32-bit number (a sign, a
+            // decimal point or a value above 4294967295), counts as invalid. A null _element
+            // throws here instead of returning true.
+            if (!string.IsNullOrEmpty(_element.ToString()))
+            {
+                if (UInt32.TryParse(_element.ToString(), out _temp))
+                {
+                    // Returns true when the value is out of range, so true means invalid. The
+                    // lower bound is a long while the upper is a uint; a _min of 0 or less never
+                    // rejects anything, because a parsed uint is never negative.
+                    return (_temp < _min || _temp > _max);
+                }
+                else return true;
+            }
+            else return true;
+        }
+
+
+        /// <summary>
+        /// Maps each object type to its localized text. Any value not listed, including new enum
+        /// members, gets the "not defined" text.
+        /// </summary>
+        static string GetDeviceTypeText(QUAVIDEXObjText_TypEnum_Miderel val)
+        {
+            switch (val)
+            {
+                case (QUAVIDEXObjText_TypEnum_Miderel.Meldergruppe):
+                    return Sprache.Instance.GetText(TextID.ObjType_Meldergruppe);
+                case (QUAVIDEXObjText_TypEnum_Miderel.Eingang):
+                    return Sprache.Instance.GetText(TextID.ObjType_Eingang);
+                case (QUAVIDEXObjText_TypEnum_Miderel.Steuerung):
+                    return Sprache.Instance.GetText(TextID.ObjType_Steuerung);
+                case (QUAVIDEXObjText_TypEnum_Miderel.Extern):
+                    return Sprache.Instance.GetText(TextID.ObjType_Extern);
+                case (QUAVIDEXObjText_TypEnum_Miderel.Bedienfeld):
+                    return Sprache.Instance.GetText(TextID.ObjType_Bedienfeld);
+                case (QUAVIDEXObjText_TypEnum_Miderel.Batterie):
+                    return Sprache.Instance.GetText(TextID.ObjType_Batterie);
+                case (QUAVIDEXObjText_TypEnum_Miderel.Netz):
+                    return Sprache.Instance.GetText(TextID.ObjType_Netz);
+                case (QUAVIDEXObjText_TypEnum_Miderel.Feuerwehr_Anzeigetableau):
+                    return Sprache.Instance.GetText(TextID.ObjType_Feuerwehr);
+                case (QUAVIDEXObjText_TypEnum_Miderel.Teilzentrale):
+                    return Sprache.Instance.GetText(TextID.ObjType_Teilzentrale);
+                case (QUAVIDEXObjText_TypEnum_Miderel.Verbindung):
+                    return Sprache.Instance.GetText(TextID.ObjType_Verbindung);
+                case (QUAVIDEXObjText_TypEnum_Miderel.Ring):
+                    return Sprache.Instance.GetText(TextID.ObjType_Ring);
+                case (QUAVIDEXObjText_TypEnum_Miderel.Löschbereich):
+                    return Sprache.Instance.GetText(TextID.ObjType_Loeschbereich);
+                case (QUAVIDEXObjText_TypEnum_Miderel.Hauptzentrale):
+                    return Sprache.Instance.GetText(TextID.ObjType_Hauptzentrale);
+                default:
+                    return Sprache.Instance.GetText(TextID.GenNichtDefiniert);
+            }
+        }
+        #endregion
+
+        private void SelectAdaptersForView()
+        {
+            // ShowZentrNr picks which rows get removed. When it is set, every adapter whose
+            // SrulIndex differs from C4000_200 is removed; when it is clear, only the C4000_200
+            // adapters are removed. Only the first panel's view options are read.
+            IEnumerable<AdapterTDE> ate = Configuration.Panels[0].ViewOptions.ShowZentrNr
+                    ? AdapterTdeList.Where(x => x.SrulIndex != SrulDevice.C4000_200.Index)
+                    : AdapterTdeList.Where(x => x.SrulIndex == SrulDevice.C4000_200.Index);
+
+            // The query is lazy and reads AdapterTdeList while the loop removes entries by key
+            // from Configuration.Panels.Adapters. If those two are the same collection, the
+            // removal changes it during enumeration.
+            using (IEnumerator<AdapterTDE> ie = ate.GetEnumerator())
+            {
+                while (ie.MoveNext())
+                {
+                    AdapterTDE ap = ie.Current;
+                    Configuration.Panels.Adapters.Remove(ap.Key);
+                }
+            }
+        }
+        #region Checked-Event-Handler
+        private void cbShowZentrNr_Checked(object sender, RoutedEventArgs e)
+        {
+            Configuration.Panels[0].ViewOptions.ShowZentrNr = true;
+            IEnumerable<AdapterTDE> at1 = adapterGrid.Items.OfType<AdapterTDE>();
+            // With fewer than two rows the first row is added again through AddTDE. First() throws
+            // if the grid holds no AdapterTDE at all, so this branch relies on at least one row
+            // being present.
+            if (adapterGrid.Items.Count < 2)
+                AddTDE(at1.First());
+            else
+                AddDefaultAdapter();
+        }
+
+        private void cbShowZentrNr_Unchecked(object sender, RoutedEventArgs e)
+        {
+            Configuration.Panels[0].ViewOptions.ShowZentrNr = false;
+            IEnumerable<AdapterTDE> at1 = adapterGrid.Items.OfType<AdapterTDE>();
+            if (adapterGrid.Items.Count < 2)
+            {
+                // This value is changed before the first row is added again, so the row is added
+                // after the new value is in place.
+                DeviceNineteenthNumericAlt.ChangeValue("15");
+                AddTDE(at1.First());
+            }
+            else
+                AddDefaultAdapter();
+        }
+
+        private void cbShowVornullen_Checked(object sender, RoutedEventArgs e)
+        {
+            Configuration.Panels[0].ViewOptions.ShowVornullen = true;
+            IEnumerable<AdapterTDE> at1 = adapterGrid.Items.OfType<AdapterTDE>();
+            if (adapterGrid.Items.Count < 2)
+            {
+                AddTDE(at1.First());
+            }
+            else
+                AddDefaultAdapter();
+        }
+        #endregion
+    }
+}

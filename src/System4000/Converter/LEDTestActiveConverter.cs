@@ -1,0 +1,27 @@
+namespace System4000.Converter
+{
+#region Using Directives
+
+using RibbonLibrary.ViewModels;
+using System;
+using System.Windows.Data;
+
+#endregion
+
+public partial class LEDTestActiveConverter : IValueConverter
+{
+#region Public Methods and Operators
+
+public object ConvertBack(
+    object value,
+    global::System.Type targetType,
+    object parameter,
+    global::System.Globalization.CultureInfo culture)
+{
+    // One-way conversion; writing back through the binding throws NotSupportedException.
+    throw new NotSupportedException();
+}
+
+    #endregion
+}
+}

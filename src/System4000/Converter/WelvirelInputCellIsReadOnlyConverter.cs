@@ -1,0 +1,18 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+
+namespace System4000.Converter
+{
+    public partial class WelvirelInputCellIsReadOnlyConverter : IValueConverter
+    {
+        /// <summary>
+        /// Read-only state is computed for display only; a binding that tries to write it back gets
+        /// NotSupportedException.
+        /// </summary>
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}

@@ -1,0 +1,282 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Controls;
+using System.Windows;
+using System.Windows.Media;
+using System.Xml.Linq;
+using System.Windows.Input;
+using System.Diagnostics;
+using System4200.Commands.Logical;
+using System3000.GraphClasses;
+using System4000.ClassDefinitions.Logical.ConnectionFinder;
+using System.IO.Compression;
+using System4200.Commands.Stacking;
+
+namespace System4000
+{
+    public partial class GlobalView : Canvas, INotifyPropertyChanged
+    {
+
+        #region Connection Manipulation
+
+        #region View Locking Function
+
+        /// <summary>
+        /// Enabled only when a drawing grid exists and its locked stacking group stack is not
+        /// empty. ViewReturnCommand_Executed pops without checking, so it relies on this guard.
+        /// </summary>
+        private void ViewReturnCommand_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            if (this.GetDrawingGrid() != null)
+
+                e.CanExecute = this.GetDrawingGrid().LockedStackingGroupStack.Count() > 0 ? true : false;
+
+            else
+                e.CanExecute = false;
+        }
+
+        private void ViewReturnCommand_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            // Removes the most recently locked group, so the view steps back out one level per
+            // execution.
+            this.GetDrawingGrid().LockedStackingGroupStack.Pop();
+        }
+
+        #endregion
+
+        #region Connection Highlighting
+
+        /// <summary>
+        /// Shows the highlight on selected links and collapses it on every other link, including
+        /// those whose selection state is null.
+        /// </summary>
+        private void LinkInfo_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
+            {
+                if (l.IsSelected == true)
+                {
+                    l.HighlightConnection(Visibility.Visible);
+                }
+
+                else if (l.IsSelected == false)
+                    l.HighlightConnection(Visibility.Collapsed);
+
+                else if (l.IsSelected == null)
+                    l.HighlightConnection(Visibility.Collapsed);
+            }
+        }
+
+        /// <summary>
+        /// Stays enabled with zero or several links. It is disabled only when the single link is
+        /// not an event link or plays back in Auto mode.
+        /// </summary>
+        private void LinkInfo_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            bool isEnabled = true;
+
+            if (this.GetDrawingGrid().Children.OfType<Link>().Count() == 1)
+            {
+                if (this.GetDrawingGrid().Children.OfType<Link>().First().IsEvent == false || this.GetDrawingGrid().Children.OfType<Link>().First().LinkMode == Link.PlaybackMode.Auto)
+                    isEnabled = false;
+            }
+
+            e.CanExecute = isEnabled;
+        }
+
+
+        private void LinkInfo_Delete_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
+            {
+                // Hidden keeps the highlight's layout space, unlike the Collapsed state used when
+                // highlighting.
+                l.HighlightConnection(Visibility.Hidden);
+                // Clears the tooltip text on every link, not only selected ones.
+                l.ToolTip = "";
+            }
+        }
+
+        private void LinkInfo_Delete_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            bool isEnabled = true;
+
+            // Disabled only when the single link is a data link. With zero or several links it
+            // stays enabled.
+            if (this.GetDrawingGrid().Children.OfType<Link>().Count() == 1)
+            {
+                if (this.GetDrawingGrid().Children.OfType<Link>().First().IsDataLink == true)
+                {
+                    isEnabled = false;
+                }
+            }
+
+            e.CanExecute = isEnabled;
+        }
+
+        #endregion
+
+        #region Event Connection Color Change
+
+        #region Black Connection Color
+
+        private void ConnectionColor_Black_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
+            {
+                l.ChangeConnectionColors(ConnectionColor.Black());
+            }
+        }
+
+        #endregion
+
+        #region Yellow Connection Color
+
+        private void ConnectionColor_Yellow_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
+            {
+                l.ChangeConnectionColors(ConnectionColor.Yellow());
+            }
+        }
+
+        #endregion
+
+        #region Red Connection Color
+
+        private void ConnectionColor_Red_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
+            {
+                l.ChangeConnectionColors(ConnectionColor.Red());
+            }
+        }
+
+        #endregion
+
+        #region Blue Connection Color
+
+        private void ConnectionColor_Blue_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
+            {
+                l.ChangeConnectionColors(ConnectionColor.Blue());
+            }
+        }
+
+        #endregion
+
+        #region Enabled Command
+
+        /// <summary>
+        /// The colour commands recolour every link but are enabled only when exactly one link
+        /// exists, so in practice one link changes.
+        /// </summary>
+        private void ConnectionColor_Enabled(object sender, CanExecuteRoutedEventArgs e) => e.CanExecute = this.GetDrawingGrid().Children.OfType<Link>().Count() == 1;
+
+        #endregion
+
+        #endregion
+
+        #endregion
+
+        /// <summary>
+        /// Returns the rendered width and height of the global view.
+        /// </summary>
+        /// <returns></returns>
+        public Size GetGlobalViewContainerRatio()
+        {
+            // RenderSize holds the size from the last layout pass and is zero before the view is
+            // first rendered.
+            Size actualSize = this.RenderSize;
+
+            double width = actualSize.Width;
+
+
+            actualSize = this.RenderSize;
+
+            return new Size(width, actualSize.Height);
+        }
+
+        #region Gets
+
+        private bool TryExportView(out XElement xmlSave, out string errorMessage)
+        {
+            bool saveSuccess = true;
+
+            // Numeration is reset before the items are ordered and converted, so the saved numbers
+            // follow the current layout.
+            this.ResetNumerationStamping(this.GetDrawingGrid());
+
+            List<GlobalViewItem> items = this.GetDrawingGrid().Children.OfType<GlobalViewItem>().ToList();
+
+            List<GlobalViewItem> result = Find_X_Position(items, true, false);
+
+            List<Link> links = this.GetDrawingGrid().Children.OfType<Link>().ToList();
+
+            // Only the conversion result decides the return value. The XML is still built and
+            // returned when the conversion fails, and errorMessage comes from this call.
+            saveSuccess = ConvertTo_Internal_GlobalView(result, out errorMessage);
+
+            foreach (GlobalViewItem Element in result)
+            {
+                // Link points and coordinates are stored on each item before serialization, so
+                // ItemToXml can read them.
+                GlobalViewItem.SaveLinkPoints(Element);
+                GlobalViewItem.SaveGlobalViewElementCoordinates(Element);
+                // This check runs only in debug builds and expects every item to have saved
+                // coordinates.
+                Debug.Assert(Element.saveCoordinatePoints.Length.ToString() != "0");
+            }
+
+            // Items are serialized in child order, not in the order returned by Find_X_Position.
+            XElement elementsElem = BuildItemsElement(items);
+
+            XElement linksElem = BuildLinksXml(links);
+
+
+            //creating the information element object
+            XElement info = new XElement("Info");
+
+            // Local time, formatted with the application's display format.
+            string time = DateTime.Now.ToString(App.DateTimeDisplay);
+
+            XElement savedBy = new XElement("SavedBy", App.ElementAnalyzer.LoggedOnEMPNumber);
+
+            XElement softwareVersion = new XElement("SoftwareVersion", App.SoftwareVersion);
+
+            XElement fileSavedDate = new XElement("FileSavedDate", time);
+
+            info.Add(savedBy);
+            info.Add(softwareVersion);
+            info.Add(fileSavedDate);
+
+            //createing the combined save string
+            XElement result1 = new XElement("SaveCanvas");
+
+            // The root holds items, then links, then save details.
+            result1.Add(elementsElem);
+            result1.Add(linksElem);
+            result1.Add(info);
+
+            xmlSave = result1;
+
+            return saveSuccess;
+        }
+
+        private static bool AreSameGroup(IGroup x, IGroup y)
+        {
+            // Items count as one group when their outermost base groups match.
+            IGroup groupOne = GlobalViewHelpClass.GetBaseGroup(x);
+            IGroup groupTwo = GlobalViewHelpClass.GetBaseGroup(y);
+
+            return ReferenceEquals(groupOne.Number, groupTwo.Number);
+        }
+
+        private XElement BuildItemsElement(IEnumerable<GlobalViewItem> globalViewItemsParam) => new XElement("GlobalViewItems", globalViewItemsParam.Select(ItemToXml));
+
+        #endregion
+    }
+}

@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Xml;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+
+using System4000.Logging;
+
+namespace System4000 {
+    public partial class GlobalView : Canvas, INotifyPropertyChanged {
+
+        private XElement CreateItemXml(GlobalViewItem item) {
+            List<object> objs = new List<object>();
+            objs.Add(new XAttribute(XNamespace.Xml.GetName("space"), "preserve"));
+            objs.Add(XNamespace.Xml.GetName("lang"));
+            objs.Add(XNamespace.None.GetName("name"));
+            objs.Add(XNamespace.None.GetName("isTransparent"));
+            objs.Add(XNamespace.None.GetName("isFillEnabled"));
+            objs.Add(XNamespace.None.GetName("isStrokeEnabled"));
+            objs.Add(XNamespace.None.GetName("isTextEnabled"));
+            objs.Add(XNamespace.None.GetName("isGlowEnabled"));
+            objs.Add(XNamespace.None.GetName("isShowContentsWhenSelected"));
+            objs.Add(XNamespace.None.GetName("isChangeCursor"));
+            objs.Add(XNamespace.None.GetName("isAlwaysShowDescription"));
+            objs.Add(XNamespace.None.GetName("isAllowedToBeHonored"));
+            objs.Add(XNamespace.None.GetName("isCheckedBoardIdField"));
+            objs.Add(XNamespace.None.GetName("iconOffset"));
+            objs.Add(XNamespace.None.GetName("ToolTip"));
+            objs.Add(XNamespace.None.GetName("HotKey"));
+            objs.Add(XNamespace.None.GetName("Text"));
+            objs.Add(XNamespace.None.GetName("TextDirection"));
+            objs.Add(XNamespace.None.GetName("numberOfLines"));
+            objs.Add(XNamespace.None.GetName("alignment"));
+            objs.Add(XNamespace.None.GetName("padding"));
+            objs.Add(XNamespace.None.GetName("margin"));
+            objs.Add(XNamespace.None.GetName("Cursor"));
+            objs.Add(XNamespace.None.GetName("IsDraggable"));
+            objs.Add(XNamespace.None.GetName("BorderType"));
+            objs.Add(XNamespace.None.GetName("Icon"));
+            objs.Add(XNamespace.None.GetName("IconLibraryName"));
+            objs.Add(XNamespace.None.GetName("IconLibraryKeyName"));
+            objs.Add(XNamespace.None.GetName("IconWidth"));
+            objs.Add(XNamespace.None.GetName("IconHeight"));
+            objs.Add(XNamespace.None.GetName("IconFilledColorMember"));
+            objs.Add(XNamespace.None.GetName("IconStrokeColorMember"));
+            objs.Add(XNamespace.None.GetName("AlignImageAndText"));
+            objs.Add(XNamespace.None.GetName("ControlSpecificProperties"));
+            if (item.Icon?.Name == "icon_slideshow") {
+                objs.Add(XNamespace.None.GetName("EmbeddedData"));
+                objs.Add(XNamespace.None.GetName("EmbeddedFileExtension"));
+            }
+            if (item.Icon?.Name == "icon_appfiles") {
+                objs.Add(XNamespace.None.GetName("AppFilesLinks"));
+            }
+            objs.Add(XNamespace.None.GetName("EventInfos"));
+            return XmlHelper.GetXElementByXML(XmlHelper.SerializeObject(item), objs.ToArray());
+        }
+
+        private static string SerializeItem(GlobalViewItem item) {
+            XmlSerializer serializer = new XmlSerializer(item.GetType());
+            using (StringWriter writer = new StringWriter()) {
+                serializer.Serialize(writer, item);
+                writer.Close();
+                return writer.ToString();
+            }
+        }
+
+        private static XElement BuildLinksXml(IEnumerable<Link> links) {
+            XElement xLinks = new XElement(XNamespace.None.GetName("Links"), links.Select(x => new XElement(XNamespace.None.GetName("Link"), new XAttribute(XNamespace.None.GetName("X"), x.X != null ? x.X.Value : 0), new XAttribute(XNamespace.None.GetName("Y"), x.Y != null ? x.Y.Value : 0))));
+            return xLinks;
+        }
+
+        private static string ComputeChecksum(XElement _XElement) {
+            MD5CryptoServiceProvider hashAlgorithm = new MD5CryptoServiceProvider();
+            byte[] ArrBytes = hashAlgorithm.ComputeHash(UnicodeEncoding.Unicode.GetBytes(_XElement.ToString()));
+            return BitConverter.ToString(ArrBytes).Replace("-", String.Empty).ToUpper(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static VerifyingCheckSum_Enum VerifyingCheckSum(XDocument _XDocument) {
+            List<XAttribute> SavedHashAttrNodeLst = _XDocument.Descendants(XNamespace.None.GetName("GlobalViewItem")).Where(x => x.Attribute(XNamespace.None.GetName("HashCode")) != null).Select(x => x.Attribute(XNamespace.None.GetName("HashCode"))).ToList();
+            if (SavedHashAttrNodeLst.Any()) {
+                string strSavedHash = SavedHashAttrNodeLst.First().Value;
+                Log.Log.write("hashCode alt berechnet: " + strSavedHash, Log.LogItems.allLogItems);
+                _XDocument.Descendants(XNamespace.None.GetName("HashCode")).Remove();
+                MD5CryptoServiceProvider hashAlgorithm = new MD5CryptoServiceProvider();
+                byte[] ArrBytes = hashAlgorithm.ComputeHash(UnicodeEncoding.Unicode.GetBytes(_XDocument.ToString()));
+                string _strHashNeu = BitConverter.ToString(ArrBytes).Replace("-", String.Empty).ToUpper(System.Globalization.CultureInfo.InvariantCulture);
+                Log.Log.write("gesparter hashCode: " + _strHashNeu, Log.LogItems.allLogItems);
+                if (_strHashNeu.Equals(strSavedHash.ToUpper(System.Globalization.CultureInfo.InvariantCulture))) return VerifyingCheckSum_Enum.True;
+                else {
+                    byte[] ArrBytesAlt = hashAlgorithm.ComputeHash(Encoding.UTF8.GetBytes(_XDocument.ToString()));
+                    string s = BitConverter.ToString(ArrBytesAlt).Replace("-", String.Empty).ToUpper(System.Globalization.CultureInfo.InvariantCulture);
+                    Log.Log.write("gesparter hashCode neu: " + s, Log.LogItems.allLogItems);
+                    return s.Equals(strSavedHash.ToUpper(System.Globalization.CultureInfo.InvariantCulture)) ? VerifyingCheckSum_Enum.True : VerifyingCheckSum_Enum.False;
+                }
+            } else {
+                Log.Log.write("Kein hashCode gesparter", Log.LogItems.allLogItems);
+                return VerifyingCheckSum_Enum.Unknown;
+            }
+        }
+
+        private static XElement ReadClipboardXaml() {
+            if (Clipboard.ContainsData(DataFormats.Xaml)) {
+                string str = Clipboard.GetData(DataFormats.Xaml) as string;
+                if (String.IsNullOrWhiteSpace(str)) { return Singletons.ElementHolder116.Element; } else {
+                    try {
+                        return XElement.Parse(str);
+                    } catch (Exception ex) {
+                        MessageBox.Show(ex.Message, ex.Source, MessageBoxButton.OK, MessageBoxImage.Information);
+                    }
+                }
+            }
+            return Singletons.ElementHolder116.Element;
+        }
+
+        public Linker GetLinker(Guid _itemID, string _linkerName, GlobalViewItem _item) {
+            Control control = _item.Template.FindName(_linkerName, _item) as Control;
+            control.ApplyTemplate();
+            return control.Template.FindName(_linkerName, control) as Linker;
+        }
+        public Linker GetLinker(Guid _itemID, string _linkerName) {
+            GlobalViewItem item = (from itm in this.Children.OfType<GlobalViewItem>() where itm.ID.Equals(_itemID) select itm).FirstOrDefault();
+            Control control = item.Template.FindName(_linkerName, item) as Control;
+            control.ApplyTemplate();
+            return control.Template.FindName(_linkerName, control) as Linker;
+        }
+    }
+}

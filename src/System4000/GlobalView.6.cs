@@ -1,0 +1,205 @@
+using System;
+using SC200.UpDownload4000;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System4000.CommandLine;
+using System4000.CommandLine.CommandLineTasks;
+using System4000.Compressing;
+using System4000.Doc.QualityAssurance;
+using System4000.Doc.Template;
+using System4000.Globale;
+using System4000.Helpers;
+using System4000.Helpers.CSV;
+using System4000.Helpers.FileSystem;
+using System4000.Helpers.Settings;
+using System4000.Helpers.WPData;
+using System4000.Job4000.Base;
+using System4000.Job4000.InOut.ChartData;
+using System4000.Job4000.InOut.Import;
+using System4000.Job4000.InOut.Output;
+using System4000.Job4000.InOut.Plot;
+using System4000.Job4000.InOut.Plot.Export;
+using System4000.Job4000.InOut.Report;
+using System4000.Job4000.InOut.Text;
+using System4000.Job4000.Unit4XXX.Plot;
+using System4000.Job4000.Unit4XXX.Report;
+using System4000.Job4000.Unit4XXX.ResultsDocuments.AusfuehrlicherDokumentations;
+using System4000.Job4000.Unit4XXX.ResultsDocuments.Direktausdruck;
+using System4000.Job4000.Unit4XXX.ResultsDocuments.Leitungsdokumentation;
+using System4000.Job4000.Unit4XXX.ResultsDocuments.PruefProtokoll;
+using System4000.Job4000.Unit4XXX.ResultsDocuments.PruefProtokoll.AutomaticStatusInformation;
+using System4000.Job4000.Unit4XXX.ResultsDocuments.Testreportt;
+using System4000.Job4000.UnitCreator.Products.PC7200;
+using System4000.Job4000.UnitExtensions;
+using System4000.Job4000.UnitExtensions.Privat.Measurements;
+using System4000.Job4000.UnitExtensions.Privat.Messungen;
+using System4000.Job4000.Workflows;
+using System4000.Leer.Globale;
+using System4000.Leer.Job4000.UnitCreator.Products;
+using System4000.Leer.SetupDatabase4000;
+using System4000.Logging;
+using System4000.Protocol4000;
+using System4000.ServiceCommands;
+using System4000.Setup4000;
+using System4000.Setup4000.Templatebuilder;
+using System4000.Smtp;
+using System4000.Undo;
+using System4000.UpDownload4000.UpDownload;
+using System4000.Updater;
+using System4000.Viewbox;
+using System.IO.IsolatedStorage;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Xml.Serialization;
+using UPC_Configuration;
+using System4000.Viewbox4000;
+using System4000.UpDownload4000.Main;
+using System.Runtime.InteropServices;
+using System4000.Account.Enum;
+using System4000.Controls;
+using System4000.Functions;
+using System4000.Job4000.ThemeUnit;
+using System4000.Job4000.UnitCreator.Products.PC200;
+using System4000.Job4000.UnitExtensions.Base;
+using System4000.Job4000.UnitExtensions.Privat.Measurements.FCT10XXCommon;
+using System4000.Job4000.UnitExtensions.Privat.Messungen.IBShorttime;
+using System4000.Job4000.Workflows.IAVMbWorkflow;
+using System4000.Job4000.Workflows.MPSWorkflow;
+using System4000.Job4000.Workflows.SRWorkflow;
+using System4000.Job4000.Workflows.UmrechnungWorkflow;
+using System4000.ServiceCommands.ServiceCommandsImplementation;
+using System4000.ServiceCommands.Zubehoer;
+using System4000.Setup4000.UpdateFirmware;
+using System4000.Setup4000.UpdateFirmware.CoreFirmwares;
+using System4000.Template;
+using System4000.Viewbox4000.Controls;
+
+namespace System4000
+{
+    public partial class GlobalView : Canvas, INotifyPropertyChanged
+    {
+        #region EventMemoryConfig
+        public void EventMemoryConfig_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            GlobalViewItem _VmBItems;
+            // Only UNIT200 items whose unit count is in 7, 11, 15, …, 51 open the dialog. These
+            // are the values 4k + 3 for k = 1 to 12; any other count, or an item that can't be
+            // resolved, does nothing.
+            if (GetMbItemFromObject(e, out _VmBItems) && _VmBItems.m_UnitType == GlobalViewItem.UnitType.UNIT200 && (_VmBItems.m_UnitCount == 7 || _VmBItems.m_UnitCount == 11 || _VmBItems.m_UnitCount == 15 || _VmBItems.m_UnitCount == 19 || _VmBItems.m_UnitCount == 23 || _VmBItems.m_UnitCount == 27 || _VmBItems.m_UnitCount == 31 || _VmBItems.m_UnitCount == 35 || _VmBItems.m_UnitCount == 39 || _VmBItems.m_UnitCount == 43 || _VmBItems.m_UnitCount == 47 || _VmBItems.m_UnitCount == 51))
+            {
+                EventMemoryWindow _EventMemoryWindow = new(_VmBItems) { Owner = GetParentWindow() };
+                _ = _EventMemoryWindow.ShowDialog();
+            }
+        }
+        public void EventMemoryConfig_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            // This list is used only to test whether any selected unit exists.
+            List<GlobalViewItem> _VmBItems = GetVmBs(true);
+
+            if (e.ToEnum<e_Status4000>() == e_Status4000.VISIBLE)
+            {
+                if (_VmBItems.Any())
+                {
+                    // This uses the same count set as the execute handler. For a count outside the
+                    // set, Enabled is never called here, so the command keeps whatever state it
+                    // had before this handler ran.
+                    if (GetMbItemFromObject(e, out GlobalViewItem _VmB) && (_VmB.m_UnitCount == 7 || _VmB.m_UnitCount == 11 || _VmB.m_UnitCount == 15 || _VmB.m_UnitCount == 19 || _VmB.m_UnitCount == 23 || _VmB.m_UnitCount == 27 || _VmB.m_UnitCount == 31 || _VmB.m_UnitCount == 35 
+                        || _VmB.m_UnitCount == 39 || _VmB.m_UnitCount == 43 || _VmB.m_UnitCount == 47 || _VmB.m_UnitCount == 51))
+                    {
+                        // The unit type is checked only after the count matches. A matching count
+                        // on a non-UNIT200 item explicitly disables the command.
+                        e.Enabled(_VmB.m_UnitType == GlobalViewItem.UnitType.UNIT200);
+                    }
+                }
+            }
+            else
+            {
+                if (_VmBItems.Any())
+                {
+                    // When the status is not VISIBLE, a selected unit and a CheckState result of 0
+                    // decide the state. The count and type rules do not apply on this path.
+                    e.Enabled(Keyboard.Modifiers.CheckState(ModifierKeys.Control, true) == 0);
+                }
+            }
+        }
+        #endregion
+
+        #region CurrentEvents
+        private void CurrentEvents_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            // The dialog opens only when globalViewHelpClass compares above zero; otherwise the
+            // command does nothing.
+            if (globalViewHelpClass > 0)
+            {
+                var _Current = new CurrentEventsWindow() { Owner = GetParentWindow() };
+                _ = _Current.ShowDialog();
+            }
+        }
+        #endregion
+        #region CheckLoopResistance
+
+        public void CheckLoopResistanceCommand_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            bool _CanCheckLoopResistance = false;
+            if (Functions4000.IsSc200VisibleUnits(this) && (globalViewHelpClass != GlobalViewHelpClass.Template))
+            {
+                bool _ContainsNotRunningTasks = GetVmBs(true).OfType<GlobalViewItem>().Any(globalViewItem => !globalViewItem.m_ContainsRunningTasks);
+
+                int _VmBsNotSelectedCount = GetVmBs(false).OfType<GlobalViewItem>().Count(globalViewItem => globalViewItem.m_Selected == false && globalViewItem.m_UnitType == GlobalViewItem.UnitType.UNIT200);
+                // At least one UNIT200 unit must be unselected, and no queued or running task may
+                // be a job or a test. Otherwise the check stays disabled.
+                if (_VmBsNotSelectedCount > 0 && (!m_TaskManager.Any(static solreTecTask => ((e_UnitTaskType)solreTecTask.Properties.CustomTaskType).IsJob() || ((e_UnitTaskType)solreTecTask.Properties.CustomTaskType).IsTest())))
+                {
+                    // Every selected item must contain running tasks. If nothing is selected, Any
+                    // returns false, so this yields true.
+                    _CanCheckLoopResistance = _ContainsNotRunningTasks == false;
+                }
+            }
+            e.Enabled(_CanCheckLoopResistance);
+        }
+        public void CheckLoopResistance(bool _IsShowLoopResistance, bool _LoopResistanceToKDF)
+        {
+            // The display flag is set before any unit is checked, so it changes even when no
+            // UNIT200 unit exists and no command is queued.
+            _ = Functions4000.SetShowLoopResistanceInView(this, _IsShowLoopResistance);
+            var _VmBs = GetVmBs().OfType<GlobalViewItem>().Where(vmb => vmb.m_UnitType == GlobalViewItem.UnitType.UNIT200).ToList();
+
+            if (_VmBs.Any())
+            {
+                // The handler captures the list and calls First again when the task completes. It
+                // removes only the RelPruefen_32 task sent by that first unit.
+                EventHandler _CompletedEventHandler = (s, e) => m_TaskManager.RemoveTaskIf(solreTecTask => solreTecTask.Properties.CustomTaskType is ServiceCommandInvoker i && i.ServiceCommand.CommandByte == (byte)ServiceCommand.RelPruefen_32 && i.Message.IsSender(_VmBs.First().GetDownload4000()));
+                // The command goes only to the first UNIT200 unit. Further units in the list get
+                // no command from this call.
+                ServiceCommandInvoker _SerivceCommand = new(_VmBs.First().GetDownload4000(), _CompletedEventHandler, e_TN4000.Send_ServiceCommand, ServiceCommand.RelPruefen_32, transmissionMessage: false);
+
+                _ = m_TaskManager.AddToTaskQueue(_SerivceCommand);
+            }
+            else
+            {
+                // This runs when the view holds no UNIT200 unit. The user gets a message instead
+                // of a queued command.
+                _ = CSVLog.GetCSVLogFromResourceKey(nameof(Resources.str5607)).NotifyMessage(nameof(Resources.str5629));
+            }
+        }
+        public void LoopResistanceToKDFCommand_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            bool _Checked = false;
+            if (Functions4000.IsSc200VisibleUnits(this) && (globalViewHelpClass == GlobalViewHelpClass.Template))
+            {
+                int _VmBsCount = GetVmBs().OfType<GlobalViewItem>().Count(globalViewItem => globalViewItem.m_UnitType == GlobalViewItem.UnitType.UNIT200);
+                // (n - 1) * 50 > 50 holds only for n >= 3 UNIT200 units. With two units, (2 - 1) *
+                // 50 = 50, which is not greater than 50, so the command stays disabled.
+                if (_VmBsCount > 0 && ((_VmBsCount - 1) * 50) > 50)
+                {
+                    _Checked = true;
+                }
+            }
+            e.Enabled(_Checked);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,249 @@
+using Microsoft.Win32;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Xml.Linq;
+using Singletons;
+using UPC_Config;
+using static Utilities4000.File;
+
+namespace System4000
+{
+    public partial class GlobalView : Canvas, System.ComponentModel.INotifyPropertyChanged
+    {
+        private static void Open_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            // Open is available only once a system type has been chosen, meaning the version is
+            // not default.
+            e.CanExecute = App.Prog40000Version != default;
+        }
+
+        private void Save_Enabled(object sender, CanExecuteRoutedEventArgs e) => e.CanExecute = !string.IsNullOrEmpty(m_SavePath) == true;
+
+        private void SaveAs_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            // Reset before the dialog opens, so a cancelled or failed save reports that it did not
+            // complete.
+            m_SaveAsCompleted = false;
+
+            string _description = UPCFlashInterface.Read((int)UPCFlashInterface.UPCParameterIndex.XML_NAME);
+            // Filter index 1 is used for KIT systems and 2 for every other system type.
+            int _filterIndex = App.Prog40000Version == UPCFlashInterface.SystemType.KIT ? 1 : 2;
+
+            SaveFileDialog _dialog = new SaveFileDialog
+            {
+                Title = _description,
+                FilterIndex = _filterIndex
+            };
+
+
+            if (_dialog.ShowDialog() == true)
+            {
+                try
+                {
+                    // Nothing is written to disk, and the path and recent list stay unchanged,
+                    // when export fails.
+                    if (TryExportView(out XElement _xmlData, out string _message))
+                    {
+                        _xmlData.Save(_dialog.FileNames[0]);
+                        // The save path is updated only after the file is written, so a failed
+                        // write keeps the previous path.
+                        m_SavePath = _dialog.FileNames[0];
+                        RecentFileList.GetInstance().AddFile(_dialog.FileNames[0]);
+
+                        MainWindow.GetMainWindow().Title = _dialog.SafeFileNames[0];
+                        SetGlobalViewProperties(this, System.IO.Path.GetFileName(m_SavePath));
+                        m_SaveAsCompleted = true;
+                    }
+                    else
+                    {
+                        MessageBoxResult _result = MessageBox.Show($"{ _description}\n{_message}");
+                    }
+
+                }
+                catch (Exception _e)
+                {
+                    MessageBoxResult _result = MessageBox.Show(_e.Message, _e.Source, MessageBoxButton.OK, MessageBoxImage.Error);
+                }
+            }
+        }
+
+        private static void SaveAs_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = App.Prog40000Version != default;
+        }
+
+        private void SaveKeyBinding_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = App.Prog40000Version != default;
+        }
+
+        private void SaveKeyBinding_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+        }
+
+        private void Print_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            // The selection is cleared before printing, so selection visuals do not appear on the
+            // printout.
+            Selection.ClearSelection();
+
+            PrintDialog _printDialog = new PrintDialog();
+
+            if (_printDialog.ShowDialog() == true)
+            {
+                _printDialog.PrintVisual(this, StringLookup.GetLocalizedString("Utilities4000", "GUI_004"));
+            }
+        }
+
+        private void Print_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            // Printing needs at least one child on the canvas, whether an item or a link.
+            e.CanExecute = Children.Count > default(int);
+        }
+
+        /// <summary>
+        /// CanExecute is left unset when there are no items, so the command keeps its default
+        /// disabled state.
+        /// </summary>
+        private void PrintConfig_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            if (GetGlobalViewItems(this, true).Count > default(int))
+            {
+                e.CanExecute = App.Prog40000Version != default;
+            }
+        }
+
+        private void PrintConfig_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            PrintScreenConfig(GetGlobalViewItems(this, true));
+        }
+
+        /// <summary>
+        /// Removes the given links and canvas items from the global view. Links are detached before
+        /// any item is taken off the canvas, so no link is left pointing at a removed endpoint.
+        /// Channel settings and loop selections are recomputed only after every removal has
+        /// finished.
+        /// </summary>
+        public static void RemoveGlobalViewItem(List<object> _items, bool _updateQUADANORAndMOD)
+        {
+            List<Link> _links = _items.OfType<Link>().ToList();
+            List<GlobalViewItem> _globalViewItems = _items.OfType<GlobalViewItem>().ToList();
+            GlobalView _globalView = Get();
+
+            // Must run before the loops below, while the items are still on the canvas and still
+            // hold their link references.
+            Unlink(_globalViewItems, _links);
+
+            foreach (Link _link in _links)
+            {
+                _link.Remove_Link(_link.Source, _link.Target);
+                _link.Detach();
+                _globalView.Children.Remove(_link);
+            }
+
+            for (int _index = default; _index < _globalViewItems.Count; _index++)
+            {
+                Control _control;
+                GlobalViewItem _globalViewItem = _globalViewItems.ElementAt(_index);
+                // The list is copied with ToList so that entries can be removed from InfoItems
+                // while this snapshot is iterated.
+                List<InfoItem> _infoItems = Get().InfoItemLayer.InfoItems.Where(i => i.Parent == _globalViewItem).ToList();
+
+                foreach (InfoItem _item in _infoItems)
+                {
+                    bool _bool = Get().InfoItemLayer.InfoItems.Remove(_item);
+                }
+
+                _control = _globalViewItem.ParentWindow.FindControl(_globalViewItem.Name, _globalViewItem) as Control;
+
+                List<Linker> _linkers = new List<Linker>();
+
+                // Collects every linker reachable from this item's control, so links not passed in
+                // by the caller are removed as well.
+                _globalView.TryGetLinkerChain(_control, _linkers);
+                List<Link> _links2 = _linkers.SelectMany((Linker _linker) => _linker.Link).ToList();
+
+                // All links in the chain are detached first and only then taken off the canvas, in
+                // a separate pass.
+                foreach (Link _link in _links2)
+                {
+                    _link.Remove_Link(_link.Source, _link.Target);
+                    _link.Detach();
+                }
+
+                foreach (Link _link in _links2)
+                {
+                    _globalView.Children.Remove(_link);
+                }
+
+                Get().GlobalViewItems.Remove(_globalViewItem);
+            }
+
+            // Items leave the canvas only after all link handling is done. Each one is then reset
+            // to its default state.
+            foreach (GlobalViewItem _globalViewItem in _globalViewItems)
+            {
+                _globalView.Children.Remove(_globalViewItem);
+                _globalViewItem.RemoveLinks();
+                _globalViewItem.PrimitiveDefault();
+                _globalViewItem.UnselectUnSelectedConnectionPoints();
+                _globalViewItem.Reset();
+            }
+
+            // When the flag is false, channel QUADANOR, MOD and TIM settings keep their earlier values
+            // even though items were removed.
+            if (_updateQUADANORAndMOD)
+            {
+                MainWindow.SetAllQUADANORSettings_ForChannel(true);
+                MainWindow.SetAllMODSettings_ForChannel(true);
+                MainWindow.SetAllTIMSettings_ForChannel(true);
+            }
+
+            // The selection is cleared first, so the loop updates below do not act on items that
+            // were just deleted.
+            _globalView.Selection.ClearSelection();
+            OutgoingLoopsGlobalViewItems();
+            IncomingLoopsRSelectsGlobalViewItems();
+            GlobalViewItem _checkedItem = Get().globalViewHelpClass.Check_InfoItems();
+
+            // QUADANOR items are skipped, so their outgoing loop selections are left as they are.
+            foreach (var globalViewItem_Select in GetGlobalViewItems(Get(), true))
+            {
+                if (globalViewItem_Select.ItemType != GlobalViewItem.Type.QUADANOR)
+                {
+                    globalViewItem_Select.OutgoingLoopsSelectsGlobalViewItems(false, false);
+                }
+            }
+
+            MainWindow.RefreshGlobalViewItems();
+            RemoveLinkInfoItems(Get());
+        }
+
+        private void Delete_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            if (Selection.SelectedItems.Any() == true)
+            {
+                // With RestrictToItems set, a selection made up only of links cannot be deleted.
+                e.CanExecute = RestrictToItems == true ? Selection.SelectedItems.OfType<GlobalViewItem>().Any() == true : true;
+            }
+            else
+            {
+                e.CanExecute = false;
+            }
+        }
+
+        private void Copy_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+        }
+
+        private void Copy_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = false;
+        }
+    }
+}

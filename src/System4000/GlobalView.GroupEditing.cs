@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Xml.Linq;
+using System4000;
+using UPC_Config;
+
+namespace System4000 {
+    public partial class GlobalView : System.Windows.Controls.Canvas, System.ComponentModel.INotifyPropertyChanged {
+
+        //copy paste
+        private void Paste_Executed( object sender, ExecutedRoutedEventArgs e ) {
+            XElement data = this.ReadClipboardXaml();		//read clipboard
+            // Nothing readable on the clipboard makes paste a no-op.
+            if (data == default(XElement)) {
+                return;
+            }
+
+            //linker paste
+            Dictionary<Guid, Guid> idtable = new Dictionary<Guid, Guid>();
+            List<ISelect> selects = new List<ISelect>();
+
+            //only select pasted items
+            IEnumerable<XElement> ge = data.Element("GlobalElements").Elements("GlobalViewItem");
+            // Both origin attributes must exist, or reading Value on the null attribute throws
+            // before anything is added.
+            double po_x = data.Attribute("origin_x").Value.Convert_1_5_0_Decimal();
+            double po_y = data.Attribute("origin_y").Value.Convert_1_5_0_Decimal();
+
+            foreach (var e_ in ge) {	//add items
+                Guid oldid = Guid.Empty;
+                oldid = new Guid(e_.Element("ID").Value);
+                Guid id = Guid.NewGuid();
+
+                // Each pasted item gets a fresh id, so repeated pastes never clash. A duplicate id
+                // in the clipboard data makes Add throw.
+                idtable.Add(oldid, id);
+
+                GlobalViewItem v = GlobalViewItem.DeserializeTyp(e_, id,
+                                                       po_x, po_y, GlobalView.DeserializeTyp_Enum.None);
+                int i = this.Children.Add(v);   //add
+
+                this.ElementSelect_Add(v);
+                selects.Add(v);
+            }
+
+            // Runs only after every pasted item is on the canvas, before group ids are remapped.
+            GlobalViewEdit.CreateParentHash();
+
+            //set linker
+            foreach (GlobalViewItem copiedElement in selects.Cast<GlobalViewItem>().Where( x => x.ElementIDOriginGroup != Guid.Empty )) {
+                copiedElement.ElementIDOriginGroup = idtable[copiedElement.ElementIDOriginGroup];
+            }
+
+            foreach (GlobalViewItem copiedElement in selects.Cast<GlobalViewItem>().Where( x => x.ElementIDOriginGroup != Guid.Empty )) {
+                GlobalViewEdit.SetParent( copiedElement );
+            }
+            
+            //paste links
+            IEnumerable<XElement> links = data.Element( "GlobalElements" ).Elements( "GlobalViewItem_Link" );		//strict get lines
+            foreach (var element in links) {	//add items
+                Guid sGuid = new Guid( element.Element( "GlobalViewItem_Link_Start" ).Value );
+                Guid eGuid = new Guid( element.Element( "GlobalViewItem_Link_End" ).Value );
+
+                //find link start + end
+                if (idtable.ContainsKey( sGuid ) && idtable.ContainsKey( eGuid )) {	//add link if start and end exist
+                    string sPoint = element.Element( "GlobalViewItem_Link_Start_ConnectPoint" ).Value;
+                    string ePoint = element.Element( "GlobalViewItem_Link_End_ConnectPoint" ).Value;
+                    Linker s1 = GlobalViewEdit.FindByGUID( this, idtable[sGuid], sPoint );
+                    Linker s2 = GlobalViewEdit.FindByGUID( this, idtable[eGuid], ePoint );
+
+                    //set link points
+                    int p1 = int.Parse( element.Element( "GlobalViewItem_Link_Start_ConnectPoint_Index" ).Value );
+                    int p2 = int.Parse( element.Element( "GlobalViewItem_Link_End_ConnectPoint_Index" ).Value );
+                    Link v = Link.Create( s1, s2, this, p1, p2 );	//create link
+                    v.Colored(element.Element("GlobalViewItem_Link_Color").Value.Convert_1_5_0_Color());
+
+                    //set attributes
+                    v.Attributes.Add( element.Element( "GlobalViewItem_Link_Attributes" ).Value.Convert_1_1_0_List<string>() );
+                    v.ChangeValue(PropertyEdit.NameLength, element.Element("GlobalViewItem_Link_Attributes_NameLength").Value.Convert_1_5_0_Integer());
+                    v.ChangeValue(PropertyEdit.NameOffsetY, element.Element("GlobalViewItem_Link_Attributes_NameOffsetY").Value.Convert_1_5_0_Decimal());
+                    this.Children.Add( v );   //add
+                    GlobalViewEdit.SetParent( v );
+                }
+            }
+
+            //offset
+            XAttribute xAttr = data.Attribute( "origin_x" );
+            // Shift the stored origin so the next paste lands beside this one. With an offset of
+            // 10, origin 100 becomes 110, then 120 on the following paste.
+            double new_x = po_x + GlobalViewItem.ORIGIN_RENDER_OFFSET;
+            xAttr.Value = new_x.ToStringUPC_1_5_0_Decimal();
+
+            xAttr = data.Attribute( "origin_y" );
+            new_x = po_y + GlobalViewItem.ORIGIN_RENDER_OFFSET;
+            xAttr.Value = new_x.ToStringUPC_1_5_0_Decimal();
+
+            // Serialize only after all items and links exist, so coordinates are final.
+            this.SerializeElement();	//serialize after paste (set correct coords)
+            // The clipboard keeps the old ids but gets the shifted origin; each paste still
+            // generates new ids.
+            Clipboard.SetData( DataFormats.Xaml, data );	//data deserialized new guid
+        }
+
+        private void Paste_Enabled( object sender, CanExecuteRoutedEventArgs e ) {
+            e.CanExecute = Clipboard.ContainsData( DataFormats.Xaml );
+        }
+
+        //group edit
+        private void Group_Executed( object sender, ExecutedRoutedEventArgs e ) {
+            List<GlobalViewItem> selectedElements =
+                this.SurfaceItems
+                    .OfType<GlobalViewItem>()
+                    .Where(Item => (Item.Visibility == Visibility.Visible)).ToList();
+
+            GlobalView.GroupGlobalViewItems(selectedElements, this);
+        }
+
+        public static void GroupGlobalViewItems( List<IGroup> _groupElements, GlobalView _globalView ) {
+            List <GlobalViewItem> selectedElements =
+                _groupElements
+                    .OfType<GlobalViewItem>()
+                    .ToList();
+
+            // This resolves to the List<GlobalViewItem> overload, not to itself.
+            GlobalView.GroupGlobalViewItems(selectedElements, _globalView);
+        }
+
+        private void Group_Enabled( object sender, CanExecuteRoutedEventArgs e ) {
+            int selectedElements =
+                this.SurfaceItems
+                    .OfType<GlobalViewItem>()
+                    .Where(Item => (Item.Visibility == Visibility.Visible)).Count();
+
+            // Grouping needs at least two visible items.
+            e.CanExecute = selectedElements > 1;
+        }
+
+        //Ungroup Event
+        private void Ungroup_Executed( object sender, ExecutedRoutedEventArgs e ) {
+            GlobalViewItem[] gl =
+                        this.SurfaceItems
+                            .OfType<GlobalViewItem>()
+                            .Where(Item => (Item.Visibility == Visibility.Visible)).ToArray();
+            foreach (var iControl in gl) {
+                foreach (GlobalViewItem iControlEl in
+                        this.SurfaceItems
+                            .OfType<GlobalViewItem>()
+                            .Where(Item => (Item.Visibility == Visibility.Visible))) {
+                    // Children that point at this item lose their group link before it is removed.
+                    if (iControlEl.ElementIDOriginGroup == iControl.ID) {
+                        iControlEl.ElementIDOriginGroup = Guid.Empty;
+                        iControlEl.GroupElementTyp = iControlEl.GroupElementTyp == GlobalViewItem.ElementGroupType.Child ? GlobalViewItem.ElementGroupType.None : GlobalViewItem.ElementGroupType.None;
+                    }
+                }
+
+                // Deselect before removing from Children, so the selection holds no detached item.
+                this.ElementSelect_Remove(iControl);
+                this.Children.Remove(iControl);
+            }
+        }
+    }
+}

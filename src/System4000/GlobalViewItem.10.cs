@@ -1,0 +1,376 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using System4000.Collections;
+using System4000.Controls;
+using System4000.Panels;
+using System4000.Properties;
+using System4000.View;
+
+namespace System4000
+{
+    public partial class GlobalViewItem : ContentControl, ISelect, IGroup, INotifyPropertyChanged
+	{
+		/// <summary>
+		/// Bit flags, so several features can be combined in one int.
+		/// </summary>
+		[Flags]
+        public enum DUAL_ENUM : int
+        {
+            FEAT_VERNETZUNG = 0x0001,
+            FEAT_NO_DUAL_SIOS = 0x0002,
+            FEAT_NO_PROTCONVERTER = 0x0004,
+            FEAT_VENDOR_LOCK = 0x0008,
+            FEAT_IP_PROT_ALLOWED = 0x0010
+        }
+
+        /// <summary>
+        /// Each protocol owns one bit from 0x0001 to 0x8000, so the full set fits in the low 16
+        /// bits.
+        /// </summary>
+        [Flags]
+        public enum EXTPROT_ENUM : int
+        {
+            FEAT_ESPA = 0x0001,
+            FEAT_DRUCKER = 0x0002,
+            FEAT_ICP2 = 0x0004,
+            FEAT_SMS = 0x0008,
+            FEAT_WIBOND = 0x0010,
+            FEAT_ESPA_PROF = 0x0020,
+            FEAT_ESPA_X = 0x0040,
+            FEAT_CSDL = 0x0080,
+            FEAT_MODEM_PRINTER = 0x0100,
+            FEAT_SMTP_MAIL = 0x0200,
+            FEAT_SOS_ACCESS = 0x0400,
+            FEAT_SEP = 0x0800,
+            FEAT_FDA = 0x1000,
+            FEAT_PRAENITEO = 0x2000,
+            FEAT_ION = 0x4000,
+            FEAT_BAFF = 0x8000
+        }
+
+        public enum ElementGroupType : int
+        {
+             WorkElement = 0,
+             TextElement = 1,
+             GroupElement = 2,
+             AllGroupElement = 3,
+             SpezialElement = 4
+		}
+
+        /// <summary>
+        /// Values are fixed explicitly. Renumbering a member would change the meaning of any int
+        /// already mapped to it.
+        /// </summary>
+        public enum ElementType : int
+        {
+             NONE = 0,
+             QUADANOR = 1,
+             QUADANOR_RED = 2,
+             FBF4000 = 3,
+             GMT4000 = 4,
+             FAT4000 = 5,
+             PRIRORIO4000 = 6,
+             Information = 7,
+             Gruppierung = 8,
+             DRUCKER = 9,
+             ICP2 = 10,
+             AllGruppierung = 11,
+             ESPA = 12,
+             ESPA_PROF = 13,
+             ESPA_X = 14,
+             SMS = 15,
+             SMTP_MAIL = 16,
+             SOS_ACCESS = 17,
+             WIBOND = 18,
+             CSDL = 19,
+             MODEM_PRINTER = 20,
+             SEP = 21,
+             KNOTEN = 22,
+             WELVIREL4000 = 23,
+             WARTUNGSBOX = 24,
+             WELVIREL4IN = 25,
+             WELVIREL4LED = 26,
+             WELVIREL4LED24 = 27,
+             WELVIREL4LED32 = 28,
+             WELVIREL4LEDK = 29,
+             WELVIREL4OUT = 30,
+             WELVIREL4REL = 31,
+             WELVIREL4LED32PFL40 = 32,
+             WELVIREL4LED64 = 33,
+             WELVIREL4CPU = 34,
+             MGA16 = 35,
+             IMTPROC_INTERFACE = 36,
+             IMTPROC = 37,
+             REMOTESERVER = 38,
+             PRIRORIO4000MX = 39,
+             FBA4000 = 40,
+             WELVIREL4LED32INV = 41,
+             PRIRORIO4000FU = 42,
+             PRIRORIO4000OEM = 43,
+             WELVIREL4LED24SMD = 44,
+             WELVIREL4LED48SMD = 45,
+             WELVIREL4LED32SMD = 46,
+             WELVIREL4LED64SMD = 47,
+             ABT4000 = 48,
+             FBF_B = 49,
+             FBF_C = 50,
+             SLOTPANEL32 = 51,
+             PRAENITEO = 52,
+             ION = 53,
+             FDA4000 = 54,
+             FSB4000 = 55,
+             BAFF = 56,
+             UPC4000 = 57
+        }
+
+        /// <summary>
+        /// These indices name the three feature groups defined here: variant, external protocol and
+        /// dual.
+        /// </summary>
+        public enum FEATURES_ENUM : int
+        {
+            FEATURE_IDX_VARIANTE = 0,
+            FEATURE_IDX_EXTPROT = 1,
+            FEATURE_IDX_DUAL = 2
+        }
+
+        public enum KnotenTypEnum : int
+        {
+             NONE = 0,
+             SEP = 1,
+             T1 = 2,
+             T2 = 3,
+             IO = 4,
+             PROC = 5
+		}
+
+        /// <summary>
+        /// Members hold explicit codes. Several are not single bits, for example 0x3, 0x5, 0x6 and
+        /// 0x7.
+        /// </summary>
+        [Flags]
+        public enum LEDTestState : int
+        {
+            NONE = 0,
+            FAT4000 = 0x1,
+            FBF4000 = 0x2,
+            GMT4000 = 0x3,
+            FBA4000 = 0x4,
+            /// <summary>
+            /// FBA4000A shares the value 0x4 with FBA4000, so Enum.ToString and parsing by value
+            /// cannot tell the two apart.
+            /// </summary>
+            FBA4000A = 0x4,
+            FBF_BC = 0x5,
+            FDA4000 = 0x6,
+            FSB4000 = 0x7
+        }
+
+        public enum States : int
+        {
+             GREEN = 0,
+             ORANGE = 1,
+             RED = 2
+		}
+
+        /// <summary>
+        /// Each bit names one variant with the FEAT_NOT prefix. The highest bit, 0x40000, still
+        /// fits well within an int.
+        /// </summary>
+        [Flags]
+        public enum VARIANTE_ENUM : int
+        {
+            NONE = 0,
+            FEAT_NOT_NOVAR = 0x0001,
+            FEAT_NOT_BCP = 0x0002,
+            FEAT_NOT_NOTIFIER = 0x0004,
+            FEAT_NOT_DETECTOMAT = 0x0008,
+            FEAT_NOT_MINIMAX = 0x0010,
+            FEAT_NOT_UTC = 0x0020,
+            FEAT_NOT_IHD = 0x0040,
+            FEAT_NOT_ZETTLER = 0x0080,
+            FEAT_NOT_MIDEREL = 0x0100,
+            FEAT_NOT_SIEMENS = 0x0200,
+            FEAT_NOT_DRAEGER = 0x0400,
+            FEAT_NOT_SYLELIA = 0x0800,
+            FEAT_NOT_NSC = 0x1000,
+            FEAT_NOT_TELENOT = 0x2000,
+            FEAT_NOT_HERTEK = 0x4000,
+            FEAT_NOT_DAITEM = 0x8000,
+            FEAT_NOT_LST = 0x10000,
+            FEAT_NOT_ABI = 0x20000,
+            FEAT_NOT_MODBUS = 0x40000
+        }
+
+        internal sealed partial class CachedFilters
+        {
+            /// <summary>
+            /// True only when the entry's kind equals the configured constant.
+            /// </summary>
+            internal bool IsConnectEntryVariantA(Controls.ConnectEntry entry) => (int)Singletons.SharedInstanceHolder84.Invoke(entry) == Singletons.IntConstants.Get(186040);
+            internal bool IsVisibleItemKind(GlobalViewItem item)
+            {
+                int result;
+                // The item kind is read again for every comparison. Any of the six listed kinds
+                // yields the configured constant, and otherwise only one further kind yields true.
+                if ((int)Singletons.SingletonHolder962.Invoke(item) != Singletons.IntConstants.Get(186064) && (int)Singletons.SingletonHolder962.Invoke(item) != Singletons.IntConstants.Get(186068) && (int)Singletons.SingletonHolder962.Invoke(item) != Singletons.IntConstants.Get(186072) && (int)Singletons.SingletonHolder962.Invoke(item) != Singletons.IntConstants.Get(186076) && (int)Singletons.SingletonHolder962.Invoke(item) != Singletons.IntConstants.Get(186080) && (int)Singletons.SingletonHolder962.Invoke(item) != Singletons.IntConstants.Get(186084))
+                    result = (int)Singletons.SingletonHolder962.Invoke(item) == Singletons.IntConstants.Get(186088) ? 1 : 0;
+                else
+                    result = Singletons.IntConstants.Get(186092);
+                return result != 0;
+            }
+            internal bool IsSecondaryItemKind(GlobalViewItem item)
+            {
+                int result;
+                // Same shape with two listed kinds plus one fallback kind.
+                if ((int)Singletons.SingletonHolder962.Invoke(item) != Singletons.IntConstants.Get(186096) && (int)Singletons.SingletonHolder962.Invoke(item) != Singletons.IntConstants.Get(186100))
+                    result = (int)Singletons.SingletonHolder962.Invoke(item) == Singletons.IntConstants.Get(186104) ? 1 : 0;
+                else
+                    result = Singletons.IntConstants.Get(186108);
+                return result != 0;
+            }
+            /// <summary>
+            /// The first kind returns the configured constant, the second returns true, and every
+            /// other kind returns false.
+            /// </summary>
+            internal bool IsPrimaryOrSpecialItemKind(GlobalViewItem item) => ((int)Singletons.SingletonHolder962.Invoke(item) == Singletons.IntConstants.Get(186112) ? Singletons.IntConstants.Get(186120) : (int)Singletons.SingletonHolder962.Invoke(item) == Singletons.IntConstants.Get(186116) ? 1 : 0) != 0;
+            /// <summary>
+            /// Each linker kind check pairs with the SetLinkerFlag method below it. The setters
+            /// pass a bool derived from a constant, so the value written is fixed per pair.
+            /// </summary>
+            internal bool IsLinkerKindA(Linker linker) => (int)Singletons.SingletonHolder024.Invoke(linker) == Singletons.IntConstants.Get(186124);
+            internal void SetLinkerFlagA(Linker linker) => Singletons.Trees.Invoke(linker, Singletons.IntConstants.Get(186128) != 0);
+            internal bool IsLinkerKindB(Linker linker) => (int)Singletons.SingletonHolder024.Invoke(linker) == Singletons.IntConstants.Get(186132);
+            internal void SetLinkerFlagB(Linker linker) => Singletons.Trees.Invoke(linker, Singletons.IntConstants.Get(186136) != 0);
+            internal bool IsLinkerKindC(Linker linker) => (int)Singletons.SingletonHolder024.Invoke(linker) == Singletons.IntConstants.Get(186140);
+            internal void SetLinkerFlagC(Linker linker) => Singletons.Trees.Invoke(linker, Singletons.IntConstants.Get(186144) != 0);
+            internal bool IsLinkerKindD(Linker linker) => (int)Singletons.SingletonHolder024.Invoke(linker) == Singletons.IntConstants.Get(186148);
+            internal void SetLinkerFlagD(Linker linker) => Singletons.Trees.Invoke(linker, Singletons.IntConstants.Get(186152) != 0);
+            internal bool IsLinkerKindE(Linker linker) => (int)Singletons.SingletonHolder024.Invoke(linker) == Singletons.IntConstants.Get(186156);
+            internal void SetLinkerFlagE(Linker linker) => Singletons.Trees.Invoke(linker, Singletons.IntConstants.Get(186160) != 0);
+            internal bool IsLinkerKindF(Linker linker) => (int)Singletons.SingletonHolder024.Invoke(linker) == Singletons.IntConstants.Get(186164);
+            internal void SetLinkerFlagF(Linker linker) => Singletons.Trees.Invoke(linker, Singletons.IntConstants.Get(186168) != 0);
+            /// <summary>
+            /// The kind is compared as unsigned, so a negative kind counts as above the threshold
+            /// rather than below it. For example, -1 becomes 0xFFFFFFFF and passes any threshold.
+            /// </summary>
+            internal bool IsInfoItemAboveThreshold(InfoItem item) => (uint)(int)Singletons.SingletonHolder13210.Invoke(item) > (uint)Singletons.IntConstants.Get(186172);
+            internal bool IsInfoItemKindA(InfoItem item) => (int)Singletons.SingletonHolder13210.Invoke(item) == Singletons.IntConstants.Get(186176);
+            internal bool IsInfoItemKindB(InfoItem item) => (int)Singletons.SingletonHolder13210.Invoke(item) == Singletons.IntConstants.Get(186180);
+        }
+
+        /// <summary>
+        /// Holds the type to match, so one filter instance serves a whole query.
+        /// </summary>
+        private sealed class ElementTypeFilter
+        {
+            public GlobalViewItem.ElementType elementType;
+            public ElementTypeFilter() { }
+            /// <summary>
+            /// Compares the type read from the box item with the stored field by enum equality.
+            /// </summary>
+            internal bool MatchesElementType(GviBoxItem item) => Singletons.SingletonHolder1366.Invoke(item) == elementType;
+        }
+
+        private sealed class TkdsProviderClosure
+        {
+            public SYLELIA.System4000.QUAVIDEXSio tkds;
+            public Func<ProtocolProvider, bool> providerPredicate;
+            public TkdsProviderClosure() { }
+            /// <summary>
+            /// The predicate is built on first use and cached in the closure, so every pair handled
+            /// by this closure reuses one delegate bound to the same tkds.
+            /// </summary>
+            internal IEnumerable<ProtocolProvider> SelectMatchingProviders(KeyValuePair<VarianteProvider, List<ProtocolProvider>> pair) { List<ProtocolProvider> providers = Singletons.Holder1342.Call(ref pair); Func<ProtocolProvider, bool> predicate = providerPredicate; if (predicate == null) {  predicate = providerPredicate = new Func<ProtocolProvider, bool>(IsProviderOfVariant); } return Enumerable.Where(providers, predicate); }
+            /// <summary>
+            /// Matches by string equality between the provider's name and the value read from tkds.
+            /// Changing tkds after the predicate is cached still takes effect, because the
+            /// predicate reads the field on each call.
+            /// </summary>
+            internal bool IsProviderOfVariant(ProtocolProvider provider) => Singletons.StringEquality.Call(Singletons.SingletonHolder1257.Invoke(provider), Singletons.InstanceHolder10012.Invoke(tkds));
+        }
+
+        private sealed class GlobalViewItemProviderClosure
+        {
+            public System.Collections.Generic.List<GlobalViewItem> globalViewItems;
+            public Func<ProtocolProvider, bool> cachedProviderPredicate;
+            public GlobalViewItemProviderClosure() { }
+            /// <summary>
+            /// The predicate is cached the same way as in the tkds closure, so all pairs share one
+            /// delegate over the same item list.
+            /// </summary>
+            internal IEnumerable<ProtocolProvider> SelectProvidersForItems(KeyValuePair<VarianteProvider, List<ProtocolProvider>> pair) { List<ProtocolProvider> providers = Singletons.Holder1342.Call(ref pair); Func<ProtocolProvider, bool> predicate = cachedProviderPredicate; if (predicate == null) {  predicate = cachedProviderPredicate = new Func<ProtocolProvider, bool>(IsProviderOfFirstItem); } return Enumerable.Where(providers, predicate); }
+            /// <summary>
+            /// Only the first item of the list is consulted. Enumerable.First throws
+            /// InvalidOperationException when the list is empty, and it throws again for every
+            /// provider tested.
+            /// </summary>
+            internal bool IsProviderOfFirstItem(ProtocolProvider provider) => Singletons.StringEquality.Call(Singletons.SingletonHolder1257.Invoke(provider), Singletons.ProviderName.Invoke(Enumerable.First(globalViewItems)));
+        }
+
+        private sealed class AddItemClosure
+        {
+            public InfoItem infoItem;
+            public AddItemClosure() { }
+            /// <summary>
+            /// When the two values read through SingletonHolder059 differ, the result is the
+            /// configured constant. Otherwise it depends on whether both entries share the same
+            /// WorkbookHolder value.
+            /// </summary>
+            internal bool IsInfoItemDifferent(InfoItem item) => (Singletons.SingletonHolder059.Invoke(item) != Singletons.SingletonHolder059.Invoke(infoItem) ? Singletons.IntConstants.Get(186192) : (Singletons.WorkbookHolder.Invoke(item) == Singletons.WorkbookHolder.Invoke(infoItem) ? 1 : 0)) != 0;
+        }
+
+        private sealed class InfoItemEqualityFilter
+        {
+            public InfoItem infoItem;
+            public InfoItemEqualityFilter() { }
+            /// <summary>
+            /// This is the mirror of IsInfoItemDifferent: the WorkbookHolder comparison decides
+            /// first, and the SingletonHolder059 comparison applies only when the workbooks agree.
+            /// </summary>
+            internal bool IsInfoItemEqual(InfoItem item) => (Singletons.WorkbookHolder.Invoke(item) != Singletons.WorkbookHolder.Invoke(infoItem) ? Singletons.IntConstants.Get(186200) : (Singletons.SingletonHolder059.Invoke(item) == Singletons.SingletonHolder059.Invoke(infoItem) ? 1 : 0)) != 0;
+        }
+
+        private sealed class ItemClosure
+        {
+            public GlobalViewItem globalViewItem;
+            public Func<ProtocolProvider, bool> itemProviderPredicate;
+            public ItemClosure() { }
+            /// <summary>
+            /// Compares the provider-side name from the pair's key with the item's name using the
+            /// shared string-equality helper. A pair whose key yields a different name is skipped
+            /// entirely.
+            /// </summary>
+            internal bool HasMatchingProvider(KeyValuePair<VarianteProvider, List<ProtocolProvider>> pair) => Singletons.StringEquality.Call(Singletons.SingletonHolder1315.Invoke(Singletons.SingletonHolder1146.Call(ref pair)), Singletons.SingletonHolder882.Invoke(globalViewItem));
+            /// <summary>
+            /// The filter delegate is created lazily once per closure and then reused for every
+            /// pair of the provider map.
+            /// </summary>
+            internal IEnumerable<ProtocolProvider> SelectProvidersOfItem(KeyValuePair<VarianteProvider, List<ProtocolProvider>> pair) { List<ProtocolProvider> providers = Singletons.Holder1342.Call(ref pair); Func<ProtocolProvider, bool> predicate = itemProviderPredicate; if (predicate == null) {  predicate = itemProviderPredicate = new Func<ProtocolProvider, bool>(IsProviderOfItem); } return Enumerable.Where(providers, predicate); }
+            internal bool IsProviderOfItem(ProtocolProvider provider) => Singletons.StringEquality.Call(Singletons.SingletonHolder1257.Invoke(provider), Singletons.ProviderName.Invoke(globalViewItem));
+        }
+
+        private sealed class ConnectEntryClosure
+        {
+            public GlobalViewItem globalViewItem;
+            public PropertyChangedInOutEventArgs propertyArgs;
+            public ConnectEntryClosure() { }
+            internal bool IsNodeOfItem(Node<View.ViewElement> node) => Singletons.InstanceHolder0969.Call(Singletons.SharedHolder0024.Invoke(Singletons.InstanceHolder10620.Invoke(node)), Singletons.SharedHolder072.Call(globalViewItem));
+            /// <summary>
+            /// Only the first element of the entry is compared, and by reference. An entry with no
+            /// elements makes Enumerable.First throw.
+            /// </summary>
+            internal bool MatchesOutExternal(Controls.ConnectEntry entry) => Enumerable.First<object>(Singletons.ElementsOf.Invoke(entry)) == (object)Singletons.Mixers.Invoke(propertyArgs._mWelvirelOutExt);
+            /// <summary>
+            /// Same rule for the input side: the first service element must be the very object
+            /// derived from _mWelvirelInExt.
+            /// </summary>
+            internal bool MatchesInExternal(Controls.ConnectEntry entry) => Enumerable.First<object>(Singletons.ServiceHolder012.Invoke(entry)) == (object)Singletons.SingletonHolder0096.Invoke(propertyArgs._mWelvirelInExt);
+        }
+    }
+}

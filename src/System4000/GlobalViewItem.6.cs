@@ -1,0 +1,38 @@
+using System.ComponentModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace System4000 {
+	/// <summary>ebene für grafische darstellung der zeile in der globalen sicht</summary>
+	public partial class GlobalViewItem : ContentControl, ISelect, IGroup, INotifyPropertyChanged {
+
+		public static void ClearAllGlobalViewItemsErrors(bool _withoutMaster) {
+			var _global = DataTag.CurrentGlobalView;
+			if (_global == null) return;
+			// An overview with no GlobalViewItem rows ends here, so neither branch runs and
+			// nothing is cleared.
+			if (_global.OfType<GlobalViewItem>().Any() == false) return;
+			if (_withoutMaster) {
+				// Master rows keep their error markers when _withoutMaster is true.
+				foreach (var _globalViewItem in _global.OfType<GlobalViewItem>().Where(i => i.IsMasterRow == false)) {
+					_globalViewItem.ClearErrors();
+				}
+				return;
+			} else {
+				foreach (var _globalViewItem in _global.OfType<GlobalViewItem>()) {
+					_globalViewItem.ClearErrors();
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers go to propertyChangedHandler, so any raising of PropertyChanged must invoke
+		/// that field.
+		/// </summary>
+		public event PropertyChangedEventHandler PropertyChanged {
+			add { propertyChangedHandler += value; }
+			remove { propertyChangedHandler -= value; }
+		}
+	}
+}

@@ -1,0 +1,399 @@
+namespace System4000
+{
+	using SOLRETEC;
+	using SYLELIA.System4000;
+	using System;
+	using System.Collections.Generic;
+	using System.Collections.ObjectModel;
+	using System.ComponentModel;
+	using System.Globalization;
+	using System.Runtime.CompilerServices;
+	using System.Windows;
+	using System.Windows.Controls;
+	using System.Windows.Input;
+	using System.Windows.Media;
+
+	[Serializable]
+	[TemplatePart(Name = "Drag", Type = typeof(Drag))]
+	[TemplatePart(Name = "Resize", Type = typeof(Control))]
+	[TemplatePart(Name = "Content", Type = typeof(ContentPresenter))]
+	[TemplatePart(Name = "LinkerDecorator", Type = typeof(Control))]
+	public partial class GlobalViewItem : ContentControl, ISelect, IGroup, INotifyPropertyChanged
+	{
+		public GlobalViewItem(Guid id)
+		{
+			// Both strings start empty rather than null, so readers can use them without a null
+			// check.
+			serialNumber = string.Empty;
+			// Starts at -1, which lies outside the range of any zero-based index.
+			indikatorIndex = -1;
+			// All three opacity values start fully opaque at 1.0.
+			globalViewItemOpacityAct = 1.0;
+			globalViewItemOpacityAnalyse = 1.0;
+			globalViewItemOpacityCableLengt = 1.0;
+			featuresInfo = System.String.Empty;
+			isQuadanorLinkOK = false;
+			isExtProtLinkOK = false;
+			modTyp = ExtProtEnum.Keine;
+			// Starts as "-" rather than an empty string.
+			quadanorProtokoll = "-";
+			_state = States.Normal;
+			// The CollectionChanged subscription further down casts informationItemList, so this
+			// field must hold an ObservableCollection before that line runs.
+			informationItemList = new ObservableCollection<InfoItem>();
+			linkerList = new Collection<Linker>();
+			rectangleColor = GlobalView.c_BOARDERCOLOR_OF_NORMAL_GVI;
+			rectangleStrokeThickness = 1;
+			sysTextLanguage = LanguageCodeEnum.DE;
+			// The constant is parsed with the invariant culture, but ToString() without a provider
+			// formats with the current culture. Under a German culture, for example, "12.5" is
+			// stored as "12,5". Any code that parses this field back must use the same culture.
+			double CableLengtVoltage_Start = System.Double.Parse(GlobalView.c_CableLengtVoltage_Start, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
+			cableLengtVoltage_Start = CableLengtVoltage_Start.ToString();
+			// The voltage and current readings stay empty strings until values are assigned. Only
+			// the start voltage gets a value at construction.
+			cableLengtVoltage_UB1_QUIESCENT = "";
+			cableLengtVoltage_UB1_FIRE = "";
+			cableLengtVoltage_UB1_LAMPTEST = "";
+			cableLengtVoltage_UB2_QUIESCENT = "";
+			cableLengtVoltage_UB2_FIRE = "";
+			cableLengtVoltage_UB2_LAMPTEST = "";
+			isIsoModulConnected = false;
+			isSelfSupplied = false;
+			cableLengtCurrent_UB1_QUIESCENT = "";
+			cableLengtCurrent_UB1_FIRE = "";
+			cableLengtCurrent_UB1_LAMPTEST = "";
+			cableLengtCurrent_UB2_QUIESCENT = "";
+			cableLengtCurrent_UB2_FIRE = "";
+			cableLengtCurrent_UB2_LAMPTEST = "";
+			modbusAdapterList = new ObservableCollection<AdapterModbus>();
+
+			// The id is readonly and is set only here, so an item's identity can never change
+			// after construction.
+			this.id = id;
+
+			// Handlers are attached once, in the constructor. An item that is unloaded and loaded
+			// again keeps the same subscriptions and does not add duplicates.
+			this.Loaded += new RoutedEventHandler(DesignerItem_Loaded);
+			this.Unloaded += new RoutedEventHandler(DesignerItem_Unloaded);
+
+			this.KeyDown += new KeyEventHandler(GlobalViewItem_KeyDown);
+			this.ContextMenuOpening += new ContextMenuEventHandler(GlobalViewItem_ContextMenuOpening);
+			((ObservableCollection<InfoItem>)this.informationItemList).CollectionChanged += InformationItemList_CollectionChanged;
+
+			// These collections are created here, so they are non-null after construction unless
+			// they are replaced later.
+			this.ConfigUpdateElement = new ObservableCollection<ConfigElementClass>();
+			this.WELVIREL4000ConnectEntryList = new List<Controls.ConnectEntry>();
+			this.Deviceinfo_list = new GlobalViewItem_Info();
+		}
+
+		/// <summary>
+		/// Every item made through this constructor gets a fresh Guid. Use the Guid overload to
+		/// recreate an item with a known identity.
+		/// </summary>
+		public GlobalViewItem() : this(Guid.NewGuid())
+		{
+		}
+
+		#region LaufzeitProps
+
+		/// <summary>
+		/// This type list holds the same eight types as IsElementType_CanHaveQUADANOR_All,
+		/// IsElementType_CanHaveQUADANOR_NoDual and IsElementType_CanHaveQUADANOR_Dual. Adding a type to one
+		/// list without the others makes the rules disagree.
+		/// </summary>
+		public bool IsElementType_CanHaveKDF
+		{
+			get
+			{
+				if (this.IsSlotLayoutElement)
+					return true;
+
+				GlobalViewItem.ElementType elementType = this.TypeIDExtern;
+				return elementType == ElementType.TBF || elementType == ElementType.TFP ||
+					   elementType == ElementType.TFU || elementType == ElementType.TFK ||
+					   elementType == ElementType.TMR || elementType == ElementType.TEB ||
+					   elementType == ElementType.TOM || elementType == ElementType.TSIM;
+			}
+		}
+
+		public bool IsElementType_CanHaveQUADANOR_All
+		{
+			get
+			{
+				if (this.IsSlotLayoutElement)
+					return true;
+
+				GlobalViewItem.ElementType elementType = this.TypeIDExtern;
+				return elementType == ElementType.TBF || elementType == ElementType.TFK ||
+					   elementType == ElementType.TFP || elementType == ElementType.TFU ||
+					   elementType == ElementType.TOM || elementType == ElementType.TMR ||
+					   elementType == ElementType.TEB || elementType == ElementType.TSIM;
+			}
+		}
+
+		/// <summary>
+		/// Unlike IsElementType_CanHaveQUADANOR_All and IsElementType_CanHaveQUADANOR_NoDual, this check has
+		/// no IsSlotLayoutElement shortcut. A slot layout element only passes if its TypeIDExtern
+		/// is in the list.
+		/// </summary>
+		public bool IsElementType_CanHaveQUADANOR_Dual
+		{
+			get
+			{
+				GlobalViewItem.ElementType elementType = this.TypeIDExtern;
+				return elementType == ElementType.TBF || elementType == ElementType.TFK ||
+					   elementType == ElementType.TFP || elementType == ElementType.TFU ||
+					   elementType == ElementType.TMR || elementType == ElementType.TEB ||
+					   elementType == ElementType.TSIM || elementType == ElementType.TOM;
+			}
+		}
+
+		public bool IsElementType_CanHaveQUADANOR_NoDual
+		{
+			get
+			{
+				if (this.IsSlotLayoutElement)
+					return true;
+
+				GlobalViewItem.ElementType elementType = this.TypeIDExtern;
+				return elementType == ElementType.TOM || elementType == ElementType.TFK ||
+					   elementType == ElementType.TFP || elementType == ElementType.TFU ||
+					   elementType == ElementType.TBF || elementType == ElementType.TMR ||
+					   elementType == ElementType.TEB || elementType == ElementType.TSIM;
+			}
+		}
+
+		/// <summary>
+		/// Only slot layout elements and MIMIC qualify, and MIMIC is in none of the other QUADANOR
+		/// lists.
+		/// </summary>
+		public bool IsElementType_CanHaveRedQUADANOR
+		{
+			get
+			{
+				return this.IsSlotLayoutElement || this.TypeIDExtern == ElementType.MIMIC;
+			}
+		}
+
+		/// <summary>
+		/// TOM, TSIM and TEB are a subset of the types accepted by IsElementType_CanHaveQUADANOR_Dual,
+		/// so an item can pass both checks.
+		/// </summary>
+		public bool IsElementType_NoSio_NoDual
+		{
+			get
+			{
+				GlobalViewItem.ElementType elementType = this.TypeIDExtern;
+				return elementType == ElementType.TOM || elementType == ElementType.TSIM ||
+					   elementType == ElementType.TEB;
+			}
+		}
+
+		/// <summary>
+		/// Returns true for the external protocol transducer and adapter types and for
+		/// IMTPROCInterface. Every other type returns false.
+		/// </summary>
+		private static bool IsSpecialElementType(GlobalViewItem.ElementType elementType)
+		{
+			return elementType == ElementType.ExtProtTransducerBA_RP || elementType == ElementType.ExtProtBACS_RP1Adapter ||
+				   elementType == ElementType.ExtProtRS232_Printer || elementType == ElementType.ExtProtBACS_DeviceInterface ||
+				   elementType == ElementType.ExtProtTransducerBSK_Low || elementType == ElementType.ExtProtTransducerBSK_High ||
+				   elementType == ElementType.ExtProtTransducerBCA || elementType == ElementType.ExtProtTransducerIO1_6Bit ||
+				   elementType == ElementType.ExtProtTransducerBMK || elementType == ElementType.ExtProtProtocolAdapter_ESPA ||
+				   elementType == ElementType.ExtProtProcessInterface || elementType == ElementType.ExtProtModbusRTU ||
+				   elementType == ElementType.ExtProtProtocolAdapter_MODBUS || elementType == ElementType.ExtProtProtocolAdapter_Siemens_S7 ||
+				   elementType == ElementType.IMTPROCInterface;
+		}
+
+		#endregion
+
+		#region LaufzeitData
+
+		private List<Controls.ConnectEntry> m_WELVIREL4000ConnectEntryList;
+
+		#region ConfigurationUpdate
+		private bool showConfigUpdateElements;
+		private ConfigElementClass selectedConfigUpdateElement;
+		#endregion
+
+		#region ZentraleInformationen
+		private readonly Guid id;
+		private string serialNumber;
+		private byte linkSioNr;
+		private string startKDF_MD5Hash;
+
+		private Point location;
+		private bool isUSBImageShow;
+
+		private int indikatorIndex;
+		private LEDTestState isLEDTesting;
+		private bool isWartungsmode;
+
+		private bool isLEDTestImageShow;
+
+		private bool isDeviceMaster;
+		private bool isSelect;
+
+		private double globalViewItemOpacityAct;
+		private double globalViewItemOpacityAnalyse;
+		private double globalViewItemOpacityCableLengt;
+
+		private uint[] features;
+		private string featuresInfo;
+		private bool isAnimateItemBorder;
+
+		private bool isFBFConnected;
+		private bool isFSBConnected;
+		private bool isFBAConnected;
+		private bool isIMTPROCInterfaceConnected;
+		private bool isQuadanorLinkOK;
+		private bool isExtProtLinkOK;
+		private bool isQUADANORConnected;
+		private bool isKnotenConnected;
+		private bool isWartungsboxConnected;
+		private bool isRemoteServerConnected;
+		private bool isSEPConnected;
+		private ExtProtEnum modTyp;
+		private object espaKonfigData;
+
+		private Guid fBF_fBA_fSB_Guid;
+		private Guid iMTPROCInterface_Guid;
+		private Guid modTyp_Guid;
+		private Guid quadaNor_Guid;
+		private Guid sEP_Guid;
+		private string quadanorProtokoll;
+		private string hersteller;
+
+		private WELVIRELRootExt welviRelExt;
+
+		private FixHeaderClass kdfContent;
+		private byte[] shadowKDFContent;
+
+		private States _state;
+
+		#endregion
+
+		#region ZentraleGeräteInformationen
+		private ObservableCollection<InfoItem> informationItemList;
+
+		GlobalViewItem.ElementGroupType _typeIDIntern;
+		GlobalViewItem.ElementType _typeIDExtern;
+		#endregion
+
+		#region AnalyseGeräteInformationen
+		private string _detailViewTyp;
+		private string devName;
+		private string devAdr;
+		private string devAdrShow;
+		private bool isDeviceInfoSet;
+
+		private SOLRETEC_Pointerlist deviceInfo;
+		private GlobalViewHelpClass.T_AppSpecific deviceInfoSpecific;
+
+		private AnalyseTopologieWindow.DualAlveTroe_t dualAlveTroe;
+		private double[] voltage;
+
+		private Collection<Linker> linkerList;
+		private Brush rectangleColor;
+		private double rectangleStrokeThickness;
+
+		// EventMemory
+		private List<EventMemoryWindow.Event_tClass> eventMemory;
+
+		private LanguageCodeEnum sysTextLanguage;
+		#endregion
+
+		#region ControllerAnalyse
+
+		private KnotenTypEnum knotenTyp;
+		private KnotenTypEnum knotenTypConnected;
+		private Controls.LogicTable logicTableControl;
+
+		private byte welvirelDevAdr;
+		private byte procDevAdr;
+		#endregion
+
+		#region ZentralPeripherieInformationen
+		private bool selfPowered;
+		private bool isNewFirmwareExisting;
+		#endregion
+
+		#region ElementPasswordSecureProps
+		private bool isPasswordOk;
+		#endregion
+
+		#region ArbeitsplanungKabelLänge
+
+		private bool isShowCableLengt;
+		private bool isShowCableLengtVoltage;
+		private bool isShowCableLength_Iso_Self;
+
+		private string cableLengtVoltage_Start;
+		private string cableLengtVoltage_UB1_QUIESCENT;
+		private string cableLengtVoltage_UB1_FIRE;
+		private string cableLengtVoltage_UB1_LAMPTEST;
+		private string cableLengtVoltage_UB2_QUIESCENT;
+		private string cableLengtVoltage_UB2_FIRE;
+		private string cableLengtVoltage_UB2_LAMPTEST;
+		private bool isIsoModulConnected;
+		private bool isSelfSupplied;
+
+		private string cableLengtCurrent_UB1_QUIESCENT;
+		private string cableLengtCurrent_UB1_FIRE;
+		private string cableLengtCurrent_UB1_LAMPTEST;
+		private string cableLengtCurrent_UB2_QUIESCENT;
+		private string cableLengtCurrent_UB2_FIRE;
+		private string cableLengtCurrent_UB2_LAMPTEST;
+
+		#endregion
+
+		#region CompressedProps
+		private bool compressed_Read;
+		private bool compressed_Write;
+		#endregion
+
+		private ObservableCollection<AdapterModbus> modbusAdapterList;
+		#endregion LaufzeitData
+
+
+		#region KnotenSelektion
+
+		/// <summary>
+		/// The registered name "Equaldualconfig" differs in case from the field name. XAML bindings
+		/// and property lookups must use the registered spelling.
+		/// </summary>
+		public static readonly System.Windows.DependencyProperty EqualDualConfigProperty = DependencyProperty.Register("Equaldualconfig", typeof(bool), typeof(GlobalViewItem));
+
+		public static readonly System.Windows.DependencyProperty GroupIDProperty = DependencyProperty.Register("GroupID", typeof(Guid), typeof(GlobalViewItem));
+
+		public static readonly System.Windows.DependencyProperty LinkerDecoratorTemplate = DependencyProperty.Register("LinkerDecoratorTemplate", typeof(ControlTemplate), typeof(GlobalViewItem));
+
+		public static readonly System.Windows.DependencyProperty IsGroupProperty = DependencyProperty.Register("IsGroup", typeof(bool), typeof(GlobalViewItem));
+
+		/// <summary>
+		/// IsLock, IsDragLinkOver and IsResizable state false as an explicit default. The other
+		/// properties registered here fall back to the default of their type.
+		/// </summary>
+		public static readonly System.Windows.DependencyProperty IsLockProperty = DependencyProperty.Register("IsLock", typeof(bool), typeof(GlobalViewItem), new FrameworkPropertyMetadata((bool)false));
+
+		public static readonly System.Windows.DependencyProperty DragThumbTemplateProperty = DependencyProperty.Register("DragThumbTemplate", typeof(ControlTemplate), typeof(GlobalViewItem));
+
+		public static readonly System.Windows.DependencyProperty IsDragLinkOverProperty = DependencyProperty.Register("IsDragLinkOver", typeof(bool), typeof(GlobalViewItem), new FrameworkPropertyMetadata((bool)false));
+
+		public static readonly System.Windows.DependencyProperty IsResizableProperty = DependencyProperty.Register("IsResizable", typeof(bool), typeof(GlobalViewItem), new FrameworkPropertyMetadata((bool)false));
+
+		#endregion // Knotenselektion
+
+		#region Events
+		private PropertyChangedEventHandler propertyChangedHandler;
+
+		/// <summary>
+		/// This field is static, so a handler added here is shared by every GlobalViewItem. It
+		/// stays referenced for the life of the process unless it is removed.
+		/// </summary>
+		private static EventHandler selectItemInDetailViewHandlers;
+		#endregion
+	}
+}

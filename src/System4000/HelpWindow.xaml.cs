@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using System.Windows;
+using System4000.Logging;
+
+namespace System4000 {
+    public partial class HelpWindow {
+        public HelpWindow ( ) {
+            InitializeComponent ( );
+
+            try {
+                // Plain concatenation, so this relies on BaseDirectory ending with a path
+                // separator.
+                string tfHelpFile = AppDomain.CurrentDomain.BaseDirectory +
+                                    App.HelpFileFileName;
+                // When the file is missing, the error is only logged and the window still opens
+                // with an empty browser.
+                if ( File.Exists ( tfHelpFile ) ) {
+                    this.helpBrowser.Navigate ( tfHelpFile );
+                } else {
+                    Log.LogItem ( Log.Modules.DirectoriesModule,
+                                  string.Format ( Properties.Resources.Help_FileNotFound, tfHelpFile ),
+                                  Log.LogItems.Error );
+                }
+            } catch ( Exception ex ) {
+                // Any failure is logged rather than thrown, so constructing the window never fails
+                // here.
+                Log.LogItem ( Log.Modules.DirectoriesModule,
+                              "Help_Error" +
+                              ex.Message,
+                              Log.LogItems.Error );
+            }
+        }
+    }
+}

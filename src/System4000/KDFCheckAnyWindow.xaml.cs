@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Threading;
+using System4000.Logging;
+using System4000.ServiceCommands;
+
+namespace System4000
+{
+    public partial class KDFCheckAnyWindow : Window, INotifyPropertyChanged
+    {
+        private readonly SOLRETECTaskManager solreTecTaskManager;
+        private string infoString = "";
+        private int statsCount;
+        private List<GlobalViewItem> extendedViewItems;
+
+        public KDFCheckAnyWindow()
+        {
+            InitializeComponent();
+            // The window is its own binding source for InfoString.
+            DataContext = this;
+            solreTecTaskManager = new SOLRETECTaskManager();
+            solreTecTaskManager.ManagerLog += solretecTaskManager_m_SOLRETECManagerLog;
+            Init();
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public string InfoString
+        {
+            get => infoString;
+            set
+            {
+                // Raises no change notification when the text is unchanged.
+                if (value == infoString)
+                    return;
+                infoString = value;
+                NotifyPropertyChanged("InfoString");
+            }
+        }
+
+        private void Init()
+        {
+            FinishButton.Visibility = Visibility.Hidden;
+            CancelButton.Visibility = Visibility.Visible;
+            // Stops any tasks still running on this manager before the new list is started.
+            OperationHandler.SOLRETECTaskStop(solreTecTaskManager);
+            extendedViewItems = ProgModuleToParameters.GetReadableParameter(Operation.Mode, true);
+            statsCount = extendedViewItems.Count;
+            List<SOLRETECTask> taskList = new List<SOLRETECTask>();
+            foreach (var viewItem in extendedViewItems)
+            {
+                GlobalViewHelpClass.RoutingInfo routingInfo = ProgModuleToParameters.GetRoutingInfo(viewItem);
+                // A routed item with a pointer is addressed through its knot's CASID; otherwise
+                // the item's own CASID is used.
+                byte casIdKnot = ProgModuleToParameters.GetPointer(routingInfo) ? ProgModuleToParameters.GetCasid(ProgModuleToParameters.GetCASIDKnot(routingInfo)) : ProgModuleToParameters.GetCasid(viewItem);
+                // Each item queues two tasks, a parameter read and then a serial-number query, so
+                // the list holds twice as many tasks as there are items.
+                taskList.Add(CASIDHandling.CasidMessage(casIdKnot, ReadPointerList, EXTENDED_MODE: true, ProgModuleToParameters.GetCasid(viewItem), ProgModuleToParameters.GetPointer(routingInfo), Readers.BuildTaskName(7)));
+                taskList.Add(CASIDHandling.CasidMessage(casIdKnot, new EventHandler(SerialNumberHandler), Readers.BuildTaskName(4), ServiceCommand.SERIALNR, null, single: true, ProgModuleToParameters.GetCasid(viewItem), ProgModuleToParameters.GetPointer(routingInfo)));
+            }
+            solreTecTaskManager.SOLRETECStart(taskList);
+        }
+
+        /// <summary>
+        /// Stops the tasks, swaps the buttons and halts the progress animation; the window closes
+        /// only when asked to.
+        /// </summary>
+        public void AnalyseFinished(bool _closeWindow)
+        {
+            OperationHandler.SOLRETECTaskStop(solreTecTaskManager);
+            FinishButton.Visibility = Visibility.Visible;
+            CancelButton.Visibility = Visibility.Hidden;
+            AnalyseProgressBar.IsIndeterminate = false;
+            Operation.Mode.UpdateLastInfo(false);
+            Operation.Mode.UpdateStatusPercent();
+            if (!_closeWindow)
+                return;
+            Close();
+        }
+
+        private void btCancel_Click(object sender, RoutedEventArgs e)
+        {
+            OperationHandler.SOLRETECTaskStop(solreTecTaskManager);
+            // Drops the queued tasks so that none of them remain in the manager.
+            solreTecTaskManager.Tasks.Clear();
+            FinishButton.Visibility = Visibility.Hidden;
+            CancelButton.Visibility = Visibility.Visible;
+            AnalyseProgressBar.IsIndeterminate = false;
+            InfoString = string.Empty;
+        }
+
+        private void btFertig_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+
+        private void CustomWindow_Closing(object sender, CancelEventArgs e)
+        {
+            // Detaches from the manager's log event so that later log messages no longer reach a
+            // closed window.
+            solreTecTaskManager.ManagerLog -= solretecTaskManager_m_SOLRETECManagerLog;
+        }
+
+        private void solretecTaskManager_m_SOLRETECManagerLog(object sender, EventArgs e)
+        {
+            // Log events that do not carry LogEventArgs are ignored.
+            SOLRETECTask.LogEventArgs _logArgs = e as SOLRETECTask.LogEventArgs;
+            if (_logArgs == null)
+                return;
+            Dispatcher.CurrentDispatcher.BeginInvoke((Action)(() =>
+            {
+                switch (_logArgs.Level)
+                {
+                    // Ordinary messages are only written to the log window.
+                    case SOLRETECTask.ErrorLevel.NONE:
+                    case SOLRETECTask.ErrorLevel.NORMAL:
+                        KDFCheckAnyWindow.UpdateAnalyseLog(_logArgs.Message);
+                        return;
+                    // The final message is logged, shown in the dialog and ends the run, but the
+                    // window stays open for the user.
+                    case SOLRETECTask.ErrorLevel.FINISHED:
+                        KDFCheckAnyWindow.UpdateAnalyseLog(_logArgs.Message);
+                        this.InfoString = _logArgs.Message;
+                        this.AnalyseFinished(false);
+                        return;
+                }
+            }), new object[0]);
+        }
+
+        public static void UpdateAnalyseLog(string _info)
+        {
+            Log.UpdateLogWindow(Globals.GetCurrentOperation(), _info, Log.LogItems.BUSCONTROLLE);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace System4000.MELRETIA_Controls {
+    /// <summary>
+    /// A label and value pair, each shown as plain text in detail lists.
+    /// </summary>
+    public class DetailItem {
+        public string Bezeichner { get; set; }
+        public string Wert { get; set; }
+    }
+}

@@ -1,0 +1,136 @@
+namespace System4000.Pages
+{
+	// Page1_2_3
+	public partial class Page1_2_3 : System.Windows.Controls.Page, System.Windows.Markup.IComponentConnector
+	{
+		private MELRANOWindow.DataSet dataSetItemForward; // DataSetItem_Forwad
+
+		private MELRANOWindow.DataSet dataSetItemBackward; // DataSetItem_Backwad
+
+		private System.Collections.ObjectModel.ObservableCollection<MELRANOWindow.DataSet> dataSetListKey; // DataSetList_KEY
+
+		internal System.Windows.Controls.RadioButton FirstRadioButton;
+
+		internal System.Windows.Controls.RadioButton SecondRadioButton;
+
+		private bool _contentLoaded;
+
+        public Page1_2_3(MELRANOWindow.DataSet _dataSetItem, System.Collections.ObjectModel.ObservableCollection<MELRANOWindow.DataSet> _dataSetListKEY)
+		{
+            Singletons.StaticHolder0682.c9dc57f1eada42d8ddc24cb384e491d28(this);
+
+            Singletons.MixedHolder027.c9dc57f1eada42d8ddc24cb384e491d28(this, this);
+
+            Singletons.ServiceHolder1292.c9dc57f1eada42d8ddc24cb384e491d28(this, _dataSetItem);
+
+            this.dataSetListKey = _dataSetListKEY;
+
+            Singletons.ConnectorEventRegistry.c9dc57f1eada42d8ddc24cb384e491d28(this, new System.Windows.RoutedEventHandler(this.NavigationPage_Loaded));
+
+            _ = Singletons.SharedHolder0812.ccbe6c0b6b3ad96a9f5a30d2c58368207(Singletons.CommandBindingsOwner.c9dc57f1eada42d8ddc24cb384e491d28(this),
+                new System.Windows.Input.CommandBinding(Singletons.Updater.c9dc57f1eada42d8ddc24cb384e491d28(), this.BrowseForward, this.CanBrowseForward));
+
+            _ = Singletons.SharedHolder0812.ccbe6c0b6b3ad96a9f5a30d2c58368207(Singletons.CommandBindingsOwner.c9dc57f1eada42d8ddc24cb384e491d28(this),
+                new System.Windows.Input.CommandBinding(Singletons.ServiceHolder130.c9dc57f1eada42d8ddc24cb384e491d28(), this.BrowseBack, this.CanBrowseBack));
+
+
+            if (System.Linq.Enumerable.Any(_dataSetListKEY, this.SelectsFirstOption))
+            {
+                Singletons.RenderRoot.ccbe6c0b6b3ad96a9f5a30d2c58368207(this.FirstRadioButton, CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180928) != 0);
+
+                Singletons.DefaultHolder03.ccbe6c0b6b3ad96a9f5a30d2c58368207(Singletons.SingletonHolder0799.c9dc57f1eada42d8ddc24cb384e491d28(this),
+                    CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180932) != 0
+                );
+            }
+
+            else if (System.Linq.Enumerable.Any(_dataSetListKEY, this.SelectsSecondOption))
+            {
+                Singletons.RenderRoot.ccbe6c0b6b3ad96a9f5a30d2c58368207(this.SecondRadioButton, CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180936) != 0);
+
+                Singletons.DefaultHolder03.ccbe6c0b6b3ad96a9f5a30d2c58368207(Singletons.SingletonHolder0799.c9dc57f1eada42d8ddc24cb384e491d28(this),
+                    CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180940) != 0
+                );
+            }
+        }
+
+		public MELRANOWindow.DataSet DataSetItem_Forwad { 
+            get => dataSetItemForward; 
+            set => dataSetItemForward = value; 
+        }
+		public MELRANOWindow.DataSet DataSetItem_Backwad { 
+            get => dataSetItemBackward; 
+            set => dataSetItemBackward = value; 
+        }
+
+		#region Browsen
+		private void CanBrowseForward(object sender, System.Windows.Input.CanExecuteRoutedEventArgs e)
+        => Singletons.StaticHolder1155.ccbe6c0b6b3ad96a9f5a30d2c58368207(e, CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180880) != 0);
+
+		private void BrowseForward(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+		{
+            Singletons.SharedHolder0154.ccbe6c0b6b3ad96a9f5a30d2c58368207(Singletons.SingletonHolder0799.c9dc57f1eada42d8ddc24cb384e491d28(this), CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180884) != 0);
+            System.Windows.Window window = Singletons.CastToWindow.Cast(Singletons.RegistryEtaTwo.c9dc57f1eada42d8ddc24cb384e491d28(this));
+            Singletons.Holder033.ccbe6c0b6b3ad96a9f5a30d2c58368207(window);
+        }
+		private void CanBrowseBack(object sender, System.Windows.Input.CanExecuteRoutedEventArgs e)
+        => Singletons.StaticHolder1155.ccbe6c0b6b3ad96a9f5a30d2c58368207(e, CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180888) != 0);
+
+		private void BrowseBack(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
+        {
+        }
+		#endregion Browsen
+
+		private void NavigationPage_Loaded(object sender, System.Windows.RoutedEventArgs e)
+        {
+            Singletons.CacheBuffer.ccbe6c0b6b3ad96a9f5a30d2c58368207(Singletons.SharedHolder51.c9dc57f1eada42d8ddc24cb384e491d28(this), this.NavigationService_Navigating);
+            Singletons.StaticHolder0856.ccbe6c0b6b3ad96a9f5a30d2c58368207(Singletons.SharedHolder51.c9dc57f1eada42d8ddc24cb384e491d28(this), this.NavigationService_Navigating);
+        }
+		#region InitializeComponent
+		[System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+            _contentLoaded = CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180896) != 0;
+            System.Uri resourceLocater = Singletons.CommandHolder.c9dc57f1eada42d8ddc24cb384e491d28(Singletons.ResourceStrings.cb8f35fb54e83ab07effebd4d9382ee18(221182), (System.UriKind)CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180900));
+            Singletons.SingletonHolder832.c9dc57f1eada42d8ddc24cb384e491d28(this, resourceLocater);
+        }
+		#endregion InitializeComponent
+
+		[System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		internal System.Delegate CreateDelegate(
+            System.Type delegateType,
+            string handler
+        )
+        => Singletons.SharedHolder1344.c9dc57f1eada42d8ddc24cb384e491d28(delegateType, this, handler);
+
+		[System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+		[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+        {
+            if (connectionId == CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180904))
+            {
+                this.FirstRadioButton = Singletons.CastToRadioButton.Cast(target);
+                return;
+            }
+            if (connectionId == CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180908))
+            {
+                this.SecondRadioButton = Singletons.CastToRadioButton.Cast(target);
+                return;
+            }
+            this._contentLoaded = CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180912) != 0;
+        }
+		
+        private bool SelectsSecondOption(MELRANOWindow.DataSet dataSet) 
+            => ((Singletons.StaticHolder1045.ccbe6c0b6b3ad96a9f5a30d2c58368207(dataSet)
+                != Singletons.StaticHolder1045.ccbe6c0b6b3ad96a9f5a30d2c58368207(Singletons.SingletonHolder0799.c9dc57f1eada42d8ddc24cb384e491d28(this)))
+            ? CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180924)
+            : (((Singletons.DataSetFlagReader.ccbe6c0b6b3ad96a9f5a30d2c58368207(dataSet) ? 1 : 0)
+                == CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180920)) ? 1 : 0)) != 0;
+    }
+}

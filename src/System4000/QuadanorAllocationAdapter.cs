@@ -1,0 +1,80 @@
+using SYLELIA.System4000;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Controls;
+using System4000.Binding_Validation.Rules;
+
+namespace System4000
+{
+    public partial class QuadanorAllocationAdapter : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+        private QUAVIDEXQuadanorTable _QUAVIDEXQuadanorTable;
+        public QUAVIDEXQuadanorTable m_QUAVIDEXQuadanorTable { get => _QUAVIDEXQuadanorTable; set => _QUAVIDEXQuadanorTable = value; }
+        private readonly IList<DevAdrItem> _DevAdrItems;
+        public IList<DevAdrItem> DevAdrItems { get => _DevAdrItems; }
+        private byte _SelectDevAdrItem;
+        public byte SelectDevAdrItem
+        {
+            set
+            {
+                // An equal value raises no notification.
+                if (_SelectDevAdrItem == value) return;
+                _SelectDevAdrItem = value;
+                RaisePropertyChanged("SelectDevAdrItem");
+            }
+            get => _SelectDevAdrItem;
+        }
+        private ushort _InNummer;
+        public ushort InNummer
+        {
+            set
+            {
+                // Compares through the property, so assigning the current value never touches
+                // m_QUAVIDEXQuadanorTable or raises a notification.
+                if (InNummer == value) return;
+                _InNummer = value;
+                m_QUAVIDEXQuadanorTable.InNummer = value.ToString();
+                RaisePropertyChanged("InNummer");
+            }
+            get => _InNummer;
+        }
+        private ushort _DispNummer;
+        public ushort DispNummer
+        {
+            set
+            {
+                if (DispNummer == value) return;
+                _DispNummer = value;
+                m_QUAVIDEXQuadanorTable.DispNummer = value.ToString();
+                RaisePropertyChanged("DispNummer");
+            }
+            get => _DispNummer;
+        }
+        public QuadanorAllocationAdapter(QUAVIDEXQuadanorTable _QUAVIDEXQuadanorTable, List<GlobalViewItem> _GlobalViewItemList, GlobalViewItem _GlobalViewItem)
+        {
+            // so sets m_TKDBMZTable
+            this._QUAVIDEXQuadanorTable = _QUAVIDEXQuadanorTable;
+            // init  DevAdrItems
+
+            _DevAdrItems = new List<DevAdrItem>(); ;
+            // Runs before DevAdrItems is filled, so these setters write the parsed value back to
+            // m_QUAVIDEXQuadanorTable as a string, e.g. "007" is stored back as "7". Convert.ToUInt16 throws
+            // on non-numeric text or values above 65535.
+            InNummer = Convert.ToUInt16(m_QUAVIDEXQuadanorTable.InNummer);
+            DispNummer = Convert.ToUInt16(m_QUAVIDEXQuadanorTable.DispNummer);
+
+            // One entry per list item in list order; duplicate addresses give duplicate entries.
+            foreach (GlobalViewItem _Item in _GlobalViewItemList)
+            {
+                _DevAdrItems.Add(new DevAdrItem(_Item.m_norm_id.m_adr));
+            }
+
+            // With no item given, the first list entry's address is selected; First() throws if
+            // the list is empty.
+            SelectDevAdrItem = _GlobalViewItem != null ? _GlobalViewItem.m_norm_id.m_adr : _GlobalViewItemList.First().m_norm_id.m_adr;
+        }
+    }
+}

@@ -1,0 +1,205 @@
+using System;
+using System.Linq;
+using System.Windows;
+using SYLELIA.System4000.FLT;
+using System4000;
+using SYLELIA.IFLTxT;
+
+namespace System4000.ServiceCommands
+{
+	public partial class DeviceCommunication
+	{
+		/// <summary>
+		/// Shrinks the floor plan scale in 0.05 steps until the rendered size fits the viewport.
+		/// The sender must be a boxed Size, or the cast throws.
+		/// </summary>
+		private void OnRefreshTick(object sender, EventArgs e)
+		{
+			DisplaySize = (Size)sender;
+
+			// Only adjusts when the view scale differs from the stored status scale by more than
+			// 0.01, so a scale that already matches is left alone.
+			if (Math.Abs(DordaniaDial.AktualStatusInfo.FloorPlanScale - globalView.FloorPlanScale) > 0.01)
+			{
+				while ((this.RenderSize.Width * globalView.FloorPlanScale) > globalView.ViewportSize.Width
+					|| (this.RenderSize.Height * globalView.FloorPlanScale) > globalView.ViewportSize.Height)
+				{
+					globalView.FloorPlanScale = globalView.FloorPlanScale - 0.05;
+
+					// Stops shrinking once the scale comes back within 0.01 of the stored status
+					// scale, even if the view still does not fit. For example, a stored 0.80 and a
+					// view at 0.85 stop after one step.
+					if (Math.Abs(DordaniaDial.AktualStatusInfo.FloorPlanScale - globalView.FloorPlanScale) < 0.01)
+						return;
+				}
+			}
+		}
+
+		/// <summary>
+		/// OK, HD1 and HD2 are handled alike. Any other result is only traced. retryCount picks the
+		/// branch: the first-side scan value finishes a side, and any other value retries.
+		/// </summary>
+		void HandleMasterResult(SOLRETEC.SOLRETEC_MasterOperationResult e)
+		{
+			Notice(dialog.GetMsg(Displays._3100.Parameter_Store.ProtocolTrace, Enum.GetName(typeof(SOLRETEC.SOLRETEC_MasterOperationResult), e), retryCount), true);
+
+			switch (e)
+			{
+				case SOLRETEC.SOLRETEC_MasterOperationResult.OK:
+				case SOLRETEC.SOLRETEC_MasterOperationResult.HD1:
+				case SOLRETEC.SOLRETEC_MasterOperationResult.HD2:
+					switch (retryCount)
+					{
+							case DordaniaGlb.cComPraxis_nq_topologieScanFirstSide:
+							{
+								switch (addressAction)
+								{
+									case e_SET_ADDRESS_ACTION.PING_FIRST_SIDE:
+									Notice(dialog.GetMsg(Displays._3100.UDP.FirstSide_Ok), true);
+									break;
+									case e_SET_ADDRESS_ACTION.PING_SECOND_SIDE:
+									Notice(dialog.GetMsg(Displays._3100.UDP.SecondSide_Ok), true);
+									break;
+								}
+								if (!m_ServiceModeEnde)
+								{
+									if (DordaniaGlb.AktApp.aufbauÜberSio2)
+									{
+										Notice(DordaniaGlb.cNichtMultipleSio2_1);
+										Notice(DordaniaGlb.cNichtMultipleSio2_2);
+										DordaniaGlb.AktApp.aufbauÜberSio2 = false;
+
+										DordaniaGlb.AktApp.topologieScanOtherSide_Start = true;
+										// Stores the first-side index as four below the GVIs
+										// length. The byte cast wraps when the length is under 4,
+										// e.g. a length of 3 gives 255.
+										DordaniaGlb.AktApp.lastFirstSideGVI_IDX = (byte)(DordaniaGlb.AktApp.GVIs.Length - 4);
+										DordaniaGlb.AktApp.lastFirstSideAction = addressAction;
+
+										// The second-side ping is sent only when more than two
+										// view items exist. Otherwise the topology is reported as
+										// invalid.
+										if (DordaniaGlb.AktApp.GVIs.Length > 2)
+										{
+											// The record goes out on NR3 as a second-side ping.
+											// addressAction is set back to first side before the
+											// voltage switch, so a later reply is read as first
+											// side.
+											addressAction = e_SET_ADDRESS_ACTION.PING_SECOND_SIDE;
+											string Str = "";
+											ExecuteCommand(ServiceCommand.PING, DordaniaGlb.globalView.Find(DordaniaGlb.AktApp.GVIs, DordaniaGlb.AktApp.rootGVI_IDX).gvi.Address, NoticeLastRec.ON, SOLRETEC.SOLRETEC_RECORD.GetRecord(e_DUALSIO_ID.NR3, ServiceCommand.PING, e_MCMD.NR0, 5, 0, null, ref deviceAddress, ref allDualRingMan, ref Str));
+											Notice(Str);
+											
+											addressAction = e_SET_ADDRESS_ACTION.PING_FIRST_SIDE;
+											ExecuteCommand(ServiceCommand.SWITCH_VOLTAGE, DordaniaGlb.TD_ADR_MY, e_SWITCH_VOLTAGE.ON, e_SWITCH_VOLTAGE.ON);
+										}
+										else
+										{
+											Notice(DordaniaGlb.cUngueltigeTopologie);
+										}
+									}
+									else
+									{
+										DordaniaGlb.AktApp.lastSecondSideAction = addressAction;
+
+										// The subtraction is int arithmetic and is compared with
+										// 0xffff, not 0. Any ordinary negative or small result
+										// passes, and only a difference of 0xffff or more takes
+										// the zero branch.
+										if ((DordaniaGlb.AktApp.lastFirstSideGVI_IDX + 3 - DordaniaGlb.AktApp.GVIs.Length) < 0xffff)
+										{
+											DordaniaGlb.AktApp.lastSecondSideGVI_IDX = (byte)(DordaniaGlb.AktApp.GVIs.Length - 4);
+										}
+										else
+										{
+											DordaniaGlb.AktApp.lastSecondSideGVI_IDX = 0;
+										}
+
+										Notice(DordaniaGlb.cAufbauAbgeschlossen);
+										DordaniaGlb.TDCommunication.Init_TD(this, false, false, false);
+									}
+								}
+								else
+								{
+									DordaniaGlb.TDCommunication.LocalRestart(this, m_ServiceModeEnde, true);
+								}
+ 							}
+							break;
+							
+							default:
+							{
+								// Retries only while a last record exists. Otherwise the retry
+								// chain ends, and the message shows retryCount + 1 of 3.
+								if ((uint)DordaniaGlb.AktApp.lastRec.Count > 0)
+								{
+									retryCount += 1;
+									Notice(dialog.GetMsg(Displays._3100.Parameter_Notice.Retry, retryCount, Enum.GetName(typeof(e_SET_ADDRESS_ACTION), addressAction), DordaniaGlb.AktApp.lastRec.Last()), true);
+									Notice(dialog.GetMsg(Displays._3100.Parameter_Notice.RetryCount, retryCount, (byte)3), true);
+									ApplyAddressAction(addressAction);
+								}
+								else
+								{
+									Notice(dialog.GetMsg(Displays._3100.MsgBox.RetryFailedEnd, retryCount + 1, 3), true);
+								}
+							}
+							break;
+					}
+					break;
+			}
+		}
+
+		void ApplyAddressAction(e_SET_ADDRESS_ACTION action)
+		{
+			switch (action)
+			{
+				case e_SET_ADDRESS_ACTION.PING_FIRST_SIDE:
+					{
+						// addressAction stays ANSCHLUSS while the ping is built and sent, and is
+						// restored afterwards so the next reply is matched to the right side.
+						addressAction = e_SET_ADDRESS_ACTION.ANSCHLUSS;
+						string Str = "";
+						ExecuteCommand(ServiceCommand.PING, DordaniaGlb.globalView.Find(DordaniaGlb.AktApp.GVIs, DordaniaGlb.AktApp.rootGVI_IDX).gvi.Address, NoticeLastRec.ON, SOLRETEC.SOLRETEC_RECORD.GetRecord(e_DUALSIO_ID.NR1, ServiceCommand.PING, e_MCMD.NR0, 5, 0, null, ref deviceAddress, ref allDualRingMan, ref Str));
+						Notice(Str, true);
+						addressAction = e_SET_ADDRESS_ACTION.PING_FIRST_SIDE;
+					}
+					break;
+					
+				case e_SET_ADDRESS_ACTION.PING_SECOND_SIDE:
+					{
+						addressAction = e_SET_ADDRESS_ACTION.ANSCHLUSS;
+						string Str = "";
+						ExecuteCommand(ServiceCommand.PING, DordaniaGlb.globalView.Find(DordaniaGlb.AktApp.GVIs, DordaniaGlb.AktApp.rootGVI_IDX).gvi.Address, NoticeLastRec.ON, SOLRETEC.SOLRETEC_RECORD.GetRecord(e_DUALSIO_ID.NR3, ServiceCommand.PING, e_MCMD.NR0, 5, 0, null, ref deviceAddress, ref allDualRingMan, ref Str));
+						Notice(Str, true);
+						addressAction = e_SET_ADDRESS_ACTION.PING_SECOND_SIDE;
+					}
+					break;
+			}
+			DordaniaGlb.RecordsControl.plcRR.TestMeldung(DordaniaGlb.AktApp.lastRec, this);
+		}
+		
+		/// <summary>
+		/// Sends the A telegram first and queues a not-sent retry question. The B telegram goes out
+		/// with the caller's side action and without last-record tracking.
+		/// </summary>
+		void SendAddressPair(e_DUALSIO_ID byAddrA, e_DUALSIO_ID byAddrB, e_SET_ADDRESS_ACTION bySideActionFirstSide)
+		{
+			addressAction = e_SET_ADDRESS_ACTION.FIRST_SIDE;
+			string Str = "";
+			ExecuteCommand(ServiceCommand.TELNR_P_SET, DordaniaGlb.globalView.Find(DordaniaGlb.AktApp.GVIs, DordaniaGlb.AktApp.rootGVI_IDX).gvi.Address, NoticeLastRec.ON, SOLRETEC.SOLRETEC_RECORD.GetRecord(byAddrA, ServiceCommand.TELNR_P_SET, e_MCMD.NR0, DordaniaGlb.TD_ADR_TD_A, DordaniaGlb.TD_ADR_TD_B, null, ref deviceAddress, ref allDualRingMan, ref Str));
+			Notice(Str);
+			DordaniaGlb.VC.QuestionQueAdd(QUESTIONS.QUESTION_NOT_SEND_RETRY);
+
+			addressAction = bySideActionFirstSide;
+			Str = "";
+			ExecuteCommand(ServiceCommand.TELNR_P_SET, DordaniaGlb.globalView.Find(DordaniaGlb.AktApp.GVIs, DordaniaGlb.AktApp.rootGVI_IDX).gvi.Address, null, SOLRETEC.SOLRETEC_RECORD.GetRecord(byAddrB, ServiceCommand.TELNR_P_SET, e_MCMD.NR0, DordaniaGlb.TD_ADR_TD_A, DordaniaGlb.TD_ADR_TD_B, null, ref deviceAddress, ref allDualRingMan, ref Str));
+			Notice(Str);
+		}
+
+		private sealed partial class ProtocolTypeFilter
+		{
+			public GlobalViewItem ViewItem;
+			public SYLELIA.System4000.QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum ProtTypeFirst;
+			public SYLELIA.System4000.QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum ProtTypeSecond;
+		}
+	}
+}

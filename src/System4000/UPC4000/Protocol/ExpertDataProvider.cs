@@ -1,0 +1,16 @@
+using System4000.UPC4000.GUI;
+using System4000.UPC4000.Protocol.Settings;
+using System4000.UPC4000.Protocol.Settings.InputSettings;
+using System4000.UPC4000.Support.Placeholder;
+namespace System4000.UPC4000.Protocol
+{
+    /// <summary>
+    /// Takes every default from ProtocolSpecificDataProvider_ without overriding anything.
+    /// </summary>
+    public class ExpertDataProvider : ProtocolSpecificDataProvider_
+    {
+        public ExpertDataProvider()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace System4000.UPC4000.Protocol
+{
+	/// <summary>
+	/// Uses every base default unchanged.
+	/// </summary>
+	public class SepDataProvider : ProtocolSpecificDataProvider_
+	{
+	}
+}

@@ -1,0 +1,236 @@
+namespace System4000.UPC4000.Windows {
+    using Belrinor.UPC4000.Core;
+    using System;
+    using System.ComponentModel;
+    using System.Linq;
+    
+    
+    /// <summary>
+    /// NewEmpfängerGruppeWindow
+    /// </summary>
+    public partial class NewEmpfängerGruppeWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector {
+        
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private EmpfängerGruppe m_EmpfängerGruppeField;
+        
+        private readonly MainLevel _treeViewData;
+        
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool m_ErrorField;
+        
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private System.Collections.ObjectModel.ObservableCollection<Empfänger> m_AllEmpängerField;
+        
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private System.Collections.ObjectModel.ObservableCollection<Empfänger> m_SelectedEmpängerField;
+        
+        internal System4000.UPC4000.Windows.NewEmpfängerGruppeWindow NewEmpfängerGruppeWindow1;
+        
+        internal System.Windows.Controls.TextBox AllTb;
+        
+        internal System.Windows.Controls.ListBox AllLb;
+        
+        internal System.Windows.Controls.ListBox Selected_Lb;
+        
+        internal System.Windows.Controls.Label Count_Lbl;
+        
+        internal System.Windows.Controls.Button CreateGruppe_Btn;
+        
+        private bool _contentLoaded;
+        
+        public NewEmpfängerGruppeWindow(MainLevel _treeViewData, EmpfängerGruppe _empfängerGruppe, bool _newEmpfängerGruppe) {
+            this.InitializeComponent();
+            this.DataContext = this;
+            this._treeViewData = _treeViewData;
+            this.m_EmpfängerGruppe = _empfängerGruppe;
+            this.Title = _newEmpfängerGruppe ? "Neue Empfängergruppe" : "Empfängergruppe bearbeiten";
+            this.CommandBindings.Add(new System.Windows.Input.CommandBinding(CloseWindowOK_Command, new System.Windows.Input.ExecutedRoutedEventHandler(this.CloseWindowOK_Command_Executed), new System.Windows.Input.CanExecuteRoutedEventHandler(this.CloseWindowOK_Command_Enabled)));
+            this.CommandBindings.Add(new System.Windows.Input.CommandBinding(CloseWindowCancel_Command, new System.Windows.Input.ExecutedRoutedEventHandler(this.CloseWindowCancel_Command_Executed), new System.Windows.Input.CanExecuteRoutedEventHandler(this.CloseWindowCancel_Command_Enabled)));
+            this.CommandBindings.Add(new System.Windows.Input.CommandBinding(Add_Command, new System.Windows.Input.ExecutedRoutedEventHandler(this.Add_Command_Executed), new System.Windows.Input.CanExecuteRoutedEventHandler(this.Add_Command_Enabled)));
+            this.CommandBindings.Add(new System.Windows.Input.CommandBinding(Remove_Command, new System.Windows.Input.ExecutedRoutedEventHandler(this.Remove_Command_Executed), new System.Windows.Input.CanExecuteRoutedEventHandler(this.Remove_Command_Enabled)));
+            this.m_AllEmpänger = new System.Collections.ObjectModel.ObservableCollection<Empfänger>();
+            this.m_SelectedEmpänger = new System.Collections.ObjectModel.ObservableCollection<Empfänger>();
+            this.BindCollections();
+        }
+        
+        public static System.Windows.Input.RoutedCommand CloseWindowOK_Command = new System.Windows.Input.RoutedCommand();
+        
+        public static System.Windows.Input.RoutedCommand CloseWindowCancel_Command = new System.Windows.Input.RoutedCommand();
+        
+        public static System.Windows.Input.RoutedCommand Add_Command = new System.Windows.Input.RoutedCommand();
+        
+        public static System.Windows.Input.RoutedCommand Remove_Command = new System.Windows.Input.RoutedCommand();
+        
+        /// <summary>
+        /// m_EmpfängerGruppe Property
+        /// </summary>
+        public EmpfängerGruppe m_EmpfängerGruppe {
+            get {
+                return this.m_EmpfängerGruppeField;
+            }
+            set {
+                this.m_EmpfängerGruppeField = value;
+            }
+        }
+        
+        /// <summary>
+        /// m_Error Property
+        /// </summary>
+        private bool m_Error {
+            get {
+                return this.m_ErrorField;
+            }
+            set {
+                this.m_ErrorField = value;
+            }
+        }
+        
+        /// <summary>
+        /// m_AllEmpänger Property
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<Empfänger> m_AllEmpänger {
+            get {
+                return this.m_AllEmpängerField;
+            }
+            set {
+                this.m_AllEmpängerField = value;
+            }
+        }
+        
+        /// <summary>
+        /// m_SelectedEmpänger Property
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<Empfänger> m_SelectedEmpänger {
+            get {
+                return this.m_SelectedEmpängerField;
+            }
+            set {
+                this.m_SelectedEmpängerField = value;
+            }
+        }
+        
+        private void CloseWindowOK_Command_Enabled(object sender, System.Windows.Input.CanExecuteRoutedEventArgs e) {
+            e.CanExecute = (AllTb.Text.Length != 0) && (this.m_Error == false);
+        }
+        
+        private void CloseWindowCancel_Command_Enabled(object sender, System.Windows.Input.CanExecuteRoutedEventArgs e) {
+            e.CanExecute = true;
+        }
+        
+        private void CloseWindowCancel_Command_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) {
+            this.DialogResult = false;
+            this.Close();
+        }
+        
+        private void cwNewEmpfängerGruppeWindow_Loaded(object sender, System.Windows.RoutedEventArgs e) {
+            this.FilterCollections();
+            bool focus = this.AllTb.Focus();
+        }
+        
+        private void AllTb_TextChanged(object sender, System.Windows.Controls.TextChangedEventArgs e) {
+            this.FilterCollections();
+        }
+        
+        private void BindCollections() {
+            for (int i = 0; (i < this._treeViewData.AllEmpfängerPerGruppe.First().m_Children.Count); i = (i + 1)) {
+                Empfänger tmpEmpfänger = this._treeViewData.AllEmpfängerPerGruppe.First().m_Children[i];
+                tmpEmpfänger.Index = i;
+                if (this.m_EmpfängerGruppe.m_Children.Contains(tmpEmpfänger)) {
+                    this.m_SelectedEmpänger.Add(tmpEmpfänger);
+                }
+                else {
+                    this.m_AllEmpänger.Add(tmpEmpfänger);
+                }
+            }
+            this.SelectFirstItems();
+            this.AllLb.ItemsSource = this.m_AllEmpänger;
+            this.Selected_Lb.ItemsSource = this.m_SelectedEmpänger;
+            System.Windows.Data.CollectionView viewAll = ((System.Windows.Data.CollectionView)(System.Windows.Data.CollectionViewSource.GetDefaultView(this.AllLb.ItemsSource)));
+            viewAll.SortDescriptions.Add(new System.ComponentModel.SortDescription("Name", System.ComponentModel.ListSortDirection.Ascending));
+            System.Windows.Data.CollectionView viewSelected = ((System.Windows.Data.CollectionView)(System.Windows.Data.CollectionViewSource.GetDefaultView(this.Selected_Lb.ItemsSource)));
+            viewSelected.SortDescriptions.Add(new System.ComponentModel.SortDescription("Name", System.ComponentModel.ListSortDirection.Ascending));
+        }
+        
+        private void SelectFirstItems() {
+            if (this.m_AllEmpänger.Any()) {
+                this.AllLb.SelectedIndex = 0;
+            }
+            if (this.m_SelectedEmpänger.Any()) {
+                this.Selected_Lb.SelectedIndex = 0;
+            }
+        }
+        
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent() {
+            if (_contentLoaded) {
+                return;
+            }
+            _contentLoaded = true;
+            System.Uri resourceLocater = new System.Uri("/System4000; component/ui/windows/newempfängergruppewindow.xaml", System.UriKind.Relative);
+            
+            #line 1 "..\..\Ui\Windows\NewEmpfängerGruppeWindow.xaml"
+            System.Windows.Application.LoadComponent(this, resourceLocater);
+            
+            #line default
+            #line hidden
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
+            switch (connectionId)
+            {
+            case 1:
+                this.NewEmpfängerGruppeWindow1 = ((System4000.UPC4000.Windows.NewEmpfängerGruppeWindow)(target));
+                
+                #line 45 "..\..\Ui\Windows\NewEmpfängerGruppeWindow.xaml"
+                this.NewEmpfängerGruppeWindow1.Loaded += new System.Windows.RoutedEventHandler(this.cwNewEmpfängerGruppeWindow_Loaded);
+                
+                #line default
+                #line hidden
+                
+                #line 46 "..\..\Ui\Windows\NewEmpfängerGruppeWindow.xaml"
+                this.NewEmpfängerGruppeWindow1.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(this.cwNewEmpfängerGruppeWindow_PreviewKeyDown);
+                
+                #line default
+                #line hidden
+                return;
+            case 2:
+                this.AllTb = ((System.Windows.Controls.TextBox)(target));
+                
+                #line 66 "..\..\Ui\Windows\NewEmpfängerGruppeWindow.xaml"
+                this.AllTb.TextChanged += new System.Windows.Controls.TextChangedEventHandler(this.AllTb_TextChanged);
+                
+                #line default
+                #line hidden
+                return;
+            case 3:
+                this.AllLb = ((System.Windows.Controls.ListBox)(target));
+                return;
+            case 4:
+                this.Selected_Lb = ((System.Windows.Controls.ListBox)(target));
+                return;
+            case 5:
+                this.Count_Lbl = ((System.Windows.Controls.Label)(target));
+                return;
+            case 6:
+                this.CreateGruppe_Btn = ((System.Windows.Controls.Button)(target));
+                return;
+            }
+            this._contentLoaded = true;
+        }
+        
+        private bool GruppeNameMatches(EmpfängerGruppe gruppe) {
+            return gruppe.Name == this.AllTb.Text;
+        }
+        
+        private bool GruppeNameExists(EmpfängerGruppe gruppe) {
+            return gruppe.Name == this.AllTb.Text;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace System4000
+{
+    /// <summary>
+    /// Pairs a model name with a view name; both stay mutable after construction.
+    /// </summary>
+    public class VarianteProvider
+    {
+        /// <summary>
+        /// Arguments are stored as given; null or empty names are not rejected.
+        /// </summary>
+        public VarianteProvider(string _modelName, string _viewName)
+        {
+            ModelName = _modelName;
+            ViewName = _viewName;
+
+        }
+        public string ModelName { get; set; }
+        public string ViewName { get; set; }
+    }
+}

@@ -1,0 +1,226 @@
+#pragma warning disable CA1416
+
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Threading;
+using System4000.FastArrays;
+using SYLELIA.System4000;
+using System4000.ServiceCommands;
+using static System.Net.Mime.MediaTypeNames;
+using Window = System.Windows.Window;
+
+namespace System4000
+{
+    /// <summary>
+    /// Interaktionslogik für Welvirel4000SimulationWindow.xaml
+    /// </summary>
+    public partial class Welvirel4000SimulationWindow : Window, INotifyPropertyChanged
+    {
+        private bool _IsSimulationRun;
+        private GlobalViewItem _m_GlobalViewItem;
+        public readonly SOLRETECTaskManager m_manager;
+        private TKDIMTIn _m_ActSimulationRecord;
+        private ObservableCollection<SimulationAdapter> _m_SimulationAdapterList;
+
+        public static RoutedCommand StartWELVIRELSimulation_Command = new RoutedCommand();
+        public static RoutedCommand EndWELVIRELSimulation_Command = new RoutedCommand();
+        public static RoutedCommand SendWELVIRELSimulationRecord_Command = new RoutedCommand();
+        public static RoutedCommand DeleteWELVIRELSimulationRecord_Command = new RoutedCommand();
+
+
+        public Welvirel4000SimulationWindow(GlobalViewItem _globalViewItem)
+        {
+            this.m_GlobalViewItem = _globalViewItem;
+            // Set eine eigenen Task-Manager
+            this.m_manager = new SOLRETECTaskManager();
+          
+
+            // The list must exist before InitializeComponent, because the grid binds to it by
+            // ElementName at load time.
+            m_SimulationAdapterList = new ObservableCollection<SimulationAdapter>();
+
+            InitializeComponent();
+
+            // The combo lists the shared simulation configurations of the root module.
+            // DisplayMemberPath shows rCfg_Header.cst_Name.
+            this.simulationRecordCombo.ItemsSource = this.m_GlobalViewItem.m_RootModule.g_Simulation_Cfg;
+        
+            CommandBindings.Add(new CommandBinding(StartWELVIRELSimulation_Command, StartWELVIRELSimulation_Command_Executed, StartWELVIRELSimulation_Command_Enabled));
+            CommandBindings.Add(new CommandBinding(EndWELVIRELSimulation_Command, EndWELVIRELSimulation_Command_Executed, EndWELVIRELSimulation_Command_Enabled));
+            CommandBindings.Add(new CommandBinding(SendWELVIRELSimulationRecord_Command, SendWELVIRELSimulationRecord_Command_Executed, SendWELVIRELSimulationRecord_Command_Enabled));
+            CommandBindings.Add(new CommandBinding(DeleteWELVIRELSimulationRecord_Command, DeleteWELVIRELSimulationRecord_Command_Executed, DeleteWELVIRELSimulationRecord_Command_Enabled));
+        }
+
+      
+
+        public bool IsSimulationRun { get => _IsSimulationRun;
+            set {
+                // Equal values return early, so PropertyChanged only fires on a real change.
+                if (_IsSimulationRun == value)
+                    return;
+                _IsSimulationRun = value;
+                OnPropertyChanged(nameof(IsSimulationRun));
+            }
+        }
+
+        public GlobalViewItem m_GlobalViewItem { get => _m_GlobalViewItem; set => _m_GlobalViewItem = value; }
+        public TKDIMTIn m_ActSimulationRecord { get => _m_ActSimulationRecord; set => _m_ActSimulationRecord = value; }
+        public ObservableCollection<SimulationAdapter> m_SimulationAdapterList { get => _m_SimulationAdapterList; set => _m_SimulationAdapterList = value; }
+
+        #region Start Simulation
+        private void StartWELVIRELSimulation_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+
+            // Start is blocked while IMTT_EMODE tasks on this window's own task manager are
+            // neither Ready nor Stop, so a pending mode change cannot be started twice. It also
+            // requires the communication menu to be online.
+            e.CanExecute = ((!IsSimulationRun) && (Root_Module.m_Comm_im_Menu.s_Online) && (!this.m_manager.TaskExists((task) => { return ((task.m_Command == ServiceCommand.IMTT_EMODE) && (task.m_myState != ePTSID.Ready) && (task.m_myState != ePTSID.Stop)); })));
+
+
+        }
+        private void StartWELVIRELSimulation_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+
+            MessageBoxSystem4000 messageBox = new MessageBoxSystem4000();
+            // The command can fire with no record selected, and then m_ActSimulationRecord is null
+            // and this line throws.
+            messageBox.m_Message = $"Simulation '{this.m_ActSimulationRecord.rCfg_Header.cst_Name}' starten";
+            messageBox.m_ShowOption = true;
+            messageBox.m_Option_Message = "Live PSG-Daten verwerfen?";
+            messageBox.m_Buttons.Add(System.Windows.Forms.DialogResult.OK);
+            messageBox.m_Buttons.Add(System.Windows.Forms.DialogResult.Cancel);
+
+            // IsSimulationRun is only set on OK. The option answer is not read here.
+            if (messageBox.m_Start() == System.Windows.Forms.DialogResult.OK)
+            {
+                IsSimulationRun = true;
+            }
+        }
+
+        #endregion
+
+        #region End Simulation
+
+        private void EndWELVIRELSimulation_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+
+            e.CanExecute = IsSimulationRun;
+        }
+        private void EndWELVIRELSimulation_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            StopSimulation();
+        }
+
+        #endregion
+
+        #region Send Trigger
+        private void SendWELVIRELSimulationRecord_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+
+            // Send is enabled when no adapter exists yet for the selected record's cst_ID. If one
+            // exists, Send is enabled only while the simulation runs and a trigger task is still
+            // pending, meaning neither Ready nor Stop.
+            bool result = false;
+            if (this.m_SimulationAdapterList.Any((sim) => { return (sim.m_SimulationRecord.rCfg_Header.cst_ID == this.m_ActSimulationRecord.rCfg_Header.cst_ID); }))
+            {
+                if (IsSimulationRun && (this.m_manager.TaskExists((task) => { return ((task.m_Command == ServiceCommand.IMTT_MSIMU_TRIGGER) && (task.m_myState != ePTSID.Ready) && (task.m_myState != ePTSID.Stop)); })))
+                    result = true;
+                else
+                    result = false;
+
+            }
+            else
+                result = true;
+
+
+            e.CanExecute = result;
+
+        }
+        private void SendWELVIRELSimulationRecord_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+
+            // The trigger is queued first, then the record is listed with event Start. The list
+            // therefore shows sends that were queued, whether or not the device has processed them
+            // yet.
+            SendTriggerTO_WELVIREL(this.m_ActSimulationRecord.GetTriggerData(eTriggerEvent.Start));
+            CreateSimulationParameter(this.m_ActSimulationRecord, eTriggerEvent.Start);
+
+        }
+        private void DeleteWELVIRELSimulationRecord_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            // The selection is copied to a list before the loop, because removing an adapter from
+            // the bound collection changes SelectedItems during the iteration.
+            var items = this.simulationGrid.SelectedItems.Cast<SimulationAdapter>().ToList();
+
+            foreach (var adapter in items)
+            {
+                // A Finish trigger is queued for each removed record, matching the Start trigger
+                // queued when the record was sent.
+                SendTriggerTO_WELVIREL(adapter.m_SimulationRecord.GetTriggerData(eTriggerEvent.Finish));
+                bool result = this.m_SimulationAdapterList.Remove(adapter);
+            }
+
+        }
+
+
+    
+        #endregion 
+
+        #region Sende Simulation-Eingabe-Daten zum WELVIREL
+
+        void SendTriggerTO_WELVIREL(byte[] _inData)
+        {
+
+            // The final argument is always false for simulation triggers.
+            this.m_manager.AddTask(ServiceCommand.IMTT_MSIMU_TRIGGER, (short)e_DataIndex.SimulationTrigger, _inData, false);
+        }
+
+        #endregion
+
+        void CreateSimulationParameter(TKDIMTIn _simRecord, eTriggerEvent _triggerEvent)
+        {
+
+            var adapter = new SimulationAdapter();
+            adapter.m_SimulationRecord = _simRecord;
+            adapter.m_TriggerEvent = _triggerEvent;
+            this.m_SimulationAdapterList.Add(adapter);
+
+        }
+        
+
+        #region Eventhandler / Methoden
+
+
+        /// <summary>
+        /// Beenden der Simulation wenn man das Fenster schliesst
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Welvirel4000SimulationWindow_OnClosed(object sender, EventArgs e)
+        {
+            // Closing the window also ends simulation mode, so the device is not left simulating
+            // after the window is gone.
+            StopSimulation();
+        }
+
+        #endregion
+
+
+
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+    }
+
+
+
+
+}

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using Welrerix.UPC4000.Support.Placeholder;
+using Welrerix.UPC4000.Support.DataSource;
+
+namespace Welrerix.UPC4000.Support
+{
+	/// <summary>
+	/// Holds the text rule and one text per placeholder type; a type with no entry reads back as an
+	/// empty string.
+	/// </summary>
+	public class TextRuleHelper : ICloneable
+	{
+		private Dictionary<Placeholder.Placeholder.Type, string> placeholderTexts = new Dictionary<Placeholder.Placeholder.Type, string>();
+
+		public TextRuleHelper()
+		{
+		}
+
+		private string textRule = "";
+
+		public string TextRule
+		{
+			get
+			{
+				return this.textRule;
+			}
+			set
+			{
+				this.textRule = value;
+			}
+		}
+
+		/// <summary>
+		/// Returns "" rather than throwing when no text is stored for the type.
+		/// </summary>
+		public string GetInfoText(Placeholder.Placeholder.Type _placeholder)
+		{
+			string text;
+			if (this.placeholderTexts.TryGetValue(_placeholder, out text))
+			{
+				return text;
+			}
+			else
+				return "";
+		}
+
+		/// <summary>
+		/// The char must be one that GetPlaceholder resolves, since its Id is read without a check.
+		/// </summary>
+		public string GetInfoTextFromChar(char _placeholderChar)
+		{
+			Placeholder.Placeholder placeholder = Placeholder.Placeholder.GetPlaceholder(_placeholderChar);
+			return this.GetInfoText(placeholder.Id);
+		}
+
+		/// <summary>
+		/// Overwrites any earlier text for the same type.
+		/// </summary>
+		public void SetInfoText(Placeholder.Placeholder.Type _id, string _text)
+		{
+			this.placeholderTexts[_id] = _text;
+		}
+
+		/// <summary>
+		/// Derives the SequenceCounter text from the xyCounter text; a missing xyCounter entry is
+		/// passed on as "".
+		/// </summary>
+		public void GenerateObjectText(bool _leadingZeros)
+		{
+			int xyId = (int)Placeholder.Placeholder.Type.xyCounter;
+			int seqId = (int)Placeholder.Placeholder.Type.SequenceCounter;
+			string xy = this.GetInfoText((Placeholder.Placeholder.Type)xyId);
+			this.SetInfoText((Placeholder.Placeholder.Type)seqId, StringHelper.AppendSequenceToXy(xy, _leadingZeros));
+		}
+
+		/// <summary>
+		/// The dictionary is copied, so later SetInfoText calls on the clone leave the original
+		/// untouched; the strings themselves are immutable.
+		/// </summary>
+		public object Clone()
+		{
+			TextRuleHelper clone = new TextRuleHelper();
+			clone.textRule = this.textRule;
+			clone.placeholderTexts = new Dictionary<Placeholder.Placeholder.Type, string>(this.placeholderTexts);
+			return clone;
+		}
+	}
+}
