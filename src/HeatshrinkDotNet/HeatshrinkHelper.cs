@@ -44,7 +44,7 @@ namespace HeatshrinkDotNet
                     EncoderSinkResult sinkRes = hse.HeatshrinkEncoderSink(buf, out res);
                     // Any sink result above HSER_SINK_OK is treated as an error and ends
                     // compression, returning only what was collected so far.
-                    if (sinkRes > EncoderSinkResult.HSER_SINK_OK)
+                    if (sinkRes > EncoderSinkResult.Ok)
                     {
                         break;
                     }
@@ -57,8 +57,8 @@ namespace HeatshrinkDotNet
                 {
                     // add to output
                     poll_res = hse.HeatshrinkEncoderPoll(polled, out output_size);
-                    // A poll result below ERR_LESS_THAN_ZERO stops draining this chunk.
-                    if (poll_res < EncoderPollResult.ERR_LESS_THAN_ZERO)
+                    // A poll result below Empty (an error) stops draining this chunk.
+                    if (poll_res < EncoderPollResult.Empty)
                     {
                         break;
                     }
@@ -66,14 +66,14 @@ namespace HeatshrinkDotNet
                     var polledBytes2 = cr2.ToArray();
                     outputByteList.Combine(polledBytes2);
                 }
-                while (poll_res == EncoderPollResult.POLL_MORE);
+                while (poll_res == EncoderPollResult.More);
 
                 // Input is consumed and the last poll produced nothing, so the whole buffer has
                 // been sunk and drained; only now is the encoder told to finish.
                 if (res == 0 && output_size == 0)
                 {
                     EncoderFinishResult fs = hse.HeatshrinkEncoderFinish();
-                    if (fs == EncoderFinishResult.HSER_FINISH_DONE)
+                    if (fs == EncoderFinishResult.Done)
                     {
                         do
                         {
@@ -84,7 +84,7 @@ namespace HeatshrinkDotNet
                             var polledBytes2 = cr3.ToArray();
                             outputByteList.Combine(polledBytes2);
                         }
-                        while (poll_res == EncoderPollResult.POLL_MORE);
+                        while (poll_res == EncoderPollResult.More);
                     }
                     break;
                 }
@@ -113,7 +113,7 @@ namespace HeatshrinkDotNet
                 var polledBytes2 = cr3.ToArray();
                 outputByteList.Combine(polledBytes2);
             }
-            while (pollResult == DecoderPollResult.POLL_MORE);
+            while (pollResult == DecoderPollResult.More);
             return outputByteList.ToArray();
         }
 
@@ -138,7 +138,7 @@ namespace HeatshrinkDotNet
                 byte[] buf = cr.ToArray();
                 int actualCount;
                 DecoderSinkResult sinkResult = decoder.HeatshrinkDecoderSink(buf, out actualCount);
-                if (sinkResult > DecoderSinkResult.HSDR_SINK_OK)
+                if (sinkResult > DecoderSinkResult.Ok)
                 {
                     break;
                 }
@@ -157,7 +157,7 @@ namespace HeatshrinkDotNet
             DecoderFinishResult decoderFinishResult = decoder.HeatshrinkDecoderFinish();
             // Any remaining output is drained only when the decoder reports it is done; otherwise
             // an empty array is returned.
-            if (decoderFinishResult == DecoderFinishResult.HSDR_FINISH_DONE)
+            if (decoderFinishResult == DecoderFinishResult.Done)
             {
                 var rmn = DecompressRemainderNext();
                 outputByteList.Combine(rmn);

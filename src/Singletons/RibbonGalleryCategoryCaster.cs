@@ -1,5 +1,5 @@
 namespace Singletons {
-    using Microsoft.Windows.Controls.Ribbon;
+    using System.Windows.Controls.Ribbon;
     
     
     internal sealed class RibbonGalleryCategoryCaster {

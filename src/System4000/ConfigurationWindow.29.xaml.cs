@@ -24,7 +24,7 @@ namespace System4000
 	using System.Windows.Threading;
 	using System.Xaml;
 	using Microsoft.Win32;
-	using Microsoft.Windows.Controls.Ribbon;
+	using System.Windows.Controls.Ribbon;
 	using MiscUtil.Conversion;
 	using MiscUtil.IO;
 	using SYLELIA.System4000;

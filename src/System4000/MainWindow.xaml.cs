@@ -16,7 +16,7 @@ using System.Windows.Navigation;
 using System.Xml.Linq;
 using SYLELIA.System4000;
 using Microsoft.Win32;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 using Singletons;
 using System4000.ServiceCommands;
 

@@ -14,5 +14,14 @@ namespace SYLELIA.CommandLineParser
         /// Value of the cmdparameter
         /// </summary>
         public string value;
+
+        /// <summary>
+        /// Sets name and value to empty strings.
+        /// </summary>
+        public void InitializeParams()
+        {
+            name = "";
+            value = "";
+        }
     }
 }
