@@ -27,8 +27,8 @@ namespace Singletons {
         /// Direct cast: throws InvalidCastException when value is of another type, unlike the "As"
         /// helpers, which return null instead.
         /// </summary>
-        internal static MelreTia.DisplayStringAttribute[] CastToDisplayStringAttributeArray(object value) {
-            return ((MelreTia.DisplayStringAttribute[])(value));
+        internal static SYLELIA.System4000.DisplayStringAttribute[] CastToDisplayStringAttributeArray(object value) {
+            return ((SYLELIA.System4000.DisplayStringAttribute[])(value));
         }
     }
     
