@@ -7,10 +7,7 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Interop;
 using System.Windows.Threading;
-using static Controls.ConnectionEditor;
-using Controls.Properties;
 using Microsoft.Win32;
-using SYLELIA.System4000.Controls;
 
 namespace Controls
 {

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Security.AccessControl;
 using System.Windows.Forms;
 using Controls;
-using CrossCutting;
 using SYLELIA.System4000;
 using Application = System.Windows.Forms.Application;
 using Button = System.Windows.Forms.Button;

@@ -2,7 +2,6 @@
 
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SYLELIA.Language;
 using SYLELIA.System4000;
 using Singletons;
 

@@ -4,17 +4,10 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using SYLELIA.System4000;
 using System.Windows.Forms;
-using ControlLibrary;
-using PDXReader.Base;
 using System.Windows.Input;
-using WPFControls;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
 using System.Xml.Linq;
-using DataProcessing;
-using Utility;
-using PressureFilter;
-using Flash;
 using Singletons;
 namespace Controls
 {

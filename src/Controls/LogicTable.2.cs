@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System4000;
-using SYLELIA.Base4000.Forms;
 using SYLELIA.System4000;
 using static SYLELIA.System4000.FixHeaderClass;
 

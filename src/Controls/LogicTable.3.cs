@@ -1,6 +1,3 @@
-using CAEN.UPC.Interfaces;
-using CAEN.UPC.Core.Configurations;
-using Configurazione;
 using System;
 using System.Linq;
 using System.Windows.Forms;

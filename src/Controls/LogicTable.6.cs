@@ -10,7 +10,6 @@ using System.Windows.Forms.VisualStyles;
 using System.Reflection;
 using System.Resources;
 using SYLELIA.System4000;
-using ControlBoardDesigner;
 
 namespace Controls
 {

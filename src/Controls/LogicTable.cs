@@ -9,7 +9,6 @@ using System4000;
 using System.Xml.Serialization;
 using System.Collections.ObjectModel;
 using System.Linq;
-using UPCConfig;
 using ExcelDataReader;
 using System.Data;
 using DataColumn = System.Data.DataColumn;

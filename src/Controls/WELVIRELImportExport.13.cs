@@ -7,12 +7,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
-using UPC_Config.Classes;
-using static Controls.BGW;
-using static Controls.DBHandler;
-using static Controls.MUC;
-using static OEM.Controls.PG.Page_IfaConnection;
-using static OEM.Controls.PG.Page_System4000;
 using XmlException = System.Xml.XmlException;
 
 #pragma warning disable

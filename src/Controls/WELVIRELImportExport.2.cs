@@ -8,9 +8,6 @@ using System.Windows.Controls;
 
 using ExcelDataReader;
 
-using Prog4000;
-using System4000.MenuProcess;
-using System4000.Settings;
 using System4000;
 
 namespace Controls

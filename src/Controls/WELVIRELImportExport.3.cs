@@ -1,16 +1,11 @@
 using SYLELIA.System4000;
 using Newtonsoft.Json;
-using Prog;
-using Prog4000_2;
-using Prog4000_2.Items;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Windows;
-using Prog4000.Items;
-using SystemControl;
 
 namespace Controls
 {

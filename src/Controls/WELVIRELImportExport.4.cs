@@ -1,6 +1,4 @@
-using DeviceDescription;
 using SYLELIA.System4000;
-using Prog4000;
 using System;
 using System.Collections.Generic;
 using System.Linq;

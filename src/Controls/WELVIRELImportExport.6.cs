@@ -4,7 +4,6 @@ using System.Linq;
 using SYLELIA.System4000;
 using Singletons;
 using System4000;
-using UPCConfig;
 
 namespace Controls
 {

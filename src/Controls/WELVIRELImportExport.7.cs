@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
-using RibbonControlsLibrary;
 using SYLELIA.System4000;
 using System4000;
 using System.Linq;

@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Security.Cryptography;
 using System.Windows.Documents;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
 using SYLELIA.System4000;
 
 namespace Controls

@@ -1,5 +1,4 @@
 using SYLELIA.System4000;
-using SYLELIA.System4000.Misc;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

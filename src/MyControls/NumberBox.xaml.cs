@@ -1,4 +1,3 @@
-using SYLELIA.System4000.Resources;
 
 using System;
 using System.Windows;
