@@ -1,5 +1,4 @@
 using SYLELIA;
-using SYLELIA.Software;
 using SYLELIA.System4000;
 
 namespace Singletons

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using SYLELIA.CommandLineParser;
-using SOLRETEC.FileOperations.PowerPCSpecific;
 
 namespace SOLRETEC.FileOperations
 {

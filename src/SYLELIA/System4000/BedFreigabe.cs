@@ -1,5 +1,3 @@
-using SYLELIA.System4000.View4000.GridPropertyController;
-using SYLELIA.System4000.View4000.CustomeTypeEditor;
 using SYLELIA.SyleliaUtils;
 using System;
 using System.ComponentModel;

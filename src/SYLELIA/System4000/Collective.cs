@@ -10,10 +10,6 @@ using System.Security.Cryptography;
 using SYLELIA;
 using SYLELIA.CommandLineParser;
 using SYLELIA.SyleliaUtils;
-using SYLELIA.System4000.View4000;
-using SYLELIA.System4000.View4000.GridPropertyController;
-using SYLELIA.System4000.View4000.CustomeTypeEditor;
-using UCF_CommunicationResponder_IP4132;
 using Newtonsoft.Json.Linq;
 
 namespace SYLELIA.System4000

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Controls;
 using System.Windows.Media;
-using RestSharp.Extensions.MonoHttp;
-using UPC_Config.DataClasses;
 using Color = System.Windows.Media.Color;
 using Application = System.Windows.Application;
 

@@ -1,16 +1,10 @@
-using Crypto_CoreCLR_20;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
-using UPC_Config;
 using System.Collections.Specialized;
 using System.Xml.Serialization;
-using KSFormatter;
-using KS20_Lib;
-using NamedStructs;
-using GroupTextClass;
 
 namespace SYLELIA.System4000
 {

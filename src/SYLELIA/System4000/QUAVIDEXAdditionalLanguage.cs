@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using System.Windows.Forms;
-using KnightRiderControl;
-using SYLELIA.System4000.Hardware;
 
 
 namespace SYLELIA.System4000

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using UPCBase;
 
 
 namespace SYLELIA.System4000
