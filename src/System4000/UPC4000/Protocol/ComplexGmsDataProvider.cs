@@ -1,4 +1,3 @@
-using System4000.UPC4000.GUI;
 using System4000.UPC4000.Protocol.Settings;
 using System4000.UPC4000.Protocol.Settings.InputSettings;
 using System4000.UPC4000.Support.Placeholder;

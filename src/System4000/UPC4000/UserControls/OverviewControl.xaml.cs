@@ -9,8 +9,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
-using UPC4000;
-using UPC4000.Views;
 
 namespace System4000.UPC4000.UserControls
 {

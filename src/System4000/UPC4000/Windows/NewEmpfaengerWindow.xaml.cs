@@ -2,7 +2,6 @@ using System.Windows;
 
 using System.Windows.Input;
 using System.Windows.Controls;
-using System4000.UPC4000.Model;
 
 namespace System4000.UPC4000.Windows
 {

@@ -1,4 +1,3 @@
-using SYLELIA.Tools_4000.Log4NET;
 using SYLELIA.System4000;
 using System;
 using System.Collections;

@@ -1,5 +1,4 @@
 namespace System4000.UPC4000.Windows {
-    using Belrinor.UPC4000.Core;
     using System;
     using System.ComponentModel;
     using System.Linq;

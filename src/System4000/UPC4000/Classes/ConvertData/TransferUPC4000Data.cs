@@ -1,4 +1,3 @@
-using Common4000.Expert4000.Types;
 using SYLELIA.System4000;
 
 namespace System4000.UPC4000.Classes.ConvertData

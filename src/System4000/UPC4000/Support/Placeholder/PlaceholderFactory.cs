@@ -1,4 +1,3 @@
-using System4000.UPC4000.Helpers;
 namespace System4000.UPC4000.Support.Placeholder
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Mongoose.Client.Native;
 using Welrerix.UPC4000.Support;
 
 namespace Welrerix.UPC4000.Support.Placeholder
