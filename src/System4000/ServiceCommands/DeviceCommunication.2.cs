@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Threading;
 using System4000;
-using LIB_UPC;
 
 namespace System4000.ServiceCommands
 {

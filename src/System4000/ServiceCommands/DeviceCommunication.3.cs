@@ -1,8 +1,5 @@
 using System;
-using static System4000.GlobalsJ;
-using static System4000.Globals.UConfig;
 using System.IO.Compression;
-using Ini;
 using Singletons;
 using System.Windows.Threading;
 

@@ -4,11 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using Singletons;
-using UPC;
-using UPCBackEnd;
-using UPCBackEnd.View;
-using static System4000.Commands.UPCSlaveBackEnd;
-using static System4000.FlasherHelpers.SlaveBoardsFlasher;
 
 namespace System4000.ServiceCommands
 {

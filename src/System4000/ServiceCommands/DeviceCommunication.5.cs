@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 using System.Timers;
 using System4000;
 using System.Collections.Generic;
-using LinkerModul;
 using System.Windows;
 
 namespace System4000.ServiceCommands {

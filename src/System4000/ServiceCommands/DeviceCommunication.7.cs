@@ -2,14 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Threading;
-using SYLELIA.DD;
 using SYLELIA.SyleliaUtils;
-using UPC.Collections;
-using UPC.Config;
-using UPC.Dialogs;
-using UPC.Helpers;
-using UPC.Tasks;
-using System4000.ViewModels;
 
 namespace System4000.ServiceCommands {
     public partial class DeviceCommunication {

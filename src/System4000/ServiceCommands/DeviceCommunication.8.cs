@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows;
-using SYLELIA.System4000.FLT;
 using System4000;
-using SYLELIA.IFLTxT;
 
 namespace System4000.ServiceCommands
 {

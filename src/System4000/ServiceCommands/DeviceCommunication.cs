@@ -12,11 +12,7 @@ using static System.Array;
 using MessageBox = System.Windows.Forms.MessageBox;
 
 
-using System4000.Helpers;
 using System4000.Properties;
-using System4000.Services;
-using System4000.Controlls;
-using System4000.Enums_Structs;
 using System4000.ServiceCommands;
 
 namespace System4000.ServiceCommands

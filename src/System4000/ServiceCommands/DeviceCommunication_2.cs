@@ -1,6 +1,4 @@
-using CommunicationSpace;
 using InfoItem;
-using ProductionParameters;
 using System;
 using System.Collections.Generic;
 using System.Linq;

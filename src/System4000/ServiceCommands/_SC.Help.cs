@@ -1,12 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Singletons;
-using static SOLRETEC.FormatSOLRETEC;
 using static System4000.ServiceCommands.DeviceCommunication;
-using static System4000.ServiceCommands.enAddrCorrMode;
-using static System4000.ServiceCommands.IFSB_Id_Dictionary;
-using static UPC_Config.PRO_CONFIG;
-using static UPC_Config.Helper;
 
 namespace System4000.ServiceCommands
 {
