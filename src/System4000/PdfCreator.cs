@@ -4,10 +4,9 @@ using System.Linq;
 
 using System.IO;
 using System.Globalization;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.IO;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
+using PdfSharpCore.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
 using System.Diagnostics;
 using System.Drawing;
 using SYLELIA.System4000;
