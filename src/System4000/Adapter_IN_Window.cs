@@ -12,7 +12,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Threading;
 using System4000.View;
-using UPC_Config;
 
 namespace System4000
 {

@@ -1,6 +1,5 @@
 #pragma warning disable CA1416, CS8600
 #region Using Directives
-using IFDefs;
 using System.Windows;
 using System.Windows.Controls;
 using SYLELIA.System4000;

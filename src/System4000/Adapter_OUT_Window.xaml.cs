@@ -10,12 +10,8 @@ using System.Windows.Markup;
 using Controls;
 using Controls.ConnectEntry;
 using Controls.InputDescription;
-using Controls.OEMConfig;
-using Controls.QuAPTypes;
-using Controls.SelectionWindows;
 using SYLELIA.System4000;
 using Singletons;
-using UPCConfigTypes;
 
 namespace System4000
 {

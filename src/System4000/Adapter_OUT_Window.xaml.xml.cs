@@ -7,7 +7,6 @@ using System.Windows.Input;
 using SYLELIA.System4000;
 using Controls;
 using System.ComponentModel;
-using UIElements;
 using System.Windows.Media.Effects;
 using System.Security.Cryptography;
 using System.Windows.Resources;

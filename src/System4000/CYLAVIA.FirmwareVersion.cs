@@ -1,5 +1,3 @@
-using CommonControls;
-using Prog4000;
 namespace System4000
 {
 	/// <summary>

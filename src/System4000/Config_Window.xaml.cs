@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Input;
 using System4000.Properties;
 using System4000.Logging;
-using programm4000;
 
 namespace System4000
 {

@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Timers;
 using System.Windows;
-using UPC_CS;
-using UPCConfigGUI;
 
 namespace System4000
 {

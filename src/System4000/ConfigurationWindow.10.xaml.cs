@@ -1,5 +1,3 @@
-using MigraDoc.DocumentObjectModel.Tables;
-using Prog4000.PrintLib.Page;
 using RestSharp;
 using RestSharp.Authenticators;
 using System;
@@ -17,7 +15,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Input;
-using Prog4000.ConfigXML;
 
 namespace System4000
 {

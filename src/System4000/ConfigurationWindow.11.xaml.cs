@@ -8,8 +8,6 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using System4000.Helper;
-using UPC_Config;
 
 namespace System4000
 {

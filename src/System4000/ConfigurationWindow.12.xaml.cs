@@ -3,11 +3,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Timers;
-using ABT40Interface;
 using Microsoft.Win32;
 using System.Collections.Specialized;
-using static ABT40Interface.Constants;
-using UPC_Configuration;
 using Singletons;
 
 namespace System4000

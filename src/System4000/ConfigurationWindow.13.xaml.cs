@@ -1,7 +1,5 @@
-using Ext.Srl.Base.Extensions;
 
 using SYLELIA.System4000;
-using SYLELIA.System4000.Resources;
 
 using Microsoft.Win32;
 

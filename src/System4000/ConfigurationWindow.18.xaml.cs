@@ -2,12 +2,8 @@ using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;//定时器引用
-using GMT4000Window;
-using Configuration;
 using System.ComponentModel;
 using SYLELIA.System4000;
-using static SYLELIA.System4000.Constant;
-using SYLELIA.System4000.DataControl;
 
 namespace System4000
 {

@@ -3,8 +3,6 @@ using System.Runtime.ExceptionServices;
 using System.Windows;
 using System.Windows.Controls;
 using SYLELIA.System4000;       
-using static Utilities.Loc;   
-using GMT4000Window;
 using Singletons;
 using Validation = System.Windows.Controls.Validation;
 

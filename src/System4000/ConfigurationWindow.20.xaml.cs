@@ -1,6 +1,5 @@
 using SYLELIA.System4000;
 using Microsoft.Win32;
-using RibbonControlsLibrary;
 using System.ComponentModel;
 using System.Data;
 using System.Xml.Serialization;
@@ -8,8 +7,6 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using UPC_Config;
-using UPC_Config.extended;
 
 namespace System4000
 {

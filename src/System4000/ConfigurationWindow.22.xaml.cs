@@ -13,24 +13,13 @@ using SYLELIA.System4000;
 using System.Windows.Markup;
 using System.IO;
 using System.Windows.Media.Animation;
-using MigraDoc.DocumentObjectModel;
 
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
 
-using PdfSharp.Drawing;
-using PdfSharp.Fonts;
-using PdfSharp.Pdf;
-using PdfSharp;
-using MigraDoc.DocumentObjectModel.Shapes;
 using System.Windows.Media.Effects;
 using MessageBox = System.Windows.MessageBox;
 using Border = System.Windows.Controls.Border;
-using MigraDoc.DocumentObjectModel.Internals;
 using System.Windows.Controls.Primitives;
 using Microsoft.Win32;
-using Color = MigraDoc.DocumentObjectModel.Color;
-using Cell = MigraDoc.DocumentObjectModel.Tables.Cell;
 using System.Reflection.Emit;
 using RoutedEventArgs = System.Windows.RoutedEventArgs;
 using System.Diagnostics.Eventing.Reader;

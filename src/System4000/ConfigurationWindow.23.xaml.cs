@@ -1,14 +1,10 @@
 using SYLELIA.System4000;
 using System.Net.Sockets;
-using SYLELIA.UPCCommon;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using LibDeviceDescription;
-using SYLELIA.UPCLib;
-using SYLELIA.System3000;
 using System.Windows.Input;
 using MessageBox = System.Windows.MessageBox;
 using System.ComponentModel;

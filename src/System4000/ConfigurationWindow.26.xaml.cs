@@ -1,5 +1,4 @@
 using SYLELIA.System4000;
-using SYLELIA.System4000.Properties;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using Forms = System.Windows.Forms;
 using Media = System.Windows.Media;
 
 using Singletons;
-using UPC;
 
 namespace System4000
 {

@@ -28,7 +28,6 @@ namespace System4000
 	using MiscUtil.Conversion;
 	using MiscUtil.IO;
 	using SYLELIA.System4000;
-	using SYLELIA.System4000.Sto;
 
 	public partial class ConfigurationWindow : Window, System.ComponentModel.INotifyPropertyChanged, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
 	{

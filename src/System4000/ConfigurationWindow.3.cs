@@ -10,7 +10,6 @@ using SYLELIA;
 using Microsoft.Win32;
 using SYLELIA.System4000.QUAVIDEXTaste;
 using SYLELIA.System4000.QUAVIDEXLed;
-using SYLELIA.System4000.QUAVIDEXRelais;
 using System.Timers;
 
 namespace System4000

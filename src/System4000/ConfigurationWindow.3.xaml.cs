@@ -1,14 +1,5 @@
 using ExcelDataReader;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
 using Newtonsoft.Json;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.IO;
-using RibbonLib.Controls;
-using System._4000.ConfigurationFile;
-using System._4000.litcon;
-using System._4000.litcon.v1;
 using System4000.Properties;
 using System.ComponentModel;
 using System.Drawing.Imaging;

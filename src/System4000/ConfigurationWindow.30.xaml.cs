@@ -5,23 +5,11 @@ using EspaProgWin.ConfigurationBase;
 using EspaProgWin.Database;
 using EspaProgWin.Settings;
 using EspaProgWin.UserControls;
-using SYLELIA.EspaProgWin;
 using SYLELIA.System4000;
 using Microsoft.Win32;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Shapes.Charts;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel.Fields;
-using UPC.Config.PreviousConfiguration;
 using System.Xml.Serialization;
 using System.ComponentModel.Design;
 using System.Windows.Threading;
-using Image = MigraDoc.DocumentObjectModel.Shapes.Image;
-using SYLELIA.Message;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.IO;
-using static System4000.Extensions;
 
 namespace System4000
 {

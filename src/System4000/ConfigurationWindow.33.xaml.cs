@@ -1,20 +1,9 @@
-using Entities.EntityBrowser;
 using ExcelDataReader;
-using SYLELIA.Core;
-using SYLELIA.DB.Linq;
-using SYLELIA.DB.Query;
-using SYLELIA.EDM;
 using SYLELIA.System4000;
 using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Win32;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using MigraDoc.Rendering.Printing;
 using Newtonsoft.Json.Linq;
-using PdfSharp.Pdf;
 using RestSharp;
-using RibbonTabControl;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,7 +20,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
-using SYRETIA.Common.Configuration;
 using IntConstants = Helpers.IntConstants;
 
 namespace System4000

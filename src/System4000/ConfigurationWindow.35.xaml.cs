@@ -1,17 +1,4 @@
-using SYLELIA.Framework.ViewModels;
 using SYLELIA.System4000;
-using SYLELIA.System4000.DataClasses_Config;
-using SYLELIA.System4000.DataClasses_Spannungsversorgung;
-using SYLELIA.System4000.DataClasses_System;
-using SYLELIA.System4000.DataClasses_Temperatur;
-using SYLELIA.System4000.DataClasses_Tipp;
-using SYLELIA.System4000.DataClasses_Ventilbox;
-using SYLELIA.System4000.HelperClasses;
-using SYLELIA.System4000.HelperClasses.Helper;
-using SYLELIA.System4000.HelperClasses.Localization;
-using SYLELIA.System4000.HelperClasses.SerialIO;
-using SYLELIA.System4000.HelperClasses.SerialIO.ProtocoldevicePossibilities;
-using SYLELIA.System4000.RegelungManagementSystem;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

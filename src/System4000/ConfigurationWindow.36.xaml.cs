@@ -10,7 +10,6 @@ namespace System4000
     using System.Windows.Threading;
     using static System.Windows.Visibility;
     using Forms = System.Windows.Forms;
-    using UPC_Config;
 
     public partial class ConfigurationWindow : System.Windows.Markup.IComponentConnector
     {

@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Enumerable = System.Linq.Enumerable;
-using View = SYLELIA.System4000.View;
 
 namespace System4000
 {

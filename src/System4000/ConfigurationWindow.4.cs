@@ -6,17 +6,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Markup;
 using SYLELIA;
-using SYLELIA.Liste;
 using SYLELIA.System4000;
-using SYLELIA.Liste.Interface;
-using SYLELIA.Liste.Definition;
-using GMT4000Window;
-using p4000;
-using p4000.Utils;
-using GMT4000_IO;
-using GMT4000_IO.Interface;
-using System4000.Utility;
-using System4000.DatabaseControl;
 using Singletons;
 
 namespace System4000

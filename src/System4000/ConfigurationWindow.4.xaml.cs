@@ -1,11 +1,5 @@
 using Controls;
-using Encryption;
-using Export;
-using SYLELIA.Logger;
-using SYLELIA.Updater;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Singletons;
-using SpecialsDataset1TableAdapters;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,17 +4,10 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Data;
 
-using Designer.Navigation;
 
-using SYLELIA.EN54;
-using SYLELIA.EN54.Settings;
-using SYLELIA.SystemAFx;
 using SYLELIA.System4000;
 
-using SYLELIA.G4000.ViewModels;
 
-using static ASx;
-using static HardwareConfigrationExporter;
 
 namespace System4000
 {

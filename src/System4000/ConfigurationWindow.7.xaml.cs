@@ -1,10 +1,5 @@
 using SYLELIA.System4000;
-using SYLELIA.System4000.Excel;
-using SYLELIA.System4000.Model;
-using SYLELIA.System4000.Statistik.MDE;
 using Microsoft.Win32;
-using ObjectHistory.ObjektSerialisierung;
-using ObjectHistory.ObjektSerialisierung.MDE;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -12,7 +7,6 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
-using Prog4000;
 
 namespace System4000
 {

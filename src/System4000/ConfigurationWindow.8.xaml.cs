@@ -1,4 +1,3 @@
-using Worker;
 using SYLELIA.System4000;
 using System.Linq;
 using System.Drawing.Drawing2D;
@@ -8,16 +7,9 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using SYLELIA.Ultivac.Medium;
-using UPC_Config;
 using System.Net.NetworkInformation;
 using System.Windows;
 using System4000.Properties;
-using static System4000.Cls;
-using WpfWindowResizer;
-using SYLELIA.System4000.Ultivac107;
-using static System4000.Tools.Config;
-using Worker.TTcomm;
 using Singletons;
 
 namespace System4000

@@ -10,8 +10,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using UPC_Config.Logic;
-using UPC_Config.UI;
 
 
 #pragma warning disable 1591

@@ -1,28 +1,8 @@
 using ExcelDataReader;
-using Miderel.Asafe.OffisHtml.Version1;
-using Miderel.Asafe.OffisHtml.Version1.Export;
-using Miderel.General.Aks;
-using HRC_Industriebus;
-using SYLELIA.HEKAOVS.Converter;
-using SYLELIA.netUDPmap;
-using SYLELIA.nUPCOM;
 using SYLELIA.System4000;
-using Infrastructure;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.IO;
-using Prog4000.FeuerwehrSchluessel;
-using Prog4000.mse;
-using Prog4000.UserControls;
-using Properties;
-using RCF3Lib;
-using RibbonLib.Controls;
-using RibbonLib.Interop;
-using RibbonLib.Util;
-using RS4000Lib;
-using Settings;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -38,7 +18,6 @@ using System.Windows.Forms.Integration;
 using System.Windows.Input;
 using System.Windows.Interop;
 using System.Windows.Markup;
-using TinyTaskProgrammer;
 
 
 namespace System4000

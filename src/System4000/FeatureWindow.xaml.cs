@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using System4000.SOLRETECCommands;
 using System4000.Logging;
 using System4000.ServiceCommands;
 

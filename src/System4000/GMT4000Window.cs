@@ -8,9 +8,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Navigation;
-using System4000.Controls;
 using System4000.Converter;
-using System4000.Controls.Dialogs;
 using SYLELIA.System4000;
 using System.Data;
 

@@ -7,7 +7,6 @@ using System.Windows.Input;
 using AE = System4000.APPLICATION_EXCEPTION;
 using MessageBox = System4000.MessageBoxSystem4000;
 using ML = System4000.MultiLanguage;
-using UNI = ApplicationMainWindow4000.Universal;
 
 namespace System4000
 {

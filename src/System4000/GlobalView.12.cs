@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using static System4000.ServiceCommands;
 using static System4000.Notification4000;
 using System.Windows.Media.Animation;
-using System4000.GlobalViewCustomControls.DetailsTable;
 
 namespace System4000
 {

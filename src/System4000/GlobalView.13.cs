@@ -8,7 +8,6 @@ using Microsoft.Win32;
 using System4000.ServiceCommands;
 using System.ComponentModel;
 using System.Windows.Input;
-using MigraDoc.Rendering;
 
 namespace System4000
 {

@@ -8,11 +8,7 @@ using System.Windows.Media;
 using System.Xml.Linq;
 using System.Windows.Input;
 using System.Diagnostics;
-using System4200.Commands.Logical;
-using System3000.GraphClasses;
-using System4000.ClassDefinitions.Logical.ConnectionFinder;
 using System.IO.Compression;
-using System4200.Commands.Stacking;
 
 namespace System4000
 {

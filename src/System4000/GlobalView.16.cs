@@ -6,9 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
-using System4000.Settings;
 using System4000.View.ViewElement;
-using System4000.Z;
 
 namespace System4000
 {

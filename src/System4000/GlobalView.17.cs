@@ -6,7 +6,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using clUPCPackage;
 using SYLELIA.System4000;
 using System.Windows.Documents;
 

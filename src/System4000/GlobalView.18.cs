@@ -6,8 +6,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows;
 using System.Windows.Media.Effects;
 using System4000.View;
-using MigraDoc.DocumentObjectModel;
-using System4000.KSPV2;
 using Singletons;
 
 namespace System4000

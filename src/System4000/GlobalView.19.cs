@@ -1,7 +1,4 @@
 using System.Windows.Controls;
-using System4000.Links;
-using System4000.Panels;
-using System4000.Utilities;
 
 namespace System4000
 {
@@ -11,9 +8,6 @@ namespace System4000
     using System.Linq;
     using System.ComponentModel;
     using SYLELIA.System4000;
-    using System4000.Commands.GlobalViewEditor;
-    using Act;
-    using System4000.Models;
     using Singletons;
 
     public partial class GlobalView : Canvas, INotifyPropertyChanged

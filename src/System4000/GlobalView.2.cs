@@ -7,9 +7,6 @@ using System.Windows;
 using System.Windows.Input;
 
 using Singletons;
-using System4000.PresentationModel;
-using System4000.ViewModel;
-using System4000.Configuration;
 using System4000.View.ViewElement;
 
 #pragma warning disable CS0618, CS0169, CS1998, IDE1006

@@ -10,14 +10,11 @@ using Shape = System.Windows.Shapes.Shape;
 using System.Windows.Documents;
 using Color = System.Windows.Media.Color;
 using Brushes = System.Windows.Media.Brushes;
-using MigraDoc.DocumentObjectModel.Tables;
 using System.Linq;
 using System.Data;
 using Newtonsoft.Json;
 using RestSharp;
 using System.Collections.Generic;
-using ShapeDescription = System4000.GlobalViewShapeDescription;
-using static System4000.ServiceCommands;
 using System.Windows.Threading;
 using Singletons;
 

@@ -3,11 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System4000.Models;
 using System4000.View;
-using PELRIVIK.Framework.Services.Interfaces;
-using PELRIVIK.SystemElements.UPS.Models;
-using PELRIVIK.SystemElements.UPS.View;
 
 // ReSharper disable once CheckNamespace
 namespace System4000

@@ -14,15 +14,10 @@ using System.Security.Permissions;
 using Newtonsoft.Json.Linq;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-using Prog4000.Helpers;
 using System.Net.WebSockets;
 using System4000.ServiceCommands;
 using System4000.Logging;
-using System4000.ServiceCommands.SwitchBoard;
-using SxSUserConfiguration;
 using System.Xml.Serialization;
-using System4000.Settings;
-using Prog4000;
 using Singletons;
 
 namespace System4000

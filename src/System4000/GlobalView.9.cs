@@ -8,8 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Xml.Linq;
 using Singletons;
-using UPC_Config;
-using static Utilities4000.File;
 
 namespace System4000
 {

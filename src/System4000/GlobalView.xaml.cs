@@ -1,4 +1,3 @@
-using GLOBALS;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System4000.ServiceCommands;
 using System4000;
-using LanguageResources;
 using Singletons;
 
 namespace System4000

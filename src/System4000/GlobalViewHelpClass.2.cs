@@ -1,5 +1,3 @@
-using PMDSJService4000;
-using Prog4000;
 using System;
 using System.Collections.Generic;
 using System.Data;

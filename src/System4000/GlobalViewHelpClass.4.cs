@@ -1,11 +1,7 @@
-using ConfigFile.DataModel;
-using HPXLib;
 using SYLELIA.System4000;
-using SYLELIA.Windows.CustomTreeView;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System4000.Config;
 using System4000.View;
 
 namespace System4000

@@ -1,5 +1,4 @@
 using SYLELIA.System4000;
-using SYLELIA.UPC.Config;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;

@@ -5,9 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using System4000.Collections;
-using System4000.Controls;
-using System4000.Panels;
 using System4000.Properties;
 using System4000.View;
 

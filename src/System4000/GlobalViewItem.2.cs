@@ -3,8 +3,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using System4000.Controls;
-using UPC_Config;
 
 namespace System4000
 {

@@ -1,10 +1,5 @@
-using SYLELIA.Display4000.Diagram;
-using SYLELIA.Display4000.Process;
-using SYLELIA.DisplayGuideEditor;
 using SYLELIA.System4000;
-using SYLELIA.System4000.SupportDevices;
 using SYLELIA.System4000.Utility;
-using SYLELIA.Wpf;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -12,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System4000.Properties;
-using UPCConfigData;
 
 namespace System4000
 {

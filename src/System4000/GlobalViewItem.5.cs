@@ -1,6 +1,3 @@
-using _4000.JobRes;
-using ExceptionView;
-using SerialGlobal;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -9,7 +6,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using UPCFileParse;
 
 namespace System4000 {
     public partial class GlobalViewItem : ContentControl, ISelect, IGroup, INotifyPropertyChanged {

@@ -1,4 +1,3 @@
-using Prog4000.Common;
 using System;
 using System.Windows;
 using System.Windows.Controls;

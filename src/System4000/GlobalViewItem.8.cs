@@ -1,7 +1,6 @@
 using SYLELIA.DotNetExtension;
 using SYLELIA.DotNetExtension.Globalization;
 using SYLELIA.System4000;
-using SYLELIA.System4000.Analyse;
 using SYLELIA.System4000.Extensions;
 using System;
 using System.Collections.Generic;

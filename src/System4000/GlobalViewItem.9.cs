@@ -12,7 +12,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Xml.Linq;
-using ToolForFix_WPF.WPFControls;
 
 namespace System4000
 {

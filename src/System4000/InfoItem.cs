@@ -1,8 +1,5 @@
 using System;
 using Microsoft.VisualBasic.FileIO;
-using UPD4000_BuildingProgram;
-using UPX_Config;
-using UPX_Config.XML;
 
 namespace System4000
 {

@@ -1,5 +1,4 @@
 using SYLELIA.System4000;
-using PdfSharp.Drawing;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -11,7 +10,6 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Interop;
-using Printing;
 using Color = System.Drawing.Color;
 using Brush = System.Drawing.Brush;
 

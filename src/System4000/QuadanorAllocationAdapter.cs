@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Controls;
-using System4000.Binding_Validation.Rules;
 
 namespace System4000
 {

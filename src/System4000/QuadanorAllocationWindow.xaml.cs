@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using SYLELIA.System4000;
-using UPCA.Opc;
 
 namespace System4000 {
     /// <summary>

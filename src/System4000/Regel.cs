@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Controls;
 using System.Collections.ObjectModel;
-using UPC_Config;
 using SYLELIA.System4000;
 
 namespace System4000

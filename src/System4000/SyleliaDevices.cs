@@ -1,14 +1,6 @@
 using System;
 using System.Linq;
-using MainNamespace.GMA4000;
-using MainNamespace.Logging;
 using System4000.Properties;
-using MainNamespace.MenuControl;
-using MainNamespace.ServerPort;
-using RSDB4000.P4000TypeLink;
-using RSDB4000.P4000ChannelLink;
-using RSDB4000.P4000ModulLink;
-using RSDB4000.P4000GeraetLink;
 
 namespace System4000
 {

@@ -1,4 +1,3 @@
-using Gma.DataStructures;
 using SYLELIA.System4000;
 using Microsoft.Win32;
 using Singletons;

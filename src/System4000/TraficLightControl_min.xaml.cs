@@ -1,4 +1,3 @@
-using System4000.Events;
 using System4000;
 using System.Windows.Controls;
 using System.Windows;

@@ -11,7 +11,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using System4000.FastArrays;
 using SYLELIA.System4000;
 using System4000.ServiceCommands;
 using static System.Net.Mime.MediaTypeNames;

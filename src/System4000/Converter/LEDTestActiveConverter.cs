@@ -2,7 +2,6 @@ namespace System4000.Converter
 {
 #region Using Directives
 
-using RibbonLibrary.ViewModels;
 using System;
 using System.Windows.Data;
 

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using System4000.MELRETIA_Windows;
 
 namespace System4000.MELRETIA_Controls
 {

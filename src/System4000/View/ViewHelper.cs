@@ -9,8 +9,6 @@ using System.Windows;
 using System.Windows.Threading;
 using System.Xml.Linq;
 using Controls;
-using Controls.DeviceDescription;
-using SYLELIA.Helpers;
 using SYLELIA.System4000;
 
 namespace System4000.View
