@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
+using SYLELIA;
+using Collective = SYLELIA.System4000.Collective;
 
 namespace CALROVAN
 {
@@ -139,12 +141,12 @@ namespace CALROVAN
             EndianBitConverter m_endian;
             m_endian = br.bytes;
             Endianness mEndianness;
-            mEndianness = m_endian.Converter;
+            mEndianness = m_endian.Endianness;
 
             var array = new List<byte>();
             switch (mEndianness)
             {
-                case Endianness.Little:
+                case Endianness.LittleEndian:
                     {
                         for (var j = 0; j < Marshal.SizeOf(typeof(T)); j++)
                         {
@@ -180,7 +182,7 @@ namespace CALROVAN
                         }
                         break;
                     }
-                case Endianness.Big:
+                case Endianness.BigEndian:
                     {
                         // Big endian reads the full size of T from the stream first, whatever
                         // lenght is. The stream therefore advances by the whole value even when

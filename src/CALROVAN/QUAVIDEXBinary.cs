@@ -5,6 +5,9 @@ using System.IO;
 using System.Linq;
 using System.ComponentModel;
 using System.Xml.Serialization;
+using SYLELIA;
+using Collective = SYLELIA.System4000.Collective;
+using CreateEvents = SYLELIA.System4000.CreateEvents;
 
 namespace CALROVAN
 {

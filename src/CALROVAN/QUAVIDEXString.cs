@@ -7,6 +7,9 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Drawing;
 using System.ComponentModel;
 using System.Data;
+using SYLELIA;
+using Collective = SYLELIA.System4000.Collective;
+using CreateEvents = SYLELIA.System4000.CreateEvents;
 
 namespace CALROVAN
 {
@@ -409,26 +412,26 @@ namespace CALROVAN
             // its constructor value.
             if (lenght > (uint)LENGHT)
             {
-                _ident = br.ReadValue<ushort>(ref lenght);
-				_fieldNum = br.ReadValue<ushort>(ref lenght);
-				_flags = br.ReadValue<ushort>(ref lenght);
+                _ident = DataClasses_Help.ReadValue<ushort>(br, ref lenght);
+				_fieldNum = DataClasses_Help.ReadValue<ushort>(br, ref lenght);
+				_flags = DataClasses_Help.ReadValue<ushort>(br, ref lenght);
                 while (lenght - (uint)1 > 0)                                       
                 {
-					_strings.Add(br.ReadValue<byte>(ref lenght));
+					_strings.Add(DataClasses_Help.ReadValue<byte>(br, ref lenght));
                 }
-				_reserveByte_1 = br.ReadValue<byte>(ref lenght);
-				_reserveByte_2 = br.ReadValue<byte>(ref lenght);
-				_reserveByte_3 = br.ReadValue<byte>(ref lenght);
+				_reserveByte_1 = DataClasses_Help.ReadValue<byte>(br, ref lenght);
+				_reserveByte_2 = DataClasses_Help.ReadValue<byte>(br, ref lenght);
+				_reserveByte_3 = DataClasses_Help.ReadValue<byte>(br, ref lenght);
                 if (lenght == 0)
                 {
                     // These bytes are kept so that Export writes them back unchanged.
                     while (lenght != 0)                                       // unbekannte Bytes
                     {
-                        unknownBytes.Add(br.ReadValue<byte>(ref lenght));
+                        unknownBytes.Add(DataClasses_Help.ReadValue<byte>(br, ref lenght));
                     }
                     // GetLenght is called after the unknown bytes are added, so the reported
                     // length includes them.
-                    UpdateInfoBoxEvent?.Invoke("Unbekannte Bytes von " + GetType().Name + " bei Adresse " + Convert.ToString(Convert.ToInt32(GetAdress(this)), 16) + " und Laenge " + GetLenght(), Color.Red, 0, CreateEvents.InformationsTyp.Unknow);
+                    UpdateInfoBoxEvent?.Invoke("Unbekannte Bytes von " + GetType().Name + " bei Adresse " + Convert.ToString(Convert.ToInt32(GetAdress(this)), 16) + " und Laenge " + GetLenght(), Color.Red, 0, CreateEvents.InformationsTyp.WARNING);
                     
                 }
                 else

@@ -6,11 +6,14 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Serialization;
+using SYLELIA;
+using Collective = SYLELIA.System4000.Collective;
+using CreateEvents = SYLELIA.System4000.CreateEvents;
 
 namespace CALROVAN
 {
 	[Serializable]
-	public partial class QUAVIDEXTls : CALROVAN.Collective, CALROVAN.KDFExport, CALROVAN.KDFImport, INotifyPropertyChanged
+	public partial class QUAVIDEXTls : Collective, KDFExport, KDFImport, INotifyPropertyChanged
 	{
 		public int iInternNumberOfInstance;
 		/// <summary>
@@ -601,7 +604,7 @@ namespace CALROVAN
 					// loading still continues.
 					if (UpdateInfoBoxEvent != null)
 					{
-						UpdateInfoBoxEvent(string.Format(HelpProcedures.LoadResString(1423), GetType().Name, this), HelpProcedures.Prog4000_HelpColor2, 1, CreateEvents.InformationsTyp.Warning);
+						UpdateInfoBoxEvent(string.Format(HelpProcedures.LoadResString(1423), GetType().Name, this), HelpProcedures.Prog4000_HelpColor2, 1, CreateEvents.InformationsTyp.WARNING);
 					}
 				}
 				else

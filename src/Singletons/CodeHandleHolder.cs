@@ -6,7 +6,7 @@ using MelreTia;
 
 namespace Singletons {
     internal class CodeHandleHolder {
-        public static event MelreTia.CreateEvents.UpdateInfoBoxEventHandler InfoBoxUpdated;
+        public static event SYLELIA.System4000.CreateEvents.UpdateInfoBoxEventHandler InfoBoxUpdated;
 
         static CodeHandleHolder instance;
         private CodeHandleHolder() { }
@@ -21,7 +21,7 @@ namespace Singletons {
         /// Reads in file order from the reader's current position; the reads below must keep this
         /// sequence.
         /// </summary>
-        public static void ExportHeader(MelreTia.EndianBinaryReader g_MyEBR, MelreTia.FixHeaderClass Binary_Headerdata)
+        public static void ExportHeader(SYLELIA.EndianBinaryReader g_MyEBR, MelreTia.FixHeaderClass Binary_Headerdata)
         {
             // Cleared so a reused header object keeps no descriptors from an earlier read.
             Binary_Headerdata.DataFieldList.Clear();

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics;
-using MelreTia;
+using SYLELIA;
 using SYLELIA.System4000;
 
 namespace Singletons

@@ -34,9 +34,9 @@ namespace Singletons {
         /// three header bytes, then the mode. After that come one directory entry per table and a
         /// checksum byte, then every record in directory order.
         /// </summary>
-        public byte[] SerializeToBytes(MelreTia.FixHeaderClass header, MelreTia.EndianBitConverter converter) {
+        public byte[] SerializeToBytes(MelreTia.FixHeaderClass header, SYLELIA.EndianBitConverter converter) {
             MemoryStream stream = new MemoryStream();
-            MelreTia.EndianBinaryWriter writer = new MelreTia.EndianBinaryWriter(converter, stream);
+            SYLELIA.EndianBinaryWriter writer = new SYLELIA.EndianBinaryWriter(converter, stream);
             // Convert.ToChar(string) throws unless each substring is exactly one character long.
             // KdfBytes must be at least as long as KdfText or the indexer throws.
             for (int position = IntConstants.Get(10908); position < header.KdfText.Length; position += IntConstants.Get(10916)) {
@@ -77,7 +77,7 @@ namespace Singletons {
             // data offset. The tables must stay in the same order as the record loops further
             // down, because each offset is the running total of the blocks before it.
             if ((uint)header.__Regel.Count > (uint)IntConstants.Get(10976)) {
-                foreach (MelreTia.Collective entry in header.__Regel) {
+                foreach (SYLELIA.System4000.Collective entry in header.__Regel) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__Regel.Count);
                     writer.Write((ushort)entry._ID);
@@ -101,7 +101,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(10980));
             }
             if ((uint)header.__Ausnahme.Count > (uint)IntConstants.Get(10984)) {
-                foreach (MelreTia.Collective entry in header.__Ausnahme) {
+                foreach (SYLELIA.System4000.Collective entry in header.__Ausnahme) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__Ausnahme.Count);
                     writer.Write((ushort)entry._ID);
@@ -118,7 +118,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(10988));
             }
             if ((uint)header.__Pager.Count > (uint)IntConstants.Get(10992)) {
-                foreach (MelreTia.Collective entry in header.__Pager) {
+                foreach (SYLELIA.System4000.Collective entry in header.__Pager) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__Pager.Count);
                     writer.Write((ushort)entry._ID);
@@ -135,7 +135,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(10996));
             }
             if ((uint)header.__PagerGrp.Count > (uint)IntConstants.Get(11000)) {
-                foreach (MelreTia.Collective entry in header.__PagerGrp) {
+                foreach (SYLELIA.System4000.Collective entry in header.__PagerGrp) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__PagerGrp.Count);
                     writer.Write((ushort)entry._ID);
@@ -152,7 +152,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(11004));
             }
             if ((uint)header.__rel_Pager_N.Count > (uint)IntConstants.Get(11008)) {
-                foreach (MelreTia.Collective entry in header.__rel_Pager_N) {
+                foreach (SYLELIA.System4000.Collective entry in header.__rel_Pager_N) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__rel_Pager_N.Count);
                     writer.Write((ushort)entry._ID);
@@ -169,7 +169,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(11012));
             }
             if ((uint)header.__rel_Pager_B.Count > (uint)IntConstants.Get(11016)) {
-                foreach (MelreTia.Collective entry in header.__rel_Pager_B) {
+                foreach (SYLELIA.System4000.Collective entry in header.__rel_Pager_B) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__rel_Pager_B.Count);
                     writer.Write((ushort)entry._ID);
@@ -186,7 +186,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(11020));
             }
             if ((uint)header.__TextTrigger.Count > (uint)IntConstants.Get(11024)) {
-                foreach (MelreTia.Collective entry in header.__TextTrigger) {
+                foreach (SYLELIA.System4000.Collective entry in header.__TextTrigger) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__TextTrigger.Count);
                     writer.Write((ushort)entry._ID);
@@ -203,7 +203,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(11028));
             }
             if ((uint)header.__rel_Trigger_Q.Count > (uint)IntConstants.Get(11032)) {
-                foreach (MelreTia.Collective entry in header.__rel_Trigger_Q) {
+                foreach (SYLELIA.System4000.Collective entry in header.__rel_Trigger_Q) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__rel_Trigger_Q.Count);
                     writer.Write((ushort)entry._ID);
@@ -220,7 +220,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(11036));
             }
             if ((uint)header.__rel_Trigger_W.Count > (uint)IntConstants.Get(11040)) {
-                foreach (MelreTia.Collective entry in header.__rel_Trigger_W) {
+                foreach (SYLELIA.System4000.Collective entry in header.__rel_Trigger_W) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__rel_Trigger_W.Count);
                     writer.Write((ushort)entry._ID);
@@ -237,7 +237,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(11044));
             }
             if ((uint)header.__rel_Settings_b.Count > (uint)IntConstants.Get(11048)) {
-                foreach (MelreTia.Collective entry in header.__rel_Settings_b) {
+                foreach (SYLELIA.System4000.Collective entry in header.__rel_Settings_b) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__rel_Settings_b.Count);
                     writer.Write((ushort)entry._ID);
@@ -254,7 +254,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(11052));
             }
             if ((uint)header.__rel_Settings_d.Count > (uint)IntConstants.Get(11056)) {
-                foreach (MelreTia.Collective entry in header.__rel_Settings_d) {
+                foreach (SYLELIA.System4000.Collective entry in header.__rel_Settings_d) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__rel_Settings_d.Count);
                     writer.Write((ushort)entry._ID);
@@ -271,7 +271,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(11060));
             }
             if ((uint)header.__PgrpZuPager.Count > (uint)IntConstants.Get(11064)) {
-                foreach (MelreTia.Collective entry in header.__PgrpZuPager) {
+                foreach (SYLELIA.System4000.Collective entry in header.__PgrpZuPager) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__PgrpZuPager.Count);
                     writer.Write((ushort)entry._ID);
@@ -288,7 +288,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(11068));
             }
             if ((uint)header.__OutputSettings.Count > (uint)IntConstants.Get(11072)) {
-                foreach (MelreTia.Collective entry in header.__OutputSettings) {
+                foreach (SYLELIA.System4000.Collective entry in header.__OutputSettings) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__OutputSettings.Count);
                     writer.Write((ushort)entry._ID);
@@ -305,7 +305,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(11076));
             }
             if ((uint)header.__Value.Count > (uint)IntConstants.Get(11080)) {
-                foreach (MelreTia.Collective entry in header.__Value) {
+                foreach (SYLELIA.System4000.Collective entry in header.__Value) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__Value.Count);
                     writer.Write((ushort)entry._ID);
@@ -322,7 +322,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(11084));
             }
             if ((uint)header.__EspaKonfig.Count > (uint)IntConstants.Get(11088)) {
-                foreach (MelreTia.Collective entry in header.__EspaKonfig) {
+                foreach (SYLELIA.System4000.Collective entry in header.__EspaKonfig) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__EspaKonfig.Count);
                     writer.Write((ushort)entry._ID);
@@ -339,7 +339,7 @@ namespace Singletons {
                 writer.Write(IntConstants.Get(11092));
             }
             if ((uint)header.__Allgemein.Count > (uint)IntConstants.Get(11096)) {
-                foreach (MelreTia.Collective entry in header.__Allgemein) {
+                foreach (SYLELIA.System4000.Collective entry in header.__Allgemein) {
                     writer.Write(entry._Type);
                     writer.Write((ushort)header.__Allgemein.Count);
                     writer.Write((ushort)entry._ID);
@@ -385,112 +385,112 @@ namespace Singletons {
             // collection. SetIndex runs before Serialize so the record is written with the index
             // it was just given.
             int recordIndex = IntConstants.Get(11132);
-            foreach (MelreTia.Collective entry in header.__Regel) {
+            foreach (SYLELIA.System4000.Collective entry in header.__Regel) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11136);
             }
             recordIndex = IntConstants.Get(11140);
-            foreach (MelreTia.Collective entry in header.__Ausnahme) {
+            foreach (SYLELIA.System4000.Collective entry in header.__Ausnahme) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11144);
             }
             recordIndex = IntConstants.Get(11148);
-            foreach (MelreTia.Collective entry in header.__Pager) {
+            foreach (SYLELIA.System4000.Collective entry in header.__Pager) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11152);
             }
             recordIndex = IntConstants.Get(11156);
-            foreach (MelreTia.Collective entry in header.__PagerGrp) {
+            foreach (SYLELIA.System4000.Collective entry in header.__PagerGrp) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11160);
             }
             recordIndex = IntConstants.Get(11164);
-            foreach (MelreTia.Collective entry in header.__rel_Pager_N) {
+            foreach (SYLELIA.System4000.Collective entry in header.__rel_Pager_N) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11168);
             }
             recordIndex = IntConstants.Get(11172);
-            foreach (MelreTia.Collective entry in header.__rel_Pager_B) {
+            foreach (SYLELIA.System4000.Collective entry in header.__rel_Pager_B) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11176);
             }
             recordIndex = IntConstants.Get(11180);
-            foreach (MelreTia.Collective entry in header.__TextTrigger) {
+            foreach (SYLELIA.System4000.Collective entry in header.__TextTrigger) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11184);
             }
             recordIndex = IntConstants.Get(11188);
-            foreach (MelreTia.Collective entry in header.__rel_Trigger_Q) {
+            foreach (SYLELIA.System4000.Collective entry in header.__rel_Trigger_Q) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11192);
             }
             recordIndex = IntConstants.Get(11196);
-            foreach (MelreTia.Collective entry in header.__rel_Trigger_W) {
+            foreach (SYLELIA.System4000.Collective entry in header.__rel_Trigger_W) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11200);
             }
             recordIndex = IntConstants.Get(11204);
-            foreach (MelreTia.Collective entry in header.__rel_Settings_b) {
+            foreach (SYLELIA.System4000.Collective entry in header.__rel_Settings_b) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11208);
             }
             recordIndex = IntConstants.Get(11212);
-            foreach (MelreTia.Collective entry in header.__rel_Settings_d) {
+            foreach (SYLELIA.System4000.Collective entry in header.__rel_Settings_d) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11216);
             }
             recordIndex = IntConstants.Get(11220);
-            foreach (MelreTia.Collective entry in header.__PgrpZuPager) {
+            foreach (SYLELIA.System4000.Collective entry in header.__PgrpZuPager) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11224);
             }
             recordIndex = IntConstants.Get(11228);
-            foreach (MelreTia.Collective entry in header.__OutputSettings) {
+            foreach (SYLELIA.System4000.Collective entry in header.__OutputSettings) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11232);
             }
             recordIndex = IntConstants.Get(11236);
-            foreach (MelreTia.Collective entry in header.__Value) {
+            foreach (SYLELIA.System4000.Collective entry in header.__Value) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11240);
             }
             recordIndex = IntConstants.Get(11244);
-            foreach (MelreTia.Collective entry in header.__EspaKonfig) {
+            foreach (SYLELIA.System4000.Collective entry in header.__EspaKonfig) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);
                 recordIndex += IntConstants.Get(11248);
             }
             recordIndex = IntConstants.Get(11252);
-            foreach (MelreTia.Collective entry in header.__Allgemein) {
+            foreach (SYLELIA.System4000.Collective entry in header.__Allgemein) {
                 entry.SetIndex(recordIndex);
                 entry.Serialize(writer);
                 entry._RBl1Rgl(writer, converter);

@@ -50,6 +50,13 @@ namespace SYLELIA.System4000
         /// them back unchanged and an import/export round trip keeps unknown content.
         /// </summary>
         void SetUnknownBytes(List<byte> elementBytes);
+
+        /// <summary>
+        /// The field number and the kept bytes as FixHeaderClass reaches them through this
+        /// interface; a table's new records are padded to the same byte count as its filled ones.
+        /// </summary>
+        ushort FieldNum { get { return GetFieldNum(); } }
+        List<byte> Bytes { get { return GetUnknownBytes(); } set { SetUnknownBytes(value); } }
     }
 
     /// <summary>

@@ -14,7 +14,8 @@ namespace SYLELIA.System4000
             /// </summary>
             ERROR,
             INFO,
-            DEFAULT
+            DEFAULT,
+            WARNING
         };
 
         /// <summary>

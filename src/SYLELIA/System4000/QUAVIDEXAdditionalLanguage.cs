@@ -505,7 +505,7 @@ namespace SYLELIA.System4000
                     // shown as a character, and the field number in hex.
                     UpdateInfoBoxEvent?.Invoke(string.Format("QUAVIDEXAdditionalLanguage ({0}) falsches Format {1}", (char)LanguageCode, FieldNum),
                                        GlobalData._global_col_SystemInfo, 1,
-                                       CreateEvents.InformationsTyp.warning);
+                                       CreateEvents.InformationsTyp.WARNING);
                 }
                 else
                 {
