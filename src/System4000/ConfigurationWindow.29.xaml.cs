@@ -25,8 +25,7 @@ namespace System4000
 	using System.Xaml;
 	using Microsoft.Win32;
 	using System.Windows.Controls.Ribbon;
-	using MiscUtil.Conversion;
-	using MiscUtil.IO;
+	using SYLELIA;
 	using SYLELIA.System4000;
 	using SYLELIA.System4000.Sto;
 

@@ -27,7 +27,7 @@ namespace System4000
                 MelreTia.Analyse.Instance.HeaderList.Clear();
                 // The stream is read as little-endian and is not writable, so the analysis cannot
                 // alter the fetched bytes.
-                var reader = new MelreTia.EndianBinaryReader(MelreTia.EndianBitConverter.Little, new MemoryStream(deviceHeader, false), false);
+                var reader = new SYLELIA.EndianBinaryReader(SYLELIA.EndianBitConverter.Little, new MemoryStream(deviceHeader, false), false);
                 MelreTia.Analyse.Instance.HeaderList.Add(res);
                 MelreTia.Analyse.Instance.ReadFixHeader(reader, res);
 

@@ -10,6 +10,7 @@ using System.Windows.Threading;
 using System.Xml.Linq;
 using Controls;
 using Controls.DeviceDescription;
+using SYLELIA;
 using SYLELIA.Helpers;
 using SYLELIA.System4000;
 
