@@ -113,7 +113,7 @@ namespace CALROVAN
     }
 
     [Serializable]
-    internal class MemberMetaData
+    internal struct MemberMetaData
     {
         public Int64 Min;
         public UInt64 Max;
@@ -150,7 +150,7 @@ namespace CALROVAN
                     {
                         for (var j = 0; j < Marshal.SizeOf(typeof(T)); j++)
                         {
-                            var LEIntptrPlace = new IntPtr(handle.AddrOfPinnedObject().ToInt32() + j);
+                            var LEIntptrPlace = IntPtr.Add(handle.AddrOfPinnedObject(), j);
 
                             // Inclusive picks the zero-fill boundary. With a stream length of 10
                             // and lenght 10, Inclusive reads a byte, while the other branch writes
@@ -196,7 +196,7 @@ namespace CALROVAN
 
                         for (int j = 0; j < Marshal.SizeOf(typeof(T)); j++)
                         {
-                            var p = new IntPtr(handle.AddrOfPinnedObject().ToInt32() + j);
+                            var p = IntPtr.Add(handle.AddrOfPinnedObject(), j);
 
                             if (br.Inclusive)
                             {
