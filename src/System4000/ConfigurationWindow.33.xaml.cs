@@ -32,7 +32,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
 using SYRETIA.Common.Configuration;
-using IntConstants = Helpers.IntConstants;
+using IntConstants = Singletons.IntConstants;
 
 namespace System4000
 {
