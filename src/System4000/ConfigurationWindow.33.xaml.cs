@@ -20,7 +20,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
-using IntConstants = Helpers.IntConstants;
+using IntConstants = Singletons.IntConstants;
 
 namespace System4000
 {
