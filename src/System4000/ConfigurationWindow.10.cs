@@ -223,6 +223,13 @@ namespace System4000
                 remove { propertyChangedHandler -= value; }
             }
 
+            private PropertyChangedEventHandler propertyChangedHandler;
+
+            protected void OnPropertyChanged(string propertyName)
+            {
+                propertyChangedHandler?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            }
+
             public class RangeComparer_Gruppe : IEqualityComparer<IntervallAdapter>
             {
                 #region Implementation of IEqualityComparer<in IntervallAdapter>

@@ -13,7 +13,8 @@ using CALROVAN;
 using SYLELIA.System4000;
 using Microsoft.Win32;
 using System4000.Devices;
-using System4000.Devices.ConnectedDevice;
+using System4000.ItemConfig.UserControls;
+using static System4000.Devices.ConnectedDevice;
 using System4000.ServiceCommands;
 
 namespace System4000 {
@@ -669,11 +670,6 @@ namespace System4000 {
 
             reportList.Add(_reportItem);
             reportListbox.ScrollIntoView(_reportItem);
-        }
-
-        public class ReportItem {
-            public string Text { get; set; }
-            public System.Windows.Media.Brush Foreground { get; set; }
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
 namespace System4000.Pages
 {
+	using MELRANOWindow = System4000.GMT4000Window;
+
 	// Page1_2_3
 	public partial class Page1_2_3 : System.Windows.Controls.Page, System.Windows.Markup.IComponentConnector
 	{
