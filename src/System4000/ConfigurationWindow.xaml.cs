@@ -437,6 +437,17 @@ namespace System4000
 
 		private PropertyChangedEventHandler PropertyChangedHandler;
 
+		/// <summary>
+		/// The event stores its subscribers in PropertyChangedHandler, so notifications have to be
+		/// raised through that field. Adding the same handler twice makes it run twice, and
+		/// removing a handler that was never added does nothing.
+		/// </summary>
+		public event PropertyChangedEventHandler PropertyChanged
+		{
+			add { this.PropertyChangedHandler += value; }
+			remove { this.PropertyChangedHandler -= value; }
+		}
+
 		private SYLELIA.System4000.QUAVIDEXOutput OutputA;
 
 		private SYLELIA.System4000.QUAVIDEXOutput OutputB;

@@ -9,11 +9,11 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
+using System4000.ItemConfig.UserControls;
 using CALROVAN;
 using SYLELIA.System4000;
 using Microsoft.Win32;
 using System4000.Devices;
-using System4000.ItemConfig.UserControls;
 using static System4000.Devices.ConnectedDevice;
 using System4000.ServiceCommands;
 
