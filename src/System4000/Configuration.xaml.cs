@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using System4000.Inspire;
-using System4000.Utilities;
 using SYLELIA.System4000;
 
 #endregion

@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using EspaProgWin.ConfigurationBase;
-using EspaProgWin.Database;
 using EspaProgWin.Settings;
 using EspaProgWin.UserControls;
 using SYLELIA.System4000;
