@@ -1,6 +1,6 @@
 namespace Singletons {
     using System;
-    using System4000.EventMemoryWindow;
+    using static System4000.EventMemoryWindow;
     
     
     internal sealed class EventListTypeProvider {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using System4000.EventMemoryWindow;
+using static System4000.EventMemoryWindow;
 
 namespace Singletons
 {

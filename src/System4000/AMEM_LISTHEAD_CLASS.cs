@@ -1,4 +1,4 @@
-using EventMemoryWindow;
+using static System4000.EventMemoryWindow;
 using SYLELIA.System4000;
 using System.Collections.ObjectModel;
 using System.Diagnostics;

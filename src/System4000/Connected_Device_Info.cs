@@ -12,7 +12,7 @@ namespace System4000
         public bool IsBootloader { get; set; }
         public byte DevAdr { get; set; }
         public GlobalViewHelpClass.SCMD_GETSERIAL T_SCMD_GetSerial { get; set; }
-        public GlobalViewHelpClass.OPERATION Operation { get; set; }
+        public ServiceCommands.APP_OR_BOOT Operation { get; set; }
         public SOLRETEC.SOLRETEC_Pointerlist PointerList { get; set; }
         public uint[] Features { get; set; }
         public byte[] Features2 { get; set; }

@@ -5,7 +5,7 @@ using CsvHelper.Configuration;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Markup;
-using EventMemoryWindow;
+using static System4000.EventMemoryWindow;
 using Microsoft.Win32;
 using Prog4000;
 using ExcelDataReader;

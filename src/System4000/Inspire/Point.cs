@@ -1,6 +1,6 @@
 namespace System4000.Inspire
 {
-    public class ZonePoint
+    public class Point
     {
         //-- XML
 
@@ -23,7 +23,7 @@ namespace System4000.Inspire
 
         public Zone zone;
 
-        public ZonePoint(Zone _Zone)
+        public Point(Zone _Zone)
         {
             zone = _Zone;
             // Every point starts on channel "D" unless XML data later replaces the value.
