@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Welrerix.UPC4000.Support.Placeholder;
+using System4000.UPC4000.Support.Placeholder;
 using Welrerix.UPC4000.Support.DataSource;
 
 namespace Welrerix.UPC4000.Support
@@ -11,7 +11,7 @@ namespace Welrerix.UPC4000.Support
 	/// </summary>
 	public class TextRuleHelper : ICloneable
 	{
-		private Dictionary<Placeholder.Placeholder.Type, string> placeholderTexts = new Dictionary<Placeholder.Placeholder.Type, string>();
+		private Dictionary<Placeholder.Type, string> placeholderTexts = new Dictionary<Placeholder.Type, string>();
 
 		public TextRuleHelper()
 		{
@@ -34,7 +34,7 @@ namespace Welrerix.UPC4000.Support
 		/// <summary>
 		/// Returns "" rather than throwing when no text is stored for the type.
 		/// </summary>
-		public string GetInfoText(Placeholder.Placeholder.Type _placeholder)
+		public string GetInfoText(Placeholder.Type _placeholder)
 		{
 			string text;
 			if (this.placeholderTexts.TryGetValue(_placeholder, out text))
@@ -50,14 +50,14 @@ namespace Welrerix.UPC4000.Support
 		/// </summary>
 		public string GetInfoTextFromChar(char _placeholderChar)
 		{
-			Placeholder.Placeholder placeholder = Placeholder.Placeholder.GetPlaceholder(_placeholderChar);
+			Placeholder placeholder = PlaceholderFactory.CreateFromChar(_placeholderChar);
 			return this.GetInfoText(placeholder.Id);
 		}
 
 		/// <summary>
 		/// Overwrites any earlier text for the same type.
 		/// </summary>
-		public void SetInfoText(Placeholder.Placeholder.Type _id, string _text)
+		public void SetInfoText(Placeholder.Type _id, string _text)
 		{
 			this.placeholderTexts[_id] = _text;
 		}
@@ -68,10 +68,10 @@ namespace Welrerix.UPC4000.Support
 		/// </summary>
 		public void GenerateObjectText(bool _leadingZeros)
 		{
-			int xyId = (int)Placeholder.Placeholder.Type.xyCounter;
-			int seqId = (int)Placeholder.Placeholder.Type.SequenceCounter;
-			string xy = this.GetInfoText((Placeholder.Placeholder.Type)xyId);
-			this.SetInfoText((Placeholder.Placeholder.Type)seqId, StringHelper.AppendSequenceToXy(xy, _leadingZeros));
+			int xyId = (int)Placeholder.Type.xyCounter;
+			int seqId = (int)Placeholder.Type.SequenceCounter;
+			string xy = this.GetInfoText((Placeholder.Type)xyId);
+			this.SetInfoText((Placeholder.Type)seqId, StringHelper.AppendSequenceToXy(xy, _leadingZeros));
 		}
 
 		/// <summary>
@@ -82,7 +82,7 @@ namespace Welrerix.UPC4000.Support
 		{
 			TextRuleHelper clone = new TextRuleHelper();
 			clone.textRule = this.textRule;
-			clone.placeholderTexts = new Dictionary<Placeholder.Placeholder.Type, string>(this.placeholderTexts);
+			clone.placeholderTexts = new Dictionary<Placeholder.Type, string>(this.placeholderTexts);
 			return clone;
 		}
 	}

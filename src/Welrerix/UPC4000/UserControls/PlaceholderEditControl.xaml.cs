@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
-using Welrerix.UPC4000.Support.Placeholder;
+using System4000.UPC4000.Support.Placeholder;
 
 namespace Welrerix.UPC4000.UserControls
 {

@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using Welrerix.UPC4000.Support;
-using Welrerix.UPC4000.Support.Placeholder;
+using System4000.UPC4000.Support.Placeholder;
 using Welrerix.UPC4000.UserControls;
 
 namespace Welrerix.UPC4000.Windows {

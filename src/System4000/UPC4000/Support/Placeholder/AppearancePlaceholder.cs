@@ -1,10 +1,11 @@
 using Mongoose.Client.Native;
 using Welrerix.UPC4000.Support;
+using System4000.UPC4000.GUI;
 
-namespace Welrerix.UPC4000.Support.Placeholder
+namespace System4000.UPC4000.Support.Placeholder
 {
     /// <summary>
-    /// Placeholder written as '?' in a text rule, with Id AppearancePlaceholder.
+    /// Placeholder written as [M] in a text rule, with Id Appearance.
     /// </summary>
     public class AppearancePlaceholder : Placeholder
     {
@@ -14,23 +15,23 @@ namespace Welrerix.UPC4000.Support.Placeholder
 
 
         /// <summary>
-        /// Changing this symbol breaks existing text rules that already contain '?'.
+        /// CreateFromChar maps this letter back to the class, so the two must agree.
         /// </summary>
         public override char GetChar()
         {
-            return '?';
+            return APPEARANCE_CHAR;
         }
 
         public override string GetLabelText()
         {
-            return Resources.Language.GetAppearanceText();
+            return UIStrings.Placeholder_Appearance;
         }
 
         public override string GetDescriptionText()
         {
-            return Resources.Language.Get_Appearance_Hint();
+            return UIStrings.Placeholder_Appearance_Help;
         }
 
-        public override Placeholder.Type Id { get { return Placeholder.Type.AppearancePlaceholder; } }
+        public override Placeholder.Type Id { get { return Placeholder.Type.Appearance; } }
     }
 }
