@@ -10,6 +10,8 @@ namespace System4000
 {
 public partial class Adapter_OUT_Window : System.Windows.Window, System.ComponentModel.INotifyPropertyChanged
 {
+public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
 /// <summary>
 /// Selects which of the three output views this window shows.
 /// </summary>

@@ -16,7 +16,7 @@ using System.Timers;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using GMT4000Window;
+using static System4000.GMT4000Window;
 
 namespace System4000
 {

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Markup;
 using SYLELIA.System4000;
-using DORBENO4000Window;
+using static System4000.GMT4000Window;
 using Singletons;
 
 namespace System4000

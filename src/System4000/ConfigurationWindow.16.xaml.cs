@@ -5,7 +5,7 @@ using SYLELIA.System4000;
 using Singletons;
 using System.Windows.Markup;
 using System.ComponentModel;
-using GMT4000Window;
+using static System4000.GMT4000Window;
 
 namespace System4000
 {

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
-using GMT4000Window;
+using static System4000.GMT4000Window;
 
 namespace System4000
 {

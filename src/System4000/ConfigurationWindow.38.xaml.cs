@@ -83,7 +83,6 @@ namespace System4000
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             private ObservableCollection<byte> adresseItems;
-            public event PropertyChangedEventHandler PropertyChanged;
 
             public IntervallAdapter(ObservableCollection<IntervallAdapter> _intervallList, object _intervall, IntervallTyp _intervallTyp)
             {

@@ -58,27 +58,6 @@ namespace System4000 {
             }
         }
         
-        public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1030:UseEventsWhereAppropriate")]
-            add {
-                global::System.ComponentModel.PropertyChangedEventHandler prevHandler;
-                global::System.ComponentModel.PropertyChangedEventHandler newHandler;
-                do {
-                    prevHandler = this.PropertyChangedHandler;
-                    newHandler = Helpers.PropertyChangedHandlerCaster.Cast(Helpers.InstanceHolder0185.Invoke(prevHandler, value));
-                } while ((object)global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedHandler, newHandler, prevHandler) != (object)prevHandler);
-            }
-            [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1030:UseEventsWhereAppropriate")]
-            remove {
-                global::System.ComponentModel.PropertyChangedEventHandler prevHandler;
-                global::System.ComponentModel.PropertyChangedEventHandler newHandler;
-                do {
-                    prevHandler = this.PropertyChangedHandler;
-                    newHandler = Helpers.PropertyChangedHandlerCaster.Cast(Helpers.DefaultHolder064.Invoke(prevHandler, value));
-                } while ((object)global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedHandler, newHandler, prevHandler) != (object)prevHandler);
-            }
-        }
-        
         public SYLELIA.System4000.QUAVIDEXOutput QUAVIDEXOutput1 {
             get {
                 return this.OutputA;

@@ -13,7 +13,7 @@ using CALROVAN;
 using SYLELIA.System4000;
 using Microsoft.Win32;
 using System4000.Devices;
-using System4000.Devices.ConnectedDevice;
+using static System4000.Devices.ConnectedDevice;
 using System4000.ServiceCommands;
 
 namespace System4000 {

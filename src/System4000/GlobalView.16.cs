@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using System4000.Settings;
-using System4000.View.ViewElement;
+using static System4000.View.ViewElement;
 using System4000.Z;
 
 namespace System4000

@@ -10,7 +10,7 @@ using Singletons;
 using System4000.PresentationModel;
 using System4000.ViewModel;
 using System4000.Configuration;
-using System4000.View.ViewElement;
+using static System4000.View.ViewElement;
 
 #pragma warning disable CS0618, CS0169, CS1998, IDE1006
 

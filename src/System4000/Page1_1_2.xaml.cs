@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Navigation;
 using SYLELIA.System4000;
-using GMT4000Window;
+using static System4000.GMT4000Window;
 
 
 namespace System4000

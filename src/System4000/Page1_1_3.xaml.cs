@@ -10,7 +10,7 @@ namespace System4000
     using System.Windows.Input;
     using System.Windows.Markup;
     using System.Windows.Navigation;
-    using GMT4000Window;
+    using static GMT4000Window;
     using Singletons;
 
     /// <summary>Interaction logic for Page1_1_3.xaml</summary>

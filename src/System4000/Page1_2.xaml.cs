@@ -1,4 +1,4 @@
-using GMT4000Window;
+using static System4000.GMT4000Window;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,4 +1,4 @@
-using GMT4000Window;
+using static System4000.GMT4000Window;
 using SYLELIA.System4000;
 using Microsoft.Win32;
 using System.Windows;

@@ -8,7 +8,6 @@ using System.Windows.Threading;
 using System.Collections.Generic;
 using SYLELIA.System4000;
 using Singletons;
-using Controls = System4000.Controls;
 
 namespace System4000
 {

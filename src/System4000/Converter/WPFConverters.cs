@@ -212,6 +212,19 @@ namespace System4000.Converter
         public ImageSource CollectiveMessageImage { get; set; }
 
         #region IValueConverter-Member
+        /// <summary>
+        /// The bound value tells whether the output is in use, the parameter whether it also
+        /// carries a collective message; an output that is neither shows the legend image.
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            bool inUse = value is bool used && used;
+            bool collectiveMessage = parameter is bool collective && collective;
+            if (inUse)
+                return collectiveMessage ? InUsedAndCollectiveMessageImage : InUsedImage;
+            return collectiveMessage ? CollectiveMessageImage : LegendImage;
+        }
+
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             throw new NotSupportedException();
@@ -222,6 +235,19 @@ namespace System4000.Converter
     public partial class WelvirelInputCellIsReadOnlyMultiConverter : IMultiValueConverter
     {
         #region IMultiValueConverter-Member
+        /// <summary>
+        /// The cell is read-only as soon as one of the bound flags is set.
+        /// </summary>
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            foreach (object value in values)
+            {
+                if (value is bool isReadOnly && isReadOnly)
+                    return true;
+            }
+            return false;
+        }
+
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
         {
             throw new NotSupportedException();
@@ -257,6 +283,19 @@ namespace System4000.Converter
     public partial class CableLengtColorMultiValueConverter : IMultiValueConverter
     {
         #region IMultiValueConverter-Member
+        /// <summary>
+        /// Values: the cable length and the greatest allowed length. A cable longer than allowed is
+        /// drawn in the error colour, any other in the colour of checked items.
+        /// </summary>
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (values.Length < 2 || values[0] == null || values[1] == null)
+                return GlobalView.c_BOARDERCOLOR_OF_NORMAL_GVI;
+            double length = System.Convert.ToDouble(values[0], culture);
+            double maxLength = System.Convert.ToDouble(values[1], culture);
+            return length > maxLength ? GlobalView.c_BOARDERCOLOR_OF_ERROR_GVI : GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
+        }
+
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
         {
             throw new NotSupportedException();
@@ -271,6 +310,16 @@ namespace System4000.Converter
         }
 
         #region IValueConverter-Member
+        /// <summary>
+        /// Shows the cable length in metres.
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (value == null)
+                return null;
+            return string.Format(culture, "{0:0.#} m", System.Convert.ToDouble(value, culture));
+        }
+
         public object ConvertBack(object value, Type targetTypes, object parameter, CultureInfo culture)
         {
             return null;
@@ -284,6 +333,14 @@ namespace System4000.Converter
         }
 
         #region IValueConverter-Member
+        /// <summary>
+        /// Shows the element while an object is bound and collapses it for null.
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return value == null ? Visibility.Collapsed : Visibility.Visible;
+        }
+
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             throw new NotSupportedException();

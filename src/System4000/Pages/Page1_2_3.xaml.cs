@@ -3,11 +3,11 @@ namespace System4000.Pages
 	// Page1_2_3
 	public partial class Page1_2_3 : System.Windows.Controls.Page, System.Windows.Markup.IComponentConnector
 	{
-		private MELRANOWindow.DataSet dataSetItemForward; // DataSetItem_Forwad
+		private GMT4000Window.DataSet dataSetItemForward; // DataSetItem_Forwad
 
-		private MELRANOWindow.DataSet dataSetItemBackward; // DataSetItem_Backwad
+		private GMT4000Window.DataSet dataSetItemBackward; // DataSetItem_Backwad
 
-		private System.Collections.ObjectModel.ObservableCollection<MELRANOWindow.DataSet> dataSetListKey; // DataSetList_KEY
+		private System.Collections.ObjectModel.ObservableCollection<GMT4000Window.DataSet> dataSetListKey; // DataSetList_KEY
 
 		internal System.Windows.Controls.RadioButton FirstRadioButton;
 
@@ -15,7 +15,7 @@ namespace System4000.Pages
 
 		private bool _contentLoaded;
 
-        public Page1_2_3(MELRANOWindow.DataSet _dataSetItem, System.Collections.ObjectModel.ObservableCollection<MELRANOWindow.DataSet> _dataSetListKEY)
+        public Page1_2_3(GMT4000Window.DataSet _dataSetItem, System.Collections.ObjectModel.ObservableCollection<GMT4000Window.DataSet> _dataSetListKEY)
 		{
             Singletons.StaticHolder0682.c9dc57f1eada42d8ddc24cb384e491d28(this);
 
@@ -53,11 +53,11 @@ namespace System4000.Pages
             }
         }
 
-		public MELRANOWindow.DataSet DataSetItem_Forwad { 
+		public GMT4000Window.DataSet DataSetItem_Forwad { 
             get => dataSetItemForward; 
             set => dataSetItemForward = value; 
         }
-		public MELRANOWindow.DataSet DataSetItem_Backwad { 
+		public GMT4000Window.DataSet DataSetItem_Backwad { 
             get => dataSetItemBackward; 
             set => dataSetItemBackward = value; 
         }
@@ -126,7 +126,7 @@ namespace System4000.Pages
             this._contentLoaded = CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180912) != 0;
         }
 		
-        private bool SelectsSecondOption(MELRANOWindow.DataSet dataSet) 
+        private bool SelectsSecondOption(GMT4000Window.DataSet dataSet) 
             => ((Singletons.StaticHolder1045.ccbe6c0b6b3ad96a9f5a30d2c58368207(dataSet)
                 != Singletons.StaticHolder1045.ccbe6c0b6b3ad96a9f5a30d2c58368207(Singletons.SingletonHolder0799.c9dc57f1eada42d8ddc24cb384e491d28(this)))
             ? CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180924)

@@ -9,7 +9,7 @@ using System.Windows;
 using System.Windows.Threading;
 using System.Xml.Linq;
 using Controls;
-using Controls.DeviceDescription;
+using static Controls.DeviceDescription;
 using SYLELIA.Helpers;
 using SYLELIA.System4000;
 
