@@ -20,9 +20,9 @@ namespace Singletons
             // GetLoad, GetExcess and ComputeFactor until SetLoad adds it.
             loadValues = new Dictionary<Load, double>
             {
-                { Load.ipm_Full, 2 },
-                { Load.ipm_40, 0.8 },
-                { Load.ipm_Min, 0.22 }
+                { Load.FIRE, 2 },
+                { Load.LAMPTEST, 0.8 },
+                { Load.QUIESCENT, 0.22 }
             };
         }
 
@@ -66,9 +66,9 @@ namespace Singletons
                 if (HasFbf)
                 {
                     Dictionary<Load, Tuple<double, double>> TempDictionary = new Dictionary<Load, Tuple<double, double>>() {
-                        { Load.ipm_Full,  new Tuple<double, double>(0.016, 1.66) },
-                        { Load.ipm_40,  new Tuple<double, double>(0.016, 0.66) },
-                        { Load.ipm_Min,  new Tuple<double, double>(0.016, 0.11) }
+                        { Load.FIRE,  new Tuple<double, double>(0.016, 1.66) },
+                        { Load.LAMPTEST,  new Tuple<double, double>(0.016, 0.66) },
+                        { Load.QUIESCENT,  new Tuple<double, double>(0.016, 0.11) }
                     };
                     Return[1] += TempDictionary[ReqLoad].Item1;
                     Return[2] += TempDictionary[ReqLoad].Item2;
@@ -81,9 +81,9 @@ namespace Singletons
                 if (NrOfFsb > 2)
                 {
                     Dictionary<Load, Tuple<double, double>> TempDictionary = new Dictionary<Load, Tuple<double, double>>() {
-                        { Load.ipm_Full,  new Tuple<double, double>(0.002, 1.66) },
-                        { Load.ipm_40,  new Tuple<double, double>(0.002, 0.66) },
-                        { Load.ipm_Min,  new Tuple<double, double>(0.002, 0.11) }
+                        { Load.FIRE,  new Tuple<double, double>(0.002, 1.66) },
+                        { Load.LAMPTEST,  new Tuple<double, double>(0.002, 0.66) },
+                        { Load.QUIESCENT,  new Tuple<double, double>(0.002, 0.11) }
                     };
                     // Add-on contributions scale with the count, but only when there are more than
                     // two; with one or two, none are added.

@@ -1,3 +1,5 @@
+using System.Runtime.InteropServices;
+
 namespace System4000
 {
     public partial class GlobalViewHelpClass
@@ -63,6 +65,37 @@ namespace System4000
             public ushort Gerätetyp;
 
             public byte[] Seriennummer;
+        }
+
+        /// <summary>
+        /// Kopf einer QUAVIDEX-Datei (seit Vx6a): 21 Zweibyte-Werte, der letzte davon die Anzahl
+        /// der Datenfelder, danach die Tabelle der 19 Datenfelder zu je 8 Byte (194 Byte).
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public struct QUAVIDEXHeader
+        {
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+            public ushort[] Info;
+
+            public ushort FieldNum;
+
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 19)]
+            public QUAVIDEXDataField[] df;
+        }
+
+        /// <summary>
+        /// Eintrag der Datenfeld-Tabelle: FieldNum Einträge zu je Len Byte ab Adr
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public struct QUAVIDEXDataField
+        {
+            public ushort Ident;
+
+            public ushort FieldNum;
+
+            public ushort Len;
+
+            public ushort Adr;
         }
     }
 }

@@ -371,9 +371,9 @@ namespace System4000
         }
 
         /// <summary>
-        /// The default cable uses 100 with CableType.OTHER until another one is assigned.
+        /// The default cable is 100 m of the usual installation cable until another one is assigned.
         /// </summary>
-        private Cable cableLengthCalculation_Cable = new Cable(100, CableType.OTHER);
+        private Cable cableLengthCalculation_Cable = new Cable(100, Defines.DefaultCableDiameter);
 
         public Cable CableLengthCalculation_Cable
         {

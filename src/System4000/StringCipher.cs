@@ -1,0 +1,24 @@
+namespace System4000
+{
+    /// <summary>
+    /// Encrypts texts (device descriptions, log lines) in the OpenSSL passphrase format of Protection.
+    /// </summary>
+    public static class StringCipher
+    {
+        /// <summary>
+        /// The passphrase the program uses is not part of the sources; it stays empty until whoever
+        /// has it sets it.
+        /// </summary>
+        public static string Passphrase { get; set; }
+
+        public static string Encrypt(string _plainText, string _passphrase)
+        {
+            return new Protection().OpenSSLEncrypt(_plainText, _passphrase);
+        }
+
+        public static string Decrypt(string _cipherText, string _passphrase)
+        {
+            return new Protection().OpenSSLDecryptString(_cipherText, _passphrase);
+        }
+    }
+}
