@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using System4000;
 
 namespace Singletons{
     internal sealed class RegistryEtaThree{

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Threading;
-using System4000.Linker;
+using static System4000.Linker;
 using System4000.Logging;
 using System4000.ResponseReaders;
 using System4000.ServiceCommands;

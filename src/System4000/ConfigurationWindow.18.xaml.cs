@@ -2,7 +2,7 @@ using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;//定时器引用
-using GMT4000Window;
+using static System4000.GMT4000Window;
 using Configuration;
 using System.ComponentModel;
 using SYLELIA.System4000;

@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using SYLELIA.System4000;       
 using static Utilities.Loc;   
-using GMT4000Window;
+using static System4000.GMT4000Window;
 using Singletons;
 using Validation = System.Windows.Controls.Validation;
 

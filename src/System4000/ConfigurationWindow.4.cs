@@ -10,7 +10,7 @@ using SYLELIA.Liste;
 using SYLELIA.System4000;
 using SYLELIA.Liste.Interface;
 using SYLELIA.Liste.Definition;
-using GMT4000Window;
+using static System4000.GMT4000Window;
 using p4000;
 using p4000.Utils;
 using GMT4000_IO;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using TextToKDF;
+using static System4000.TextToKDF;
 
 namespace System4000
 {
@@ -59,6 +59,8 @@ namespace System4000
                 sysTextLength = value;
             }
         }
+
+        private static List<SysTextClass> sysTextItems;
 
         /// <summary>
         /// Liste Text von der SYS und STEM Linker aufgelöst werden sollen.

@@ -4,10 +4,10 @@ using System.Linq;
 
 using System.IO;
 using System.Globalization;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.IO;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
+using PdfSharpCore.Pdf;
+using PdfSharpCore.Pdf.IO;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
 using System.Diagnostics;
 using System.Drawing;
 using SYLELIA.System4000;

@@ -1,4 +1,4 @@
-using Adapter_OUT_Window;
+using static System4000.Adapter_OUT_Window;
 using SYLELIA.System4000;
 
 namespace System4000.WELVIREL4000
