@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.ComponentModel;
 using System.Windows.Controls;
-using static System4000.ServiceCommands;
+using System4000.ServiceCommands;
 using static System4000.Notification4000;
 using System.Windows.Media.Animation;
 using System4000.GlobalViewCustomControls.DetailsTable;

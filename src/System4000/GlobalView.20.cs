@@ -17,7 +17,7 @@ using Newtonsoft.Json;
 using RestSharp;
 using System.Collections.Generic;
 using ShapeDescription = System4000.GlobalViewShapeDescription;
-using static System4000.ServiceCommands;
+using System4000.ServiceCommands;
 using System.Windows.Threading;
 using Singletons;
 
