@@ -25,10 +25,8 @@ namespace System4000
 	using System.Xaml;
 	using Microsoft.Win32;
 	using System.Windows.Controls.Ribbon;
-	using MiscUtil.Conversion;
-	using MiscUtil.IO;
+	using SYLELIA;
 	using SYLELIA.System4000;
-	using SYLELIA.System4000.Sto;
 
 	public partial class ConfigurationWindow : Window, System.ComponentModel.INotifyPropertyChanged, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
 	{

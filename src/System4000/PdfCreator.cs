@@ -5,7 +5,6 @@ using System.Linq;
 using System.IO;
 using System.Globalization;
 using PdfSharpCore.Pdf;
-using PdfSharpCore.Pdf.IO;
 using MigraDocCore.DocumentObjectModel;
 using MigraDocCore.Rendering;
 using System.Diagnostics;

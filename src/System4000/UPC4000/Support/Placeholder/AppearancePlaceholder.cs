@@ -1,4 +1,3 @@
-using Mongoose.Client.Native;
 using Welrerix.UPC4000.Support;
 using System4000.UPC4000.GUI;
 
