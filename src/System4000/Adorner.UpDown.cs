@@ -49,6 +49,24 @@ namespace System4000 {
             drawingContext.DrawRectangle(Brushes.Transparent, null, new Rect(RenderSize));
         }
 
+        /// <summary>
+        /// Finds the linker and the item under the pointer; both stay null over empty canvas.
+        /// </summary>
+        private void UpdateHoverTarget(Point position) {
+            _targetLinker = null;
+            _targetItem = null;
+            DependencyObject element = _globalView.InputHitTest(position) as DependencyObject;
+            while (element != null) {
+                if (_targetLinker == null && element is Linker linker)
+                    _targetLinker = linker;
+                if (element is GlobalViewItem item) {
+                    _targetItem = item;
+                    break;
+                }
+                element = element is Visual ? VisualTreeHelper.GetParent(element) : LogicalTreeHelper.GetParent(element);
+            }
+        }
+
         private PathGeometry BuildLinkGeometry(Point endPoint) {
             var geometry = new PathGeometry();
             // With no linker under the pointer, the route ends vertically.
