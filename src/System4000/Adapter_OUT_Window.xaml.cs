@@ -8,8 +8,8 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Markup;
 using Controls;
-using Controls.ConnectEntry;
-using Controls.InputDescription;
+using static Controls.ConnectEntry;
+using static Controls.InputDescription;
 using SYLELIA.System4000;
 using Singletons;
 
