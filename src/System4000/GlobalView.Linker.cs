@@ -1,0 +1,21 @@
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+
+namespace System4000
+{
+    public partial class GlobalView : Canvas, INotifyPropertyChanged
+    {
+        /// <summary>
+        /// Das Element, in dessen Vorlage der Linker steht; null, wenn er in keinem Element der GlobalView steht.
+        /// </summary>
+        public GlobalViewItem GetGlobalViewItemFormLinker(Linker _linker)
+        {
+            DependencyObject element = _linker;
+            while (element != null && !(element is GlobalViewItem))
+                element = VisualTreeHelper.GetParent(element);
+            return element as GlobalViewItem;
+        }
+    }
+}
