@@ -110,7 +110,7 @@ namespace System4000.View
 				// not a ViewTyp member makes Enum.Parse throw.
 				var viewElement_t = (ViewElement.ViewTyp) Enum.Parse(typeof(ViewElement.ViewTyp),
 					fViewElements.Attributes(nameof(ViewElement.ViewElementTyp)).First().Value);
-				var newView = new ViewElement(viewElement_t) {ID = _globalViewItem.ID};
+				var newView = new ViewElement(viewElement_t) {ParentID = _globalViewItem.ID};
 				foreach (var vg in fAllViewItems)
 				{
 					newView.GlobalViewItems.Add(vg);
@@ -220,7 +220,7 @@ namespace System4000.View
 			if (ActView.IsRoot || GetActViewTyp == ViewElement.ViewTyp.BusView)
 			{
 				var allComponents =
-					ActView.GetParent().Data.GlobalViewItems.Where(item => item.WorkingView == ActView.Data.ID)
+					ActView.GetParent().Data.GlobalViewItems.Where(item => item.WorkingView == ActView.Data.ParentID)
 						.ToList();
 				// The configuration buffer is zeroed at its current length before the slaves are
 				// written back in.
@@ -301,7 +301,7 @@ namespace System4000.View
 				if (actViewNode.GetParent() != null)
 				{
 					var welvirelElements = actViewNode.GetParent().Data.GlobalViewItems
-						.Where(d => d.ID == actViewNode.Data.ID).ToList();
+						.Where(d => d.ID == actViewNode.Data.ParentID).ToList();
 					var welvirelInViews = GlobalView.GetActGlobalView.canvasBack.Children.OfType<GlobalViewItem>()
 						.Where(d => d.Typ == GlobalViewItem.ElementType.WELVIREL_IN);
 					var welvirelOutViews = GlobalView.GetActGlobalView.canvasBack.Children.OfType<GlobalViewItem>()

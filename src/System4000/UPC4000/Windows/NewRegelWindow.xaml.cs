@@ -13,6 +13,7 @@ using static System.Windows.MessageBoxImage;
 using static System.Windows.MessageBoxResult;
 using System.Windows.Controls;
 using System4000.UPC4000.Support;
+using Welrerix.UPC4000.Support;
 using static System4000.UPC4000.Windows.NewRegelWindow;
 
 
