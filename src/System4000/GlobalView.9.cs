@@ -164,7 +164,7 @@ namespace System4000
                 // Collects every linker reachable from this item's control, so links not passed in
                 // by the caller are removed as well.
                 _globalView.TryGetLinkerChain(_control, _linkers);
-                List<Link> _links2 = _linkers.SelectMany((Linker _linker) => _linker.Link).ToList();
+                List<Link> _links2 = _linkers.SelectMany((Linker _linker) => _linker.LinkList).ToList();
 
                 // All links in the chain are detached first and only then taken off the canvas, in
                 // a separate pass.
