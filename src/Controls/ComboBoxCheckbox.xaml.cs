@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media;
 
 namespace Controls
 {
@@ -50,6 +53,38 @@ namespace Controls
         private void CheckBox_Click(object sender, RoutedEventArgs e)
         {
             Combo_box_item_source_updated();
+        }
+
+        /// <summary>
+        /// Shows the checked items, joined by ", ", as Text; with none checked, MyDefaultText.
+        /// </summary>
+        private void Combo_box_item_source_updated()
+        {
+            List<string> checkedItems = new List<string>();
+            ComboBox comboBox = this.Content as ComboBox;
+            if (comboBox != null)
+            {
+                foreach (object item in comboBox.Items)
+                {
+                    DependencyObject container = comboBox.ItemContainerGenerator.ContainerFromItem(item) as DependencyObject;
+                    CheckBox checkBox = container == null ? null : FindCheckBox(container);
+                    if (checkBox != null && checkBox.IsChecked == true)
+                        checkedItems.Add(Convert.ToString(item));
+                }
+            }
+            Text = checkedItems.Count > 0 ? string.Join(", ", checkedItems) : MyDefaultText;
+        }
+
+        private static CheckBox FindCheckBox(DependencyObject _parent)
+        {
+            for (int i = 0; i < VisualTreeHelper.GetChildrenCount(_parent); i++)
+            {
+                DependencyObject child = VisualTreeHelper.GetChild(_parent, i);
+                CheckBox checkBox = child as CheckBox ?? FindCheckBox(child);
+                if (checkBox != null)
+                    return checkBox;
+            }
+            return null;
         }
     }
 }

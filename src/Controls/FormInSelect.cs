@@ -155,7 +155,7 @@ namespace Controls
         {
             // VB Like with CompareMethod.Text ignores case. Characters such as ?, # and [ in the
             // typed text work as Like wildcards, not as literal characters.
-            return Microsoft.VisualBasic.CompilerServices.Operators.LikeString(text, pattern, Microsoft.VisualBasic.CompareMethod.Text);
+            return Microsoft.VisualBasic.CompilerServices.LikeOperator.LikeString(text, pattern, Microsoft.VisualBasic.CompareMethod.Text);
         }
         //Button(ok) beim Doppelklick
         private void m_combobox_DoubleClick(object sender, EventArgs e)

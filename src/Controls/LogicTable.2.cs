@@ -113,9 +113,9 @@ namespace Controls
                 this.CreateRowsLogicTable(this.m_logicElements);
                 this.CreateRowsLogicTable(this.m_macroElements);
 
-                // The function column offers every value of LogicElement.Function_e, in enum
+                // The function column offers every value of eLogicFunc, in enum
                 // order.
-                Column2.DataSource = Enum.GetValues(typeof(LogicElement.Function_e));
+                Column2.DataSource = Enum.GetValues(typeof(eLogicFunc));
             }
         }
         #endregion

@@ -54,7 +54,7 @@ namespace Controls
 
 
             list = App.getGlobalViewItemInfo(m_globalviewitem).ToList();
-            for (int i=0;i<list.Count();i+=2)
+            for (int i=0;i<list.Count();++i)
             {
                 for (int j=0;j<list[i].ToList().Count();++j)
                 {

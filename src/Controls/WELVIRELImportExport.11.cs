@@ -57,7 +57,7 @@ namespace Controls
         /// </summary>
         public bool likestr(string _str, string _liketext)
         {
-            return Operators.LikeString(_str, _liketext, Microsoft.VisualBasic.CompareMethod.Text);
+            return LikeOperator.LikeString(_str, _liketext, Microsoft.VisualBasic.CompareMethod.Text);
         }
     }
 }

@@ -260,7 +260,7 @@ namespace Controls
                             tkdint.Cons_dest = InputLine[r.InterruptDestinationIndex];
                             tkdint.Message = InputLine[r.InterruptMessageIndex];
                             tkdint.Command = InputLine[r.InterruptCommandIndex];
-                            InterruptElement new_int = WelvirelInterrupt.CreateWELVIRELInterrupt(tkdint);
+                            InterruptElement new_int = WelviRelFunces.CreateWELVIRELInterrupt(tkdint);
                             list_int.Add(new_int);
                             break;
                     }

@@ -89,7 +89,7 @@ namespace MyControls
                         OnInvalidInput(nInput);
                         return false;
                     }
-                case NumberInputTypes.Int:
+                case NumberInputTypes.Integer:
                     try
                     {
                         // Whole numbers outside the Int64 range throw OverflowException and are
