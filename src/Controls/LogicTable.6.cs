@@ -72,13 +72,13 @@ namespace Controls
         {
             MacroParameter mp = null;
             // Compares on the byte value; any type other than EINGANG or AUSGANG returns null.
-            if ((byte)_io == (byte)SYLELIA.System4000.eMakroValueType.EINGANG)
+            if ((byte)_io == (byte)SYLELIA.System4000.eMakroValueType.Input)
             {
                 MacroInput mi = new MacroInput();
                 mi.SetConfigurationItem(_iaID);
                 mp = mi;
             }
-            else if ((byte)_io == (byte)SYLELIA.System4000.eMakroValueType.AUSGANG)
+            else if ((byte)_io == (byte)SYLELIA.System4000.eMakroValueType.Output)
             {
                 MacroOutput mo = new MacroOutput();
                 mo.SetConfigurationItem(_iaID);
@@ -243,7 +243,7 @@ namespace Controls
             int num = _in;
             switch (num)
             {
-                // Maps the interface codes 246 to 251; any other code gives eInvalid.
+                // Maps the interface codes 246 to 251; any other code gives eInterface_MaxValue (not set).
                 case 250:
                     return eInterface.eUie;                    
                 case 249:
@@ -257,7 +257,7 @@ namespace Controls
                 case 251:
                     return eInterface.eIB3;                    
             }
-            return eInterface.eInvalid;
+            return eInterface.eInterface_MaxValue;
         }
 
         public InterruptElement checkInterruptandAddifNeccessary(InterruptElement _interrupt)

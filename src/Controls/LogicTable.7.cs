@@ -146,7 +146,7 @@ namespace Controls
             // 1 Entry
             quavidexConnEntry = new SYLELIA.System4000.TKDIMTConnectEntry();
             quavidexConnEntry.mio_Values.Add(ref _objectid);
-            quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.Function);
+            quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.ConnectDescription);
 
             // Flag 8 marks an entry written for a constant input and 9 one written for a constant
             // output; the pin bits below are OR-ed on top of it.
@@ -161,7 +161,7 @@ namespace Controls
             //Add Input Pin
             switch (_connentry.Input.type)
             {
-                case eObjectType.Mainboard_Input:
+                case eObjectType.ConnectInput:
                     // Bit 1 is set for both mainboard input kinds. Other input types add nothing
                     // here.
                     _flags |= 1;
@@ -173,7 +173,7 @@ namespace Controls
             //Add Output Pin
             switch (_connentry.Output.type)
             {
-                case eObjectType.Mainboard_Output:
+                case eObjectType.ConnectOutput:
                     // Bit 2 is set for the three output kinds listed. Any other output type leaves
                     // it clear.
                     _flags |= 2;
@@ -220,7 +220,7 @@ namespace Controls
                 {
                     quavidexConnEntry = new SYLELIA.System4000.TKDIMTConnectEntry();
                     quavidexConnEntry.mio_Values.Add(ref _objectid);
-                    quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.Mainboard_Input);
+                    quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.ConnectInput);
                     quavidexConnEntry.mio_Values.Add(t.mio_Values[0]);
                     fixHeader.mi_KDFListCurrently.Add(quavidexConnEntry);
                 }
@@ -232,7 +232,7 @@ namespace Controls
             {
                 quavidexConnEntry = new SYLELIA.System4000.TKDIMTConnectEntry();
                 quavidexConnEntry.mio_Values.Add(ref _objectid);
-                quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.Mainboard_Output);
+                quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.ConnectOutput);
                 quavidexConnEntry.mio_Values.Add(t.mio_Values[0]);
                 fixHeader.mi_KDFListCurrently.Add(quavidexConnEntry);
             }

@@ -182,9 +182,9 @@ namespace Controls
 
                     bool bFuncFound;
                     List<LogicElement> itemsToPass = new List<LogicElement>();
-                    _Alias = FuncIds.GetAliasConnect(this, (LogicElement)_AliasOutTest.LogElementOutTest, fixHeader.GetRefToFuncList().ToList(), eTableIndexMacro.Logic_List);
+                    _Alias = FuncIds.GetAliasConnect(this, (LogicElement)_AliasOutTest.LogElementOutTest, fixHeader.GetRefToFuncList().ToList(), eTableIndexMacro.tablelogic);
 
-                    itemsToPass = GetElementsByFuncIndex(Convert.ToInt32(_Alias.FuncIndex), eTableIndexMacro.Logic_List, out bFuncFound).ToList();
+                    itemsToPass = GetElementsByFuncIndex(Convert.ToInt32(_Alias.FuncIndex), eTableIndexMacro.tablelogic, out bFuncFound).ToList();
 
                     if (bFuncFound)
                     {

@@ -94,9 +94,9 @@ namespace Controls
                                 {
                                     tkdin = new TKDIMTIn();
                                     tkdin.Devicelabel = "";
-                                    tkdin.Input.code = codesEnumWELVIREL.E;
+                                    tkdin.Input.code = codesEnumWELVIREL.eing_WELVIREL;
                                     tkdin.Input.Name = "";
-                                    tkdin.InputDevice.type = DeviceType.D_50;
+                                    tkdin.InputDevice.type = DeviceType.DEV_IN;
                                     tkdin.InputDevice.Name = "DA";
                                     tkdin.Input.ByteAddress = "";
                                     tkdin.Input.BitAddressForInput = "";

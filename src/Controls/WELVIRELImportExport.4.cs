@@ -75,21 +75,21 @@ namespace Controls
                 // Entries with type NONE are skipped and produce no alias. They still take part in
                 // the numbering, because freshedcounter is taken from the first list entry
                 // whatever its type.
-                if (funcalias.eMakroValueType == eMakroValueType.NONE)
+                if (funcalias.eMakroValueType == eMakroValueType.eMakroValueType_MaxValue)
                     continue;
 
                 TKDIMTFuncAlias newalias = new TKDIMTFuncAlias();
                 newalias.eMakroValueType = funcalias.eMakroValueType;
                 // The copy keeps only the macro type, value1, value2 and the renumbered iValue1.
                 // All eight value types are reset to NONE.
-                newalias.eValueType1 = eMakroValueType.NONE;
-                newalias.eValueType2 = eMakroValueType.NONE;
-                newalias.eValueType3 = eMakroValueType.NONE;
-                newalias.eValueType4 = eMakroValueType.NONE;
-                newalias.eValueType5 = eMakroValueType.NONE;
-                newalias.eValueType6 = eMakroValueType.NONE;
-                newalias.eValueType7 = eMakroValueType.NONE;
-                newalias.eValueType8 = eMakroValueType.NONE;
+                newalias.eValueType1 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType2 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType3 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType4 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType5 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType6 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType7 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType8 = eMakroValueType.eMakroValueType_MaxValue;
                 newalias.value1 = funcalias.value1;
                 newalias.value2 = funcalias.value2;
 

@@ -129,9 +129,9 @@ namespace Controls
                 // session find and reuse it.
                 m_globalviewitem.ivStore.lstDefineInterrupt.Add(interruption);
                 TKDIMTIn = new TKDIMTIn();
-                TKDIMTIn.Type = DeviceType.Interrupt;
+                TKDIMTIn.Type = DeviceType.DEV_IMTINT;
                 TKDIMTIn.Compil = codesEnumWELVIREL.Interrupt;
-                TKDIMTIn.Interface = eInterface.None;
+                TKDIMTIn.Interface = eInterface.eInterface_MaxValue;
                 string[] obj = new string[5];
                 obj[0] = ResourceStrings.Get(58165);
                 obj[1] = TKDIMTInterrupt.toDec(interruption.TimerProcessingTime);

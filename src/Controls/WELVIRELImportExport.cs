@@ -33,7 +33,7 @@ namespace Controls
         public Dictionary<string, int> GenInterfaceDictionary()
         {
             Dictionary<string, int> l_dictcolumn = new Dictionary<string, int>();
-            l_dictcolumn.Add(App.s_objtext.Langstr(57294), (int)eInterface.undefined);
+            l_dictcolumn.Add(App.s_objtext.Langstr(57294), (int)eInterface.eInterface_MaxValue);
             l_dictcolumn.Add(App.s_objtext.Langstr(57301), (int)eInterface.IN_RFID);
             l_dictcolumn.Add(App.s_objtext.Langstr(57322), (int)eInterface.HOLDINGFUNCTION);
             l_dictcolumn.Add(App.s_objtext.Langstr(57331), (int)eInterface.IN_PUSHBUTTON);
@@ -71,7 +71,7 @@ namespace Controls
             // These keys go into the same dictionary as the column keys; Dictionary.Add throws if
             // any of these texts repeats an earlier key, and the interface values can share
             // numbers with column values.
-            l_dictcolumn.Add(App.s_objtext.Langstr(57294), (int)eInterface.undefined);
+            l_dictcolumn.Add(App.s_objtext.Langstr(57294), (int)eInterface.eInterface_MaxValue);
             l_dictcolumn.Add(App.s_objtext.Langstr(57549), (int)eInterface.pos);
             l_dictcolumn.Add(App.s_objtext.Langstr(57566), (int)eInterface.carrier);
             return l_dictcolumn;
@@ -120,7 +120,7 @@ namespace Controls
                     devicetype = (SYLELIA.System4000.DeviceType)Convert.ToUInt16(Old.Helper.GetEnumValueFromString<SYLELIA.System4000.DeviceType>(l.m_listtext[(int)eColumn.devicetype])),
                     mode = (codesEnumWELVIREL)(int)Old.Helper.GetEnumValueFromString<codesWELVIRELMode>(l.m_listtext[(int)eColumn.mode]),
                     inFlags = (eInFlags)(l.m_listtext[(int)eColumn.eol] == null ? (ushort)eInFlags.getInputGroupState2 : (ushort)Old.Helper.GetEnumValueFromString<ActionEOL>(l.m_listtext[(int)eColumn.eol])),
-                    interfaceendcheck_alt2 = l.m_listtext[(int)eColumn.interface_ret] == null ? eInterface.undefined : (eInterface)(int)Old.Helper.GetEnumValueFromString<ActionInterfaceEndcheck>(l.m_listtext[(int)eColumn.interface_ret]),
+                    interfaceendcheck_alt2 = l.m_listtext[(int)eColumn.interface_ret] == null ? eInterface.eInterface_MaxValue : (eInterface)(int)Old.Helper.GetEnumValueFromString<ActionInterfaceEndcheck>(l.m_listtext[(int)eColumn.interface_ret]),
                     logicCombination = l.m_listtext[(int)eColumn.bind] == null ? eLogic.and : (eLogic)(int)Old.Helper.GetEnumValueFromString<eLogic>(l.m_listtext[(int)eColumn.bind])
                 };
 

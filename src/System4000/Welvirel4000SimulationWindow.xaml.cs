@@ -150,8 +150,8 @@ namespace System4000
             // The trigger is queued first, then the record is listed with event Start. The list
             // therefore shows sends that were queued, whether or not the device has processed them
             // yet.
-            SendTriggerTO_WELVIREL(this.m_ActSimulationRecord.GetTriggerData(eTriggerEvent.Start));
-            CreateSimulationParameter(this.m_ActSimulationRecord, eTriggerEvent.Start);
+            SendTriggerTO_WELVIREL(this.m_ActSimulationRecord.GetTriggerData(eTriggerEvent.kommend));
+            CreateSimulationParameter(this.m_ActSimulationRecord, eTriggerEvent.kommend);
 
         }
         private void DeleteWELVIRELSimulationRecord_Command_Executed(object sender, ExecutedRoutedEventArgs e)
@@ -164,7 +164,7 @@ namespace System4000
             {
                 // A Finish trigger is queued for each removed record, matching the Start trigger
                 // queued when the record was sent.
-                SendTriggerTO_WELVIREL(adapter.m_SimulationRecord.GetTriggerData(eTriggerEvent.Finish));
+                SendTriggerTO_WELVIREL(adapter.m_SimulationRecord.GetTriggerData(eTriggerEvent.gehend));
                 bool result = this.m_SimulationAdapterList.Remove(adapter);
             }
 

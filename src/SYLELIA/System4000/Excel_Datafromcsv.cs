@@ -1029,6 +1029,20 @@ namespace SYLELIA.System4000
 
         [DisplayStringAttribute("SLOTPANEL32")]
         SLOTPANEL32 = 19,
+        [DisplayStringAttribute("Mainboard")]
+        Mainboard = 20,
+        [DisplayStringAttribute("Safety_Mainboard")]
+        Safety_Mainboard = 21,
+        [DisplayStringAttribute("EasyAccess")]
+        EasyAccess = 22,
+        [DisplayStringAttribute("EasyAccess_Safety")]
+        EasyAccess_Safety = 23,
+        [DisplayStringAttribute("eDriveController")]
+        eDriveController = 24,
+        [DisplayStringAttribute("Device_2000")]
+        Device_2000 = 25,
+        [DisplayStringAttribute("Output_Devices")]
+        Output_Devices = 26,
     }
     
     /// <summary>
@@ -1104,7 +1118,38 @@ namespace SYLELIA.System4000
         
         [DisplayStringAttribute("WELVIREL4000CPU")]
         WELVIREL4000CPU = 6,
-        
+        [DisplayStringAttribute("eCil")]
+        eCil = 246,
+        [DisplayStringAttribute("eLm")]
+        eLm = 247,
+        [DisplayStringAttribute("ePmra")]
+        ePmra = 248,
+        [DisplayStringAttribute("ePc")]
+        ePc = 249,
+        [DisplayStringAttribute("eUie")]
+        eUie = 250,
+        [DisplayStringAttribute("eIB3")]
+        eIB3 = 251,
+        [DisplayStringAttribute("IN_RFID")]
+        IN_RFID = 7,
+        [DisplayStringAttribute("HOLDINGFUNCTION")]
+        HOLDINGFUNCTION = 8,
+        [DisplayStringAttribute("IN_PUSHBUTTON")]
+        IN_PUSHBUTTON = 9,
+        [DisplayStringAttribute("SUPERVISORY_MODES")]
+        SUPERVISORY_MODES = 10,
+        [DisplayStringAttribute("OUT_BEACON")]
+        OUT_BEACON = 11,
+        [DisplayStringAttribute("IN_INDUCTIVEY")]
+        IN_INDUCTIVEY = 12,
+        [DisplayStringAttribute("pos")]
+        pos = 13,
+        [DisplayStringAttribute("carrier")]
+        carrier = 14,
+        [DisplayStringAttribute("A16")]
+        A16 = 15,
+        [DisplayStringAttribute("E24")]
+        E24 = 16,
     }
     
     public enum eInterruptType : byte
@@ -1277,6 +1322,8 @@ namespace SYLELIA.System4000
 
         [DisplayStringAttribute("Logic")]
         Logic = 4,
+        [DisplayStringAttribute("FuncAliasName")]
+        FuncAliasName = 5,
     }
     
     /// <summary>
@@ -1323,7 +1370,14 @@ namespace SYLELIA.System4000
         
         [DisplayStringAttribute("ConnectOutput")]
         ConnectOutput = 3,
-
+        [DisplayStringAttribute("Constant")]
+        Constant = 4,
+        [DisplayStringAttribute("Safety_Mainboard_Input")]
+        Safety_Mainboard_Input = 5,
+        [DisplayStringAttribute("EasyAccess_Output")]
+        EasyAccess_Output = 6,
+        [DisplayStringAttribute("Safety_Mainboard_Output")]
+        Safety_Mainboard_Output = 7,
     }
     /* MarkerEnd System4000_ComboboxDataSource  - Do not modify this line! */
 }

@@ -19,5 +19,11 @@ namespace SYLELIA.System4000
         tablelogic                          = 2,
         [DisplayString("tableglobvar")]
         tableglobvar                        = 3,
+        [DisplayString("networktable")]
+        NetworkTable                        = 4,
+        [DisplayString("tablerowtime")]
+        TABLEINDEX_ROWTIME                  = 5,
+        [DisplayString("tablecustom")]
+        Custom                              = 6,
     }
 }
