@@ -108,7 +108,7 @@ namespace Controls
                 }
             }
 
-            internal bool MatchesConnection(ConnectEntry entry) => entry.Targets.Contains(Input4.Input);
+            internal bool MatchesConnection(ConnectEntry entry) => entry.Inputs.Contains(Input4.Input);
         }
 
         private sealed class InputPortFilter

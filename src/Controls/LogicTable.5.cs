@@ -154,25 +154,25 @@ namespace Controls
                                 // The entry holds the Input of the global view item looked up by
                                 // the input's name, not the local object itself.
                                 var element = Itm_SystemGlobalViewItem(entry.Name, "", false);
-                                s.m_inList.Add(element.Input);
+                                s.Inputs.Add(element.Input);
                                 if (_isOutputbased)
                                 {
-                                    s.m_selection = ConnectEntry.SelectionType_e.selectionOutputBased;
+                                    s.SelectionType = ConnectEntry.SelectionType_e.selectionOutputBased;
                                 }
                                 else
                                 {
-                                    s.m_selection = ConnectEntry.SelectionType_e.selectionInputBased;
+                                    s.SelectionType = ConnectEntry.SelectionType_e.selectionInputBased;
                                 }
 
                                 // In reverse order the outputs are walked from the end, so the
                                 // input numbered on by i goes to output Count - 1 - i.
                                 if (_reverseOrder)
                                 {
-                                    s.m_outList.Add(_outList[_outList.Count - i - 1]);
+                                    s.Outputs.Add(_outList[_outList.Count - i - 1]);
                                 }
                                 else
                                 {
-                                    s.m_outList.Add(_outList[i]);
+                                    s.Outputs.Add(_outList[i]);
                                 }
 
                                 l_returnValue.Add(s);
@@ -454,9 +454,9 @@ namespace Controls
                     {
                         s = new ConnectEntry();
                         foreach (var item in _outList)
-                            s.m_outList.Add(item);
-                        s.m_selection = ConnectEntry.SelectionType_e.selectionInputBased;
-                        s.m_inList.Add(inMember);
+                            s.Outputs.Add(item);
+                        s.SelectionType = ConnectEntry.SelectionType_e.selectionInputBased;
+                        s.Inputs.Add(inMember);
                         l_returnValue.Add(s);
                     }
 
@@ -494,7 +494,7 @@ namespace Controls
                     // by numbering, while the user's own selection stays untouched.
                     foreach (var odListEntry in l_returnValue)
                     {
-                        foreach (var j in odListEntry.m_inList)
+                        foreach (var j in odListEntry.Inputs)
                         {
                             var groupEntity = j as TKDIMTIn;
                             // The caller's inputs may appear in many entries, so this check is

@@ -25,7 +25,7 @@ namespace Controls
             // new connections into the existing one.
             foreach (ConnectEntry _e in retlist)
             {
-                foreach (SYLELIA.System4000.TKDIMTIn _In in _e.Elems)
+                foreach (SYLELIA.System4000.TKDIMTIn _In in _e.Inputs)
                 {
                     List<InputDescription.ConnListEle> conn = new List<InputDescription.ConnListEle>();
                     // The start values are reset for every input, so one input's changes to them
@@ -38,18 +38,18 @@ namespace Controls
                     // (0x10000 vs 0x20000). Each branch also replaces either the relay start or
                     // the word start with the number of linked outputs, for example 3 outputs
                     // gives 3.
-                    if ((uint)_e.isAN == (uint)eConnectorType.AN)
+                    if ((uint)_e.SelectionType == (uint)eConnectorType.AN)
                     {
                         _iStartByteTest = _iStartByteTest | 0x10000;
-                        _iStartRelaisTest = _e.OtherElems.Count();
+                        _iStartRelaisTest = _e.Outputs.Count();
                     }
                     else
                     {
                         _iStartByteTest = _iStartByteTest | 0x20000;
-                        _iStartWordTest = _e.OtherElems.Count();
+                        _iStartWordTest = _e.Outputs.Count();
                     }
 
-                    foreach (SYLELIA.System4000.TKDIMTOut intConn in _e.OtherElems)
+                    foreach (SYLELIA.System4000.TKDIMTOut intConn in _e.Outputs)
                     {
                         string sIF;
                         WELVIRELImportExport mtimpexp = m_globalviewitem.MT_ImportExport;
@@ -74,7 +74,7 @@ namespace Controls
 
                         var connListItem = conn;
                         InputDescription.ConnListEle _El = new InputDescription.ConnListEle();
-                        _El.Type = _e.isAN;
+                        _El.Type = _e.SelectionType;
                         _El.Interface = sIF;
                         connListItem.Add(_El);
                     }
@@ -92,17 +92,17 @@ namespace Controls
                             // The new description is handed the old ConnList, and AddRange below
                             // appends to that list.
                             InputDescription newInput = new InputDescription(oldInput.StartByte, oldInput.StartWord, oldInput.StartRelais, oldInput.ConnList);
-                            if ((uint)_e.isAN == (uint)eConnectorType.AN)
+                            if ((uint)_e.SelectionType == (uint)eConnectorType.AN)
                             {
                                 newInput.StartByte = newInput.StartByte | 0x10000;
                                 // Here the count is added to the old start value, whereas a new
                                 // description gets the count as its value directly.
-                                newInput.StartRelais = newInput.StartRelais + _e.OtherElems.Count();
+                                newInput.StartRelais = newInput.StartRelais + _e.Outputs.Count();
                             }
                             else
                             {
                                 newInput.StartByte = newInput.StartByte | 0x20000;
-                                newInput.StartWord = newInput.StartWord + _e.OtherElems.Count();
+                                newInput.StartWord = newInput.StartWord + _e.Outputs.Count();
                             }
                             newInput.ConnList.AddRange(conn);
                             _In.Input = newInput;

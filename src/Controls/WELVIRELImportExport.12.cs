@@ -42,7 +42,7 @@ namespace Controls
                     // and Multi selection, whatever it held before.
                     Entrys[i].LogicConnect = ConnectEntry.LogicConnect_e.OR;
                     Entrys[i].OutputFunction = ConnectEntry.OutputFunction_e.NoFunction;
-                    Entrys[i].selectiontype = ConnectEntry.SelectionType_e.Multi;
+                    Entrys[i].SelectionType = ConnectEntry.SelectionType_e.Multi;
                     List<InputElement> ies = new List<InputElement>();
                     ies = m_globalviewitem.GlobalView.GetInputElements(Entrys[i].Input);
                     if (ies.Count > 1)
@@ -51,7 +51,7 @@ namespace Controls
                         // one or zero elements nothing is appended.
                         for (int k = 1; k < ies.Count; k++)
                         {
-                            Entrys[i].InputList.Add(ies[k].Input);
+                            Entrys[i].Inputs.Add(ies[k].Input);
                         }
                     }
                 }
@@ -74,9 +74,9 @@ namespace Controls
                     connections[connections.Count - 1].Input = plctag;
                     connections[connections.Count - 1].OutputList = new List<OutputElement>();
                     connections[connections.Count - 1].LogicConnect = Entry.LogicConnect;
-                    connections[connections.Count - 1].NumberOfConnections = Entry.InputList.Count;
+                    connections[connections.Count - 1].NumberOfConnections = Entry.Inputs.Count;
                     connections[connections.Count - 1].OutputFunction = Entry.OutputFunction;
-                    connections[connections.Count - 1].selectiontype = Entry.selectiontype;
+                    connections[connections.Count - 1].selectiontype = Entry.SelectionType;
                     // The ID is the 1-based position in the cloned list, e.g. the third entry gets
                     // 3; IndexOf relies on each clone being a distinct object.
                     connections[connections.Count - 1].ID = Entrys.IndexOf(Entry) + 1;

@@ -45,10 +45,10 @@ namespace Controls
                 {
                     // A simple-logic entry is forced to no output function and function selection,
                     // and collects only the inputs matching its own element name.
-                    _localentrys[_InputIndex].m_logic = ConnectEntry.LogicConnect_e.Simple;
-                    _localentrys[_InputIndex].m_output = ConnectEntry.OutputFunction_e.NoOutput;
+                    _localentrys[_InputIndex].LogicConnect = ConnectEntry.LogicConnect_e.Simple;
+                    _localentrys[_InputIndex].OutputFunction = ConnectEntry.OutputFunction_e.NoOutput;
 
-                    _localentrys[_InputIndex].m_selectiontype = ConnectEntry.SelectionType_e.Function;
+                    _localentrys[_InputIndex].SelectionType = ConnectEntry.SelectionType_e.Function;
 
                     List<InputElement> _el = new List<InputElement>();
                     _el = m_globalviewitem.m_data.SearchInputElements(_localentrys[_InputIndex].m_elementname);
@@ -58,7 +58,7 @@ namespace Controls
                     {
                         for (int _i = 0; _i < _el.Count(); _i++)
                         {
-                            _localentrys[_InputIndex].m_selectiontype_List.Add(_el[_i].m_QUAVIDEX_Name);
+                            _localentrys[_InputIndex].Inputs.Add(_el[_i].Input);
                         }
                     }
                 }
@@ -71,9 +71,9 @@ namespace Controls
                 // ends up marked Combined_or and its selection list holds both sets of names.
                 if (HasOnlyCombinedLogic_Connects(_localentrys[_InputIndex]))
                 {
-                    _localentrys[_InputIndex].m_logic = ConnectEntry.LogicConnect_e.Combined_or;
-                    _localentrys[_InputIndex].m_output = ConnectEntry.OutputFunction_e.NoOutput;
-                    _localentrys[_InputIndex].m_selectiontype = ConnectEntry.SelectionType_e.Function;
+                    _localentrys[_InputIndex].LogicConnect = ConnectEntry.LogicConnect_e.Combined_or;
+                    _localentrys[_InputIndex].OutputFunction = ConnectEntry.OutputFunction_e.NoOutput;
+                    _localentrys[_InputIndex].SelectionType = ConnectEntry.SelectionType_e.Function;
 
                     List<InputElement> _el = new List<InputElement>();
                     // Combined entries link to every input element except those typed as the
@@ -85,14 +85,14 @@ namespace Controls
                     {
                         for (int _i = 0; _i < _el.Count(); _i++)
                         {
-                            _localentrys[_InputIndex].m_selectiontype_List.Add(_el[_i].m_QUAVIDEX_Name);
+                            _localentrys[_InputIndex].Inputs.Add(_el[_i].Input);
                         }
                     }
                 }
             }
 
             // sort the com list
-            _QUAVIDEX.AddRange(_localentrys.SelectMany(_ => _.m_selectiontype_List).Cast<SYLELIA.System4000.TKDIMTIn>());
+            _QUAVIDEX.AddRange(_localentrys.SelectMany(_ => _.Inputs).Cast<SYLELIA.System4000.TKDIMTIn>());
             // Distinct ensures each input yields at most one row even when several entries select
             // it.
             _QUAVIDEX = _QUAVIDEX.Distinct().ToList();
@@ -110,20 +110,20 @@ namespace Controls
 
                     _CSVhelper.Last().Input = _quavidex;
 
-                    foreach (var _el in _localentrys.Where(x => x.m_selectiontype_List.Contains(_quavidex)).ToList())
+                    foreach (var _el in _localentrys.Where(x => x.Inputs.Contains(_quavidex)).ToList())
                     {
                         // When several entries select the same input, the row keeps the logic,
                         // count, output function and selection type of the last entry, but gathers
                         // outputs from all of them.
-                        _CSVhelper.Last().LogicConnect = _el.m_logic;
-                        _CSVhelper.Last().NumberOfConnections = _el.m_selectiontype_List.Count;
-                        _CSVhelper.Last().OutputFunction = _el.m_output;
-                        _CSVhelper.Last().selectiontype = _el.m_selectiontype;
+                        _CSVhelper.Last().LogicConnect = _el.LogicConnect;
+                        _CSVhelper.Last().NumberOfConnections = _el.Inputs.Count;
+                        _CSVhelper.Last().OutputFunction = _el.OutputFunction;
+                        _CSVhelper.Last().selectiontype = _el.SelectionType;
                         // The ID is offset by 2 from the entry position, so the first entry gets
                         // ID 2.
                         _CSVhelper.Last().ID = _localentrys.IndexOf(_el) + 2;
 
-                        foreach (SYLELIA.System4000.TKDIMTOut _out in _el.m_outputelements)
+                        foreach (SYLELIA.System4000.TKDIMTOut _out in _el.Outputs)
                         {
                             _CSVhelper.Last().OutputList.Add(new OutputElement(_out));
                             _SortIndex += 1;
@@ -174,7 +174,7 @@ namespace Controls
 
                 foreach (OutputElement _output in _CSVhelper[_InputIndex].OutputList)
                 {
-                    if (_output.m_QUAVIDEX_Out.m_QUAVIDEX_Type == System4000.MenuProcess.OutputElement.OutputElement_Type_e.IMTMELValue)
+                    if (_output.Output.m_QUAVIDEX_Type == System4000.MenuProcess.OutputElement.OutputElement_Type_e.IMTMELValue)
                     {
                         // Message-value outputs are written as a function name built from the tag
                         // name setting.
@@ -187,13 +187,13 @@ namespace Controls
                         string[] _tabl = new string[7];
                         _tabl[0] = _txt;
                         _tabl[1] = _semicolon;
-                        _tabl[2] = Global.GetQUAVIDEXTypeName(_output.m_QUAVIDEX_Out.m_QUAVIDEX_Type, true);
+                        _tabl[2] = Global.GetQUAVIDEXTypeName(_output.Output.m_QUAVIDEX_Type, true);
 
                         _tabl[3] = Messages.LocStr_Messages[51462];
-                        _tabl[4] = _output.m_QUAVIDEX_Out.m_WELVIREL_Name;
+                        _tabl[4] = _output.Output.m_WELVIREL_Name;
 
                         _tabl[5] = Messages.LocStr_Messages[51462];
-                        _tabl[6] = _output.m_QUAVIDEX_Out.m_QUAVIDEX_Name;
+                        _tabl[6] = _output.Output.m_QUAVIDEX_Name;
 
                         _txt = string.Concat(_tabl);
 

@@ -21,7 +21,7 @@ namespace Controls
             {
                 // Every input element of an entry receives the same output list. The list is
                 // rebuilt per input so that each statistics object owns its own list.
-                foreach (TKDIMTIn welvirelIn in entry.inputelements) {
+                foreach (TKDIMTIn welvirelIn in entry.Inputs) {
                     List<InputDescription.ConnListEle> connListEntries = new List<InputDescription.ConnListEle>();
 
                     // ConnectionState flags accumulate per input with bitwise OR. An input fed by
@@ -35,15 +35,15 @@ namespace Controls
 
                     // Only ListConn entries count as okay connections. Every other entry type
                     // counts its outputs as not okay.
-                    if ((int)entry.Type == EntriesManagement.ListConn) {
+                    if ((int)entry.SelectionType == EntriesManagement.ListConn) {
                         connectionStatus |= ConnectionState.ConnListCount_SUCCESS;
-                        connectionsOkay = entry.outputelements.Count();
+                        connectionsOkay = entry.Outputs.Count();
                     } else {
                         connectionStatus |= ConnectionState.ConnListCount_FAILED;
-                        connectionStatusNotOkay = entry.outputelements.Count();
+                        connectionStatusNotOkay = entry.Outputs.Count();
                     }
 
-                    foreach (TKDIMTOut outputMapping in entry.outputelements) {
+                    foreach (TKDIMTOut outputMapping in entry.Outputs) {
                         string tableCellEntry;
 
                         // Constant outputs carry a ready value and only pass through
@@ -65,7 +65,7 @@ namespace Controls
 
                         connListEntries.Add(new InputDescription.ConnListEle
                         {
-                            Type = entry.Type,
+                            Type = entry.SelectionType,
                             Interface = tableCellEntry
                         });
 
@@ -85,17 +85,17 @@ namespace Controls
                             // The new InputDescription is built from the existing connList
                             // reference. The AddRange below therefore appends to the list the old
                             // statistics object already held.
-                            InputDescription statistics = new InputDescription(existingStatistics.connectionStatus, existingStatistics.connectionsNotOkay, existingStatistics.connectionsOkay, existingStatistics.connList);
+                            InputDescription statistics = new InputDescription(existingStatistics.StartByte, existingStatistics.StartWord, existingStatistics.StartRelais, existingStatistics.connList);
 
-                            if ((int)entry.Type == EntriesManagement.ListConn)
+                            if ((int)entry.SelectionType == EntriesManagement.ListConn)
                             {
-                                statistics.connectionStatus = statistics.connectionStatus | ConnectionState.ConnListCount_SUCCESS;
-                                statistics.connectionsOkay = statistics.connectionsOkay + entry.outputelements.Count();
+                                statistics.StartByte = statistics.StartByte | ConnectionState.ConnListCount_SUCCESS;
+                                statistics.StartRelais = statistics.StartRelais + entry.Outputs.Count();
                             }
                             else
                             {
-                                statistics.connectionStatus = statistics.connectionStatus | ConnectionState.ConnListCount_FAILED;
-                                statistics.connectionsNotOkay = statistics.connectionsNotOkay + entry.outputelements.Count();
+                                statistics.StartByte = statistics.StartByte | ConnectionState.ConnListCount_FAILED;
+                                statistics.StartWord = statistics.StartWord + entry.Outputs.Count();
                             }
 
                             statistics.connList.AddRange(connListEntries);

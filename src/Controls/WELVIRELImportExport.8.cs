@@ -231,17 +231,17 @@ namespace Controls
                 // An entry with no inputs is always kept, because there is no input to compare.
                 // The first entry is also always kept, because nothing has been kept yet to
                 // compare it with.
-                if (deletedConnectEntries.Count > 0 && listconnectEntries[0].inputparameter.Count > 0)
+                if (deletedConnectEntries.Count > 0 && listconnectEntries[0].Inputs.Count > 0)
                 {
-                    var firstInput = listconnectEntries[0].inputparameter[0];
+                    var firstInput = listconnectEntries[0].Inputs[0];
                     // This assumes an entry that has inputs also has at least one output. An empty
                     // outputList throws here.
-                    var firstOutput = listconnectEntries[0].outputList[0];
+                    var firstOutput = listconnectEntries[0].Outputs[0];
                     // An entry counts as a duplicate when an already kept entry contains both its
                     // first input and its first output. Any further inputs and outputs are not
                     // compared. Contains relies on the Equals of TKDIMTIn and TKDIMTOut.
                     List<ConnectEntry> ce_OR20_NG20_Temp = deletedConnectEntries.Where(x =>
-                    (x.inputparameter.Contains(firstInput) && x.outputList.Contains(firstOutput))
+                    (x.Inputs.Contains(firstInput) && x.Outputs.Contains(firstOutput))
                 ).ToList();
                     if (ce_OR20_NG20_Temp.Count == 0)
                     {
@@ -268,14 +268,14 @@ namespace Controls
             // Gathers each distinct input and output once, in first-seen order, using the Equals
             // of each element type.
             foreach(ConnectEntry listEntry in listconnectEntries) {
-                foreach(var tkdinEntry in listEntry.inputparameter)
+                foreach(var tkdinEntry in listEntry.Inputs)
                 {
                     if (Ignored_QUAVIDEX_WELVIREL_In.Contains(tkdinEntry) == true)
                         continue;
 
                     Ignored_QUAVIDEX_WELVIREL_In.Add((SYLELIA.System4000.TKDIMTIn)tkdinEntry);
                 }
-                foreach (var tkdinOutEntry in listEntry.outputList)
+                foreach (var tkdinOutEntry in listEntry.Outputs)
                 {
                     if (Ignored_QUAVIDEX_WELVIREL_Out.Contains(tkdinOutEntry) == true)
                         continue;
