@@ -65,10 +65,10 @@ public partial class LogicTable : UserControl
 		var _funcAppendAlias = new TKDIMTFuncAlias();
 		int _inputPos;
 
-		if (_tabletype == eTableIndexMacro.NetworkTable)
-			_inputPos = logicTableNetwokList.IndexOf(_logele);
+		if (_tabletype == eTableIndexMacro.tablemacro)
+			_inputPos = m_tableMacro.IndexOf(_logele);
 		else
-			_inputPos = lrLogicTableRunglist.IndexOf(_logele);
+			_inputPos = m_table.IndexOf(_logele);
 
 		// With no aliases for this table, an empty alias comes back.
 		if (_funcAlias != null && _funcAlias.Count > 0)
@@ -153,13 +153,13 @@ public partial class LogicTable : UserControl
 
 		List<TKDIMTFuncAlias> _allFunctions = (from a in fixHeader.m_funcaliasse where a.TableIndex == _TableIdent select a).ToList();
 
-		if (_TableIdent == eTableIndexMacro.NetworkTable)
+		if (_TableIdent == eTableIndexMacro.tablemacro)
 		{
-			_logele = (from item in logicTableNetwokList select item).ToList();
+			_logele = (from item in m_tableMacro select item).ToList();
 		}
 		else
 		{
-			_logele = (from item in lrLogicTableRunglist select item).ToList();
+			_logele = (from item in m_table select item).ToList();
 		}
 
 		int _position = _allFunctions.IndexOf(_funcalias);
@@ -187,15 +187,15 @@ public partial class LogicTable : UserControl
 		int _inputPos;
 		string _funcAliasID = "";
 
-		if (_tableindex == eTableIndexMacro.NetworkTable)
+		if (_tableindex == eTableIndexMacro.tablemacro)
 		{
 			// Networks and rungs are offset from the row count by different amounts: 2 and 3.
-			_inputPos = logicTableNetwokList.Count + 2;
+			_inputPos = m_tableMacro.Count + 2;
 			_funcAliasID = string.Format(LE_NetworkRung.calc_nmbr_func);
 		}
 		else
 		{
-			_inputPos = lrLogicTableRunglist.Count + 3;
+			_inputPos = m_table.Count + 3;
 			_funcAliasID = string.Format(lE_Rungs.calc_nmbr_func);
 		}
 
@@ -211,7 +211,7 @@ public partial class LogicTable : UserControl
 				else
 				{
 					LogicTable _LT = this;
-					var _element = LE_Elements.getLogicElement(_tableindex == eTableIndexMacro.NetworkTable);
+					var _element = LE_Elements.getLogicElement(_tableindex == eTableIndexMacro.tablemacro);
 					_element.refID = funcitem.ID;
 					_LT.modify_netrng_element(_element, _tableindex);
 				}
@@ -225,7 +225,7 @@ public partial class LogicTable : UserControl
 	#region -> UPDATE INPUT ELEMENT
 	public void AddInput(TKDIMTIn _in, bool _update = true)
 	{
-		AddInput(Inputs.Count + 1, _in, _update);
+		AddInput(m_inputelements.Count + 1, _in, _update);
 	}
 	#endregion
 
@@ -248,8 +248,8 @@ public partial class LogicTable : UserControl
 
 		if (_update)
 		{
-			this.UpdateInputPositions(this.Inputs.ToList());
-			UpdateFunctionPosition(lrLogicTableRunglist);
+			this.UpdateInputPositions(this.m_inputelements.ToList());
+			UpdateFunctionPosition(m_table);
 		}
 	}
 	#endregion

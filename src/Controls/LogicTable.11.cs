@@ -22,7 +22,7 @@ namespace Controls
 			{
 				return list;
 			}
-			foreach (InputElement item in getInputList())
+			foreach (InputElement item in m_inputelements)
 			{
 				if (item.Element.getID() != eID.MDIn)
 				{
@@ -72,7 +72,7 @@ namespace Controls
 			// Addresses are derived from list position, so every output after the insert is
 			// renumbered.
 			updateOutTable(m_outelements);
-			OutputTable_Update(getLogicTable());
+			OutputTable_Update(m_table);
 		}
         public void updateTableNr(ObservableCollection<LogicElement> _table)
         {
@@ -96,13 +96,13 @@ namespace Controls
         public void userDeleteRow(LogicElement _logele, eTableIndexMacro _tableindex)
 		{
 			ObservableCollection<LogicElement> obsCollection;
-			if (_tableindex == eTableIndexMacro.TABLEINDEX_ROWTIME)
+			if (_tableindex == eTableIndexMacro.tablemacro)
 			{
-				obsCollection = getLogicTableTimes();
+				obsCollection = m_tableMacro;
 			}
 			else
 			{
-				obsCollection = getLogicTable();
+				obsCollection = m_table;
 			}
 			// A row that is not in the chosen table is ignored and nothing is updated.
 			int num = obsCollection.IndexOf(_logele);

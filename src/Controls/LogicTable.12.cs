@@ -164,9 +164,9 @@ namespace Controls
                     // Only table indexes 0, 3, 6 … are examined, each as a group of elements
                     // sharing that LogicTableIndex. The loop bound is the element count, not the
                     // highest index.
-                    for (int i = 0; i < LogicElements.Count(); i = i + 3)
+                    for (int i = 0; i < m_table.Count(); i = i + 3)
                     {
-                        List<LogicElement> itemstocheck1 = LogicElements.Where(item => item.LogicTableIndex == i).ToList();
+                        List<LogicElement> itemstocheck1 = m_table.Where(item => item.LogicTableIndex == i).ToList();
                         Dictionary<int, List<int>> dic1 = new Dictionary<int, List<int>>();
                         BuildFunctionLinks(dic1, itemstocheck1);
                         // A group with a single element is skipped, so a lone jump gets neither
@@ -176,8 +176,8 @@ namespace Controls
                             // IndexOf gives -1 when no checked element has that alias name. That
                             // -1 then becomes the base for the key probe below and for the index
                             // at 187.
-                            int itemstocheckindex1 = CheckedtLogicElements.IndexOf(CheckedtLogicElements.Where(item => item.AliasName == itemstocheck1.FirstOrDefault().AliasName).FirstOrDefault());
-                            int itemstocheckindexjump1 = CheckedtLogicElements.IndexOf(CheckedtLogicElements.Where(item => item.AliasName == itemstocheck1.LastOrDefault().AliasName).FirstOrDefault());
+                            int itemstocheckindex1 = m_table.IndexOf(m_table.Where(item => item.AliasName == itemstocheck1.FirstOrDefault().AliasName).FirstOrDefault());
+                            int itemstocheckindexjump1 = m_table.IndexOf(m_table.Where(item => item.AliasName == itemstocheck1.LastOrDefault().AliasName).FirstOrDefault());
                             List<KeyValuePair<int, List<int>>> resultslist = dic1.Where(item => item.Key == itemstocheckindex1).ToList();
                             int valuelement = 0;
                             // Probes the keys index, index+1, … index+5 and stops at the first one
@@ -207,7 +207,7 @@ namespace Controls
                                 {
                                     for (int j = 3; j < DuplicateChecks.Count; j = j + 4)
                                     {
-                                        _CheckResults.Add(new CheckResult($"Ziel für Sprung global vorhanden: {CheckedtLogicElements[DuplicateChecks[j]].AliasName }", new System.Drawing.Color[4]
+                                        _CheckResults.Add(new CheckResult($"Ziel für Sprung global vorhanden: {m_table[DuplicateChecks[j]].AliasName }", new System.Drawing.Color[4]
                                        {
                                     System.Drawing.Color.Purple,
                                     System.Drawing.Color.Purple,
@@ -221,7 +221,7 @@ namespace Controls
                             {
                                 // Reached when none of the six probed keys exist, meaning no link
                                 // was built for the group's first element.
-                                _CheckResults.Add(new CheckResult($"Ziel für Sprung vergessen: {CheckedtLogicElements[itemstocheckindex1].AliasName }", new System.Drawing.Color[4]
+                                _CheckResults.Add(new CheckResult($"Ziel für Sprung vergessen: {m_table[itemstocheckindex1].AliasName }", new System.Drawing.Color[4]
                                 {
                          System.Drawing.Color.Purple,
                          System.Drawing.Color.Purple,

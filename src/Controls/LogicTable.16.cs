@@ -86,16 +86,16 @@ namespace Controls
                         // Every element must drop its link to the input before the input leaves
                         // InputList and the table, so that no element still points at a removed
                         // input.
-                        foreach (LogicElement l in Filter.Table.LogicElements)
+                        foreach (LogicElement l in Filter.Table.m_table)
                         {
                             l.Disconnect(Input4);
                         }
                         Filter.Table.RemoveInputConnections(Input4);
-                        Filter.Table.InputList.Remove(Input4);
+                        Filter.Table.m_inputelements.Remove(Input4);
                         Filter.Table.m_globalviewitem.GetTable().Inputs.Remove(Input4.Input);
                         // Refresh runs last, after all removals, so the elements are redrawn
                         // against the final input list.
-                        Filter.Table.RefreshElements(Filter.Table.LogicElements);
+                        Filter.Table.RefreshElements(Filter.Table.m_table);
                     }
                 }
                 else
@@ -103,8 +103,8 @@ namespace Controls
                     // Below the threshold the input is removed without detaching it from elements
                     // or connections first.
                     Filter.Table.m_globalviewitem.GetTable().Inputs.Remove(Input4.Input);
-                    Filter.Table.InputList.Remove(Input4);
-                    Filter.Table.RefreshElements(Filter.Table.LogicElements);
+                    Filter.Table.m_inputelements.Remove(Input4);
+                    Filter.Table.RefreshElements(Filter.Table.m_table);
                 }
             }
 
@@ -129,7 +129,7 @@ namespace Controls
                 InputElement input = new InputElement(InputPort);
                 // The list position is Offset shifted by a configured constant; Insert throws if
                 // the result is negative or past the end of InputList.
-                Table.InputList.Insert(Offset - IntConstants.Get(185084), input);
+                Table.m_inputelements.Insert(Offset - IntConstants.Get(185084), input);
             }
         }
 
@@ -177,7 +177,7 @@ namespace Controls
             /// Reads InputList[Index] at each call, so Index must stay within InputList and a
             /// change to the list changes which input is matched.
             /// </summary>
-            internal bool MatchesIndex(LogicElement element) => element.Inputs.Contains(Filter.Table.InputList[Index]);
+            internal bool MatchesIndex(LogicElement element) => element.Inputs.Contains(Filter.Table.m_inputelements[Index]);
         }
 
         private sealed class GroupScope

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
@@ -23,11 +24,11 @@ namespace Controls
             {
                 fixHeader = value;
 
-                this.m_logicElements = new BindingList<LogicElement>();
-                this.m_macroElements = new BindingList<LogicElement>();
+                this.m_table = new ObservableCollection<LogicElement>();
+                this.m_tableMacro = new ObservableCollection<LogicElement>();
 
                 m_outelements = new List<OutputElement>();
-                this.m_inputs = new BindingList<InputElement>();
+                this.m_inputelements = new ObservableCollection<InputElement>();
 
                 m_interruptelements = new List<InterruptElement>();
 
@@ -56,12 +57,12 @@ namespace Controls
 
                 foreach (var logic in fixHeader.GetMemory<TKDIMTLogic>())
                 {
-                    this.m_logicElements.Add(new LogicElement(logic));
+                    this.m_table.Add(new LogicElement(logic));
                 }
 
                 foreach (var macro in fixHeader.GetMemory<TKDIMTLogicMacro>())
                 {
-                    this.m_macroElements.Add(new LogicElement(macro));
+                    this.m_tableMacro.Add(new LogicElement(macro));
                 }
 
                 foreach (var output in fixHeader.GetMemory<TKDIMTOut>())
@@ -71,7 +72,7 @@ namespace Controls
 
                 foreach (var input in fixHeader.GetMemory<TKDIMTIn>())
                 {
-                    this.m_inputs.Add(new InputElement(input));
+                    this.m_inputelements.Add(new InputElement(input));
                 }
 
                 foreach (var input in fixHeader.GetMemory<TKDIMTInterrupt>())
@@ -82,13 +83,13 @@ namespace Controls
                 // The counter starts at 91116 and grows by BLOCKSTEP per logic element; the info
                 // box appears only when it equals BLOCKSTART exactly.
                 int section = 91116;
-                foreach (var logic in this.m_logicElements)
+                foreach (var logic in this.m_table)
                 {
                     if (section == eConst.BLOCKSTART) { MessageBox.Show(eConst.BLOCKSTART_INFO); }
                     section += eConst.BLOCKSTEP;
                     // Logic rows are built after all outputs, inputs and interrupts are collected,
                     // because each row receives the complete lists.
-                    logic.CreateRowDataViewTable(this.m_logicElements, m_outelements, this.m_inputs.ToList(), m_interruptelements, listGlobVarElements, liste, null, listFuncAliasNameConnect);
+                    logic.CreateRowDataViewTable(this.m_table, m_outelements, this.m_inputelements.ToList(), m_interruptelements, listGlobVarElements, liste, null, listFuncAliasNameConnect);
                 }
 
                 functionMacroParameters = new Dictionary<TKDIMTFuncAlias, List<MacroParameter>>();
@@ -101,17 +102,17 @@ namespace Controls
                     this.FillColumnsFunction(memoryMacro);
                 }
 
-                foreach (var logic in m_macroElements)
+                foreach (var logic in m_tableMacro)
                 {
                     // The dictionary indexer throws if the alias found here was not among the
                     // subtype 1 or 2 macros filled above.
                     TKDIMTFuncAlias alias = this.FindFuncAlias(logic, fixHeader.GetOrderMemory().ToList(), eTableIndexMacro.tablemacro);
 
-                    logic.CreateRowDataViewTable(this.m_macroElements, null, null, null, listGlobVarElements, liste, functionMacroParameters[alias], null);
+                    logic.CreateRowDataViewTable(this.m_tableMacro, null, null, null, listGlobVarElements, liste, functionMacroParameters[alias], null);
                 }
 
-                this.CreateRowsLogicTable(this.m_logicElements);
-                this.CreateRowsLogicTable(this.m_macroElements);
+                this.CreateRowsLogicTable(this.m_table);
+                this.CreateRowsLogicTable(this.m_tableMacro);
 
                 // The function column offers every value of eLogicFunc, in enum
                 // order.

@@ -20,7 +20,7 @@ namespace Controls
         {
             fixHeader.WriteBytes(0);
 
-            foreach (LogicElement logEle in LogicList)
+            foreach (LogicElement logEle in m_table)
             {
                 TKDIMTLogic logic = new TKDIMTLogic();
 
@@ -70,7 +70,7 @@ namespace Controls
             // list is complete before the macro section starts.
             fixHeader.LogicList.Flush();
 
-            foreach (LogicElement logEle in MacroList)
+            foreach (LogicElement logEle in m_tableMacro)
             {
                 TKDIMTLogicMacro lmacro = new TKDIMTLogicMacro();
 

@@ -21,8 +21,8 @@ namespace Controls
     {
         public List<LogicElement> getBreakpointList()
         {
-            var breakpoints = _LogicElements.Where(tmp => tmp.Type == SYLELIA.System4000.TKDIMT.FUNC || tmp.Type == SYLELIA.System4000.TKDIMT.GATE).ToList();
-            breakpoints.AddRange(_mitSpecialElements.Where(tmp => tmp.Type == SYLELIA.System4000.TKDIMT.FUNC || tmp.Type == SYLELIA.System4000.TKDIMT.GATE).ToList());
+            var breakpoints = m_table.Where(tmp => tmp.Type == SYLELIA.System4000.TKDIMT.FUNC || tmp.Type == SYLELIA.System4000.TKDIMT.GATE).ToList();
+            breakpoints.AddRange(m_tableMacro.Where(tmp => tmp.Type == SYLELIA.System4000.TKDIMT.FUNC || tmp.Type == SYLELIA.System4000.TKDIMT.GATE).ToList());
             return breakpoints;
         }
         /// <summary>
@@ -102,7 +102,7 @@ namespace Controls
         {
             // Counts the elements that have _referenceobj among their children, not the total
             // number of references.
-            return _LogicElements.Count(tmp => IsReferencedMultiple(tmp, _referenceobj));
+            return m_table.Count(tmp => IsReferencedMultiple(tmp, _referenceobj));
         }
         /// <summary>
         /// sets the link to the welvirel-ext.
@@ -133,7 +133,7 @@ namespace Controls
                 // match requires its Input3 to hold the very next element by reference.
                 if (!descr.isSystemfunction || descr.InputType.Count != 0)
                     if (descr.ID == 10)
-                        found = _LogicElements[offs].Input3 == (object)_LogicElements[offs + 1];
+                        found = m_table[offs].Input3 == (object)m_table[offs + 1];
                     else
                         found = false;
                 else
@@ -144,7 +144,7 @@ namespace Controls
                     // 29 gives 30, otherwise 52.
                     for (int n = 0; n < 8; n += 4)
                     {
-                        if (_LogicElements[offs + 5 + n].Type == SYLELIA.System4000.TKDIMT.INIT)
+                        if (m_table[offs + 5 + n].Type == SYLELIA.System4000.TKDIMT.INIT)
                         {
                             return offs + 6 + n;
                         }
@@ -159,13 +159,13 @@ namespace Controls
         private void BuildFunctionLinks(Dictionary<int, List<int>> _logicList, List<LogicElement> _logiceles)
         {
             // Takes every 18th element of _logiceles as a start; each start's position in
-            // _LogicElements is resolved through FindNextFreeAddress.
+            // m_table is resolved through FindNextFreeAddress.
             for (int offset = 0; offset < _logiceles.Count; offset += 18)
             {
-                var index_begin = FindNextFreeAddress(_LogicElements.IndexOf(_logiceles[offset]));
+                var index_begin = FindNextFreeAddress(m_table.IndexOf(_logiceles[offset]));
                 // Steps in columns of four; col_start / 4 is the value matched against the entries
                 // of InputType.
-                for (int col_start = index_begin; col_start < _LogicElements.Count; col_start += 4)
+                for (int col_start = index_begin; col_start < m_table.Count; col_start += 4)
                 {
                     if (_logicList.ContainsKey(col_start) == false)
                     {
@@ -179,7 +179,7 @@ namespace Controls
                     // for this start stops.
                     if (descr.isSystemfunction)
                         break;
-                    LogicElement element = _LogicElements[col_start];
+                    LogicElement element = m_table[col_start];
                     object[] columns = new object[8];
                     columns[0] = element.Input1;
                     columns[1] = element.Input2;

@@ -19,11 +19,7 @@ namespace SYLELIA.System4000
         tablelogic                          = 2,
         [DisplayString("tableglobvar")]
         tableglobvar                        = 3,
-        [DisplayString("networktable")]
-        NetworkTable                        = 4,
-        [DisplayString("tablerowtime")]
-        TABLEINDEX_ROWTIME                  = 5,
         [DisplayString("tablecustom")]
-        Custom                              = 6,
+        Custom                              = 4,
     }
 }
