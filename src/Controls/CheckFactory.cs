@@ -16,7 +16,7 @@ namespace Controls
         {
             if (_element == null || LogicTable.m_devdes == null || LogicTable.m_devdes.ListOfFunctions == null)
                 return null;
-            DeviceDescription.FunctionDescription function = LogicTable.m_devdes.ListOfFunctions.FirstOrDefault(f => f.number == _element.FunctionCodeNumber);
+            DeviceDescription.FunctionDescription function = LogicTable.m_devdes.ListOfFunctions.FirstOrDefault(f => f.ID == _element.FunctionCodeNumber);
             if (function == null || !function.isjump || function.InputType == null)
                 return null;
             object[] parameters = { _element.Param1, _element.Param2, _element.Param3, _element.Param4, _element.Param5, _element.Param6, _element.Param7, _element.Param8 };

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using SYLELIA.System4000;
@@ -7,10 +8,11 @@ namespace Controls
 {
     /// <summary>
     /// Eine Verbindung der Logiktabelle: Eingaenge (TKDIMTIn) werden mit Ausgaengen (TKDIMTOut)
-    /// verknuepft, mit Logik, Ausgangsfunktion und Auswahlart.
+    /// verknuepft, mit Logik, Ausgangsfunktion und Auswahlart. Aufgezaehlt liefert sie ihre
+    /// Eingaenge, dann ihre Ausgaenge.
     /// </summary>
     [Serializable]
-    public class ConnectEntry
+    public class ConnectEntry : IEnumerable<object>
     {
         public enum OutputFunction_e
         {
@@ -150,6 +152,16 @@ namespace Controls
         public void SelectedTablesModify(bool _modified)
         {
             IsLocked = _modified;
+        }
+
+        public IEnumerator<object> GetEnumerator()
+        {
+            return Inputs.Cast<object>().Concat(Outputs).GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
     }
 }

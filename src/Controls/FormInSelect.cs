@@ -347,6 +347,15 @@ namespace Controls
                 m_delete = true;
             }
         }
+        //bei Texteingabe: Liste filtern
+        private void m_textBox_TextChanged(object sender, EventArgs e)
+        {
+            // The hint text is not a filter; filtering starts once the hint has been cleared.
+            if (m_delete)
+            {
+                FilterCombobox(m_textBox.Text);
+            }
+        }
         //bei ok- Button
         private void m_button1_Click(object sender, EventArgs e)
         {
@@ -520,7 +529,7 @@ namespace Controls
                     m_itemlist = new List<object> { false, true };
                     break;
                 case SelectionType.Frequenzy:
-                    m_itemlist = new List<object> { SYLELIA.System4000.eBlinkFrequency.eTime350ms, SYLELIA.System4000.eBlinkFrequency.eTime500ms, SYLELIA.System4000.eBlinkFrequency.eTime700ms };
+                    m_itemlist = new List<object> { SYLELIA.System4000.eBlinkFrequency.BlinkFast, SYLELIA.System4000.eBlinkFrequency.BlinkNormal, SYLELIA.System4000.eBlinkFrequency.BlinkSlow };
                     break;
                 case SelectionType.Direction:
                     m_itemlist = new List<object> { "im Uhrzeigersinn (+)", "Gegen den Uhrzeigersinn (-)" };

@@ -42,6 +42,7 @@ namespace Controls
             Logic = _logic;
             Name = _logic.Label;
             Label = _logic.Label;
+            int.TryParse(_logic.Func, out FunctionCodeNumber);
         }
 
         public LogicElement(TKDIMTLogicMacro _macro) : this(true)

@@ -129,12 +129,12 @@ public partial class LogicTable : UserControl
 			// depends on where the row sits in the table.
 			var _updatereqalias = getUpdateAliasse(_ele, _funcalias.TableIndex, fixHeader.m_funcaliasse.ToList());
 			
-			getnDeletejson(_ele, _funcalias.TableIndex);
+			userDeleteRow(_ele, _funcalias.TableIndex);
 
 			// Reloads the rung list after each deletion so it matches the table.
 			_Rungs = (from a in lE_Rungs.getRungsByFuncAlias(this, (int)_funcalias.FunctionAliasNumber, _funcalias.TableIndex, out bool _retcom) select a).ToList();
 
-			UpdateFuncAliases(_updatereqalias, -1);
+			ChangeFuncAliasCount(_updatereqalias, -1);
 		}
 
 		// The alias itself is removed only after all of its rows are gone.
@@ -243,13 +243,13 @@ public partial class LogicTable : UserControl
 		// renumbered below.
 		System.Windows.Application.Current.Dispatcher.Invoke((Action)delegate
 		{
-			StackPanelInputs.Children.Insert(_pos, new InputElement(this, _in, "", false));
+			m_inputelements.Insert(_pos, new InputElement(this, _in, "", false));
 		}, DispatcherPriority.Send);
 
 		if (_update)
 		{
-			this.UpdateInputPositions(this.m_inputelements.ToList());
-			UpdateFunctionPosition(m_table);
+			this.updateInTable(this.m_inputelements.ToList());
+			updateTableNr(m_table);
 		}
 	}
 	#endregion

@@ -123,8 +123,8 @@ namespace Controls
 			}
 		}
 
-		public int ErrorCount => (from x in OutputCheck_Update()
-			where x.eMessage == ExceptionLevel.ERROR
+		public int ErrorCount => (from x in CheckResults
+			where x != null && x.eMessage == ExceptionLevel.ERROR
 			select x).Count();
 
 		/// <summary>
@@ -138,8 +138,8 @@ namespace Controls
 
 		public float UsageCountOutput => fixHeader.Out.Count() * 100f / 32f;
 
-		public int WarningCount => (from x in OutputCheck_Update()
-			where x.eMessage == ExceptionLevel.WARNUNG
+		public int WarningCount => (from x in CheckResults
+			where x != null && x.eMessage == ExceptionLevel.WARNUNG
 			select x).Count();
 	}
 }

@@ -62,7 +62,7 @@ namespace Controls
                         continue;
                     }
                     DeviceDescription.FunctionDescription FunctionDescription = new DeviceDescription.FunctionDescription();
-                    FunctionDescription = m_devdes.ListOfFunctions.Where(item => item.number == dest[dest.Count - 1].FunctionCodeNumber).FirstOrDefault();
+                    FunctionDescription = m_devdes.ListOfFunctions.Where(item => item.ID == dest[dest.Count - 1].FunctionCodeNumber).FirstOrDefault();
                     if (FunctionDescription != null)
                     {
                         // The alias is flagged when its last target is neither a jump nor an
@@ -94,7 +94,7 @@ namespace Controls
                     List<LogicElement> DestinationOut = new List<LogicElement>();
                     foreach (LogicElement Destination in dest)
                     {
-                        DeviceDescription.FunctionDescription DevDesFuncDes = m_devdes.ListOfFunctions.Where(item => item.number == Destination.FunctionCodeNumber).FirstOrDefault();
+                        DeviceDescription.FunctionDescription DevDesFuncDes = m_devdes.ListOfFunctions.Where(item => item.ID == Destination.FunctionCodeNumber).FirstOrDefault();
                         if (DevDesFuncDes != null)
                         {
                             // An element whose function is both output and input is added to both

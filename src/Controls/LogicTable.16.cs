@@ -90,7 +90,7 @@ namespace Controls
                         {
                             l.Disconnect(Input4);
                         }
-                        Filter.Table.RemoveInputConnections(Input4);
+                        Filter.Table.eraseConnectEntry(Input4);
                         Filter.Table.m_inputelements.Remove(Input4);
                         Filter.Table.m_globalviewitem.GetTable().Inputs.Remove(Input4.Input);
                         // Refresh runs last, after all removals, so the elements are redrawn

@@ -40,8 +40,8 @@ namespace Controls
 
                 this.ImportExport = m_globalviewitem.CreateDosTableImporter();
                 m_devdes = ImportExport.DeviceDescription;
-                this.m_interfaceDict = ImportExport.ReadInterfaces();
-                this.m_headerlinedict = ImportExport.ReadHeaderLines();
+                this.m_interfaceDict = ImportExport.GenInterfaceDictionary();
+                this.m_headerlinedict = ImportExport.GenHeaderDict();
                 // FirstOrDefault followed by .value throws if the device description has no entry
                 // for this key, so both offsets must be configured.
                 INPUTOFFSET = m_devdes.ListOfConfiguration.Where(config => config.key == DeviceDescription.eConst.TABLEINPUTADRESS_OFFSET).FirstOrDefault().value;
@@ -106,7 +106,7 @@ namespace Controls
                 {
                     // The dictionary indexer throws if the alias found here was not among the
                     // subtype 1 or 2 macros filled above.
-                    TKDIMTFuncAlias alias = this.FindFuncAlias(logic, fixHeader.GetOrderMemory().ToList(), eTableIndexMacro.tablemacro);
+                    TKDIMTFuncAlias alias = this.getFuncAliasForTableLine(logic, fixHeader.GetOrderMemory().ToList(), eTableIndexMacro.tablemacro);
 
                     logic.CreateRowDataViewTable(this.m_tableMacro, null, null, null, listGlobVarElements, liste, functionMacroParameters[alias], null);
                 }

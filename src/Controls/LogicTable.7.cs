@@ -80,7 +80,7 @@ namespace Controls
                 // Stops at the first function whose name equals the first step id of the cluster
                 // and is a system function. If no function has that name, FirstOrDefault yields
                 // null and this line throws.
-                if (m_devdes.ListOfFunctions.Where(_fc =>_fc.strName == clustersizes[i][0].ToString()).FirstOrDefault().isSystemfunction) { return; }
+                if (m_devdes.ListOfFunctions.Where(_fc =>_fc.name == clustersizes[i][0].ToString()).FirstOrDefault().isSystemfunction) { return; }
                 SYLELIA.System4000.eDeviceTyp[] forErrorDevs = { SYLELIA.System4000.eDeviceTyp.Mainboard, SYLELIA.System4000.eDeviceTyp.Safety_Mainboard,  SYLELIA.System4000.eDeviceTyp.EasyAccess, SYLELIA.System4000.eDeviceTyp.EasyAccess_Safety,
                      SYLELIA.System4000.eDeviceTyp.eDriveController, SYLELIA.System4000.eDeviceTyp.Device_2000 };
                 int l = m_tmpSequence.m_logicelement[i].mi_funcidx;

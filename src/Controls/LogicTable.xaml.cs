@@ -58,7 +58,7 @@ namespace Controls
             {
                 for (int j=0;j<list[i].ToList().Count();++j)
                 {
-                    if(list[i].ToList()[j] == _eraseobject)
+                    if(list[i].ToList()[j] == _eraseobject.Input)
                     {
                         // An entry holding exactly two elements is removed as a whole.
                         if(list[i].ToList().Count() == 2)//리스트개체가 2개라면 해당 ConnectEntry 삭제
@@ -67,7 +67,7 @@ namespace Controls
                         }
                         else//리스트개체가 2개보다 많다면 다음 스텝이 리스트개체 스텝에서 현재 스텝 개체만 삭제
                         {
-                            list[i].ToList().Remove(list[i].ToList()[j]);
+                            list[i].Inputs.Remove(_eraseobject.Input);
                         }
                     }
                 }

@@ -116,7 +116,7 @@ namespace Controls
 
                 // The function is looked up by the Function parameter. If no function descriptor
                 // has that index, the import stops with an exception.
-                var f = LogicTable.m_devdes.ListOfFunctions.Where(fd => fd.index == le.getValue((int)EParameter.Function)).FirstOrDefault();
+                var f = LogicTable.m_devdes.ListOfFunctions.Where(fd => fd.ID == le.getValue((int)EParameter.Function)).FirstOrDefault();
                 if (f == null)
                     throw new Exception("Constfehler");
 
@@ -163,7 +163,7 @@ namespace Controls
                 if (le.ID < basecounter)
                     continue;
 
-                var f = LogicTable.m_devdes.ListOfFunctions.Where(fd => fd.index == le.Type).FirstOrDefault();
+                var f = LogicTable.m_devdes.ListOfFunctions.Where(fd => fd.ID == le.Type).FirstOrDefault();
                 
 
                 // Only jump functions carry targets that need renumbering; all other new entries
