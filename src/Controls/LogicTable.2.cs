@@ -44,8 +44,8 @@ namespace Controls
                 this.m_headerlinedict = ImportExport.GenHeaderDict();
                 // FirstOrDefault followed by .value throws if the device description has no entry
                 // for this key, so both offsets must be configured.
-                INPUTOFFSET = m_devdes.ListOfConfiguration.Where(config => config.key == DeviceDescription.eConst.TABLEINPUTADRESS_OFFSET).FirstOrDefault().value;
-                GLOBVAROFFSET = m_devdes.ListOfConfiguration.Where(config => config.key == DeviceDescription.eConst.TABLEGLOBVARADRESS_OFFSET).FirstOrDefault().value;
+                INPUTOFFSET = m_devdes.ListOfConfiguration.Where(config => config.name == DeviceDescription.eConst.TABLEINPUTADRESS_OFFSET).FirstOrDefault().value;
+                GLOBVAROFFSET = m_devdes.ListOfConfiguration.Where(config => config.name == DeviceDescription.eConst.TABLEGLOBVARADRESS_OFFSET).FirstOrDefault().value;
 
                 // Only macro entries with a subtype above zero become macro configurations and
                 // alias connections for the logic rows.

@@ -55,6 +55,15 @@ namespace Controls
 			#endregion Public Fields
 		}
 
+		/// <summary>
+		/// Names of the configuration entries the logic table reads (ConfigurationDescription.name).
+		/// </summary>
+		public static class eConst
+		{
+			public const string TABLEINPUTADRESS_OFFSET = "TABLEINPUTADRESS_OFFSET";
+			public const string TABLEGLOBVARADRESS_OFFSET = "TABLEGLOBVARADRESS_OFFSET";
+		}
+
 		//Function
 		public class FunctionDescription
 		{
@@ -100,6 +109,8 @@ namespace Controls
 
 			public string name;
 			public int value;
+			public int order;
+			public bool cpu;
 
 			#endregion Public Fields
 		}
