@@ -1,0 +1,37 @@
+using System;
+
+namespace Controls
+{
+    public partial class WELVIRELImportExport
+    {
+        internal sealed partial class DelegateCache
+        {
+            /// <summary>
+            /// The one instance whose methods the cached delegates below point at.
+            /// </summary>
+            internal static readonly DelegateCache Instance = new DelegateCache();
+
+            internal static Func<CFGEvent, int> CFGEventToInt1;
+            internal static Func<CFGEvent, int> CFGEventToInt2;
+            internal static Func<OutputElement, bool> OutputElementFilter1;
+            internal static Func<OutputElement, bool> OutputElementFilter2;
+            internal static Func<InterruptElement, bool> InterruptElementFilter;
+
+            /// <summary>
+            /// Sort key: the LED1 number of a CFG event.
+            /// </summary>
+            internal int GetLed1Number(CFGEvent cfgEvent)
+            {
+                return cfgEvent.LED1Nr;
+            }
+
+            /// <summary>
+            /// Sort key: the LED2 number of a CFG event.
+            /// </summary>
+            internal int GetLed2Number(CFGEvent cfgEvent)
+            {
+                return cfgEvent.LED2Nr;
+            }
+        }
+    }
+}
