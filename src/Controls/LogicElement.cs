@@ -28,6 +28,7 @@ namespace Controls
         public string AliasName = "";
         public System4000.GlobalViewItem.ElementType m_type;
         public List<MacroParameter> MacroParameters;
+        public bool IsDebugging;
 
         private readonly object[] m_params = new object[PARAMCOUNT];
         private readonly object[] m_inputs = new object[PARAMCOUNT];

@@ -30,7 +30,7 @@ namespace Controls
             {
                 // Entries are cloned so the multi-input rewrites below change only the copies,
                 // never the caller's list.
-                Entrys.Add(CloneConnectEntry(Entry, false));
+                Entrys.Add(CopySingleEntry(Entry, false));
             }
 
             for (int i = 0; i < Entrys.Count; i++)
