@@ -74,7 +74,7 @@ namespace Controls
 			{
 				searchText = string.Concat(new string[] { _outEleErase.ID.ToString(), "52", _outEleErase.GetFieldCategory().ToString(), "52", _outEleErase.Text.ToString() });
 			}
-			// Every input connection must be a TKDIMTIn whose Tag is an InputDescription,
+			// Every input connection must be a TKDIMTIn whose statistics is an InputDescription,
 			// otherwise the casts yield null and the access throws.
 			foreach (object x in _Connentry.GelAllInputConnections())
 			{
@@ -82,24 +82,24 @@ namespace Controls
 				{
 					// Only the first entry with a matching Tag2 is removed per input; further
 					// duplicates stay in the list.
-					InputDescription.ConnListEle gewähltesTKDIM = ((x as TKDIMTIn).Tag as InputDescription).connList.Where(y => y.keyEle.Tag2 == searchText).FirstOrDefault();
+					InputDescription.ConnListEle gewähltesTKDIM = ((x as TKDIMTIn).statistics as InputDescription).connList.Where(y => y.keyEle.Tag2 == searchText).FirstOrDefault();
 
 					if (gewähltesTKDIM != null)
 					{
-						bool test = ((x as TKDIMTIn).Tag as InputDescription).connList.Remove(gewähltesTKDIM);
-						if (((x as TKDIMTIn).Tag as InputDescription).GetCountOfOrElements() > 0)
+						bool test = ((x as TKDIMTIn).statistics as InputDescription).connList.Remove(gewähltesTKDIM);
+						if (((x as TKDIMTIn).statistics as InputDescription).GetCountOfOrElements() > 0)
 						{
-							InputDescription i = (x as TKDIMTIn).Tag as InputDescription;
+							InputDescription i = (x as TKDIMTIn).statistics as InputDescription;
 							int Counter = i.GetCountOfOrElements();
 							i.ChangeCountOfORElements(Counter - 1);
 						}
-						else if (((x as TKDIMTIn).Tag as InputDescription).GetCountOfOrElements() == 0)
+						else if (((x as TKDIMTIn).statistics as InputDescription).GetCountOfOrElements() == 0)
 						{
-							InputDescription i = (x as TKDIMTIn).Tag as InputDescription;
+							InputDescription i = (x as TKDIMTIn).statistics as InputDescription;
 							// The mask keeps only bit 0 of the input mode, clearing all other mode
 							// bits.
 							i.ChangeInputMode(i.GetInputMode() & 1);
-							InputDescription iCount = (x as TKDIMTIn).Tag as InputDescription;
+							InputDescription iCount = (x as TKDIMTIn).statistics as InputDescription;
 							int Counter = iCount.GetCountOfOrElements();
 							iCount.ChangeCountOfORElements(Counter - 1);
 						}
@@ -112,25 +112,25 @@ namespace Controls
 				}
 				else    //From here only "Bistable Relay Output"
 				{
-					InputDescription.ConnListEle gewähltesTKDIM = ((x as TKDIMTIn).Tag as InputDescription).connList.Where(y => y.keyEle.Tag2 == searchText).FirstOrDefault();
+					InputDescription.ConnListEle gewähltesTKDIM = ((x as TKDIMTIn).statistics as InputDescription).connList.Where(y => y.keyEle.Tag2 == searchText).FirstOrDefault();
 
 
 					if (gewähltesTKDIM != null)
 					{
-						bool test = ((x as TKDIMTIn).Tag as InputDescription).connList.Remove(gewähltesTKDIM);
-						if (((x as TKDIMTIn).Tag as InputDescription).GetCountOfBRElements() > 0)
+						bool test = ((x as TKDIMTIn).statistics as InputDescription).connList.Remove(gewähltesTKDIM);
+						if (((x as TKDIMTIn).statistics as InputDescription).GetCountOfBRElements() > 0)
 						{
-							InputDescription i = (x as TKDIMTIn).Tag as InputDescription;
+							InputDescription i = (x as TKDIMTIn).statistics as InputDescription;
 							int CounterRemoveBR = i.GetCountOfBRElements();
 							i.ChangeCountOfBRElements(CounterRemoveBR - 1);
 						}
-						else if (((x as TKDIMTIn).Tag as InputDescription).GetCountOfBRElements() == 0)
+						else if (((x as TKDIMTIn).statistics as InputDescription).GetCountOfBRElements() == 0)
 						{
-							InputDescription i = (x as TKDIMTIn).Tag as InputDescription;
+							InputDescription i = (x as TKDIMTIn).statistics as InputDescription;
 							// The mask keeps only bit 1 of the input mode, clearing all other mode
 							// bits.
 							i.ChangeInputMode(i.GetInputMode() & 2);
-							InputDescription iCount = (x as TKDIMTIn).Tag as InputDescription;
+							InputDescription iCount = (x as TKDIMTIn).statistics as InputDescription;
 							int CounterRemoveBR = iCount.GetCountOfBRElements();
 							iCount.ChangeCountOfBRElements(CounterRemoveBR - 1);
 						}

@@ -79,11 +79,11 @@ namespace Controls
                         connListItem.Add(_El);
                     }
 
-                    if (_In.Input == null)
-                        _In.Input = new InputDescription(_iStartByteTest, _iStartWordTest, _iStartRelaisTest, conn);
+                    if (_In.statistics == null)
+                        _In.statistics = new InputDescription(_iStartByteTest, _iStartWordTest, _iStartRelaisTest, conn);
                     else
                     {
-                        InputDescription oldInput = _In.Input as InputDescription;
+                        InputDescription oldInput = _In.statistics as InputDescription;
                         // The merge only happens when none of the existing interfaces appears in
                         // the new list. If even one interface is shared, the current description
                         // stays unchanged.
@@ -105,7 +105,7 @@ namespace Controls
                                 newInput.StartWord = newInput.StartWord + _e.Outputs.Count();
                             }
                             newInput.ConnList.AddRange(conn);
-                            _In.Input = newInput;
+                            _In.statistics = newInput;
                         }
                     }
                 }
