@@ -67,14 +67,14 @@ namespace Controls
                 if (count > IntConstants.Get(185068))
                 {
                     System4000.MessageBoxSystem4000 m = new System4000.MessageBoxSystem4000();
-                    m.ShowCancel = IntConstants.Get(185072) != 0;
+                    m.ShowCancelButton = IntConstants.Get(185072) != 0;
                     m.ShowCheckBox = IntConstants.Get(185076) != 0;
-                    m.Message = string.Format(UIString.str_inputconnected, Input4.Name, count);
+                    m.InfoText = string.Format(UIString.str_inputconnected, Input4.Name, count);
                     m.Title = UIString.str_warning;
                     m.ShowDialog();
 
                     //只有点ok才把数据写回去，否则直接关闭
-                    if ((int)m.Result == IntConstants.Get(185080))
+                    if ((int)m.ResultValue == IntConstants.Get(185080))
                     {
                         // Every element must drop its link to the input before the input leaves
                         // InputList and the table, so that no element still points at a removed

@@ -19,7 +19,7 @@ namespace Controls
 
 			// The dictionary is rebuilt from scratch on each call, so only visible functions of
 			// the current language remain.
-			if (System4000.App.ProgLanguage != LanguageCodeEnum.ENG) //not English
+			if (System4000.App.ProgLanguage != LanguageCodeEnum.LANG_EN) //not English
 			{
 				foreach (DeviceDescription.FunctionDescription fun in m_devdes.ListOfFunctions)
 				{

@@ -467,22 +467,22 @@ namespace Controls
             if (l_returnValue.Count > 0)
             {
                 // Defaulting to yes makes the silent mode behave like a confirmed dialog.
-                System4000.MessageBoxSystem4000.ResultValue_Enum l_clickedButtonMessage = System4000.MessageBoxSystem4000.ResultValue_Enum.messageboxresultyes;
+                System4000.MessageBoxSystem4000.ResultValue_Enum l_clickedButtonMessage = System4000.MessageBoxSystem4000.ResultValue_Enum.YES;
                 if (!woMSGBox)
                 {
                     var l_newMessage = new System4000.MessageBoxSystem4000();
-                    l_newMessage.OKButton = false;
-                    l_newMessage.YesButton = true;
-                    l_newMessage.NoButton = true;
-                    l_newMessage.Text = l_message;
-                    l_newMessage.m_inputMessage = ResStrings.Val_WantDoThis();
+                    l_newMessage.ShowOKButton = false;
+                    l_newMessage.ShowYesButton = true;
+                    l_newMessage.ShowNoButton = true;
+                    l_newMessage.WindowText = l_message;
+                    l_newMessage.InfoText = ResStrings.Val_WantDoThis();
                     var l_newmessage_clicked = l_newMessage.ShowDialog();
                     l_clickedButtonMessage = l_newMessage.ResultValue;
                 }
 
                 // woMSGBox accepts the result without asking. Only on acceptance is the hierarchy
                 // updated.
-                if (woMSGBox || l_clickedButtonMessage == System4000.MessageBoxSystem4000.ResultValue_Enum.messageboxresultyes)
+                if (woMSGBox || l_clickedButtonMessage == System4000.MessageBoxSystem4000.ResultValue_Enum.YES)
                 {
                     UpdateView_UpdateHierarchy(l_returnValue);
                     return l_returnValue;
@@ -514,12 +514,12 @@ namespace Controls
                 // With every button switched off, this dialog only informs the user. Its result is
                 // ignored and an empty list is returned.
                 System4000.MessageBoxSystem4000 l_NewMessage = new System4000.MessageBoxSystem4000();
-                l_NewMessage.OKButton = false;
-                l_NewMessage.YesButton = false;
-                l_NewMessage.NoButton = false;
-                l_NewMessage.CancelButton = false;
-                l_NewMessage.Text = ResStrings.No_III_Can_Be_Connected();
-                l_NewMessage.m_inputMessage = ResStrings.Val_WantDoThis();
+                l_NewMessage.ShowOKButton = false;
+                l_NewMessage.ShowYesButton = false;
+                l_NewMessage.ShowNoButton = false;
+                l_NewMessage.ShowCancelButton = false;
+                l_NewMessage.WindowText = ResStrings.No_III_Can_Be_Connected();
+                l_NewMessage.InfoText = ResStrings.Val_WantDoThis();
                 var l_dummy = l_NewMessage.ShowDialog();
                 return new List<ConnectEntry>();
             }
