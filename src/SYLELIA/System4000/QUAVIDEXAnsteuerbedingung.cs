@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace SYLELIA.System4000
+{
+    /// <summary>
+    /// Record of the table QUAVIDEXAnsteuerbedingungList of FixHeaderClass.
+    /// </summary>
+    [Serializable]
+    public partial class QUAVIDEXAnsteuerbedingung : QuavidexDataBaseClass
+    {
+        private string _destinationDescription = "";
+        private string _activationDescription = "";
+
+        public string DestinationDescription
+        {
+            get { return _destinationDescription; }
+            set { SetText(ref _destinationDescription, value, "DestinationDescription"); }
+        }
+
+        public string ActivationDescription
+        {
+            get { return _activationDescription; }
+            set { SetText(ref _activationDescription, value, "ActivationDescription"); }
+        }
+    }
+}

@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace SYLELIA.System4000
+{
+    /// <summary>
+    /// Record of the table QUAVIDEXDualList of FixHeaderClass.
+    /// </summary>
+    [Serializable]
+    public partial class QUAVIDEXDual : QuavidexDataBaseClass
+    {
+        private Byte _busAdr;
+        private UInt16 _encoderUnits;
+        private UInt32 _drumDiametr;
+        private UInt32 _verticalHoistRange;
+        private UInt32 _wireRopeInHoist;
+        private UInt32 _drawingsInHoist;
+        private UInt16 _dataTimeoutWarning;
+        private UInt16 _countHoistInGeneral;
+        private bool _hasRevertedDirection;
+        private bool _sTATISTICAL_PULL_TYPE;
+        private bool _sTATISTICAL_SIOFAULT;
+
+        public string BusAdr
+        {
+            get { return _busAdr.ToString(); }
+            set { SetValue(ref _busAdr, Convert.ToByte(value), "BusAdr"); }
+        }
+
+        public string EncoderUnits
+        {
+            get { return _encoderUnits.ToString(); }
+            set { SetValue(ref _encoderUnits, Convert.ToUInt16(value), "EncoderUnits"); }
+        }
+
+        public string DrumDiametr
+        {
+            get { return _drumDiametr.ToString(); }
+            set { SetValue(ref _drumDiametr, Convert.ToUInt32(value), "DrumDiametr"); }
+        }
+
+        public string VerticalHoistRange
+        {
+            get { return _verticalHoistRange.ToString(); }
+            set { SetValue(ref _verticalHoistRange, Convert.ToUInt32(value), "VerticalHoistRange"); }
+        }
+
+        public string WireRopeInHoist
+        {
+            get { return _wireRopeInHoist.ToString(); }
+            set { SetValue(ref _wireRopeInHoist, Convert.ToUInt32(value), "WireRopeInHoist"); }
+        }
+
+        public string DrawingsInHoist
+        {
+            get { return _drawingsInHoist.ToString(); }
+            set { SetValue(ref _drawingsInHoist, Convert.ToUInt32(value), "DrawingsInHoist"); }
+        }
+
+        public string DataTimeoutWarning
+        {
+            get { return _dataTimeoutWarning.ToString(); }
+            set { SetValue(ref _dataTimeoutWarning, Convert.ToUInt16(value), "DataTimeoutWarning"); }
+        }
+
+        public string CountHoistInGeneral
+        {
+            get { return _countHoistInGeneral.ToString(); }
+            set { SetValue(ref _countHoistInGeneral, Convert.ToUInt16(value), "CountHoistInGeneral"); }
+        }
+
+        public bool HasRevertedDirection
+        {
+            get { return _hasRevertedDirection; }
+            set { SetValue(ref _hasRevertedDirection, value, "HasRevertedDirection"); }
+        }
+
+        public bool STATISTICAL_PULL_TYPE
+        {
+            get { return _sTATISTICAL_PULL_TYPE; }
+            set { SetValue(ref _sTATISTICAL_PULL_TYPE, value, "STATISTICAL_PULL_TYPE"); }
+        }
+
+        public bool STATISTICAL_SIOFAULT
+        {
+            get { return _sTATISTICAL_SIOFAULT; }
+            set { SetValue(ref _sTATISTICAL_SIOFAULT, value, "STATISTICAL_SIOFAULT"); }
+        }
+
+        protected override void ExportFields(EndianBinaryWriter binaryWriter)
+        {
+            DataClasses_Help.WriteValue(binaryWriter, _busAdr);
+            DataClasses_Help.WriteValue(binaryWriter, _encoderUnits);
+            DataClasses_Help.WriteValue(binaryWriter, _drumDiametr);
+            DataClasses_Help.WriteValue(binaryWriter, _verticalHoistRange);
+            DataClasses_Help.WriteValue(binaryWriter, _wireRopeInHoist);
+            DataClasses_Help.WriteValue(binaryWriter, _drawingsInHoist);
+            DataClasses_Help.WriteValue(binaryWriter, _dataTimeoutWarning);
+            DataClasses_Help.WriteValue(binaryWriter, _countHoistInGeneral);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_hasRevertedDirection ? 1 : 0));
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_sTATISTICAL_PULL_TYPE ? 1 : 0));
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_sTATISTICAL_SIOFAULT ? 1 : 0));
+        }
+
+        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
+        {
+            _busAdr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _encoderUnits = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _drumDiametr = DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
+            _verticalHoistRange = DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
+            _wireRopeInHoist = DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
+            _drawingsInHoist = DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
+            _dataTimeoutWarning = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _countHoistInGeneral = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _hasRevertedDirection = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+            _sTATISTICAL_PULL_TYPE = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+            _sTATISTICAL_SIOFAULT = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+        }
+    }
+}

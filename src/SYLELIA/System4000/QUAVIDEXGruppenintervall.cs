@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace SYLELIA.System4000
+{
+    /// <summary>
+    /// Record of the table QUAVIDEXGruppenintervallList of FixHeaderClass.
+    /// </summary>
+    [Serializable]
+    public partial class QUAVIDEXGruppenintervall : QuavidexDataBaseClass
+    {
+        private Byte _adresse;
+        private Byte _vonGruppe;
+
+        public string Adresse
+        {
+            get { return _adresse.ToString(); }
+            set { SetValue(ref _adresse, Convert.ToByte(value), "Adresse"); }
+        }
+
+        public string VonGruppe
+        {
+            get { return _vonGruppe.ToString(); }
+            set { SetValue(ref _vonGruppe, Convert.ToByte(value), "VonGruppe"); }
+        }
+
+        protected override void ExportFields(EndianBinaryWriter binaryWriter)
+        {
+            DataClasses_Help.WriteValue(binaryWriter, _adresse);
+            DataClasses_Help.WriteValue(binaryWriter, _vonGruppe);
+        }
+
+        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
+        {
+            _adresse = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _vonGruppe = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+        }
+    }
+}

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace SYLELIA.System4000
+{
+    /// <summary>
+    /// Record of the table QUAVIDEXObjTextList of FixHeaderClass.
+    /// </summary>
+    [Serializable]
+    public partial class QUAVIDEXObjText : QuavidexDataBaseClass
+    {
+        private UInt16 _objectKey1;
+        private UInt16 _objectKey2;
+        private UInt16 _objectKey3;
+        private UInt16 _objectKey4;
+        private UInt16 _objectKey5;
+        private UInt16 _identifierPart1;
+        private UInt16 _code;
+        private string _textLine1 = "";
+        private string _textLine2 = "";
+        private string _textLine3 = "";
+        private string _qUAVIDEXObjText_Text1 = "";
+        private string _qUAVIDEXObjText_Text2 = "";
+        private string _qUAVIDEXObjText_Text2_Format = "";
+        private string _qUAVIDEXObjText_Text3 = "";
+        private string _qUAVIDEXObjText_Text3_Format = "";
+        private string _col1 = "";
+        private string _col2 = "";
+        private string _s_Text = "";
+        private string _datum = "";
+        private string _zeit = "";
+        private string _textlogoAngebot = "";
+
+        public UInt16 ObjectKey1
+        {
+            get { return _objectKey1; }
+            set { SetValue(ref _objectKey1, value, "ObjectKey1"); }
+        }
+
+        public UInt16 ObjectKey2
+        {
+            get { return _objectKey2; }
+            set { SetValue(ref _objectKey2, value, "ObjectKey2"); }
+        }
+
+        public UInt16 ObjectKey3
+        {
+            get { return _objectKey3; }
+            set { SetValue(ref _objectKey3, value, "ObjectKey3"); }
+        }
+
+        public UInt16 ObjectKey4
+        {
+            get { return _objectKey4; }
+            set { SetValue(ref _objectKey4, value, "ObjectKey4"); }
+        }
+
+        public UInt16 ObjectKey5
+        {
+            get { return _objectKey5; }
+            set { SetValue(ref _objectKey5, value, "ObjectKey5"); }
+        }
+
+        public string IdentifierPart1
+        {
+            get { return _identifierPart1.ToString(); }
+            set { SetValue(ref _identifierPart1, Convert.ToUInt16(value), "IdentifierPart1"); }
+        }
+
+        public string Code
+        {
+            get { return _code.ToString(); }
+            set { SetValue(ref _code, Convert.ToUInt16(value), "Code"); }
+        }
+
+        public string TextLine1
+        {
+            get { return _textLine1; }
+            set { SetText(ref _textLine1, value, "TextLine1"); }
+        }
+
+        public string TextLine2
+        {
+            get { return _textLine2; }
+            set { SetText(ref _textLine2, value, "TextLine2"); }
+        }
+
+        public string TextLine3
+        {
+            get { return _textLine3; }
+            set { SetText(ref _textLine3, value, "TextLine3"); }
+        }
+
+        public string QUAVIDEXObjText_Text1
+        {
+            get { return _qUAVIDEXObjText_Text1; }
+            set { SetText(ref _qUAVIDEXObjText_Text1, value, "QUAVIDEXObjText_Text1"); }
+        }
+
+        public string QUAVIDEXObjText_Text2
+        {
+            get { return _qUAVIDEXObjText_Text2; }
+            set { SetText(ref _qUAVIDEXObjText_Text2, value, "QUAVIDEXObjText_Text2"); }
+        }
+
+        public string QUAVIDEXObjText_Text2_Format
+        {
+            get { return _qUAVIDEXObjText_Text2_Format; }
+            set { SetText(ref _qUAVIDEXObjText_Text2_Format, value, "QUAVIDEXObjText_Text2_Format"); }
+        }
+
+        public string QUAVIDEXObjText_Text3
+        {
+            get { return _qUAVIDEXObjText_Text3; }
+            set { SetText(ref _qUAVIDEXObjText_Text3, value, "QUAVIDEXObjText_Text3"); }
+        }
+
+        public string QUAVIDEXObjText_Text3_Format
+        {
+            get { return _qUAVIDEXObjText_Text3_Format; }
+            set { SetText(ref _qUAVIDEXObjText_Text3_Format, value, "QUAVIDEXObjText_Text3_Format"); }
+        }
+
+        public string Col1
+        {
+            get { return _col1; }
+            set { SetText(ref _col1, value, "Col1"); }
+        }
+
+        public string Col2
+        {
+            get { return _col2; }
+            set { SetText(ref _col2, value, "Col2"); }
+        }
+
+        public string S_Text
+        {
+            get { return _s_Text; }
+            set { SetText(ref _s_Text, value, "S_Text"); }
+        }
+
+        public string Datum
+        {
+            get { return _datum; }
+            set { SetText(ref _datum, value, "Datum"); }
+        }
+
+        public string Zeit
+        {
+            get { return _zeit; }
+            set { SetText(ref _zeit, value, "Zeit"); }
+        }
+
+        public string TextlogoAngebot
+        {
+            get { return _textlogoAngebot; }
+            set { SetText(ref _textlogoAngebot, value, "TextlogoAngebot"); }
+        }
+
+        [Browsable(false)]
+        public List<string> m_listtext { get; set; } = new List<string>();
+
+        protected override void ExportFields(EndianBinaryWriter binaryWriter)
+        {
+            DataClasses_Help.WriteValue(binaryWriter, _objectKey1);
+            DataClasses_Help.WriteValue(binaryWriter, _objectKey2);
+            DataClasses_Help.WriteValue(binaryWriter, _objectKey3);
+            DataClasses_Help.WriteValue(binaryWriter, _objectKey4);
+            DataClasses_Help.WriteValue(binaryWriter, _objectKey5);
+            DataClasses_Help.WriteValue(binaryWriter, _identifierPart1);
+            DataClasses_Help.WriteValue(binaryWriter, _code);
+        }
+
+        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
+        {
+            _objectKey1 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _objectKey2 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _objectKey3 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _objectKey4 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _objectKey5 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _identifierPart1 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _code = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+        }
+    }
+}

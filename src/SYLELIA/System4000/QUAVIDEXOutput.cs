@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace SYLELIA.System4000
+{
+    /// <summary>
+    /// Record of the table QUAVIDEXOutputList of FixHeaderClass.
+    /// </summary>
+    [Serializable]
+    public partial class QUAVIDEXOutput : QuavidexDataBaseClass
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace SYLELIA.System4000
+{
+    /// <summary>
+    /// Record of the table QUAVIDEXStringList of FixHeaderClass.
+    /// </summary>
+    [Serializable]
+    public partial class QUAVIDEXString : QuavidexDataBaseClass
+    {
+        private string _textLanguage = "";
+
+        public string textLanguage
+        {
+            get { return _textLanguage; }
+            set { SetText(ref _textLanguage, value, "textLanguage"); }
+        }
+
+        [Browsable(false)]
+        public byte[] textString { get; set; } = new byte[0];
+    }
+}

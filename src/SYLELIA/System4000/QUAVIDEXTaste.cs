@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace SYLELIA.System4000
+{
+    /// <summary>
+    /// Record of the table QUAVIDEXTasteList of FixHeaderClass.
+    /// </summary>
+    [Serializable]
+    public partial class QUAVIDEXTaste : QuavidexDataBaseClass
+    {
+        private QUAVIDEXTaste_TastenIDEnum _tastenID;
+
+        public enum QUAVIDEXTaste_TastenIDEnum : byte
+        {
+            QUAVIDEXTaste_TastenIDEnum_T1,
+            QUAVIDEXTaste_TastenIDEnum_T2,
+            QUAVIDEXTaste_TastenIDEnum_T3,
+            QUAVIDEXTaste_TastenIDEnum_T4,
+            QUAVIDEXTaste_TastenIDEnum_T5,
+            QUAVIDEXTaste_TastenIDEnum_T6,
+            ID_TASTE_F,
+            ID_TASTE_G,
+            ID_TASTE_H,
+            ID_TASTE_J,
+            ID_TASTE_K,
+            ID_TASTE_L,
+            ID_TASTE_O,
+            QUAVIDEXTaste_TastenIDEnum_NotDefined
+        }
+
+        public QUAVIDEXTaste_TastenIDEnum tastenID
+        {
+            get { return _tastenID; }
+            set { SetValue(ref _tastenID, value, "tastenID"); }
+        }
+
+        protected override void ExportFields(EndianBinaryWriter binaryWriter)
+        {
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)_tastenID);
+        }
+
+        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
+        {
+            _tastenID = (QUAVIDEXTaste_TastenIDEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+        }
+    }
+}

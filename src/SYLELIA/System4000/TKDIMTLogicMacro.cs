@@ -1,0 +1,9 @@
+using System;
+
+namespace SYLELIA.System4000
+{
+    [Serializable]
+    public partial class TKDIMTLogicMacro
+    {
+    }
+}
