@@ -11,7 +11,7 @@ namespace SYLELIA.System4000
     public partial class QUAVIDEXAllTextStrings : QuavidexDataBaseClass
     {
         private string _definition = "";
-        private string _textLanguage = "";
+        private string m_textLanguage = "";
 
         [Browsable(false)]
         public UInt16[] QUAVIDEXStrings { get; set; } = new UInt16[0];
@@ -27,8 +27,8 @@ namespace SYLELIA.System4000
 
         public string textLanguage
         {
-            get { return _textLanguage; }
-            set { SetText(ref _textLanguage, value, "textLanguage"); }
+            get { return m_textLanguage; }
+            set { SetText(ref m_textLanguage, value, "textLanguage"); }
         }
     }
 }

@@ -12,14 +12,14 @@ namespace SYLELIA.System4000
     {
         private UInt16 _codeWert;
         private Ebene _ebene;
-        private Byte _std_Cassetten;
-        private Byte _std_Einzahlen;
-        private Byte _std_Codeset;
+        private Byte m_std_Cassetten;
+        private Byte m_std_Einzahlen;
+        private Byte m_std_Codeset;
         private string _qUAVIDEX_Code = "";
         private string _qUAVIDEX_CodeDesc = "";
         private string _artikelNr = "";
-        private string _cfg_FixText = "";
-        private string _cfg_HST = "";
+        private string m_cfg_FixText = "";
+        private string m_cfg_HST = "";
 
         public string CodeWert
         {
@@ -35,20 +35,20 @@ namespace SYLELIA.System4000
 
         public string std_Cassetten
         {
-            get { return _std_Cassetten.ToString(); }
-            set { SetValue(ref _std_Cassetten, Convert.ToByte(value), "std_Cassetten"); }
+            get { return m_std_Cassetten.ToString(); }
+            set { SetValue(ref m_std_Cassetten, Convert.ToByte(value), "std_Cassetten"); }
         }
 
         public string std_Einzahlen
         {
-            get { return _std_Einzahlen.ToString(); }
-            set { SetValue(ref _std_Einzahlen, Convert.ToByte(value), "std_Einzahlen"); }
+            get { return m_std_Einzahlen.ToString(); }
+            set { SetValue(ref m_std_Einzahlen, Convert.ToByte(value), "std_Einzahlen"); }
         }
 
         public string std_Codeset
         {
-            get { return _std_Codeset.ToString(); }
-            set { SetValue(ref _std_Codeset, Convert.ToByte(value), "std_Codeset"); }
+            get { return m_std_Codeset.ToString(); }
+            set { SetValue(ref m_std_Codeset, Convert.ToByte(value), "std_Codeset"); }
         }
 
         public string QUAVIDEX_Code
@@ -71,14 +71,14 @@ namespace SYLELIA.System4000
 
         public string cfg_FixText
         {
-            get { return _cfg_FixText; }
-            set { SetText(ref _cfg_FixText, value, "cfg_FixText"); }
+            get { return m_cfg_FixText; }
+            set { SetText(ref m_cfg_FixText, value, "cfg_FixText"); }
         }
 
         public string cfg_HST
         {
-            get { return _cfg_HST; }
-            set { SetText(ref _cfg_HST, value, "cfg_HST"); }
+            get { return m_cfg_HST; }
+            set { SetText(ref m_cfg_HST, value, "cfg_HST"); }
         }
 
         [Browsable(false)]
@@ -100,18 +100,18 @@ namespace SYLELIA.System4000
         {
             DataClasses_Help.WriteValue(binaryWriter, _codeWert);
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_ebene);
-            DataClasses_Help.WriteValue(binaryWriter, _std_Cassetten);
-            DataClasses_Help.WriteValue(binaryWriter, _std_Einzahlen);
-            DataClasses_Help.WriteValue(binaryWriter, _std_Codeset);
+            DataClasses_Help.WriteValue(binaryWriter, m_std_Cassetten);
+            DataClasses_Help.WriteValue(binaryWriter, m_std_Einzahlen);
+            DataClasses_Help.WriteValue(binaryWriter, m_std_Codeset);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
             _codeWert = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _ebene = (Ebene)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _std_Cassetten = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _std_Einzahlen = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _std_Codeset = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_std_Cassetten = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_std_Einzahlen = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_std_Codeset = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
         }
     }
 }

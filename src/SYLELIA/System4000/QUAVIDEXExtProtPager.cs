@@ -15,7 +15,7 @@ namespace SYLELIA.System4000
         private UInt16 _position;
         private Byte _cond;
         private string _name = "";
-        private string _rule = "";
+        private string m_rule = "";
 
         /// <summary>
         /// The pager's name as shown in lists.
@@ -66,8 +66,8 @@ namespace SYLELIA.System4000
 
         public string rule
         {
-            get { return _rule; }
-            set { SetText(ref _rule, value, "rule"); }
+            get { return m_rule; }
+            set { SetText(ref m_rule, value, "rule"); }
         }
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)

@@ -12,7 +12,7 @@ namespace SYLELIA.System4000
     {
         private UInt16 _indLfdNr;
         private UInt16 _zeile;
-        private string _rule = "";
+        private string m_rule = "";
 
         public string IndLfdNr
         {
@@ -34,8 +34,8 @@ namespace SYLELIA.System4000
 
         public string rule
         {
-            get { return _rule; }
-            set { SetText(ref _rule, value, "rule"); }
+            get { return m_rule; }
+            set { SetText(ref m_rule, value, "rule"); }
         }
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)

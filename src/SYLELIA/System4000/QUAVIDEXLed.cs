@@ -10,7 +10,7 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXLed : QuavidexDataBaseClass
     {
-        private QUAVIDEXLed_LedIDEnum _ledID;
+        private QUAVIDEXLed_LedIDEnum m_ledID;
         private bool _isFixed;
         private QUAVIDEXLed_FbfFunctionEnum _fbfFunctionType;
         private Byte _derivatStation;
@@ -58,8 +58,8 @@ namespace SYLELIA.System4000
 
         public QUAVIDEXLed_LedIDEnum ledID
         {
-            get { return _ledID; }
-            set { SetValue(ref _ledID, value, "ledID"); }
+            get { return m_ledID; }
+            set { SetValue(ref m_ledID, value, "ledID"); }
         }
 
         public bool IsFixed
@@ -106,7 +106,7 @@ namespace SYLELIA.System4000
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
-            DataClasses_Help.WriteValue(binaryWriter, (Byte)_ledID);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)m_ledID);
             DataClasses_Help.WriteValue(binaryWriter, (Byte)(_isFixed ? 1 : 0));
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_fbfFunctionType);
             DataClasses_Help.WriteValue(binaryWriter, _derivatStation);
@@ -115,7 +115,7 @@ namespace SYLELIA.System4000
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
-            _ledID = (QUAVIDEXLed_LedIDEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_ledID = (QUAVIDEXLed_LedIDEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _isFixed = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
             _fbfFunctionType = (QUAVIDEXLed_FbfFunctionEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _derivatStation = DataClasses_Help.ReadValue<Byte>(br, ref lenght);

@@ -10,12 +10,12 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXString : QuavidexDataBaseClass
     {
-        private string _textLanguage = "";
+        private string m_textLanguage = "";
 
         public string textLanguage
         {
-            get { return _textLanguage; }
-            set { SetText(ref _textLanguage, value, "textLanguage"); }
+            get { return m_textLanguage; }
+            set { SetText(ref m_textLanguage, value, "textLanguage"); }
         }
 
         [Browsable(false)]

@@ -10,7 +10,7 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXTaste : QuavidexDataBaseClass
     {
-        private QUAVIDEXTaste_TastenIDEnum _tastenID;
+        private QUAVIDEXTaste_TastenIDEnum m_tastenID;
 
         public enum QUAVIDEXTaste_TastenIDEnum : byte
         {
@@ -32,18 +32,18 @@ namespace SYLELIA.System4000
 
         public QUAVIDEXTaste_TastenIDEnum tastenID
         {
-            get { return _tastenID; }
-            set { SetValue(ref _tastenID, value, "tastenID"); }
+            get { return m_tastenID; }
+            set { SetValue(ref m_tastenID, value, "tastenID"); }
         }
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
-            DataClasses_Help.WriteValue(binaryWriter, (Byte)_tastenID);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)m_tastenID);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
-            _tastenID = (QUAVIDEXTaste_TastenIDEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_tastenID = (QUAVIDEXTaste_TastenIDEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
         }
     }
 }

@@ -16,8 +16,8 @@ namespace SYLELIA.System4000
         private UInt16 _length;
         private UInt16 _zeile;
         private UInt16 _position;
-        private QUAVIDEXTextTrigger_OptionEnum _optIn;
-        private string _rule = "";
+        private QUAVIDEXTextTrigger_OptionEnum m_optIn;
+        private string m_rule = "";
 
         public enum QUAVIDEXTextTrigger_OptionEnum : byte
         {
@@ -63,8 +63,8 @@ namespace SYLELIA.System4000
 
         public QUAVIDEXTextTrigger_OptionEnum optIn
         {
-            get { return _optIn; }
-            set { SetValue(ref _optIn, value, "optIn"); }
+            get { return m_optIn; }
+            set { SetValue(ref m_optIn, value, "optIn"); }
         }
 
         [Browsable(false)]
@@ -75,8 +75,8 @@ namespace SYLELIA.System4000
 
         public string rule
         {
-            get { return _rule; }
-            set { SetText(ref _rule, value, "rule"); }
+            get { return m_rule; }
+            set { SetText(ref m_rule, value, "rule"); }
         }
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
@@ -87,7 +87,7 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, _length);
             DataClasses_Help.WriteValue(binaryWriter, _zeile);
             DataClasses_Help.WriteValue(binaryWriter, _position);
-            DataClasses_Help.WriteValue(binaryWriter, (Byte)_optIn);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)m_optIn);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
@@ -98,7 +98,7 @@ namespace SYLELIA.System4000
             _length = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _zeile = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _position = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _optIn = (QUAVIDEXTextTrigger_OptionEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_optIn = (QUAVIDEXTextTrigger_OptionEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
         }
     }
 }

@@ -1,9 +1,89 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 
 namespace SYLELIA.System4000
 {
+    /// <summary>
+    /// Record of the table TKDIMTConnectEntryList of FixHeaderClass.
+    /// </summary>
     [Serializable]
-    public partial class TKDIMTConnectEntry
+    public partial class TKDIMTConnectEntry : QuavidexDataBaseClass
     {
+        private Byte m_iSrc;
+        private LogicConnect_e _logicConnect;
+        private Byte m_iConnInfo;
+        private eObjectType _objectType;
+        private UInt16 _objectNumber;
+
+        public enum LogicConnect_e : byte
+        {
+            LogicConnectStart,
+            Logic,
+            Out,
+            User1
+        }
+
+        [Flags]
+        public enum ConnInfoEnum : byte
+        {
+            New = 0x00,
+            Takt = 0x01,
+            UTakt = 0x02,
+            TAlarm = 0x04,
+            TVoralarm = 0x08,
+            TStoerung = 0x10,
+            STk = 0x20,
+            SLb = 0x40,
+            Einbez_Zentr = 0x80
+        }
+
+        public Byte iSrc
+        {
+            get { return m_iSrc; }
+            set { SetValue(ref m_iSrc, value, "iSrc"); }
+        }
+
+        public LogicConnect_e LogicConnect
+        {
+            get { return _logicConnect; }
+            set { SetValue(ref _logicConnect, value, "LogicConnect"); }
+        }
+
+        public Byte iConnInfo
+        {
+            get { return m_iConnInfo; }
+            set { SetValue(ref m_iConnInfo, value, "iConnInfo"); }
+        }
+
+        public eObjectType ObjectType
+        {
+            get { return _objectType; }
+            set { SetValue(ref _objectType, value, "ObjectType"); }
+        }
+
+        public UInt16 ObjectNumber
+        {
+            get { return _objectNumber; }
+            set { SetValue(ref _objectNumber, value, "ObjectNumber"); }
+        }
+
+        protected override void ExportFields(EndianBinaryWriter binaryWriter)
+        {
+            DataClasses_Help.WriteValue(binaryWriter, m_iSrc);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)_logicConnect);
+            DataClasses_Help.WriteValue(binaryWriter, m_iConnInfo);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)_objectType);
+            DataClasses_Help.WriteValue(binaryWriter, _objectNumber);
+        }
+
+        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
+        {
+            m_iSrc = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _logicConnect = (LogicConnect_e)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_iConnInfo = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _objectType = (eObjectType)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _objectNumber = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+        }
     }
 }

@@ -1,9 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 
 namespace SYLELIA.System4000
 {
+    /// <summary>
+    /// Record of the table TKDIMTLogicMacroList of FixHeaderClass.
+    /// </summary>
     [Serializable]
-    public partial class TKDIMTLogicMacro
+    public partial class TKDIMTLogicMacro : QuavidexDataBaseClass
     {
     }
 }
