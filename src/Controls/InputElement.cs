@@ -90,9 +90,9 @@ namespace Controls
         {
             string[] columns = new string[]
             {
-                "DA", Input.Devicelabel, Input.InputDevice.Name, Input.Input.type.ToString(), Input.Pin,
-                Input.Input.code.ToString(), Input.Input.Name, Input.InputDevice.type.ToString(),
-                Input.Input.ByteAddress, Input.Input.BitAddressForInput
+                "DA", Input.Devicelabel, Input.DeviceName, Input.Interface.ToString(), Input.Pin,
+                Input.Code.ToString(), Input.Name, Input.Type.ToString(),
+                Input.Address, Input.BitAddress
             };
             return string.Join(TextOfWELVIREL.strSepCsv, columns);
         }

@@ -124,7 +124,7 @@ public partial class LogicTable : UserControl
 		{
 			// The aliases to shift are worked out before the row is deleted, because the lookup
 			// depends on where the row sits in the table.
-			var _updatereqalias = getUpdateAliasse(_ele, _funcalias.TableIndex, fixHeader.m_funcaliasse.ToList());
+			var _updatereqalias = getUpdateAliasse(_ele, _funcalias.TableIndex, fixHeader.TKDIMTFuncAliasList.ToList());
 			
 			userDeleteRow(_ele, _funcalias.TableIndex);
 
@@ -135,7 +135,7 @@ public partial class LogicTable : UserControl
 		}
 
 		// The alias itself is removed only after all of its rows are gone.
-		bool _retremove = fixHeader.m_funcaliasse.Remove(_funcalias);
+		bool _retremove = fixHeader.TKDIMTFuncAliasList.Remove(_funcalias);
 	}
 
 	/// <summary>
@@ -148,7 +148,7 @@ public partial class LogicTable : UserControl
 		List<LogicElement> _retElements = new List<LogicElement>();
 		List<LogicElement> _logele = new List<LogicElement>();
 
-		List<TKDIMTFuncAlias> _allFunctions = (from a in fixHeader.m_funcaliasse where a.TableIndex == _TableIdent select a).ToList();
+		List<TKDIMTFuncAlias> _allFunctions = (from a in fixHeader.TKDIMTFuncAliasList where a.TableIndex == _TableIdent select a).ToList();
 
 		if (_TableIdent == eTableIndexMacro.tablemacro)
 		{

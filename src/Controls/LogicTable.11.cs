@@ -18,7 +18,7 @@ namespace Controls
 			{
 				return list;
 			}
-			if (fixHeader.In.Count == 0)
+			if (fixHeader.TKDIMTInList.Count == 0)
 			{
 				return list;
 			}
@@ -81,14 +81,14 @@ namespace Controls
             var dictionary = new Dictionary<eInterface, Dictionary<int, int>>();
             foreach (var output in m_outelements)
             {
-                if (!dictionary.ContainsKey(output.Element.Type))
-                    dictionary.Add(output.Element.Type, new Dictionary<int, int>());
-                if (!dictionary[output.Element.Type].ContainsKey(output.Address))
-                    dictionary[output.Element.Type].Add(output.Address, 0);
+                if (!dictionary.ContainsKey(output.Element.Interface))
+                    dictionary.Add(output.Element.Interface, new Dictionary<int, int>());
+                if (!dictionary[output.Element.Interface].ContainsKey(output.Address))
+                    dictionary[output.Element.Interface].Add(output.Address, 0);
                 // Numbering is kept per interface type and address, counting from 0 in list order.
                 // Two outputs of one type at address 3 get indexes 0 and 1, and a third at address
                 // 4 starts again at 0.
-                output.Index = dictionary[output.Element.Type][output.Address]++;
+                output.Index = dictionary[output.Element.Interface][output.Address]++;
             }
         }
 
@@ -130,13 +130,13 @@ namespace Controls
 		/// <summary>
 		/// Percent of table capacity. For example, 80 logic rows give 80 * 100 / 320 = 25.
 		/// </summary>
-		public float UsageCountLogic => fixHeader.Logic.Count() * 100f / 320f;
+		public float UsageCountLogic => fixHeader.TKDIMTLogicList.Count() * 100f / 320f;
 
-		public float UsageCountMacro => fixHeader.LogicMacro.Count() * 100f / 100f;
+		public float UsageCountMacro => fixHeader.TKDIMTLogicMacroList.Count() * 100f / 100f;
 
-		public float UsageCountInput => fixHeader.In.Count() * 100f / 32f;
+		public float UsageCountInput => fixHeader.TKDIMTInList.Count() * 100f / 32f;
 
-		public float UsageCountOutput => fixHeader.Out.Count() * 100f / 32f;
+		public float UsageCountOutput => fixHeader.TKDIMTOutList.Count() * 100f / 32f;
 
 		public int WarningCount => (from x in CheckResults
 			where x != null && x.eMessage == ExceptionLevel.WARNUNG

@@ -33,7 +33,7 @@ namespace Controls
 
                 // Global variables are those order-memory entries whose table index is Globvar;
                 // the same list feeds every logic row below.
-                var list = fixHeader.GetOrderMemory().Where(mem => mem.MemoryType.ETableIndex == (byte)eTableIndexMacro.tableglobvar).ToList();
+                var list = fixHeader.TKDIMTFuncAliasList.Where(mem => mem.TableIndex == eTableIndexMacro.tableglobvar).ToList();
                 var listGlobVarElements = list.Select(alias => new GlobVarElement(alias)).ToList();
                 m_globvarElements = listGlobVarElements;
 
@@ -48,33 +48,33 @@ namespace Controls
 
                 // Only macro entries with a subtype above zero become macro configurations and
                 // alias connections for the logic rows.
-                var listMacros = fixHeader.GetOrderMemory().Where(mem => mem.MemoryType.ETableIndex == (byte)eTableIndexMacro.tablemacro && mem.MemoryType.TMemSubtypeMacro > 0).ToList();
+                var listMacros = fixHeader.TKDIMTFuncAliasList.Where(mem => mem.TableIndex == eTableIndexMacro.tablemacro && (byte)mem.eMakroValueType > 0).ToList();
                 var liste = listMacros.Select(mem => new MacroKonfig(mem)).ToList();
 
-                var listPredefinedMacros = fixHeader.GetOrderMemory().Where(mem => mem.MemoryType.ETableIndex == (byte)eTableIndexMacro.tablemacro && mem.MemoryType.TMemSubtypeMacro > 0).ToList();
+                var listPredefinedMacros = fixHeader.TKDIMTFuncAliasList.Where(mem => mem.TableIndex == eTableIndexMacro.tablemacro && (byte)mem.eMakroValueType > 0).ToList();
                 var listFuncAliasNameConnect = listPredefinedMacros.Select(alias => new FuncAliasNameConnect(alias)).ToList();
 
-                foreach (var logic in fixHeader.GetMemory<TKDIMTLogic>())
+                foreach (var logic in fixHeader.TKDIMTLogicList)
                 {
                     this.m_table.Add(new LogicElement(logic));
                 }
 
-                foreach (var macro in fixHeader.GetMemory<TKDIMTLogicMacro>())
+                foreach (var macro in fixHeader.TKDIMTLogicMacroList)
                 {
                     this.m_tableMacro.Add(new LogicElement(macro));
                 }
 
-                foreach (var output in fixHeader.GetMemory<TKDIMTOut>())
+                foreach (var output in fixHeader.TKDIMTOutList)
                 {
                     m_outelements.Add(new OutputElement(output));
                 }
 
-                foreach (var input in fixHeader.GetMemory<TKDIMTIn>())
+                foreach (var input in fixHeader.TKDIMTInList)
                 {
                     this.m_inputelements.Add(new InputElement(input));
                 }
 
-                foreach (var input in fixHeader.GetMemory<TKDIMTInterrupt>())
+                foreach (var input in fixHeader.TKDIMTInterruptList)
                 {
                     m_interruptelements.Add(new InterruptElement(input));
                 }
@@ -95,7 +95,7 @@ namespace Controls
 
                 // Only macro subtypes 1 and 2 get parameter columns, which fills
                 // functionMacroParameters before the macro rows read it.
-                List<TKDIMTFuncAlias> listMemoryMacros = fixHeader.GetOrderMemory().Where(m => m.MemoryType.ETableIndex == (byte)eTableIndexMacro.tablemacro && (m.MemoryType.TMemSubtypeMacro == 1 || m.MemoryType.TMemSubtypeMacro == 2)).ToList();
+                List<TKDIMTFuncAlias> listMemoryMacros = fixHeader.TKDIMTFuncAliasList.Where(m => m.TableIndex == eTableIndexMacro.tablemacro && ((byte)m.eMakroValueType == 1 || (byte)m.eMakroValueType == 2)).ToList();
                 foreach (TKDIMTFuncAlias memoryMacro in listMemoryMacros)
                 {
                     this.FillColumnsFunction(memoryMacro);
@@ -105,7 +105,7 @@ namespace Controls
                 {
                     // The dictionary indexer throws if the alias found here was not among the
                     // subtype 1 or 2 macros filled above.
-                    TKDIMTFuncAlias alias = this.getFuncAliasForTableLine(logic, fixHeader.GetOrderMemory().ToList(), eTableIndexMacro.tablemacro);
+                    TKDIMTFuncAlias alias = this.getFuncAliasForTableLine(logic, fixHeader.TKDIMTFuncAliasList.ToList(), eTableIndexMacro.tablemacro);
 
                     logic.CreateRowDataViewTable(this.m_tableMacro, null, null, null, listGlobVarElements, liste, functionMacroParameters[alias], null);
                 }

@@ -35,9 +35,9 @@ namespace Controls
                     }
                     SYLELIA.System4000.TKDIMTOut tmp = _output.Generate_TKDIMT();
                     // The id is the current object count offset by 2000.
-                    int id = fixHeader.m_Generate_TKDIM.Count + 2000;
+                    int id = fixHeader.TKDIMTOutList.Count + 2000;
                     tmp.mio_Values.Add(ref id);
-                    fixHeader.m_Generate_TKDIM.Add(_output.Generate_TKDIMT());
+                    fixHeader.TKDIMTOutList.Add(_output.Generate_TKDIMT());
                     GenerateInputElements(_output.Generate_TKDIMT());
                     return m_outelements[m_outelements.Count - 1];
                 }
@@ -116,7 +116,7 @@ namespace Controls
             List<ConnectEntry> _ConstInputs = _Entrys.Where(arg => arg.Input.type == eObjectType.Constant).ToList();
             List<ConnectEntry> _ConstOutputs = _Entrys.Where(arg => arg.Output.type == eObjectType.Constant).ToList();
             // The current KDF list is rebuilt from scratch on every call.
-            fixHeader.mi_KDFListCurrently.Clear();
+            fixHeader.TKDIMTConnectEntryList.Clear();
 
             foreach (ConnectEntry t in _ConstInputs)
             {
@@ -198,7 +198,7 @@ namespace Controls
                 _flags |= 32;
             }
             quavidexConnEntry.mio_Values.Add(ref _flags);
-            fixHeader.mi_KDFListCurrently.Add(quavidexConnEntry);
+            fixHeader.TKDIMTConnectEntryList.Add(quavidexConnEntry);
             if (_connentry.Input.type == eObjectType.Constant)
             {
                 // Input is Const. Write Const Value
@@ -209,7 +209,7 @@ namespace Controls
                 // record's third value is that index rather than an object id.
                 int _inputConstVal = System.Convert.ToInt32(_connentry.Output.index);
                 quavidexConnEntry.mio_Values.Add(ref _inputConstVal);
-                fixHeader.mi_KDFListCurrently.Add(quavidexConnEntry);
+                fixHeader.TKDIMTConnectEntryList.Add(quavidexConnEntry);
             }
             else
             {
@@ -222,7 +222,7 @@ namespace Controls
                     quavidexConnEntry.mio_Values.Add(ref _objectid);
                     quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.ConnectInput);
                     quavidexConnEntry.mio_Values.Add(t.mio_Values[0]);
-                    fixHeader.mi_KDFListCurrently.Add(quavidexConnEntry);
+                    fixHeader.TKDIMTConnectEntryList.Add(quavidexConnEntry);
                 }
             }
             // One record is written per generated output object, each carrying the object id and
@@ -234,7 +234,7 @@ namespace Controls
                 quavidexConnEntry.mio_Values.Add(ref _objectid);
                 quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.ConnectOutput);
                 quavidexConnEntry.mio_Values.Add(t.mio_Values[0]);
-                fixHeader.mi_KDFListCurrently.Add(quavidexConnEntry);
+                fixHeader.TKDIMTConnectEntryList.Add(quavidexConnEntry);
             }
         }
         #endregion

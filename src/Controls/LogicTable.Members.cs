@@ -158,7 +158,7 @@ namespace Controls
         /// </summary>
         private TKDIMTFuncAlias getLogicElementType(LogicElement _logele)
         {
-            return getFuncAliasForTableLine(_logele, fixHeader.GetOrderMemory().ToList(), eTableIndexMacro.tablemacro);
+            return getFuncAliasForTableLine(_logele, fixHeader.TKDIMTFuncAliasList.ToList(), eTableIndexMacro.tablemacro);
         }
 
         /// <summary>

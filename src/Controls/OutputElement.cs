@@ -72,8 +72,8 @@ namespace Controls
         {
             string[] columns = new string[]
             {
-                "DO", Output.Devicelabel, Output.OutputDevice.Name, Output.Output.type.ToString(),
-                Output.Output.number, Output.Output.ByteAddress, Output.Output.flags.ToString()
+                "DO", Output.Devicelabel, Output.DeviceName, Output.Interface.ToString(),
+                Output.Number, Output.Address, Output.Flags.ToString()
             };
             return string.Join(TextOfWELVIREL.strSepCsv, columns);
         }

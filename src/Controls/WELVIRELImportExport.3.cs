@@ -89,13 +89,13 @@ namespace Controls
                                 {
                                     tkdin = new TKDIMTIn();
                                     tkdin.Devicelabel = "";
-                                    tkdin.Input.code = codesEnumWELVIREL.eing_WELVIREL;
-                                    tkdin.Input.Name = "";
-                                    tkdin.InputDevice.type = DeviceType.DEV_IN;
-                                    tkdin.InputDevice.Name = "DA";
-                                    tkdin.Input.ByteAddress = "";
-                                    tkdin.Input.BitAddressForInput = "";
-                                    tkdin.Input.type = eInterface.E24;
+                                    tkdin.Code = codesEnumWELVIREL.eing_WELVIREL;
+                                    tkdin.Name = "";
+                                    tkdin.Type = DeviceType.DEV_IN;
+                                    tkdin.DeviceName = "DA";
+                                    tkdin.Address = "";
+                                    tkdin.BitAddress = "";
+                                    tkdin.Interface = eInterface.E24;
                                     tkdin.Pin = q.ToString();
                                     new_in = WelviRelFunces.CreateWELVIRELInput(tkdin);
                                     list_in.Add(new_in);
@@ -108,16 +108,16 @@ namespace Controls
                             tkdin.Devicelabel = InputLine[r.DevicelabelIndex];
                             // Enum.Parse ignores case but throws on an unknown code.
                             // Convert.ToInt32 on the pin throws if the value is not a number.
-                            tkdin.Input.code = (codesEnumWELVIREL)Enum.Parse(typeof(codesEnumWELVIREL), InputLine[r.InputCodeIndex], true);
-                            tkdin.Input.Name = InputLine[r.InputNameIndex];
-                            tkdin.InputDevice.type = (DeviceType)Enum.Parse(typeof(DeviceType), InputLine[r.DeviceTypeIndex], true);
-                            tkdin.InputDevice.Name = InputLine[r.DeviceNameIndex];
-                            tkdin.Input.ByteAddress = InputLine[r.ByteAddressIndex];
-                            tkdin.Input.BitAddressForInput = InputLine[r.BitAdressIndex];
+                            tkdin.Code = (codesEnumWELVIREL)Enum.Parse(typeof(codesEnumWELVIREL), InputLine[r.InputCodeIndex], true);
+                            tkdin.Name = InputLine[r.InputNameIndex];
+                            tkdin.Type = (DeviceType)Enum.Parse(typeof(DeviceType), InputLine[r.DeviceTypeIndex], true);
+                            tkdin.DeviceName = InputLine[r.DeviceNameIndex];
+                            tkdin.Address = InputLine[r.ByteAddressIndex];
+                            tkdin.BitAddress = InputLine[r.BitAdressIndex];
                             // The third argument is true here and false for outputs. The same
                             // interface column is resolved in two different ways.
-                            interfaceindex = GetInterfaceIndex(InputLine[r.InterfaceIndex], m_globalviewitem.m_interfaceDict, true, 0);
-                            tkdin.Input.type = m_globalviewitem.GetInterface(interfaceindex);
+                            interfaceindex = GetInterfaceIndex(InputLine[r.InterfaceIndex], m_globalviewitem.LogicTableControl.m_interfaceDict, true, 0);
+                            tkdin.Interface = (eInterface)interfaceindex;
                             // Converting the pin to a number and back trims text such as a leading
                             // zero. Example: "07" becomes "7".
                             tkdin.Pin = Convert.ToInt32(InputLine[r.PinIndex]).ToString();
@@ -132,12 +132,12 @@ namespace Controls
                                 for (int w = last_outputnr; w < Convert.ToInt32(InputLine[r.OutputNumberIndex]) - last_outputnr - 1; w = w + 1)
                                 {
                                     tkdout = new TKDIMTOut();
-                                    tkdout.Output.number = (w + 1).ToString();
-                                    tkdout.Output.type = eInterface.A16;
+                                    tkdout.Number = (w + 1).ToString();
+                                    tkdout.Interface = eInterface.A16;
                                     tkdout.Devicelabel = "";
-                                    tkdout.OutputDevice.Name = "DA";
-                                    tkdout.Output.ByteAddress = "";
-                                    tkdout.Output.flags = eOutFlags.NORMAL;
+                                    tkdout.DeviceName = "DA";
+                                    tkdout.Address = "";
+                                    tkdout.Flags = eOutFlags.LOESCHEND;
                                     new_out = WelviRelFunces.CreateWELVIRELOutput(tkdout);
                                     list_out.Add(new_out);
                                 }
@@ -146,13 +146,13 @@ namespace Controls
                             tkdout = new TKDIMTOut();
                             // The output number is stored as written, unlike the input pin, which
                             // is converted to a number first.
-                            tkdout.Output.number = InputLine[r.OutputNumberIndex];
-                            interfaceindex = GetInterfaceIndex(InputLine[r.InterfaceIndex], m_globalviewitem.m_interfaceDict, false, 0);
-                            tkdout.Output.type = m_globalviewitem.GetInterface(interfaceindex);
+                            tkdout.Number = InputLine[r.OutputNumberIndex];
+                            interfaceindex = GetInterfaceIndex(InputLine[r.InterfaceIndex], m_globalviewitem.LogicTableControl.m_interfaceDict, false, 0);
+                            tkdout.Interface = (eInterface)interfaceindex;
                             tkdout.Devicelabel = InputLine[r.DevicelabelIndex];
-                            tkdout.OutputDevice.Name = InputLine[r.DeviceNameIndex];
-                            tkdout.Output.ByteAddress = InputLine[r.OutputPta2Index];
-                            tkdout.Output.flags = (eOutFlags)Enum.Parse(typeof(eOutFlags), InputLine[r.OutputFlagsIndex], true);
+                            tkdout.DeviceName = InputLine[r.DeviceNameIndex];
+                            tkdout.Address = InputLine[r.OutputPta2Index];
+                            tkdout.Flags = (eOutFlags)Enum.Parse(typeof(eOutFlags), InputLine[r.OutputFlagsIndex], true);
                             new_out = WelviRelFunces.CreateWELVIRELOutput(tkdout);
                             list_out.Add(new_out);
                             break;

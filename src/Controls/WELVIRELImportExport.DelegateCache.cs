@@ -18,6 +18,34 @@ namespace Controls
             internal static Func<InterruptElement, bool> InterruptElementFilter;
 
             /// <summary>
+            /// Aliases of the function import that connect functions: those outside the global
+            /// variable table.
+            /// </summary>
+            internal bool IsFuncAliasKindA(SYLELIA.System4000.TKDIMTFuncAlias alias)
+            {
+                return alias.tableindex != SYLELIA.System4000.eTableIndexMacro.tableglobvar;
+            }
+
+            /// <summary>
+            /// Aliases of the function import that are global variables: those of the global
+            /// variable table.
+            /// </summary>
+            internal bool IsFuncAliasKindB(SYLELIA.System4000.TKDIMTFuncAlias alias)
+            {
+                return alias.tableindex == SYLELIA.System4000.eTableIndexMacro.tableglobvar;
+            }
+
+            internal FuncAliasNameConnect GetFuncAliasConnect(SYLELIA.System4000.TKDIMTFuncAlias alias)
+            {
+                return new FuncAliasNameConnect(alias);
+            }
+
+            internal GlobVarElement GetFuncAliasGlobalVariable(SYLELIA.System4000.TKDIMTFuncAlias alias)
+            {
+                return new GlobVarElement(alias);
+            }
+
+            /// <summary>
             /// Sort key: the LED1 number of a CFG event.
             /// </summary>
             internal int GetLed1Number(CFGEvent cfgEvent)

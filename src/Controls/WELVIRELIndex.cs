@@ -32,7 +32,7 @@ namespace Controls
         public static void WelvirelDeleteIO(System4000.GlobalViewItem _item, eInterface _interface)
         {
             ObservableCollection<InputElement> inputs = _item.m_imtedie.m_listinput;
-            foreach (InputElement input in inputs.Where(i => i.Input.Input.type == _interface).ToList())
+            foreach (InputElement input in inputs.Where(i => i.Input.Interface == _interface).ToList())
             {
                 inputs.Remove(input);
             }
