@@ -70,6 +70,7 @@ namespace Controls
             public TKDIMTOut Output;
         }
 
+        [NonSerialized]
         public LogicTable Table;
         public List<TKDIMTIn> Inputs = new List<TKDIMTIn>();
         public List<TKDIMTOut> Outputs = new List<TKDIMTOut>();

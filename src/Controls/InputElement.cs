@@ -63,7 +63,7 @@ namespace Controls
         public InputElement(System4000.GlobalViewItem _globalviewitem, TKDIMTIn _callerin) : this(_callerin)
         {
             m_globalviewitem = _globalviewitem;
-            _globalviewitem.m_imtedie.m_listinput.Add(this);
+            _globalviewitem.LogicTableControl.m_inputelements.Add(this);
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
+using System4000;
 
 
 namespace Controls
@@ -86,7 +87,7 @@ namespace Controls
 
             // Collapsed elements are captured before the clear and the rebuild so their collapsed
             // state can be restored once the list is replaced.
-            List<InputElement> collabsed = m_globalviewitem.m_imtedie.m_listinput.Where(x => x.m_collapsed == true).ToList();
+            List<InputElement> collabsed = m_globalviewitem.LogicTableControl.m_inputelements.Where(x => x.m_collapsed == true).ToList();
 
             // Only the IN_RFID and IN_INDUCTIVEY interfaces are cleared; without _clearAll,
             // imported rows are added to the existing inputs.
@@ -123,18 +124,18 @@ namespace Controls
                     logicCombination = l.m_listtext[(int)eColumn.bind] == null ? eLogic.and : (eLogic)(int)Old.Helper.GetEnumValueFromString<eLogic>(l.m_listtext[(int)eColumn.bind])
                 };
 
-                // The element is not kept here; the list is rebuilt from IterateInputs afterwards,
+                // The element is not kept here; the list is rebuilt from the table inputs afterwards,
                 // so the constructor is what attaches the new input to the view item.
                 InputElement l_input = new InputElement(m_globalviewitem, WELVIRELParser.ToCallerIn(l_tkdin));
             }
 
             // The order matters: indices are resorted over the current list, the collection is
-            // then replaced from IterateInputs, sorted by index, given back its collapsed flags,
+            // then replaced from the table inputs, sorted by index, given back its collapsed flags,
             // and only then reloaded.
-            WELVIRELIndex.ResortInputIndex(m_globalviewitem, m_globalviewitem.m_imtedie.m_listinput.ToList());
-            m_globalviewitem.m_imtedie.m_listinput = new ObservableCollection<InputElement>(m_globalviewitem.IterateInputs.ToList());
-            WELVIRELIndex.InputListResortByIndex(m_globalviewitem.m_imtedie.m_listinput);
-            WELVIRELIndex.InputApplyCollapsedStatus(collabsed, m_globalviewitem.m_imtedie.m_listinput);
+            WELVIRELIndex.ResortInputIndex(m_globalviewitem, m_globalviewitem.LogicTableControl.m_inputelements.ToList());
+            m_globalviewitem.LogicTableControl.m_inputelements = new ObservableCollection<InputElement>(m_globalviewitem.LogicTableControl.m_inputelements.ToList());
+            WELVIRELIndex.InputListResortByIndex(m_globalviewitem.LogicTableControl.m_inputelements);
+            WELVIRELIndex.InputApplyCollapsedStatus(collabsed, m_globalviewitem.LogicTableControl.m_inputelements);
             WELVIRELIndex.WELVIRELReload(m_globalviewitem);
         }
 
@@ -147,7 +148,7 @@ namespace Controls
         {
             List<TKDIMTIn> l_list = new List<TKDIMTIn>();
 
-            foreach (InputElement l_input in m_globalviewitem.m_imtedie.m_listinput.ToList())
+            foreach (InputElement l_input in m_globalviewitem.LogicTableControl.m_inputelements.ToList())
             {
                 if (l_input != null)
                 {

@@ -31,7 +31,7 @@ namespace Controls
         /// </summary>
         public static void WelvirelDeleteIO(System4000.GlobalViewItem _item, eInterface _interface)
         {
-            ObservableCollection<InputElement> inputs = _item.m_imtedie.m_listinput;
+            ObservableCollection<InputElement> inputs = _item.LogicTableControl.m_inputelements;
             foreach (InputElement input in inputs.Where(i => i.Input.Interface == _interface).ToList())
             {
                 inputs.Remove(input);
