@@ -19,11 +19,11 @@ namespace Controls
         }
 
         /// <summary>
-        /// Liest die Logiktabelle des Elements neu aus seinem KDF-Inhalt.
+        /// Zeigt die Tabelle des Elements mit den geaenderten Listen neu an.
         /// </summary>
         public static void WELVIRELReload(System4000.GlobalViewItem _item)
         {
-            _item.LogicTableControl.FixHeader = _item.KDFContent;
+            _item.LogicTableControl.RefreshElements(_item.LogicTableControl.m_table);
         }
 
         /// <summary>
