@@ -103,6 +103,8 @@ namespace Controls
         /// </summary>
         private void CreateRowsLogicTable(IEnumerable<LogicElement> _elements)
         {
+            if (_elements == null)
+                return;
             foreach (LogicElement element in _elements)
             {
                 int row = LogicGrid.Rows.Add();
