@@ -122,7 +122,13 @@ namespace System4000
              FDA4000 = 54,
              FSB4000 = 55,
              BAFF = 56,
-             UPC4000 = 57
+             UPC4000 = 57,
+             FAS = 58,
+             MELDER = 59,
+             Analog = 60,
+             GlobalVariablen = 61,
+             InterruptElement = 62,
+             OutputElement = 63
         }
 
         /// <summary>
@@ -143,7 +149,8 @@ namespace System4000
              T1 = 2,
              T2 = 3,
              IO = 4,
-             PROC = 5
+             PROC = 5,
+             eKN_maxKNOTEN = 6
 		}
 
         /// <summary>
