@@ -240,7 +240,26 @@ namespace SOLRETEC
 
         COMPRESSED_DATA         = 0x51,
 
-        READ_COMPRESSED         = 0x52
+        READ_COMPRESSED         = 0x52,
+
+        // The names the builders and tasks use for the codes above.
+        SOLRETEC_RecordType_MEM_Write = DATA,
+        SOLRETEC_RecordType_MEM_Read = READ,
+        SOLRETEC_RecordType_MEM_EraseFlashPages = DELETE,
+        SOLRETEC_RecordType_JumpTo = JUMP_TO,
+        eBank_Config = MEMORY_SELECTOR,
+        eBank_Unlock = UNLOCK,
+        eBank_Delete = DELETE,
+        eBank_Use = ROUTING,
+        eExecute = JUMP_TO,
+        Read = READ,
+        SOLRETEC_RoutingEnabled = ROUTING,
+
+        /// <summary>
+        /// A request to the addressed device itself: without data it asks for the pointer list,
+        /// with data its first byte is a service command. Its routed form is ROUTING.
+        /// </summary>
+        SOLRETEC_DirectAccess = READ_POINTER_LIST,
     }
 
     /// <summary>
@@ -311,6 +330,18 @@ namespace SOLRETEC
         MEM_WRITE_ERROR = 0x20,
 
         MEM_CLEAR_ERROR = 0x21,
+
+        // The names the tasks report their outcome under.
+        SOLRETEC_NotSupported = NOT_SUPPORTED,
+        SOLRETEC_NotPossible = NOT_POSSIBLE,
+        SOLRETEC_DataError = DATA_ERROR,
+
+        /// <summary>
+        /// Outcomes on the program's side, never sent by a device, so they lie outside the byte
+        /// range of the NAK codes.
+        /// </summary>
+        SOLRETECError_OK = -1,
+        SOLRETEC_NoAnswer = -2,
     }
 
     /// <summary>
@@ -349,5 +380,13 @@ namespace SOLRETEC.FileOperations
         Text = 0,
 
         Binary = 1,
+
+        // The names the writers use: the text formats, and the record bytes one after another.
+        // XML has no writer of its own and is written as text.
+        DEFAULT = Text,
+        UK_SOLRETEC = 2,
+        US_SOLRETEC = Binary,
+        BINARY = Binary,
+        XML = 3,
     }
 }

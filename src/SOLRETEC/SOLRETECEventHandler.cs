@@ -19,9 +19,9 @@ namespace SOLRETEC
         {
             m_Data = _data;
             m_Result = _result;
-            // Without an explicit record build step, RecordInitResult reports NotRun, so receivers
+            // Without an explicit record build step, RecordInitResult reports NoResult, so receivers
             // can tell "not attempted" from a build outcome.
-            m_RecordInitResult = SOLRETEC_RecordBuildResult.ABP_RecordBuildResult_NotRun;
+            m_RecordInitResult = SOLRETEC_RecordBuildResult.NoResult;
         }
 
         public SOLRETEC_FinishedEventArgs(byte[] _data, SOLRETEC_MasterOperationResult _opResult, SOLRETEC_RecordBuildResult _initResult)
@@ -34,14 +34,14 @@ namespace SOLRETEC
         public SOLRETEC_FinishedEventArgs()
         {
             // The parameterless form leaves m_RecordInitResult at its default enum value, not
-            // ABP_RecordBuildResult_NotRun as the two-argument constructor sets it.
+            // NoResult as the two-argument constructor sets it.
             m_Data = null;
-            // With no data and no outcome supplied, the event reports ABP_SystemFailure, so a
+            // With no data and no outcome supplied, the event reports UnknownError, so a
             // receiver never reads a default result as success.
-            m_Result = SOLRETEC_MasterOperationResult.ABP_SystemFailure;
+            m_Result = SOLRETEC_MasterOperationResult.UnknownError;
         }
 
-        public byte[] Data
+        public byte[] ResultData
         {
             get { return m_Data; }
         }

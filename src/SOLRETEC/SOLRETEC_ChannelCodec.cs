@@ -12,7 +12,8 @@ namespace SOLRETEC
         {
             Idle,
             Escape,
-            Data
+            Data,
+            DataEscape
         };
 
         FrameState m_DecoderState;
@@ -65,16 +66,9 @@ namespace SOLRETEC
                         m_abyStreamBuffer[m_iStreamBufferFilledLength++] = _inputByte;
                         break;
                     }
-                    m_DecoderState = FrameState.Escape;
-                    if (_inputByte == FrameCodec.ETX)
-                    {
-                        // Only the filled part of the shared buffer is passed, so bytes left over
-                        // from longer earlier frames are ignored.
-                        var _decoded = FrameCodec.DataEcapsulationRemoval(m_abyStreamBuffer, 0, m_iStreamBufferFilledLength);
-                        m_OnFrameDecoded(_decoded);
-                        m_DecoderState = FrameState.Idle;
-                        break;
-                    }
+                    // A DLE inside a frame is kept in the buffer; the next byte tells whether it
+                    // ends the frame (ETX) or is a doubled data DLE.
+                    m_DecoderState = FrameState.DataEscape;
                     if (m_iStreamBufferFilledLength >= m_abyStreamBuffer.Length)
                     {
                         m_DecoderState = FrameState.Idle;
@@ -83,6 +77,34 @@ namespace SOLRETEC
                     }
                     m_abyStreamBuffer[m_iStreamBufferFilledLength++] = _inputByte;
 
+                    break;
+
+                case FrameState.DataEscape:
+
+                    if (_inputByte == FrameCodec.ETX)
+                    {
+                        // Only the filled part of the shared buffer is passed, without the DLE in
+                        // front of ETX, so bytes left over from longer earlier frames are ignored.
+                        var _decoded = FrameCodec.DataEcapsulationRemoval(m_abyStreamBuffer, 0, m_iStreamBufferFilledLength - 1);
+                        m_DecoderState = FrameState.Idle;
+                        m_OnFrameDecoded(_decoded);
+                        break;
+                    }
+                    if (_inputByte == FrameCodec.STX)
+                    {
+                        m_DecoderState = FrameState.Data;
+                        m_iStreamBufferFilledLength = 0;
+                        break;
+                    }
+                    if (!m_IsDLE || m_iStreamBufferFilledLength >= m_abyStreamBuffer.Length)
+                    {
+                        m_DecoderState = FrameState.Idle;
+                        m_iStreamBufferFilledLength = 0;
+                        break;
+                    }
+                    // Doubled DLE: both stay in the buffer, DataEcapsulationRemoval makes one of them.
+                    m_abyStreamBuffer[m_iStreamBufferFilledLength++] = _inputByte;
+                    m_DecoderState = FrameState.Data;
                     break;
                 default:
                     // shouldn't ever hit this
@@ -104,6 +126,7 @@ namespace SOLRETEC
             int _sizeOfAllocatedBuffer = _rawFrame.Length * 2 + 4;
             byte[] _buffer = new byte[_sizeOfAllocatedBuffer];
             int _indexBuffer = 0;
+            _buffer[_indexBuffer++] = FrameCodec.DLE;
             _buffer[_indexBuffer++] = FrameCodec.STX;
             for (int i = 0; i < _rawFrame.Length; i++)
             {
@@ -116,6 +139,7 @@ namespace SOLRETEC
                 }
                 _buffer[_indexBuffer++] = _rawFrame[i];
             }
+            _buffer[_indexBuffer++] = FrameCodec.DLE;
             _buffer[_indexBuffer++] = FrameCodec.ETX;
             byte[] _result = new byte[_indexBuffer];
             Buffer.BlockCopy(_buffer, 0, _result, 0, _indexBuffer);

@@ -75,8 +75,8 @@ namespace SOLRETEC
             m_receiveEvent = _receiveEvent;
             m_SerialStream = _serialStream;
 
-            // Clear SerialPort buffer...
-            while (m_SerialStream.Length > 0)
+            // Clear SerialPort buffer... (only a stream that can seek knows what is left in it)
+            while (m_SerialStream.CanSeek && m_SerialStream.Position < m_SerialStream.Length)
             {
                 // The byte value is ignored; reading only advances past it.
                 byte buffer = (byte)m_SerialStream.ReadByte();
@@ -98,6 +98,10 @@ namespace SOLRETEC
             m_SubDeviceState.Active = IntConstants.Get(87284) != 0;
 
             m_finishedEvent = new AutoResetEvent(false);
+            m_registerdRetransmitIDs = new List<ushort>();
+
+            // The tasks find the master of the connected device here (GetSOLRETEC_Master).
+            MasterHost.Master = this;
         }
         /// <summary>
         /// Initializes a new SOLRETEC Master instance.
@@ -145,8 +149,8 @@ namespace SOLRETEC
             {
                 switch (rec.DataTag)
                 {
-                    case SOLRETEC_RecordType.RecordType_4:
-                    case SOLRETEC_RecordType.RecordType_4_5:
+                    case SOLRETEC_RecordType.READ:
+                    case SOLRETEC_RecordType.READ_COMPRESSED:
                         // Sums the 32-bit big-endian length held in the first four data bytes of
                         // each type 4 and 4.5 record, e.g. bytes 00 00 01 00 add 256. The result
                         // starts at 3, so an empty list gives 3. A large prefix can overflow int
@@ -155,7 +159,7 @@ namespace SOLRETEC
                         break;
                     // Type 7 records add their length only when data[0] is below 8 and data[1] is
                     // not 0xff; records that IsWriteRecord treats as writes add nothing here.
-                    case SOLRETEC_RecordType.RecordType_7:
+                    case SOLRETEC_RecordType.ROUTING:
                         // Record data[1] is verbtrag if value = 0xff . 
                         if (rec[0] < 8 && rec[1] != 0xff)
                             length += rec[0] << 24 | rec[1] << 16 | rec[2] << 8 | rec[3];
@@ -169,9 +173,9 @@ namespace SOLRETEC
             // Type 6.2 always counts as a write; type 7 counts only when data[0] < 8 and data[1]
             // is 0xff, which is the opposite of the condition GetRecordLen uses for adding a
             // length.
-            if (_rec.DataTag == SOLRETEC_RecordType.RecordType_6_2)
+            if (_rec.DataTag == SOLRETEC_RecordType.DATA)
                 return true;
-            else if (_rec.DataTag == SOLRETEC_RecordType.RecordType_7)
+            else if (_rec.DataTag == SOLRETEC_RecordType.ROUTING)
                 return _rec[0] < 8 && _rec[1] == 0xff;
 
             return false;
@@ -184,7 +188,7 @@ namespace SOLRETEC
             // they are dropped.
             if (m_Logging)
             {
-                UPC.Get.LogDid.PublishLogMessage(UPC.Get.LogName, _message, Log.LogItems.ProtocolRun);
+                Log.getInstance().UpdateLog(_message, Log.LogItems.SOLRETEC);
             }
         }
         private string DumpData(byte[] datVGL)
@@ -223,7 +227,7 @@ namespace SOLRETEC
             // re-sent copy and is dropped: the iterator, result and received record stay unchanged
             // and no event fires. Failed builds always pass through, so a broken frame is still
             // counted and reported. The list must be non-null before the codec delivers data.
-            if (res == SOLRETEC_RecordBuildResult.BuildResult_Successful && m_registerdRetransmitIDs.Contains(solretec.ID))
+            if (res == SOLRETEC_RecordBuildResult.Record_OK && m_registerdRetransmitIDs.Contains(solretec.RecordCounter))
                 continueCodec = true;
             if (!continueCodec)
             {
@@ -233,7 +237,7 @@ namespace SOLRETEC
                 // number of records only if each one is answered exactly once.
                 m_recordIterator += 1;
                 m_CurrentResult = res;
-                D_DataReceivedEvent(true, m_CurrentReceivedRecord, SOLRETEC_ComDirection.Com_Receive);
+                D_DataReceivedEvent(true, m_CurrentReceivedRecord, SOLRETEC_ComDirection.Receive);
             }
         }
         #endregion
@@ -241,7 +245,7 @@ namespace SOLRETEC
         /// <summary>
         /// Occurs when the operation is finished.
         /// </summary>
-        public event SOLRETEC_OperationFinishedEventHandler OperationFinishedEvent
+        public event SOLRETEC_OperationFinishedEventHandler OperationFinished
         {
             // Custom accessors keep the handlers in private fields so they can be raised directly;
             // Delegate.Combine and Delegate.Remove return new delegates, and removing a handler

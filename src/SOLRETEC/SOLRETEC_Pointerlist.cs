@@ -285,6 +285,19 @@ namespace SOLRETEC
             }
         }
 
+        /// <summary>
+        /// Where a hardware reset starts the device: the bootloader jump-in address and the memory
+        /// of the bootloader.
+        /// </summary>
+        public UInt32 Memory_Address
+        {
+            get { return BootloaderJumpinAddress; }
+        }
+        public byte Memory_NumberOfPages
+        {
+            get { return MemorySelectorBootloaderWrite; }
+        }
+
         public byte[] ApplicationSpecificData
         {
             get

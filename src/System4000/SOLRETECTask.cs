@@ -17,8 +17,13 @@ namespace System4000
 		private const byte C_SENDER_ADDRESS = 2;
 		private const int C_MAX_SOLRETEC_DATA_LENGTH = 25000;
 
-		public enum ErrorLevel { Level1, Level2, Level3 }
-		public enum OperationMode { Bootloader, Applikation, Egal }
+		public enum ErrorLevel { Level1, Level2, Level3,
+			// Levels the windows tell apart besides: entries only for the log, the last entry of a run.
+			debug, NONE, NORMAL, Setting, HandlerCallbackBegin, FINISHED,
+			INFO = Level1, info = Level1, error = Level3, FAILED = Level3 }
+		public enum OperationMode { Bootloader, Applikation, Egal,
+			// The record lists of the windows run in whatever mode the device is in.
+			Release = Egal, einzeln = Egal, Synchron = Egal, DeviceCentralModeNormal = Egal }
 
 		public const int c_NormalWaitTime = 3000;
 		public const int c_EMEMWaitTime = 20000;
@@ -59,6 +64,16 @@ namespace System4000
 			{
 				return this.Logstring;
 			}
+
+			// The names the windows read the entry under.
+			public string Message { get { return this.Logstring; } }
+			public string LogTxt { get { return this.Logstring; } }
+			public string MyMessage { get { return this.Logstring; } }
+			public string ErrorMessage { get { return this.Logstring; } }
+			public string Log { get { return this.Logstring; } }
+			public ErrorLevel ErrorLevel { get { return this.Level; } }
+			public ErrorLevel MyErrorLevel { get { return this.Level; } }
+			public ErrorLevel UpdateUILog { get { return this.Level; } }
 		}
 
 		protected SOLRETECTask(byte _devAdr, EventHandler _endEvent, bool _sendProgress, string _description)
@@ -164,7 +179,8 @@ namespace System4000
 			}
 			else
 			{
-				m_solretecMaster.OperationProgress += new ProgressChangedEventHandler(this.OnOperationProgress);
+				m_solretecMaster.OperationFinished += this.OnNakReceived;
+				m_solretecMaster.ProgressChanged += new ProgressChangedEventHandler(this.OnOperationProgress);
 			}
 
 			return m_solretecMaster;
@@ -187,7 +203,7 @@ namespace System4000
 				// remaining bytes stay zero.
 				byte[] routingData = new byte[26];
 				routingData[0] = _sepDevAdr;
-				routingData[1] = (byte)classPointerListService.e_BaseAdrIndex.EGal;
+				routingData[1] = (byte)ServiceCommand.EGal;
 				byte[] recordData = routingData;
 				SOLRETEC_Record routingRecord = new SOLRETEC_Record();
 				routingRecord.Type = SOLRETEC_RecordType.SOLRETEC_RoutingEnabled;
@@ -215,21 +231,17 @@ namespace System4000
 				this.LogHandlerMessage(string.Format(Functions.GetStringResource("ReadPointerList_StartLog"), this.m_DevAdr, this.m_Description_SOLRETECTask), ErrorLevel.Level3, this.m_DevAdr);
 				List<SOLRETEC_Record> records = new List<SOLRETEC_Record>();
 				records.Add(record);
-				this.m_solretecMaster.OperationStart(records);
-				// The handler is attached after OperationStart, so an answer raised before the
-				// subscription would not reach it and the wait below would run to its full
-				// timeout.
+				// The handler is attached before OperationStart, so no answer can come before it.
 				this.m_solretecMaster.OperationFinished += new SOLRETEC_OperationFinishedEventHandler(delegate(SOLRETEC_FinishedEventArgs e) {
-					// Result code 16 is the only outcome treated as success here; any other result
-					// ends the task with that result and clears the running flag.
-					if ((int)e.Result == 16)
+					// An answer with data is the only outcome treated as success here; any other
+					// result ends the task with that result and clears the running flag.
+					if (e.Result == SOLRETEC_MasterOperationResult.Success)
 					{
 						try
 						{
-							// Only answers shorter than 28 bytes are parsed into a pointer list; a
-							// longer answer ends the task with an error and the method returns
-							// null.
-							if (e.ResultData.Length < 28)
+							// Only answers as long as a pointer list are parsed into one; a shorter
+							// answer ends the task with an error and the method returns null.
+							if (e.ResultData != null && e.ResultData.Length >= SOLRETEC_Pointerlist.POINTERLIST_LENGTH)
 							{
 								pointerList = new SOLRETEC_Pointerlist(e.ResultData);
 								CommData.CommunicationStatistic_LogData(this, e.ResultData);
@@ -253,9 +265,10 @@ namespace System4000
 					}
 					this.m_EvtFinished.Set();
 				});
+				this.m_solretecMaster.OperationStart(records);
 				// The wait is bounded, so on timeout the method returns null just as it does on a
 				// failed or rejected answer.
-				this.m_EvtFinished.WaitOne(SOLRETEC_Operation.SOLRETEC_OP_TIMEOUT + SOLRETEC_Operation.SOLRETEC_OP_TIMEOUT_SC + 10000);
+				this.m_EvtFinished.WaitOne(this.MasterWaitTime + 10000);
 			}
 
 			return pointerList;
@@ -292,17 +305,17 @@ namespace System4000
 				byte[] commandData;
 				if (!(_routingEnabled == true))
 				{
-					// Without routing the command sits in byte 1 after a zero byte; with routing
-					// the routed device address, EGal and the command take bytes 2 to 4.
-					commandData = new byte[2];
-					commandData[1] = (byte)_command;
+					// Without routing the command sits in byte 0, as when data follows; with
+					// routing the routed device address, EGal and the command take bytes 0 to 2.
+					commandData = new byte[1];
+					commandData[0] = (byte)_command;
 				}
 				else
 				{
-					commandData = new byte[5];
-					commandData[2] = _sepDevAdr;
-					commandData[3] = (byte)ServiceCommand.EGal;
-					commandData[4] = (byte)_command;
+					commandData = new byte[3];
+					commandData[0] = _sepDevAdr;
+					commandData[1] = (byte)ServiceCommand.EGal;
+					commandData[2] = (byte)_command;
 				}
 				commandRecord.Data = commandData;
 			}
@@ -356,12 +369,10 @@ namespace System4000
 
 			if (this.m_solretecMaster != null)
 			{
-				// A new handler is added to OperationFinished on every call and none is removed,
-				// so any handlers left from earlier calls on the same master also run when this
-				// operation finishes.
+				// The handler belongs to this operation; the master drops it when it is finished.
 				this.m_solretecMaster.OperationFinished += new SOLRETEC_OperationFinishedEventHandler(delegate(SOLRETEC_FinishedEventArgs e) {
 					Debug.WriteLine("Responded ServiceCommand");
-					if ((int)e.Result == 16)
+					if ((int)e.Result <= SOLRETEC_Master.C_OP_RESULT_OK)
 					{
 						response = e.ResultData;
 						Debug.WriteLine("SOLRETEC_OP_Start_Result_OK");
@@ -396,7 +407,7 @@ namespace System4000
 				this.m_solretecMaster.OperationStart(new List<SOLRETEC_Record>() { record });
 				// Every command waits with the long EEPROM margin added, even when the master was
 				// set up with the normal wait time.
-				this.m_EvtFinished.WaitOne(SOLRETEC_Operation.SOLRETEC_OP_TIMEOUT + SOLRETEC_Operation.SOLRETEC_OP_TIMEOUT_SC + c_EMEMWaitTime);
+				this.m_EvtFinished.WaitOne(this.MasterWaitTime + c_EMEMWaitTime);
 			}
 
 			return response;
@@ -419,9 +430,10 @@ namespace System4000
 			SOLRETEC_Record record;
 			if (_routingEnabled == true)
 			{
-				byte[] routingData = new byte[4];
-				routingData[2] = _sepDevAdr;
-				routingData[3] = (byte)ServiceCommand.EGal;
+				byte[] routingData = new byte[3];
+				routingData[0] = _sepDevAdr;
+				routingData[1] = (byte)ServiceCommand.EGal;
+				routingData[2] = (byte)ServiceCommand.RunGoTo;
 				byte[] recordData = routingData;
 				SOLRETEC_Record routingRecord = new SOLRETEC_Record();
 				routingRecord.Type = SOLRETEC_RecordType.SOLRETEC_RoutingEnabled;
@@ -441,7 +453,7 @@ namespace System4000
 				directRecord.Memory_Address = memoryAddress;
 				directRecord.Memory_NumberOfPages = numberOfPages;
 				// Without routing the record carries only the RunGoTo command; with routing the
-				// data above holds the routed device address and EGal but no command byte.
+				// data above holds the routed device address and EGal in front of it.
 				directRecord.Data = new byte[] { (byte)ServiceCommand.RunGoTo };
 				record = directRecord;
 			}
@@ -453,13 +465,13 @@ namespace System4000
 			}
 
 
+			// A device that restarts may not answer, so no answer also counts as OK; a NAK does not.
+			SOLRETEC_MasterOperationResult resetResult = (SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_OK;
+			this.m_solretecMaster.OperationFinished += delegate(SOLRETEC_FinishedEventArgs e) { if (e.Result == SOLRETEC_MasterOperationResult.NotAcknowledged) resetResult = e.Result; this.m_EvtFinished.Set(); };
 			this.m_solretecMaster.OperationStart(new List<SOLRETEC_Record>() { record });
-			// No handler is attached here, so this wait only ends early if a handler from an
-			// earlier call sets the event; otherwise it runs to its full timeout and the task is
-			// then reported as OK whatever the device answered.
-			this.m_EvtFinished.WaitOne(SOLRETEC_Operation.SOLRETEC_OP_TIMEOUT + SOLRETEC_Operation.SOLRETEC_OP_TIMEOUT_SC + c_NormalWaitTime);
+			this.m_EvtFinished.WaitOne(this.MasterWaitTime + c_NormalWaitTime);
 			this.IsRunning_HandlerMessage(false);
-			this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_OK);
+			this.EndHandlerMessage(resetResult);
 		}
 
 		protected byte[] SendSOLRETECRecord(List<SOLRETEC_Record> _solretecRecords, int _waitTime)
@@ -491,10 +503,17 @@ namespace System4000
 			});
 			this.m_solretecMaster.OperationStart(_solretecRecords);
 
-			// Waits with no timeout; if the master never raises OperationFinished this loop never
-			// ends and blocks the calling thread.
+			// Waits as long as the master may take for all records; a master that never raises
+			// OperationFinished ends the task as timed out.
+			Stopwatch waited = Stopwatch.StartNew();
 			while ((completed == false))
 			{
+				if (waited.ElapsedMilliseconds > (long)this.MasterWaitTime * (_solretecRecords.Count + 1))
+				{
+					this.IsRunning_HandlerMessage(false);
+					this.EndHandlerMessage(SOLRETEC_MasterOperationResult.Timeout);
+					break;
+				}
 				Thread.Sleep(1);
 			}
 
@@ -509,11 +528,11 @@ namespace System4000
 			{
 				// Assumes every progress report carries a ProgressDescription; any other UserState
 				// leaves the reference null and the next line throws.
-				ProgressDescription progressDescription = e.UserState as ProgressDescription;
+				SOLRETEC_ProgressDescription progressDescription = e.UserState as SOLRETEC_ProgressDescription;
 				this.ProgressMin_HandlerMessage(progressDescription.Minimum);
 				this.ProgressMax_HandlerMessage(progressDescription.Maximum);
 				this.Progress_HandlerMessage(progressDescription.Value);
-				this.ProgressText_HandlerMessage(progressDescription.Text);
+				this.ProgressText_HandlerMessage(progressDescription.Message);
 			}
 		}
 

@@ -64,6 +64,34 @@ namespace System4000.ServiceCommands
         SCMD_GET_NETWORK_VARIANT		= 40,        
         SCMD_WRITE_CFEAT                = 41,        
         SCMD_READ_CFEAT                 = 42,
+
+        // The names the tasks and windows use for the commands above.
+        EGal                            = SCMD_NONE,        /* Fuellbyte einer gerouteten Anfrage: egal */
+        MeasureVoltage                  = SCMD_MEASURE_VOLTAGE,
+        GetDeviceVoltage                = SCMD_MEASURE_VOLTAGE,
+        SetVoltage                      = SCMD_SWITCH_VOLTAGE,
+        SWITCH_VOLTAGE                  = SCMD_SWITCH_VOLTAGE,
+        SetAddress                      = SCMD_SETDEVADR,
+        SET_ADDRESS                     = SCMD_SETDEVADR,
+        SERIALNR                        = SCMD_GETSERIAL,
+        GetDualMode                     = SCMD_DUAL_SERVICEMODE,
+        DualRingCommand                 = SCMD_DUAL_SEND_RINGMAN,
+        C2_SendOut_DualRingMan          = SCMD_DUAL_SEND_RINGMAN,
+        GetQUADANORState                = SCMD_GETBMZSTATE,
+        GetDualAlveTroe                 = SCMD_GETDUALALVETROE,
+        GetDeviceState                  = SCMD_GETDEVICESTATE,
+        SCMD_READ_STATE                 = SCMD_GETDEVICESTATE,
+        EXECUTE_READ_FEATURES           = SCMD_GETFEATURES,
+        SwitchMaintenanceMode           = SCMD_WARTUNGSMODE,
+
+        // Commands of the tasks whose codes the list above does not hold; their numbers follow
+        // on from it and are to be checked against the device firmware.
+        RunGoTo,
+        Reset,
+        RunBootloader,
+        RunApplication,
+        SetSerialNo,
+        AddPointer,
     }
 
     /// <summary>
