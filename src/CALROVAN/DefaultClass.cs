@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
+using SYLELIA;
+using Collective = SYLELIA.System4000.Collective;
 
 namespace CALROVAN
 {
@@ -111,7 +113,7 @@ namespace CALROVAN
     }
 
     [Serializable]
-    internal class MemberMetaData
+    internal struct MemberMetaData
     {
         public Int64 Min;
         public UInt64 Max;
@@ -139,16 +141,16 @@ namespace CALROVAN
             EndianBitConverter m_endian;
             m_endian = br.bytes;
             Endianness mEndianness;
-            mEndianness = m_endian.Converter;
+            mEndianness = m_endian.Endianness;
 
             var array = new List<byte>();
             switch (mEndianness)
             {
-                case Endianness.Little:
+                case Endianness.LittleEndian:
                     {
                         for (var j = 0; j < Marshal.SizeOf(typeof(T)); j++)
                         {
-                            var LEIntptrPlace = new IntPtr(handle.AddrOfPinnedObject().ToInt32() + j);
+                            var LEIntptrPlace = IntPtr.Add(handle.AddrOfPinnedObject(), j);
 
                             // Inclusive picks the zero-fill boundary. With a stream length of 10
                             // and lenght 10, Inclusive reads a byte, while the other branch writes
@@ -180,7 +182,7 @@ namespace CALROVAN
                         }
                         break;
                     }
-                case Endianness.Big:
+                case Endianness.BigEndian:
                     {
                         // Big endian reads the full size of T from the stream first, whatever
                         // lenght is. The stream therefore advances by the whole value even when
@@ -194,7 +196,7 @@ namespace CALROVAN
 
                         for (int j = 0; j < Marshal.SizeOf(typeof(T)); j++)
                         {
-                            var p = new IntPtr(handle.AddrOfPinnedObject().ToInt32() + j);
+                            var p = IntPtr.Add(handle.AddrOfPinnedObject(), j);
 
                             if (br.Inclusive)
                             {
