@@ -103,7 +103,7 @@ namespace SOLRETEC
             recE.RecordCounter = (ushort)(ctr++);
 
             // The helper takes recE by ref and advances its RecordCounter.
-            records.AddRange(DataUploadHelpers.CreateUploadDataRecords(_data, _address, ref recE, _blocksize, false, false, 0, _compressed));
+            records.AddRange(FileOperations.SOLRETEC_FirmwareFileBuilder.ConvertToSOLRETEC(_data, _address, ref recE, (ushort)_blocksize, false, false, 0, _compressed));
 
             // Read the counter back from the helper so the closing record follows the last data
             // record.
@@ -135,7 +135,7 @@ namespace SOLRETEC
             // Counter 0 is the opening write record, and data records start at 1.
             recE.RecordCounter = (ushort)(ctr++);
 
-            records.AddRange(DataUploadHelpers.CreateUploadDataRecords(_data, _address, ref recE, _blocksize, false, false, 0, _compressed));
+            records.AddRange(FileOperations.SOLRETEC_FirmwareFileBuilder.ConvertToSOLRETEC(_data, _address, ref recE, (ushort)_blocksize, false, false, 0, _compressed));
 
             // The counter is taken from recE as the upload helper left it.
             ctr = recE.RecordCounter;

@@ -5,6 +5,7 @@ using System.Threading;
 using System.ComponentModel;
 using System4000.Logging;
 using SYLELIA.SyleliaUtils;
+using Sylelia;
 using Singletons;
 
 namespace SOLRETEC

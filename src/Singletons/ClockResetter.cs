@@ -1,5 +1,6 @@
 namespace Singletons {
     using SYLELIA.SyleliaUtils;
+    using Sylelia;
     
     
     internal sealed class ClockResetter {

@@ -108,13 +108,6 @@ namespace Singletons
     {
         internal static readonly DefaultPrirorioSetter Instance;
     }
-    internal sealed class MasterHost
-    {
-        /// <summary>
-        /// Shared main-window reference. It has no locking, so only write it from the UI thread.
-        /// </summary>
-        internal static SOLRETEC.SOLRETEC_Master Master;
-    }
     internal sealed class ObjectStringifier
     {
         protected internal static readonly ObjectStringifier Default;
