@@ -255,7 +255,7 @@ namespace System4000
 						catch (Exception ex)
 						{
 							this.LogHandlerMessage(Resources.GeneralError + ex.ToString(), ErrorLevel.Level3, this.m_DevAdr);
-							MessageBoxResult result = MessageBox.Show(ex.ToString());
+							ShowMessage(ex.ToString());
 						}
 					}
 					else
@@ -545,6 +545,15 @@ namespace System4000
 			}
 
 			this.m_EvtFinished.Set();
+		}
+
+		/// <summary>
+		/// The message box in a method of its own, so the operation handlers do not need the
+		/// window assemblies until a message is shown.
+		/// </summary>
+		private static void ShowMessage(string _text)
+		{
+			MessageBox.Show(_text);
 		}
 
 		#endregion

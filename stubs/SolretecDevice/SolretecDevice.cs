@@ -1,0 +1,231 @@
+// Stands in for a System4000 device on the SOLRETEC protocol (a device is not rebuilt): it reads
+// the records the program's master sends over one end of a StreamPair, acknowledges erase, write
+// and jump into a byte image, returns its pointer list, serves memory reads from the image,
+// answers service commands from the state it holds and NAKs what it does not know.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using HeatshrinkDotNet;
+using SOLRETEC;
+using System4000.ServiceCommands;
+
+namespace Stubs.SolretecDevice
+{
+    public class SolretecDevice : IDisposable
+    {
+        private readonly Stream m_stream;
+        private readonly SOLRETEC_ChannelCodec m_codec;
+        private readonly Thread m_thread;
+        private HeatshrinkHelper m_decompressor;
+        private uint m_decompressAddress;
+
+        /// <summary>Bus address the device answers on.</summary>
+        public byte Address { get; set; }
+
+        /// <summary>The memory the records write to and read from.</summary>
+        public byte[] Image { get; private set; }
+
+        /// <summary>Bytes one DELETE record without end address erases.</summary>
+        public int PageSize { get; set; }
+
+        public byte[] PointerList { get; set; }
+        public byte[] Serial { get; set; }
+        public byte[] Voltage { get; set; }
+        public byte[] DeviceState { get; set; }
+        public byte[] DualAlveTroe { get; set; }
+        public byte[] Features { get; set; }
+
+        /// <summary>Address of the last JUMP_TO record, null before one came.</summary>
+        public uint? JumpedTo { get; private set; }
+
+        /// <summary>Every record the device received, in order.</summary>
+        public List<SOLRETEC_Record> Received { get; private set; }
+
+        /// <summary>Set to make the device NAK every record with this code.</summary>
+        public SOLRETEC_NakType? NakEverything { get; set; }
+
+        public SolretecDevice(Stream _stream, byte _address, int _imageSize)
+        {
+            m_stream = _stream;
+            Address = _address;
+            Image = new byte[_imageSize];
+            for (int i = 0; i < Image.Length; i++)
+                Image[i] = 0xFF;
+            PageSize = 256;
+            PointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
+            Serial = new byte[] { 0x12, 0x34, 0x56, 0x78 };
+            Voltage = new byte[] { 0x00, 0xF0 };
+            DeviceState = new byte[] { 0x01 };
+            DualAlveTroe = new byte[141];
+            Features = new byte[] { 0x01, 0x00, 0x02, 0x00 };
+            Received = new List<SOLRETEC_Record>();
+            m_codec = new SOLRETEC_ChannelCodec(OnFrame);
+            m_thread = new Thread(ReadLoop) { IsBackground = true, Name = "SOLRETEC stand-in device" };
+            m_thread.Start();
+        }
+
+        public void Dispose()
+        {
+            m_stream.Dispose();
+        }
+
+        private void ReadLoop()
+        {
+            byte[] buffer = new byte[512];
+            try
+            {
+                int count;
+                while ((count = m_stream.Read(buffer, 0, buffer.Length)) > 0)
+                {
+                    for (int i = 0; i < count; i++)
+                        m_codec.Decode(buffer[i]);
+                }
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        private void OnFrame(byte[] _frame)
+        {
+            SOLRETEC_Record request = new SOLRETEC_Record();
+            SOLRETEC_RecordBuildResult built = request.Build(_frame);
+            if (built == SOLRETEC_RecordBuildResult.ChecksumError || built == SOLRETEC_RecordBuildResult.RecordLengthToShort || built == SOLRETEC_RecordBuildResult.RecordIntegrityError)
+                return;
+            if (request.DeviceAddress != Address)
+                return;
+            lock (Received)
+                Received.Add(request);
+
+            SOLRETEC_Record reply = new SOLRETEC_Record();
+            reply.DeviceAddress = request.SourceDevice;
+            reply.SourceDevice = Address;
+            reply.RecordCounter = request.RecordCounter;
+            reply.Address = request.Address;
+            reply.MemorySelector = request.MemorySelector;
+            reply.Type = SOLRETEC_RecordType.ACKNOWLEDGE;
+
+            SOLRETEC_NakType? nak = NakEverything;
+            if (nak == null && built == SOLRETEC_RecordBuildResult.UnsupportedRecordType)
+                nak = SOLRETEC_NakType.NOT_SUPPORTED;
+            if (nak == null)
+                nak = Handle(request, reply);
+            if (nak != null)
+            {
+                reply.Type = SOLRETEC_RecordType.NOT_ACKNOWLEDGE;
+                reply.Data = new byte[] { (byte)nak.Value };
+            }
+            byte[] frame = SOLRETEC_ChannelCodec.EncodeFrame(reply.ToByteArray());
+            m_stream.Write(frame, 0, frame.Length);
+        }
+
+        /// <summary>
+        /// Carries out the request; fills the reply with data where there is an answer, returns
+        /// a NAK code where there is none.
+        /// </summary>
+        private SOLRETEC_NakType? Handle(SOLRETEC_Record _request, SOLRETEC_Record _reply)
+        {
+            byte[] data = _request.Data ?? new byte[0];
+            switch (_request.Type)
+            {
+                case SOLRETEC_RecordType.UNLOCK:
+                    return null;
+                case SOLRETEC_RecordType.JUMP_TO:
+                    JumpedTo = _request.Address;
+                    return null;
+                case SOLRETEC_RecordType.DELETE:
+                    {
+                        uint end = data.Length >= 4
+                            ? (uint)(data[0] << 24 | data[1] << 16 | data[2] << 8 | data[3])
+                            : (uint)(_request.Address + PageSize - 1);
+                        if (end >= Image.Length || end < _request.Address)
+                            return SOLRETEC_NakType.UNKNOWN_ADDRESS;
+                        for (uint i = _request.Address; i <= end; i++)
+                            Image[i] = 0xFF;
+                        return null;
+                    }
+                case SOLRETEC_RecordType.DATA:
+                case SOLRETEC_RecordType.MEMORY_SELECTOR:
+                    return Write(_request.Address, data);
+                case SOLRETEC_RecordType.START_COMPRESSED_DATA:
+                    m_decompressor = new HeatshrinkHelper();
+                    m_decompressor.DecompressStart();
+                    m_decompressAddress = _request.Address;
+                    return null;
+                case SOLRETEC_RecordType.COMPRESSED_DATA:
+                    {
+                        if (m_decompressor == null)
+                            return SOLRETEC_NakType.NOT_POSSIBLE;
+                        byte[] plain = m_decompressor.DecompressAddMem(data);
+                        SOLRETEC_NakType? result = Write(m_decompressAddress, plain);
+                        m_decompressAddress += (uint)plain.Length;
+                        return result;
+                    }
+                case SOLRETEC_RecordType.READ:
+                    {
+                        if (data.Length < 4)
+                            return SOLRETEC_NakType.DATA_LENGTH;
+                        uint length = (uint)(data[0] << 24 | data[1] << 16 | data[2] << 8 | data[3]);
+                        if (_request.Address + length > Image.Length)
+                            return SOLRETEC_NakType.UNKNOWN_ADDRESS;
+                        byte[] answer = new byte[length];
+                        Buffer.BlockCopy(Image, (int)_request.Address, answer, 0, (int)length);
+                        _reply.Type = SOLRETEC_RecordType.DATA;
+                        _reply.Data = answer;
+                        return null;
+                    }
+                case SOLRETEC_RecordType.READ_POINTER_LIST:
+                    if (data.Length == 0)
+                        return Answer(_reply, PointerList);
+                    return HandleServiceCommand(data, _reply);
+                default:
+                    return SOLRETEC_NakType.NOT_SUPPORTED;
+            }
+        }
+
+        private SOLRETEC_NakType? HandleServiceCommand(byte[] _data, SOLRETEC_Record _reply)
+        {
+            switch ((ServiceCommand)_data[0])
+            {
+                case System4000.ServiceCommands.ServiceCommand.SCMD_GETSERIAL:
+                    return Answer(_reply, Serial);
+                case System4000.ServiceCommands.ServiceCommand.SCMD_GETDEVADR:
+                    return Answer(_reply, new byte[] { Address });
+                case System4000.ServiceCommands.ServiceCommand.SCMD_SETDEVADR:
+                    if (_data.Length < 2)
+                        return SOLRETEC_NakType.DATA_LENGTH;
+                    Address = _data[1];
+                    return Answer(_reply, new byte[] { Address });
+                case System4000.ServiceCommands.ServiceCommand.SCMD_MEASURE_VOLTAGE:
+                    return Answer(_reply, Voltage);
+                case System4000.ServiceCommands.ServiceCommand.SCMD_GETDEVICESTATE:
+                    return Answer(_reply, DeviceState);
+                case System4000.ServiceCommands.ServiceCommand.SCMD_GETDUALALVETROE:
+                    return Answer(_reply, DualAlveTroe);
+                case System4000.ServiceCommands.ServiceCommand.SCMD_GETFEATURES:
+                    return Answer(_reply, Features);
+                default:
+                    return SOLRETEC_NakType.NOT_SUPPORTED;
+            }
+        }
+
+        private static SOLRETEC_NakType? Answer(SOLRETEC_Record _reply, byte[] _data)
+        {
+            _reply.Type = SOLRETEC_RecordType.DATA;
+            _reply.Data = (byte[])_data.Clone();
+            return null;
+        }
+
+        private SOLRETEC_NakType? Write(uint _address, byte[] _data)
+        {
+            if (_address + _data.Length > Image.Length)
+                return SOLRETEC_NakType.UNKNOWN_ADDRESS;
+            Buffer.BlockCopy(_data, 0, Image, (int)_address, _data.Length);
+            return null;
+        }
+    }
+}

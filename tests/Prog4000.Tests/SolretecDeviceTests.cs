@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using SOLRETEC;
+using SOLRETEC.FileOperations;
+using Stubs.SolretecDevice;
+using System4000;
+using System4000.ServiceCommands;
+using Xunit;
+
+namespace Prog4000.Tests
+{
+    /// <summary>
+    /// The program's master and task manager against the stand-in device (one class: the master
+    /// of the connected device is one for the program).
+    /// </summary>
+    public class SolretecDeviceTests : IDisposable
+    {
+        private const byte DeviceAddress = 5;
+        private readonly SolretecDevice m_device;
+        private readonly SOLRETEC_Master m_master;
+        private readonly SOLRETECTaskManager m_manager = new SOLRETECTaskManager();
+        private readonly Stream m_hostEnd;
+
+        public SolretecDeviceTests()
+        {
+            Tuple<Stream, Stream> pair = StreamPair.Create();
+            m_hostEnd = pair.Item1;
+            m_device = new SolretecDevice(pair.Item2, DeviceAddress, 1024);
+            m_master = new SOLRETEC_Master(m_hostEnd, null);
+            m_master.OperationDelay = 0;
+        }
+
+        public void Dispose()
+        {
+            m_master.Dispose();
+            m_device.Dispose();
+        }
+
+        private T Run<T>(Func<EventHandler, T> _create) where T : SOLRETECTask
+        {
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            T task = _create((sender, e) => done.Set());
+            m_manager.AddTask(task);
+            Assert.True(done.Wait(20000), "task did not end");
+            return task;
+        }
+
+        [Fact]
+        public void TaskManager_ReadsThePointerListAndRunsAServiceCommand()
+        {
+            byte[] pointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
+            pointerList[0] = 3;
+            pointerList[6] = 7;
+            pointerList[10] = 0x01;
+            pointerList[11] = 0x20;
+            pointerList[12] = 0x00; pointerList[13] = 0x10; pointerList[14] = 0x00; pointerList[15] = 0x08;
+            pointerList[52] = (byte)'A'; pointerList[53] = 1;
+            pointerList[54] = (byte)'B'; pointerList[55] = 1;
+            m_device.PointerList = pointerList;
+
+            PointerListReader reader = Run(end => new PointerListReader(DeviceAddress, end, false, "read pointer list"));
+
+            Assert.NotNull(reader.PointerList);
+            Assert.Equal(3, reader.PointerList.ProtocollVersionAA);
+            Assert.Equal(7, reader.PointerList.SoftwareVersionAA);
+            Assert.Equal(0x0120, reader.PointerList.HeaderLength);
+            Assert.Equal(0x08001000u, reader.PointerList.KdfWriteAddress);
+            Assert.StartsWith("AB", reader.PointerList.DeviceIdentString);
+
+            ServiceCommandInvoker invoker = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "serial number", ServiceCommand.SCMD_GETSERIAL, null, false));
+
+            Assert.Equal(m_device.Serial, invoker.CommandResult);
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, invoker.Result);
+        }
+
+        [Fact]
+        public void FirmwareImage_WrittenToTheDevice_ReadsBackEqualWithItsCrc()
+        {
+            byte[] firmware = Enumerable.Range(0, 600).Select(i => (byte)(i * 7 + 0x10)).ToArray();
+            List<SOLRETEC_Record> records = SOLRETEC_FirmwareFileBuilder.ConvertToSOLRETEC(firmware, 64, 4, 256, 0, 0, DeviceAddress, 0, 0, false, false, false);
+
+            SOLRETECDataSender writer = Run(end => new SOLRETECDataSender(DeviceAddress, 0, end, "firmware", records, SOLRETECTask.OperationMode.Egal, false, false));
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, writer.Result);
+            Assert.Equal(0u, m_device.JumpedTo);
+
+            SOLRETECDataSender reader = Run(end => new SOLRETECDataSender(DeviceAddress, 0, end, "read back", SOLRETEC_Commands.ReadCommand(DeviceAddress, 0, 1024, 0), SOLRETECTask.OperationMode.Egal, false, false));
+            byte[] image = reader.Response;
+
+            Assert.Equal(1024, image.Length);
+            Assert.Equal(firmware, image.Take(600).ToArray());
+            Assert.All(image.Skip(600).Take(1024 - 2 - 600), b => Assert.Equal(0xFF, b));
+            // CRC-16/MODBUS over the image padded with 0xFF up to the CRC, stored low byte first.
+            ushort crc = 0xFFFF;
+            foreach (byte b in image.Take(1022))
+            {
+                crc ^= b;
+                for (int i = 0; i < 8; i++)
+                    crc = (ushort)((crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1);
+            }
+            Assert.Equal((byte)crc, image[1022]);
+            Assert.Equal((byte)(crc >> 8), image[1023]);
+        }
+
+        [Fact]
+        public void NakFromTheDevice_EndsTheTaskAsFailure()
+        {
+            m_device.NakEverything = SOLRETEC_NakType.ACCESS_DENIED;
+
+            ServiceCommandInvoker invoker = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "serial number", ServiceCommand.SCMD_GETSERIAL, null, false));
+
+            Assert.Equal(SOLRETEC_MasterOperationResult.NotAcknowledged, invoker.LastError);
+            Assert.Equal(SOLRETEC_NakType.ACCESS_DENIED, invoker.Result);
+            Assert.False(invoker.IsRunning);
+        }
+    }
+}
