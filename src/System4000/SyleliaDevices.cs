@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using SYLELIA.HID_Usb;
 using MainNamespace.GMA4000;
 using MainNamespace.Logging;
 using System4000.Properties;
@@ -150,6 +151,18 @@ namespace System4000
                 return false;
             }
             return Devices.Any((DeviceRecord device) => device.ProductId == _productId && device.VendorId == _vendorId);
+        }
+
+        /// <summary>
+        /// The type of the known device with these ids when it is plugged in, else NONE.
+        /// </summary>
+        public static DeviceTyp IsConnected(string _productId, string _vendorId)
+        {
+            if (!IsSylelia_Known(_productId, _vendorId) || !HID_Stream.IsAttached(new HID_DeviceID(_productId, _vendorId)))
+            {
+                return DeviceTyp.NONE;
+            }
+            return GetDeviceType(_productId, _vendorId);
         }
 
         /// <summary>
