@@ -378,7 +378,7 @@ namespace System4000
 			array[0] = 32;
 			// ActSendDevAdr picks the target, while the raw actSendDevAdr field is passed as well,
 			// so a routed task carries both the gateway and the end device address.
-			taskManager.AddTask(new ServiceTask(devAdr, null, stCommand, command, array, false, actSendDevAdr, routingInfo.IsRouted));
+			taskManager.AddTask(new ServiceCommandInvoker(devAdr, null, stCommand, command, array, false, actSendDevAdr, routingInfo.IsRouted));
 		}
 
 		private void FillDynamicList()
@@ -621,7 +621,7 @@ namespace System4000
 		{
 			// Disabled when offline or while any task in the task manager's list reports
 			// IsTerminated.
-			e.CanExecute = GlobalViewHelpClass.Connection.IsConnected && !m_TaskManager.GetBPTaskList().Any((SOLRETECTask x) => x.IsTerminated());
+			e.CanExecute = GlobalViewHelpClass.Connection.IsConnected && !m_TaskManager.Tasks.Any((SOLRETECTask x) => x.IsTerminated());
 		}
 	}
 }

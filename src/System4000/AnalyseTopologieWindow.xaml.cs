@@ -303,7 +303,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		ShowInTaskbar = false;
 		m_AnalyseIgnoreReadError = false;
 		m_SOLRETECTaskManager = new SOLRETECTaskManager();
-		m_SOLRETECTaskManager.SOLRETECManagerLog += solretecTaskManager_m_SOLRETECManagerLog;
+		m_SOLRETECTaskManager.m_SOLRETECManagerLog += solretecTaskManager_m_SOLRETECManagerLog;
 		DispatcherTimer dispatcherTimer = new DispatcherTimer();
 		// Retry interval of 3 seconds while waiting for a valid live list.
 		dispatcherTimer.Interval = new TimeSpan(0, 0, 0, c_WaitForLifeListValidIntervall);
@@ -687,19 +687,19 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		byte[] array = new byte[24 + 1];
 		array[24] = _device;
 		ServiceCommandInvoker invoker = new ServiceCommandInvoker(arg, ev, msg, svcCmd, array, blocking: true);
-		m_SOLRETECTaskManager.Invoke(invoker);
+		m_SOLRETECTaskManager.AddTask(invoker);
 	}
 
 	public void GetDeviceVoltage(byte _device)
 	{
 		ServiceCommandInvoker invoker = new ServiceCommandInvoker(_device, GetDeviceVoltageHandler, MyResources.GetString("topo_Request_Data"), ServiceCommand.GetDeviceVoltage, null, blocking: true);
-		m_SOLRETECTaskManager.Invoke(invoker);
+		m_SOLRETECTaskManager.AddTask(invoker);
 	}
 
 	public void GetPointerlist(byte _device)
 	{
 		PointerListReader invoker = new PointerListReader(_device, GetPointerlistHandler, allBits: false, MyResources.GetString("topo_Request_Data"));
-		m_SOLRETECTaskManager.Invoke(invoker);
+		m_SOLRETECTaskManager.AddTask(invoker);
 	}
 
 	public void HandleLiveList(DualAlveTroe_t _dualAlveTroe)
@@ -721,7 +721,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		if (m_FirstGeraet.Id == 1)
 		{
 			ServiceCommandInvoker invoker = new ServiceCommandInvoker(1, GetQUADANORStateHandler, MyResources.GetString("msgBox_Abfragen_Text_12"), ServiceCommand.GetQUADANORState, null, blocking: true);
-			m_SOLRETECTaskManager.Invoke(invoker);
+			m_SOLRETECTaskManager.AddTask(invoker);
 		}
 		foreach (byte device2 in _dualAlveTroe.pucLiveList.Where((byte _p2) => _p2 > 0))
 		{
@@ -745,7 +745,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 	{
 		EventHandler ev = LiveListHandler;
 		ServiceCommandInvoker invoker = new ServiceCommandInvoker(2, ev, MyResources.GetString("msgBox_CheckLinkCb_Text_04"), ServiceCommand.GetDualAlveTroe, null, blocking: true);
-		m_SOLRETECTaskManager.Invoke(invoker);
+		m_SOLRETECTaskManager.AddTask(invoker);
 	}
 
 	public void StartTopologieAnalyse()
@@ -775,7 +775,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		// Entry point of the request chain: the dual ring state of address 1 is read first, and
 		// every later step is queued from the handlers.
 		ServiceCommandInvoker invoker = new ServiceCommandInvoker(1, ev, MyResources.GetString("topo_Request_Data"), ServiceCommand.GetDualAlveTroe, null, blocking: true);
-		m_SOLRETECTaskManager.Invoke(invoker);
+		m_SOLRETECTaskManager.AddTask(invoker);
 	}
 
 	private void DualModeStateHandler(object sender, EventArgs e)
@@ -816,7 +816,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			byte[] array = new byte[24 + 1];
 			array[24] = m_FirstGeraet.Id;
 			ServiceCommandInvoker invoker = new ServiceCommandInvoker(byDev, ev, msg, svcCmd, array, blocking: true);
-			m_SOLRETECTaskManager.Invoke(invoker);
+			m_SOLRETECTaskManager.AddTask(invoker);
 		}
 		else
 		{
@@ -843,7 +843,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			// Order matters here: the QUADANOR state is evaluated first, then dual mode is queried. The
 			// dual mode handler then requests the first device's state.
 			ServiceCommandInvoker invoker = new ServiceCommandInvoker(m_FirstGeraet.Id, DualModeStateHandler, MyResources.GetString("msgBox_Abfragen_Text_08"), ServiceCommand.GetDualMode, null, blocking: true);
-			m_SOLRETECTaskManager.Invoke(invoker);
+			m_SOLRETECTaskManager.AddTask(invoker);
 		}
 	}
 
@@ -851,7 +851,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 	{
 		// Handlers are detached on close so that log events or timer ticks arriving later do not
 		// touch the closed window.
-		m_SOLRETECTaskManager.SOLRETECManagerLog -= solretecTaskManager_m_SOLRETECManagerLog;
+		m_SOLRETECTaskManager.m_SOLRETECManagerLog -= solretecTaskManager_m_SOLRETECManagerLog;
 		m_WaitForLifeListValidTimer.Tick -= MWaitForLifeListValidTimerTick;
 		m_WaitAfterLifeListValidTimer.Tick -= m_WaitAfterLifeListValidTimer_Tick;
 	}

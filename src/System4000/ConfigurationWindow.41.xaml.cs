@@ -56,7 +56,7 @@ namespace System4000
 
                 // Runs on every completion, whatever the command or result, so the device list
                 // keeps being polled by queuing the same command with this handler again.
-                Owner.UpdateGsmSOLRETECTaskManager.TaskAdd(new ServiceCommandInvoker(Owner.SelectedGlobalViewItem.deviceAdress, CompletedHandler, "GSM Update Devicelist", ServiceCommands.ServiceCommand.GSM_UPDATE_DEVLIST, null, false));
+                Owner.UpdateGsmSOLRETECTaskManager.AddTask(new ServiceCommandInvoker(Owner.SelectedGlobalViewItem.deviceAdress, CompletedHandler, "GSM Update Devicelist", ServiceCommands.ServiceCommand.GSM_UPDATE_DEVLIST, null, false));
             }
         }
         #endregion

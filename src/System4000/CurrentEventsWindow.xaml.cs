@@ -47,7 +47,7 @@ namespace System4000
             AmemListHead = new ObservableCollection<AMEM_LISTHEAD_CLASS>();
             this.DataContext = AmemListHead;
             IBPTM = new SOLRETECTaskManager();
-            IBPTM.Log += SOLRETECManagerLog;
+            IBPTM.m_SOLRETECManagerLog += SOLRETECManagerLog;
             GlobalViewHelpClass.CheckIfDeviceConnectEvent += this.GlobalViewHelpClass_CheckIfDeviceConnectEvent;
             this.CommandBindings.Add(new CommandBinding(CurrentEventsReadCommand, CurrentEventsReadCommand_Executed, CurrentEventsReadCommand_Enabled));
             this.CommandBindings.Add(new CommandBinding(CloseWindowCommand, CloseWindowCommand_Executed, CloseWindowCommand_Enabled));
@@ -91,7 +91,7 @@ namespace System4000
                 // ReadAmemProz is the callback for this read, so each step is queued only after
                 // the previous one has been set up.
                 EventHandler handler = ReadAmemProz;
-                IBPTM.EnqueueTask(new SOLRETECTask(0, 0, handler, "ReadAmemProz", new List<SOLRETEC.SOLRETEC_Record>
+                IBPTM.AddTask(new SOLRETECDataSender(0, 0, handler, "ReadAmemProz", new List<SOLRETEC.SOLRETEC_Record>
                 {
                     ReadRecord
                 }, SOLRETECTask.OperationMode.Synchron, true, false));
@@ -165,7 +165,7 @@ namespace System4000
             // while it shuts down can still reach this window.
             IBPTM.Dispose();
             GlobalViewHelpClass.CheckIfDeviceConnectEvent -= this.GlobalViewHelpClass_CheckIfDeviceConnectEvent;
-            IBPTM.Log -= SOLRETECManagerLog;
+            IBPTM.m_SOLRETECManagerLog -= SOLRETECManagerLog;
         }
 
         private void LogToFile(string text)

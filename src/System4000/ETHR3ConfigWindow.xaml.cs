@@ -119,7 +119,7 @@ namespace System4000 {
             reportListbox.ItemsSource = reportList;
 
             // Progress from every task on this manager goes to the progress bar.
-            idManager.GUIProgress += SOLRETECManagerProgressHandler;
+            idManager.m_SOLRETECManagerProgress += SOLRETECManagerProgressHandler;
 
             DeviceList.CheckIfDeviceConnectEvent += GlobalViewHelpClass_CheckIfDeviceConnectEvent;
 
@@ -310,7 +310,7 @@ namespace System4000 {
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
                 m_GlobalViewItem.ProductionNr, _handler, "CALROVAN - Get_DigiInfo() =>",
                 System4000.ServiceCommands.e_SCMD.SCMD_GET_ETHR_INFO, new byte[] { _sioNr }, true);
-            _solreTecTaskManager.AddNewTask(_sci);
+            _solreTecTaskManager.AddTask(_sci);
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace System4000 {
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
                 m_GlobalViewItem.ProductionNr, _handler, "CALROVAN - InitCom() =>",
                 System4000.ServiceCommands.e_SCMD.SCMD_IBPSTARTCOMM, new byte[] { _sioNr }, true);
-            _solreTecTaskManager.AddNewTask(_sci);
+            _solreTecTaskManager.AddTask(_sci);
         }
 
         /// <summary>
@@ -346,7 +346,7 @@ namespace System4000 {
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
                 m_GlobalViewItem.ProductionNr, _handler, "CALROVAN - StopCom() =>",
                 System4000.ServiceCommands.e_SCMD.SCMD_IBPSTOPPCOMM, new byte[] { _sioNr }, true);
-            _solreTecTaskManager.AddNewTask(_sci);
+            _solreTecTaskManager.AddTask(_sci);
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace System4000 {
             };
             PointerListReader _plr = new PointerListReader(m_GlobalViewItem.ProductionNr, _handler, true, 13, false, "CALROVAN - Read_SOLRETEC_Record() =>");
 
-            _solreTecTaskManager.AddNewTask(_plr);
+            _solreTecTaskManager.AddTask(_plr);
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace System4000 {
                 _handler, "CALROVAN - Write_Firmware() =>", __l, SOLRETECTask.OperationMode.Release, false, false, 0, false);
             List<SOLRETECTask> _tasks = new List<SOLRETECTask>();
             _tasks.Add(_ibpds);
-            _solreTecTaskManager.AddNewTask(_tasks); // Download der Firmware
+            _solreTecTaskManager.AddTask(_tasks); // Download der Firmware
         }
 
         #endregion
@@ -468,7 +468,7 @@ namespace System4000 {
 
                             List<SOLRETEC.SOLRETEC_Record> _dataRecords = new List<SOLRETEC.SOLRETEC_Record>();
                             _dataRecords.Add(_dataRecord);
-                            _solreTecTaskManager.AddNewTask(new SOLRETECDataSender(m_GlobalViewItem.ProductionNr, 6, _dataHandler,
+                            _solreTecTaskManager.AddTask(new SOLRETECDataSender(m_GlobalViewItem.ProductionNr, 6, _dataHandler,
                                 "CALROVAN - Read_CustomerData() =>", _dataRecords, SOLRETECTask.OperationMode.Release, false, false, 0, false));
                         }
                     }
@@ -476,7 +476,7 @@ namespace System4000 {
 
                 List<SOLRETEC.SOLRETEC_Record> _headerRecords = new List<SOLRETEC.SOLRETEC_Record>();
                 _headerRecords.Add(_headerRecord);
-                _solreTecTaskManager.AddNewTask(new SOLRETECDataSender(m_GlobalViewItem.ProductionNr, 6, _headerHandler,
+                _solreTecTaskManager.AddTask(new SOLRETECDataSender(m_GlobalViewItem.ProductionNr, 6, _headerHandler,
                     "CALROVAN - Read_CustomerDataHeader() =>", _headerRecords, SOLRETECTask.OperationMode.Release, false, false, 0, false));
             }
         }
@@ -511,7 +511,7 @@ namespace System4000 {
                 _handler, "CALROVAN - Write_SOLRETEC_Record() =>", _customerIBPrecordList, SOLRETECTask.OperationMode.Release, false, false, 0, false);
             List<SOLRETECTask> _tasks = new List<SOLRETECTask>();
             _tasks.Add(_ibpds);
-            _solreTecTaskManager.AddNewTask(_tasks); // Übertragung der Kundendaten
+            _solreTecTaskManager.AddTask(_tasks); // Übertragung der Kundendaten
         }
 
         public byte[] OpenFirmwareData(string _fileExtension) {

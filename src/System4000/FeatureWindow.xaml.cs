@@ -87,7 +87,7 @@ namespace System4000
                 if (Nullable.Equals(result, true))
                 {
                     EventHandler TaskFinishedEvent = this.TaskFinished;
-                    this.m_manager.Add(new BeginnCommand_Command_VersandTask_Task((byte)units.LEONARDO, TaskFinishedEvent, "Feature Upload", ServiceCommand.Upload_SCMD, null, false, (byte)StreckenTarif.RouteNumbers.Route_201, true));
+                    this.m_manager.AddTask(new BeginnCommand_Command_VersandTask_Task((byte)units.LEONARDO, TaskFinishedEvent, "Feature Upload", ServiceCommand.Upload_SCMD, null, false, (byte)StreckenTarif.RouteNumbers.Route_201, true));
                 }
             }
             catch (System.Exception ex)
@@ -127,7 +127,7 @@ namespace System4000
                 // The download starts with a header request to device c_SendDeviceID. Records sent
                 // after it are addressed after this header.
                 records.Add(FeatureWindow.GetFeatureHeader_Record(c_SendDeviceID));
-                this.m_manager.Add(new SOLRETECTask((byte)units.LEONARDO, (int)SOLRETEC.SOLRETEC_CommandType.NotificationOrAcknowledgement_Feature_HeaderData_Command, TaskFinishedEvent, "Feature Download", records, SOLRETECTask.OperationMode.einzeln, false, false, (byte)StreckenTarif.RouteNumbers.Route_201, true));
+                this.m_manager.AddTask(new SOLRETECDataSender((byte)units.LEONARDO, (int)SOLRETEC.SOLRETEC_CommandType.NotificationOrAcknowledgement_Feature_HeaderData_Command, TaskFinishedEvent, "Feature Download", records, SOLRETECTask.OperationMode.einzeln, false, false, (byte)StreckenTarif.RouteNumbers.Route_201, true));
             }
         }
 
@@ -139,7 +139,7 @@ namespace System4000
         {
             Log.f(new Log.LogDataIDs($"DeleteProgData():setComputerAndReaderWidht:{this.c_devAdr}", c_devAdr), Log.LogItems.eLogProgMessages);
             EventHandler TaskFinishedEvent = (sender, e) => { };
-            this.m_manager.Add(new BeginnCommand_Command_VersandTask_Task((byte)units.LEONARDO, TaskFinishedEvent, false, "Feature Info"));
+            this.m_manager.AddTask(new BeginnCommand_Command_VersandTask_Task((byte)units.LEONARDO, TaskFinishedEvent, false, "Feature Info"));
             this.Info = string.Format(Globals.FeatureInfoText, this.c_devAdr);
         }
 
@@ -262,7 +262,7 @@ namespace System4000
         {
             // Pending tasks are cleared when the window closes, so none are left queued after it
             // is gone.
-            this.m_manager.ClearTask();
+            this.m_manager.CancelAll();
             GlobalViewHelpClass.CheckIfDeviceConnectEvent -= this.GlobalViewHelpClass_CheckIfDeviceConnectEvent;
         }
     }

@@ -451,7 +451,7 @@ namespace System4000
                                                              null, true);
                 // The check runs as a queued service task, not inside the timer tick on the UI
                 // thread.
-                m_TaskManager.AddServiceTask(serviceCommandInvoker);
+                m_TaskManager.AddTask(serviceCommandInvoker);
             }
         }
 

@@ -113,7 +113,7 @@ namespace System4000
             // Tasks are queued together in one call, and only when at least one item passed the
             // mouse check.
             if (addTasks.Any())
-                m_TaskManager.TryEnqueue(addTasks);
+                m_TaskManager.AddTask(addTasks);
         }
         #endregion
         #region private void DualErrorCounter_Executed(object sender, ExecutedRoutedEventArgs e)

@@ -151,7 +151,7 @@ namespace System4000
                 int _VmBsNotSelectedCount = GetVmBs(false).OfType<GlobalViewItem>().Count(globalViewItem => globalViewItem.m_Selected == false && globalViewItem.m_UnitType == GlobalViewItem.UnitType.UNIT200);
                 // At least one UNIT200 unit must be unselected, and no queued or running task may
                 // be a job or a test. Otherwise the check stays disabled.
-                if (_VmBsNotSelectedCount > 0 && (!m_TaskManager.Any(static solreTecTask => ((e_UnitTaskType)solreTecTask.Properties.CustomTaskType).IsJob() || ((e_UnitTaskType)solreTecTask.Properties.CustomTaskType).IsTest())))
+                if (_VmBsNotSelectedCount > 0 && (!m_TaskManager.TaskExists(static solreTecTask => ((e_UnitTaskType)solreTecTask.Properties.CustomTaskType).IsJob() || ((e_UnitTaskType)solreTecTask.Properties.CustomTaskType).IsTest())))
                 {
                     // Every selected item must contain running tasks. If nothing is selected, Any
                     // returns false, so this yields true.
@@ -176,7 +176,7 @@ namespace System4000
                 // no command from this call.
                 ServiceCommandInvoker _SerivceCommand = new(_VmBs.First().GetDownload4000(), _CompletedEventHandler, e_TN4000.Send_ServiceCommand, ServiceCommand.RelPruefen_32, transmissionMessage: false);
 
-                _ = m_TaskManager.AddToTaskQueue(_SerivceCommand);
+                m_TaskManager.AddTask(_SerivceCommand);
             }
             else
             {

@@ -230,9 +230,9 @@ namespace System4000
 			// The flag tells callers outside this window that the user aborted the whole batch,
 			// not just this device.
 			this.m_CancelEverythingByUser = true;
-			this.m_manager.SOLRETECManagerStop();
+			this.m_manager.CancelAll();
 			// Queued tasks are dropped so that nothing else starts after the stop.
-			this.m_manager.TaskList.Clear();
+			this.m_manager.Tasks.Clear();
 			this.ProgressBar.pgr_KdfProgress.Value = 0.0;
 			this.ShowConnectionBtn(Visibility.Visible, Visibility.Hidden);
 			this.EnableButtons(true, true, true, true);
@@ -345,7 +345,7 @@ namespace System4000
 		/// </summary>
 		private void wKDF_Closing(object sender, CancelEventArgs e)
 		{
-			this.m_manager.SOLRETECManagerStop();
+			this.m_manager.CancelAll();
 			this.m_GlobalViewItem.KdfWindowOpen = false;
 			GlobalViewHelpClass.CheckIfDeviceConnectEvent -= this.GlobalViewHelpClass_CheckIfDeviceConnectEvent;
 			this.m_manager.m_SOLRETECManagerLog -= this.m_manager_m_SOLRETECManagerLog;
@@ -402,7 +402,7 @@ namespace System4000
 				EventHandler startHandler = new EventHandler(handlers.OnStart);
 				// The start task is queued against ActSendDevAdr, which is 0 when the device is
 				// disconnected.
-				this.m_manager.AddSOLRETECWork(new SOLRETECTask(this.ActSendDevAdr, startHandler, false, this.m_actDevAdr, this.m_routingInfo.IsActive, ResourceStrings.Get(139727)));
+				this.m_manager.AddTask(new PointerListReader(this.ActSendDevAdr, startHandler, false, this.m_actDevAdr, this.m_routingInfo.IsActive, ResourceStrings.Get(139727)));
 			}
 			else
 			{
@@ -534,7 +534,7 @@ namespace System4000
 
 		private void SOLRETECManagerStop(bool enableTransfer = false)
 		{
-			this.m_manager.SOLRETECManagerStop();
+			this.m_manager.CancelAll();
 			this.ProgressBar.pgr_KdfProgress.Value = 0.0;
 			this.ShowConnectionBtn(Visibility.Visible, Visibility.Hidden);
 			// Transfer buttons stay disabled unless asked otherwise, while import and export are
@@ -755,7 +755,7 @@ namespace System4000
 				SOLRETECTaskManager manager = owner.m_manager;
 				List<SOLRETEC_Record> list = new List<SOLRETEC_Record>();
 				list.Add(solreTec_Record);
-				manager.AddSOLRETECWork(new SOLRETECTask(owner.ActSendDevAdr, 3000, this.ReadBlockHandler, ResourceStrings.Get(236354), list, SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false, owner.m_actDevAdr, owner.m_routingInfo.IsActive));
+				manager.AddTask(new SOLRETECDataSender(owner.ActSendDevAdr, 3000, this.ReadBlockHandler, ResourceStrings.Get(236354), list, SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false, owner.m_actDevAdr, owner.m_routingInfo.IsActive));
 			}
 		}
 

@@ -123,7 +123,7 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 			m_LifeListInitCnt = 0;
 			// Any running task is cancelled before the scan flag is set, so an earlier task cannot
 			// run alongside this scan.
-			SOLRETECTaskManager_Extentions.CancelTask(m_SOLRETECTaskManager);
+			m_SOLRETECTaskManager.CancelAll();
 			m_GlobalView.globalViewHelpClass.m_Advanced_Life_List_Scan_Active = true;
 			Operate.Globals.GlobalView.GlobalViewDevicesView.UpdateViewProperty();
 			Operate.Globals.GlobalView.RefreshGlobalView(false, false, false);
@@ -154,13 +154,13 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 				if (!FunctionLibrary.IsSet(enumValue, AnalyseTopologieWindow.DEVICEMODKENN.BOILER_DIGITAL_IBIS) && m_GlobalView.globalViewHelpClass.m_Connected_Device_Info.DeviceType == DEVICETYPE_t.TS_90)
 				{
 					GetStance_before = true;
-					SOLRETECTaskManager_Extentions.Add(m_SOLRETECTaskManager, TasksAdvancedLiveListGet.EnableLifeList(ConvertTyp.ToByte(m_GlobalView.globalViewHelpClass.m_Connected_Device_Info), new EventHandler(LifeListValid), false, ""));
+					m_SOLRETECTaskManager.AddTask(TasksAdvancedLiveListGet.EnableLifeList(ConvertTyp.ToByte(m_GlobalView.globalViewHelpClass.m_Connected_Device_Info), new EventHandler(LifeListValid), false, ""));
 				}
 				else
 				{
 					ServiceCommandInvoker invoker = ServiceCommandInvoker.Create(3, action, "Bitte warten Sie bis der B3-Befehl ausgeführt wurde.", ServiceCommand.B3SW_B2232F, null, _isCyclic: false);
 					UpdateLiveListLog(Properties.Resources.b3LifeListInfo, _toWindow: true);
-					SOLRETECTaskManager_Extentions.Add(m_SOLRETECTaskManager, invoker);
+					m_SOLRETECTaskManager.AddTask(invoker);
 				}
 			}
 		}
@@ -176,7 +176,7 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 	{
 		// Cancelling and then clearing the task list ensures that no queued task runs after the
 		// scan has ended.
-		SOLRETECTaskManager_Extentions.CancelTask(m_SOLRETECTaskManager);
+		m_SOLRETECTaskManager.CancelAll();
 		m_SOLRETECTaskManager.Tasks.Clear();
 		doneButton.Visibility = Visibility.Visible;
 		cancelButton.Visibility = Visibility.Hidden;

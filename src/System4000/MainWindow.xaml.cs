@@ -588,7 +588,7 @@ namespace System4000
             // They are sent to the service on every call, whether the report is being started or
             // cancelled.
             byte[] eventBytes = BitConverter.GetBytes(KeyStates);
-            this.taskManager.RunAsync(new SOLRETECTaskItem(((System.Byte)ServiceCommand.GLOBALVIEW_REPORT), null, String.Empty, ((ServiceCommand)System.Byte.MinValue), eventBytes, true));
+            this.taskManager.AddTask(new ServiceCommandInvoker(((System.Byte)ServiceCommand.GLOBALVIEW_REPORT), null, String.Empty, ((ServiceCommand)System.Byte.MinValue), eventBytes, true));
         }
 
         private void StartSaveReport_Executed(object sender, ExecutedRoutedEventArgs e)

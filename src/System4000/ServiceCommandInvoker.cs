@@ -7,6 +7,8 @@ namespace System4000
     {
         #region Properties
         public byte[] CommandResult { get; private set; }
+        public byte[] CmdAnswer { get { return CommandResult; } }
+        public byte[] Response { get { return CommandResult; } }
         public ServiceCommands.ServiceCommand Command { get; private set; }
         public byte[] Data { get; private set; }
         public byte DevAdr { get; private set; }

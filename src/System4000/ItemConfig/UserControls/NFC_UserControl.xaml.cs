@@ -367,7 +367,7 @@ namespace System4000.ItemConfig.UserControls
 
             const e_SCMD NFC_POLL_TAGS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_POLL_TAGS;
             var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Poll Tags", NFC_POLL_TAGS_EVENT, null, false);
-            _solreTecTaskManager.RequestEvent(serviceCmd);
+            _solreTecTaskManager.AddTask(serviceCmd);
         }
 
 
@@ -410,7 +410,7 @@ namespace System4000.ItemConfig.UserControls
 
             const e_SCMD NFC_TABLE_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_TABLE;
             var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Read Table", NFC_TABLE_EVENT, null, false);
-            OwnerWindow.m_manager.RequestEvent(serviceCmd);
+            OwnerWindow.m_manager.AddTask(serviceCmd);
         }
 
 
@@ -515,7 +515,7 @@ namespace System4000.ItemConfig.UserControls
 
             const e_SCMD NFC_SET_TEXT_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_SET_NFC_TEXT;
             var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Set Text", NFC_SET_TEXT_EVENT, txBuffer, false);
-            OwnerWindow.m_manager.RequestEvent(serviceCmd);
+            OwnerWindow.m_manager.AddTask(serviceCmd);
         }
         #endregion // Set Nfc Text Method
 
@@ -666,7 +666,7 @@ namespace System4000.ItemConfig.UserControls
 
             const e_SCMD REMOVE_NFC_TAGS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
             var serviceCmdRemove = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Remove Tag", REMOVE_NFC_TAGS_EVENT, txBuffer.ToArray(), false);
-            OwnerWindow.m_manager.RequestEvent(serviceCmdRemove);
+            OwnerWindow.m_manager.AddTask(serviceCmdRemove);
         }
 
         #endregion // Remove Nfc Method
@@ -823,7 +823,7 @@ namespace System4000.ItemConfig.UserControls
                     Array.Copy(BitConverter.GetBytes(addedFlags), 0, addBuffer, 0, 4);
                     Array.Copy(serialBytes, 0, addBuffer, 4, 4);
                     var addCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, addCallback, "NFC Add Tag Groups", ADD_NFC_GROUPS_EVENT, addBuffer, false);
-                    OwnerWindow.m_manager.RequestEvent(addCmd);
+                    OwnerWindow.m_manager.AddTask(addCmd);
                 }
                 else
                 {
@@ -838,7 +838,7 @@ namespace System4000.ItemConfig.UserControls
                 Array.Copy(BitConverter.GetBytes(removedFlags), 0, removeBuffer, 0, 4);
                 Array.Copy(serialBytes, 0, removeBuffer, 4, 4);
                 var removeCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, removeCallback, "NFC Remove Tag Groups", REMOVE_NFC_GROUPS_EVENT, removeBuffer, false);
-                OwnerWindow.m_manager.RequestEvent(removeCmd);
+                OwnerWindow.m_manager.AddTask(removeCmd);
             }
             else if (addedFlags > 0)
             {
@@ -846,7 +846,7 @@ namespace System4000.ItemConfig.UserControls
                 Array.Copy(BitConverter.GetBytes(addedFlags), 0, addBuffer, 0, 4);
                 Array.Copy(serialBytes, 0, addBuffer, 4, 4);
                 var addCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, addCallback, "NFC Add Tag Groups", ADD_NFC_GROUPS_EVENT, addBuffer, false);
-                OwnerWindow.m_manager.RequestEvent(addCmd);
+                OwnerWindow.m_manager.AddTask(addCmd);
             }
         }
 
