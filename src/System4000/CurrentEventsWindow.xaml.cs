@@ -77,7 +77,7 @@ namespace System4000
                 }
                 // Events lie back to back from DevInfoAdress, so index 3 with a 32-byte event is
                 // read at DevInfoAdress + 96. The product is 32-bit and wraps on overflow.
-                ReadRecord.Addresse = DevInfoAdress + (_actEventIdx * eventSize);
+                ReadRecord.Address = DevInfoAdress + (_actEventIdx * eventSize);
                 byte[] lengthBytes = new byte[4];
 
                 // The read length is sent big-endian, most significant byte first: an event size
@@ -87,7 +87,7 @@ namespace System4000
                 lengthBytes[2] = (byte)(eventSize >> 8);
                 lengthBytes[3] = (byte)eventSize;
 
-                ReadRecord.Content = lengthBytes;
+                ReadRecord.Data = lengthBytes;
                 // ReadAmemProz is the callback for this read, so each step is queued only after
                 // the previous one has been set up.
                 EventHandler handler = ReadAmemProz;

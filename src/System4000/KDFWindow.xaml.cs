@@ -724,13 +724,13 @@ namespace System4000
 				// so 0x00 0x02 reads as 512.
 				ushort size = BitConverter.ToUInt16(data, 4);
 				SOLRETEC_Record solreTec_Record = new SOLRETEC_Record();
-				solreTec_Record.solretec_adr = 0;
-				solreTec_Record.Device_adr = owner.ActSendDevAdr;
+				solreTec_Record.Address = 0;
+				solreTec_Record.DeviceAddress = owner.ActSendDevAdr;
 				solreTec_Record.startCommandRuntimeText = this.Context.SelectedItem.DeviceDescKDF.Text;
 				solreTec_Record.IsUserVisible = this.Context.SelectedItem.DeviceDescKDF.IsUserVisible;
 				if (owner.m_routingInfo.IsActive)
 				{
-					solreTec_Record.solretec_recordtype = SOLRETEC_RecordType.ReadKdfBlockRouted;
+					solreTec_Record.solretec_recordtype = SOLRETEC_RecordType.ROUTING;
 					// A routed read carries the device address and the value 32 in front of the
 					// size bytes. The size itself is written most significant byte first.
 					byte[] array = new byte[6];
@@ -744,7 +744,7 @@ namespace System4000
 				}
 				else
 				{
-					solreTec_Record.solretec_recordtype = SOLRETEC_RecordType.ReadKdfBlock;
+					solreTec_Record.solretec_recordtype = SOLRETEC_RecordType.READ;
 					byte[] array2 = new byte[4];
 					array2[0] = (byte)(size >> 24);
 					array2[1] = (byte)(size >> 16);
