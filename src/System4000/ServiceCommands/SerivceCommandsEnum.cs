@@ -112,6 +112,11 @@ namespace System4000.ServiceCommands
         MCMD_EMPTY                      = 11,
         MCMD_GETVOLTAGE                 = 12,
         MCMD_GETDEVADR                  = 13,
+
+        // The names the scan uses for the commands above.
+        CMD_SetAddress                  = MCMD_SETDEVADR,
+        SetAdress                       = MCMD_SETDEVADR,
+        GetSerial                       = MCMD_GETSERIAL,
     }
 
     /// <summary>
@@ -168,14 +173,20 @@ namespace System4000.ServiceCommands
     {
         DUAL_SIO1                   = 0,
         DUAL_SIO2                   = 1,
-        DUAL_SIO_NUMBER             = 2
+        DUAL_SIO_NUMBER             = 2,
+
+        Sio1                        = DUAL_SIO1,
+        S2                          = DUAL_SIO2,
     }
 
     public enum TopologieReadTyp
     {
         NONE                        = 0,
         READ_WITH_MERGE             = 1,
-        READ_WITHOUT_MERGE          = 2
+        READ_WITHOUT_MERGE          = 2,
+
+        // "Geraete einlesen": a new list, not merged into the one shown.
+        NewList                     = READ_WITHOUT_MERGE,
     }
 
     public enum e_ServiceMode_State : byte
@@ -238,6 +249,15 @@ namespace System4000.ServiceCommands
         /// Highest action code; any new action takes a value above 29.
         /// </summary>
         ACTION_MCMD_USER_CANCEL                 = 29,
+
+        // The names the scan uses for the actions above.
+        None                                    = ACTION_NONE,
+        noActionNeeded                          = ACTION_NONE,
+        cancel                                  = ACTION_MCMD_USER_CANCEL,
+        cancelAddressWriting                    = ACTION_MCMD_USER_CANCEL,
+        MeasureVoltage                          = ACTION_SCMD_MEASURE_VOLTAGE,
+        SetVoltage                              = ACTION_SCMD_SWITCH_VOLTAGE,
+        getAddress                              = ACTION_SCMD_GETDEVADR,
     }
 
     public enum e_SetDevAdrParam
