@@ -465,9 +465,9 @@ namespace System4000
 			}
 
 
-			// A device that restarts may not answer, so no answer also counts as OK; a NAK does not.
-			SOLRETEC_MasterOperationResult resetResult = (SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_OK;
-			this.m_solretecMaster.OperationFinished += delegate(SOLRETEC_FinishedEventArgs e) { if (e.Result == SOLRETEC_MasterOperationResult.NotAcknowledged) resetResult = e.Result; this.m_EvtFinished.Set(); };
+			// The reset is OK once the device has acknowledged it; without an answer it timed out.
+			SOLRETEC_MasterOperationResult resetResult = SOLRETEC_MasterOperationResult.Timeout;
+			this.m_solretecMaster.OperationFinished += delegate(SOLRETEC_FinishedEventArgs e) { resetResult = e.Result; this.m_EvtFinished.Set(); };
 			this.m_solretecMaster.OperationStart(new List<SOLRETEC_Record>() { record });
 			this.m_EvtFinished.WaitOne(this.MasterWaitTime + c_NormalWaitTime);
 			this.IsRunning_HandlerMessage(false);
