@@ -27,7 +27,6 @@ namespace System4000
 	using System.Windows.Controls.Ribbon;
 	using SYLELIA;
 	using SYLELIA.System4000;
-	using SYLELIA.System4000.Sto;
 
 	public partial class ConfigurationWindow : Window, System.ComponentModel.INotifyPropertyChanged, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
 	{
