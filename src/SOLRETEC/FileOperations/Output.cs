@@ -1,6 +1,6 @@
 using System;
 
-namespace SOLRETEC.FileOperations.PowerPCSpecific
+namespace SOLRETEC.FileOperations
 {
     /// <summary>
     /// Messages of the file conversion run from the command line.
