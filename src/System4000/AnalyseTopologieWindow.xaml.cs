@@ -684,13 +684,13 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		ServiceCommand svcCmd = ServiceCommand.GetDeviceState;
 		byte[] array = new byte[24 + 1];
 		array[24] = _device;
-		ServiceCommandInvoker invoker = new ServiceCommandInvoker(arg, ev, msg, svcCmd, array, blocking: true);
+		ServiceCommandInvoker invoker = new ServiceCommandInvoker(arg, ev, msg, svcCmd, array, true);
 		m_SOLRETECTaskManager.AddTask(invoker);
 	}
 
 	public void GetDeviceVoltage(byte _device)
 	{
-		ServiceCommandInvoker invoker = new ServiceCommandInvoker(_device, GetDeviceVoltageHandler, MyResources.GetString("topo_Request_Data"), ServiceCommand.GetDeviceVoltage, null, blocking: true);
+		ServiceCommandInvoker invoker = new ServiceCommandInvoker(_device, GetDeviceVoltageHandler, MyResources.GetString("topo_Request_Data"), ServiceCommand.GetDeviceVoltage, null, true);
 		m_SOLRETECTaskManager.AddTask(invoker);
 	}
 
@@ -718,7 +718,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		// the address the QUADANOR request is sent to.
 		if (m_FirstGeraet.Id == 1)
 		{
-			ServiceCommandInvoker invoker = new ServiceCommandInvoker(1, GetQUADANORStateHandler, MyResources.GetString("msgBox_Abfragen_Text_12"), ServiceCommand.GetQUADANORState, null, blocking: true);
+			ServiceCommandInvoker invoker = new ServiceCommandInvoker(1, GetQUADANORStateHandler, MyResources.GetString("msgBox_Abfragen_Text_12"), ServiceCommand.GetQUADANORState, null, true);
 			m_SOLRETECTaskManager.AddTask(invoker);
 		}
 		foreach (byte device2 in _dualAlveTroe.pucLiveList.Where((byte _p2) => _p2 > 0))
@@ -742,7 +742,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 	public void CheckLiveListIsValid()
 	{
 		EventHandler ev = LiveListHandler;
-		ServiceCommandInvoker invoker = new ServiceCommandInvoker(2, ev, MyResources.GetString("msgBox_CheckLinkCb_Text_04"), ServiceCommand.GetDualAlveTroe, null, blocking: true);
+		ServiceCommandInvoker invoker = new ServiceCommandInvoker(2, ev, MyResources.GetString("msgBox_CheckLinkCb_Text_04"), ServiceCommand.GetDualAlveTroe, null, true);
 		m_SOLRETECTaskManager.AddTask(invoker);
 	}
 
@@ -772,7 +772,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		UpdateAnalyseLog(MyResources.GetString("msgBox_Abfragen_Text_05"));
 		// Entry point of the request chain: the dual ring state of address 1 is read first, and
 		// every later step is queued from the handlers.
-		ServiceCommandInvoker invoker = new ServiceCommandInvoker(1, ev, MyResources.GetString("topo_Request_Data"), ServiceCommand.GetDualAlveTroe, null, blocking: true);
+		ServiceCommandInvoker invoker = new ServiceCommandInvoker(1, ev, MyResources.GetString("topo_Request_Data"), ServiceCommand.GetDualAlveTroe, null, true);
 		m_SOLRETECTaskManager.AddTask(invoker);
 	}
 
@@ -813,7 +813,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			ServiceCommand svcCmd = ServiceCommand.GetDeviceState;
 			byte[] array = new byte[24 + 1];
 			array[24] = m_FirstGeraet.Id;
-			ServiceCommandInvoker invoker = new ServiceCommandInvoker(byDev, ev, msg, svcCmd, array, blocking: true);
+			ServiceCommandInvoker invoker = new ServiceCommandInvoker(byDev, ev, msg, svcCmd, array, true);
 			m_SOLRETECTaskManager.AddTask(invoker);
 		}
 		else
@@ -840,7 +840,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			UpdateAnalyseLog(MyResources.GetString("msgBox_Abfragen_Text_13"));
 			// Order matters here: the QUADANOR state is evaluated first, then dual mode is queried. The
 			// dual mode handler then requests the first device's state.
-			ServiceCommandInvoker invoker = new ServiceCommandInvoker(m_FirstGeraet.Id, DualModeStateHandler, MyResources.GetString("msgBox_Abfragen_Text_08"), ServiceCommand.GetDualMode, null, blocking: true);
+			ServiceCommandInvoker invoker = new ServiceCommandInvoker(m_FirstGeraet.Id, DualModeStateHandler, MyResources.GetString("msgBox_Abfragen_Text_08"), ServiceCommand.GetDualMode, null, true);
 			m_SOLRETECTaskManager.AddTask(invoker);
 		}
 	}
