@@ -34,7 +34,7 @@ namespace System4000
 
             // Reading DisplayNames on both displayers before InitializeComponent fills them before
             // the bindings use them. The local variable itself is not used.
-            ReadOnlyCollection<string> displayNames = m_CodesDisplayer.DisplayNames;
+            IDictionary displayNames = m_CodesDisplayer.DisplayNames;
             displayNames = m_TextTypDisplayer.DisplayNames;
 
             InitializeComponent();
