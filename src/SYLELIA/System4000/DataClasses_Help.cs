@@ -151,6 +151,57 @@ namespace SYLELIA.System4000
         }
 
         /// <summary>
+        /// Serialize Binary: the counterpart of ReadValue. Writes the bytes of value in the
+        /// writer's byte order (the whole block reversed for big-endian, as ReadValue reads it);
+        /// a byte array is written as it stands.
+        /// </summary>
+        /// <param name="bw">EndianBinaryWriter to write to</param>
+        /// <param name="value">Value to serialize</param>
+        public static void WriteValue<T>(EndianBinaryWriter bw, T value)
+        {
+            if (value is byte[] bytes)
+            {
+                bw.Write(bytes);
+                return;
+            }
+
+            byte[] values = new byte[Marshal.SizeOf(typeof(T))];
+
+            GCHandle gch = GCHandle.Alloc(value, GCHandleType.Pinned);
+            Marshal.Copy(gch.AddrOfPinnedObject(), values, 0, values.Length);
+            gch.Free();
+
+            switch (bw.BitConverter.Endianness)
+            {
+                case Endianness.LittleEndian:
+                    break;
+                case Endianness.BigEndian:
+                    Array.Reverse(values);
+                    break;
+                default:
+                    throw new ArgumentOutOfRangeException();
+            }
+
+            bw.Write(values);
+        }
+
+        /// <summary>
+        /// Display text of the TEnum value with this number (see EnumDisplayer).
+        /// </summary>
+        public static string GetResString<TEnum>(int value)
+        {
+            return EnumDisplayer.GetDisplayString(Enum.ToObject(typeof(TEnum), value));
+        }
+
+        /// <summary>
+        /// Renews the record's checksum after one of its fields changed.
+        /// </summary>
+        public static void ChangeHashCode(object element)
+        {
+            ((dynamic)element).UpdateCheckSum();
+        }
+
+        /// <summary>
         /// Returns Byte Array based on Sting
         /// </summary>
         /// <param name="_wert">Value as Sting</param>
@@ -221,13 +272,13 @@ namespace SYLELIA.System4000
             ExtProtEnumEnumDisplayer = new EnumDisplayer(typeof(ExtProtEnum));
             var extprotEnumtext = ExtProtEnumEnumDisplayer.ValueStrings;
 
-            DeviceTypeEnumDisplayer = new EnumDisplayer(typeof(DeviceTypeEnum));
+            DeviceTypeEnumDisplayer = new EnumDisplayer(typeof(DeviceType));
             var devicetypeEnumtext = DeviceTypeEnumDisplayer.ValueStrings;
 
-            SioParitaetEnumDisplayer = new EnumDisplayer(typeof(ParitaetEnum));
+            SioParitaetEnumDisplayer = new EnumDisplayer(typeof(SioParitaet));
             var sioParitaetEnumtext = SioParitaetEnumDisplayer.ValueStrings;
 
-            BedienBefehl_tEnumDisplayer = new EnumDisplayer(typeof(BedienBefehl_tEnum));
+            BedienBefehl_tEnumDisplayer = new EnumDisplayer(typeof(BedienBefehl_t));
             var buttonCmdEnumtext = BedienBefehl_tEnumDisplayer.ValueStrings;
 
             FbfFunctionLedEnumEnumDisplayer = new EnumDisplayer(typeof(FbfFunctionLedEnum));
@@ -242,7 +293,7 @@ namespace SYLELIA.System4000
             OperationEnumEnumDisplayer = new EnumDisplayer(typeof(OperationEnum));
             var operationEnumEnumtext = OperationEnumEnumDisplayer.ValueStrings;
 
-            PrinterCharsetEnumDisplayer = new EnumDisplayer(typeof(PrinterCharsetEnum));
+            PrinterCharsetEnumDisplayer = new EnumDisplayer(typeof(PrinterCharset));
             var printerCharsetEnumtext = PrinterCharsetEnumDisplayer.ValueStrings;
 
             LanguageCodeEnumEnumDisplayer = new EnumDisplayer(typeof(LanguageCodeEnum));
@@ -266,46 +317,46 @@ namespace SYLELIA.System4000
             eLogicFuncEnumDisplayer = new EnumDisplayer(typeof(eLogicFunc));
             var eLogicFuncEnumtext = eLogicFuncEnumDisplayer.ValueStrings;
 
-            eDeviceTypEnumDisplayer = new EnumDisplayer(typeof(eDeviceTypEnum));
+            eDeviceTypEnumDisplayer = new EnumDisplayer(typeof(eDeviceTyp));
             var eDeviceTypEnumtext = eDeviceTypEnumDisplayer.ValueStrings;
 
-            eBlinkFrequencyEnumDisplayer = new EnumDisplayer(typeof(eBlinkFrequencyEnum));
+            eBlinkFrequencyEnumDisplayer = new EnumDisplayer(typeof(eBlinkFrequency));
             var eBlinkFrequencyEnumtext = eBlinkFrequencyEnumDisplayer.ValueStrings;
 
-            eInterruptTypeEnumDisplayer = new EnumDisplayer(typeof(eInterruptTypeEnum));
+            eInterruptTypeEnumDisplayer = new EnumDisplayer(typeof(eInterruptType));
             var eInterruptTypeEnumtext = eInterruptTypeEnumDisplayer.ValueStrings;
 
-            eTableIndexMacroEnumDisplayer = new EnumDisplayer(typeof(eTableIndexMacroEnum));
+            eTableIndexMacroEnumDisplayer = new EnumDisplayer(typeof(eTableIndexMacro));
             var eTableIndexMacroEnumtext = eTableIndexMacroEnumDisplayer.ValueStrings;
 
-            eMakroValueTypeEnumDisplayer = new EnumDisplayer(typeof(eMakroValueTypeEnum));
+            eMakroValueTypeEnumDisplayer = new EnumDisplayer(typeof(eMakroValueType));
             var eMakroValueTypeEnumtext = eMakroValueTypeEnumDisplayer.ValueStrings;
 
-            eStatusBitEnumDisplayer = new EnumDisplayer(typeof(eStatusBitEnum));
+            eStatusBitEnumDisplayer = new EnumDisplayer(typeof(eStatusBit));
             var eStatusBitEnumtext = eStatusBitEnumDisplayer.ValueStrings;
 
-            eTriggerEventEnumDisplayer = new EnumDisplayer(typeof(eTriggerEventEnum));
+            eTriggerEventEnumDisplayer = new EnumDisplayer(typeof(eTriggerEvent));
             var eTriggerEventEnumtext = eTriggerEventEnumDisplayer.ValueStrings;
 
             eObjectTypeEnumDisplayer = new EnumDisplayer(typeof(eObjectType));
             var eObjectTypeEnumtext = eObjectTypeEnumDisplayer.ValueStrings;
 
-            BedFreigabeEnumDisplayer = new EnumDisplayer(typeof(BedFreigabeEnum));
+            BedFreigabeEnumDisplayer = new EnumDisplayer(typeof(BedFreigabe));
             var BedFreigabeEnumtext = BedFreigabeEnumDisplayer.ValueStrings;
 
-            FBFDevice_tEnumDisplayer = new EnumDisplayer(typeof(FBFDevice_tEnum));
+            FBFDevice_tEnumDisplayer = new EnumDisplayer(typeof(FBFDevice_t));
             var FBFDevice_tEnumtext = FBFDevice_tEnumDisplayer.ValueStrings;
 
-            PanelTextLayoutEnumDisplayer = new EnumDisplayer(typeof(PanelTextLayoutEnum));
+            PanelTextLayoutEnumDisplayer = new EnumDisplayer(typeof(PanelTextLayout));
             var PanelTextLayoutEnumtext = PanelTextLayoutEnumDisplayer.ValueStrings;
 
-            PraeniteoModeEnumDisplayer = new EnumDisplayer(typeof(PraeniteoModeEnum));
+            PraeniteoModeEnumDisplayer = new EnumDisplayer(typeof(PraeniteoMode));
             var PraeniteoModeEnumtext = PraeniteoModeEnumDisplayer.ValueStrings;
 
-            PraeniteoRuheEnumDisplayer = new EnumDisplayer(typeof(PraeniteoRuheEnum));
+            PraeniteoRuheEnumDisplayer = new EnumDisplayer(typeof(PraeniteoRuhe));
             var PraeniteoRuheEnumtext = PraeniteoRuheEnumDisplayer.ValueStrings;
 
-            CharEncodingEnumDisplayer = new EnumDisplayer(typeof(CharEncodingEnum));
+            CharEncodingEnumDisplayer = new EnumDisplayer(typeof(CharEncoding));
             var CharEncodingEnumtext = CharEncodingEnumDisplayer.ValueStrings;
 
             OperationEnum_NFEnumDisplayer = new EnumDisplayer(typeof(OperationEnum_NF));
