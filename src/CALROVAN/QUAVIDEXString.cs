@@ -10,6 +10,7 @@ using System.Data;
 using SYLELIA;
 using Collective = SYLELIA.System4000.Collective;
 using CreateEvents = SYLELIA.System4000.CreateEvents;
+using DataClasses_Help = SYLELIA.System4000.DataClasses_Help;
 
 namespace CALROVAN
 {

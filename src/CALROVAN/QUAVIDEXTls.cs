@@ -9,6 +9,7 @@ using System.Xml.Serialization;
 using SYLELIA;
 using Collective = SYLELIA.System4000.Collective;
 using CreateEvents = SYLELIA.System4000.CreateEvents;
+using DataClasses_Help = SYLELIA.System4000.DataClasses_Help;
 
 namespace CALROVAN
 {
