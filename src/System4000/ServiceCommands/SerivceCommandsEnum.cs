@@ -64,6 +64,34 @@ namespace System4000.ServiceCommands
         SCMD_GET_NETWORK_VARIANT		= 40,        
         SCMD_WRITE_CFEAT                = 41,        
         SCMD_READ_CFEAT                 = 42,
+
+        // The names the tasks and windows use for the commands above.
+        EGal                            = SCMD_NONE,        /* Fuellbyte einer gerouteten Anfrage: egal */
+        MeasureVoltage                  = SCMD_MEASURE_VOLTAGE,
+        GetDeviceVoltage                = SCMD_MEASURE_VOLTAGE,
+        SetVoltage                      = SCMD_SWITCH_VOLTAGE,
+        SWITCH_VOLTAGE                  = SCMD_SWITCH_VOLTAGE,
+        SetAddress                      = SCMD_SETDEVADR,
+        SET_ADDRESS                     = SCMD_SETDEVADR,
+        SERIALNR                        = SCMD_GETSERIAL,
+        GetDualMode                     = SCMD_DUAL_SERVICEMODE,
+        DualRingCommand                 = SCMD_DUAL_SEND_RINGMAN,
+        C2_SendOut_DualRingMan          = SCMD_DUAL_SEND_RINGMAN,
+        GetQUADANORState                = SCMD_GETBMZSTATE,
+        GetDualAlveTroe                 = SCMD_GETDUALALVETROE,
+        GetDeviceState                  = SCMD_GETDEVICESTATE,
+        SCMD_READ_STATE                 = SCMD_GETDEVICESTATE,
+        EXECUTE_READ_FEATURES           = SCMD_GETFEATURES,
+        SwitchMaintenanceMode           = SCMD_WARTUNGSMODE,
+
+        // Commands of the tasks whose codes the list above does not hold; their numbers follow
+        // on from it and are to be checked against the device firmware.
+        RunGoTo,
+        Reset,
+        RunBootloader,
+        RunApplication,
+        SetSerialNo,
+        AddPointer,
     }
 
     /// <summary>
@@ -84,6 +112,11 @@ namespace System4000.ServiceCommands
         MCMD_EMPTY                      = 11,
         MCMD_GETVOLTAGE                 = 12,
         MCMD_GETDEVADR                  = 13,
+
+        // The names the scan uses for the commands above.
+        CMD_SetAddress                  = MCMD_SETDEVADR,
+        SetAdress                       = MCMD_SETDEVADR,
+        GetSerial                       = MCMD_GETSERIAL,
     }
 
     /// <summary>
@@ -140,14 +173,20 @@ namespace System4000.ServiceCommands
     {
         DUAL_SIO1                   = 0,
         DUAL_SIO2                   = 1,
-        DUAL_SIO_NUMBER             = 2
+        DUAL_SIO_NUMBER             = 2,
+
+        Sio1                        = DUAL_SIO1,
+        S2                          = DUAL_SIO2,
     }
 
     public enum TopologieReadTyp
     {
         NONE                        = 0,
         READ_WITH_MERGE             = 1,
-        READ_WITHOUT_MERGE          = 2
+        READ_WITHOUT_MERGE          = 2,
+
+        // "Geraete einlesen": a new list, not merged into the one shown.
+        NewList                     = READ_WITHOUT_MERGE,
     }
 
     public enum e_ServiceMode_State : byte
@@ -210,6 +249,15 @@ namespace System4000.ServiceCommands
         /// Highest action code; any new action takes a value above 29.
         /// </summary>
         ACTION_MCMD_USER_CANCEL                 = 29,
+
+        // The names the scan uses for the actions above.
+        None                                    = ACTION_NONE,
+        noActionNeeded                          = ACTION_NONE,
+        cancel                                  = ACTION_MCMD_USER_CANCEL,
+        cancelAddressWriting                    = ACTION_MCMD_USER_CANCEL,
+        MeasureVoltage                          = ACTION_SCMD_MEASURE_VOLTAGE,
+        SetVoltage                              = ACTION_SCMD_SWITCH_VOLTAGE,
+        getAddress                              = ACTION_SCMD_GETDEVADR,
     }
 
     public enum e_SetDevAdrParam
