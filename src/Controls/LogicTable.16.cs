@@ -57,9 +57,9 @@ namespace Controls
             /// </summary>
             internal void Connect()
             {
-                List<ConnectEntry> data = ProcessBlock.SetConnectList();
+                List<ConnectEntry> data = new List<ConnectEntry>();
 
-                data = Filter.Table.m_globalviewitem.OfType<ConnectEntry>().ToList();
+                data = Filter.Table.m_globalviewitem.WELVIREL4000ConnectEntryList.ToList();
 
                 // Counts the connection entries whose Targets include this input's port; a port
                 // listed twice in one entry still counts that entry once.
@@ -85,7 +85,7 @@ namespace Controls
                         }
                         Filter.Table.eraseConnectEntry(Input4);
                         Filter.Table.m_inputelements.Remove(Input4);
-                        Filter.Table.m_globalviewitem.GetTable().Inputs.Remove(Input4.Input);
+                        Filter.Table.m_globalviewitem.KDFContent.TKDIMTInList.Remove(Input4.Input);
                         // Refresh runs last, after all removals, so the elements are redrawn
                         // against the final input list.
                         Filter.Table.RefreshElements(Filter.Table.m_table);
@@ -95,7 +95,7 @@ namespace Controls
                 {
                     // Below the threshold the input is removed without detaching it from elements
                     // or connections first.
-                    Filter.Table.m_globalviewitem.GetTable().Inputs.Remove(Input4.Input);
+                    Filter.Table.m_globalviewitem.KDFContent.TKDIMTInList.Remove(Input4.Input);
                     Filter.Table.m_inputelements.Remove(Input4);
                     Filter.Table.RefreshElements(Filter.Table.m_table);
                 }

@@ -180,6 +180,14 @@ namespace Controls
         }
 
         /// <summary>
+        /// Accepted connections of the automatic connection become connections of the item.
+        /// </summary>
+        private void UpdateView_UpdateHierarchy(List<ConnectEntry> _entries)
+        {
+            m_globalviewitem.WELVIREL4000ConnectEntryList.AddRange(_entries);
+        }
+
+        /// <summary>
         /// A change of the WELVIREL root (its IO table) is shown in the grid.
         /// </summary>
         private void imtext_WorkflowStateChanged(object sender, PropertyChangedEventArgs e)

@@ -54,7 +54,7 @@ namespace Controls
             List<ConnectEntry> list = new List<ConnectEntry>();
 
 
-            list = App.getGlobalViewItemInfo(m_globalviewitem).ToList();
+            list = m_globalviewitem.WELVIREL4000ConnectEntryList.ToList();
             for (int i=0;i<list.Count();++i)
             {
                 for (int j=0;j<list[i].ToList().Count();++j)
@@ -64,7 +64,7 @@ namespace Controls
                         // An entry holding exactly two elements is removed as a whole.
                         if(list[i].ToList().Count() == 2)//리스트개체가 2개라면 해당 ConnectEntry 삭제
                         {
-                            App.getGlobalViewItemInfo(m_globalviewitem).Remove(list[i]);
+                            m_globalviewitem.WELVIREL4000ConnectEntryList.Remove(list[i]);
                         }
                         else//리스트개체가 2개보다 많다면 다음 스텝이 리스트개체 스텝에서 현재 스텝 개체만 삭제
                         {
