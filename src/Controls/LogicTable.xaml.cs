@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using SYLELIA.System4000;
-using System4000;
 
 namespace Controls
 {
@@ -39,12 +38,12 @@ namespace Controls
                     {
                         // The pre-increment gives each matched entry the next new number, so a new
                         // value of 5 gives 2006 to the first match and 2007 to the second.
-                        entry.ObjectNumber = ++_newobject;
+                        entry.ObjectNumber = (ushort)++_newobject;
                         continue;
                     }
                     // Every other entry shifts by the operator, which is 0 for 2Select and 1 for
                     // 3Select.
-                    entry.ObjectNumber = entry.ObjectNumber + _operator;
+                    entry.ObjectNumber = (ushort)(entry.ObjectNumber + _operator);
                 }
             }
         }
