@@ -42,7 +42,7 @@ namespace Controls
             public SYLELIA.System4000.DeviceType DeviceType;
             public LogicTable Table;
 
-            internal bool MatchesDeviceType(InputElement input) => input.Input.DeviceType == DeviceType;
+            internal bool MatchesDeviceType(InputElement input) => input.Input.Type == DeviceType;
         }
 
         private sealed class ElementConnector

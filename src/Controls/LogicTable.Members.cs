@@ -10,6 +10,14 @@ namespace Controls
 {
     public partial class LogicTable : UserControl
     {
+        private sealed partial class FuncAliasFilter
+        {
+            /// <summary>
+            /// The table ident the filter looks for.
+            /// </summary>
+            public byte MacroKind;
+        }
+
         /// <summary>
         /// Table ident of the macro table in the alias records (3 is the logic table).
         /// </summary>
