@@ -198,7 +198,7 @@ public partial class LogicTable : UserControl
 
 		foreach (var nfunc in m_devdes.ListOfNewFunction)
 		{
-			var funcitem = (from func in m_devdes.ListOfFunctions where func.ID == nfunc select func).FirstOrDefault();
+			var funcitem = (from func in m_devdes.ListOfFunctions where func.ID == nfunc.ID select func).FirstOrDefault();
 			if (funcitem != null)
 			{
 				if (funcitem.enumLogFunc == eLogElements.FB)

@@ -195,7 +195,7 @@ namespace Controls
                                 element = element
                             };
 
-                            var funcid = m_devdes.ListOfFunctions.Where(a => a.id == item.element.id).FirstOrDefault();
+                            var funcid = m_devdes.ListOfFunctions.Where(a => a.ID == item.element.id).FirstOrDefault();
                             if (funcid != null)
                             {
                                 // Only takes an input function whose type has both the Alias and
