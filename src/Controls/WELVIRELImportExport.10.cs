@@ -62,7 +62,7 @@ namespace Controls
                     .Where(data.c58a4145075d1fd8fb26d8eee0d7bef5e).FirstOrDefault();
             else
             {
-                LoopState state = new LoopState();
+                Counter state = new Counter();
                 List<Int32> l;
                 // Walks the kinds in steps; for each kind, the offsets already taken by inputs of
                 // that kind are excluded from the candidate range, and the first kind with a

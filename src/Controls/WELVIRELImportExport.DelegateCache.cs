@@ -46,6 +46,14 @@ namespace Controls
             }
 
             /// <summary>
+            /// The address (offset) an input takes in its kind.
+            /// </summary>
+            internal int GetInputOffset(SYLELIA.System4000.TKDIMTIn input)
+            {
+                return input.address;
+            }
+
+            /// <summary>
             /// Sort key: the LED1 number of a CFG event.
             /// </summary>
             internal int GetLed1Number(CFGEvent cfgEvent)

@@ -26,5 +26,36 @@ namespace Controls
             public List<Tuple<int, int, int, int, int>> FiveTuples;
             public List<OutputElement> OutputElements;
         }
+
+        /// <summary>
+        /// Pairs a connection's first input and first output: the entries that hold the same input
+        /// (left) or the same output (right).
+        /// </summary>
+        private sealed class ObjectPairMatcher
+        {
+            public TKDIMTIn LeftValue;
+            public TKDIMTOut RightValue;
+
+            internal bool MatchesLeftValue(ConnectEntry entry)
+            {
+                return entry.Inputs.Contains(LeftValue);
+            }
+
+            internal bool MatchesRightValue(ConnectEntry entry)
+            {
+                return entry.Outputs.Contains(RightValue);
+            }
+        }
+
+        private sealed partial class Counter
+        {
+            /// <summary>
+            /// Inputs of the kind the loop is at.
+            /// </summary>
+            internal bool IsSecondaryKind(TKDIMTIn input)
+            {
+                return input.Kind == ExpectedKind;
+            }
+        }
     }
 }
