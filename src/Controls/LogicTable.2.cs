@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
@@ -22,58 +23,58 @@ namespace Controls
             {
                 fixHeader = value;
 
-                this.m_logicElements = new BindingList<LogicElement>();
-                this.m_macroElements = new BindingList<LogicElement>();
+                this.m_table = new ObservableCollection<LogicElement>();
+                this.m_tableMacro = new ObservableCollection<LogicElement>();
 
                 m_outelements = new List<OutputElement>();
-                this.m_inputs = new BindingList<InputElement>();
+                this.m_inputelements = new ObservableCollection<InputElement>();
 
                 m_interruptelements = new List<InterruptElement>();
 
                 // Global variables are those order-memory entries whose table index is Globvar;
                 // the same list feeds every logic row below.
-                var list = fixHeader.GetOrderMemory().Where(mem => mem.MemoryType.ETableIndex == (byte)eTableIndex.Globvar).ToList();
+                var list = fixHeader.TKDIMTFuncAliasList.Where(mem => mem.TableIndex == eTableIndexMacro.tableglobvar).ToList();
                 var listGlobVarElements = list.Select(alias => new GlobVarElement(alias)).ToList();
                 m_globvarElements = listGlobVarElements;
 
                 this.ImportExport = m_globalviewitem.CreateDosTableImporter();
                 m_devdes = ImportExport.DeviceDescription;
-                this.m_interfaceDict = ImportExport.ReadInterfaces();
-                this.m_headerlinedict = ImportExport.ReadHeaderLines();
+                this.m_interfaceDict = ImportExport.GenInterfaceDictionary();
+                this.m_headerlinedict = ImportExport.GenHeaderDict();
                 // FirstOrDefault followed by .value throws if the device description has no entry
                 // for this key, so both offsets must be configured.
-                INPUTOFFSET = m_devdes.ListOfConfiguration.Where(config => config.key == DeviceDescription.eConst.TABLEINPUTADRESS_OFFSET).FirstOrDefault().value;
-                GLOBVAROFFSET = m_devdes.ListOfConfiguration.Where(config => config.key == DeviceDescription.eConst.TABLEGLOBVARADRESS_OFFSET).FirstOrDefault().value;
+                INPUTOFFSET = m_devdes.ListOfConfiguration.Where(config => config.name == DeviceDescription.eConst.TABLEINPUTADRESS_OFFSET).FirstOrDefault().value;
+                GLOBVAROFFSET = m_devdes.ListOfConfiguration.Where(config => config.name == DeviceDescription.eConst.TABLEGLOBVARADRESS_OFFSET).FirstOrDefault().value;
 
                 // Only macro entries with a subtype above zero become macro configurations and
                 // alias connections for the logic rows.
-                var listMacros = fixHeader.GetOrderMemory().Where(mem => mem.MemoryType.ETableIndex == (byte)eTableIndex.Macro && mem.MemoryType.TMemSubtypeMacro > 0).ToList();
+                var listMacros = fixHeader.TKDIMTFuncAliasList.Where(mem => mem.TableIndex == eTableIndexMacro.tablemacro && (byte)mem.eMakroValueType > 0).ToList();
                 var liste = listMacros.Select(mem => new MacroKonfig(mem)).ToList();
 
-                var listPredefinedMacros = fixHeader.GetOrderMemory().Where(mem => mem.MemoryType.ETableIndex == (byte)eTableIndex.Macro && mem.MemoryType.TMemSubtypeMacro > 0).ToList();
+                var listPredefinedMacros = fixHeader.TKDIMTFuncAliasList.Where(mem => mem.TableIndex == eTableIndexMacro.tablemacro && (byte)mem.eMakroValueType > 0).ToList();
                 var listFuncAliasNameConnect = listPredefinedMacros.Select(alias => new FuncAliasNameConnect(alias)).ToList();
 
-                foreach (var logic in fixHeader.GetMemory<TKDIMTLogic>())
+                foreach (var logic in fixHeader.TKDIMTLogicList)
                 {
-                    this.m_logicElements.Add(new LogicElement(logic));
+                    this.m_table.Add(new LogicElement(logic));
                 }
 
-                foreach (var macro in fixHeader.GetMemory<TKDIMTLogicMacro>())
+                foreach (var macro in fixHeader.TKDIMTLogicMacroList)
                 {
-                    this.m_macroElements.Add(new LogicElement(macro));
+                    this.m_tableMacro.Add(new LogicElement(macro));
                 }
 
-                foreach (var output in fixHeader.GetMemory<TKDIMTOut>())
+                foreach (var output in fixHeader.TKDIMTOutList)
                 {
                     m_outelements.Add(new OutputElement(output));
                 }
 
-                foreach (var input in fixHeader.GetMemory<TKDIMTIn>())
+                foreach (var input in fixHeader.TKDIMTInList)
                 {
-                    this.m_inputs.Add(new InputElement(input));
+                    this.m_inputelements.Add(new InputElement(input));
                 }
 
-                foreach (var input in fixHeader.GetMemory<TKDIMTInterrupt>())
+                foreach (var input in fixHeader.TKDIMTInterruptList)
                 {
                     m_interruptelements.Add(new InterruptElement(input));
                 }
@@ -81,40 +82,40 @@ namespace Controls
                 // The counter starts at 91116 and grows by BLOCKSTEP per logic element; the info
                 // box appears only when it equals BLOCKSTART exactly.
                 int section = 91116;
-                foreach (var logic in this.m_logicElements)
+                foreach (var logic in this.m_table)
                 {
                     if (section == eConst.BLOCKSTART) { MessageBox.Show(eConst.BLOCKSTART_INFO); }
                     section += eConst.BLOCKSTEP;
                     // Logic rows are built after all outputs, inputs and interrupts are collected,
                     // because each row receives the complete lists.
-                    logic.CreateRowDataViewTable(this.m_logicElements, m_outelements, this.m_inputs.ToList(), m_interruptelements, listGlobVarElements, liste, null, listFuncAliasNameConnect);
+                    logic.CreateRowDataViewTable(this.m_table, m_outelements, this.m_inputelements.ToList(), m_interruptelements, listGlobVarElements, liste, null, listFuncAliasNameConnect);
                 }
 
                 functionMacroParameters = new Dictionary<TKDIMTFuncAlias, List<MacroParameter>>();
 
                 // Only macro subtypes 1 and 2 get parameter columns, which fills
                 // functionMacroParameters before the macro rows read it.
-                List<TKDIMTFuncAlias> listMemoryMacros = fixHeader.GetOrderMemory().Where(m => m.MemoryType.ETableIndex == (byte)eTableIndex.Macro && (m.MemoryType.TMemSubtypeMacro == 1 || m.MemoryType.TMemSubtypeMacro == 2)).ToList();
+                List<TKDIMTFuncAlias> listMemoryMacros = fixHeader.TKDIMTFuncAliasList.Where(m => m.TableIndex == eTableIndexMacro.tablemacro && ((byte)m.eMakroValueType == 1 || (byte)m.eMakroValueType == 2)).ToList();
                 foreach (TKDIMTFuncAlias memoryMacro in listMemoryMacros)
                 {
                     this.FillColumnsFunction(memoryMacro);
                 }
 
-                foreach (var logic in m_macroElements)
+                foreach (var logic in m_tableMacro)
                 {
                     // The dictionary indexer throws if the alias found here was not among the
                     // subtype 1 or 2 macros filled above.
-                    TKDIMTFuncAlias alias = this.FindFuncAlias(logic, fixHeader.GetOrderMemory().ToList(), eTableIndexMacro.Macro);
+                    TKDIMTFuncAlias alias = this.getFuncAliasForTableLine(logic, fixHeader.TKDIMTFuncAliasList.ToList(), eTableIndexMacro.tablemacro);
 
-                    logic.CreateRowDataViewTable(this.m_macroElements, null, null, null, listGlobVarElements, liste, functionMacroParameters[alias], null);
+                    logic.CreateRowDataViewTable(this.m_tableMacro, null, null, null, listGlobVarElements, liste, functionMacroParameters[alias], null);
                 }
 
-                this.CreateRowsLogicTable(this.m_logicElements);
-                this.CreateRowsLogicTable(this.m_macroElements);
+                this.CreateRowsLogicTable(this.m_table);
+                this.CreateRowsLogicTable(this.m_tableMacro);
 
-                // The function column offers every value of LogicElement.Function_e, in enum
+                // The function column offers every value of eLogicFunc, in enum
                 // order.
-                Column2.DataSource = Enum.GetValues(typeof(LogicElement.Function_e));
+                Column2.DataSource = Enum.GetValues(typeof(eLogicFunc));
             }
         }
         #endregion

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
+using System4000;
 
 
 namespace Controls
@@ -32,7 +33,7 @@ namespace Controls
         public Dictionary<string, int> GenInterfaceDictionary()
         {
             Dictionary<string, int> l_dictcolumn = new Dictionary<string, int>();
-            l_dictcolumn.Add(App.s_objtext.Langstr(57294), (int)eInterface.undefined);
+            l_dictcolumn.Add(App.s_objtext.Langstr(57294), (int)eInterface.eInterface_MaxValue);
             l_dictcolumn.Add(App.s_objtext.Langstr(57301), (int)eInterface.IN_RFID);
             l_dictcolumn.Add(App.s_objtext.Langstr(57322), (int)eInterface.HOLDINGFUNCTION);
             l_dictcolumn.Add(App.s_objtext.Langstr(57331), (int)eInterface.IN_PUSHBUTTON);
@@ -70,7 +71,7 @@ namespace Controls
             // These keys go into the same dictionary as the column keys; Dictionary.Add throws if
             // any of these texts repeats an earlier key, and the interface values can share
             // numbers with column values.
-            l_dictcolumn.Add(App.s_objtext.Langstr(57294), (int)eInterface.undefined);
+            l_dictcolumn.Add(App.s_objtext.Langstr(57294), (int)eInterface.eInterface_MaxValue);
             l_dictcolumn.Add(App.s_objtext.Langstr(57549), (int)eInterface.pos);
             l_dictcolumn.Add(App.s_objtext.Langstr(57566), (int)eInterface.carrier);
             return l_dictcolumn;
@@ -86,7 +87,7 @@ namespace Controls
 
             // Collapsed elements are captured before the clear and the rebuild so their collapsed
             // state can be restored once the list is replaced.
-            List<InputElement> collabsed = m_globalviewitem.m_imtedie.m_listinput.Where(x => x.m_collapsed == true).ToList();
+            List<InputElement> collabsed = m_globalviewitem.LogicTableControl.m_inputelements.Where(x => x.m_collapsed == true).ToList();
 
             // Only the IN_RFID and IN_INDUCTIVEY interfaces are cleared; without _clearAll,
             // imported rows are added to the existing inputs.
@@ -119,22 +120,22 @@ namespace Controls
                     devicetype = (SYLELIA.System4000.DeviceType)Convert.ToUInt16(Old.Helper.GetEnumValueFromString<SYLELIA.System4000.DeviceType>(l.m_listtext[(int)eColumn.devicetype])),
                     mode = (codesEnumWELVIREL)(int)Old.Helper.GetEnumValueFromString<codesWELVIRELMode>(l.m_listtext[(int)eColumn.mode]),
                     inFlags = (eInFlags)(l.m_listtext[(int)eColumn.eol] == null ? (ushort)eInFlags.getInputGroupState2 : (ushort)Old.Helper.GetEnumValueFromString<ActionEOL>(l.m_listtext[(int)eColumn.eol])),
-                    interfaceendcheck_alt2 = l.m_listtext[(int)eColumn.interface_ret] == null ? eInterface.undefined : (eInterface)(int)Old.Helper.GetEnumValueFromString<ActionInterfaceEndcheck>(l.m_listtext[(int)eColumn.interface_ret]),
+                    interfaceendcheck_alt2 = l.m_listtext[(int)eColumn.interface_ret] == null ? eInterface.eInterface_MaxValue : (eInterface)(int)Old.Helper.GetEnumValueFromString<ActionInterfaceEndcheck>(l.m_listtext[(int)eColumn.interface_ret]),
                     logicCombination = l.m_listtext[(int)eColumn.bind] == null ? eLogic.and : (eLogic)(int)Old.Helper.GetEnumValueFromString<eLogic>(l.m_listtext[(int)eColumn.bind])
                 };
 
-                // The element is not kept here; the list is rebuilt from IterateInputs afterwards,
+                // The element is not kept here; the list is rebuilt from the table inputs afterwards,
                 // so the constructor is what attaches the new input to the view item.
                 InputElement l_input = new InputElement(m_globalviewitem, WELVIRELParser.ToCallerIn(l_tkdin));
             }
 
             // The order matters: indices are resorted over the current list, the collection is
-            // then replaced from IterateInputs, sorted by index, given back its collapsed flags,
+            // then replaced from the table inputs, sorted by index, given back its collapsed flags,
             // and only then reloaded.
-            WELVIRELIndex.ResortInputIndex(m_globalviewitem, m_globalviewitem.m_imtedie.m_listinput.ToList());
-            m_globalviewitem.m_imtedie.m_listinput = new ObservableCollection<InputElement>(m_globalviewitem.IterateInputs.ToList());
-            WELVIRELIndex.InputListResortByIndex(m_globalviewitem.m_imtedie.m_listinput);
-            WELVIRELIndex.InputApplyCollapsedStatus(collabsed, m_globalviewitem.m_imtedie.m_listinput);
+            WELVIRELIndex.ResortInputIndex(m_globalviewitem, m_globalviewitem.LogicTableControl.m_inputelements.ToList());
+            m_globalviewitem.LogicTableControl.m_inputelements = new ObservableCollection<InputElement>(m_globalviewitem.LogicTableControl.m_inputelements.ToList());
+            WELVIRELIndex.InputListResortByIndex(m_globalviewitem.LogicTableControl.m_inputelements);
+            WELVIRELIndex.InputApplyCollapsedStatus(collabsed, m_globalviewitem.LogicTableControl.m_inputelements);
             WELVIRELIndex.WELVIRELReload(m_globalviewitem);
         }
 
@@ -147,7 +148,7 @@ namespace Controls
         {
             List<TKDIMTIn> l_list = new List<TKDIMTIn>();
 
-            foreach (InputElement l_input in m_globalviewitem.m_imtedie.m_listinput.ToList())
+            foreach (InputElement l_input in m_globalviewitem.LogicTableControl.m_inputelements.ToList())
             {
                 if (l_input != null)
                 {
