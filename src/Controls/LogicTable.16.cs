@@ -42,7 +42,7 @@ namespace Controls
             public SYLELIA.System4000.DeviceType DeviceType;
             public LogicTable Table;
 
-            internal bool MatchesDeviceType(InputElement input) => input.Input.DeviceType == DeviceType;
+            internal bool MatchesDeviceType(InputElement input) => input.Input.Type == DeviceType;
         }
 
         private sealed class ElementConnector
@@ -57,9 +57,9 @@ namespace Controls
             /// </summary>
             internal void Connect()
             {
-                List<ConnectEntry> data = ProcessBlock.SetConnectList();
+                List<ConnectEntry> data = new List<ConnectEntry>();
 
-                data = Filter.Table.m_globalviewitem.OfType<ConnectEntry>().ToList();
+                data = Filter.Table.m_globalviewitem.WELVIREL4000ConnectEntryList.ToList();
 
                 // Counts the connection entries whose Targets include this input's port; a port
                 // listed twice in one entry still counts that entry once.
@@ -67,41 +67,41 @@ namespace Controls
                 if (count > IntConstants.Get(185068))
                 {
                     System4000.MessageBoxSystem4000 m = new System4000.MessageBoxSystem4000();
-                    m.ShowCancel = IntConstants.Get(185072) != 0;
+                    m.ShowCancelButton = IntConstants.Get(185072) != 0;
                     m.ShowCheckBox = IntConstants.Get(185076) != 0;
-                    m.Message = string.Format(UIString.str_inputconnected, Input4.Name, count);
+                    m.InfoText = string.Format(UIString.str_inputconnected, Input4.Name, count);
                     m.Title = UIString.str_warning;
                     m.ShowDialog();
 
                     //只有点ok才把数据写回去，否则直接关闭
-                    if ((int)m.Result == IntConstants.Get(185080))
+                    if ((int)m.ResultValue == IntConstants.Get(185080))
                     {
                         // Every element must drop its link to the input before the input leaves
                         // InputList and the table, so that no element still points at a removed
                         // input.
-                        foreach (LogicElement l in Filter.Table.LogicElements)
+                        foreach (LogicElement l in Filter.Table.m_table)
                         {
                             l.Disconnect(Input4);
                         }
-                        Filter.Table.RemoveInputConnections(Input4);
-                        Filter.Table.InputList.Remove(Input4);
-                        Filter.Table.m_globalviewitem.GetTable().Inputs.Remove(Input4.Input);
+                        Filter.Table.eraseConnectEntry(Input4);
+                        Filter.Table.m_inputelements.Remove(Input4);
+                        Filter.Table.m_globalviewitem.KDFContent.TKDIMTInList.Remove(Input4.Input);
                         // Refresh runs last, after all removals, so the elements are redrawn
                         // against the final input list.
-                        Filter.Table.RefreshElements(Filter.Table.LogicElements);
+                        Filter.Table.RefreshElements(Filter.Table.m_table);
                     }
                 }
                 else
                 {
                     // Below the threshold the input is removed without detaching it from elements
                     // or connections first.
-                    Filter.Table.m_globalviewitem.GetTable().Inputs.Remove(Input4.Input);
-                    Filter.Table.InputList.Remove(Input4);
-                    Filter.Table.RefreshElements(Filter.Table.LogicElements);
+                    Filter.Table.m_globalviewitem.KDFContent.TKDIMTInList.Remove(Input4.Input);
+                    Filter.Table.m_inputelements.Remove(Input4);
+                    Filter.Table.RefreshElements(Filter.Table.m_table);
                 }
             }
 
-            internal bool MatchesConnection(ConnectEntry entry) => entry.Targets.Contains(Input4.Input);
+            internal bool MatchesConnection(ConnectEntry entry) => entry.Inputs.Contains(Input4.Input);
         }
 
         private sealed class InputPortFilter
@@ -122,7 +122,7 @@ namespace Controls
                 InputElement input = new InputElement(InputPort);
                 // The list position is Offset shifted by a configured constant; Insert throws if
                 // the result is negative or past the end of InputList.
-                Table.InputList.Insert(Offset - IntConstants.Get(185084), input);
+                Table.m_inputelements.Insert(Offset - IntConstants.Get(185084), input);
             }
         }
 
@@ -170,7 +170,7 @@ namespace Controls
             /// Reads InputList[Index] at each call, so Index must stay within InputList and a
             /// change to the list changes which input is matched.
             /// </summary>
-            internal bool MatchesIndex(LogicElement element) => element.Inputs.Contains(Filter.Table.InputList[Index]);
+            internal bool MatchesIndex(LogicElement element) => element.Inputs.Contains(Filter.Table.m_inputelements[Index]);
         }
 
         private sealed class GroupScope

@@ -35,9 +35,9 @@ namespace Controls
                     }
                     SYLELIA.System4000.TKDIMTOut tmp = _output.Generate_TKDIMT();
                     // The id is the current object count offset by 2000.
-                    int id = fixHeader.m_Generate_TKDIM.Count + 2000;
+                    int id = fixHeader.TKDIMTOutList.Count + 2000;
                     tmp.mio_Values.Add(ref id);
-                    fixHeader.m_Generate_TKDIM.Add(_output.Generate_TKDIMT());
+                    fixHeader.TKDIMTOutList.Add(_output.Generate_TKDIMT());
                     GenerateInputElements(_output.Generate_TKDIMT());
                     return m_outelements[m_outelements.Count - 1];
                 }
@@ -80,7 +80,7 @@ namespace Controls
                 // Stops at the first function whose name equals the first step id of the cluster
                 // and is a system function. If no function has that name, FirstOrDefault yields
                 // null and this line throws.
-                if (m_devdes.ListOfFunctions.Where(_fc =>_fc.strName == clustersizes[i][0].ToString()).FirstOrDefault().isSystemfunction) { return; }
+                if (m_devdes.ListOfFunctions.Where(_fc =>_fc.name == clustersizes[i][0].ToString()).FirstOrDefault().isSystemfunction) { return; }
                 SYLELIA.System4000.eDeviceTyp[] forErrorDevs = { SYLELIA.System4000.eDeviceTyp.Mainboard, SYLELIA.System4000.eDeviceTyp.Safety_Mainboard,  SYLELIA.System4000.eDeviceTyp.EasyAccess, SYLELIA.System4000.eDeviceTyp.EasyAccess_Safety,
                      SYLELIA.System4000.eDeviceTyp.eDriveController, SYLELIA.System4000.eDeviceTyp.Device_2000 };
                 int l = m_tmpSequence.m_logicelement[i].mi_funcidx;
@@ -116,7 +116,7 @@ namespace Controls
             List<ConnectEntry> _ConstInputs = _Entrys.Where(arg => arg.Input.type == eObjectType.Constant).ToList();
             List<ConnectEntry> _ConstOutputs = _Entrys.Where(arg => arg.Output.type == eObjectType.Constant).ToList();
             // The current KDF list is rebuilt from scratch on every call.
-            fixHeader.mi_KDFListCurrently.Clear();
+            fixHeader.TKDIMTConnectEntryList.Clear();
 
             foreach (ConnectEntry t in _ConstInputs)
             {
@@ -146,7 +146,7 @@ namespace Controls
             // 1 Entry
             quavidexConnEntry = new SYLELIA.System4000.TKDIMTConnectEntry();
             quavidexConnEntry.mio_Values.Add(ref _objectid);
-            quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.Function);
+            quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.ConnectDescription);
 
             // Flag 8 marks an entry written for a constant input and 9 one written for a constant
             // output; the pin bits below are OR-ed on top of it.
@@ -161,7 +161,7 @@ namespace Controls
             //Add Input Pin
             switch (_connentry.Input.type)
             {
-                case eObjectType.Mainboard_Input:
+                case eObjectType.ConnectInput:
                     // Bit 1 is set for both mainboard input kinds. Other input types add nothing
                     // here.
                     _flags |= 1;
@@ -173,7 +173,7 @@ namespace Controls
             //Add Output Pin
             switch (_connentry.Output.type)
             {
-                case eObjectType.Mainboard_Output:
+                case eObjectType.ConnectOutput:
                     // Bit 2 is set for the three output kinds listed. Any other output type leaves
                     // it clear.
                     _flags |= 2;
@@ -198,7 +198,7 @@ namespace Controls
                 _flags |= 32;
             }
             quavidexConnEntry.mio_Values.Add(ref _flags);
-            fixHeader.mi_KDFListCurrently.Add(quavidexConnEntry);
+            fixHeader.TKDIMTConnectEntryList.Add(quavidexConnEntry);
             if (_connentry.Input.type == eObjectType.Constant)
             {
                 // Input is Const. Write Const Value
@@ -209,7 +209,7 @@ namespace Controls
                 // record's third value is that index rather than an object id.
                 int _inputConstVal = System.Convert.ToInt32(_connentry.Output.index);
                 quavidexConnEntry.mio_Values.Add(ref _inputConstVal);
-                fixHeader.mi_KDFListCurrently.Add(quavidexConnEntry);
+                fixHeader.TKDIMTConnectEntryList.Add(quavidexConnEntry);
             }
             else
             {
@@ -220,9 +220,9 @@ namespace Controls
                 {
                     quavidexConnEntry = new SYLELIA.System4000.TKDIMTConnectEntry();
                     quavidexConnEntry.mio_Values.Add(ref _objectid);
-                    quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.Mainboard_Input);
+                    quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.ConnectInput);
                     quavidexConnEntry.mio_Values.Add(t.mio_Values[0]);
-                    fixHeader.mi_KDFListCurrently.Add(quavidexConnEntry);
+                    fixHeader.TKDIMTConnectEntryList.Add(quavidexConnEntry);
                 }
             }
             // One record is written per generated output object, each carrying the object id and
@@ -232,9 +232,9 @@ namespace Controls
             {
                 quavidexConnEntry = new SYLELIA.System4000.TKDIMTConnectEntry();
                 quavidexConnEntry.mio_Values.Add(ref _objectid);
-                quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.Mainboard_Output);
+                quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.ConnectOutput);
                 quavidexConnEntry.mio_Values.Add(t.mio_Values[0]);
-                fixHeader.mi_KDFListCurrently.Add(quavidexConnEntry);
+                fixHeader.TKDIMTConnectEntryList.Add(quavidexConnEntry);
             }
         }
         #endregion

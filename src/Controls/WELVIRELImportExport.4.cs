@@ -73,21 +73,21 @@ namespace Controls
                 // Entries with type NONE are skipped and produce no alias. They still take part in
                 // the numbering, because freshedcounter is taken from the first list entry
                 // whatever its type.
-                if (funcalias.eMakroValueType == eMakroValueType.NONE)
+                if (funcalias.eMakroValueType == eMakroValueType.eMakroValueType_MaxValue)
                     continue;
 
                 TKDIMTFuncAlias newalias = new TKDIMTFuncAlias();
                 newalias.eMakroValueType = funcalias.eMakroValueType;
                 // The copy keeps only the macro type, value1, value2 and the renumbered iValue1.
                 // All eight value types are reset to NONE.
-                newalias.eValueType1 = eMakroValueType.NONE;
-                newalias.eValueType2 = eMakroValueType.NONE;
-                newalias.eValueType3 = eMakroValueType.NONE;
-                newalias.eValueType4 = eMakroValueType.NONE;
-                newalias.eValueType5 = eMakroValueType.NONE;
-                newalias.eValueType6 = eMakroValueType.NONE;
-                newalias.eValueType7 = eMakroValueType.NONE;
-                newalias.eValueType8 = eMakroValueType.NONE;
+                newalias.eValueType1 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType2 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType3 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType4 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType5 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType6 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType7 = eMakroValueType.eMakroValueType_MaxValue;
+                newalias.eValueType8 = eMakroValueType.eMakroValueType_MaxValue;
                 newalias.value1 = funcalias.value1;
                 newalias.value2 = funcalias.value2;
 
@@ -114,7 +114,7 @@ namespace Controls
 
                 // The function is looked up by the Function parameter. If no function descriptor
                 // has that index, the import stops with an exception.
-                var f = LogicTable.m_devdes.ListOfFunctions.Where(fd => fd.index == le.getValue((int)EParameter.Function)).FirstOrDefault();
+                var f = LogicTable.m_devdes.ListOfFunctions.Where(fd => fd.ID == le.getValue((int)EParameter.Function)).FirstOrDefault();
                 if (f == null)
                     throw new Exception("Constfehler");
 
@@ -161,7 +161,7 @@ namespace Controls
                 if (le.ID < basecounter)
                     continue;
 
-                var f = LogicTable.m_devdes.ListOfFunctions.Where(fd => fd.index == le.Type).FirstOrDefault();
+                var f = LogicTable.m_devdes.ListOfFunctions.Where(fd => fd.ID == le.Type).FirstOrDefault();
                 
 
                 // Only jump functions carry targets that need renumbering; all other new entries

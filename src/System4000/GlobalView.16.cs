@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
-using System4000.View.ViewElement;
+using static System4000.View.ViewElement;
 
 namespace System4000
 {

@@ -3,116 +3,163 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
-using System.Globalization;
-using System.Linq;
+using System.ComponentModel;
 using System.Reflection;
-using System.Windows.Data;
 
 namespace SYLELIA.System4000
 {
     /// <summary>
-    /// Display texts of enum values in their declared order: the text of a value is its
-    /// DisplayString looked up in the Language resources, else the DisplayString itself, else the
-    /// value's name. As a converter it turns a value into its text and a text back into its value.
+    /// The values of an enum with their display texts. A value's text is the Language resource
+    /// named by its [DisplayString] key; a value without a key or without a resource text shows its
+    /// enum name. Values marked [Browsable(false)] are left out of the lists.
+    /// The texts are looked up on the first read and kept, so a displayer built after a language
+    /// change shows the new language.
     /// </summary>
-    public class EnumDisplayer : IValueConverter
+    public class EnumDisplayer : IEnumerable
     {
-        private readonly OrderedDictionary displayValues = new OrderedDictionary();
+        private readonly Type type;
 
+        /// <summary>
+        /// Value -> display text, in list order; built on first use.
+        /// </summary>
+        private OrderedDictionary displayValues;
+
+        /// <summary>
+        /// An empty list; Add and Eingabe_2nd fill it.
+        /// </summary>
         public EnumDisplayer()
         {
         }
 
+        /// <summary>
+        /// All values of the enum type, ordered by value.
+        /// </summary>
         public EnumDisplayer(Type type)
         {
-            Type = type;
-            foreach (object value in Enum.GetValues(type))
-            {
-                Add(value);
-            }
+            this.type = type;
         }
-
-        public Type Type { get; private set; }
 
         /// <summary>
-        /// Value to text, in the order the values were added.
+        /// The display texts in list order.
         /// </summary>
-        public IDictionary DisplayValues
-        {
-            get { return displayValues; }
-        }
-
-        public ReadOnlyCollection<string> DisplayNames
-        {
-            get { return new ReadOnlyCollection<string>(displayValues.Values.Cast<string>().ToList()); }
-        }
-
         public ReadOnlyCollection<string> ValueStrings
-        {
-            get { return DisplayNames; }
-        }
-
-        /// <summary>
-        /// The text of the value with this name.
-        /// </summary>
-        public string this[string name]
         {
             get
             {
-                foreach (DictionaryEntry entry in displayValues)
+                List<string> texts = new List<string>();
+                foreach (DictionaryEntry entry in GetDisplayValues())
                 {
-                    if (entry.Key.ToString() == name)
+                    texts.Add((string)entry.Value);
+                }
+                return texts.AsReadOnly();
+            }
+        }
+
+        /// <summary>
+        /// Display text -> enum value. Where two values show the same text, the first one wins.
+        /// </summary>
+        public IDictionary DisplayNames
+        {
+            get
+            {
+                OrderedDictionary names = new OrderedDictionary();
+                foreach (DictionaryEntry entry in GetDisplayValues())
+                {
+                    if (!names.Contains(entry.Value))
                     {
-                        return (string)entry.Value;
+                        names.Add(entry.Value, entry.Key);
                     }
                 }
-                return name;
+                return names.AsReadOnly();
             }
         }
 
-        public IEnumerator GetEnumerator()
+        /// <summary>
+        /// Enum value -> display text.
+        /// </summary>
+        public IDictionary DisplayValues
         {
-            return displayValues.GetEnumerator();
+            get { return GetDisplayValues().AsReadOnly(); }
         }
 
-        public ReadOnlyCollection<string> GetEnumNames()
+        /// <summary>
+        /// The display text of the value with this enum name; null when the list does not hold it.
+        /// </summary>
+        public string this[string enumName]
         {
-            return new ReadOnlyCollection<string>(displayValues.Keys.Cast<object>().Select(key => key.ToString()).ToList());
+            get { return (string)GetNameTable()[enumName]; }
         }
 
+        /// <summary>
+        /// Enum value -> display text, as DisplayValues.
+        /// </summary>
         public IDictionary GetKeyNameIDictionary()
         {
-            Hashtable keyNames = new Hashtable();
-            foreach (DictionaryEntry entry in displayValues)
-            {
-                keyNames[entry.Key] = entry.Value;
-            }
-            return keyNames;
+            return DisplayValues;
         }
 
+        /// <summary>
+        /// The enum names in list order.
+        /// </summary>
+        public ReadOnlyCollection<string> GetEnumNames()
+        {
+            List<string> names = new List<string>();
+            foreach (DictionaryEntry entry in GetDisplayValues())
+            {
+                names.Add(entry.Key.ToString());
+            }
+            return names.AsReadOnly();
+        }
+
+        /// <summary>
+        /// DictionaryEntry items: key = enum name, value = display text.
+        /// </summary>
+        public IEnumerator GetEnumerator()
+        {
+            return GetNameTable().GetEnumerator();
+        }
+
+        /// <summary>
+        /// Takes the value off the list.
+        /// </summary>
+        public void Exclude(object value)
+        {
+            GetDisplayValues().Remove(value);
+        }
+
+        /// <summary>
+        /// Puts the value on the list; a value already on it keeps its place and takes the new text.
+        /// With IsEnum the text is the value's display text, else the value's own text (ToString).
+        /// </summary>
+        public void Add(object value, bool IsEnum = false)
+        {
+            GetDisplayValues()[value] = IsEnum ? GetDisplayString(value) : value.ToString();
+        }
+
+        /// <summary>
+        /// Empties the list.
+        /// </summary>
+        public void Clear()
+        {
+            GetDisplayValues().Clear();
+        }
+
+        /// <summary>
+        /// Enum value -> display text, in list order.
+        /// </summary>
         public Dictionary<T, string> ToDictionary<T>()
         {
             Dictionary<T, string> dictionary = new Dictionary<T, string>();
-            foreach (DictionaryEntry entry in displayValues)
+            foreach (DictionaryEntry entry in GetDisplayValues())
             {
-                dictionary[(T)entry.Key] = (string)entry.Value;
+                dictionary.Add((T)entry.Key, (string)entry.Value);
             }
             return dictionary;
         }
 
         /// <summary>
-        /// Adds the value with its text; an enum value also sets Type when the displayer was made
-        /// without one.
+        /// Puts each item of the list on the list, enum values with their display texts.
         /// </summary>
-        public void Add(object value, bool IsEnum = false)
-        {
-            if (IsEnum && Type == null)
-            {
-                Type = value.GetType();
-            }
-            displayValues[value] = GetDisplayText(value);
-        }
-
         public void Eingabe_2nd(List<object> values)
         {
             foreach (object value in values)
@@ -121,51 +168,69 @@ namespace SYLELIA.System4000
             }
         }
 
-        public void Exclude(object value)
+        /// <summary>
+        /// The text shown for an enum value: the Language resource named by its DisplayString key,
+        /// else its enum name (also for a number no member has).
+        /// </summary>
+        internal static string GetDisplayString(object value)
         {
-            displayValues.Remove(value);
-        }
-
-        public void Clear()
-        {
-            displayValues.Clear();
-        }
-
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            if (value == null)
+            FieldInfo field = value.GetType().GetField(value.ToString(), BindingFlags.Public | BindingFlags.Static);
+            if (field == null)
             {
-                return null;
+                return value.ToString();
             }
-            return displayValues.Contains(value) ? displayValues[value] : GetDisplayText(value);
+            return GetDisplayString(field);
         }
 
-        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        private static string GetDisplayString(FieldInfo field)
         {
-            foreach (DictionaryEntry entry in displayValues)
+            DisplayStringAttribute[] attributes = (DisplayStringAttribute[])field.GetCustomAttributes(typeof(DisplayStringAttribute), false);
+            if (attributes.Length > 0)
             {
-                if (Equals(entry.Value, value))
+                string key = attributes[0].Value ?? attributes[0].ResourceKey;
+                if (!string.IsNullOrEmpty(key))
                 {
-                    return entry.Key;
+                    string text = global::System4000.Properties.Language.ResourceManager.GetString(key, global::System4000.Properties.Language.Culture);
+                    if (!string.IsNullOrEmpty(text))
+                    {
+                        return text;
+                    }
                 }
             }
-            return null;
+            return field.Name;
         }
 
-        private static string GetDisplayText(object value)
+        private OrderedDictionary GetDisplayValues()
         {
-            if (!(value is Enum))
+            if (displayValues == null)
             {
-                return value.ToString();
+                displayValues = new OrderedDictionary();
+                if (type != null)
+                {
+                    // Enum.GetNames orders the members by value.
+                    foreach (string name in Enum.GetNames(type))
+                    {
+                        FieldInfo field = type.GetField(name, BindingFlags.Public | BindingFlags.Static);
+                        BrowsableAttribute browsable = (BrowsableAttribute)Attribute.GetCustomAttribute(field, typeof(BrowsableAttribute));
+                        if (browsable != null && !browsable.Browsable)
+                        {
+                            continue;
+                        }
+                        displayValues[field.GetValue(null)] = GetDisplayString(field);
+                    }
+                }
             }
-            FieldInfo field = value.GetType().GetField(value.ToString());
-            DisplayStringAttribute attribute = field == null ? null : field.GetCustomAttribute<DisplayStringAttribute>();
-            string key = attribute == null ? null : (attribute.Value ?? attribute.ResourceKey);
-            if (key == null)
+            return displayValues;
+        }
+
+        private OrderedDictionary GetNameTable()
+        {
+            OrderedDictionary names = new OrderedDictionary();
+            foreach (DictionaryEntry entry in GetDisplayValues())
             {
-                return value.ToString();
+                names[entry.Key.ToString()] = entry.Value;
             }
-            return global::System4000.Properties.Language.ResourceManager.GetString(key, global::System4000.Properties.Language.Culture) ?? key;
+            return names;
         }
     }
 }

@@ -19,5 +19,7 @@ namespace SYLELIA.System4000
         tablelogic                          = 2,
         [DisplayString("tableglobvar")]
         tableglobvar                        = 3,
+        [DisplayString("tablecustom")]
+        Custom                              = 4,
     }
 }
