@@ -35,7 +35,7 @@ namespace System4000
             {
                 if (IsPrinterChanged == value) return;
                 IsPrinterChanged = value;
-                NotifyPropertyChanged("m_ShowExternInterface");
+                OnPropertyChanged("ShowExternInterface");
             }
         }
 

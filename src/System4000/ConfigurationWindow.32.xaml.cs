@@ -79,6 +79,54 @@ namespace System4000
          }
       }
 
+      public GlobalViewItem CurrentItem
+      {
+         get
+         {
+            return GlobalItem;
+         }
+         set
+         {
+            GlobalItem = value;
+         }
+      }
+
+      public GlobalViewItem m_globalViewItem
+      {
+         get
+         {
+            return GlobalItem;
+         }
+         set
+         {
+            GlobalItem = value;
+         }
+      }
+
+      public GlobalViewItem CurrentGlobalViewItem
+      {
+         get
+         {
+            return GlobalItem;
+         }
+         set
+         {
+            GlobalItem = value;
+         }
+      }
+
+      public GlobalViewItem CurrentViewItem
+      {
+         get
+         {
+            return GlobalItem;
+         }
+         set
+         {
+            GlobalItem = value;
+         }
+      }
+
       public ICollectionView m_TestCollectionView
       {
          get
@@ -158,7 +206,7 @@ namespace System4000
             if (IsTextWaitChanged != value)
             {
                IsTextWaitChanged = value;
-               NotifyPropertyChange(ResourceStrings.Get(72763));
+               OnPropertyChanged(ResourceStrings.Get(72763));
             }
          }
       }
@@ -177,7 +225,7 @@ namespace System4000
             {
                TextWaitValue = value;
                RapidsHolder.Call(this, TextWaitValue);
-               NotifyPropertyChange(ResourceStrings.Get(56232));
+               OnPropertyChanged(ResourceStrings.Get(56232));
             }
          }
       }
@@ -193,7 +241,7 @@ namespace System4000
             if (IsMsgPauseChanged != value)
             {
                IsMsgPauseChanged = value;
-               NotifyPropertyChange(ResourceStrings.Get(72782));
+               OnPropertyChanged(ResourceStrings.Get(72782));
             }
          }
       }
@@ -209,7 +257,7 @@ namespace System4000
             if (value != IsSenderAddrChanged)
             {
                IsSenderAddrChanged = value;
-               NotifyPropertyChange(ResourceStrings.Get(72835));
+               OnPropertyChanged(ResourceStrings.Get(72835));
             }
          }
       }
@@ -225,7 +273,7 @@ namespace System4000
             if (value != IsReceiverAddrChanged)
             {
                IsReceiverAddrChanged = value;
-               NotifyPropertyChange(ResourceStrings.Get(72884));
+               OnPropertyChanged(ResourceStrings.Get(72884));
             }
          }
       }
@@ -241,7 +289,7 @@ namespace System4000
             if (value != IsComTimeoutChanged)
             {
                IsComTimeoutChanged = value;
-               NotifyPropertyChange(ResourceStrings.Get(72935));
+               OnPropertyChanged(ResourceStrings.Get(72935));
             }
          }
       }
@@ -257,7 +305,7 @@ namespace System4000
             if (value != IsFlagOneChanged)
             {
                IsFlagOneChanged = value;
-               NotifyPropertyChange(ResourceStrings.Get(72984));
+               OnPropertyChanged(ResourceStrings.Get(72984));
             }
          }
       }
@@ -273,7 +321,7 @@ namespace System4000
             if (value != IsFlagTwoChanged)
             {
                IsFlagTwoChanged = value;
-               NotifyPropertyChange(ResourceStrings.Get(73035));
+               OnPropertyChanged(ResourceStrings.Get(73035));
             }
          }
       }
@@ -289,7 +337,7 @@ namespace System4000
             if (value != IsFlagThreeChanged)
             {
                IsFlagThreeChanged = value;
-               NotifyPropertyChange(ResourceStrings.Get(73084));
+               OnPropertyChanged(ResourceStrings.Get(73084));
             }
          }
       }
@@ -305,7 +353,7 @@ namespace System4000
             if (!(value == ConfigStatusText))
             {
                ConfigStatusText = value;
-               NotifyPropertyChange(ResourceStrings.Get(73135));
+               OnPropertyChanged(ResourceStrings.Get(73135));
             }
          }
       }

@@ -224,6 +224,11 @@ namespace System4000
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             private PropertyChangedEventHandler propertyChangedHandler;
 
+            private void NotifyPropertyChanged(string propertyName)
+            {
+                propertyChangedHandler?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            }
+
             public event PropertyChangedEventHandler PropertyChanged
             {
                 add
@@ -352,6 +357,11 @@ namespace System4000
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             private PropertyChangedEventHandler propertyChangedHandler;
+
+            private void NotifyPropertyChanged(string propertyName)
+            {
+                propertyChangedHandler?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            }
 
             public event PropertyChangedEventHandler PropertyChanged
             {

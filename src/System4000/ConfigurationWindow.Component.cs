@@ -1,6 +1,8 @@
 using System;
 using System.CodeDom.Compiler;
+using System.ComponentModel;
 using System.Diagnostics;
+using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Markup;
 
@@ -8,6 +10,14 @@ namespace System4000
 {
 	public partial class ConfigurationWindow : IComponentConnector, IStyleConnector
 	{
+		/// <summary>
+		/// Raises PropertyChanged for the named property (the calling property when no name is given).
+		/// </summary>
+		protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
+		{
+			PropertyChangedHandler?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+		}
+
 		/// <summary>
 		/// Loads ConfigurationWindow.xaml once; IsLayoutLocked is the loaded flag that Connect also sets.
 		/// </summary>
