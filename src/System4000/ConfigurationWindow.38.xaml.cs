@@ -125,6 +125,22 @@ namespace System4000
             public QUAVIDEXSteuergruppenintervall m_steuergruppenIntervall { get => steuergruppenIntervall; set => steuergruppenIntervall = value; }
             public QUAVIDEXZentralenintervall m_zentralenIntervall { get => zentralenIntervall; set => zentralenIntervall = value; }
             public ObservableCollection<IntervallAdapter> m_intervallList { get => intervallList; set => intervallList = value; }
+            private QUAVIDEXGruppenintervall gruppe { get => gruppenIntervall; set => gruppenIntervall = value; }
+            private QUAVIDEXSteuergruppenintervall steuergruppe { get => steuergruppenIntervall; set => steuergruppenIntervall = value; }
+            private QUAVIDEXZentralenintervall zentrale { get => zentralenIntervall; set => zentralenIntervall = value; }
+            public ObservableCollection<IntervallAdapter> ListeInterval { get => intervallList; set => intervallList = value; }
+            public ObservableCollection<byte> GruppenList { get => adresseItems; set => adresseItems = value; }
+            public byte GruppenAdresse { get => Adresse_Gruppe; set => Adresse_Gruppe = value; }
+            public byte SteuergruppenAdresse { get => Adresse_Steuergruppe; set => Adresse_Steuergruppe = value; }
+            public byte ZentralenAdresse { get => Adresse_Zentrale; set => Adresse_Zentrale = value; }
+            /// <summary>
+            /// Cleared by the validation when a group range overlaps another entry of the list.
+            /// </summary>
+            public bool CanSave { get; set; }
+            /// <summary>
+            /// Cleared by the validation when a control group range overlaps another entry of the list.
+            /// </summary>
+            public bool CanSaveStGruppe { get; set; }
             /// <summary>
             /// An empty property name tells WPF bindings that every property changed, so all
             /// IDataErrorInfo messages are queried again.

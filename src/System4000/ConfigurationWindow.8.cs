@@ -1,3 +1,4 @@
+using EspaProgWin.Transfer;
 using MelreTia;
 using System;
 using System.Collections.Generic;

@@ -137,6 +137,8 @@ namespace System4000 {
 
 		public static EnumDisplayer CTE_CodeEnum_EmumDisplayer { get; set; }
 		public static EnumDisplayer EXT_Ebene_EmumDisplayer { get; set; }
+		private static EnumDisplayer CodesEnumDisplayer { get { return CTE_CodeEnum_EmumDisplayer; } set { CTE_CodeEnum_EmumDisplayer = value; } }
+		private static EnumDisplayer EbeneDisplayer { get { return EXT_Ebene_EmumDisplayer; } set { EXT_Ebene_EmumDisplayer = value; } }
 
 		private void RemoveCTERow_Command_Enabled(object sender, CanExecuteRoutedEventArgs e) {
 			// Removal is allowed only when the grid count is above the threshold, so the table can

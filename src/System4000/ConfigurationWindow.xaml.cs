@@ -34,6 +34,12 @@ namespace System4000
 		/// </summary>
 		public ObservableCollection<AdapterCTE> m_adapterCTElist;
 
+		public ObservableCollection<AdapterCTE> AdapterCTECollection { get { return m_adapterCTElist; } }
+
+		public ICollectionView AdapterCTEView { get; set; }
+
+		public ICollectionView AdapterCTEView2 { get; set; }
+
 		private ObservableCollection<AdapterTDE> AdapterTdeList;
 
 		public ObservableCollection<string> ConfigNameList { get; set; }
