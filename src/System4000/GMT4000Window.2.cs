@@ -632,6 +632,16 @@ namespace System4000
             }
             #endregion
 
+            #region FremdID
+            /// <summary>
+            /// Stores the control condition matched from an object class and control mode.
+            /// </summary>
+            public void setFremdID(ControlConditionEnum _controlCondition)
+            {
+                ControlCondition = _controlCondition;
+            }
+            #endregion
+
             #region ElementToList
             /// <summary>
             /// Marks the entry for adding to the list. The window's closing handler reads this flag
@@ -651,6 +661,11 @@ namespace System4000
             [field: NonSerialized]
             [field: DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public event PropertyChangedEventHandler PropertyChanged;
+
+            protected void OnPropertyChanged(string propertyName)
+            {
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            }
             #endregion
             #endregion
         }
