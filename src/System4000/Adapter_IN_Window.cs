@@ -22,7 +22,10 @@ namespace System4000
 			ADAPTER_IN,
 			DETECTOR,
 			CPU_IN,
-			GMT_IN
+			GMT_IN,
+			Eingang = ADAPTER_IN,
+			CPU = CPU_IN,
+			GMT = GMT_IN
 		}
 
 		public partial class MainAdapter_In : INotifyPropertyChanged
@@ -104,6 +107,11 @@ namespace System4000
 			}
 
 			public event PropertyChangedEventHandler PropertyChanged;
+
+			private void RaisePropertyChanged(string propertyName)
+			{
+				PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+			}
 
 			public MainAdapter_In(SYLELIA.System4000.TKDIMTIn _tkdimtIn)
 			{
@@ -225,6 +233,11 @@ namespace System4000
 			}
 
 			public event PropertyChangedEventHandler PropertyChanged;
+
+			private void RaisePropertyChanged(string propertyName)
+			{
+				PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+			}
 		}
 
 		public partial class InputAdapter : INotifyPropertyChanged
@@ -268,6 +281,11 @@ namespace System4000
 			}
 
 			public event PropertyChangedEventHandler PropertyChanged;
+
+			private void RaisePropertyChanged(string propertyName)
+			{
+				PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+			}
 		}
 
 		public static RoutedCommand DropWelvirelOut_Command = new RoutedCommand();

@@ -18,7 +18,10 @@ public enum WindowStatus
 {
     ADAPTER_OUT,
     CPU_OUT,
-    GMT_OUT
+    GMT_OUT,
+    Ausgang = ADAPTER_OUT,
+    Adapter_Ausgang = ADAPTER_OUT,
+    CPU = CPU_OUT
 }
 }
 }
