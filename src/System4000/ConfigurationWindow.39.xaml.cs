@@ -61,6 +61,20 @@ namespace System4000
 
         public partial class GMT4000_Control_Data : INotifyPropertyChanged
         {
+            /// <summary>
+            /// Resource key of the button's title.
+            /// </summary>
+            public string title { get; set; }
+
+            /// <summary>
+            /// Letter shown on the key.
+            /// </summary>
+            public string letter { get; set; }
+
+            public SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum quavidex_led { get => LedID; set => LedID = value; }
+
+            public SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum quavidex_taste { get => KeyID; set => KeyID = value; }
+
             private bool animateItemBorderLed = false;
             public bool IsAnimateItemBorderLED
             {

@@ -21,6 +21,8 @@ namespace System4000
     {
         private sealed partial class DataSetMatchScope
         {
+            internal GMT4000Window.DataSet Data;
+
             internal bool MatchesDataSet(GMT4000Window.DataSet dataSet)
             {
                 // Three conditions must all hold before the kind comparison runs: the data set
