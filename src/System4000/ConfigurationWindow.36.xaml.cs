@@ -10,6 +10,7 @@ namespace System4000
     using System.Windows.Threading;
     using static System.Windows.Visibility;
     using Forms = System.Windows.Forms;
+    using NumericUpDown = global::Controls.NumericUpDown;
 
     public partial class ConfigurationWindow : System.Windows.Markup.IComponentConnector
     {
