@@ -186,15 +186,15 @@ namespace System4000
 		    {
 			    case 0:
 				    _ = Window_editGMT4000_Intervall.Show(this,
-					    Window_editGMT4000.Instance.Categorize_NewLine(IntervallAdapter.IntervallTyp.Gruppen));
+					    Window_editGMT4000.Instance.Categorize_NewLine(IntervallAdapter.IntervallTyp.GRUPPEN));
 				    break;
 			    case 1:
 				    _ = Window_editGMT4000_Intervall.Show(this,
-					    Window_editGMT4000.Instance.Categorize_NewLine(IntervallAdapter.IntervallTyp.Steuergruppen));
+					    Window_editGMT4000.Instance.Categorize_NewLine(IntervallAdapter.IntervallTyp.STEUERGRUPPEN));
 				    break;
 			    case 2:
 				    _ = Window_editGMT4000_Intervall.Show(this,
-					    Window_editGMT4000.Instance.Categorize_NewLine(IntervallAdapter.IntervallTyp.Zentralen));
+					    Window_editGMT4000.Instance.Categorize_NewLine(IntervallAdapter.IntervallTyp.ZENTRALE));
 				    break;
 		    } 
 	    }

@@ -258,19 +258,19 @@ namespace System4000
                 {
                     // Each adapter receives the collection it is added to, so it is tied to that
                     // list.
-                    _gruppenIntervall.Add(new IntervallAdapter(_gruppenIntervall, gruppenintervall, IntervallAdapter.IntervallTyp.Group));
+                    _gruppenIntervall.Add(new IntervallAdapter(_gruppenIntervall, gruppenintervall, IntervallAdapter.IntervallTyp.GRUPPEN));
                 }
 
                 foreach (var steuergruppenintervall in _gvi.quavidexTaste.mylSteuergruppenintervall)
                 {
                     // Same pattern for control groups, with the Steuergroup type.
-                    _steuerGruppenIntervall.Add(new IntervallAdapter(_steuerGruppenIntervall, steuergruppenintervall, IntervallAdapter.IntervallTyp.Steuergroup));
+                    _steuerGruppenIntervall.Add(new IntervallAdapter(_steuerGruppenIntervall, steuergruppenintervall, IntervallAdapter.IntervallTyp.STEUERGRUPPEN));
                 }
 
                 foreach (var zentralenintervall in _gvi.quavidexTaste.mylZentralenintervall)
                 {
                     // Same pattern for central units, with the Zentrale type.
-                    _zentralenIntervall.Add(new IntervallAdapter(_zentralenIntervall, zentralenintervall, IntervallAdapter.IntervallTyp.Zentrale));
+                    _zentralenIntervall.Add(new IntervallAdapter(_zentralenIntervall, zentralenintervall, IntervallAdapter.IntervallTyp.ZENTRALE));
                 }
                 #endregion // Gruppenintervalle setzen
             }

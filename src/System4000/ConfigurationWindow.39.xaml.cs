@@ -289,6 +289,11 @@ namespace System4000
             {
             }
 
+            /// <summary>
+            /// The output kind the item filters compare, with the name.
+            /// </summary>
+            public SYLELIA.System4000.QUAVIDEXOutput.QUAVIDEXOutput_OutputIDEnum Kind { get => OutputTyp; set => OutputTyp = value; }
+
             private SYLELIA.System4000.QUAVIDEXOutput.QUAVIDEXOutput_OutputIDEnum outputId;
             public SYLELIA.System4000.QUAVIDEXOutput.QUAVIDEXOutput_OutputIDEnum OutputTyp
             {

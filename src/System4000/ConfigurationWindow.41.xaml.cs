@@ -153,9 +153,9 @@ namespace System4000
 
         public enum Output_Enum
         {
-            Output1,
-            Output2,
-            Output3
+            output1,
+            output2,
+            output3
         }
     }
 
