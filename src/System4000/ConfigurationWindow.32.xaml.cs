@@ -127,6 +127,18 @@ namespace System4000
          }
       }
 
+      public GlobalViewItem SelectedGlobalViewItem
+      {
+         get
+         {
+            return GlobalItem;
+         }
+         set
+         {
+            GlobalItem = value;
+         }
+      }
+
       public ICollectionView m_TestCollectionView
       {
          get
