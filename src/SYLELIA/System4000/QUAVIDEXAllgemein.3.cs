@@ -145,7 +145,57 @@ namespace SYLELIA.System4000
             /// A new switch belongs after this member so that the values of the existing switches
             /// stay the same.
             /// </summary>
-            NO_BUZZER_ON_SAME_ZONE
+            NO_BUZZER_ON_SAME_ZONE,
+
+            /// <summary>
+            /// The process settings (Prozesseinstellungen) follow the switches.
+            /// </summary>
+            AktMeldergruppen,
+            AktZusatzmodule,
+            Aufzug,
+            LueftungMorgen,
+            LueftungAbend,
+            LueftungTag,
+            MehrereBereiche,
+            Orientierungslicht,
+            RaeumungsMeldung,
+            RaeumungAbbruch,
+            RaeumungPruefalarm,
+            Schaltbergang,
+            UebLineaktiv,
+            Vebatoff,
+            Bma,
+            BmeBerechtigung,
+            BmaAbschaltung,
+            Brandklappen,
+            FernnachemVerzoegerung,
+            FernnachemBerechtigung,
+            Feuerwehraufzug,
+            FmParallelZudringenerInfo,
+            FmVorortSperrenSchnittstelle,
+            FmProjektierbarerAlarmtext,
+            FmLoeschseparatorZEIKLER,
+            Funkanbindung,
+            KritEreignismumschaltung,
+            MbusteuerungUeberEingang,
+            Mbus,
+            AutPruefungBrandfallsteuerung,
+            LoeschsperreDE,
+            Rauchschutztueren,
+            Sounder,
+            Tableausteuerung,
+            Sabotageueberwachung2V,
+            Sabotageueberwachung3V,
+            DetecDownloadFallback,
+            FmLiveVibration,
+            PrAlarmmeldeprotokoll,
+            Kommunikator,
+            TwinLasWarnung,
+            ZeikOpt710StoerungKunde,
+            StrassenbahnWarnung,
+            Entlueftung,
+            ZeikKeineStoerung2ReiheGSUAktiv,
+            ZweiStufigeSprachalarm
         }
         #endregion
     }
