@@ -130,13 +130,13 @@ namespace Controls
 		/// <summary>
 		/// Percent of table capacity. For example, 80 logic rows give 80 * 100 / 320 = 25.
 		/// </summary>
-		public float UsageCountLogic => fixHeader.Logic.Count() * 100f / 320f;
+		public float UsageCountLogic => fixHeader.TKDIMTLogicList.Count() * 100f / 320f;
 
-		public float UsageCountMacro => fixHeader.LogicMacro.Count() * 100f / 100f;
+		public float UsageCountMacro => fixHeader.TKDIMTLogicMacroList.Count() * 100f / 100f;
 
 		public float UsageCountInput => fixHeader.In.Count() * 100f / 32f;
 
-		public float UsageCountOutput => fixHeader.Out.Count() * 100f / 32f;
+		public float UsageCountOutput => fixHeader.TKDIMTOutList.Count() * 100f / 32f;
 
 		public int WarningCount => (from x in OutputCheck_Update()
 			where x.eMessage == ExceptionLevel.WARNUNG

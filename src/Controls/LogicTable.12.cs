@@ -43,7 +43,7 @@ namespace Controls
                     _CheckResults.Add(CheckFactory.GeneralCheckJump(item));
                 }
                 // Only aliases whose visibility equals 1 have their jump targets checked.
-                List<TKDIMTFuncAlias> _TKDIMTFuncAliases = fixHeader.GetAllFuncAliases().Where(FuncAlias => FuncAlias._FuncVisibility == 1).ToList();
+                List<TKDIMTFuncAlias> _TKDIMTFuncAliases = fixHeader.TKDIMTFuncAliasList.Where(FuncAlias => FuncAlias._FuncVisibility == 1).ToList();
                 foreach (TKDIMTFuncAlias Alias in _TKDIMTFuncAliases)
                 {
                     List<LogicElement> dest = GetAllDestination(Alias._JumpLogic, Alias._tableIdent, out var result);

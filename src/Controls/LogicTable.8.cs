@@ -20,7 +20,7 @@ namespace Controls
             // iCount starts at 5 and is replaced only when a group is opened, so a Logic or Out
             // record before the first start record indexes slot 5 of an empty list and throws.
             int iCount = 5;
-            foreach (TKDIMTConnectEntry connectEntry in fixHeader.ConnectEntries)
+            foreach (TKDIMTConnectEntry connectEntry in fixHeader.TKDIMTConnectEntryList)
             {
                 // A new group opens only when the start record's iSrc differs from the previous
                 // group's; a repeated start record with the same iSrc keeps appending to the
@@ -102,7 +102,7 @@ namespace Controls
                             TKDIMTInterrupt kDaten;
                             // Interrupt records are matched by detector number; the first match is
                             // used and a missing one leaves a blank InterruptInfo.
-                            kDaten = fixHeader.Interrupts.Where(w => w.iMelder == tkDaten.iMelder).FirstOrDefault();
+                            kDaten = fixHeader.TKDIMTInterruptList.Where(w => w.iMelder == tkDaten.iMelder).FirstOrDefault();
                             // Each interrupt input replaces InterruptInfo, so only the last
                             // interrupt input of a group keeps its filter.
                             connectEntries[iCount].InterruptInfo = new InterruptInfo();
@@ -147,7 +147,7 @@ namespace Controls
                     kdatD = tkDaten;
                     // Out records use the same User1 offset as inputs, but the index is not
                     // range-checked here.
-                    kdatD = fixHeader.Outs[connectEntry.iConnInfo - (int)TKDIMTConnectEntry.LogicConnect_e.User1];
+                    kdatD = fixHeader.TKDIMTOutList[connectEntry.iConnInfo - (int)TKDIMTConnectEntry.LogicConnect_e.User1];
                     connectEntries[iCount].Outputs.Add(kdatD);
                 }
             }

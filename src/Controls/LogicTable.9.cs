@@ -182,7 +182,7 @@ namespace Controls
 
                     bool bFuncFound;
                     List<LogicElement> itemsToPass = new List<LogicElement>();
-                    _Alias = FuncIds.GetAliasConnect(this, (LogicElement)_AliasOutTest.LogElementOutTest, fixHeader.GetRefToFuncList().ToList(), eTableIndexMacro.Logic_List);
+                    _Alias = FuncIds.GetAliasConnect(this, (LogicElement)_AliasOutTest.LogElementOutTest, fixHeader.TKDIMTFuncAliasList.ToList(), eTableIndexMacro.Logic_List);
 
                     itemsToPass = GetElementsByFuncIndex(Convert.ToInt32(_Alias.FuncIndex), eTableIndexMacro.Logic_List, out bFuncFound).ToList();
 

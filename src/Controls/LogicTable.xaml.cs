@@ -22,7 +22,7 @@ namespace Controls
             List<TKDIMTConnectEntry> checkEntry = new List<TKDIMTConnectEntry>();
             eObjectType etype;
             etype = _objecttype;
-            checkEntry = fixHeader.getProcReceiveKDIMTConnectEntry();
+            checkEntry = fixHeader.TKDIMTConnectEntryList.ToList();
             // The sequence number is assumed to arrive with its order number attached. Offsets of
             // 1000 and 2000 keep old and new numbers in separate ranges, so an old value of 3 is
             // compared as 1003.

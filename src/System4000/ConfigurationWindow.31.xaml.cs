@@ -90,7 +90,7 @@ namespace System4000
                     var newItem = new QUAVIDEXExtProtRegel();
                     newItem.Zeile = r.Zeile;
 
-                    newItem.QUAVIDEX1 = new RegelInfo_t[]
+                    newItem.RegelInfo = new RegelInfo_t[]
                     {
                         new RegelInfo_t()
                         {
@@ -144,7 +144,7 @@ namespace System4000
                     newItem.ChangeTime = a.ChangeTime;
                     newItem.Zeile = a.Zeile;
 
-                    newItem.QUAVIDEX1 = new RegelInfo_t[]
+                    newItem.RegelInfo = new RegelInfo_t[]
                     {
                         new RegelInfo_t()
                         {

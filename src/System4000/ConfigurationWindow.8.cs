@@ -27,7 +27,7 @@ namespace System4000
       // Datensätze löschen
       newFixHdr.OutputSettings.Clear();
 
-      foreach (SYLELIA.System4000.QUAVIDEXOutputSettings s in fixHdr.OutputSettings)
+      foreach (SYLELIA.System4000.QUAVIDEXOutputSettings s in fixHdr.QUAVIDEXOutputSettingsList)
       {
         // neuen Datensatz anlegen
         QUAVIDEXOutputSettings_New newSettings = new QUAVIDEXOutputSettings_New();
@@ -77,7 +77,7 @@ namespace System4000
 
       #region Sektionen mit Inclusive-Regelzeilen
       newFixHdr.ToRules_b.Clear();
-      foreach (SYLELIA.System4000.QUAVIDEXSettingsRuleRelation d in fixHdr.RuleToSettings)
+      foreach (SYLELIA.System4000.QUAVIDEXSettingsRuleRelation d in fixHdr.QUAVIDEXSettingsRuleRelationList)
       {
         // neue Sektion
         System.Collections.ObjectModel.ObservableCollection<QUAVIDEXSettingsRelation_b> b = newFixHdr.ToRules_b;
@@ -98,7 +98,7 @@ namespace System4000
 
       #region Sektionen mit Exclusive-Regelzeilen
       newFixHdr.ExclRules_d.Clear();
-      foreach (SYLELIA.System4000.QUAVIDEXSettingsExclRelation d in fixHdr.ExclRuleToSettings)
+      foreach (SYLELIA.System4000.QUAVIDEXSettingsExclRelation d in fixHdr.QUAVIDEXSettingsExclRelationList)
       {
         // neue Sektion
         System.Collections.ObjectModel.ObservableCollection<QUAVIDEXSettingsRelation_d> d_ = newFixHdr.ExclRules_d;
@@ -121,7 +121,7 @@ namespace System4000
       newFixHdr.Rules.Clear();
 
       // Sektionen mit SE-Regeln
-      foreach (SYLELIA.System4000.QUAVIDEXExtProtRegel r in fixHdr.Regel)
+      foreach (SYLELIA.System4000.QUAVIDEXExtProtRegel r in fixHdr.QUAVIDEXExtProtRegelList)
       {
         // neuer Datensatz für Sektion
         QUAVIDEXEspaRegel newRegel = new QUAVIDEXEspaRegel();
@@ -172,7 +172,7 @@ namespace System4000
       newFixHdr.Exceptions.Clear();
 
       // Sektionen ohne SE-Regeln
-      foreach (SYLELIA.System4000.QUAVIDEXExtProtAusnahme r in fixHdr.Ausnahme)
+      foreach (SYLELIA.System4000.QUAVIDEXExtProtAusnahme r in fixHdr.QUAVIDEXExtProtAusnahmeList)
       {
         // neuer Datensatz für Sektion
         QUAVIDEXEspaAusnahme newException = new QUAVIDEXEspaAusnahme();
@@ -218,7 +218,7 @@ namespace System4000
       newFixHdr.Pager.Clear();
 
       // Sektionen mit PRO-Seitenzählern
-      foreach (SYLELIA.System4000.QUAVIDEXExtProtPager r in fixHdr.Pager)
+      foreach (SYLELIA.System4000.QUAVIDEXExtProtPager r in fixHdr.QUAVIDEXExtProtPagerList)
       {
         // neuer Datensatz für Sektion
         QUAVIDEXEspaPager newPager = new QUAVIDEXEspaPager();
@@ -241,7 +241,7 @@ namespace System4000
       newFixHdr.PagerGrp.Clear();
 
       // Sektionen mit Seitenzählergruppen
-      foreach (SYLELIA.System4000.QUAVIDEXExtProtPagerGrp r in fixHdr.PagerGrp)
+      foreach (SYLELIA.System4000.QUAVIDEXExtProtPagerGrp r in fixHdr.QUAVIDEXExtProtPagerGrpList)
       {
         // neuer Datensatz für Sektion
         QUAVIDEXEspaPagerGrp newPagerGrp = new QUAVIDEXEspaPagerGrp();
@@ -258,7 +258,7 @@ namespace System4000
 
       #region Seitenzähler-Relationen mit Inclusive-Regelzeilen
       newFixHdr.ToRules_N.Clear();
-      foreach (SYLELIA.System4000.QUAVIDEXPagerRuleRelation d in fixHdr.PagerRuleToSettings)
+      foreach (SYLELIA.System4000.QUAVIDEXPagerRuleRelation d in fixHdr.QUAVIDEXPagerRuleRelationList)
       {
         // neue Sektion
         System.Collections.ObjectModel.ObservableCollection<QUAVIDEXPagerRelation_N> n = newFixHdr.ToRules_N;
@@ -282,7 +282,7 @@ namespace System4000
 
       #region Seitenzähler-Relationen mit Exclusive-Regelzeilen
       newFixHdr.RelRules_B.Clear();
-      foreach (SYLELIA.System4000.QUAVIDEXPagerExclRelation d in fixHdr.PagerExclRuleToSettings)
+      foreach (SYLELIA.System4000.QUAVIDEXPagerExclRelation d in fixHdr.QUAVIDEXPagerExclRelationList)
       {
         // neue Sektion
         System.Collections.ObjectModel.ObservableCollection<QUAVIDEXPagerRelation_B> b_ = newFixHdr.RelRules_B;
@@ -305,7 +305,7 @@ namespace System4000
 
       #region Seitenzählergruppenzuordnung
       newFixHdr.Pager_Z.Clear();
-      foreach (SYLELIA.System4000.QUAVIDEXPagerGrpZuPager d in fixHdr.PGrpZuPager)
+      foreach (SYLELIA.System4000.QUAVIDEXPagerGrpZuPager d in fixHdr.QUAVIDEXPagerGrpZuPagerList)
       {
         // neue Sektion
         System.Collections.ObjectModel.ObservableCollection<MelreTia.QUAVIDEXPagerGrpZuPager> z_ = newFixHdr.Pager_Z;
@@ -328,7 +328,7 @@ namespace System4000
       newFixHdr.TextTrigger.Clear();
 
       // Sektionen mit Textschlüsseln
-      foreach (SYLELIA.System4000.QUAVIDEXTextTrigger d in fixHdr.TextTrigger)
+      foreach (SYLELIA.System4000.QUAVIDEXTextTrigger d in fixHdr.QUAVIDEXTextTriggerList)
       {
         // neuer Datensatz für Sektion
         MelreTia.QUAVIDEXTextTrigger b08 = new MelreTia.QUAVIDEXTextTrigger();
@@ -348,7 +348,7 @@ namespace System4000
 
       #region Trigger-Relationen mit Inclusive-Regelzeilen
       newFixHdr.ToRules_Q.Clear();
-      foreach (SYLELIA.System4000.QUAVIDEXTriggerRuleRelation d in fixHdr.TriggerRuleToSettings)
+      foreach (SYLELIA.System4000.QUAVIDEXTriggerRuleRelation d in fixHdr.QUAVIDEXTriggerRuleRelationList)
       {
         // neue Sektion
         System.Collections.ObjectModel.ObservableCollection<QUAVIDEXTriggerRelation_Q> q = newFixHdr.ToRules_Q;
@@ -369,7 +369,7 @@ namespace System4000
 
       #region Trigger-Relationen mit Exclusive-Regelzeilen
       newFixHdr.ExclRelRules_W.Clear();
-      foreach (SYLELIA.System4000.QUAVIDEXTriggerExclRelation d in fixHdr.TriggerExclRuleToSettings)
+      foreach (SYLELIA.System4000.QUAVIDEXTriggerExclRelation d in fixHdr.QUAVIDEXTriggerExclRelationList)
       {
         // neue Sektion
         System.Collections.ObjectModel.ObservableCollection<QUAVIDEXTriggerRelation_W> w_ = newFixHdr.ExclRelRules_W;

@@ -129,7 +129,7 @@ namespace System4000
         /// </summary>
         private static void ReadHeaderCodes(FixHeaderClass _globalViewItem)
         {
-            using (IEnumerator<QUAVIDEXCode> enumerator_1 = _globalViewItem.QUAVIDEXCode.GetEnumerator())
+            using (IEnumerator<QUAVIDEXCode> enumerator_1 = _globalViewItem.QUAVIDEXCodeList.GetEnumerator())
             {
                 while (enumerator_1.MoveNext())
                 {
@@ -145,7 +145,7 @@ namespace System4000
         /// </summary>
         private static void ReadHeaderRules(FixHeaderClass _globalViewItem)
         {
-            using (IEnumerator<QUAVIDEXExtProtPager> enumerator_1 = _globalViewItem.QUAVIDEXExtProtPager.GetEnumerator())
+            using (IEnumerator<QUAVIDEXExtProtPager> enumerator_1 = _globalViewItem.QUAVIDEXExtProtPagerList.GetEnumerator())
             {
                 while (enumerator_1.MoveNext())
                 {
@@ -153,7 +153,7 @@ namespace System4000
                     var v1 = item.ExtProtPagerID;
                 }
             }
-            using (IEnumerator<QUAVIDEXExtProtPagerGrp> enumerator_2 = _globalViewItem.QUAVIDEXExtProtPagerGrp.GetEnumerator())
+            using (IEnumerator<QUAVIDEXExtProtPagerGrp> enumerator_2 = _globalViewItem.QUAVIDEXExtProtPagerGrpList.GetEnumerator())
             {
                 while (enumerator_2.MoveNext())
                 {
@@ -161,7 +161,7 @@ namespace System4000
                     var v2 = item.ExtProtPagerGrpID;
                 }
             }
-            using (IEnumerator<QUAVIDEXTextTrigger> enumerator_3 = _globalViewItem.QUAVIDEXTextTrigger.GetEnumerator())
+            using (IEnumerator<QUAVIDEXTextTrigger> enumerator_3 = _globalViewItem.QUAVIDEXTextTriggerList.GetEnumerator())
             {
                 while (enumerator_3.MoveNext())
                 {
@@ -169,31 +169,31 @@ namespace System4000
                     var v3 = item.TextTriggerID;
                 }
             }
-            using (IEnumerator<QUAVIDEXExtProtRegel> enumerator_4 = _globalViewItem.QUAVIDEXExtProtRegel.GetEnumerator())
+            using (IEnumerator<QUAVIDEXExtProtRegel> enumerator_4 = _globalViewItem.QUAVIDEXExtProtRegelList.GetEnumerator())
             {
                 while (enumerator_4.MoveNext())
                 {
                     QUAVIDEXExtProtRegel item = enumerator_4.Current;
                     // First() throws when a rule has no RegelInfoA entry, so every rule must carry
                     // at least one.
-                    item.RegelInfoA.First().AssignHeader(_globalViewItem);
+                    item.RegelInfo.First().AssignHeader(_globalViewItem);
                     // DefaultAppRegel is read only after AssignHeader, so the header is already
                     // set when its getter runs.
-                    var v6 = item.RegelInfoA.First().DefaultAppRegel;
+                    var v6 = item.RegelInfo.First().DefaultAppRegel;
                 }
             }
-            using (IEnumerator<QUAVIDEXExtProtAusnahme> enumerator_5 = _globalViewItem.QUAVIDEXExtProtAusnahme.GetEnumerator())
+            using (IEnumerator<QUAVIDEXExtProtAusnahme> enumerator_5 = _globalViewItem.QUAVIDEXExtProtAusnahmeList.GetEnumerator())
             {
                 while (enumerator_5.MoveNext())
                 {
                     QUAVIDEXExtProtAusnahme item = enumerator_5.Current;
                     // Same rule as for QUAVIDEXExtProtRegel: an exception without a RegelInfoA entry
                     // makes First() throw.
-                    item.RegelInfoA.First().AssignHeader(_globalViewItem);
-                    var v9 = item.RegelInfoA.First().DefaultAppRegel;
+                    item.RegelInfo.First().AssignHeader(_globalViewItem);
+                    var v9 = item.RegelInfo.First().DefaultAppRegel;
                 }
             }
-            using (IEnumerator<QUAVIDEXOutputSettings> enumerator_6 = _globalViewItem.QUAVIDEXOutputSettings.GetEnumerator())
+            using (IEnumerator<QUAVIDEXOutputSettings> enumerator_6 = _globalViewItem.QUAVIDEXOutputSettingsList.GetEnumerator())
             {
                 while (enumerator_6.MoveNext())
                 {
@@ -208,7 +208,7 @@ namespace System4000
         /// </summary>
         private static void ReadHeaderPagers(FixHeaderClass _globalViewItem)
         {
-            using (IEnumerator<QUAVIDEXExtProtPager> enumerator_1 = _globalViewItem.QUAVIDEXExtProtPager.GetEnumerator())
+            using (IEnumerator<QUAVIDEXExtProtPager> enumerator_1 = _globalViewItem.QUAVIDEXExtProtPagerList.GetEnumerator())
             {
                 while (enumerator_1.MoveNext())
                 {
@@ -224,7 +224,7 @@ namespace System4000
         /// </summary>
         private static void ReadHeaderTextMaps(FixHeaderClass _globalViewItem)
         {
-            using (IEnumerator<TKDIMTOut> enumerator_1 = _globalViewItem.TKDIMTOut.GetEnumerator())
+            using (IEnumerator<TKDIMTOut> enumerator_1 = _globalViewItem.TKDIMTOutList.GetEnumerator())
             {
                 while (enumerator_1.MoveNext())
                 {
@@ -232,7 +232,7 @@ namespace System4000
                     var v2 = item.WELVIRELOutID;
                 }
             }
-            using (IEnumerator<TKDIMTIn> enumerator_2 = _globalViewItem.TKDIMTIn.GetEnumerator())
+            using (IEnumerator<TKDIMTIn> enumerator_2 = _globalViewItem.TKDIMTInList.GetEnumerator())
             {
                 while (enumerator_2.MoveNext())
                 {
@@ -240,7 +240,7 @@ namespace System4000
                     var v4 = item.WELVIRELInID;
                 }
             }
-            using (IEnumerator<TKDIMTLegend> enumerator_3 = _globalViewItem.TKDIMTLegend.GetEnumerator())
+            using (IEnumerator<TKDIMTLegend> enumerator_3 = _globalViewItem.TKDIMTLegendList.GetEnumerator())
             {
                 while (enumerator_3.MoveNext())
                 {
@@ -248,7 +248,7 @@ namespace System4000
                     var v8 = item.WELVIRELLegendID;
                 }
             }
-            using (IEnumerator<TKDIMTFuncAlias> enumerator_4 = _globalViewItem.TKDIMTFuncAlias.GetEnumerator())
+            using (IEnumerator<TKDIMTFuncAlias> enumerator_4 = _globalViewItem.TKDIMTFuncAliasList.GetEnumerator())
             {
                 while (enumerator_4.MoveNext())
                 {

@@ -430,9 +430,9 @@ namespace System4000
 				this.UploadPopup.IsOpen = true;
 				this.m_popUpTimer.Start();
 			}
-			for (int i = 0; i < this.m_GlobalViewItem.FixHeader.QUAVIDEXObjectList.Count; i++)
+			for (int i = 0; i < this.m_GlobalViewItem.FixHeader.QUAVIDEXObjTextList.Count; i++)
 			{
-				this.m_GlobalViewItem.FixHeader.QUAVIDEXObjectList[i].Tag = false;
+				this.m_GlobalViewItem.FixHeader.QUAVIDEXObjTextList[i].Tag = false;
 			}
 			GlobalViewHelpClass.RefreshAllItems();
 			KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(140029), this.m_GlobalViewItem.ActBusadr));
@@ -468,7 +468,7 @@ namespace System4000
 		{
 			// The first SIO entry decides the device type, so the fix header must contain at least
 			// one entry. With none, the list indexer throws.
-			KDFWindow.ResetMasterAndAllSlaveExtSpecialFlag(_globalViewItem.FixHeader.TKDSIOList[0].DeviceType, _globalViewItem);
+			KDFWindow.ResetMasterAndAllSlaveExtSpecialFlag(_globalViewItem.FixHeader.QUAVIDEXSioList[0].DeviceType, _globalViewItem);
 			CommonClass.SetActBusAdrForSubDevices(_globalViewItem);
 			GlobalViewHelpClass.ShowTextboxForUserInputValues = false;
 			GlobalViewHelpClass.IsUploadRunning = false;

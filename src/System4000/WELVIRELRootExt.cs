@@ -38,7 +38,7 @@ namespace System4000
                                                 .ToList();
 
             // This is a copy, so RemoveAll below never touches the root's ProcDefListe.
-            List<TKDIMTProcDef> procDefAll = m_TKDIMTRoot.ProcDefListe.ToList();
+            List<TKDIMTProcDef> procDefAll = m_TKDIMTRoot.TKDIMTProcDefList.ToList();
 
             foreach (var item in _UpdateListe
                                 .Select((cType, idx) => new

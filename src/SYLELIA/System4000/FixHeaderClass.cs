@@ -1214,5 +1214,97 @@ namespace SYLELIA.System4000
         #endregion
 
 
+        #region Members the windows and the logic table use
+
+        /// <summary>
+        /// Marker text for the header as downloaded or read.
+        /// </summary>
+        [Browsable(false)]
+        public String HeaderText { get; set; } = "";
+
+        /// <summary>
+        /// Whether the configuration changed since it was last written to the device.
+        /// </summary>
+        [Browsable(false)]
+        public bool IsModified { get; set; }
+
+        [Browsable(false)]
+        public ObservableCollection<QUAVIDEXSio> QUAVIDEX_SioList { get { return QUAVIDEXSioList; } }
+
+        [Browsable(false)]
+        public ObservableCollection<QUAVIDEXDual> Devices { get { return QUAVIDEXDualList; } }
+
+        [Browsable(false)]
+        public ObservableCollection<QUAVIDEXAllgemein> KDFAllgemein { get { return QUAVIDEXAllgemeinList; } }
+
+        [Browsable(false)]
+        public ObservableCollection<QUAVIDEXSysText> KDFSysTexts { get { return QUAVIDEXSysTextList; } }
+
+        [Browsable(false)]
+        public ObservableCollection<QUAVIDEXAllTextStrings> KDFAllTexts { get { return QUAVIDEXAllTextStringsList; } }
+
+        /// <summary>
+        /// The additional device languages (QUAVIDEXAdditionalLanguage records).
+        /// </summary>
+        public ObservableCollection<QUAVIDEXAdditionalLanguage> KDFAdditionalLanguages { get; set; } = new ObservableCollection<QUAVIDEXAdditionalLanguage>();
+
+        [Browsable(false)]
+        public ObservableCollection<QUAVIDEXAllObjTexts> AllKDObjTexts { get { return QUAVIDEXAllObjTextsList; } }
+
+        [Browsable(false)]
+        public ObservableCollection<TKDIMTIn> In { get { return TKDIMTInList; } }
+
+        [Browsable(false)]
+        public ObservableCollection<TKDIMTIn> Ins { get { return TKDIMTInList; } }
+
+        [Browsable(false)]
+        public ObservableCollection<TKDIMTIn> InListe { get { return TKDIMTInList; } }
+
+        [Browsable(false)]
+        public ObservableCollection<TKDIMTOut> OutListe { get { return TKDIMTOutList; } }
+
+        [Browsable(false)]
+        public ObservableCollection<TKDIMTHWConfIO> HWConfIOListe { get { return TKDIMTHWConfIOList; } }
+
+        [Browsable(false)]
+        public ObservableCollection<TKDIMTHWConfProc> HWConfProcListe { get { return TKDIMTHWConfProcList; } }
+
+        [Browsable(false)]
+        public ObservableCollection<TKDIMTFuncAlias> m_funcaliasse { get { return TKDIMTFuncAliasList; } }
+
+        [Browsable(false)]
+        public ObservableCollection<TKDIMTConnectEntry> mi_KDFListCurrently { get { return TKDIMTConnectEntryList; } }
+
+        /// <summary>
+        /// The function aliases in the order of their alias numbers.
+        /// </summary>
+        public IEnumerable<TKDIMTFuncAlias> GetOrderMemory()
+        {
+            return TKDIMTFuncAliasList.OrderBy(alias => alias.FunctionAliasNumber);
+        }
+
+        /// <summary>
+        /// The table that holds records of type T.
+        /// </summary>
+        public ObservableCollection<T> GetMemory<T>() where T : Collective
+        {
+            foreach (System.Reflection.PropertyInfo table in GetType().GetProperties())
+            {
+                if (table.PropertyType == typeof(ObservableCollection<T>))
+                    return (ObservableCollection<T>)table.GetValue(this);
+            }
+            return new ObservableCollection<T>();
+        }
+
+        /// <summary>
+        /// Appends a record to the table of its type.
+        /// </summary>
+        public void WriteBytes<T>(T record) where T : Collective
+        {
+            GetMemory<T>().Add(record);
+        }
+
+        #endregion
+
     }
 }

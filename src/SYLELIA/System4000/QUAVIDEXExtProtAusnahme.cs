@@ -39,6 +39,9 @@ namespace SYLELIA.System4000
             set { SetValue(ref _changeTime, value, "ChangeTime"); }
         }
 
+        [Browsable(false)]
+        public RegelInfo_t[] RegelInfo { get; set; } = new RegelInfo_t[] { new RegelInfo_t() };
+
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, _indLfdNr);

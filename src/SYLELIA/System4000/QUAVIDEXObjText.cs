@@ -161,6 +161,9 @@ namespace SYLELIA.System4000
         [Browsable(false)]
         public List<string> m_listtext { get; set; } = new List<string>();
 
+        [Browsable(false)]
+        public object Tag { get; set; }
+
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, _objectKey1);

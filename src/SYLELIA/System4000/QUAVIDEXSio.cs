@@ -22,6 +22,7 @@ namespace SYLELIA.System4000
         private bool _isSubnet;
         private bool _ubCheck;
         private QUAVIDEXSio_UBStatusEnum _terminalCheckStatus;
+        private FBFDevice_t _deviceType;
         private Byte _qUAVIDEXAuswahlverhalten;
         private Byte _qUAVIDEXMeldebereich;
         private Byte _qUAVIDEXRaAktiv;
@@ -171,6 +172,12 @@ namespace SYLELIA.System4000
             set { SetValue(ref _terminalCheckStatus, value, "TerminalCheckStatus"); }
         }
 
+        public FBFDevice_t DeviceType
+        {
+            get { return _deviceType; }
+            set { SetValue(ref _deviceType, value, "DeviceType"); }
+        }
+
         public string QUAVIDEXAuswahlverhalten
         {
             get { return _qUAVIDEXAuswahlverhalten.ToString(); }
@@ -233,6 +240,7 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, (Byte)(_isSubnet ? 1 : 0));
             DataClasses_Help.WriteValue(binaryWriter, (Byte)(_ubCheck ? 1 : 0));
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_terminalCheckStatus);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)_deviceType);
             DataClasses_Help.WriteValue(binaryWriter, _qUAVIDEXAuswahlverhalten);
             DataClasses_Help.WriteValue(binaryWriter, _qUAVIDEXMeldebereich);
             DataClasses_Help.WriteValue(binaryWriter, _qUAVIDEXRaAktiv);
@@ -254,6 +262,7 @@ namespace SYLELIA.System4000
             _isSubnet = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
             _ubCheck = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
             _terminalCheckStatus = (QUAVIDEXSio_UBStatusEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _deviceType = (FBFDevice_t)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _qUAVIDEXAuswahlverhalten = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _qUAVIDEXMeldebereich = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _qUAVIDEXRaAktiv = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
