@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 
 namespace SYLELIA.System4000
 {
@@ -19,8 +17,8 @@ namespace SYLELIA.System4000
         private UInt16 _dataTimeoutWarning;
         private UInt16 _countHoistInGeneral;
         private bool _hasRevertedDirection;
-        private bool _sTATISTICAL_PULL_TYPE;
-        private bool _sTATISTICAL_SIOFAULT;
+        private bool _statistical_pull_type;
+        private bool _statistical_siofault;
 
         public string BusAdr
         {
@@ -78,14 +76,14 @@ namespace SYLELIA.System4000
 
         public bool STATISTICAL_PULL_TYPE
         {
-            get { return _sTATISTICAL_PULL_TYPE; }
-            set { SetValue(ref _sTATISTICAL_PULL_TYPE, value, "STATISTICAL_PULL_TYPE"); }
+            get { return _statistical_pull_type; }
+            set { SetValue(ref _statistical_pull_type, value, "STATISTICAL_PULL_TYPE"); }
         }
 
         public bool STATISTICAL_SIOFAULT
         {
-            get { return _sTATISTICAL_SIOFAULT; }
-            set { SetValue(ref _sTATISTICAL_SIOFAULT, value, "STATISTICAL_SIOFAULT"); }
+            get { return _statistical_siofault; }
+            set { SetValue(ref _statistical_siofault, value, "STATISTICAL_SIOFAULT"); }
         }
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
@@ -99,8 +97,8 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, _dataTimeoutWarning);
             DataClasses_Help.WriteValue(binaryWriter, _countHoistInGeneral);
             DataClasses_Help.WriteValue(binaryWriter, (Byte)(_hasRevertedDirection ? 1 : 0));
-            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_sTATISTICAL_PULL_TYPE ? 1 : 0));
-            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_sTATISTICAL_SIOFAULT ? 1 : 0));
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_statistical_pull_type ? 1 : 0));
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_statistical_siofault ? 1 : 0));
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
@@ -114,8 +112,8 @@ namespace SYLELIA.System4000
             _dataTimeoutWarning = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _countHoistInGeneral = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _hasRevertedDirection = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
-            _sTATISTICAL_PULL_TYPE = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
-            _sTATISTICAL_SIOFAULT = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+            _statistical_pull_type = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+            _statistical_siofault = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
         }
     }
 }

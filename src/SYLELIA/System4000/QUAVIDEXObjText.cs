@@ -20,11 +20,11 @@ namespace SYLELIA.System4000
         private string _textLine1 = "";
         private string _textLine2 = "";
         private string _textLine3 = "";
-        private string _qUAVIDEXObjText_Text1 = "";
-        private string _qUAVIDEXObjText_Text2 = "";
-        private string _qUAVIDEXObjText_Text2_Format = "";
-        private string _qUAVIDEXObjText_Text3 = "";
-        private string _qUAVIDEXObjText_Text3_Format = "";
+        private string _quavidexObjText_Text1 = "";
+        private string _quavidexObjText_Text2 = "";
+        private string _quavidexObjText_Text2_Format = "";
+        private string _quavidexObjText_Text3 = "";
+        private string _quavidexObjText_Text3_Format = "";
         private string _col1 = "";
         private string _col2 = "";
         private string _s_Text = "";
@@ -94,32 +94,32 @@ namespace SYLELIA.System4000
 
         public string QUAVIDEXObjText_Text1
         {
-            get { return _qUAVIDEXObjText_Text1; }
-            set { SetText(ref _qUAVIDEXObjText_Text1, value, "QUAVIDEXObjText_Text1"); }
+            get { return _quavidexObjText_Text1; }
+            set { SetText(ref _quavidexObjText_Text1, value, "QUAVIDEXObjText_Text1"); }
         }
 
         public string QUAVIDEXObjText_Text2
         {
-            get { return _qUAVIDEXObjText_Text2; }
-            set { SetText(ref _qUAVIDEXObjText_Text2, value, "QUAVIDEXObjText_Text2"); }
+            get { return _quavidexObjText_Text2; }
+            set { SetText(ref _quavidexObjText_Text2, value, "QUAVIDEXObjText_Text2"); }
         }
 
         public string QUAVIDEXObjText_Text2_Format
         {
-            get { return _qUAVIDEXObjText_Text2_Format; }
-            set { SetText(ref _qUAVIDEXObjText_Text2_Format, value, "QUAVIDEXObjText_Text2_Format"); }
+            get { return _quavidexObjText_Text2_Format; }
+            set { SetText(ref _quavidexObjText_Text2_Format, value, "QUAVIDEXObjText_Text2_Format"); }
         }
 
         public string QUAVIDEXObjText_Text3
         {
-            get { return _qUAVIDEXObjText_Text3; }
-            set { SetText(ref _qUAVIDEXObjText_Text3, value, "QUAVIDEXObjText_Text3"); }
+            get { return _quavidexObjText_Text3; }
+            set { SetText(ref _quavidexObjText_Text3, value, "QUAVIDEXObjText_Text3"); }
         }
 
         public string QUAVIDEXObjText_Text3_Format
         {
-            get { return _qUAVIDEXObjText_Text3_Format; }
-            set { SetText(ref _qUAVIDEXObjText_Text3_Format, value, "QUAVIDEXObjText_Text3_Format"); }
+            get { return _quavidexObjText_Text3_Format; }
+            set { SetText(ref _quavidexObjText_Text3_Format, value, "QUAVIDEXObjText_Text3_Format"); }
         }
 
         public string Col1

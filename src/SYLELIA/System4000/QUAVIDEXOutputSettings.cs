@@ -10,8 +10,8 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXOutputSettings : QuavidexDataBaseClass
     {
-        private QUAVIDEXOutputSettings_SettingsIdEnum _qUAVIDEXOutputSettings_SettingsId;
-        private UInt16 _iD;
+        private QUAVIDEXOutputSettings_SettingsIdEnum _quavidexOutputSettings_SettingsId;
+        private UInt16 _id;
         private UInt16 _outputID;
         private Byte _typ;
         private string _settings = "";
@@ -47,14 +47,14 @@ namespace SYLELIA.System4000
 
         public QUAVIDEXOutputSettings_SettingsIdEnum QUAVIDEXOutputSettings_SettingsId
         {
-            get { return _qUAVIDEXOutputSettings_SettingsId; }
-            set { SetValue(ref _qUAVIDEXOutputSettings_SettingsId, value, "QUAVIDEXOutputSettings_SettingsId"); }
+            get { return _quavidexOutputSettings_SettingsId; }
+            set { SetValue(ref _quavidexOutputSettings_SettingsId, value, "QUAVIDEXOutputSettings_SettingsId"); }
         }
 
         public UInt16 ID
         {
-            get { return _iD; }
-            set { SetValue(ref _iD, value, "ID"); }
+            get { return _id; }
+            set { SetValue(ref _id, value, "ID"); }
         }
 
         public UInt16 OutputID
@@ -80,16 +80,16 @@ namespace SYLELIA.System4000
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
-            DataClasses_Help.WriteValue(binaryWriter, (UInt16)_qUAVIDEXOutputSettings_SettingsId);
-            DataClasses_Help.WriteValue(binaryWriter, _iD);
+            DataClasses_Help.WriteValue(binaryWriter, (UInt16)_quavidexOutputSettings_SettingsId);
+            DataClasses_Help.WriteValue(binaryWriter, _id);
             DataClasses_Help.WriteValue(binaryWriter, _outputID);
             DataClasses_Help.WriteValue(binaryWriter, _typ);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
-            _qUAVIDEXOutputSettings_SettingsId = (QUAVIDEXOutputSettings_SettingsIdEnum)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _iD = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _quavidexOutputSettings_SettingsId = (QUAVIDEXOutputSettings_SettingsIdEnum)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _id = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _outputID = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _typ = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
         }

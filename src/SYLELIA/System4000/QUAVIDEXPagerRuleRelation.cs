@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 
 namespace SYLELIA.System4000
 {
@@ -12,7 +10,7 @@ namespace SYLELIA.System4000
     {
         private UInt16 _key;
         private UInt16 _lfdNr;
-        private UInt16 _iD;
+        private UInt16 _id;
         private UInt16 _zeile;
         private UInt16 _position;
         private Byte _anzVerweise;
@@ -32,8 +30,8 @@ namespace SYLELIA.System4000
 
         public UInt16 ID
         {
-            get { return _iD; }
-            set { SetValue(ref _iD, value, "ID"); }
+            get { return _id; }
+            set { SetValue(ref _id, value, "ID"); }
         }
 
         public UInt16 Zeile
@@ -64,7 +62,7 @@ namespace SYLELIA.System4000
         {
             DataClasses_Help.WriteValue(binaryWriter, _key);
             DataClasses_Help.WriteValue(binaryWriter, _lfdNr);
-            DataClasses_Help.WriteValue(binaryWriter, _iD);
+            DataClasses_Help.WriteValue(binaryWriter, _id);
             DataClasses_Help.WriteValue(binaryWriter, _zeile);
             DataClasses_Help.WriteValue(binaryWriter, _position);
             DataClasses_Help.WriteValue(binaryWriter, _anzVerweise);
@@ -75,7 +73,7 @@ namespace SYLELIA.System4000
         {
             _key = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _lfdNr = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _iD = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _id = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _zeile = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _position = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _anzVerweise = DataClasses_Help.ReadValue<Byte>(br, ref lenght);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace SYLELIA.System4000
@@ -13,7 +12,7 @@ namespace SYLELIA.System4000
         private QUAVIDEXSio_SioIdEnum _m_SioID;
         private QUAVIDEXSio_ProtTypeEnum _protType;
         private Byte _sioNr;
-        private Byte _sIONum;
+        private Byte _sioNum;
         private Byte _component;
         private Byte _module;
         private Byte _driveAdr;
@@ -23,14 +22,14 @@ namespace SYLELIA.System4000
         private bool _ubCheck;
         private QUAVIDEXSio_UBStatusEnum _terminalCheckStatus;
         private FBFDevice_t _deviceType;
-        private Byte _qUAVIDEXAuswahlverhalten;
-        private Byte _qUAVIDEXMeldebereich;
-        private Byte _qUAVIDEXRaAktiv;
+        private Byte _quavidexAuswahlverhalten;
+        private Byte _quavidexMeldebereich;
+        private Byte _quavidexRaAktiv;
         private UInt16 _grenzwertStrom;
         private Byte _protocol;
         private string _name = "";
-        private string _iPAddress = "";
-        private string _qUAVIDEXDruckerText = "";
+        private string _ipAddress = "";
+        private string _quavidexDruckerText = "";
 
         public enum QUAVIDEXSio_SioIdEnum : byte
         {
@@ -120,8 +119,8 @@ namespace SYLELIA.System4000
 
         public string SIONum
         {
-            get { return _sIONum.ToString(); }
-            set { SetValue(ref _sIONum, Convert.ToByte(value), "SIONum"); }
+            get { return _sioNum.ToString(); }
+            set { SetValue(ref _sioNum, Convert.ToByte(value), "SIONum"); }
         }
 
         public string Component
@@ -180,20 +179,20 @@ namespace SYLELIA.System4000
 
         public string QUAVIDEXAuswahlverhalten
         {
-            get { return _qUAVIDEXAuswahlverhalten.ToString(); }
-            set { SetValue(ref _qUAVIDEXAuswahlverhalten, Convert.ToByte(value), "QUAVIDEXAuswahlverhalten"); }
+            get { return _quavidexAuswahlverhalten.ToString(); }
+            set { SetValue(ref _quavidexAuswahlverhalten, Convert.ToByte(value), "QUAVIDEXAuswahlverhalten"); }
         }
 
         public string QUAVIDEXMeldebereich
         {
-            get { return _qUAVIDEXMeldebereich.ToString(); }
-            set { SetValue(ref _qUAVIDEXMeldebereich, Convert.ToByte(value), "QUAVIDEXMeldebereich"); }
+            get { return _quavidexMeldebereich.ToString(); }
+            set { SetValue(ref _quavidexMeldebereich, Convert.ToByte(value), "QUAVIDEXMeldebereich"); }
         }
 
         public string QUAVIDEXRaAktiv
         {
-            get { return _qUAVIDEXRaAktiv.ToString(); }
-            set { SetValue(ref _qUAVIDEXRaAktiv, Convert.ToByte(value), "QUAVIDEXRaAktiv"); }
+            get { return _quavidexRaAktiv.ToString(); }
+            set { SetValue(ref _quavidexRaAktiv, Convert.ToByte(value), "QUAVIDEXRaAktiv"); }
         }
 
         public UInt16 GrenzwertStrom
@@ -216,14 +215,14 @@ namespace SYLELIA.System4000
 
         public string IPAddress
         {
-            get { return _iPAddress; }
-            set { SetText(ref _iPAddress, value, "IPAddress"); }
+            get { return _ipAddress; }
+            set { SetText(ref _ipAddress, value, "IPAddress"); }
         }
 
         public string QUAVIDEXDruckerText
         {
-            get { return _qUAVIDEXDruckerText; }
-            set { SetText(ref _qUAVIDEXDruckerText, value, "QUAVIDEXDruckerText"); }
+            get { return _quavidexDruckerText; }
+            set { SetText(ref _quavidexDruckerText, value, "QUAVIDEXDruckerText"); }
         }
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
@@ -231,7 +230,7 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_m_SioID);
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_protType);
             DataClasses_Help.WriteValue(binaryWriter, _sioNr);
-            DataClasses_Help.WriteValue(binaryWriter, _sIONum);
+            DataClasses_Help.WriteValue(binaryWriter, _sioNum);
             DataClasses_Help.WriteValue(binaryWriter, _component);
             DataClasses_Help.WriteValue(binaryWriter, _module);
             DataClasses_Help.WriteValue(binaryWriter, _driveAdr);
@@ -241,9 +240,9 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, (Byte)(_ubCheck ? 1 : 0));
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_terminalCheckStatus);
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_deviceType);
-            DataClasses_Help.WriteValue(binaryWriter, _qUAVIDEXAuswahlverhalten);
-            DataClasses_Help.WriteValue(binaryWriter, _qUAVIDEXMeldebereich);
-            DataClasses_Help.WriteValue(binaryWriter, _qUAVIDEXRaAktiv);
+            DataClasses_Help.WriteValue(binaryWriter, _quavidexAuswahlverhalten);
+            DataClasses_Help.WriteValue(binaryWriter, _quavidexMeldebereich);
+            DataClasses_Help.WriteValue(binaryWriter, _quavidexRaAktiv);
             DataClasses_Help.WriteValue(binaryWriter, _grenzwertStrom);
             DataClasses_Help.WriteValue(binaryWriter, _protocol);
         }
@@ -253,7 +252,7 @@ namespace SYLELIA.System4000
             _m_SioID = (QUAVIDEXSio_SioIdEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _protType = (QUAVIDEXSio_ProtTypeEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _sioNr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _sIONum = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _sioNum = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _component = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _module = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _driveAdr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
@@ -263,9 +262,9 @@ namespace SYLELIA.System4000
             _ubCheck = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
             _terminalCheckStatus = (QUAVIDEXSio_UBStatusEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _deviceType = (FBFDevice_t)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _qUAVIDEXAuswahlverhalten = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _qUAVIDEXMeldebereich = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _qUAVIDEXRaAktiv = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _quavidexAuswahlverhalten = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _quavidexMeldebereich = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _quavidexRaAktiv = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _grenzwertStrom = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _protocol = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace SYLELIA.System4000
@@ -10,7 +9,7 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXTextTrigger : QuavidexDataBaseClass
     {
-        private UInt16 _oTSNum;
+        private UInt16 _otsNum;
         private LanguageCodeEnum _language;
         private UInt16 _count;
         private UInt16 _length;
@@ -27,8 +26,8 @@ namespace SYLELIA.System4000
 
         public UInt16 OTSNum
         {
-            get { return _oTSNum; }
-            set { SetValue(ref _oTSNum, value, "OTSNum"); }
+            get { return _otsNum; }
+            set { SetValue(ref _otsNum, value, "OTSNum"); }
         }
 
         public LanguageCodeEnum Language
@@ -81,7 +80,7 @@ namespace SYLELIA.System4000
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
-            DataClasses_Help.WriteValue(binaryWriter, _oTSNum);
+            DataClasses_Help.WriteValue(binaryWriter, _otsNum);
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_language);
             DataClasses_Help.WriteValue(binaryWriter, _count);
             DataClasses_Help.WriteValue(binaryWriter, _length);
@@ -92,7 +91,7 @@ namespace SYLELIA.System4000
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
-            _oTSNum = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _otsNum = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _language = (LanguageCodeEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _count = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _length = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);

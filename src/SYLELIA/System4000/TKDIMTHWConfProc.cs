@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 
 namespace SYLELIA.System4000
 {
@@ -12,9 +10,9 @@ namespace SYLELIA.System4000
     {
         private Byte _m_eProcAdr;
         private Byte m_nProcNr;
-        private UInt16 _iD;
-        private string _pRO_TYPE = "";
-        private string _pRO_CH = "";
+        private UInt16 _id;
+        private string _pro_type = "";
+        private string _pro_ch = "";
 
         public Byte m_eProcAdr
         {
@@ -30,34 +28,34 @@ namespace SYLELIA.System4000
 
         public string ID
         {
-            get { return _iD.ToString(); }
-            set { SetValue(ref _iD, Convert.ToUInt16(value), "ID"); }
+            get { return _id.ToString(); }
+            set { SetValue(ref _id, Convert.ToUInt16(value), "ID"); }
         }
 
         public string PRO_TYPE
         {
-            get { return _pRO_TYPE; }
-            set { SetText(ref _pRO_TYPE, value, "PRO_TYPE"); }
+            get { return _pro_type; }
+            set { SetText(ref _pro_type, value, "PRO_TYPE"); }
         }
 
         public string PRO_CH
         {
-            get { return _pRO_CH; }
-            set { SetText(ref _pRO_CH, value, "PRO_CH"); }
+            get { return _pro_ch; }
+            set { SetText(ref _pro_ch, value, "PRO_CH"); }
         }
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, _m_eProcAdr);
             DataClasses_Help.WriteValue(binaryWriter, m_nProcNr);
-            DataClasses_Help.WriteValue(binaryWriter, _iD);
+            DataClasses_Help.WriteValue(binaryWriter, _id);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
             _m_eProcAdr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_nProcNr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _iD = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _id = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
         }
     }
 }

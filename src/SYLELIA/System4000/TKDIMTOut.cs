@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace SYLELIA.System4000
@@ -10,7 +9,7 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class TKDIMTOut : QuavidexDataBaseClass
     {
-        private UInt16 _iD;
+        private UInt16 _id;
         private Byte _modulNr;
         private Byte _channelNr;
         private Byte _otherPos;
@@ -24,8 +23,8 @@ namespace SYLELIA.System4000
 
         public UInt16 ID
         {
-            get { return _iD; }
-            set { SetValue(ref _iD, value, "ID"); }
+            get { return _id; }
+            set { SetValue(ref _id, value, "ID"); }
         }
 
         public Byte ModulNr
@@ -93,7 +92,7 @@ namespace SYLELIA.System4000
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
-            DataClasses_Help.WriteValue(binaryWriter, _iD);
+            DataClasses_Help.WriteValue(binaryWriter, _id);
             DataClasses_Help.WriteValue(binaryWriter, _modulNr);
             DataClasses_Help.WriteValue(binaryWriter, _channelNr);
             DataClasses_Help.WriteValue(binaryWriter, _otherPos);
@@ -104,7 +103,7 @@ namespace SYLELIA.System4000
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
-            _iD = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _id = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _modulNr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _channelNr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _otherPos = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
