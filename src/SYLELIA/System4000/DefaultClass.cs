@@ -29,13 +29,6 @@ namespace SYLELIA.System4000
             set { _default = value; }
         }
 
-        [Browsable(false)]
-        public List<byte> Bytes
-        {
-            get { return _default.ToList(); }
-            set { _default = value.ToArray(); }
-        }
-
         public void Export(EndianBinaryWriter binaryWriter)
         {
             binaryWriter.Write(unidentified);
@@ -92,14 +85,17 @@ namespace SYLELIA.System4000
             return InternNumberOfInstance;
         }
 
+        /// <summary>
+        /// All bytes of the record are unknown ones.
+        /// </summary>
         public List<byte> GetUnknownBytes()
         {
-            return Bytes;
+            return _default.ToList();
         }
 
         public void SetUnknownBytes(List<byte> elementBytes)
         {
-            Bytes = elementBytes;
+            _default = elementBytes.ToArray();
         }
 
         public UInt16 Ident { get; set; }

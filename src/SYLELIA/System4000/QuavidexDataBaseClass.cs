@@ -75,17 +75,6 @@ namespace SYLELIA.System4000
         [Browsable(false)]
         public string Error { get { return ""; } }
 
-        /// <summary>
-        /// The bytes kept beyond the known fields; FixHeaderClass pads new records of a table to
-        /// the length its loaded records carry.
-        /// </summary>
-        [Browsable(false)]
-        public List<byte> Bytes
-        {
-            get { return unknownBytes; }
-            set { unknownBytes = value; }
-        }
-
         [ReadOnly(true)]
         public UInt16 Ident { get { return _ident; } }
 
