@@ -11,6 +11,7 @@ namespace SYLELIA.System4000
         private UInt16 _inNummer;
         private UInt16 _dispNummer;
         private Byte _performance;
+        private bool _alwaysDevAdrQUADANORNr;
         private string _descriptor = "";
         private string _comment = "";
 
@@ -45,6 +46,12 @@ namespace SYLELIA.System4000
             set { SetValue(ref _performance, Convert.ToByte(value), "Performance"); }
         }
 
+        public bool AlwaysDevAdrQUADANORNr
+        {
+            get { return _alwaysDevAdrQUADANORNr; }
+            set { SetValue(ref _alwaysDevAdrQUADANORNr, value, "AlwaysDevAdrQUADANORNr"); }
+        }
+
         public string Descriptor
         {
             get { return _descriptor; }
@@ -62,6 +69,7 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, _inNummer);
             DataClasses_Help.WriteValue(binaryWriter, _dispNummer);
             DataClasses_Help.WriteValue(binaryWriter, _performance);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_alwaysDevAdrQUADANORNr ? 1 : 0));
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
@@ -69,6 +77,7 @@ namespace SYLELIA.System4000
             _inNummer = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _dispNummer = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _performance = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _alwaysDevAdrQUADANORNr = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
         }
     }
 }

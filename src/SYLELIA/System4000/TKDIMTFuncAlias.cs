@@ -37,6 +37,9 @@ namespace SYLELIA.System4000
         private UInt16 _address;
         private UInt16 _funcIndex;
         private UInt16 m_number;
+        private Byte m_source;
+        private Byte __FuncVisibility;
+        private Int32 m_index;
         private string _name = "";
         private string m_name = "";
         private string m_text = "";
@@ -228,6 +231,24 @@ namespace SYLELIA.System4000
             set { SetValue(ref m_number, Convert.ToUInt16(value), "number"); }
         }
 
+        public Byte source
+        {
+            get { return m_source; }
+            set { SetValue(ref m_source, value, "source"); }
+        }
+
+        public Byte _FuncVisibility
+        {
+            get { return __FuncVisibility; }
+            set { SetValue(ref __FuncVisibility, value, "_FuncVisibility"); }
+        }
+
+        public Int32 index
+        {
+            get { return m_index; }
+            set { SetValue(ref m_index, value, "index"); }
+        }
+
         [Browsable(false)]
         public UInt16 WELVIRELFuncAliasID { get; set; }
 
@@ -291,6 +312,9 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, _address);
             DataClasses_Help.WriteValue(binaryWriter, _funcIndex);
             DataClasses_Help.WriteValue(binaryWriter, m_number);
+            DataClasses_Help.WriteValue(binaryWriter, m_source);
+            DataClasses_Help.WriteValue(binaryWriter, __FuncVisibility);
+            DataClasses_Help.WriteValue(binaryWriter, m_index);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
@@ -323,6 +347,9 @@ namespace SYLELIA.System4000
             _address = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _funcIndex = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             m_number = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            m_source = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            __FuncVisibility = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_index = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
         }
     }
 }

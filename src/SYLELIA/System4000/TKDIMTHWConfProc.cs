@@ -8,11 +8,18 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class TKDIMTHWConfProc : QuavidexDataBaseClass
     {
+        private Byte m_nDeviceAdr;
         private Byte _m_eProcAdr;
         private Byte m_nProcNr;
         private UInt16 _id;
         private string _pro_type = "";
         private string _pro_ch = "";
+
+        public string nDeviceAdr
+        {
+            get { return m_nDeviceAdr.ToString(); }
+            set { SetValue(ref m_nDeviceAdr, Convert.ToByte(value), "nDeviceAdr"); }
+        }
 
         public Byte m_eProcAdr
         {
@@ -46,6 +53,7 @@ namespace SYLELIA.System4000
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
+            DataClasses_Help.WriteValue(binaryWriter, m_nDeviceAdr);
             DataClasses_Help.WriteValue(binaryWriter, _m_eProcAdr);
             DataClasses_Help.WriteValue(binaryWriter, m_nProcNr);
             DataClasses_Help.WriteValue(binaryWriter, _id);
@@ -53,6 +61,7 @@ namespace SYLELIA.System4000
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
+            m_nDeviceAdr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _m_eProcAdr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_nProcNr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _id = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);

@@ -18,6 +18,11 @@ namespace SYLELIA.System4000
         private Byte m_bTyp5;
         private Int32 m_address;
         private UInt16 _objectNo;
+        private Byte m_iMelder;
+        private Int32 m_id;
+        private Int32 m_ccs;
+        private Int32 m_sectorID;
+        private Int32 m_time_in_min;
         private UInt16 _number;
         private bool _dateTimeValid;
         private string _name = "";
@@ -32,6 +37,13 @@ namespace SYLELIA.System4000
         private string m_time = "";
         private string _timerProcessingTime = "";
         private string _timerProcessingTimeEnd = "";
+        private string _interruptParameter = "";
+        private string _reservedID = "";
+        private string _rowsDeleted = "";
+        private string _rowsInserted = "";
+        private string _rowsUpdated = "";
+        private string _rowvStoreRunning = "";
+        private string _timerActionTime = "";
 
         public enum Typ_e : byte
         {
@@ -97,6 +109,36 @@ namespace SYLELIA.System4000
         {
             get { return _objectNo; }
             set { SetValue(ref _objectNo, value, "ObjectNo"); }
+        }
+
+        public Byte iMelder
+        {
+            get { return m_iMelder; }
+            set { SetValue(ref m_iMelder, value, "iMelder"); }
+        }
+
+        public Int32 id
+        {
+            get { return m_id; }
+            set { SetValue(ref m_id, value, "id"); }
+        }
+
+        public Int32 ccs
+        {
+            get { return m_ccs; }
+            set { SetValue(ref m_ccs, value, "ccs"); }
+        }
+
+        public Int32 sectorID
+        {
+            get { return m_sectorID; }
+            set { SetValue(ref m_sectorID, value, "sectorID"); }
+        }
+
+        public Int32 time_in_min
+        {
+            get { return m_time_in_min; }
+            set { SetValue(ref m_time_in_min, value, "time_in_min"); }
         }
 
         public string Number
@@ -183,6 +225,48 @@ namespace SYLELIA.System4000
             set { SetText(ref _timerProcessingTimeEnd, value, "TimerProcessingTimeEnd"); }
         }
 
+        public string InterruptParameter
+        {
+            get { return _interruptParameter; }
+            set { SetText(ref _interruptParameter, value, "InterruptParameter"); }
+        }
+
+        public string ReservedID
+        {
+            get { return _reservedID; }
+            set { SetText(ref _reservedID, value, "ReservedID"); }
+        }
+
+        public string RowsDeleted
+        {
+            get { return _rowsDeleted; }
+            set { SetText(ref _rowsDeleted, value, "RowsDeleted"); }
+        }
+
+        public string RowsInserted
+        {
+            get { return _rowsInserted; }
+            set { SetText(ref _rowsInserted, value, "RowsInserted"); }
+        }
+
+        public string RowsUpdated
+        {
+            get { return _rowsUpdated; }
+            set { SetText(ref _rowsUpdated, value, "RowsUpdated"); }
+        }
+
+        public string RowvStoreRunning
+        {
+            get { return _rowvStoreRunning; }
+            set { SetText(ref _rowvStoreRunning, value, "RowvStoreRunning"); }
+        }
+
+        public string TimerActionTime
+        {
+            get { return _timerActionTime; }
+            set { SetText(ref _timerActionTime, value, "TimerActionTime"); }
+        }
+
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_logicType);
@@ -195,6 +279,11 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, m_bTyp5);
             DataClasses_Help.WriteValue(binaryWriter, m_address);
             DataClasses_Help.WriteValue(binaryWriter, _objectNo);
+            DataClasses_Help.WriteValue(binaryWriter, m_iMelder);
+            DataClasses_Help.WriteValue(binaryWriter, m_id);
+            DataClasses_Help.WriteValue(binaryWriter, m_ccs);
+            DataClasses_Help.WriteValue(binaryWriter, m_sectorID);
+            DataClasses_Help.WriteValue(binaryWriter, m_time_in_min);
             DataClasses_Help.WriteValue(binaryWriter, _number);
             DataClasses_Help.WriteValue(binaryWriter, (Byte)(_dateTimeValid ? 1 : 0));
         }
@@ -211,6 +300,11 @@ namespace SYLELIA.System4000
             m_bTyp5 = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_address = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             _objectNo = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            m_iMelder = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_id = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
+            m_ccs = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
+            m_sectorID = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
+            m_time_in_min = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             _number = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _dateTimeValid = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
         }

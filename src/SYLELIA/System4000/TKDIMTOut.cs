@@ -20,6 +20,9 @@ namespace SYLELIA.System4000
         private string m_text = "";
         private string m_name = "";
         private string _devicelabel = "";
+        private string m_outputdevice = "";
+        private string m_outputelement = "";
+        private string m_outputvalue = "";
 
         public UInt16 ID
         {
@@ -88,6 +91,24 @@ namespace SYLELIA.System4000
         {
             get { return _devicelabel; }
             set { SetText(ref _devicelabel, value, "Devicelabel"); }
+        }
+
+        public string outputdevice
+        {
+            get { return m_outputdevice; }
+            set { SetText(ref m_outputdevice, value, "outputdevice"); }
+        }
+
+        public string outputelement
+        {
+            get { return m_outputelement; }
+            set { SetText(ref m_outputelement, value, "outputelement"); }
+        }
+
+        public string outputvalue
+        {
+            get { return m_outputvalue; }
+            set { SetText(ref m_outputvalue, value, "outputvalue"); }
         }
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
