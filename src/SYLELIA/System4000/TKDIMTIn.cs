@@ -17,7 +17,24 @@ namespace SYLELIA.System4000
         private Typ_e m_eTyp;
         private Byte _group;
         private UInt16 _index;
-        private Byte _pin;
+        private UInt32 m_pin;
+        private UInt16 m_cyclelink;
+        private UInt16 m_cycletime;
+        private UInt16 m_delay;
+        private Double m_toleranceup;
+        private Double m_tolerancedown;
+        private Int32 m_distancemin;
+        private Int32 m_distancemax;
+        private Int32 m_targetdistance;
+        private Int32 m_interfaceendcheck_alt;
+        private eInterface m_interfaceendcheck_alt2;
+        private codesEnumWELVIREL m_mode;
+        private codesEnumWELVIREL _compil;
+        private Byte m_iDB;
+        private Byte m_eType;
+        private Int32 m_idQUAVIDEXMessage;
+        private UInt16 m_siLen;
+        private Byte m_iDeviceIndex;
         private UInt16 _address;
         private Int32 m_address;
         private UInt16 _objectNo;
@@ -34,6 +51,11 @@ namespace SYLELIA.System4000
         private string _description = "";
         private string _devicelabel = "";
         private string _bus = "";
+        private string m_idnumber = "";
+        private string m_cleansing = "";
+        private string _path_var_welvirel = "";
+        private string _path_type_welvirel = "";
+        private string _path_citect_exp_size = "";
 
         public enum Typ_e : byte
         {
@@ -49,6 +71,24 @@ namespace SYLELIA.System4000
         {
             get { return BasisFixHeaderClass; }
             set { BasisFixHeaderClass = value; }
+        }
+
+        public string Pin
+        {
+            get { return pin.ToString(); }
+            set { pin = Convert.ToUInt32(value); }
+        }
+
+        public DeviceType devicetype
+        {
+            get { return Type; }
+            set { Type = value; }
+        }
+
+        public eInFlags inFlags
+        {
+            get { return Flags; }
+            set { Flags = value; }
         }
 
         public DeviceType Device
@@ -127,10 +167,112 @@ namespace SYLELIA.System4000
             set { SetValue(ref _index, Convert.ToUInt16(value), "Index"); }
         }
 
-        public string Pin
+        public UInt32 pin
         {
-            get { return _pin.ToString(); }
-            set { SetValue(ref _pin, Convert.ToByte(value), "Pin"); }
+            get { return m_pin; }
+            set { SetValue(ref m_pin, value, "pin"); }
+        }
+
+        public UInt16 cyclelink
+        {
+            get { return m_cyclelink; }
+            set { SetValue(ref m_cyclelink, value, "cyclelink"); }
+        }
+
+        public UInt16 cycletime
+        {
+            get { return m_cycletime; }
+            set { SetValue(ref m_cycletime, value, "cycletime"); }
+        }
+
+        public UInt16 delay
+        {
+            get { return m_delay; }
+            set { SetValue(ref m_delay, value, "delay"); }
+        }
+
+        public Double toleranceup
+        {
+            get { return m_toleranceup; }
+            set { SetValue(ref m_toleranceup, value, "toleranceup"); }
+        }
+
+        public Double tolerancedown
+        {
+            get { return m_tolerancedown; }
+            set { SetValue(ref m_tolerancedown, value, "tolerancedown"); }
+        }
+
+        public Int32 distancemin
+        {
+            get { return m_distancemin; }
+            set { SetValue(ref m_distancemin, value, "distancemin"); }
+        }
+
+        public Int32 distancemax
+        {
+            get { return m_distancemax; }
+            set { SetValue(ref m_distancemax, value, "distancemax"); }
+        }
+
+        public Int32 targetdistance
+        {
+            get { return m_targetdistance; }
+            set { SetValue(ref m_targetdistance, value, "targetdistance"); }
+        }
+
+        public Int32 interfaceendcheck_alt
+        {
+            get { return m_interfaceendcheck_alt; }
+            set { SetValue(ref m_interfaceendcheck_alt, value, "interfaceendcheck_alt"); }
+        }
+
+        public eInterface interfaceendcheck_alt2
+        {
+            get { return m_interfaceendcheck_alt2; }
+            set { SetValue(ref m_interfaceendcheck_alt2, value, "interfaceendcheck_alt2"); }
+        }
+
+        public codesEnumWELVIREL mode
+        {
+            get { return m_mode; }
+            set { SetValue(ref m_mode, value, "mode"); }
+        }
+
+        public codesEnumWELVIREL Compil
+        {
+            get { return _compil; }
+            set { SetValue(ref _compil, value, "Compil"); }
+        }
+
+        public Byte iDB
+        {
+            get { return m_iDB; }
+            set { SetValue(ref m_iDB, value, "iDB"); }
+        }
+
+        public Byte eType
+        {
+            get { return m_eType; }
+            set { SetValue(ref m_eType, value, "eType"); }
+        }
+
+        public Int32 idQUAVIDEXMessage
+        {
+            get { return m_idQUAVIDEXMessage; }
+            set { SetValue(ref m_idQUAVIDEXMessage, value, "idQUAVIDEXMessage"); }
+        }
+
+        public UInt16 siLen
+        {
+            get { return m_siLen; }
+            set { SetValue(ref m_siLen, value, "siLen"); }
+        }
+
+        public Byte iDeviceIndex
+        {
+            get { return m_iDeviceIndex; }
+            set { SetValue(ref m_iDeviceIndex, value, "iDeviceIndex"); }
         }
 
         public string Address
@@ -232,6 +374,39 @@ namespace SYLELIA.System4000
             set { SetText(ref _bus, value, "Bus"); }
         }
 
+        public string idnumber
+        {
+            get { return m_idnumber; }
+            set { SetText(ref m_idnumber, value, "idnumber"); }
+        }
+
+        public string cleansing
+        {
+            get { return m_cleansing; }
+            set { SetText(ref m_cleansing, value, "cleansing"); }
+        }
+
+        public string PATH_VAR_WELVIREL
+        {
+            get { return _path_var_welvirel; }
+            set { SetText(ref _path_var_welvirel, value, "PATH_VAR_WELVIREL"); }
+        }
+
+        public string PATH_TYPE_WELVIREL
+        {
+            get { return _path_type_welvirel; }
+            set { SetText(ref _path_type_welvirel, value, "PATH_TYPE_WELVIREL"); }
+        }
+
+        public string PATH_CITECT_EXP_SIZE
+        {
+            get { return _path_citect_exp_size; }
+            set { SetText(ref _path_citect_exp_size, value, "PATH_CITECT_EXP_SIZE"); }
+        }
+
+        [Browsable(false)]
+        public int m_WELVIREL_Index { get; set; } = -1;
+
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, (UInt16)_type);
@@ -242,7 +417,24 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, (Byte)m_eTyp);
             DataClasses_Help.WriteValue(binaryWriter, _group);
             DataClasses_Help.WriteValue(binaryWriter, _index);
-            DataClasses_Help.WriteValue(binaryWriter, _pin);
+            DataClasses_Help.WriteValue(binaryWriter, m_pin);
+            DataClasses_Help.WriteValue(binaryWriter, m_cyclelink);
+            DataClasses_Help.WriteValue(binaryWriter, m_cycletime);
+            DataClasses_Help.WriteValue(binaryWriter, m_delay);
+            DataClasses_Help.WriteValue(binaryWriter, m_toleranceup);
+            DataClasses_Help.WriteValue(binaryWriter, m_tolerancedown);
+            DataClasses_Help.WriteValue(binaryWriter, m_distancemin);
+            DataClasses_Help.WriteValue(binaryWriter, m_distancemax);
+            DataClasses_Help.WriteValue(binaryWriter, m_targetdistance);
+            DataClasses_Help.WriteValue(binaryWriter, m_interfaceendcheck_alt);
+            DataClasses_Help.WriteValue(binaryWriter, (UInt16)m_interfaceendcheck_alt2);
+            DataClasses_Help.WriteValue(binaryWriter, (UInt16)m_mode);
+            DataClasses_Help.WriteValue(binaryWriter, (UInt16)_compil);
+            DataClasses_Help.WriteValue(binaryWriter, m_iDB);
+            DataClasses_Help.WriteValue(binaryWriter, m_eType);
+            DataClasses_Help.WriteValue(binaryWriter, m_idQUAVIDEXMessage);
+            DataClasses_Help.WriteValue(binaryWriter, m_siLen);
+            DataClasses_Help.WriteValue(binaryWriter, m_iDeviceIndex);
             DataClasses_Help.WriteValue(binaryWriter, _address);
             DataClasses_Help.WriteValue(binaryWriter, m_address);
             DataClasses_Help.WriteValue(binaryWriter, _objectNo);
@@ -259,7 +451,24 @@ namespace SYLELIA.System4000
             m_eTyp = (Typ_e)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _group = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _index = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _pin = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_pin = DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
+            m_cyclelink = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            m_cycletime = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            m_delay = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            m_toleranceup = DataClasses_Help.ReadValue<Double>(br, ref lenght);
+            m_tolerancedown = DataClasses_Help.ReadValue<Double>(br, ref lenght);
+            m_distancemin = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
+            m_distancemax = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
+            m_targetdistance = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
+            m_interfaceendcheck_alt = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
+            m_interfaceendcheck_alt2 = (eInterface)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            m_mode = (codesEnumWELVIREL)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _compil = (codesEnumWELVIREL)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            m_iDB = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_eType = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_idQUAVIDEXMessage = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
+            m_siLen = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            m_iDeviceIndex = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _address = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             m_address = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             _objectNo = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
