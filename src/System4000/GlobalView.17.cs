@@ -13,24 +13,6 @@ namespace System4000
 {
     public partial class GlobalView : Canvas, INotifyPropertyChanged
     {
-        /// <summary>
-        /// Marked serializable so that instances can be written out by the .NET serializers that
-        /// require this attribute.
-        /// </summary>
-        [Serializable()]
-        public class QUAVIDEXAppKonfig
-        {
-            /// <summary>
-            /// The array always starts with exactly 30 entries, all set to zero.
-            /// </summary>
-            public uint[] KonfData = new uint[30];
-            public int Flags { get; set; }
-
-            public QUAVIDEXAppKonfig()
-            {
-            }
-        }
-
         public class ErrorStatesDualBus
         {
             public ErrorStatesDualBus(string _name, string _number)
