@@ -8,8 +8,8 @@ using System.Windows.Forms;
 using SYLELIA;
 
 using Microsoft.Win32;
-using SYLELIA.System4000.QUAVIDEXTaste;
-using SYLELIA.System4000.QUAVIDEXLed;
+using static SYLELIA.System4000.QUAVIDEXTaste;
+using static SYLELIA.System4000.QUAVIDEXLed;
 using System.Timers;
 
 namespace System4000

@@ -8,5 +8,11 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXNfcTag : QuavidexDataBaseClass
     {
+        /// <summary>
+        /// The function an NFC tag starts; the values come from the configuration constants.
+        /// </summary>
+        public enum QUAVIDEXNfcTag_FbfFunctionEnum : byte
+        {
+        }
     }
 }

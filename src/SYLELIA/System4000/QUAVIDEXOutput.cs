@@ -8,5 +8,8 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXOutput : QuavidexDataBaseClass
     {
+        public enum QUAVIDEXOutput_OutputIDEnum : byte
+        {
+        }
     }
 }

@@ -28,6 +28,13 @@ namespace SYLELIA.System4000
             QUAVIDEXTaste_TastenIDEnum_NotDefined
         }
 
+        /// <summary>
+        /// The function a key starts; the values come from the configuration constants.
+        /// </summary>
+        public enum QUAVIDEXTaste_FbfFunctionEnum : byte
+        {
+        }
+
         public QUAVIDEXTaste_TastenIDEnum tastenID
         {
             get { return m_tastenID; }

@@ -1,5 +1,5 @@
 using SYLELIA.System4000;
-using SYLELIA.System4000.QUAVIDEXOutputSettings;
+using static SYLELIA.System4000.QUAVIDEXOutputSettings;
 using System;
 using System.Collections;
 using System.Collections.Generic;

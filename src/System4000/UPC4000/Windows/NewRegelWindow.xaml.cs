@@ -362,7 +362,7 @@ namespace System4000.UPC4000.Windows
             foreach (var setting in settingsDict)
             {
                 setting.Value.targetElement.Visibility = Visibility.Collapsed;
-                SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings.SetVisibility(setting.Key, Visibility.Collapsed, setting.Value.parameterName);
+                VisibilityManager.SetVisibility(setting.Key, Visibility.Collapsed, setting.Value.parameterName);
             }
 
             // Signals 1 to 3 are shown for every protocol, including NONE. ESPA adds signals 4 to
@@ -418,7 +418,7 @@ namespace System4000.UPC4000.Windows
                 var (targetElement, parameter) = setting.Value;
                 SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum settingId = setting.Key;
 
-                SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings.SetVisibility(settingId, targetElement.Visibility, parameter);
+                VisibilityManager.SetVisibility(settingId, targetElement.Visibility, parameter);
             }
         }
 

@@ -1,4 +1,4 @@
-using SYLELIA.System4000.QUAVIDEXOutputSettings;
+using static SYLELIA.System4000.QUAVIDEXOutputSettings;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
