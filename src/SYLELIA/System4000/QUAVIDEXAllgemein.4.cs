@@ -54,6 +54,8 @@ namespace SYLELIA.System4000
         private Dictionary<MemberKey, MemberMetaData> MemberMetaDataList;
         private Dictionary<FunctionKey, FunctionMetaData> FunctionMetaDataList;
 
+        public string Error { get { return ""; } }
+
         /// <summary>
         /// The language the device shows when no additional language is selected.
         /// </summary>

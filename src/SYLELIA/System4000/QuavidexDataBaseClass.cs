@@ -25,8 +25,6 @@ namespace SYLELIA.System4000
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public static event CreateEvents.UpdateInfoBoxEventHandler UpdateInfoBoxEvent;
-
         protected QuavidexDataBaseClass()
         {
         }
@@ -41,13 +39,12 @@ namespace SYLELIA.System4000
 
         public bool TextChanged { get; set; }
 
-        [Browsable(false)]
-        public object Tag1 { get; set; }
-
-        [Browsable(false)]
-        public object Tag2 { get; set; }
-
+        /// <summary>
+        /// The configuration the record belongs to; not copied by DeepClone, so a copy does not
+        /// drag a copy of the whole configuration along.
+        /// </summary>
         [XmlIgnore]
+        [field: NonSerialized]
         public FixHeaderClass BasisFixHeaderClass { get; set; }
 
         /// <summary>
@@ -71,25 +68,6 @@ namespace SYLELIA.System4000
             get { return BasisFixHeaderClass; }
             set { BasisFixHeaderClass = value; }
         }
-
-        [Browsable(false)]
-        public string Error { get { return ""; } }
-
-        [ReadOnly(true)]
-        public UInt16 Ident { get { return _ident; } }
-
-        public String FieldNum
-        {
-            get { return _fieldNum.ToString("X4"); }
-            set
-            {
-                _fieldNum = Convert.ToUInt16(value);
-                NotifyPropertyChanged("FieldNum");
-            }
-        }
-
-        [ReadOnly(true)]
-        public String CheckSum { get { return _checkSum.ToString("X2"); } }
 
         /// <summary>
         /// Copies the record through binary serialization; PropertyChanged is NonSerialized, so
@@ -176,12 +154,6 @@ namespace SYLELIA.System4000
             unknownBytes.Clear();
             while (lenght > 1)
                 unknownBytes.Add(DataClasses_Help.ReadValue<Byte>(br, ref lenght));
-            if (unknownBytes.Count > 0)
-            {
-                CreateEvents.UpdateInfoBoxEventHandler handler = UpdateInfoBoxEvent;
-                if (handler != null)
-                    handler(string.Format("{0} ({1}) falsches Format", GetType().Name, FieldNum), System.Drawing.Color.Orange, 1, CreateEvents.InformationsTyp.INFO);
-            }
             if (lenght == 1)
                 _checkSum = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
         }
