@@ -154,25 +154,25 @@ namespace Controls
                                 // The entry holds the Input of the global view item looked up by
                                 // the input's name, not the local object itself.
                                 var element = Itm_SystemGlobalViewItem(entry.Name, "", false);
-                                s.m_inList.Add(element.Input);
+                                s.Inputs.Add(element.Input);
                                 if (_isOutputbased)
                                 {
-                                    s.m_selection = ConnectEntry.SelectionType_e.selectionOutputBased;
+                                    s.SelectionType = ConnectEntry.SelectionType_e.selectionOutputBased;
                                 }
                                 else
                                 {
-                                    s.m_selection = ConnectEntry.SelectionType_e.selectionInputBased;
+                                    s.SelectionType = ConnectEntry.SelectionType_e.selectionInputBased;
                                 }
 
                                 // In reverse order the outputs are walked from the end, so the
                                 // input numbered on by i goes to output Count - 1 - i.
                                 if (_reverseOrder)
                                 {
-                                    s.m_outList.Add(_outList[_outList.Count - i - 1]);
+                                    s.Outputs.Add(_outList[_outList.Count - i - 1]);
                                 }
                                 else
                                 {
-                                    s.m_outList.Add(_outList[i]);
+                                    s.Outputs.Add(_outList[i]);
                                 }
 
                                 l_returnValue.Add(s);
@@ -454,9 +454,9 @@ namespace Controls
                     {
                         s = new ConnectEntry();
                         foreach (var item in _outList)
-                            s.m_outList.Add(item);
-                        s.m_selection = ConnectEntry.SelectionType_e.selectionInputBased;
-                        s.m_inList.Add(inMember);
+                            s.Outputs.Add(item);
+                        s.SelectionType = ConnectEntry.SelectionType_e.selectionInputBased;
+                        s.Inputs.Add(inMember);
                         l_returnValue.Add(s);
                     }
 
@@ -467,22 +467,22 @@ namespace Controls
             if (l_returnValue.Count > 0)
             {
                 // Defaulting to yes makes the silent mode behave like a confirmed dialog.
-                System4000.MessageBoxSystem4000.ResultValue_Enum l_clickedButtonMessage = System4000.MessageBoxSystem4000.ResultValue_Enum.messageboxresultyes;
+                System4000.MessageBoxSystem4000.ResultValue_Enum l_clickedButtonMessage = System4000.MessageBoxSystem4000.ResultValue_Enum.YES;
                 if (!woMSGBox)
                 {
                     var l_newMessage = new System4000.MessageBoxSystem4000();
-                    l_newMessage.OKButton = false;
-                    l_newMessage.YesButton = true;
-                    l_newMessage.NoButton = true;
-                    l_newMessage.Text = l_message;
-                    l_newMessage.m_inputMessage = ResStrings.Val_WantDoThis();
+                    l_newMessage.ShowOKButton = false;
+                    l_newMessage.ShowYesButton = true;
+                    l_newMessage.ShowNoButton = true;
+                    l_newMessage.WindowText = l_message;
+                    l_newMessage.InfoText = ResStrings.Val_WantDoThis();
                     var l_newmessage_clicked = l_newMessage.ShowDialog();
                     l_clickedButtonMessage = l_newMessage.ResultValue;
                 }
 
                 // woMSGBox accepts the result without asking. Only on acceptance is the hierarchy
                 // updated.
-                if (woMSGBox || l_clickedButtonMessage == System4000.MessageBoxSystem4000.ResultValue_Enum.messageboxresultyes)
+                if (woMSGBox || l_clickedButtonMessage == System4000.MessageBoxSystem4000.ResultValue_Enum.YES)
                 {
                     UpdateView_UpdateHierarchy(l_returnValue);
                     return l_returnValue;
@@ -494,7 +494,7 @@ namespace Controls
                     // by numbering, while the user's own selection stays untouched.
                     foreach (var odListEntry in l_returnValue)
                     {
-                        foreach (var j in odListEntry.m_inList)
+                        foreach (var j in odListEntry.Inputs)
                         {
                             var groupEntity = j as TKDIMTIn;
                             // The caller's inputs may appear in many entries, so this check is
@@ -514,12 +514,12 @@ namespace Controls
                 // With every button switched off, this dialog only informs the user. Its result is
                 // ignored and an empty list is returned.
                 System4000.MessageBoxSystem4000 l_NewMessage = new System4000.MessageBoxSystem4000();
-                l_NewMessage.OKButton = false;
-                l_NewMessage.YesButton = false;
-                l_NewMessage.NoButton = false;
-                l_NewMessage.CancelButton = false;
-                l_NewMessage.Text = ResStrings.No_III_Can_Be_Connected();
-                l_NewMessage.m_inputMessage = ResStrings.Val_WantDoThis();
+                l_NewMessage.ShowOKButton = false;
+                l_NewMessage.ShowYesButton = false;
+                l_NewMessage.ShowNoButton = false;
+                l_NewMessage.ShowCancelButton = false;
+                l_NewMessage.WindowText = ResStrings.No_III_Can_Be_Connected();
+                l_NewMessage.InfoText = ResStrings.Val_WantDoThis();
                 var l_dummy = l_NewMessage.ShowDialog();
                 return new List<ConnectEntry>();
             }

@@ -91,11 +91,11 @@ namespace Controls
                         // iConnInfo counts from User1, so with User1 at u an iConnInfo of u + 2
                         // selects Ins[2]; values outside Ins are skipped rather than allowed to
                         // throw.
-                        if ((connectEntry.iConnInfo - (int)TKDIMTConnectEntry.LogicConnect_e.User1) >= fixHeader.Ins.Count() || (connectEntry.iConnInfo - (int)TKDIMTConnectEntry.LogicConnect_e.User1) < 0)
+                        if ((connectEntry.iConnInfo - (int)TKDIMTConnectEntry.LogicConnect_e.User1) >= fixHeader.TKDIMTInList.Count() || (connectEntry.iConnInfo - (int)TKDIMTConnectEntry.LogicConnect_e.User1) < 0)
                         {
                             continue;
                         }
-                        tkDaten = fixHeader.Ins[connectEntry.iConnInfo - (int)TKDIMTConnectEntry.LogicConnect_e.User1];
+                        tkDaten = fixHeader.TKDIMTInList[connectEntry.iConnInfo - (int)TKDIMTConnectEntry.LogicConnect_e.User1];
                         connectEntries[iCount].Inputs.Add(tkDaten);
                         if (tkDaten.eTyp == TKDIMTIn.Typ_e.Interrupt)
                         {

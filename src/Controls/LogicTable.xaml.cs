@@ -38,12 +38,12 @@ namespace Controls
                     {
                         // The pre-increment gives each matched entry the next new number, so a new
                         // value of 5 gives 2006 to the first match and 2007 to the second.
-                        entry.ObjectNumber = ++_newobject;
+                        entry.ObjectNumber = (ushort)++_newobject;
                         continue;
                     }
                     // Every other entry shifts by the operator, which is 0 for 2Select and 1 for
                     // 3Select.
-                    entry.ObjectNumber = entry.ObjectNumber + _operator;
+                    entry.ObjectNumber = (ushort)(entry.ObjectNumber + _operator);
                 }
             }
         }
@@ -53,21 +53,21 @@ namespace Controls
             List<ConnectEntry> list = new List<ConnectEntry>();
 
 
-            list = App.getGlobalViewItemInfo(m_globalviewitem).ToList();
-            for (int i=0;i<list.Count();i+=2)
+            list = m_globalviewitem.WELVIREL4000ConnectEntryList.ToList();
+            for (int i=0;i<list.Count();++i)
             {
                 for (int j=0;j<list[i].ToList().Count();++j)
                 {
-                    if(list[i].ToList()[j] == _eraseobject)
+                    if(list[i].ToList()[j] == _eraseobject.Input)
                     {
                         // An entry holding exactly two elements is removed as a whole.
                         if(list[i].ToList().Count() == 2)//리스트개체가 2개라면 해당 ConnectEntry 삭제
                         {
-                            App.getGlobalViewItemInfo(m_globalviewitem).Remove(list[i]);
+                            m_globalviewitem.WELVIREL4000ConnectEntryList.Remove(list[i]);
                         }
                         else//리스트개체가 2개보다 많다면 다음 스텝이 리스트개체 스텝에서 현재 스텝 개체만 삭제
                         {
-                            list[i].ToList().Remove(list[i].ToList()[j]);
+                            list[i].Inputs.Remove(_eraseobject.Input);
                         }
                     }
                 }
