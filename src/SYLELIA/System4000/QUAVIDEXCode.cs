@@ -98,7 +98,7 @@ namespace SYLELIA.System4000
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, _codeWert);
-            DataClasses_Help.WriteValue(binaryWriter, (Byte)_ebene);
+            DataClasses_Help.WriteValue(binaryWriter, (UInt32)_ebene);
             DataClasses_Help.WriteValue(binaryWriter, m_std_Cassetten);
             DataClasses_Help.WriteValue(binaryWriter, m_std_Einzahlen);
             DataClasses_Help.WriteValue(binaryWriter, m_std_Codeset);
@@ -107,7 +107,7 @@ namespace SYLELIA.System4000
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
             _codeWert = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _ebene = (Ebene)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _ebene = (Ebene)DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
             m_std_Cassetten = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_std_Einzahlen = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_std_Codeset = DataClasses_Help.ReadValue<Byte>(br, ref lenght);

@@ -80,7 +80,7 @@ namespace SYLELIA.System4000
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_registerFunctionType);
-            DataClasses_Help.WriteValue(binaryWriter, (Byte)_deviceType);
+            DataClasses_Help.WriteValue(binaryWriter, (UInt16)_deviceType);
             DataClasses_Help.WriteValue(binaryWriter, _holdingRegAddrStart);
             DataClasses_Help.WriteValue(binaryWriter, _mem1632_SwitchingBit);
             DataClasses_Help.WriteValue(binaryWriter, _unitID_StaticAssignment);
@@ -90,7 +90,7 @@ namespace SYLELIA.System4000
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
             _registerFunctionType = (ModbusRegType)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _deviceType = (ModbusDeviceType)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _deviceType = (ModbusDeviceType)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _holdingRegAddrStart = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _mem1632_SwitchingBit = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _unitID_StaticAssignment = DataClasses_Help.ReadValue<Byte>(br, ref lenght);

@@ -26,6 +26,10 @@ namespace SYLELIA.System4000
         private Byte _quavidexMeldebereich;
         private Byte _quavidexRaAktiv;
         private UInt16 _grenzwertStrom;
+        private Byte _sioConfig_Baudrate;
+        private Byte _sioConfig_Databits;
+        private Byte _sioConfig_Parity;
+        private Byte _sioConfig_Stopbits;
         private Byte _protocol;
         private string _name = "";
         private string _ipAddress = "";
@@ -201,6 +205,30 @@ namespace SYLELIA.System4000
             set { SetValue(ref _grenzwertStrom, value, "GrenzwertStrom"); }
         }
 
+        public string SioConfig_Baudrate
+        {
+            get { return _sioConfig_Baudrate.ToString(); }
+            set { SetValue(ref _sioConfig_Baudrate, Convert.ToByte(value), "SioConfig_Baudrate"); }
+        }
+
+        public string SioConfig_Databits
+        {
+            get { return _sioConfig_Databits.ToString(); }
+            set { SetValue(ref _sioConfig_Databits, Convert.ToByte(value), "SioConfig_Databits"); }
+        }
+
+        public string SioConfig_Parity
+        {
+            get { return _sioConfig_Parity.ToString(); }
+            set { SetValue(ref _sioConfig_Parity, Convert.ToByte(value), "SioConfig_Parity"); }
+        }
+
+        public string SioConfig_Stopbits
+        {
+            get { return _sioConfig_Stopbits.ToString(); }
+            set { SetValue(ref _sioConfig_Stopbits, Convert.ToByte(value), "SioConfig_Stopbits"); }
+        }
+
         public Byte Protocol
         {
             get { return _protocol; }
@@ -244,6 +272,10 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, _quavidexMeldebereich);
             DataClasses_Help.WriteValue(binaryWriter, _quavidexRaAktiv);
             DataClasses_Help.WriteValue(binaryWriter, _grenzwertStrom);
+            DataClasses_Help.WriteValue(binaryWriter, _sioConfig_Baudrate);
+            DataClasses_Help.WriteValue(binaryWriter, _sioConfig_Databits);
+            DataClasses_Help.WriteValue(binaryWriter, _sioConfig_Parity);
+            DataClasses_Help.WriteValue(binaryWriter, _sioConfig_Stopbits);
             DataClasses_Help.WriteValue(binaryWriter, _protocol);
         }
 
@@ -266,6 +298,10 @@ namespace SYLELIA.System4000
             _quavidexMeldebereich = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _quavidexRaAktiv = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _grenzwertStrom = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _sioConfig_Baudrate = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _sioConfig_Databits = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _sioConfig_Parity = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _sioConfig_Stopbits = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _protocol = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
         }
     }

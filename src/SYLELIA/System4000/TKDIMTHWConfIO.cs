@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 
 namespace SYLELIA.System4000
 {
@@ -10,6 +11,9 @@ namespace SYLELIA.System4000
     {
         private Byte m_nDeviceAdr;
         private Byte _m_eDeviceSNAdr;
+
+        [Browsable(false)]
+        public object Tag { get; set; }
 
         public string nDeviceAdr
         {

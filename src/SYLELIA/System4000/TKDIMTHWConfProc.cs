@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 
 namespace SYLELIA.System4000
 {
@@ -14,6 +15,9 @@ namespace SYLELIA.System4000
         private UInt16 _id;
         private string _pro_type = "";
         private string _pro_ch = "";
+
+        [Browsable(false)]
+        public object Tag { get; set; }
 
         public string nDeviceAdr
         {

@@ -30,6 +30,7 @@ namespace SYLELIA.System4000
         private eInterface m_interfaceendcheck_alt2;
         private codesEnumWELVIREL m_mode;
         private codesEnumWELVIREL _compil;
+        private eObjectType m_type;
         private Byte m_iDB;
         private Byte m_eType;
         private Int32 m_idQUAVIDEXMessage;
@@ -54,6 +55,16 @@ namespace SYLELIA.System4000
         private string m_idnumber = "";
         private string m_cleansing = "";
         private string _path_var_welvirel = "";
+        private string _bitAddress = "";
+        private string _deviceName = "";
+        private string _comment = "";
+        private string _label = "";
+        private string _linkedPLCTagString = "";
+        private string _unit = "";
+        private string _defaultValue = "";
+        private string _m_Name = "";
+        private string _m_SNumber = "";
+        private string _m_Vh = "";
         private string _path_type_welvirel = "";
         private string _path_citect_exp_size = "";
 
@@ -245,6 +256,12 @@ namespace SYLELIA.System4000
             set { SetValue(ref _compil, value, "Compil"); }
         }
 
+        public eObjectType type
+        {
+            get { return m_type; }
+            set { SetValue(ref m_type, value, "type"); }
+        }
+
         public Byte iDB
         {
             get { return m_iDB; }
@@ -392,6 +409,69 @@ namespace SYLELIA.System4000
             set { SetText(ref _path_var_welvirel, value, "PATH_VAR_WELVIREL"); }
         }
 
+        public string BitAddress
+        {
+            get { return _bitAddress; }
+            set { SetText(ref _bitAddress, value, "BitAddress"); }
+        }
+
+        public string DeviceName
+        {
+            get { return _deviceName; }
+            set { SetText(ref _deviceName, value, "DeviceName"); }
+        }
+
+        public string Comment
+        {
+            get { return _comment; }
+            set { SetText(ref _comment, value, "Comment"); }
+        }
+
+        public string Label
+        {
+            get { return _label; }
+            set { SetText(ref _label, value, "Label"); }
+        }
+
+        public string LinkedPLCTagString
+        {
+            get { return _linkedPLCTagString; }
+            set { SetText(ref _linkedPLCTagString, value, "LinkedPLCTagString"); }
+        }
+
+        public string Unit
+        {
+            get { return _unit; }
+            set { SetText(ref _unit, value, "Unit"); }
+        }
+
+        public string DefaultValue
+        {
+            get { return _defaultValue; }
+            set { SetText(ref _defaultValue, value, "DefaultValue"); }
+        }
+
+        public string m_Name
+        {
+            get { return _m_Name; }
+            set { SetText(ref _m_Name, value, "m_Name"); }
+        }
+
+        public string m_SNumber
+        {
+            get { return _m_SNumber; }
+            set { SetText(ref _m_SNumber, value, "m_SNumber"); }
+        }
+
+        public string m_Vh
+        {
+            get { return _m_Vh; }
+            set { SetText(ref _m_Vh, value, "m_Vh"); }
+        }
+
+        [Browsable(false)]
+        public object statistics { get; set; }
+
         public string PATH_TYPE_WELVIREL
         {
             get { return _path_type_welvirel; }
@@ -410,9 +490,9 @@ namespace SYLELIA.System4000
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, (UInt16)_type);
-            DataClasses_Help.WriteValue(binaryWriter, (UInt16)_code);
-            DataClasses_Help.WriteValue(binaryWriter, (UInt16)_element);
-            DataClasses_Help.WriteValue(binaryWriter, (UInt16)_interface);
+            DataClasses_Help.WriteValue(binaryWriter, (UInt32)_code);
+            DataClasses_Help.WriteValue(binaryWriter, (UInt32)_element);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)_interface);
             DataClasses_Help.WriteValue(binaryWriter, (UInt16)_flags);
             DataClasses_Help.WriteValue(binaryWriter, (Byte)m_eTyp);
             DataClasses_Help.WriteValue(binaryWriter, _group);
@@ -427,9 +507,10 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, m_distancemax);
             DataClasses_Help.WriteValue(binaryWriter, m_targetdistance);
             DataClasses_Help.WriteValue(binaryWriter, m_interfaceendcheck_alt);
-            DataClasses_Help.WriteValue(binaryWriter, (UInt16)m_interfaceendcheck_alt2);
-            DataClasses_Help.WriteValue(binaryWriter, (UInt16)m_mode);
-            DataClasses_Help.WriteValue(binaryWriter, (UInt16)_compil);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)m_interfaceendcheck_alt2);
+            DataClasses_Help.WriteValue(binaryWriter, (UInt32)m_mode);
+            DataClasses_Help.WriteValue(binaryWriter, (UInt32)_compil);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)m_type);
             DataClasses_Help.WriteValue(binaryWriter, m_iDB);
             DataClasses_Help.WriteValue(binaryWriter, m_eType);
             DataClasses_Help.WriteValue(binaryWriter, m_idQUAVIDEXMessage);
@@ -444,9 +525,9 @@ namespace SYLELIA.System4000
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
             _type = (DeviceType)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _code = (codesEnumWELVIREL)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _element = (codesEnumWELVIREL)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _interface = (eInterface)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _code = (codesEnumWELVIREL)DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
+            _element = (codesEnumWELVIREL)DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
+            _interface = (eInterface)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _flags = (eInFlags)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             m_eTyp = (Typ_e)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _group = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
@@ -461,9 +542,10 @@ namespace SYLELIA.System4000
             m_distancemax = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             m_targetdistance = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             m_interfaceendcheck_alt = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
-            m_interfaceendcheck_alt2 = (eInterface)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            m_mode = (codesEnumWELVIREL)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _compil = (codesEnumWELVIREL)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            m_interfaceendcheck_alt2 = (eInterface)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_mode = (codesEnumWELVIREL)DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
+            _compil = (codesEnumWELVIREL)DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
+            m_type = (eObjectType)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_iDB = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_eType = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_idQUAVIDEXMessage = DataClasses_Help.ReadValue<Int32>(br, ref lenght);

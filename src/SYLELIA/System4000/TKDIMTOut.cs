@@ -9,6 +9,10 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class TKDIMTOut : QuavidexDataBaseClass
     {
+        private eOutFlags _flags;
+        private eInterface _interface;
+        private UInt16 _number;
+        private Int32 m_index;
         private UInt16 _id;
         private Byte _modulNr;
         private Byte _channelNr;
@@ -23,6 +27,33 @@ namespace SYLELIA.System4000
         private string m_outputdevice = "";
         private string m_outputelement = "";
         private string m_outputvalue = "";
+        private string _deviceName = "";
+        private string _m_QUAVIDEX_Name = "";
+        private string _m_WELVIREL_Name = "";
+
+        public eOutFlags Flags
+        {
+            get { return _flags; }
+            set { SetValue(ref _flags, value, "Flags"); }
+        }
+
+        public eInterface Interface
+        {
+            get { return _interface; }
+            set { SetValue(ref _interface, value, "Interface"); }
+        }
+
+        public string Number
+        {
+            get { return _number.ToString(); }
+            set { SetValue(ref _number, Convert.ToUInt16(value), "Number"); }
+        }
+
+        public Int32 index
+        {
+            get { return m_index; }
+            set { SetValue(ref m_index, value, "index"); }
+        }
 
         public UInt16 ID
         {
@@ -111,8 +142,33 @@ namespace SYLELIA.System4000
             set { SetText(ref m_outputvalue, value, "outputvalue"); }
         }
 
+        public string DeviceName
+        {
+            get { return _deviceName; }
+            set { SetText(ref _deviceName, value, "DeviceName"); }
+        }
+
+        public string m_QUAVIDEX_Name
+        {
+            get { return _m_QUAVIDEX_Name; }
+            set { SetText(ref _m_QUAVIDEX_Name, value, "m_QUAVIDEX_Name"); }
+        }
+
+        public string m_WELVIREL_Name
+        {
+            get { return _m_WELVIREL_Name; }
+            set { SetText(ref _m_WELVIREL_Name, value, "m_WELVIREL_Name"); }
+        }
+
+        [Browsable(false)]
+        public string Tag2 { get; set; }
+
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)_flags);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)_interface);
+            DataClasses_Help.WriteValue(binaryWriter, _number);
+            DataClasses_Help.WriteValue(binaryWriter, m_index);
             DataClasses_Help.WriteValue(binaryWriter, _id);
             DataClasses_Help.WriteValue(binaryWriter, _modulNr);
             DataClasses_Help.WriteValue(binaryWriter, _channelNr);
@@ -124,6 +180,10 @@ namespace SYLELIA.System4000
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
+            _flags = (eOutFlags)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _interface = (eInterface)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _number = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            m_index = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             _id = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _modulNr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _channelNr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
