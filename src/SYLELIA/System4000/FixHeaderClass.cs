@@ -1210,6 +1210,9 @@ namespace SYLELIA.System4000
 
         #region Members the windows and the logic table use
 
+        // The second names of the tables are left out of XML serialization, so each table is
+        // written once.
+
         /// <summary>
         /// Marker text for the header as downloaded or read.
         /// </summary>
@@ -1220,21 +1223,27 @@ namespace SYLELIA.System4000
         /// Whether the configuration changed since it was last written to the device.
         /// </summary>
         [Browsable(false)]
+        [XmlIgnore]
         public bool IsModified { get; set; }
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<QUAVIDEXSio> QUAVIDEX_SioList { get { return QUAVIDEXSioList; } }
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<QUAVIDEXDual> Devices { get { return QUAVIDEXDualList; } }
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<QUAVIDEXAllgemein> KDFAllgemein { get { return QUAVIDEXAllgemeinList; } }
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<QUAVIDEXSysText> KDFSysTexts { get { return QUAVIDEXSysTextList; } }
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<QUAVIDEXAllTextStrings> KDFAllTexts { get { return QUAVIDEXAllTextStringsList; } }
 
         /// <summary>
@@ -1243,30 +1252,39 @@ namespace SYLELIA.System4000
         public ObservableCollection<QUAVIDEXAdditionalLanguage> KDFAdditionalLanguages { get; set; } = new ObservableCollection<QUAVIDEXAdditionalLanguage>();
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<QUAVIDEXAllObjTexts> AllKDObjTexts { get { return QUAVIDEXAllObjTextsList; } }
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<TKDIMTIn> In { get { return TKDIMTInList; } }
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<TKDIMTIn> Ins { get { return TKDIMTInList; } }
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<TKDIMTIn> InListe { get { return TKDIMTInList; } }
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<TKDIMTOut> OutListe { get { return TKDIMTOutList; } }
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<TKDIMTHWConfIO> HWConfIOListe { get { return TKDIMTHWConfIOList; } }
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<TKDIMTHWConfProc> HWConfProcListe { get { return TKDIMTHWConfProcList; } }
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<TKDIMTFuncAlias> m_funcaliasse { get { return TKDIMTFuncAliasList; } }
 
         [Browsable(false)]
+        [XmlIgnore]
         public ObservableCollection<TKDIMTConnectEntry> mi_KDFListCurrently { get { return TKDIMTConnectEntryList; } }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace SYLELIA.System4000
 
         public Ebene Ebene
         {
-            get { return _ebene; }
+            get { return Declared(_ebene); }
             set { SetValue(ref _ebene, value, "Ebene"); }
         }
 

@@ -68,7 +68,7 @@ namespace SYLELIA.System4000
 
         public DeviceType DeviceType
         {
-            get { return _deviceType; }
+            get { return Declared(_deviceType); }
             set { SetValue(ref _deviceType, value, "DeviceType"); }
         }
 

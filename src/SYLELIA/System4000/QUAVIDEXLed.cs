@@ -56,7 +56,7 @@ namespace SYLELIA.System4000
 
         public QUAVIDEXLed_LedIDEnum ledID
         {
-            get { return m_ledID; }
+            get { return Declared(m_ledID); }
             set { SetValue(ref m_ledID, value, "ledID"); }
         }
 
@@ -68,7 +68,7 @@ namespace SYLELIA.System4000
 
         public QUAVIDEXLed_FbfFunctionEnum FbfFunctionType
         {
-            get { return _fbfFunctionType; }
+            get { return Declared(_fbfFunctionType); }
             set { SetValue(ref _fbfFunctionType, value, "FbfFunctionType"); }
         }
 

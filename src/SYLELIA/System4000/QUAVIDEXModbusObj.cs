@@ -37,13 +37,13 @@ namespace SYLELIA.System4000
 
         public ModbusRegType RegisterFunctionType
         {
-            get { return _registerFunctionType; }
+            get { return Declared(_registerFunctionType); }
             set { SetValue(ref _registerFunctionType, value, "RegisterFunctionType"); }
         }
 
         public ModbusDeviceType DeviceType
         {
-            get { return _deviceType; }
+            get { return Declared(_deviceType); }
             set { SetValue(ref _deviceType, value, "DeviceType"); }
         }
 

@@ -162,6 +162,7 @@ namespace SYLELIA.System4000
         public List<string> m_listtext { get; set; } = new List<string>();
 
         [Browsable(false)]
+        [System.Xml.Serialization.XmlIgnore]
         public object Tag { get; set; }
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)

@@ -47,7 +47,7 @@ namespace SYLELIA.System4000
 
         public QUAVIDEXOutputSettings_SettingsIdEnum QUAVIDEXOutputSettings_SettingsId
         {
-            get { return _quavidexOutputSettings_SettingsId; }
+            get { return Declared(_quavidexOutputSettings_SettingsId); }
             set { SetValue(ref _quavidexOutputSettings_SettingsId, value, "QUAVIDEXOutputSettings_SettingsId"); }
         }
 

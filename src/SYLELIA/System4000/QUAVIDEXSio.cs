@@ -105,13 +105,13 @@ namespace SYLELIA.System4000
 
         public QUAVIDEXSio_SioIdEnum m_SioID
         {
-            get { return _m_SioID; }
+            get { return Declared(_m_SioID); }
             set { SetValue(ref _m_SioID, value, "m_SioID"); }
         }
 
         public QUAVIDEXSio_ProtTypeEnum ProtType
         {
-            get { return _protType; }
+            get { return Declared(_protType); }
             set { SetValue(ref _protType, value, "ProtType"); }
         }
 
@@ -153,7 +153,7 @@ namespace SYLELIA.System4000
 
         public SioParitaet Com1Paritaet
         {
-            get { return _com1Paritaet; }
+            get { return Declared(_com1Paritaet); }
             set { SetValue(ref _com1Paritaet, value, "Com1Paritaet"); }
         }
 
@@ -171,13 +171,13 @@ namespace SYLELIA.System4000
 
         public QUAVIDEXSio_UBStatusEnum TerminalCheckStatus
         {
-            get { return _terminalCheckStatus; }
+            get { return Declared(_terminalCheckStatus); }
             set { SetValue(ref _terminalCheckStatus, value, "TerminalCheckStatus"); }
         }
 
         public FBFDevice_t DeviceType
         {
-            get { return _deviceType; }
+            get { return Declared(_deviceType); }
             set { SetValue(ref _deviceType, value, "DeviceType"); }
         }
 

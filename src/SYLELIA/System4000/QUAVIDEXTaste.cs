@@ -37,7 +37,7 @@ namespace SYLELIA.System4000
 
         public QUAVIDEXTaste_TastenIDEnum tastenID
         {
-            get { return m_tastenID; }
+            get { return Declared(m_tastenID); }
             set { SetValue(ref m_tastenID, value, "tastenID"); }
         }
 

@@ -32,7 +32,7 @@ namespace SYLELIA.System4000
 
         public LanguageCodeEnum Language
         {
-            get { return _language; }
+            get { return Declared(_language); }
             set { SetValue(ref _language, value, "Language"); }
         }
 
@@ -60,6 +60,10 @@ namespace SYLELIA.System4000
             set { SetValue(ref _position, value, "Position"); }
         }
 
+        /// <summary>
+        /// Left out of XML serialization: the enum declares no names for its values.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         public QUAVIDEXTextTrigger_OptionEnum optIn
         {
             get { return m_optIn; }

@@ -84,6 +84,18 @@ namespace SYLELIA.System4000
             }
         }
 
+        /// <summary>
+        /// The stored enum value when the enum declares it (or is a flag set), else the lowest
+        /// declared value, so grids and XML never meet an undeclared value. The stored field is
+        /// written unchanged.
+        /// </summary>
+        protected static T Declared<T>(T value) where T : struct, Enum
+        {
+            if (typeof(T).IsDefined(typeof(FlagsAttribute), false) || Enum.IsDefined(typeof(T), value))
+                return value;
+            return Enum.GetValues(typeof(T)).Cast<T>().OrderBy(c => c).FirstOrDefault();
+        }
+
         protected void NotifyPropertyChanged(string propertyName)
         {
             PropertyChangedEventHandler handler = PropertyChanged;

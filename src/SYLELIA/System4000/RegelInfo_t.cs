@@ -17,6 +17,10 @@ namespace SYLELIA.System4000
         public UInt16 id { get; set; }
         public string rule { get; set; } = "";
         public Byte reserve1 { get; set; }
+        /// <summary>
+        /// Left out of XML serialization: the enum declares no names for its values.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         public RegelInfo_t_EventArtEnum eventArte { get; set; }
         public ObjektInfo_t[] objektInfo { get; set; } = new ObjektInfo_t[0];
         public ObjektInfo_t[] objektInfo2 { get; set; } = new ObjektInfo_t[0];

@@ -44,7 +44,7 @@ namespace SYLELIA.System4000
 
         public LogicConnect_e LogicConnect
         {
-            get { return _logicConnect; }
+            get { return Declared(_logicConnect); }
             set { SetValue(ref _logicConnect, value, "LogicConnect"); }
         }
 
@@ -56,7 +56,7 @@ namespace SYLELIA.System4000
 
         public eObjectType ObjectType
         {
-            get { return _objectType; }
+            get { return Declared(_objectType); }
             set { SetValue(ref _objectType, value, "ObjectType"); }
         }
 

@@ -71,61 +71,61 @@ namespace SYLELIA.System4000
 
         public eTableIndexMacro tableindex
         {
-            get { return m_tableindex; }
+            get { return Declared(m_tableindex); }
             set { SetValue(ref m_tableindex, value, "tableindex"); }
         }
 
         public eMakroValueType eMakroValueType
         {
-            get { return m_eMakroValueType; }
+            get { return Declared(m_eMakroValueType); }
             set { SetValue(ref m_eMakroValueType, value, "eMakroValueType"); }
         }
 
         public eMakroValueType eValueType1
         {
-            get { return m_eValueType1; }
+            get { return Declared(m_eValueType1); }
             set { SetValue(ref m_eValueType1, value, "eValueType1"); }
         }
 
         public eMakroValueType eValueType2
         {
-            get { return m_eValueType2; }
+            get { return Declared(m_eValueType2); }
             set { SetValue(ref m_eValueType2, value, "eValueType2"); }
         }
 
         public eMakroValueType eValueType3
         {
-            get { return m_eValueType3; }
+            get { return Declared(m_eValueType3); }
             set { SetValue(ref m_eValueType3, value, "eValueType3"); }
         }
 
         public eMakroValueType eValueType4
         {
-            get { return m_eValueType4; }
+            get { return Declared(m_eValueType4); }
             set { SetValue(ref m_eValueType4, value, "eValueType4"); }
         }
 
         public eMakroValueType eValueType5
         {
-            get { return m_eValueType5; }
+            get { return Declared(m_eValueType5); }
             set { SetValue(ref m_eValueType5, value, "eValueType5"); }
         }
 
         public eMakroValueType eValueType6
         {
-            get { return m_eValueType6; }
+            get { return Declared(m_eValueType6); }
             set { SetValue(ref m_eValueType6, value, "eValueType6"); }
         }
 
         public eMakroValueType eValueType7
         {
-            get { return m_eValueType7; }
+            get { return Declared(m_eValueType7); }
             set { SetValue(ref m_eValueType7, value, "eValueType7"); }
         }
 
         public eMakroValueType eValueType8
         {
-            get { return m_eValueType8; }
+            get { return Declared(m_eValueType8); }
             set { SetValue(ref m_eValueType8, value, "eValueType8"); }
         }
 

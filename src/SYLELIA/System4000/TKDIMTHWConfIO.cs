@@ -13,6 +13,7 @@ namespace SYLELIA.System4000
         private Byte _m_eDeviceSNAdr;
 
         [Browsable(false)]
+        [System.Xml.Serialization.XmlIgnore]
         public object Tag { get; set; }
 
         public string nDeviceAdr

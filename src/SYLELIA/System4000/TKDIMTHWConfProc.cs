@@ -17,6 +17,7 @@ namespace SYLELIA.System4000
         private string _pro_ch = "";
 
         [Browsable(false)]
+        [System.Xml.Serialization.XmlIgnore]
         public object Tag { get; set; }
 
         public string nDeviceAdr

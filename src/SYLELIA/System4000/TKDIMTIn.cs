@@ -68,6 +68,7 @@ namespace SYLELIA.System4000
         private string _path_type_welvirel = "";
         private string _path_citect_exp_size = "";
 
+        [System.Xml.Serialization.XmlType("TKDIMTIn_Typ_e")]
         public enum Typ_e : byte
         {
             Interrupt
@@ -132,37 +133,37 @@ namespace SYLELIA.System4000
 
         public DeviceType Type
         {
-            get { return _type; }
+            get { return Declared(_type); }
             set { SetValue(ref _type, value, "Type"); }
         }
 
         public codesEnumWELVIREL Code
         {
-            get { return _code; }
+            get { return Declared(_code); }
             set { SetValue(ref _code, value, "Code"); }
         }
 
         public codesEnumWELVIREL Element
         {
-            get { return _element; }
+            get { return Declared(_element); }
             set { SetValue(ref _element, value, "Element"); }
         }
 
         public eInterface Interface
         {
-            get { return _interface; }
+            get { return Declared(_interface); }
             set { SetValue(ref _interface, value, "Interface"); }
         }
 
         public eInFlags Flags
         {
-            get { return _flags; }
+            get { return Declared(_flags); }
             set { SetValue(ref _flags, value, "Flags"); }
         }
 
         public Typ_e eTyp
         {
-            get { return m_eTyp; }
+            get { return Declared(m_eTyp); }
             set { SetValue(ref m_eTyp, value, "eTyp"); }
         }
 
@@ -240,25 +241,25 @@ namespace SYLELIA.System4000
 
         public eInterface interfaceendcheck_alt2
         {
-            get { return m_interfaceendcheck_alt2; }
+            get { return Declared(m_interfaceendcheck_alt2); }
             set { SetValue(ref m_interfaceendcheck_alt2, value, "interfaceendcheck_alt2"); }
         }
 
         public codesEnumWELVIREL mode
         {
-            get { return m_mode; }
+            get { return Declared(m_mode); }
             set { SetValue(ref m_mode, value, "mode"); }
         }
 
         public codesEnumWELVIREL Compil
         {
-            get { return _compil; }
+            get { return Declared(_compil); }
             set { SetValue(ref _compil, value, "Compil"); }
         }
 
         public eObjectType type
         {
-            get { return m_type; }
+            get { return Declared(m_type); }
             set { SetValue(ref m_type, value, "type"); }
         }
 
@@ -470,6 +471,7 @@ namespace SYLELIA.System4000
         }
 
         [Browsable(false)]
+        [System.Xml.Serialization.XmlIgnore]
         public object statistics { get; set; }
 
         public string PATH_TYPE_WELVIREL

@@ -45,6 +45,7 @@ namespace SYLELIA.System4000
         private string _rowvStoreRunning = "";
         private string _timerActionTime = "";
 
+        [System.Xml.Serialization.XmlType("TKDIMTInterrupt_Typ_e")]
         public enum Typ_e : byte
         {
             K,
@@ -53,13 +54,13 @@ namespace SYLELIA.System4000
 
         public eInterruptType LogicType
         {
-            get { return _logicType; }
+            get { return Declared(_logicType); }
             set { SetValue(ref _logicType, value, "LogicType"); }
         }
 
         public Typ_e iTyp
         {
-            get { return m_iTyp; }
+            get { return Declared(m_iTyp); }
             set { SetValue(ref m_iTyp, value, "iTyp"); }
         }
 

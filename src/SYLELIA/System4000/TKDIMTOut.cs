@@ -33,13 +33,13 @@ namespace SYLELIA.System4000
 
         public eOutFlags Flags
         {
-            get { return _flags; }
+            get { return Declared(_flags); }
             set { SetValue(ref _flags, value, "Flags"); }
         }
 
         public eInterface Interface
         {
-            get { return _interface; }
+            get { return Declared(_interface); }
             set { SetValue(ref _interface, value, "Interface"); }
         }
 
