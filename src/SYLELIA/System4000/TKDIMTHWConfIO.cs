@@ -10,7 +10,7 @@ namespace SYLELIA.System4000
     public partial class TKDIMTHWConfIO : QuavidexDataBaseClass
     {
         private Byte m_nDeviceAdr;
-        private Byte _m_eDeviceSNAdr;
+        private eDeviceTyp _m_eDeviceSNAdr;
 
         [Browsable(false)]
         [System.Xml.Serialization.XmlIgnore]
@@ -22,22 +22,22 @@ namespace SYLELIA.System4000
             set { SetValue(ref m_nDeviceAdr, Convert.ToByte(value), "nDeviceAdr"); }
         }
 
-        public Byte m_eDeviceSNAdr
+        public eDeviceTyp m_eDeviceSNAdr
         {
-            get { return _m_eDeviceSNAdr; }
+            get { return Declared(_m_eDeviceSNAdr); }
             set { SetValue(ref _m_eDeviceSNAdr, value, "m_eDeviceSNAdr"); }
         }
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, m_nDeviceAdr);
-            DataClasses_Help.WriteValue(binaryWriter, _m_eDeviceSNAdr);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)_m_eDeviceSNAdr);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
             m_nDeviceAdr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _m_eDeviceSNAdr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _m_eDeviceSNAdr = (eDeviceTyp)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
         }
     }
 }

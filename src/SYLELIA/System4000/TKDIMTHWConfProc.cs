@@ -10,7 +10,7 @@ namespace SYLELIA.System4000
     public partial class TKDIMTHWConfProc : QuavidexDataBaseClass
     {
         private Byte m_nDeviceAdr;
-        private Byte _m_eProcAdr;
+        private eDeviceTyp _m_eProcAdr;
         private Byte m_nProcNr;
         private UInt16 _id;
         private string _pro_type = "";
@@ -26,9 +26,9 @@ namespace SYLELIA.System4000
             set { SetValue(ref m_nDeviceAdr, Convert.ToByte(value), "nDeviceAdr"); }
         }
 
-        public Byte m_eProcAdr
+        public eDeviceTyp m_eProcAdr
         {
-            get { return _m_eProcAdr; }
+            get { return Declared(_m_eProcAdr); }
             set { SetValue(ref _m_eProcAdr, value, "m_eProcAdr"); }
         }
 
@@ -59,7 +59,7 @@ namespace SYLELIA.System4000
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, m_nDeviceAdr);
-            DataClasses_Help.WriteValue(binaryWriter, _m_eProcAdr);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)_m_eProcAdr);
             DataClasses_Help.WriteValue(binaryWriter, m_nProcNr);
             DataClasses_Help.WriteValue(binaryWriter, _id);
         }
@@ -67,7 +67,7 @@ namespace SYLELIA.System4000
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
             m_nDeviceAdr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _m_eProcAdr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _m_eProcAdr = (eDeviceTyp)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_nProcNr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _id = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
         }

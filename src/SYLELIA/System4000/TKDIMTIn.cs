@@ -38,7 +38,7 @@ namespace SYLELIA.System4000
         private Byte m_iDeviceIndex;
         private UInt16 _address;
         private Int32 m_address;
-        private UInt16 _objectNo;
+        private Int32 _objectNo;
         private Byte m_iMelder;
         private string _name = "";
         private string m_name = "";
@@ -305,7 +305,7 @@ namespace SYLELIA.System4000
             set { SetValue(ref m_address, value, "address"); }
         }
 
-        public UInt16 ObjectNo
+        public Int32 ObjectNo
         {
             get { return _objectNo; }
             set { SetValue(ref _objectNo, value, "ObjectNo"); }
@@ -555,7 +555,7 @@ namespace SYLELIA.System4000
             m_iDeviceIndex = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _address = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             m_address = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
-            _objectNo = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _objectNo = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             m_iMelder = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
         }
     }

@@ -17,7 +17,7 @@ namespace SYLELIA.System4000
         private Byte m_bTyp4;
         private Byte m_bTyp5;
         private Int32 m_address;
-        private UInt16 _objectNo;
+        private Int32 _objectNo;
         private Byte m_iMelder;
         private Int32 m_id;
         private Int32 m_ccs;
@@ -106,7 +106,7 @@ namespace SYLELIA.System4000
             set { SetValue(ref m_address, value, "address"); }
         }
 
-        public UInt16 ObjectNo
+        public Int32 ObjectNo
         {
             get { return _objectNo; }
             set { SetValue(ref _objectNo, value, "ObjectNo"); }
@@ -300,7 +300,7 @@ namespace SYLELIA.System4000
             m_bTyp4 = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_bTyp5 = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_address = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
-            _objectNo = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _objectNo = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             m_iMelder = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_id = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             m_ccs = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
