@@ -297,7 +297,7 @@ namespace System4000
         /// </summary>
         private static SYLELIA.System4000.TObjekt First(SYLELIA.System4000.QUAVIDEXObjText objText)
         {
-            return objText.TObjekt.First();
+            return objText.Objekte.First();
         }
     }
 }

@@ -189,7 +189,7 @@ namespace System4000
             bool morethenone = LogoFunction.HasLogoText(_globalViewItem);
 
             QUAVIDEXObjText newTextLogo = new QUAVIDEXObjText();
-            TObjekt obj = newTextLogo.Objekt[0];
+            TObjekt obj = newTextLogo.Objekte[0];
             obj.Typ = ((int)TObjektyp.Text).ToString();
             newTextLogo.Col1 = col1;
             newTextLogo.Col2 = col2;

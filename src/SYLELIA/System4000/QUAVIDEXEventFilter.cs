@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 
 namespace SYLELIA.System4000
 {
@@ -8,5 +9,10 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXEventFilter : QuavidexDataBaseClass
     {
+        [Browsable(false)]
+        public TObjekt[] m_TObjektKette { get; set; } = new TObjekt[] { new TObjekt() };
+
+        [Browsable(false)]
+        public TObjekt[] m_TObjektKette2 { get; set; } = new TObjekt[] { new TObjekt() };
     }
 }

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
 
 namespace SYLELIA.System4000
 {
@@ -33,6 +36,14 @@ namespace SYLELIA.System4000
         public void ModbusObj_Flags_ClrStartByOneSecondary(bool value)
         {
             Flags = value ? (Byte)(Flags | ClrStartByOneSecondary) : (Byte)(Flags & ~ClrStartByOneSecondary);
+        }
+
+        /// <summary>
+        /// The objects the Modbus object refers to.
+        /// </summary>
+        public List<TObjekt> getListOfQUAVIDEXObjekts()
+        {
+            return Objekte.ToList();
         }
 
         public ModbusRegType RegisterFunctionType
@@ -76,6 +87,9 @@ namespace SYLELIA.System4000
             get { return _description; }
             set { SetText(ref _description, value, "Description"); }
         }
+
+        [Browsable(false)]
+        public TObjekt[] Objekte { get; set; } = new TObjekt[] { new TObjekt() };
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {

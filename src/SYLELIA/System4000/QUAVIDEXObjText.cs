@@ -162,6 +162,9 @@ namespace SYLELIA.System4000
         public List<string> m_listtext { get; set; } = new List<string>();
 
         [Browsable(false)]
+        public TObjekt[] Objekte { get; set; } = new TObjekt[] { new TObjekt() };
+
+        [Browsable(false)]
         [System.Xml.Serialization.XmlIgnore]
         public object Tag { get; set; }
 
