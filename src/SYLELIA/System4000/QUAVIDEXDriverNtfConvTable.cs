@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 
 namespace SYLELIA.System4000
 {
@@ -70,7 +68,7 @@ namespace SYLELIA.System4000
 
         public DeviceType DeviceType
         {
-            get { return _deviceType; }
+            get { return Declared(_deviceType); }
             set { SetValue(ref _deviceType, value, "DeviceType"); }
         }
 

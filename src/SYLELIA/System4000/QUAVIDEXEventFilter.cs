@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace SYLELIA.System4000
@@ -10,5 +9,10 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXEventFilter : QuavidexDataBaseClass
     {
+        [Browsable(false)]
+        public TObjekt[] m_TObjektKette { get; set; } = new TObjekt[] { new TObjekt() };
+
+        [Browsable(false)]
+        public TObjekt[] m_TObjektKette2 { get; set; } = new TObjekt[] { new TObjekt() };
     }
 }
