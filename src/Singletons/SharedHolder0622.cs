@@ -1,0 +1,13 @@
+namespace Singletons {
+    using SYLELIA;
+    using SYLELIA.System4000;
+    
+    
+    internal sealed class SharedHolder0622 {
+        
+        /// <summary>
+        /// Reads the settings block from the reader; length counts down the bytes consumed.
+        /// </summary>
+        internal static void Invoke(KonfigData_SEP settings, EndianBinaryReader reader, ref uint length) { settings.Import(reader, ref length); }
+    }
+}
