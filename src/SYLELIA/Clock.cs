@@ -61,6 +61,16 @@ namespace Sylelia
         }
 
         /// <summary>
+        /// Resets Timer; restart also starts a stopped one.
+        /// </summary>
+        public void Reset(bool restart)
+        {
+            Reset();
+            if (restart)
+                running = true;
+        }
+
+        /// <summary>
         /// Tmer Value 
         /// </summary>
         public TimeSpan Value
@@ -82,6 +92,17 @@ namespace Sylelia
                 // OverflowException once Value exceeds uint.MaxValue milliseconds, about 49.7
                 // days.
                 return Convert.ToUInt32(Value.TotalMilliseconds);
+            }
+        }
+
+        /// <summary>
+        /// Timer value in milliseconds, as TSQue.Wait compares it with its timeout.
+        /// </summary>
+        public uint Elapsed
+        {
+            get
+            {
+                return TotalMilliseconds;
             }
         }
 

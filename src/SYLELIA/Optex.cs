@@ -30,13 +30,19 @@ namespace Sylelia {
 		public void Exit() {
 			int changes;
 			int previous = exchangeAnd( ref state, ~Lock );
-			if( previous != None ) {
-				changes = previous & ~Lock;
-				if( compareExchange( ref state, changes & ~Interrupt, changes - Interrupt ) ) {
+			changes = previous & ~Lock;
+			// One waiter fewer and one release, as long as a waiter is counted; a state changed
+			// by another thread in between is taken up again.
+			while( ( changes & ~Lock ) != None ) {
+				if( compareExchange( ref state, changes, changes - Interrupt, out changes ) ) {
 					int ok = semaphore.Release();
+					break;
 				}
 			}
 			Thread.EndCriticalRegion();
+		}
+		public void Dispose() {
+			semaphore.Close();
 		}
 		/// <summary>
 		/// Returns the value before the change; retries until no other thread wrote in between.

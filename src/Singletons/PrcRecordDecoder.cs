@@ -152,7 +152,7 @@ namespace Singletons
 		{
 			// The raw header bytes are mapped directly onto the packed struct. Field order and
 			// widths must match the file layout exactly.
-			this.header = Sylelia.Utils.buffer_to_struct<PrcRecordDecoder.RecordHeader>(this.headerBuffer);
+			this.header = SYLELIA.SyleliaUtils.Utils.buffer_to_struct<PrcRecordDecoder.RecordHeader>(this.headerBuffer);
 			if ((this.header.Flags & (byte)IntConstants.cf8e46887a7e6958970ce6eaf52ab5ffa(141504)) == IntConstants.cf8e46887a7e6958970ce6eaf52ab5ffa(141508))
 			{
 				if ((this.header.Flags & (byte)IntConstants.cf8e46887a7e6958970ce6eaf52ab5ffa(141512)) == IntConstants.cf8e46887a7e6958970ce6eaf52ab5ffa(141516))

@@ -22,7 +22,7 @@ namespace System4000
             uint size = 21 * 2 + 19 * 8;            /* QUAVIDEXFile seit Vx6a QUAVIDEXHeader*/
             // The header is read from the start of the buffer, so the buffer must hold at least a
             // full QUAVIDEXHeader.
-            var a_Header = Sylelia.Utils.buffer_to_struct<QUAVIDEXHeader>(_kdf);
+            var a_Header = SYLELIA.SyleliaUtils.Utils.buffer_to_struct<QUAVIDEXHeader>(_kdf);
             for (int i = 0; i < a_Header.df.Length; i++)
             {
                 // Only fields whose Ident lies outside 0 to 29 add to the size; Idents 0 to 29 are

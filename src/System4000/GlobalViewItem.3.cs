@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System4000.Properties;
+using FunctionLibrary = SYLELIA.SyleliaUtils.Utils;
 
 namespace System4000
 {

@@ -632,7 +632,7 @@ namespace System4000
 				KDFWindow owner = this.Context.Owner;
 				owner.ProgressBar.pgr_KdfProgress.Value = 0.0;
 				string errorText;
-				GlobalViewHelpClass.QUAVIDEXHeader header = Sylelia.Utils.buffer_to_struct<GlobalViewHelpClass.QUAVIDEXHeader>(buffer);
+				GlobalViewHelpClass.QUAVIDEXHeader header = SYLELIA.SyleliaUtils.Utils.buffer_to_struct<GlobalViewHelpClass.QUAVIDEXHeader>(buffer);
 				if (CommonClass.CheckQUAVIDEXHeader(header, buffer, out errorText))
 				{
 					EndianBinaryReader reader = new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(buffer, false), false);

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Threading;
 using System4000.Logging;
 using System4000.ServiceCommands;
+using FunctionLibrary = SYLELIA.SyleliaUtils.Utils;
 
 namespace System4000;
 

@@ -10,6 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
+using FunctionLibrary = SYLELIA.SyleliaUtils.Utils;
 
 
 namespace System4000

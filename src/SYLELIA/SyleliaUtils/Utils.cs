@@ -5,6 +5,10 @@ using System.Collections;
 using System.Text;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using Sylelia;
 
 namespace SYLELIA.SyleliaUtils
 {
@@ -1322,6 +1326,35 @@ namespace SYLELIA.SyleliaUtils
             ulong retval = Math.Min(_value, _max);
             retval = Math.Max(retval, _min);
             return retval;
+        }
+
+        /// <summary>
+        /// True when every bit of _flag is set in _value.
+        /// </summary>
+        public static bool IsSet<T>(T _value, T _flag)
+        where T : Enum
+        {
+            return _value.HasFlag(_flag);
+        }
+
+        /// <summary>
+        /// An independent copy made through binary serialization; T and all it holds must be
+        /// [Serializable], NonSerialized events stay empty in the copy.
+        /// </summary>
+        public static T DeepClone<T>(T _obj)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            {
+                BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Serialize(ms, _obj);
+                ms.Position = 0;
+                return (T)formatter.Deserialize(ms);
+            }
+        }
+
+        public static ObservableCollection<T> DeepClone<T>(ObservableCollection<T> _list)
+        {
+            return DeepClone<ObservableCollection<T>>(_list);
         }
     }
 } //namespace
