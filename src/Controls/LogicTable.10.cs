@@ -62,10 +62,10 @@ public partial class LogicTable : UserControl
 		var _funcAppendAlias = new TKDIMTFuncAlias();
 		int _inputPos;
 
-		if (_tabletype == eTableIndexMacro.NetworkTable)
-			_inputPos = logicTableNetwokList.IndexOf(_logele);
+		if (_tabletype == eTableIndexMacro.tablemacro)
+			_inputPos = m_tableMacro.IndexOf(_logele);
 		else
-			_inputPos = lrLogicTableRunglist.IndexOf(_logele);
+			_inputPos = m_table.IndexOf(_logele);
 
 		// With no aliases for this table, an empty alias comes back.
 		if (_funcAlias != null && _funcAlias.Count > 0)
@@ -124,18 +124,18 @@ public partial class LogicTable : UserControl
 		{
 			// The aliases to shift are worked out before the row is deleted, because the lookup
 			// depends on where the row sits in the table.
-			var _updatereqalias = getUpdateAliasse(_ele, _funcalias.TableIndex, fixHeader.m_funcaliasse.ToList());
+			var _updatereqalias = getUpdateAliasse(_ele, _funcalias.TableIndex, fixHeader.TKDIMTFuncAliasList.ToList());
 			
-			getnDeletejson(_ele, _funcalias.TableIndex);
+			userDeleteRow(_ele, _funcalias.TableIndex);
 
 			// Reloads the rung list after each deletion so it matches the table.
 			_Rungs = (from a in lE_Rungs.getRungsByFuncAlias(this, (int)_funcalias.FunctionAliasNumber, _funcalias.TableIndex, out bool _retcom) select a).ToList();
 
-			UpdateFuncAliases(_updatereqalias, -1);
+			ChangeFuncAliasCount(_updatereqalias, -1);
 		}
 
 		// The alias itself is removed only after all of its rows are gone.
-		bool _retremove = fixHeader.m_funcaliasse.Remove(_funcalias);
+		bool _retremove = fixHeader.TKDIMTFuncAliasList.Remove(_funcalias);
 	}
 
 	/// <summary>
@@ -148,15 +148,15 @@ public partial class LogicTable : UserControl
 		List<LogicElement> _retElements = new List<LogicElement>();
 		List<LogicElement> _logele = new List<LogicElement>();
 
-		List<TKDIMTFuncAlias> _allFunctions = (from a in fixHeader.m_funcaliasse where a.TableIndex == _TableIdent select a).ToList();
+		List<TKDIMTFuncAlias> _allFunctions = (from a in fixHeader.TKDIMTFuncAliasList where a.TableIndex == _TableIdent select a).ToList();
 
-		if (_TableIdent == eTableIndexMacro.NetworkTable)
+		if (_TableIdent == eTableIndexMacro.tablemacro)
 		{
-			_logele = (from item in logicTableNetwokList select item).ToList();
+			_logele = (from item in m_tableMacro select item).ToList();
 		}
 		else
 		{
-			_logele = (from item in lrLogicTableRunglist select item).ToList();
+			_logele = (from item in m_table select item).ToList();
 		}
 
 		int _position = _allFunctions.IndexOf(_funcalias);
@@ -184,21 +184,21 @@ public partial class LogicTable : UserControl
 		int _inputPos;
 		string _funcAliasID = "";
 
-		if (_tableindex == eTableIndexMacro.NetworkTable)
+		if (_tableindex == eTableIndexMacro.tablemacro)
 		{
 			// Networks and rungs are offset from the row count by different amounts: 2 and 3.
-			_inputPos = logicTableNetwokList.Count + 2;
+			_inputPos = m_tableMacro.Count + 2;
 			_funcAliasID = string.Format(LE_NetworkRung.calc_nmbr_func);
 		}
 		else
 		{
-			_inputPos = lrLogicTableRunglist.Count + 3;
+			_inputPos = m_table.Count + 3;
 			_funcAliasID = string.Format(lE_Rungs.calc_nmbr_func);
 		}
 
 		foreach (var nfunc in m_devdes.ListOfNewFunction)
 		{
-			var funcitem = (from func in m_devdes.ListOfFunctions where func.ID == nfunc select func).FirstOrDefault();
+			var funcitem = (from func in m_devdes.ListOfFunctions where func.ID == nfunc.ID select func).FirstOrDefault();
 			if (funcitem != null)
 			{
 				if (funcitem.enumLogFunc == eLogElements.FB)
@@ -208,7 +208,7 @@ public partial class LogicTable : UserControl
 				else
 				{
 					LogicTable _LT = this;
-					var _element = LE_Elements.getLogicElement(_tableindex == eTableIndexMacro.NetworkTable);
+					var _element = LE_Elements.getLogicElement(_tableindex == eTableIndexMacro.tablemacro);
 					_element.refID = funcitem.ID;
 					_LT.modify_netrng_element(_element, _tableindex);
 				}
@@ -222,7 +222,7 @@ public partial class LogicTable : UserControl
 	#region -> UPDATE INPUT ELEMENT
 	public void AddInput(TKDIMTIn _in, bool _update = true)
 	{
-		AddInput(Inputs.Count + 1, _in, _update);
+		AddInput(m_inputelements.Count + 1, _in, _update);
 	}
 	#endregion
 
@@ -240,13 +240,13 @@ public partial class LogicTable : UserControl
 		// renumbered below.
 		System.Windows.Application.Current.Dispatcher.Invoke((Action)delegate
 		{
-			StackPanelInputs.Children.Insert(_pos, new InputElement(this, _in, "", false));
+			m_inputelements.Insert(_pos, new InputElement(this, _in, "", false));
 		}, DispatcherPriority.Send);
 
 		if (_update)
 		{
-			this.UpdateInputPositions(this.Inputs.ToList());
-			UpdateFunctionPosition(lrLogicTableRunglist);
+			this.updateInTable(this.m_inputelements.ToList());
+			updateTableNr(m_table);
 		}
 	}
 	#endregion

@@ -18,11 +18,11 @@ namespace Controls
 			{
 				return list;
 			}
-			if (fixHeader.In.Count == 0)
+			if (fixHeader.TKDIMTInList.Count == 0)
 			{
 				return list;
 			}
-			foreach (InputElement item in getInputList())
+			foreach (InputElement item in m_inputelements)
 			{
 				if (item.Element.getID() != eID.MDIn)
 				{
@@ -72,7 +72,7 @@ namespace Controls
 			// Addresses are derived from list position, so every output after the insert is
 			// renumbered.
 			updateOutTable(m_outelements);
-			OutputTable_Update(getLogicTable());
+			OutputTable_Update(m_table);
 		}
         public void updateTableNr(ObservableCollection<LogicElement> _table)
         {
@@ -81,14 +81,14 @@ namespace Controls
             var dictionary = new Dictionary<eInterface, Dictionary<int, int>>();
             foreach (var output in m_outelements)
             {
-                if (!dictionary.ContainsKey(output.Element.Type))
-                    dictionary.Add(output.Element.Type, new Dictionary<int, int>());
-                if (!dictionary[output.Element.Type].ContainsKey(output.Address))
-                    dictionary[output.Element.Type].Add(output.Address, 0);
+                if (!dictionary.ContainsKey(output.Element.Interface))
+                    dictionary.Add(output.Element.Interface, new Dictionary<int, int>());
+                if (!dictionary[output.Element.Interface].ContainsKey(output.Address))
+                    dictionary[output.Element.Interface].Add(output.Address, 0);
                 // Numbering is kept per interface type and address, counting from 0 in list order.
                 // Two outputs of one type at address 3 get indexes 0 and 1, and a third at address
                 // 4 starts again at 0.
-                output.Index = dictionary[output.Element.Type][output.Address]++;
+                output.Index = dictionary[output.Element.Interface][output.Address]++;
             }
         }
 
@@ -96,13 +96,13 @@ namespace Controls
         public void userDeleteRow(LogicElement _logele, eTableIndexMacro _tableindex)
 		{
 			ObservableCollection<LogicElement> obsCollection;
-			if (_tableindex == eTableIndexMacro.TABLEINDEX_ROWTIME)
+			if (_tableindex == eTableIndexMacro.tablemacro)
 			{
-				obsCollection = getLogicTableTimes();
+				obsCollection = m_tableMacro;
 			}
 			else
 			{
-				obsCollection = getLogicTable();
+				obsCollection = m_table;
 			}
 			// A row that is not in the chosen table is ignored and nothing is updated.
 			int num = obsCollection.IndexOf(_logele);
@@ -123,23 +123,23 @@ namespace Controls
 			}
 		}
 
-		public int ErrorCount => (from x in OutputCheck_Update()
-			where x.eMessage == ExceptionLevel.ERROR
+		public int ErrorCount => (from x in CheckResults
+			where x != null && x.eMessage == ExceptionLevel.ERROR
 			select x).Count();
 
 		/// <summary>
 		/// Percent of table capacity. For example, 80 logic rows give 80 * 100 / 320 = 25.
 		/// </summary>
-		public float UsageCountLogic => fixHeader.Logic.Count() * 100f / 320f;
+		public float UsageCountLogic => fixHeader.TKDIMTLogicList.Count() * 100f / 320f;
 
-		public float UsageCountMacro => fixHeader.LogicMacro.Count() * 100f / 100f;
+		public float UsageCountMacro => fixHeader.TKDIMTLogicMacroList.Count() * 100f / 100f;
 
-		public float UsageCountInput => fixHeader.In.Count() * 100f / 32f;
+		public float UsageCountInput => fixHeader.TKDIMTInList.Count() * 100f / 32f;
 
-		public float UsageCountOutput => fixHeader.Out.Count() * 100f / 32f;
+		public float UsageCountOutput => fixHeader.TKDIMTOutList.Count() * 100f / 32f;
 
-		public int WarningCount => (from x in OutputCheck_Update()
-			where x.eMessage == ExceptionLevel.WARNUNG
+		public int WarningCount => (from x in CheckResults
+			where x != null && x.eMessage == ExceptionLevel.WARNUNG
 			select x).Count();
 	}
 }

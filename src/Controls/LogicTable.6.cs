@@ -20,8 +20,8 @@ namespace Controls
     {
         public List<LogicElement> getBreakpointList()
         {
-            var breakpoints = _LogicElements.Where(tmp => tmp.Type == SYLELIA.System4000.TKDIMT.FUNC || tmp.Type == SYLELIA.System4000.TKDIMT.GATE).ToList();
-            breakpoints.AddRange(_mitSpecialElements.Where(tmp => tmp.Type == SYLELIA.System4000.TKDIMT.FUNC || tmp.Type == SYLELIA.System4000.TKDIMT.GATE).ToList());
+            var breakpoints = m_table.Where(tmp => tmp.Type == SYLELIA.System4000.TKDIMT.FUNC || tmp.Type == SYLELIA.System4000.TKDIMT.GATE).ToList();
+            breakpoints.AddRange(m_tableMacro.Where(tmp => tmp.Type == SYLELIA.System4000.TKDIMT.FUNC || tmp.Type == SYLELIA.System4000.TKDIMT.GATE).ToList());
             return breakpoints;
         }
         /// <summary>
@@ -71,13 +71,13 @@ namespace Controls
         {
             MacroParameter mp = null;
             // Compares on the byte value; any type other than EINGANG or AUSGANG returns null.
-            if ((byte)_io == (byte)SYLELIA.System4000.eMakroValueType.EINGANG)
+            if ((byte)_io == (byte)SYLELIA.System4000.eMakroValueType.Input)
             {
                 MacroInput mi = new MacroInput();
                 mi.SetConfigurationItem(_iaID);
                 mp = mi;
             }
-            else if ((byte)_io == (byte)SYLELIA.System4000.eMakroValueType.AUSGANG)
+            else if ((byte)_io == (byte)SYLELIA.System4000.eMakroValueType.Output)
             {
                 MacroOutput mo = new MacroOutput();
                 mo.SetConfigurationItem(_iaID);
@@ -101,7 +101,7 @@ namespace Controls
         {
             // Counts the elements that have _referenceobj among their children, not the total
             // number of references.
-            return _LogicElements.Count(tmp => IsReferencedMultiple(tmp, _referenceobj));
+            return m_table.Count(tmp => IsReferencedMultiple(tmp, _referenceobj));
         }
         /// <summary>
         /// sets the link to the welvirel-ext.
@@ -132,7 +132,7 @@ namespace Controls
                 // match requires its Input3 to hold the very next element by reference.
                 if (!descr.isSystemfunction || descr.InputType.Count != 0)
                     if (descr.ID == 10)
-                        found = _LogicElements[offs].Input3 == (object)_LogicElements[offs + 1];
+                        found = m_table[offs].Input3 == (object)m_table[offs + 1];
                     else
                         found = false;
                 else
@@ -143,7 +143,7 @@ namespace Controls
                     // 29 gives 30, otherwise 52.
                     for (int n = 0; n < 8; n += 4)
                     {
-                        if (_LogicElements[offs + 5 + n].Type == SYLELIA.System4000.TKDIMT.INIT)
+                        if (m_table[offs + 5 + n].Type == SYLELIA.System4000.TKDIMT.INIT)
                         {
                             return offs + 6 + n;
                         }
@@ -158,13 +158,13 @@ namespace Controls
         private void BuildFunctionLinks(Dictionary<int, List<int>> _logicList, List<LogicElement> _logiceles)
         {
             // Takes every 18th element of _logiceles as a start; each start's position in
-            // _LogicElements is resolved through FindNextFreeAddress.
+            // m_table is resolved through FindNextFreeAddress.
             for (int offset = 0; offset < _logiceles.Count; offset += 18)
             {
-                var index_begin = FindNextFreeAddress(_LogicElements.IndexOf(_logiceles[offset]));
+                var index_begin = FindNextFreeAddress(m_table.IndexOf(_logiceles[offset]));
                 // Steps in columns of four; col_start / 4 is the value matched against the entries
                 // of InputType.
-                for (int col_start = index_begin; col_start < _LogicElements.Count; col_start += 4)
+                for (int col_start = index_begin; col_start < m_table.Count; col_start += 4)
                 {
                     if (_logicList.ContainsKey(col_start) == false)
                     {
@@ -178,7 +178,7 @@ namespace Controls
                     // for this start stops.
                     if (descr.isSystemfunction)
                         break;
-                    LogicElement element = _LogicElements[col_start];
+                    LogicElement element = m_table[col_start];
                     object[] columns = new object[8];
                     columns[0] = element.Input1;
                     columns[1] = element.Input2;
@@ -242,7 +242,7 @@ namespace Controls
             int num = _in;
             switch (num)
             {
-                // Maps the interface codes 246 to 251; any other code gives eInvalid.
+                // Maps the interface codes 246 to 251; any other code gives eInterface_MaxValue (not set).
                 case 250:
                     return eInterface.eUie;                    
                 case 249:
@@ -256,7 +256,7 @@ namespace Controls
                 case 251:
                     return eInterface.eIB3;                    
             }
-            return eInterface.eInvalid;
+            return eInterface.eInterface_MaxValue;
         }
 
         public InterruptElement checkInterruptandAddifNeccessary(InterruptElement _interrupt)

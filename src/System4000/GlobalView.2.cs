@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Input;
 
 using Singletons;
-using System4000.View.ViewElement;
+using static System4000.View.ViewElement;
 
 #pragma warning disable CS0618, CS0169, CS1998, IDE1006
 
