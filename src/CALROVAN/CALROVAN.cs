@@ -4,7 +4,11 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Text;
+using System.Collections;
+using System.IO;
+using SYLELIA;
 using Collective = SYLELIA.System4000.Collective;
+using DataFieldClass = SYLELIA.System4000.DataFieldClass;
 
 namespace CALROVAN
 {
@@ -59,23 +63,23 @@ namespace CALROVAN
             // untouched.
             if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Add) // wennn ein array-member hinzugefügt wird, neu aufrufen
             {
-                List<Collective> Kollektive1 = (from kollektiveX in (from Collective kollektive in (sender as ObservableCollection<Collective>)
+                List<Collective> Kollektive1 = (from kollektiveX in (from Collective kollektive in (IList)sender
                                                     select kollektive).ToList()
-                                                                     where kollektiveX.Name.Count() > 1
+                                                                     where kollektiveX.Bytes.Count() > 1
                                                                      select kollektiveX).ToList();
-                List<Collective> Kollektive2 = (from kollektiveX in (from Collective kollektive in (sender as ObservableCollection<Collective>)
+                List<Collective> Kollektive2 = (from kollektiveX in (from Collective kollektive in (IList)sender
                                                     select kollektive).ToList()
-                                                                                where kollektiveX.Name.Count() == 1
+                                                                                where kollektiveX.Bytes.Count() == 1
                                                                                 select kollektiveX).ToList();
 
-                // ValueNames is extended only when more than four entries have a multi-character
-                // Name. The char added is the Name length of the first such entry.
+                // Bytes is extended only when more than four entries hold more than one kept byte.
+                // The byte added is the kept-byte count of the first such entry.
                 if (Kollektive1.Count() > 4)
                 {
-                    int anzahl = (int)Kollektive1.First().Name.Count();
+                    int anzahl = (int)Kollektive1.First().Bytes.Count();
                     foreach (Collective item in Kollektive2)
                     {
-                        item.ValueNames.Add((char)anzahl);
+                        item.Bytes.Add((byte)anzahl);
                     }
                 }
             }
@@ -89,7 +93,7 @@ namespace CALROVAN
             {
                 QUAVIDEXTls Das = QUAVIDEXTlsList[i];
                 int NextIndex = i + 4;
-                Das.DataTag = NextIndex.ToString();
+                Das.FieldNum = NextIndex.ToString();
             }
 
             // Every fourth entry from index 5 is tagged with its index plus 3, so index 5 gets "8"
@@ -98,7 +102,7 @@ namespace CALROVAN
             {
                 QUAVIDEXBinary Das = QUAVIDEXBinaryList[i];
                 int NextIndex = i + 3;
-                Das.DataTag = NextIndex.ToString();
+                Das.FieldNum = NextIndex.ToString();
             }
 
             // Every fifth entry from index 6 is tagged with its index plus 4, so index 6 gets "10"
@@ -107,8 +111,48 @@ namespace CALROVAN
             {
                 QUAVIDEXString Das = QUAVIDEXStringList[i];
                 int NextIndex = i + 4;
-                Das.DataTag = NextIndex.ToString();
+                Das.FieldNum = NextIndex.ToString();
             }
+        }
+
+        /// <summary>
+        /// The tables in the order they stand in the KDF: TLS, binary, string, then the kept
+        /// unknown tables.
+        /// </summary>
+        public List<IList> GetTables()
+        {
+            List<IList> tables = new List<IList> { QUAVIDEXTlsList, QUAVIDEXBinaryList, QUAVIDEXStringList };
+            tables.AddRange(DefaultClassList);
+            return tables;
+        }
+
+        /// <summary>
+        /// Header length, field count and one data field (Ident, FieldNum = record count, Len =
+        /// record length, Adr) per filled table, the tables laid one after the other behind the
+        /// header: 13 fixed header bytes, the KDF name, 12 bytes per data field.
+        /// </summary>
+        public void CalculateDataLen()
+        {
+            List<IList> tables = GetTables().Where(t => t.Count > 0).ToList();
+            uint adr = (uint)(13 + _kdf.Length + 12 * tables.Count);
+            _DataFieldClassList.Clear();
+            foreach (IList table in tables)
+            {
+                Collective first = (Collective)table[0];
+                _DataFieldClassList.Add(new DataFieldClass
+                {
+                    Ident = first.GetIdent(),
+                    FieldNum = (ushort)table.Count,
+                    Len = (uint)first.GetLenght(),
+                    Adr = adr
+                });
+                foreach (Collective item in table)
+                {
+                    adr += (uint)item.GetLenght();
+                }
+            }
+            FieldNum = (byte)tables.Count;
+            HeaderLenght = (short)(13 + _kdf.Length + 12 * tables.Count);
         }
 
         [Category("Header")]

@@ -115,7 +115,7 @@ namespace CALROVAN
     [Serializable]
     internal struct MemberMetaData
     {
-        public Int64 Min;
+        public UInt64 Min;
         public UInt64 Max;
         public Boolean Visible;
         public String Adress;

@@ -131,7 +131,18 @@ namespace CALROVAN
 		[ReadOnly(false)]
 		[Description("Typ:                  unsigned 8-Bit[2]\nStellenwert:       Basis16\nMin-Max Wert:   0 , 255\nBeschreibung:  Binärdaten")]
 		[Category("Struktur \"QUAVIDEXBinary\"")]
-		public byte[] Data => _data.ToArray();
+		public byte[] Data
+		{
+			get
+			{
+				return _data.ToArray();
+			}
+			set
+			{
+				_data = value.ToList();
+				OnPropertyChanged("Data");
+			}
+		}
 
 		[Browsable(true)]
 		[ReadOnly(false)]
@@ -240,6 +251,11 @@ namespace CALROVAN
 			MemberValues[MemberKey.checkSum] = value8;
 		}
 
+		protected void OnPropertyChanged(string propertyName)
+		{
+			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+		}
+
 		public static void InvokeUpdateInfoBoxEvent(string _text, Color _linecolor, byte _newlinesaftertext, CreateEvents.InformationsTyp _linetyp)
 		{
 			QUAVIDEXBinary.UpdateInfoBoxEvent?.Invoke(_text, _linecolor, _newlinesaftertext, _linetyp);
@@ -264,13 +280,13 @@ namespace CALROVAN
 		}
 
 		/// <summary>
-		/// Example: 2 data bytes and no unknown bytes gives 12 + 2 - 1 = 13.
+		/// LENGHT holds two data bytes: 2 data bytes and no unknown bytes gives 12 + 2 - 2 = 12.
 		/// </summary>
 		public int GetLenght()
 		{
 			List<int> list = new List<int>();
 			list.Add(_data.Count());
-			int num = 12 + list.Sum() - 1;
+			int num = 12 + list.Sum() - 2;
 			return num + unknownBytes.Count;
 		}
 

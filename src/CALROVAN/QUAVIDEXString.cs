@@ -35,6 +35,29 @@ namespace CALROVAN
         /// </summary>
         public static event CreateEvents.UpdateInfoBoxEventHandler UpdateInfoBoxEvent;
         
+        protected void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// Where the record stands in the KDF: its table's address from the header, then the
+        /// records before it.
+        /// </summary>
+        private uint GetAdress(QUAVIDEXString _record)
+        {
+            uint adress = 0;
+            if (BasisFixHeaderClass != null)
+            {
+                SYLELIA.System4000.DataFieldClass field = BasisFixHeaderClass.DataFieldClassList.FirstOrDefault(d => d.Ident == _record.GetIdent());
+                if (field != null)
+                    adress = field.Adr;
+                foreach (QUAVIDEXString item in BasisFixHeaderClass.QUAVIDEXStringList.TakeWhile(s => s != _record))
+                    adress += (uint)item.GetLenght();
+            }
+            return adress;
+        }
+
         public static void InvokeUpdateInfoBoxEvent(string _text, Color _linecolor, byte _newlinesaftertext, CreateEvents.InformationsTyp _linetyp)
         {
             UpdateInfoBoxEvent?.Invoke(_text, _linecolor, _newlinesaftertext, _linetyp);
@@ -153,6 +176,11 @@ namespace CALROVAN
         { 
             // This returns a copy, so changes to the array do not reach the record.
             get { return _strings.ToArray(); } 
+            set
+            {
+                _strings = value.ToList();
+                OnPropertyChanged("Strings");
+            }
         }
 
         [Category("Struktur \"QUAVIDEXString\"")]
@@ -206,7 +234,7 @@ namespace CALROVAN
             {
                 if (value.Value16() != _checkSum)
                 {
-                    _checkSum = value.Value16();
+                    _checkSum = (byte)value.Value16();
                     UpdateCheckSum();
                     OnPropertyChanged("CheckSum");
                 }
@@ -308,14 +336,14 @@ namespace CALROVAN
         }
 
         /// <summary>
-        /// The result is LENGHT + string bytes - 1 + unknown bytes. Example: 5 string bytes and no
-        /// unknown bytes give 12 + 5 - 1 = 16.
+        /// The result is LENGHT + string bytes - 2 + unknown bytes, LENGHT holding two string
+        /// bytes. Example: 5 string bytes and no unknown bytes give 12 + 5 - 2 = 15.
         /// </summary>
         public int GetLenght()
         {
             List<int> listOfLenghts = new List<int>();
             listOfLenghts.Add(_strings.Count());
-            int bisher = LENGHT + listOfLenghts.Sum() - 1;
+            int bisher = LENGHT + listOfLenghts.Sum() - 2;
             return bisher + unknownBytes.Count;
         }
 
@@ -416,17 +444,18 @@ namespace CALROVAN
                 _ident = DataClasses_Help.ReadValue<ushort>(br, ref lenght);
 				_fieldNum = DataClasses_Help.ReadValue<ushort>(br, ref lenght);
 				_flags = DataClasses_Help.ReadValue<ushort>(br, ref lenght);
-                while (lenght - (uint)1 > 0)                                       
+                // Strings up to the three reserve bytes and the checksum.
+                while (lenght > 4)
                 {
 					_strings.Add(DataClasses_Help.ReadValue<byte>(br, ref lenght));
                 }
 				_reserveByte_1 = DataClasses_Help.ReadValue<byte>(br, ref lenght);
 				_reserveByte_2 = DataClasses_Help.ReadValue<byte>(br, ref lenght);
 				_reserveByte_3 = DataClasses_Help.ReadValue<byte>(br, ref lenght);
-                if (lenght == 0)
+                if (lenght > 1)
                 {
                     // These bytes are kept so that Export writes them back unchanged.
-                    while (lenght != 0)                                       // unbekannte Bytes
+                    while (lenght > 1)                                       // unbekannte Bytes
                     {
                         unknownBytes.Add(DataClasses_Help.ReadValue<byte>(br, ref lenght));
                     }

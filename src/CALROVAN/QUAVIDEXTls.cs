@@ -97,6 +97,11 @@ namespace CALROVAN
 		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 
+		protected void OnPropertyChanged(string propertyName)
+		{
+			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+		}
+
 		[Browsable(false)]
 		public object Tag1
 		{
@@ -166,7 +171,7 @@ namespace CALROVAN
 					_fieldNum = HelpProcedures.HexStringToUshort(value);
 					// The ident is refreshed before PropertyChanged is raised, so listeners see
 					// the updated state.
-					DataClasses.RefreshIdent(this);
+					DataClasses_Help.ChangeHashCode(this);
 					OnPropertyChanged("FieldNum");
 				}
 			}
@@ -237,6 +242,39 @@ namespace CALROVAN
 			get
 			{
 				return HelpProcedures.UintToHexString(_rootCaCertSize, 8, true);
+			}
+		}
+
+		/// <summary>
+		/// Size of the root CA certificate in the binary record, as decimal text.
+		/// </summary>
+		[Browsable(false)]
+		public string DataLength
+		{
+			get
+			{
+				return _rootCaCertSize.ToString();
+			}
+			set
+			{
+				_rootCaCertSize = Convert.ToUInt32(value);
+				OnPropertyChanged("RootCaCertSize");
+			}
+		}
+
+		/// <summary>
+		/// Where the certificate's name starts in the string record, as decimal text.
+		/// </summary>
+		[Browsable(false)]
+		public string NameOffset
+		{
+			get
+			{
+				return _rootCaCertName.ToString();
+			}
+			set
+			{
+				_rootCaCertName = Convert.ToUInt32(value);
 			}
 		}
 
@@ -419,7 +457,7 @@ namespace CALROVAN
 				if (HelpProcedures.HexStringToByte(value) != _checkSum)
 				{
 					_checkSum = HelpProcedures.HexStringToByte(value);
-					DataClasses.RefreshIdent(this);
+					DataClasses_Help.ChangeHashCode(this);
 					OnPropertyChanged("CheckSum");
 				}
 			}
@@ -532,7 +570,7 @@ namespace CALROVAN
 		{
 			MemoryStream input = new MemoryStream();
 			EndianBinaryWriter structureBW = new EndianBinaryWriter(_endian, input);
-			DataClasses.Export(this, structureBW);
+			Export(structureBW);
 			structureBW.BaseStream.Position = 0;
 			// The sum starts at 6, and the loop runs once for every two bytes from offset 6 to the
 			// end of the stream. Each ReadByte moves the stream forward by one byte.
@@ -554,7 +592,7 @@ namespace CALROVAN
 		{
 			MemoryStream input = new MemoryStream();
 			EndianBinaryWriter structureBW = new EndianBinaryWriter(EndianBitConverter.Little, input);
-			DataClasses.Export(this, structureBW);
+			Export(structureBW);
 			structureBW.BaseStream.Position = 0;
 			int num = 6;
 			for (int i = 6; i < structureBW.BaseStream.Length; i += 2)

@@ -618,22 +618,22 @@ namespace System4000 {
             int _dataLength = certificateData.Length;
             _tls.DataLength = _dataLength.ToString();
             _tls.NameOffset = _sbLength.ToString();
-            _tls.FixHeader = fixHeader;
+            _tls.BasisFixHeaderClass = fixHeader;
 
             QUAVIDEXBinary _tkdb = new QUAVIDEXBinary();
             _tkdb.Data = certificateData;
-            _tkdb.FixHeader = fixHeader;
+            _tkdb.BasisFixHeaderClass = fixHeader;
 
             QUAVIDEXString _tksb = new QUAVIDEXString();
-            _tksb.Data = Encoding.ASCII.GetBytes(sb.ToString());
-            _tksb.FixHeader = fixHeader;
+            _tksb.Strings = Encoding.ASCII.GetBytes(sb.ToString());
+            _tksb.BasisFixHeaderClass = fixHeader;
 
             // The TLS entry, the binary data and the string block are all added to the same fixed
             // header. The data length is recalculated only after all three have been added, so the
             // header size covers every block.
-            fixHeader.TlsList.Add(_tls);
-            fixHeader.BinaryList.Add(_tkdb);
-            fixHeader.StringList.Add(_tksb);
+            fixHeader.QUAVIDEXTlsList.Add(_tls);
+            fixHeader.QUAVIDEXBinaryList.Add(_tkdb);
+            fixHeader.QUAVIDEXStringList.Add(_tksb);
             fixHeader.CalculateDataLen();
 
             return QUAVIDEXSerializer.Instance.Serialize(fixHeader, Encoding.UTF8);
