@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Linq;
-using Collective = SYLELIA.System4000.Collective;
+using Collective = MelreTia.QuavidexDataBaseClass;
 
 namespace MelreTia
 {

@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using SYLELIA;
+using DataClasses_Help = SYLELIA.System4000.DataClasses_Help;
+
+namespace MelreTia
+{
+    /// <summary>
+    /// Record of the table QUAVIDEXEspaAusnahmeList of FixHeaderClass. An ESPA exception with its rule data.
+    /// </summary>
+    [Serializable]
+    public class QUAVIDEXEspaAusnahme : QuavidexDataBaseClass
+    {
+        private UInt16 _indX;
+        private UInt16 _kennung;
+
+        public string IndX
+        {
+            get { return _indX.ToString(); }
+            set { SetValue(ref _indX, Convert.ToUInt16(value), "IndX"); }
+        }
+
+        public UInt16 Kennung
+        {
+            get { return _kennung; }
+            set { SetValue(ref _kennung, value, "Kennung"); }
+        }
+
+        [Browsable(false)]
+        public RegelInfo_t[] RegelInfo { get; set; } = new RegelInfo_t[] { new RegelInfo_t() };
+
+        protected override void ExportFields(EndianBinaryWriter binaryWriter)
+        {
+            DataClasses_Help.WriteValue(binaryWriter, _indX);
+            DataClasses_Help.WriteValue(binaryWriter, _kennung);
+        }
+
+        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
+        {
+            _indX = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _kennung = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using SYLELIA;
+using DataClasses_Help = SYLELIA.System4000.DataClasses_Help;
+
+namespace MelreTia
+{
+    /// <summary>
+    /// Record of the table QUAVIDEXEspaPagerGrpList of FixHeaderClass. A pager group.
+    /// </summary>
+    [Serializable]
+    public class QUAVIDEXEspaPagerGrp : QuavidexDataBaseClass
+    {
+        private UInt16 _indX;
+
+        public string IndX
+        {
+            get { return _indX.ToString(); }
+            set { SetValue(ref _indX, Convert.ToUInt16(value), "IndX"); }
+        }
+
+        [Browsable(false)]
+        public UInt16[] PagerGrpInfo { get; set; } = new UInt16[0];
+
+        protected override void ExportFields(EndianBinaryWriter binaryWriter)
+        {
+            DataClasses_Help.WriteValue(binaryWriter, _indX);
+        }
+
+        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
+        {
+            _indX = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+        }
+    }
+}

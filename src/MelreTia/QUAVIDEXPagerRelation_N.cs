@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using SYLELIA;
+using DataClasses_Help = SYLELIA.System4000.DataClasses_Help;
+
+namespace MelreTia
+{
+    /// <summary>
+    /// Record of the table QUAVIDEXPagerRelation_NList of FixHeaderClass. Pager to an inclusive rule line.
+    /// </summary>
+    [Serializable]
+    public class QUAVIDEXPagerRelation_N : QuavidexDataBaseClass
+    {
+        private UInt16 _key;
+        private UInt16 _lFDNr;
+        private UInt16 _iD;
+        private Byte _anzVRef;
+
+        public UInt16 Key
+        {
+            get { return _key; }
+            set { SetValue(ref _key, value, "Key"); }
+        }
+
+        public UInt16 LFDNr
+        {
+            get { return _lFDNr; }
+            set { SetValue(ref _lFDNr, value, "LFDNr"); }
+        }
+
+        public UInt16 ID
+        {
+            get { return _iD; }
+            set { SetValue(ref _iD, value, "ID"); }
+        }
+
+        public string AnzVRef
+        {
+            get { return _anzVRef.ToString(); }
+            set { SetValue(ref _anzVRef, Convert.ToByte(value), "AnzVRef"); }
+        }
+
+        protected override void ExportFields(EndianBinaryWriter binaryWriter)
+        {
+            DataClasses_Help.WriteValue(binaryWriter, _key);
+            DataClasses_Help.WriteValue(binaryWriter, _lFDNr);
+            DataClasses_Help.WriteValue(binaryWriter, _iD);
+            DataClasses_Help.WriteValue(binaryWriter, _anzVRef);
+        }
+
+        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
+        {
+            _key = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _lFDNr = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _iD = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _anzVRef = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+        }
+    }
+}
