@@ -39,11 +39,11 @@ namespace Singletons {
             SYLELIA.EndianBinaryWriter writer = new SYLELIA.EndianBinaryWriter(converter, stream);
             // Convert.ToChar(string) throws unless each substring is exactly one character long.
             // KdfBytes must be at least as long as KdfText or the indexer throws.
-            for (int position = IntConstants.Get(10908); position < header.KdfText.Length; position += IntConstants.Get(10916)) {
-                header.KdfBytes[position] = Convert.ToChar(header.KdfText.Substring(position, IntConstants.Get(10912)));
+            for (int position = IntConstants.Get(10908); position < header.KDF.Length; position += IntConstants.Get(10916)) {
+                header.KdfBytes[position] = Convert.ToChar(header.KDF.Substring(position, IntConstants.Get(10912)));
             }
-            byte mode = header._Mode;
-            int clipboardBase = IntConstants.Get(10920) + header.__ClipBoardValues.Count;
+            byte mode = header.Reserve_1;
+            int clipboardBase = IntConstants.Get(10920) + header.DefaultClassList.Count;
             // Start of the first data block, i.e. where records begin after the header and the
             // directory. It grows with each clipboard collection, since each adds its own
             // directory entry. It also grows with KdfBytes.Length, because those chars are written
@@ -71,300 +71,300 @@ namespace Singletons {
             // Addition binds tighter than &, so this is (constant + count) masked, not constant +
             // (count masked). Convert.ToByte throws OverflowException if the masked result is
             // above 255.
-            writer.Write(Convert.ToByte(IntConstants.Get(10968) + header.__ClipBoardValues.Count & IntConstants.Get(10972)));
+            writer.Write(Convert.ToByte(IntConstants.Get(10968) + header.DefaultClassList.Count & IntConstants.Get(10972)));
             writer.Write(mode);
-            // Directory entry for one table: type, count as ushort, _ID as ushort, then a 4-byte
+            // Directory entry for one table: type, count as ushort, record length as ushort, then a 4-byte
             // data offset. The tables must stay in the same order as the record loops further
             // down, because each offset is the running total of the blocks before it.
-            if ((uint)header.__Regel.Count > (uint)IntConstants.Get(10976)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__Regel) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__Regel.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXEspaRegelList.Count > (uint)IntConstants.Get(10976)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXEspaRegelList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXEspaRegelList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
                     // Only the first entry is read, since the break leaves the loop after it. The
-                    // next offset moves by that entry's _ID times the count. For example, an _ID
+                    // next offset moves by that entry's length times the count. For example, a length
                     // of 40 with 3 rules advances it by 120. So every entry in a table is taken to
-                    // share the first entry's _ID.
-                    offset += entry._ID * header.__Regel.Count;
+                    // share the first entry's length.
+                    offset += entry.GetLenght() * header.QUAVIDEXEspaRegelList.Count;
                     break;
                 }
             }
             else {
                 // An empty table still gets a directory entry. It is built from a default instance
-                // so the type and _ID are present. Its offset is a fixed value and the running
+                // so the type and length are present. Its offset is a fixed value and the running
                 // offset is not advanced.
                 MelreTia.QUAVIDEXEspaRegel emptyEntry = new MelreTia.QUAVIDEXEspaRegel();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__Regel.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXEspaRegelList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(10980));
             }
-            if ((uint)header.__Ausnahme.Count > (uint)IntConstants.Get(10984)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__Ausnahme) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__Ausnahme.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXEspaAusnahmeList.Count > (uint)IntConstants.Get(10984)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXEspaAusnahmeList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXEspaAusnahmeList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__Ausnahme.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXEspaAusnahmeList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXEspaAusnahme emptyEntry = new MelreTia.QUAVIDEXEspaAusnahme();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__Ausnahme.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXEspaAusnahmeList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(10988));
             }
-            if ((uint)header.__Pager.Count > (uint)IntConstants.Get(10992)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__Pager) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__Pager.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXEspaPagerList.Count > (uint)IntConstants.Get(10992)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXEspaPagerList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXEspaPagerList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__Pager.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXEspaPagerList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXEspaPager emptyEntry = new MelreTia.QUAVIDEXEspaPager();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__Pager.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXEspaPagerList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(10996));
             }
-            if ((uint)header.__PagerGrp.Count > (uint)IntConstants.Get(11000)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__PagerGrp) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__PagerGrp.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXEspaPagerGrpList.Count > (uint)IntConstants.Get(11000)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXEspaPagerGrpList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXEspaPagerGrpList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__PagerGrp.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXEspaPagerGrpList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXEspaPagerGrp emptyEntry = new MelreTia.QUAVIDEXEspaPagerGrp();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__PagerGrp.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXEspaPagerGrpList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(11004));
             }
-            if ((uint)header.__rel_Pager_N.Count > (uint)IntConstants.Get(11008)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__rel_Pager_N) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__rel_Pager_N.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXPagerRelation_NList.Count > (uint)IntConstants.Get(11008)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXPagerRelation_NList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXPagerRelation_NList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__rel_Pager_N.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXPagerRelation_NList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXPagerRelation_N emptyEntry = new MelreTia.QUAVIDEXPagerRelation_N();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__rel_Pager_N.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXPagerRelation_NList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(11012));
             }
-            if ((uint)header.__rel_Pager_B.Count > (uint)IntConstants.Get(11016)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__rel_Pager_B) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__rel_Pager_B.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXPagerRelation_BList.Count > (uint)IntConstants.Get(11016)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXPagerRelation_BList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXPagerRelation_BList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__rel_Pager_B.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXPagerRelation_BList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXPagerRelation_B emptyEntry = new MelreTia.QUAVIDEXPagerRelation_B();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__rel_Pager_B.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXPagerRelation_BList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(11020));
             }
-            if ((uint)header.__TextTrigger.Count > (uint)IntConstants.Get(11024)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__TextTrigger) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__TextTrigger.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXTextTriggerList.Count > (uint)IntConstants.Get(11024)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXTextTriggerList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXTextTriggerList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__TextTrigger.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXTextTriggerList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXTextTrigger emptyEntry = new MelreTia.QUAVIDEXTextTrigger();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__TextTrigger.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXTextTriggerList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(11028));
             }
-            if ((uint)header.__rel_Trigger_Q.Count > (uint)IntConstants.Get(11032)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__rel_Trigger_Q) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__rel_Trigger_Q.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXTriggerRelation_QList.Count > (uint)IntConstants.Get(11032)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXTriggerRelation_QList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXTriggerRelation_QList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__rel_Trigger_Q.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXTriggerRelation_QList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXTriggerRelation_Q emptyEntry = new MelreTia.QUAVIDEXTriggerRelation_Q();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__rel_Trigger_Q.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXTriggerRelation_QList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(11036));
             }
-            if ((uint)header.__rel_Trigger_W.Count > (uint)IntConstants.Get(11040)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__rel_Trigger_W) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__rel_Trigger_W.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXTriggerRelation_WList.Count > (uint)IntConstants.Get(11040)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXTriggerRelation_WList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXTriggerRelation_WList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__rel_Trigger_W.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXTriggerRelation_WList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXTriggerRelation_W emptyEntry = new MelreTia.QUAVIDEXTriggerRelation_W();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__rel_Trigger_W.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXTriggerRelation_WList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(11044));
             }
-            if ((uint)header.__rel_Settings_b.Count > (uint)IntConstants.Get(11048)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__rel_Settings_b) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__rel_Settings_b.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXSettingsRelation_bList.Count > (uint)IntConstants.Get(11048)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXSettingsRelation_bList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXSettingsRelation_bList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__rel_Settings_b.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXSettingsRelation_bList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXSettingsRelation_b emptyEntry = new MelreTia.QUAVIDEXSettingsRelation_b();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__rel_Settings_b.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXSettingsRelation_bList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(11052));
             }
-            if ((uint)header.__rel_Settings_d.Count > (uint)IntConstants.Get(11056)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__rel_Settings_d) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__rel_Settings_d.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXSettingsRelation_dList.Count > (uint)IntConstants.Get(11056)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXSettingsRelation_dList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXSettingsRelation_dList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__rel_Settings_d.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXSettingsRelation_dList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXSettingsRelation_d emptyEntry = new MelreTia.QUAVIDEXSettingsRelation_d();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__rel_Settings_d.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXSettingsRelation_dList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(11060));
             }
-            if ((uint)header.__PgrpZuPager.Count > (uint)IntConstants.Get(11064)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__PgrpZuPager) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__PgrpZuPager.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXPagerGrpZuPagerList.Count > (uint)IntConstants.Get(11064)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXPagerGrpZuPagerList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXPagerGrpZuPagerList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__PgrpZuPager.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXPagerGrpZuPagerList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXPagerGrpZuPager emptyEntry = new MelreTia.QUAVIDEXPagerGrpZuPager();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__PgrpZuPager.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXPagerGrpZuPagerList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(11068));
             }
-            if ((uint)header.__OutputSettings.Count > (uint)IntConstants.Get(11072)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__OutputSettings) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__OutputSettings.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXOutputSettings_NewList.Count > (uint)IntConstants.Get(11072)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXOutputSettings_NewList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXOutputSettings_NewList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__OutputSettings.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXOutputSettings_NewList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXOutputSettings_New emptyEntry = new MelreTia.QUAVIDEXOutputSettings_New();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__OutputSettings.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXOutputSettings_NewList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(11076));
             }
-            if ((uint)header.__Value.Count > (uint)IntConstants.Get(11080)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__Value) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__Value.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXValueContainerList.Count > (uint)IntConstants.Get(11080)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXValueContainerList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXValueContainerList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__Value.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXValueContainerList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXValueContainer emptyEntry = new MelreTia.QUAVIDEXValueContainer();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__Value.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXValueContainerList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(11084));
             }
-            if ((uint)header.__EspaKonfig.Count > (uint)IntConstants.Get(11088)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__EspaKonfig) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__EspaKonfig.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXEspaKonfigList.Count > (uint)IntConstants.Get(11088)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXEspaKonfigList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXEspaKonfigList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__EspaKonfig.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXEspaKonfigList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXEspaKonfig emptyEntry = new MelreTia.QUAVIDEXEspaKonfig();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__EspaKonfig.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXEspaKonfigList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(11092));
             }
-            if ((uint)header.__Allgemein.Count > (uint)IntConstants.Get(11096)) {
-                foreach (SYLELIA.System4000.Collective entry in header.__Allgemein) {
-                    writer.Write(entry._Type);
-                    writer.Write((ushort)header.__Allgemein.Count);
-                    writer.Write((ushort)entry._ID);
+            if ((uint)header.QUAVIDEXAllgemeinList.Count > (uint)IntConstants.Get(11096)) {
+                foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXAllgemeinList) {
+                    writer.Write((byte)entry.GetIdent());
+                    writer.Write((ushort)header.QUAVIDEXAllgemeinList.Count);
+                    writer.Write((ushort)entry.GetLenght());
                     writer.Write(offset);
-                    offset += entry._ID * header.__Allgemein.Count;
+                    offset += entry.GetLenght() * header.QUAVIDEXAllgemeinList.Count;
                     break;
                 }
             }
             else {
                 MelreTia.QUAVIDEXAllgemein emptyEntry = new MelreTia.QUAVIDEXAllgemein();
-                writer.Write(emptyEntry._Type);
-                writer.Write((ushort)header.__Allgemein.Count);
-                writer.Write((ushort)emptyEntry._ID);
+                writer.Write((byte)emptyEntry.GetIdent());
+                writer.Write((ushort)header.QUAVIDEXAllgemeinList.Count);
+                writer.Write((ushort)emptyEntry.GetLenght());
                 writer.Write(IntConstants.Get(11100));
             }
             // Each clipboard collection gets its own directory entry. Unlike the tables above,
             // nothing is written when there are none, which matches the clipboardBase term in the
             // start offset. First() throws InvalidOperationException on an empty inner collection.
-            if ((uint)header.__ClipBoardValues.Count > (uint)IntConstants.Get(11104)) {
-                foreach (ObservableCollection<MelreTia.DefaultClass> values in header.__ClipBoardValues) {
-                    writer.Write(values.First()._Type);
+            if ((uint)header.DefaultClassList.Count > (uint)IntConstants.Get(11104)) {
+                foreach (ObservableCollection<MelreTia.DefaultClass> values in header.DefaultClassList) {
+                    writer.Write((byte)values.First().GetIdent());
                     writer.Write((ushort)values.Count);
-                    writer.Write((ushort)values.First()._ID);
+                    writer.Write((ushort)values.First().GetLenght());
                     writer.Write(offset);
-                    offset += values.First()._ID * values.Count;
+                    offset += values.First().GetLenght() * values.Count;
                 }
             }
             // Rewind and sum every byte written so far. The read loop leaves the position at the
@@ -382,125 +382,125 @@ namespace Singletons {
             // GetSerializedLength returns this value.
             _serializedLength = Convert.ToInt32(writer.BaseStream.Length);
             // Indices restart for every table, so an index is only unique within its own
-            // collection. SetIndex runs before Serialize so the record is written with the index
+            // collection. SetFieldNum runs before Export so the record is written with the index
             // it was just given.
             int recordIndex = IntConstants.Get(11132);
-            foreach (SYLELIA.System4000.Collective entry in header.__Regel) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXEspaRegelList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11136);
             }
             recordIndex = IntConstants.Get(11140);
-            foreach (SYLELIA.System4000.Collective entry in header.__Ausnahme) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXEspaAusnahmeList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11144);
             }
             recordIndex = IntConstants.Get(11148);
-            foreach (SYLELIA.System4000.Collective entry in header.__Pager) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXEspaPagerList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11152);
             }
             recordIndex = IntConstants.Get(11156);
-            foreach (SYLELIA.System4000.Collective entry in header.__PagerGrp) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXEspaPagerGrpList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11160);
             }
             recordIndex = IntConstants.Get(11164);
-            foreach (SYLELIA.System4000.Collective entry in header.__rel_Pager_N) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXPagerRelation_NList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11168);
             }
             recordIndex = IntConstants.Get(11172);
-            foreach (SYLELIA.System4000.Collective entry in header.__rel_Pager_B) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXPagerRelation_BList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11176);
             }
             recordIndex = IntConstants.Get(11180);
-            foreach (SYLELIA.System4000.Collective entry in header.__TextTrigger) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXTextTriggerList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11184);
             }
             recordIndex = IntConstants.Get(11188);
-            foreach (SYLELIA.System4000.Collective entry in header.__rel_Trigger_Q) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXTriggerRelation_QList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11192);
             }
             recordIndex = IntConstants.Get(11196);
-            foreach (SYLELIA.System4000.Collective entry in header.__rel_Trigger_W) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXTriggerRelation_WList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11200);
             }
             recordIndex = IntConstants.Get(11204);
-            foreach (SYLELIA.System4000.Collective entry in header.__rel_Settings_b) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXSettingsRelation_bList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11208);
             }
             recordIndex = IntConstants.Get(11212);
-            foreach (SYLELIA.System4000.Collective entry in header.__rel_Settings_d) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXSettingsRelation_dList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11216);
             }
             recordIndex = IntConstants.Get(11220);
-            foreach (SYLELIA.System4000.Collective entry in header.__PgrpZuPager) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXPagerGrpZuPagerList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11224);
             }
             recordIndex = IntConstants.Get(11228);
-            foreach (SYLELIA.System4000.Collective entry in header.__OutputSettings) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXOutputSettings_NewList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11232);
             }
             recordIndex = IntConstants.Get(11236);
-            foreach (SYLELIA.System4000.Collective entry in header.__Value) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXValueContainerList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11240);
             }
             recordIndex = IntConstants.Get(11244);
-            foreach (SYLELIA.System4000.Collective entry in header.__EspaKonfig) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXEspaKonfigList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11248);
             }
             recordIndex = IntConstants.Get(11252);
-            foreach (SYLELIA.System4000.Collective entry in header.__Allgemein) {
-                entry.SetIndex(recordIndex);
-                entry.Serialize(writer);
-                entry._RBl1Rgl(writer, converter);
+            foreach (SYLELIA.System4000.Collective entry in header.QUAVIDEXAllgemeinList) {
+                entry.SetFieldNum((ushort)recordIndex);
+                entry.Export(writer);
+                entry.GetCheckSum(writer, converter);
                 recordIndex += IntConstants.Get(11256);
             }
-            // Clipboard values are written without SetIndex or _RBl1Rgl, unlike the table records
+            // Clipboard values are written without SetFieldNum or GetCheckSum, unlike the table records
             // above. Their order must match the clipboard directory entries.
-            foreach (ObservableCollection<MelreTia.DefaultClass> values in header.__ClipBoardValues) {
+            foreach (ObservableCollection<MelreTia.DefaultClass> values in header.DefaultClassList) {
                 foreach (MelreTia.DefaultClass value in values) {
-                    value.Serialize(writer);
+                    value.Export(writer);
                 }
             }
             // Rewind before copying out. Without this, Read would start at the end of the stream
@@ -512,26 +512,26 @@ namespace Singletons {
         }
         /// <summary>
         /// Replaces the target's collections with independent copies, so later edits on one
-        /// configuration do not reach the other. __ClipBoardValues is not copied, so the target
+        /// configuration do not reach the other. DefaultClassList is not copied, so the target
         /// keeps its own.
         /// </summary>
         public static void CopyCollections(MelreTia.FixHeaderClass source, MelreTia.FixHeaderClass target) {
-            target.__Regel = DeepCopy(source.__Regel);
-            target.__Ausnahme = DeepCopy(source.__Ausnahme);
-            target.__Pager = DeepCopy(source.__Pager);
-            target.__PagerGrp = DeepCopy(source.__PagerGrp);
-            target.__rel_Pager_N = DeepCopy(source.__rel_Pager_N);
-            target.__rel_Pager_B = DeepCopy(source.__rel_Pager_B);
-            target.__TextTrigger = DeepCopy(source.__TextTrigger);
-            target.__rel_Trigger_Q = DeepCopy(source.__rel_Trigger_Q);
-            target.__rel_Trigger_W = DeepCopy(source.__rel_Trigger_W);
-            target.__rel_Settings_b = DeepCopy(source.__rel_Settings_b);
-            target.__rel_Settings_d = DeepCopy(source.__rel_Settings_d);
-            target.__PgrpZuPager = DeepCopy(source.__PgrpZuPager);
-            target.__OutputSettings = DeepCopy(source.__OutputSettings);
-            target.__Value = DeepCopy(source.__Value);
-            target.__EspaKonfig = DeepCopy(source.__EspaKonfig);
-            target.__Allgemein = DeepCopy(source.__Allgemein);
+            target.QUAVIDEXEspaRegelList = DeepCopy(source.QUAVIDEXEspaRegelList);
+            target.QUAVIDEXEspaAusnahmeList = DeepCopy(source.QUAVIDEXEspaAusnahmeList);
+            target.QUAVIDEXEspaPagerList = DeepCopy(source.QUAVIDEXEspaPagerList);
+            target.QUAVIDEXEspaPagerGrpList = DeepCopy(source.QUAVIDEXEspaPagerGrpList);
+            target.QUAVIDEXPagerRelation_NList = DeepCopy(source.QUAVIDEXPagerRelation_NList);
+            target.QUAVIDEXPagerRelation_BList = DeepCopy(source.QUAVIDEXPagerRelation_BList);
+            target.QUAVIDEXTextTriggerList = DeepCopy(source.QUAVIDEXTextTriggerList);
+            target.QUAVIDEXTriggerRelation_QList = DeepCopy(source.QUAVIDEXTriggerRelation_QList);
+            target.QUAVIDEXTriggerRelation_WList = DeepCopy(source.QUAVIDEXTriggerRelation_WList);
+            target.QUAVIDEXSettingsRelation_bList = DeepCopy(source.QUAVIDEXSettingsRelation_bList);
+            target.QUAVIDEXSettingsRelation_dList = DeepCopy(source.QUAVIDEXSettingsRelation_dList);
+            target.QUAVIDEXPagerGrpZuPagerList = DeepCopy(source.QUAVIDEXPagerGrpZuPagerList);
+            target.QUAVIDEXOutputSettings_NewList = DeepCopy(source.QUAVIDEXOutputSettings_NewList);
+            target.QUAVIDEXValueContainerList = DeepCopy(source.QUAVIDEXValueContainerList);
+            target.QUAVIDEXEspaKonfigList = DeepCopy(source.QUAVIDEXEspaKonfigList);
+            target.QUAVIDEXAllgemeinList = DeepCopy(source.QUAVIDEXAllgemeinList);
         }
         /// <summary>
         /// Round-trips the collection through BinaryFormatter to get a copy with no shared
