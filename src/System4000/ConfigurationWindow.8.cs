@@ -25,7 +25,7 @@ namespace System4000
 
       #region Ausgangseinstellungen
       // Datensätze löschen
-      newFixHdr.OutputSettings.Clear();
+      newFixHdr.QUAVIDEXOutputSettings_NewList.Clear();
 
       foreach (SYLELIA.System4000.QUAVIDEXOutputSettings s in fixHdr.OutputSettings)
       {
@@ -47,7 +47,7 @@ namespace System4000
         newSettings.Parent = newFixHdr;
 
         // Sektion hinzufügen
-        newFixHdr.OutputSettings.Add(newSettings);
+        newFixHdr.QUAVIDEXOutputSettings_NewList.Add(newSettings);
         // Appending has to come after Offset is taken; swapping the two lines would shift every
         // offset by the record's own length.
         rawData.AddRange(data);
@@ -56,12 +56,12 @@ namespace System4000
 
       #region Rohdaten der Ausgangseinstellungen
       // Datensätze löschen
-      newFixHdr.OutputData.Clear();
+      newFixHdr.QUAVIDEXValueContainerList.Clear();
 
       // ist ein Datensatz vorhanden
       if (rawData.Any())
       {
-        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXValueContainer> sek04 = newFixHdr.OutputData;
+        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXValueContainer> sek04 = newFixHdr.QUAVIDEXValueContainerList;
 
         // Sektion mit Daten füllen
         QUAVIDEXValueContainer r04 = new QUAVIDEXValueContainer();
@@ -76,11 +76,11 @@ namespace System4000
       #endregion
 
       #region Sektionen mit Inclusive-Regelzeilen
-      newFixHdr.ToRules_b.Clear();
+      newFixHdr.QUAVIDEXSettingsRelation_bList.Clear();
       foreach (SYLELIA.System4000.QUAVIDEXSettingsRuleRelation d in fixHdr.RuleToSettings)
       {
         // neue Sektion
-        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXSettingsRelation_b> b = newFixHdr.ToRules_b;
+        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXSettingsRelation_b> b = newFixHdr.QUAVIDEXSettingsRelation_bList;
 
         // neuen Datensatz anlegen
         QUAVIDEXSettingsRelation_b b05 = new QUAVIDEXSettingsRelation_b();
@@ -97,11 +97,11 @@ namespace System4000
       #endregion
 
       #region Sektionen mit Exclusive-Regelzeilen
-      newFixHdr.ExclRules_d.Clear();
+      newFixHdr.QUAVIDEXSettingsRelation_dList.Clear();
       foreach (SYLELIA.System4000.QUAVIDEXSettingsExclRelation d in fixHdr.ExclRuleToSettings)
       {
         // neue Sektion
-        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXSettingsRelation_d> d_ = newFixHdr.ExclRules_d;
+        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXSettingsRelation_d> d_ = newFixHdr.QUAVIDEXSettingsRelation_dList;
 
         // neuen Datensatz anlegen
         QUAVIDEXSettingsRelation_d d05 = new QUAVIDEXSettingsRelation_d();
@@ -118,7 +118,7 @@ namespace System4000
       #endregion
 
       #region Regeln
-      newFixHdr.Rules.Clear();
+      newFixHdr.QUAVIDEXEspaRegelList.Clear();
 
       // Sektionen mit SE-Regeln
       foreach (SYLELIA.System4000.QUAVIDEXExtProtRegel r in fixHdr.Regel)
@@ -166,10 +166,10 @@ namespace System4000
 
         // Sektion hinzufügen
         newRegel.Parent = newFixHdr;
-        newFixHdr.Rules.Add(newRegel);
+        newFixHdr.QUAVIDEXEspaRegelList.Add(newRegel);
       }
 
-      newFixHdr.Exceptions.Clear();
+      newFixHdr.QUAVIDEXEspaAusnahmeList.Clear();
 
       // Sektionen ohne SE-Regeln
       foreach (SYLELIA.System4000.QUAVIDEXExtProtAusnahme r in fixHdr.Ausnahme)
@@ -210,12 +210,12 @@ namespace System4000
 
         // Sektion hinzufügen
         newException.Parent = newFixHdr;
-        newFixHdr.Exceptions.Add(newException);
+        newFixHdr.QUAVIDEXEspaAusnahmeList.Add(newException);
       }
       #endregion
 
       #region Seitenzähler
-      newFixHdr.Pager.Clear();
+      newFixHdr.QUAVIDEXEspaPagerList.Clear();
 
       // Sektionen mit PRO-Seitenzählern
       foreach (SYLELIA.System4000.QUAVIDEXExtProtPager r in fixHdr.Pager)
@@ -233,12 +233,12 @@ namespace System4000
         newPager.Parent = newFixHdr;
 
         // Sektion hinzufügen
-        newFixHdr.Pager.Add(newPager);
+        newFixHdr.QUAVIDEXEspaPagerList.Add(newPager);
       }
       #endregion
 
       #region Seitenzählergruppen
-      newFixHdr.PagerGrp.Clear();
+      newFixHdr.QUAVIDEXEspaPagerGrpList.Clear();
 
       // Sektionen mit Seitenzählergruppen
       foreach (SYLELIA.System4000.QUAVIDEXExtProtPagerGrp r in fixHdr.PagerGrp)
@@ -252,16 +252,16 @@ namespace System4000
         newPagerGrp.Parent = newFixHdr;
 
         // Sektion hinzufügen
-        newFixHdr.PagerGrp.Add(newPagerGrp);
+        newFixHdr.QUAVIDEXEspaPagerGrpList.Add(newPagerGrp);
       }
       #endregion
 
       #region Seitenzähler-Relationen mit Inclusive-Regelzeilen
-      newFixHdr.ToRules_N.Clear();
+      newFixHdr.QUAVIDEXPagerRelation_NList.Clear();
       foreach (SYLELIA.System4000.QUAVIDEXPagerRuleRelation d in fixHdr.PagerRuleToSettings)
       {
         // neue Sektion
-        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXPagerRelation_N> n = newFixHdr.ToRules_N;
+        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXPagerRelation_N> n = newFixHdr.QUAVIDEXPagerRelation_NList;
 
         // neuen Datensatz anlegen
         QUAVIDEXPagerRelation_N n07 = new QUAVIDEXPagerRelation_N();
@@ -281,11 +281,11 @@ namespace System4000
       #endregion
 
       #region Seitenzähler-Relationen mit Exclusive-Regelzeilen
-      newFixHdr.RelRules_B.Clear();
+      newFixHdr.QUAVIDEXPagerRelation_BList.Clear();
       foreach (SYLELIA.System4000.QUAVIDEXPagerExclRelation d in fixHdr.PagerExclRuleToSettings)
       {
         // neue Sektion
-        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXPagerRelation_B> b_ = newFixHdr.RelRules_B;
+        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXPagerRelation_B> b_ = newFixHdr.QUAVIDEXPagerRelation_BList;
 
         // neuen Datensatz anlegen
         QUAVIDEXPagerRelation_B b07 = new QUAVIDEXPagerRelation_B();
@@ -304,11 +304,11 @@ namespace System4000
       #endregion
 
       #region Seitenzählergruppenzuordnung
-      newFixHdr.Pager_Z.Clear();
+      newFixHdr.QUAVIDEXPagerGrpZuPagerList.Clear();
       foreach (SYLELIA.System4000.QUAVIDEXPagerGrpZuPager d in fixHdr.PGrpZuPager)
       {
         // neue Sektion
-        System.Collections.ObjectModel.ObservableCollection<MelreTia.QUAVIDEXPagerGrpZuPager> z_ = newFixHdr.Pager_Z;
+        System.Collections.ObjectModel.ObservableCollection<MelreTia.QUAVIDEXPagerGrpZuPager> z_ = newFixHdr.QUAVIDEXPagerGrpZuPagerList;
 
         // neuen Datensatz anlegen
         MelreTia.QUAVIDEXPagerGrpZuPager z07 = new MelreTia.QUAVIDEXPagerGrpZuPager();
@@ -325,7 +325,7 @@ namespace System4000
       #endregion
 
       #region Textschlüssel
-      newFixHdr.TextTrigger.Clear();
+      newFixHdr.QUAVIDEXTextTriggerList.Clear();
 
       // Sektionen mit Textschlüsseln
       foreach (SYLELIA.System4000.QUAVIDEXTextTrigger d in fixHdr.TextTrigger)
@@ -342,16 +342,16 @@ namespace System4000
         b08.Parent = newFixHdr;
 
         // Sektion hinzufügen
-        newFixHdr.TextTrigger.Add(b08);
+        newFixHdr.QUAVIDEXTextTriggerList.Add(b08);
       }
       #endregion
 
       #region Trigger-Relationen mit Inclusive-Regelzeilen
-      newFixHdr.ToRules_Q.Clear();
+      newFixHdr.QUAVIDEXTriggerRelation_QList.Clear();
       foreach (SYLELIA.System4000.QUAVIDEXTriggerRuleRelation d in fixHdr.TriggerRuleToSettings)
       {
         // neue Sektion
-        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXTriggerRelation_Q> q = newFixHdr.ToRules_Q;
+        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXTriggerRelation_Q> q = newFixHdr.QUAVIDEXTriggerRelation_QList;
 
         // neuen Datensatz anlegen
         QUAVIDEXTriggerRelation_Q q09 = new QUAVIDEXTriggerRelation_Q();
@@ -368,11 +368,11 @@ namespace System4000
       #endregion
 
       #region Trigger-Relationen mit Exclusive-Regelzeilen
-      newFixHdr.ExclRelRules_W.Clear();
+      newFixHdr.QUAVIDEXTriggerRelation_WList.Clear();
       foreach (SYLELIA.System4000.QUAVIDEXTriggerExclRelation d in fixHdr.TriggerExclRuleToSettings)
       {
         // neue Sektion
-        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXTriggerRelation_W> w_ = newFixHdr.ExclRelRules_W;
+        System.Collections.ObjectModel.ObservableCollection<QUAVIDEXTriggerRelation_W> w_ = newFixHdr.QUAVIDEXTriggerRelation_WList;
 
         // neuen Datensatz anlegen
         QUAVIDEXTriggerRelation_W w09 = new QUAVIDEXTriggerRelation_W();
@@ -390,15 +390,15 @@ namespace System4000
 
       #region Protokoll
       // Exactly one protocol record is written, mapped from the configured external protocol.
-      newFixHdr.EspaKonfig.Clear();
+      newFixHdr.QUAVIDEXEspaKonfigList.Clear();
       QUAVIDEXEspaKonfig konfig = new QUAVIDEXEspaKonfig();
       konfig.Protokoll = MapProtocolCode(this.sys4000Config.ExtProt).ToString();
-      newFixHdr.EspaKonfig.Add(konfig);
+      newFixHdr.QUAVIDEXEspaKonfigList.Add(konfig);
       #endregion
 
       #region Allgemeine Einstellungen
-      newFixHdr.Allgemein.Clear();
-      System.Collections.ObjectModel.ObservableCollection<QUAVIDEXAllgemein> allgemeinListe = newFixHdr.Allgemein;
+      newFixHdr.QUAVIDEXAllgemeinList.Clear();
+      System.Collections.ObjectModel.ObservableCollection<QUAVIDEXAllgemein> allgemeinListe = newFixHdr.QUAVIDEXAllgemeinList;
       QUAVIDEXAllgemein allgemein = new QUAVIDEXAllgemein();
       // The general settings also carry exactly one record, whose protocol code is looked up from
       // the protocol name and variant.
@@ -407,10 +407,10 @@ namespace System4000
       #endregion
 
       // Header serialisieren und ins Gerät schreiben
-      newFixHdr.Bezeichnung = Singletons.ResourceStrings.GetString(70825);
+      newFixHdr.KDF = Singletons.ResourceStrings.GetString(70825);
       // Serialization comes only after every section is filled, so the device receives the
       // complete header in a single write.
-      byte[] configData = ConfigSerializer.GetInstance().Serialize(newFixHdr, new ConfigSerializerSettings());
+      byte[] configData = Singletons.ExportWriter3.GetInstance().SerializeToBytes(newFixHdr, SYLELIA.EndianBitConverter.Little);
       // The write uses a fixed hardware type taken from the constant table rather than one read
       // from the device.
       new DeviceTransfer(this).WriteConfiguration(configData, Singletons.ResourceStrings.GetString(70842), (EspaProgWin.Transfer.DeviceVersionInfo.HardwareType)CoreHelpers.ConstantValues.GetValue(119552));
