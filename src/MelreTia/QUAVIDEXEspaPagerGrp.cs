@@ -13,6 +13,7 @@ namespace MelreTia
     public class QUAVIDEXEspaPagerGrp : QuavidexDataBaseClass
     {
         private UInt16 _indX;
+        private UInt16 _zeile;
 
         public string IndX
         {
@@ -20,17 +21,28 @@ namespace MelreTia
             set { SetValue(ref _indX, Convert.ToUInt16(value), "IndX"); }
         }
 
+        public UInt16 Zeile
+        {
+            get { return _zeile; }
+            set { SetValue(ref _zeile, value, "Zeile"); }
+        }
+
         [Browsable(false)]
         public UInt16[] PagerGrpInfo { get; set; } = new UInt16[0];
+
+        [Browsable(false)]
+        public UInt16[] ruleData { get; set; } = new UInt16[0];
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, _indX);
+            DataClasses_Help.WriteValue(binaryWriter, _zeile);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
             _indX = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _zeile = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
         }
     }
 }

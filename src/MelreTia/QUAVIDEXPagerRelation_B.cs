@@ -16,6 +16,9 @@ namespace MelreTia
         private UInt16 _lFDNr;
         private UInt16 _iD;
         private Byte _anzVRef;
+        private UInt16 _zeile;
+        private UInt16 _position;
+        private UInt32 _changeTime;
 
         public UInt16 Key
         {
@@ -41,12 +44,33 @@ namespace MelreTia
             set { SetValue(ref _anzVRef, Convert.ToByte(value), "AnzVRef"); }
         }
 
+        public UInt16 Zeile
+        {
+            get { return _zeile; }
+            set { SetValue(ref _zeile, value, "Zeile"); }
+        }
+
+        public UInt16 Position
+        {
+            get { return _position; }
+            set { SetValue(ref _position, value, "Position"); }
+        }
+
+        public UInt32 ChangeTime
+        {
+            get { return _changeTime; }
+            set { SetValue(ref _changeTime, value, "ChangeTime"); }
+        }
+
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, _key);
             DataClasses_Help.WriteValue(binaryWriter, _lFDNr);
             DataClasses_Help.WriteValue(binaryWriter, _iD);
             DataClasses_Help.WriteValue(binaryWriter, _anzVRef);
+            DataClasses_Help.WriteValue(binaryWriter, _zeile);
+            DataClasses_Help.WriteValue(binaryWriter, _position);
+            DataClasses_Help.WriteValue(binaryWriter, _changeTime);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
@@ -55,6 +79,9 @@ namespace MelreTia
             _lFDNr = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _iD = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _anzVRef = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _zeile = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _position = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _changeTime = DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
         }
     }
 }

@@ -15,6 +15,8 @@ namespace MelreTia
         private UInt16 _key;
         private UInt16 _lFDNr;
         private UInt16 _iD;
+        private UInt16 _zeile;
+        private UInt16 _position;
 
         public UInt16 Key
         {
@@ -34,11 +36,25 @@ namespace MelreTia
             set { SetValue(ref _iD, value, "ID"); }
         }
 
+        public UInt16 Zeile
+        {
+            get { return _zeile; }
+            set { SetValue(ref _zeile, value, "Zeile"); }
+        }
+
+        public UInt16 Position
+        {
+            get { return _position; }
+            set { SetValue(ref _position, value, "Position"); }
+        }
+
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, _key);
             DataClasses_Help.WriteValue(binaryWriter, _lFDNr);
             DataClasses_Help.WriteValue(binaryWriter, _iD);
+            DataClasses_Help.WriteValue(binaryWriter, _zeile);
+            DataClasses_Help.WriteValue(binaryWriter, _position);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
@@ -46,6 +62,8 @@ namespace MelreTia
             _key = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _lFDNr = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _iD = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _zeile = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _position = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
         }
     }
 }

@@ -16,6 +16,9 @@ namespace MelreTia
         private Byte _spr;
         private UInt16 _anzObj;
         private UInt16 _oTSLen;
+        private UInt16 _zeile;
+        private UInt16 _position;
+        private Byte _optIn;
 
         public UInt16 NumOTS
         {
@@ -41,8 +44,29 @@ namespace MelreTia
             set { SetValue(ref _oTSLen, value, "OTSLen"); }
         }
 
+        public UInt16 Zeile
+        {
+            get { return _zeile; }
+            set { SetValue(ref _zeile, value, "Zeile"); }
+        }
+
+        public UInt16 Position
+        {
+            get { return _position; }
+            set { SetValue(ref _position, value, "Position"); }
+        }
+
+        public Byte optIn
+        {
+            get { return _optIn; }
+            set { SetValue(ref _optIn, value, "optIn"); }
+        }
+
         [Browsable(false)]
         public UInt16[] Obj { get; set; } = new UInt16[0];
+
+        [Browsable(false)]
+        public UInt16[] ruleData { get; set; } = new UInt16[0];
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
@@ -50,6 +74,9 @@ namespace MelreTia
             DataClasses_Help.WriteValue(binaryWriter, _spr);
             DataClasses_Help.WriteValue(binaryWriter, _anzObj);
             DataClasses_Help.WriteValue(binaryWriter, _oTSLen);
+            DataClasses_Help.WriteValue(binaryWriter, _zeile);
+            DataClasses_Help.WriteValue(binaryWriter, _position);
+            DataClasses_Help.WriteValue(binaryWriter, _optIn);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
@@ -58,6 +85,9 @@ namespace MelreTia
             _spr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _anzObj = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _oTSLen = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _zeile = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _position = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _optIn = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
         }
     }
 }

@@ -24,6 +24,16 @@ namespace MelreTia
 
         public ObjektInfo_t[] ObjInfo { get; set; } = new ObjektInfo_t[] { new ObjektInfo_t() };
         public ObjektInfo_t[] ObjInfo2 { get; set; } = new ObjektInfo_t[] { new ObjektInfo_t() };
+
+        // The rule as the device image holds it (read by ConfigurationWindow.ImportDeviceSettings):
+        // size, id, the rule text in UTF-16 units, event type and the objects it looks at.
+        public UInt16 size { get; set; }
+        public UInt16 id { get; set; }
+        public UInt16[] ruleData { get; set; } = new UInt16[0];
+        public Byte reserve1 { get; set; }
+        public Byte eventArte { get; set; }
+        public ObjektInfo_t[] objektInfo { get; set; } = new ObjektInfo_t[] { new ObjektInfo_t() };
+        public ObjektInfo_t[] objektInfo2 { get; set; } = new ObjektInfo_t[] { new ObjektInfo_t() };
     }
 
     /// <summary>
@@ -44,5 +54,12 @@ namespace MelreTia
             get { return _nummer.ToString(); }
             set { _nummer = Convert.ToUInt16(value); }
         }
+
+        // The object as the device image holds it: size, found object, device type, comparison.
+        public UInt16 size { get; set; }
+        public UInt16 objektFoundId { get; set; }
+        public Byte deviceType { get; set; }
+        public Byte compare { get; set; }
+        public UInt16 value { get; set; }
     }
 }

@@ -37,19 +37,19 @@ namespace System4000
                 // duplicate every rule and relation.
                 header.ClearLists();
 
-                foreach (var k in res.FixHeaderList_Format3332)
+                foreach (var k in res.QUAVIDEXOutputSettings_NewList)
                 {
                     // Output entries whose id is not a name of the settings enum are skipped
                     // without error, unlike the rule records below where Enum.Parse throws on an
                     // unknown value.
-                    if (Enum.TryParse<QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum>(k.deviceOutputId, out var setIdEnum))
+                    if (Enum.TryParse<QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum>(k.ID.ToString(), out var setIdEnum))
                     {
                         var outputConfig = new QUAVIDEXOutputSettings();
                         // Each output setting is a slice of the first value container, taken from
-                        // startAds for TypLaenge bytes. For example, startAds 40 and TypLaenge 16
+                        // Offset for Length bytes. For example, Offset 40 and Length 16
                         // give bytes 40 to 55. A slice that runs past the end is cut short by Take
                         // rather than failing.
-                        var settingsData = res.QUAVIDEXValueContainerList.First().Data.Skip(Convert.ToInt32(k.startAds)).Take(Convert.ToInt32(k.TypLaenge)).ToArray();
+                        var settingsData = res.QUAVIDEXValueContainerList.First().Data.Skip(Convert.ToInt32(k.Offset)).Take(Convert.ToInt32(k.Length)).ToArray();
                         // Settings use the system ANSI code page, while rule texts below are
                         // UTF-16, so the two must not be decoded the same way.
                         outputConfig.Settings = Encoding.Default.GetString(settingsData);
@@ -60,7 +60,7 @@ namespace System4000
                     }
                 }
 
-                foreach (var r in res.QUAVIDEXSettingsRegelList_Format3332)
+                foreach (var r in res.QUAVIDEXSettingsRelation_bList)
                 {
                     var newItem = new QUAVIDEXSettingsRuleRelation();
                     newItem.Zeile = r.Zeile;
@@ -69,7 +69,7 @@ namespace System4000
                     header.QUAVIDEXSettingsRuleRelationList.Add(newItem);
                 }
 
-                foreach (var e in res.QUAVIDEXSettingsRegel2List_Format3332)
+                foreach (var e in res.QUAVIDEXSettingsRelation_dList)
                 {
                     var newItem = new QUAVIDEXSettingsExclRelation();
                     newItem.Zeile = e.Zeile;
@@ -79,7 +79,7 @@ namespace System4000
                     header.QUAVIDEXSettingsExclRelationList.Add(newItem);
                 }
 
-                foreach (var r in res.QUAVIDEXExtProtRegelList_Format3332)
+                foreach (var r in res.QUAVIDEXEspaRegelList)
                 {
                     // ruleData holds two-byte units, so the byte buffer is twice its element
                     // count. BlockCopy counts bytes, so copying ruleBytes.Length bytes moves the
@@ -132,7 +132,7 @@ namespace System4000
                     header.QUAVIDEXExtProtRegelList.Add(newItem);
                 }
 
-                foreach (var a in res.QUAVIDEXExtProtAusnahmeList_Format3332)
+                foreach (var a in res.QUAVIDEXEspaAusnahmeList)
                 {
                     // Exceptions store their rule text the same way as rules, so the buffer is
                     // again twice the unit count.
@@ -182,7 +182,7 @@ namespace System4000
                     header.QUAVIDEXExtProtAusnahmeList.Add(newItem);
                 }
 
-                foreach (var p in res.QUAVIDEXExtProtPagerList_Format3332)
+                foreach (var p in res.QUAVIDEXEspaPagerList)
                 {
                     var ruleBytes = new byte[p.ruleData.Length * 2];
                     Buffer.BlockCopy(p.ruleData, 0, ruleBytes, 0, ruleBytes.Length);
@@ -199,7 +199,7 @@ namespace System4000
                     header.QUAVIDEXExtProtPagerList.Add(newItem);
                 }
 
-                foreach (var p in res.QUAVIDEXExtProtPagerGrpList_Format3332)
+                foreach (var p in res.QUAVIDEXEspaPagerGrpList)
                 {
                     var ruleBytes = new byte[p.ruleData.Length * 2];
                     Buffer.BlockCopy(p.ruleData, 0, ruleBytes, 0, ruleBytes.Length);
@@ -212,7 +212,7 @@ namespace System4000
                     header.QUAVIDEXExtProtPagerGrpList.Add(newItem);
                 }
 
-                foreach (var p in res.QUAVIDEXPagerRegelList_Format3332)
+                foreach (var p in res.QUAVIDEXPagerRelation_NList)
                 {
                     var newItem = new QUAVIDEXPagerRuleRelation();
                     newItem.Zeile = p.Zeile;
@@ -223,7 +223,7 @@ namespace System4000
                     header.QUAVIDEXPagerRuleRelationList.Add(newItem);
                 }
 
-                foreach (var p in res.QUAVIDEXPagerRegel2List_Format3332)
+                foreach (var p in res.QUAVIDEXPagerRelation_BList)
                 {
                     var newItem = new QUAVIDEXPagerExclRelation();
                     newItem.Zeile = p.Zeile;
@@ -234,7 +234,7 @@ namespace System4000
                     header.QUAVIDEXPagerExclRelationList.Add(newItem);
                 }
 
-                foreach (var p in res.QUAVIDEXPagerGrpZuPagerList_Format3332)
+                foreach (var p in res.QUAVIDEXPagerGrpZuPagerList)
                 {
                     var newItem = new QUAVIDEXPagerGrpZuPager();
                     newItem.Zeile = p.Zeile;
@@ -244,7 +244,7 @@ namespace System4000
                     header.QUAVIDEXPagerGrpZuPagerList.Add(newItem);
                 }
 
-                foreach (var t in res.QUAVIDEXTextTriggerList_Format3332)
+                foreach (var t in res.QUAVIDEXTextTriggerList)
                 {
                     var ruleBytes = new byte[t.ruleData.Length * 2];
                     Buffer.BlockCopy(t.ruleData, 0, ruleBytes, 0, ruleBytes.Length);
@@ -261,7 +261,7 @@ namespace System4000
                     header.QUAVIDEXTextTriggerList.Add(newItem);
                 }
 
-                foreach (var t in res.QUAVIDEXTextTrigger2List_Format3332)
+                foreach (var t in res.QUAVIDEXTriggerRelation_QList)
                 {
                     var newItem = new QUAVIDEXTriggerRuleRelation();
                     newItem.Zeile = t.Zeile;
@@ -271,7 +271,7 @@ namespace System4000
                     header.QUAVIDEXTriggerRuleRelationList.Add(newItem);
                 }
 
-                foreach (var t in res.QUAVIDEXTextTriggerExclList_Format3332)
+                foreach (var t in res.QUAVIDEXTriggerRelation_WList)
                 {
                     var newItem = new QUAVIDEXTriggerExclRelation();
                     newItem.Zeile = t.Zeile;
