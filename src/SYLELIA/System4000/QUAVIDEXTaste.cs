@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 
 namespace SYLELIA.System4000
 {
@@ -30,9 +28,16 @@ namespace SYLELIA.System4000
             QUAVIDEXTaste_TastenIDEnum_NotDefined
         }
 
+        /// <summary>
+        /// The function a key starts; the values come from the configuration constants.
+        /// </summary>
+        public enum QUAVIDEXTaste_FbfFunctionEnum : byte
+        {
+        }
+
         public QUAVIDEXTaste_TastenIDEnum tastenID
         {
-            get { return m_tastenID; }
+            get { return Declared(m_tastenID); }
             set { SetValue(ref m_tastenID, value, "tastenID"); }
         }
 
