@@ -12,13 +12,13 @@ namespace MelreTia
     [Serializable]
     public class QUAVIDEXValueContainer : QuavidexDataBaseClass
     {
-        private UInt16 _register;
+        private UInt32 _register;
         private UInt32 _length;
 
         public string Register
         {
             get { return _register.ToString(); }
-            set { SetValue(ref _register, Convert.ToUInt16(value), "Register"); }
+            set { SetValue(ref _register, Convert.ToUInt32(value), "Register"); }
         }
 
         public string Length
@@ -39,7 +39,7 @@ namespace MelreTia
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
-            _register = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _register = DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
             _length = DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
             // The data runs up to the checksum byte.
             List<byte> data = new List<byte>();
