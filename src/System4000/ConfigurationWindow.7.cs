@@ -30,7 +30,7 @@ namespace System4000
 
         private void LoadDevices()
         {
-            var allSIOs = µConfigModel.AllQUAVIDEXSio;
+            var allSIOs = GlobalItem.KDFContent.QUAVIDEXSioList;
             // Only serial interfaces whose module is not QUAVIDEX_SIO_Disp count; if none remain the
             // window switches to standalone mode.
             List<QUAVIDEXSio> sios = allSIOs.Where(s => s.SC_Module != MOD_000005_Aux.QUAVIDEX_SIO_Disp).ToList();
@@ -49,13 +49,13 @@ namespace System4000
                 }
                 // First() throws if AllQUAVIDEXAllgemein is empty, so at least one entry is required
                 // whenever a serial interface exists.
-                DeviceThirdPanelAlt.DataContext = µConfigModel.AllQUAVIDEXAllgemein.First();
+                DeviceThirdPanelAlt.DataContext = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First();
                 ConfigGroupBox.DataContext = selectedDevice;
                 DeviceSeventyFirstGrid.DataContext = selectedDevice;
                 DeviceSeventyFirstGridAlt.DataContext = selectedDevice;
                 cb_Kommunikationstype(HerstellerType);
                 Uebersetzungstabelle_befuellen(cb_Herstellertyp.SelectedItem);
-                foreach (QUAVIDEXDriverQuadanorTable quadanorTabel in µConfigModel.QUAVIDEXDriverQuadanorTable)
+                foreach (QUAVIDEXDriverQuadanorTable quadanorTabel in GlobalItem.KDFContent.QUAVIDEXDriverQuadanorTableList)
                 {
                     driver_Quadanor_table.Add(quadanorTabel);
                 }
@@ -84,7 +84,7 @@ namespace System4000
                         // Cleared before refilling so a repeated load does not duplicate entries;
                         // the quadanor and zone tables above and below are not cleared this way.
                         driver_Ntf_conv_tab.Clear();
-                        foreach (QUAVIDEXDriverNtfConvTable t in µConfigModel.QUAVIDEXDriverNtfConvTable)
+                        foreach (QUAVIDEXDriverNtfConvTable t in GlobalItem.KDFContent.QUAVIDEXDriverNtfConvTableList)
                         {
                             driver_Ntf_conv_tab.Add(t);
                         }
@@ -101,7 +101,7 @@ namespace System4000
                 }
 
                 driver_Zone_range_table = GetCollection_QUAVIDEXDriverZoneRange();
-                foreach (QUAVIDEXDriverZoneRange z in µConfigModel.QUAVIDEXDriverZoneRange)
+                foreach (QUAVIDEXDriverZoneRange z in GlobalItem.KDFContent.QUAVIDEXDriverZoneRangeList)
                 {
                     driver_Zone_range_table.Add(z);
                 }

@@ -42,12 +42,12 @@ namespace System4000 {
             CodesEnumDisplayer = new EnumDisplayer(typeof(codesEnum));
             EbeneDisplayer = new EnumDisplayer(typeof(Ebene));
             // _UNKNOWN is removed so it never appears as a choice in the bound lists.
-            CodesEnumDisplayer.Exclude(codesEnum._UNKNOWN);
+            CodesEnumDisplayer.Exclude(codesEnum.codesEnum_MaxValue);
             // Both displayers are added to the window resources before LoadXamlComponent, so XAML
             // lookups by these keys can find them when the markup is loaded. Resources.Add throws
             // if a key is already present.
             Resources.Add(ResourceStrings.Get(75158), CodesEnumDisplayer);
-            EbeneDisplayer.Exclude(Ebene._UNKNOWN);
+            EbeneDisplayer.Exclude(Ebene.Ebene_MaxValue);
             Resources.Add(ResourceStrings.Get(75211), EbeneDisplayer);
             LoadXamlComponent();
             InitializeTreeViewModel();
@@ -198,6 +198,7 @@ namespace System4000 {
             }
             // NotifyTDEArray must exist before RefreshTDEStates runs.
             NotifyTDEArray = new ObservableCollection<QUAVIDEXDriverNtfConvTable>();
+            driver_Quadanor_table = new ObservableCollection<QUAVIDEXDriverQuadanorTable>();
             // The refresh and load steps below depend on the lists and views built above, so they
             // must stay after them.
             RefreshTDEStates();
@@ -279,6 +280,8 @@ namespace System4000 {
             {
                 DeviceBorder.Visibility = Visibility.Collapsed;
             }
+            // Loading is done: the manufacturer and communication combo handlers may run now.
+            IsAustrianDevice = false;
         }
     }
 }

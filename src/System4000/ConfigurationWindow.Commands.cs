@@ -1,0 +1,299 @@
+using Microsoft.Win32;
+using SYLELIA.System4000;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Input;
+
+namespace System4000
+{
+    /// <summary>
+    /// Command handlers and load steps of the configuration window that the constructor binds and
+    /// calls. The rows of the grids are adapters over the records of the edited item's KDF, so
+    /// adding or removing a row adds or removes its record there.
+    /// </summary>
+    public partial class ConfigurationWindow : Window, INotifyPropertyChanged
+    {
+        /// <summary>
+        /// Set by OK: the window was closed with its edits applied.
+        /// </summary>
+        private bool IsClosedWithOk;
+
+        #region Load steps
+
+        /// <summary>
+        /// The recipient/rule tree of the pager tab and its commands.
+        /// </summary>
+        private void InitializeTreeViewModel()
+        {
+            RegisterCommandBindings();
+        }
+
+        /// <summary>
+        /// Object text rows (TDE) and the notifier table from the item's KDF.
+        /// </summary>
+        private void RefreshTDEStates()
+        {
+            NotifyTDEArray.Clear();
+            foreach (QUAVIDEXDriverNtfConvTable ntfConvTable in GlobalItem.KDFContent.QUAVIDEXDriverNtfConvTableList)
+            {
+                NotifyTDEArray.Add(ntfConvTable);
+            }
+            _DriverMessagesView.Refresh();
+        }
+
+        /// <summary>
+        /// Code table rows (CTE) from the item's KDF, one adapter per code record.
+        /// </summary>
+        private void RefreshCteStates()
+        {
+            if (m_adapterCTElist == null)
+            {
+                m_adapterCTElist = new ObservableCollection<AdapterCTE>();
+                m_adapterCTElist.CollectionChanged += m_adapterCTElist_CollectionChanged;
+            }
+            m_adapterCTElist.Clear();
+            foreach (QUAVIDEXCode code in GlobalItem.KDFContent.QUAVIDEXCodeList)
+            {
+                m_adapterCTElist.Add(new AdapterCTE(code, this));
+            }
+            CteDataGrid.ItemsSource = m_adapterCTElist;
+            CteDataGrid2.ItemsSource = m_adapterCTElist;
+        }
+
+        /// <summary>
+        /// Shows the item's stored logo image.
+        /// </summary>
+        private void ApplySettingToLogo()
+        {
+            QUAVIDEXLogoImage logoImage = GlobalItem.KDFContent.QUAVIDEXLogoImageList.FirstOrDefault();
+            if (logoImage != null && logoImage.Image != null)
+            {
+                InitLogo(logoImage.Image);
+            }
+        }
+
+        /// <summary>
+        /// Logo kind choice: graphic logo when the item holds a logo image, else no logo.
+        /// </summary>
+        private void ApplySettingToGrafik()
+        {
+            if (GlobalItem.KDFContent.QUAVIDEXLogoImageList.Any())
+            {
+                EleventhChoiceRadioButton.IsChecked = true;
+            }
+            else
+            {
+                TenthChoiceRadioButton.IsChecked = true;
+            }
+        }
+
+        /// <summary>
+        /// The info text "no logo" shows while no logo image is stored.
+        /// </summary>
+        private void RefreshLogoList()
+        {
+            DeviceEighthInfoTextAlt.Visibility = GlobalItem.KDFContent.QUAVIDEXLogoImageList.Any() ? Visibility.Hidden : Visibility.Visible;
+        }
+
+        /// <summary>
+        /// The chosen logo file and its text are emptied.
+        /// </summary>
+        private void RefreshGrafikList()
+        {
+            DeviceTenthTextBox.Text = "";
+            DeviceEleventhTextBox.Text = "";
+        }
+
+        /// <summary>
+        /// Driver messages show only the rows of the chosen message kind.
+        /// </summary>
+        private void SetMessageVisibility()
+        {
+            _DriverMessagesView.Refresh();
+        }
+
+        #endregion
+
+        #region OK
+
+        private void CloseWindowOK_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = true;
+        }
+
+        /// <summary>
+        /// Writes the option check boxes into the general settings of the KDF, marks the KDF
+        /// changed and closes the window.
+        /// </summary>
+        private void CloseWindowOK_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            HerstellerSettings(HerstellerSettingType.UPDATE_VALUES);
+            GlobalItem.KDFContent.IsModified = true;
+            IsClosedWithOk = true;
+            FormOtherFunc.WindowClose(this);
+        }
+
+        /// <summary>
+        /// Closing keeps the KDF the item had when the window was left with OK as its initial
+        /// content.
+        /// </summary>
+        private void SaveInitValues()
+        {
+            if (IsClosedWithOk)
+            {
+                GlobalItem.InitialKDFContent = GlobalItem.KDFContent;
+            }
+        }
+
+        #endregion
+
+        #region Code table (CTE)
+
+        private void NewCTERow_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = true;
+        }
+
+        /// <summary>
+        /// New code record in the KDF and its row.
+        /// </summary>
+        private void AddCteRow(codesEnum code, bool isExpanded)
+        {
+            QUAVIDEXCode newCode = new QUAVIDEXCode();
+            newCode.QUAVIDEX_Code = ((uint)code).ToString();
+            GlobalItem.KDFContent.QUAVIDEXCodeList.Add(newCode);
+            AdapterCTE adapter = new AdapterCTE(newCode, this);
+            adapter.IsExpanded = isExpanded;
+            m_adapterCTElist.Add(adapter);
+        }
+
+        private void RemoveCteRows(System.Collections.IList selectedRows)
+        {
+            foreach (AdapterCTE adapter in selectedRows.OfType<AdapterCTE>().ToList())
+            {
+                GlobalItem.KDFContent.QUAVIDEXCodeList.Remove(adapter.m_Code);
+                m_adapterCTElist.Remove(adapter);
+            }
+        }
+
+        private void RemoveCTERow_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            RemoveCteRows(CteDataGrid.SelectedItems);
+        }
+
+        private void RemoveCTERow2_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            RemoveCteRows(CteDataGrid2.SelectedItems);
+        }
+
+        /// <summary>
+        /// Rebuilds the rows from the code records of the KDF.
+        /// </summary>
+        private void ReInitialCTERow_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            RefreshCteStates();
+        }
+
+        #endregion
+
+        #region Object texts (TDE)
+
+        /// <summary>
+        /// The row's object text goes into the KDF, the row into the grid.
+        /// </summary>
+        private void AddTDE(AdapterTDE adapter)
+        {
+            GlobalItem.KDFContent.QUAVIDEXObjTextList.Add(adapter.m_ogjText);
+            AdapterTdeList.Add(adapter);
+            adapterGrid.SelectedItem = adapter;
+        }
+
+        private void NewTDERow_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            AddDefaultAdapter();
+        }
+
+        private void RemoveTDERow_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = adapterGrid.SelectedItems.OfType<AdapterTDE>().Any();
+        }
+
+        private void RemoveTDERow_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (AdapterTDE adapter in adapterGrid.SelectedItems.OfType<AdapterTDE>().ToList())
+            {
+                GlobalItem.KDFContent.QUAVIDEXObjTextList.Remove(adapter.m_ogjText);
+                AdapterTdeList.Remove(adapter);
+            }
+        }
+
+        #endregion
+
+        #region Logo
+
+        private void NewGrafikLogoFileSave_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = DeviceSecondImage.Source != null;
+        }
+
+        /// <summary>
+        /// The chosen logo becomes the logo of the edited item only (SaveAll sets it for all).
+        /// </summary>
+        private void NewGrafikLogoFileSave_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            LogoFunction.AddLogoImage(GlobalItem, DeviceSecondImage.Source);
+            DeviceImage.Source = DeviceSecondImage.Source;
+            DeviceTenthTextBox.Text = "";
+            DeviceEleventhTextBox.Text = "";
+            DeviceEighthInfoTextAlt.Visibility = Visibility.Visible;
+        }
+
+        private void NewGrafikLogoFileSaveAll_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = DeviceSecondImage.Source != null;
+        }
+
+        private void NewGrafikLogoFileSaveToHDD_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = DeviceImage.Source != null;
+        }
+
+        /// <summary>
+        /// Saves the shown logo as an encrypted logo file, as LogoFileSave writes them.
+        /// </summary>
+        private void NewGrafikLogoFileSaveToHDD_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = LanguageHelper.GetTranslation(LanguageHelper.TranslationToken.AllFilesFileMaskFileDescription) + "|*.*";
+            sfd.CheckPathExists = true;
+            if (sfd.ShowDialog() == true)
+            {
+                System.IO.File.WriteAllBytes(sfd.FileName, AesCipher.Encrypt(LogoFunction.ImageSourceToBytes(DeviceImage.Source)));
+            }
+        }
+
+        #endregion
+
+        #region Notifier mapping
+
+        /// <summary>
+        /// Imports the points of the chosen mapping database into the notifier table.
+        /// </summary>
+        private void ImportNotifierMappingTable_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            if (InspireImport2 == null)
+            {
+                InspireImport2 = new System4000.Inspire.InspireImport();
+            }
+            List<System4000.Inspire.ErrorInfo> errors = new List<System4000.Inspire.ErrorInfo>();
+            System4000.Inspire.ControlScope scope = InspireImport2.NF3XImport(DeviceFourthInfoText.Text, new System4000.Inspire.ControlScope(), errors);
+            FillNotifierMappingTable(new List<QUAVIDEXDriverNtfConvTable>(), scope);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,83 @@
+using SYLELIA.System4000;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows;
+
+namespace System4000
+{
+    /// <summary>
+    /// Names under which the pieces of the configuration window reach its lists: each one stands
+    /// for the list that ConfigurationWindow.xaml.cs declares.
+    /// </summary>
+    public partial class ConfigurationWindow : Window, INotifyPropertyChanged
+    {
+        #region Notifier table
+
+        public ObservableCollection<QUAVIDEXDriverNtfConvTable> NotifyTDEArray
+        {
+            get { return NtfConvTables; }
+            set { NtfConvTables = value; }
+        }
+
+        public ObservableCollection<QUAVIDEXDriverNtfConvTable> _ConfigurationWindow_NTFConvTable
+        {
+            get { return NtfConvTables; }
+            set { NtfConvTables = value; }
+        }
+
+        public ObservableCollection<QUAVIDEXDriverNtfConvTable> driver_Ntf_conv_tab
+        {
+            get { return NtfConvTables; }
+            set { NtfConvTables = value; }
+        }
+
+        public ICollectionView m_fire_tab
+        {
+            get { return NotifierView; }
+            set { NotifierView = value; }
+        }
+
+        public ICollectionView m_vip_tab
+        {
+            get { return DeviceTypeView; }
+            set { DeviceTypeView = value; }
+        }
+
+        /// <summary>
+        /// The driver message rows of the object text list, filtered by the chosen message kind.
+        /// </summary>
+        private ICollectionView _DriverMessagesView;
+
+        #endregion
+
+        #region Driver tables
+
+        public ObservableCollection<QUAVIDEXDriverQuadanorTable> driver_Quadanor_table
+        {
+            get { return QuadanorTables; }
+            set { QuadanorTables = value; }
+        }
+
+        public ObservableCollection<QUAVIDEXDriverZoneRange> driver_Zone_range_table
+        {
+            get { return ZoneRanges; }
+            set { ZoneRanges = value; }
+        }
+
+        /// <summary>
+        /// A new, empty zone range table for the driver grid.
+        /// </summary>
+        private ObservableCollection<QUAVIDEXDriverZoneRange> GetCollection_QUAVIDEXDriverZoneRange()
+        {
+            return new ObservableCollection<QUAVIDEXDriverZoneRange>();
+        }
+
+        #endregion
+
+        public ObservableCollection<MessageFilterAdapter> MessageFilterList
+        {
+            get { return MessageFilterAdapters; }
+            set { MessageFilterAdapters = value; }
+        }
+    }
+}
