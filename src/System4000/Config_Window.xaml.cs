@@ -40,7 +40,7 @@ namespace System4000
 
 		private void CloseWindowCancel_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
 		{
-			e.CanExecute = false;
+			e.CanExecute = true;
 		}
 
 		private void CloseWindowCancel_Command_Executed(object sender, ExecutedRoutedEventArgs e)

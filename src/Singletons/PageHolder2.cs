@@ -1,0 +1,12 @@
+namespace Singletons {
+    using System.Collections.Generic;
+    
+    
+    internal sealed class PageHolder2 {
+        
+        /// <summary>
+        /// The data sets' enumerator.
+        /// </summary>
+        internal static IEnumerator<T> Invoke<T>(IEnumerable<T> items) { return items.GetEnumerator(); }
+    }
+}
