@@ -10,6 +10,11 @@ namespace Singletons
         /// class.
         /// </summary>
         protected internal static readonly CommandSetter Default;
+
+        /// <summary>
+        /// Sets a data set's operating command.
+        /// </summary>
+        internal static void Set(System4000.GMT4000Window.DataSet dataSet, SYLELIA.System4000.BedienBefehl_t command) { dataSet.OperationBedienBefehl = command; }
     }
     internal sealed class PasswordDeriverFactory
     {
