@@ -46,22 +46,14 @@ namespace System4000
         }
 
         /// <summary>
-        /// Code table rows (CTE) from the item's KDF, one adapter per code record.
+        /// Code table rows (CTE) shown expanded, once the rows exist (InitializeDataSetViews).
         /// </summary>
         private void RefreshCteStates()
         {
-            if (m_adapterCTElist == null)
+            if (m_adapterCTElist != null)
             {
-                m_adapterCTElist = new ObservableCollection<AdapterCTE>();
-                m_adapterCTElist.CollectionChanged += m_adapterCTElist_CollectionChanged;
+                UpdateAdapterCTE_CollectienView();
             }
-            m_adapterCTElist.Clear();
-            foreach (QUAVIDEXCode code in GlobalItem.KDFContent.QUAVIDEXCodeList)
-            {
-                m_adapterCTElist.Add(new AdapterCTE(code, this));
-            }
-            CteDataGrid.ItemsSource = m_adapterCTElist;
-            CteDataGrid2.ItemsSource = m_adapterCTElist;
         }
 
         /// <summary>
@@ -126,12 +118,14 @@ namespace System4000
         }
 
         /// <summary>
-        /// Writes the option check boxes into the general settings of the KDF, marks the KDF
-        /// changed and closes the window.
+        /// Writes the option check boxes into the general settings of the KDF and the keyboard
+        /// data sets into its operation, key and NFC tag tables, marks the KDF changed and closes
+        /// the window.
         /// </summary>
         private void CloseWindowOK_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             HerstellerSettings(HerstellerSettingType.UPDATE_VALUES);
+            ProcessDataSets(GlobalItem, KeyDataSets);
             GlobalItem.KDFContent.IsModified = true;
             IsClosedWithOk = true;
             FormOtherFunc.WindowClose(this);
@@ -195,6 +189,11 @@ namespace System4000
         /// </summary>
         private void ReInitialCTERow_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
+            m_adapterCTElist.Clear();
+            foreach (QUAVIDEXCode code in GlobalItem.KDFContent.QUAVIDEXCodeList)
+            {
+                m_adapterCTElist.Add(new AdapterCTE(code, this));
+            }
             RefreshCteStates();
         }
 

@@ -160,8 +160,8 @@ namespace System4000 {
 
             // An empty header is created so that the Obj and S accesses below have an object to
             // read.
-            if (CurrentItem.TKDSAllgemein == null) {
-                CurrentItem.TKDSAllgemein = new FixHeaderClass();
+            if (CurrentItem.KDFContent == null) {
+                CurrentItem.KDFContent = new FixHeaderClass();
             }
             AdapterTdeList = new ObservableCollection<AdapterTDE>();
             // Only entries whose first F element prints as "0" become adapter rows. F[0] must
@@ -189,7 +189,7 @@ namespace System4000 {
             collView.LiveGroupingProperties.Add("MessageTimeType");
             collView.LiveGroupingProperties.Add("MessageCosTimeCycle");
             collView.LiveGroupingProperties.Add("MessageThreshold");
-            collView.IsLiveGroupingRequested = (true);
+            collView.IsLiveGrouping = (true);
             DeviceFirstDataGrid.ItemsSource = TKDKRulerGroup;
             // With more than 4096 adapter rows, both grids select their last row.
             if (AdapterTdeList.Count > 4096) {
@@ -227,13 +227,13 @@ namespace System4000 {
             {
                 GeneralOptionsGrid.Visibility = Visibility.Hidden;
 
-                foreach (VarianteProvider ifi in ProtocolProvider.IFIList.Keys)
+                foreach (VarianteProvider ifi in GlobalViewHelpClass.GetHerstellerList().Keys)
                 {
                     GeneralSecondComboBox.Items.Add(ifi.ToString());
                 }
                 // The preselected entry is the first variant accepted by IsVarianteAllowed. First
                 // throws if no variant is allowed.
-                GeneralSecondComboBox.SelectedItem = ProtocolProvider.IFIList.Keys.First(IsVarianteAllowed).ToString();
+                GeneralSecondComboBox.SelectedItem = GlobalViewHelpClass.GetHerstellerList().Keys.First(IsVarianteAllowed).ToString();
 
                 // At Zentrale level the variant is shown but cannot be changed.
                 if (CurrentItem.Ebene == Ebene.Zentrale)
