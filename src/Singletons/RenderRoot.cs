@@ -1,5 +1,5 @@
 namespace Singletons {
-    using System.Windows.Controls;
+    using System.Windows.Controls.Primitives;
     
     
     internal sealed class RenderRoot {
@@ -7,8 +7,8 @@ namespace Singletons {
         /// <summary>
         /// Sets a check box's state.
         /// </summary>
-        internal static void Apply(CheckBox checkBox, bool isChecked) { checkBox.IsChecked = isChecked; }
+        internal static void Apply(ToggleButton checkBox, bool isChecked) { checkBox.IsChecked = isChecked; }
         
-internal static void ApplyChecked(CheckBox checkBox, bool isChecked) { Apply(checkBox, isChecked); }
+internal static void ApplyChecked(ToggleButton checkBox, bool isChecked) { Apply(checkBox, isChecked); }
     }
 }

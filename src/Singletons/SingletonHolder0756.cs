@@ -1,5 +1,5 @@
 namespace Singletons {
-    using System.Windows.Controls;
+    using System.Windows.Controls.Primitives;
     
     
     internal sealed class SingletonHolder0756 {
@@ -7,6 +7,6 @@ namespace Singletons {
         /// <summary>
         /// Sets a check box's state.
         /// </summary>
-        internal static void Invoke(CheckBox checkBox, bool? isChecked) { checkBox.IsChecked = isChecked; }
+        internal static void Invoke(ToggleButton checkBox, bool? isChecked) { checkBox.IsChecked = isChecked; }
     }
 }

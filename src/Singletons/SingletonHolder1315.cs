@@ -8,5 +8,7 @@ namespace Singletons {
         /// A manufacturer's (protocol variant's) name.
         /// </summary>
         internal static string Call(VarianteProvider variante) { return variante.ModelName; }
+        
+        internal static string Invoke(VarianteProvider variante) { return Call(variante); }
     }
 }

@@ -14,14 +14,13 @@ namespace System4000
     /// </summary>
     private void SaveDeviceConfiguration()
     {
-      // Refreshes the device info first so that the header copied below reflects the current
-      // settings.
-      this.sys4000Config.DevInfo.Refresh();
+      // Renumbers the records first so that the header copied below has them in list order.
+      this.GlobalItem.KDFContent.UpdateAllFieldNums();
 
       // neues Header-Objekt instanzieren
       MelreTia.FixHeaderClass newFixHdr = new MelreTia.FixHeaderClass();
       // fixHdr is only read from. Every section of the new header is filled from it.
-      SYLELIA.System4000.FixHeaderClass fixHdr = this.sys4000Config.DevInfo;
+      SYLELIA.System4000.FixHeaderClass fixHdr = this.GlobalItem.KDFContent;
       List<byte> rawData = new List<byte>();
 
       #region Ausgangseinstellungen
@@ -393,7 +392,7 @@ namespace System4000
       // Exactly one protocol record is written, mapped from the configured external protocol.
       newFixHdr.QUAVIDEXEspaKonfigList.Clear();
       QUAVIDEXEspaKonfig konfig = new QUAVIDEXEspaKonfig();
-      konfig.Protokoll = MapProtocolCode(this.sys4000Config.ExtProt).ToString();
+      konfig.Protokoll = MapProtocolCode(this.GlobalItem.ModTyp).ToString();
       newFixHdr.QUAVIDEXEspaKonfigList.Add(konfig);
       #endregion
 

@@ -1,4 +1,5 @@
 using SYLELIA.System4000;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
@@ -78,6 +79,14 @@ namespace System4000
         {
             get { return MessageFilterAdapters; }
             set { MessageFilterAdapters = value; }
+        }
+
+        /// <summary>
+        /// The first count bytes of a record's data as an array.
+        /// </summary>
+        private static byte[] ToByteArray(List<byte> data, int count)
+        {
+            return data.GetRange(0, count).ToArray();
         }
     }
 }
