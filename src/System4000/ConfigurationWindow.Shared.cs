@@ -82,11 +82,29 @@ namespace System4000
         }
 
         /// <summary>
-        /// The first count bytes of a record's data as an array.
+        /// A record's bytes fitted to the length of the target field (cut or filled with 0).
         /// </summary>
-        private static byte[] ToByteArray(List<byte> data, int count)
+        private static byte[] ToByteArray(IList<byte> data, int length)
         {
-            return data.GetRange(0, count).ToArray();
+            byte[] result = new byte[length];
+            for (int i = 0; i < length && i < data.Count; i++)
+            {
+                result[i] = data[i];
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// A record's numbers fitted to the length of the target field (cut or filled with 0).
+        /// </summary>
+        private static ushort[] ToUShortArray(IList<ushort> data, int length)
+        {
+            ushort[] result = new ushort[length];
+            for (int i = 0; i < length && i < data.Count; i++)
+            {
+                result[i] = data[i];
+            }
+            return result;
         }
     }
 }
