@@ -75,6 +75,57 @@ namespace System4000
 
         #endregion
 
+        #region Interval counts
+
+        private string gruppenIntervallAdapterCountText;
+        private string steuergruppenIntervallAdapterCountText;
+        private string zentralenIntervallAdapterCountText;
+
+        /// <summary>
+        /// Number of group intervals as shown above their grid.
+        /// </summary>
+        public string GruppenIntervallAdapterCountText
+        {
+            get { return gruppenIntervallAdapterCountText; }
+            set
+            {
+                gruppenIntervallAdapterCountText = value;
+                OnPropertyChanged();
+            }
+        }
+
+        public string SteuergruppenIntervallAdapterCountText
+        {
+            get { return steuergruppenIntervallAdapterCountText; }
+            set
+            {
+                steuergruppenIntervallAdapterCountText = value;
+                OnPropertyChanged();
+            }
+        }
+
+        public string ZentralenIntervallAdapterCountText
+        {
+            get { return zentralenIntervallAdapterCountText; }
+            set
+            {
+                zentralenIntervallAdapterCountText = value;
+                OnPropertyChanged();
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Key data sets of an ABT4000: every data set but 0 that is no NFC data set (the
+        /// counterpart of FilterABT4000_Nfc_DataSet).
+        /// </summary>
+        public bool FilterABT4000_Key_DataSet(object item)
+        {
+            GMT4000Window.DataSet dataSet = (GMT4000Window.DataSet)item;
+            return (dataSet.m_DataSet == 0) ? false : !dataSet.m_Nfc;
+        }
+
         public ObservableCollection<MessageFilterAdapter> MessageFilterList
         {
             get { return MessageFilterAdapters; }
