@@ -14,6 +14,7 @@ using SYLELIA.System4000;
 using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Threading;
+using System4000.Properties;
 #endregion
 
 namespace System4000
@@ -122,7 +123,7 @@ namespace System4000
 
         #region Constructor
 
-        public static LanguageCodeEnum ProgLanguage;
+        public static SYLELIA.System4000.LanguageCodeEnum ProgLanguage;
         public const string c_CONFIG_FILENAME = "\\Config4000.xml";
         public const string c_COMPANY_NAME = "\\SYLELIA GmbH";
 
@@ -328,15 +329,15 @@ namespace System4000
             HelpFileFileName = string.Concat(
                 HelpFileFileName, "\\Documents\\", languageLink, "");
 
-            ProgLanguage = languageCode;
+            Enum.TryParse("LANG_" + Languages.GetISOLanguageCode(languageGlobalization).ToUpper(), out ProgLanguage);
 
             Languages.SetLanguageCode(
                 Languages.GetISOLanguageCode(languageGlobalization.ToString()));
 
             // create log message
-            LogClass.Instance.Add_Log(
+            Logging.Log.getInstance().UpdateLog(
                 "Help file: " + fileName + ".",
-                LogClass.Instance.allLogItems);
+                Logging.Log.getInstance().allLogItems);
         }
 
 
