@@ -137,7 +137,7 @@ namespace Singletons
         }
         public static void SetItemVisibility(bool highlightMaxLF)
         {
-            GlobalView dgram = GlobalView.Get();
+            GlobalView dgram = GlobalView.GetInstance();
             if (dgram == null)
                 return;
             // Returns early on a diagram with no items, so an empty diagram is left untouched.
@@ -162,7 +162,7 @@ namespace Singletons
         }
         public static void ResetItemStates()
         {
-            GlobalView dgram = GlobalView.Get();
+            GlobalView dgram = GlobalView.GetInstance();
             if (dgram == null)
                 return;
             if (!(from item in dgram.Items.OfType<GlobalViewItem>() select item).Any())
@@ -187,16 +187,16 @@ namespace Singletons
         }
         public static void RunCalculation(bool allowNormalNodeControl)
         {
-            GlobalView dgram = GlobalView.Get();
+            GlobalView dgram = GlobalView.GetInstance();
             if (dgram == null)
                 return;
             if (!(from item in dgram.Items.OfType<GlobalViewItem>() select item).Any())
                 return;
             dgram.AllowNormalNodeControl = allowNormalNodeControl;
-            GlobalView.Get().TitleText = ResourceStrings.GetString(61102);
-            GlobalView.Get().SubtitleText = ResourceStrings.GetString(61117);
-            GlobalView.Get().TitleColor = GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
-            GlobalView.Get().SubtitleColor = GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
+            GlobalView.GetInstance().TitleText = ResourceStrings.GetString(61102);
+            GlobalView.GetInstance().SubtitleText = ResourceStrings.GetString(61117);
+            GlobalView.GetInstance().TitleColor = GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
+            GlobalView.GetInstance().SubtitleColor = GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
             List<Cable> cableList = new List<Cable>();
             List<CableType> deviceList3 = new List<CableType>();
             List<GlobalViewItem> deviceList = new List<GlobalViewItem>();

@@ -62,7 +62,7 @@ namespace System4000
 
             // The analysis window can change the device list, so the count is announced again
             // after it closes.
-            NotifyPropertyChanged("AnzahlGeraete");
+            OnPropertyChanged("AnzahlGeraete");
         }
 
         #region private void WartungsmodeCommand_Executed(object sender, ExecutedRoutedEventArgs e)

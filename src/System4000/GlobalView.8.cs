@@ -123,7 +123,7 @@ namespace System4000
 
                     // The state set here only affects the display; the same cLED1 command was
                     // queued above for every element type.
-                    switch (testGVI.ElementType)
+                    switch (testGVI.TypeIDExtern)
                     {
                         case GlobalViewItem.ElementType.BackHome:
                             GlobalViewItem.SetLEDTestState(testGVI, GlobalViewItem.LEDTestState.ledSetBackHome);
@@ -256,8 +256,8 @@ namespace System4000
                         foreach (GlobalViewItem gVI in System4000.UPC.readerwriterlib_bravitix.FindLogicalChildren<GlobalViewItem>(((MainWindow.MainDockPanel)App.Current.MainWindow).GetGlobalView()))
                         {
                             ((GlobalViewItem.Config)gVI.Tag).Reset();
-                            gVI.UploadSettingsFromConfig(gVI, true, (gVI.ElementType == GlobalViewItem.ElementType.Earthing));
-                            gVI.ComputeMinMaxValues((gVI.ElementType == GlobalViewItem.ElementType.Earthing), true);
+                            gVI.UploadSettingsFromConfig(gVI, true, (gVI.TypeIDExtern == GlobalViewItem.ElementType.Earthing));
+                            gVI.ComputeMinMaxValues((gVI.TypeIDExtern == GlobalViewItem.ElementType.Earthing), true);
                         }
 
                         // The layout is updated before the full property-change notification so

@@ -405,6 +405,9 @@ namespace System4000
         #region Konstruktor
         public GlobalView()
         {
+            instance = this;
+            globalViewHelpClass = GlobalViewHelpClass.GetInstance();
+
             // A dummy item stands in for the ring LED indicator display. It is configured before
             // the scale is read and before the proxy setup runs.
             GlobalViewItem dummyItem = new GlobalViewItem();

@@ -125,7 +125,7 @@ namespace System4000
         static public bool IsConfigurationDual()
         {
             // Only items of the active view are checked, not those of other views.
-            List<GlobalViewItem> globalViewItems = currentGlobalView.ViewTree.ActiveView.Root.ViewModel.GlobalViewItems.Where((item) => (((GlobalViewItem)item).IsConfigDualOk == true)).ToList();
+            List<GlobalViewItem> globalViewItems = GlobalView.GetInstance().ViewTree.ActiveView.Root.ViewModel.GlobalViewItems.Where((item) => (((GlobalViewItem)item).IsConfigDualOk == true)).ToList();
 
             if (globalViewItems.Count > 0)
                  return true;
@@ -143,7 +143,7 @@ namespace System4000
 
             if (_allViews == true)
             {
-                using (IEnumerator<Node<System4000.View.ViewElement>> nodIt = currentGlobalView.ViewTree.ActiveView.Root.NodeList.GetEnumerator())
+                using (IEnumerator<Node<System4000.View.ViewElement>> nodIt = GlobalView.GetInstance().ViewTree.ActiveView.Root.NodeList.GetEnumerator())
                 {
                     while (nodIt.MoveNext() == true)
                     {
@@ -162,7 +162,7 @@ namespace System4000
                                 {
                                     // Compares against the node, so items of the active view are
                                     // skipped when it is excluded.
-                                    if (currentGlobalView.ViewTree.ActiveView != currentNode)  // Add only if IT IS NOT the active view
+                                    if (GlobalView.GetInstance().ViewTree.ActiveView != currentNode)  // Add only if IT IS NOT the active view
                                         globalViewItems.Add(item);
                                 }
                             }
@@ -174,7 +174,7 @@ namespace System4000
             {
                 // In this branch the active view's items are taken as they are, including those
                 // not configured, and _includingActView has no effect.
-                globalViewItems.AddRange(currentGlobalView.ViewTree.ActiveView.ViewModel.GlobalViewItems);
+                globalViewItems.AddRange(GlobalView.GetInstance().ViewTree.ActiveView.ViewModel.GlobalViewItems);
             }
 
             // The same item may appear in more than one node, so duplicates are removed before
@@ -188,7 +188,7 @@ namespace System4000
         /// </summary>
         static public bool HaveConfigurationFBF()
         {
-            IEnumerable<GlobalViewItem> gvItems = currentGlobalView.Items.OfType<GlobalViewItem>();
+            IEnumerable<GlobalViewItem> gvItems = GlobalView.GetInstance().Items.OfType<GlobalViewItem>();
 
             List<GlobalViewItem> items = gvItems.Where(item => item.BusConfigType == BusType.FBF).ToList();
 
@@ -203,7 +203,7 @@ namespace System4000
         /// </summary>
         static public bool HaveConfigurationFBA()
         {
-            IEnumerable<GlobalViewItem> gvItems = currentGlobalView.Items.OfType<GlobalViewItem>();
+            IEnumerable<GlobalViewItem> gvItems = GlobalView.GetInstance().Items.OfType<GlobalViewItem>();
 
             List<GlobalViewItem> items = gvItems.Where(item => item.BusConfigType == BusType.FBA).ToList();
 
@@ -218,7 +218,7 @@ namespace System4000
         /// </summary>
         static public bool HaveConfigurationGMT()
         {
-            IEnumerable<GlobalViewItem> gvItems = currentGlobalView.Items.OfType<GlobalViewItem>();
+            IEnumerable<GlobalViewItem> gvItems = GlobalView.GetInstance().Items.OfType<GlobalViewItem>();
 
             List<GlobalViewItem> items = gvItems.Where(item => item.BusConfigType == BusType.GMT).ToList();
 
@@ -234,7 +234,7 @@ namespace System4000
         /// </summary>
         static public GlobalViewItem GetGlobalItem(byte _devAdr)
         {
-            List<GlobalViewItem> globalViewItems = currentGlobalView.Items.OfType<GlobalViewItem>().Where(item => item.DevAddress.Equals(_devAdr)).ToList<GlobalViewItem>();
+            List<GlobalViewItem> globalViewItems = GlobalView.GetInstance().Items.OfType<GlobalViewItem>().Where(item => item.DevAddress.Equals(_devAdr)).ToList<GlobalViewItem>();
 
             // Returns null both when no item has this address and when several share it.
             return ((globalViewItems.Count == 1) == true) ? globalViewItems.First<GlobalViewItem>() : null;

@@ -16,7 +16,7 @@ namespace System4000
 		/// Delegates to the static IsElementType_Protocol2 so instance and type-only checks share
 		/// one rule.
 		/// </summary>
-		public bool IsElementType_Protocol => IsElementType_Protocol2(ElementType);
+		public bool IsElementType_Protocol => IsElementType_Protocol2(TypeIDExtern);
 
 		/// <summary>
 		/// Static so callers holding only an ElementType can test it without a GlobalViewItem; the
@@ -31,26 +31,26 @@ namespace System4000
 		/// WELVIREL4000_AddOn, WELVIREL4000_Volumenstrom, WELVIREL7000_I9 and Module_Relay also appear in
 		/// IsElementType_CanConnectToAddOn, so each of these passes both checks.
 		/// </summary>
-		public bool IsElementType_AddOn => (ElementType == ElementType.WELVIREL4000_AddOn ||
-                                            ElementType == ElementType.WELVIREL4000_Volumenstrom ||
-                                            ElementType == ElementType.WELVIREL7000_I9 ||
-                                            ElementType == ElementType.Module_Relay);
+		public bool IsElementType_AddOn => (TypeIDExtern == ElementType.WELVIREL4000_AddOn ||
+                                            TypeIDExtern == ElementType.WELVIREL4000_Volumenstrom ||
+                                            TypeIDExtern == ElementType.WELVIREL7000_I9 ||
+                                            TypeIDExtern == ElementType.Module_Relay);
 
-		public bool IsElementType_CanConnectToAddOn => (ElementType == ElementType.WELVIREL4000_AddOn ||
-														ElementType == ElementType.WELVIREL4000_Volumenstrom ||
-														ElementType == ElementType.WELVIREL4000_Set ||
-														ElementType == ElementType.Module_Relay ||
-														ElementType == ElementType.Module_Limiter ||
-														ElementType == ElementType.WELVIREL7000_I9 ||
-														ElementType == ElementType.WELVIREL7000_I3 ||
-														ElementType == ElementType.WELVIREL7000_I5);
+		public bool IsElementType_CanConnectToAddOn => (TypeIDExtern == ElementType.WELVIREL4000_AddOn ||
+														TypeIDExtern == ElementType.WELVIREL4000_Volumenstrom ||
+														TypeIDExtern == ElementType.WELVIREL4000_Set ||
+														TypeIDExtern == ElementType.Module_Relay ||
+														TypeIDExtern == ElementType.Module_Limiter ||
+														TypeIDExtern == ElementType.WELVIREL7000_I9 ||
+														TypeIDExtern == ElementType.WELVIREL7000_I3 ||
+														TypeIDExtern == ElementType.WELVIREL7000_I5);
 
-		public bool IsElementType_QUADANOR => (ElementType == ElementType.UPC_QUADANOR ||
-										  (ElementType == ElementType.WELVIREL7000_US) ||
-										(ElementType == ElementType.Device_Modbus));
+		public bool IsElementType_QUADANOR => (TypeIDExtern == ElementType.UPC_QUADANOR ||
+										  (TypeIDExtern == ElementType.WELVIREL7000_US) ||
+										(TypeIDExtern == ElementType.Device_Modbus));
 
-		public bool IsElementType_PRIRORIO => ElementType == ElementType.WELVIREL7000_PT ||
-                                         ElementType == ElementType.WELVIREL7000_I6;
+		public bool IsElementType_PRIRORIO => TypeIDExtern == ElementType.WELVIREL7000_PT ||
+                                         TypeIDExtern == ElementType.WELVIREL7000_I6;
 
 		/// <summary>
 		/// Same two types as the instance property IsElementType_PRIRORIO, usable without an item
@@ -58,9 +58,9 @@ namespace System4000
 		/// </summary>
 		public static bool IsElementType_PRIRORIO_Function(ElementType _type) => _type == ElementType.WELVIREL7000_I6 || _type == ElementType.WELVIREL7000_PT;
 
-		public bool IsElementType_IRAS => IsElementType_IRAS2(ElementType);
+		public bool IsElementType_IRAS => IsElementType_IRAS2(TypeIDExtern);
 
-		public bool IsElementType_Knoten => (ElementType == ElementType.UPC_Knoten);
+		public bool IsElementType_Knoten => (TypeIDExtern == ElementType.UPC_Knoten);
 
 		public bool IsElementType_CanConnectToKnoten
 		{
@@ -74,7 +74,7 @@ namespace System4000
 					IsElementType_SHP2000)
 				{ return false; };
 
-				switch (ElementType)
+				switch (TypeIDExtern)
 				{
 					case ElementType.Device_Modbus:
 					case ElementType.Link_USB:
@@ -123,7 +123,7 @@ namespace System4000
 				if (IsElementType_NAK2000)
 				{ return false; }
 
-				switch (ElementType)
+				switch (TypeIDExtern)
 				{
 					case ElementType.Device_ModulBetrieb:
 					case ElementType.Device_NSK4000:
@@ -146,7 +146,7 @@ namespace System4000
 				if (IsElementType_NAK2000)
 				{ return false; }
 
-				switch (ElementType)
+				switch (TypeIDExtern)
 				{
 					case ElementType.Device_ModulBetrieb:
 					case ElementType.Device_NSK4000:
@@ -172,7 +172,7 @@ namespace System4000
 				// Device_ModulBetrieb and Device_Modbus are absent here but present in
 				// IsElementType_CanEditDevAdr, so their address can be edited but not set by this
 				// path.
-				switch (ElementType)
+				switch (TypeIDExtern)
 				{
 					case ElementType.Device_NSK4000:
 					case ElementType.Device_NAK4000:
@@ -193,7 +193,7 @@ namespace System4000
 		{
 			get
 			{
-				switch (ElementType)
+				switch (TypeIDExtern)
 				{
 					case ElementType.Device_ModulBetrieb:
 					case ElementType.Device_Modbus:
@@ -209,26 +209,26 @@ namespace System4000
 		}
 
 		public bool IsElementType_Adapter =>
-									(ElementType == ElementType.WELVIREL7000_Adapter7 ||
-									ElementType == ElementType.WELVIREL7000_Adapter2 ||
-									ElementType == ElementType.WELVIREL7000_Adapter3 ||
-									ElementType == ElementType.WELVIREL7000_Adapter4 ||
-									ElementType == ElementType.WELVIREL7000_Adapter1 ||
-									ElementType == ElementType.WELVIREL7000_Adapter5 ||
-									ElementType == ElementType.WELVIREL7000_Adapter6 ||
-									ElementType == ElementType.WELVIREL7000_Adapter8 ||
-									ElementType == ElementType.WELVIREL7000_Adapter9 ||
-									ElementType == ElementType.WELVIREL7000_Adapter10 ||
-									ElementType == ElementType.WELVIREL7000_Adapter11 ||
-									ElementType == ElementType.WELVIREL7000_Adapter12 ||
-									ElementType == ElementType.WELVIREL7000_Adapter13 ||
-									ElementType == ElementType.WELVIREL7000_Adapter14 ||
-									ElementType == ElementType.WELVIREL7000_Adapter15 ||
-									ElementType == ElementType.WELVIREL7000_Adapter16);
+									(TypeIDExtern == ElementType.WELVIREL7000_Adapter7 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter2 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter3 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter4 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter1 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter5 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter6 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter8 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter9 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter10 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter11 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter12 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter13 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter14 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter15 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter16);
 
 		// Adapter Eingang am Stammanschluss
 		public bool IsElementType_Adapter_IN =>
-									 ElementType == ElementType.WELVIREL7000_Adapter7;
+									 TypeIDExtern == ElementType.WELVIREL7000_Adapter7;
 
 		/// <summary>
 		/// Every adapter type except WELVIREL7000_Adapter7; together with IsElementType_Adapter_IN this
@@ -236,21 +236,21 @@ namespace System4000
 		/// to IsElementType_Adapter and to one of these two.
 		/// </summary>
 		public bool IsElementType_Adapter_OUT =>
-									(ElementType == ElementType.WELVIREL7000_Adapter2 ||
-									ElementType == ElementType.WELVIREL7000_Adapter3 ||
-									ElementType == ElementType.WELVIREL7000_Adapter4 ||
-									ElementType == ElementType.WELVIREL7000_Adapter1 ||
-									ElementType == ElementType.WELVIREL7000_Adapter5 ||
-									ElementType == ElementType.WELVIREL7000_Adapter6 ||
-									ElementType == ElementType.WELVIREL7000_Adapter8 ||
-									ElementType == ElementType.WELVIREL7000_Adapter9 ||
-									ElementType == ElementType.WELVIREL7000_Adapter10 ||
-									ElementType == ElementType.WELVIREL7000_Adapter11 ||
-									ElementType == ElementType.WELVIREL7000_Adapter12 ||
-									ElementType == ElementType.WELVIREL7000_Adapter13 ||
-									ElementType == ElementType.WELVIREL7000_Adapter14 ||
-									ElementType == ElementType.WELVIREL7000_Adapter15 ||
-									ElementType == ElementType.WELVIREL7000_Adapter16);
+									(TypeIDExtern == ElementType.WELVIREL7000_Adapter2 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter3 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter4 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter1 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter5 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter6 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter8 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter9 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter10 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter11 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter12 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter13 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter14 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter15 ||
+									TypeIDExtern == ElementType.WELVIREL7000_Adapter16);
 
 		/// <summary>
 		/// Throws NullReferenceException when item is null. True only for the twelve listed WELVIREL4000

@@ -22,7 +22,7 @@ namespace System4000
                 if (!value.Equals(_typeIDExtern))
                 {
                     _typeIDExtern = value;
-                    this.RaisePropertyChanged("TypeIDExtern");
+                    this.OnPropertyChanged("TypeIDExtern");
                 }
             }
         }
@@ -37,7 +37,7 @@ namespace System4000
                 if (!Equals(value, _detailViewTyp))
                 {
                     _detailViewTyp = value;
-                    this.RaisePropertyChanged("DetailViewTyp");
+                    this.OnPropertyChanged("DetailViewTyp");
                 }
             }
         }
@@ -89,7 +89,7 @@ namespace System4000
                 {
                     GlobalView.Config_PCLoop_TextCollection.Add(this.DevAdrShow, oldQUAVIDEXInfo);
                 }
-                this.RaisePropertyChanged("DevName");
+                this.OnPropertyChanged("DevName");
             }
         }
         #endregion
@@ -159,7 +159,7 @@ namespace System4000
                     return;
                 }
                 this.devAdrShow = value;
-                this.RaisePropertyChanged("DevAdrShow");
+                this.OnPropertyChanged("DevAdrShow");
             }
         }
         #endregion
@@ -178,7 +178,7 @@ namespace System4000
                     return;
                 }
                 this.isDeviceInfoSet = value;
-                this.RaisePropertyChanged("IsDeviceInfoSet");
+                this.OnPropertyChanged("IsDeviceInfoSet");
             }
         }
         #endregion
@@ -213,7 +213,7 @@ namespace System4000
                 // The console trace reads DevAdr, which also updates DevAdrShow. It also reads a
                 // field of the new value, so that value must not be null.
                 Console.WriteLine(this.DevAdr.ToString() + " > " + this.deviceInfoSpecific.KDF_CRC16.ToString());
-                this.RaisePropertyChanged("DeviceInfoSpecific");
+                this.OnPropertyChanged("DeviceInfoSpecific");
             }
         }
         #endregion
@@ -229,7 +229,7 @@ namespace System4000
             set
             {
                 this.dualAlveTroe = value;
-                this.RaisePropertyChanged("DualAlveTroe");
+                this.OnPropertyChanged("DualAlveTroe");
             }
         }
         #endregion
@@ -244,7 +244,7 @@ namespace System4000
             private set
             {
                 this.voltage = value;
-                this.RaisePropertyChanged("Voltage");
+                this.OnPropertyChanged("Voltage");
             }
         }
 
@@ -260,7 +260,7 @@ namespace System4000
             set
             {
                 this.linkerList = value;
-                this.RaisePropertyChanged("LinkerList");
+                this.OnPropertyChanged("LinkerList");
             }
         }
         #endregion
@@ -291,7 +291,7 @@ namespace System4000
                 // GlobalViewItemValidation is called up to twice. The OK and error border colours
                 // give a thin stroke of 2, and any other validation result gives 8.
                 this.RectangleStrokeThickness = (GlobalView.GlobalViewItemValidation(this) == GlobalView.c_BOARDERCOLOR_OF_OK_GVI || GlobalView.GlobalViewItemValidation(this) == GlobalView.c_BOARDERCOLOR_OF_ERROR_GVI) ? 2 : 8;
-                this.RaisePropertyChanged("RectangleColor");
+                this.OnPropertyChanged("RectangleColor");
             }
         }
         #endregion
@@ -310,7 +310,7 @@ namespace System4000
                     return;
                 }
                 this.rectangleStrokeThickness = value;
-                this.RaisePropertyChanged("RectangleStrokeThickness");
+                this.OnPropertyChanged("RectangleStrokeThickness");
             }
         }
         #endregion
@@ -335,7 +335,7 @@ namespace System4000
             set
             {
                 this.eventMemory = value;
-                this.RaisePropertyChanged("EventMemory");
+                this.OnPropertyChanged("EventMemory");
             }
         }
         #endregion
@@ -359,7 +359,7 @@ namespace System4000
                 // field has already changed.
                 UPC.CONFIG.LoopDevices.LoopDevice loopDevice = UPC.CONFIG.LoopDevices.LoopDevice.GetLoopDeviceByName(GlobalView.item_PrepareStringToShowInListbox(this.DevAdr, false), UPC.CONFIG.UPCConfig.Config.Devices);
                 loopDevice.SetLanguage((int)this.sysTextLanguage);
-                this.RaisePropertyChanged("SysTextLanguage");
+                this.OnPropertyChanged("SysTextLanguage");
             }
         }
         #endregion
@@ -378,10 +378,10 @@ namespace System4000
                     return;
                 }
                 this.knotenTyp = value;
-                this.RaisePropertyChanged("KnotenTyp");
+                this.OnPropertyChanged("KnotenTyp");
                 // DevName is raised as well so that bindings refresh the name after the node type
                 // changes.
-                this.RaisePropertyChanged("DevName");
+                this.OnPropertyChanged("DevName");
             }
         }
         #endregion
@@ -400,7 +400,7 @@ namespace System4000
                     return;
                 }
                 this.knotenTypConnected = value;
-                this.RaisePropertyChanged("KnotenTypConnected");
+                this.OnPropertyChanged("KnotenTypConnected");
             }
         }
         #endregion
@@ -428,8 +428,8 @@ namespace System4000
                 // The address is stored and notified without an equality check. DevAdrShow is
                 // raised because the device view shows this address.
                 this.welvirelDevAdr = value;
-                this.RaisePropertyChanged("WelvirelDevAdr");
-                this.RaisePropertyChanged("DevAdrShow");
+                this.OnPropertyChanged("WelvirelDevAdr");
+                this.OnPropertyChanged("DevAdrShow");
             }
         }
         #endregion
@@ -445,8 +445,8 @@ namespace System4000
             {
                 // DevAdrShow is raised because the device view shows ProcDevAdr for PC loop items.
                 this.procDevAdr = value;
-                this.RaisePropertyChanged("ProcDevAdr");
-                this.RaisePropertyChanged("DevAdrShow");
+                this.OnPropertyChanged("ProcDevAdr");
+                this.OnPropertyChanged("DevAdrShow");
             }
         }
         #endregion
@@ -461,7 +461,7 @@ namespace System4000
             set
             {
                 this.selfPowered = value;
-                this.RaisePropertyChanged("SelfPowered");
+                this.OnPropertyChanged("SelfPowered");
             }
         }
         #endregion
@@ -480,7 +480,7 @@ namespace System4000
                     return;
                 }
                 isNewFirmwareExisting = value;
-                this.RaisePropertyChanged("IsNewFirmwareExisting");
+                this.OnPropertyChanged("IsNewFirmwareExisting");
             }
         }
         #endregion
@@ -499,7 +499,7 @@ namespace System4000
                     return;
                 }
                 isPasswordOk = value;
-                this.RaisePropertyChanged("IsPasswordOk");
+                this.OnPropertyChanged("IsPasswordOk");
             }
         }
         #endregion
@@ -525,7 +525,7 @@ namespace System4000
                     // DrawRectangleBySetBrush does to this item when cable lengths are turned on.
                     Brush colorSolid = GlobalView.DrawRectangleBySetBrush(this, "", "", isShowCableLengt);
                 }
-                this.RaisePropertyChanged("IsShowCableLengt");
+                this.OnPropertyChanged("IsShowCableLengt");
             }
         }
         #endregion
@@ -544,7 +544,7 @@ namespace System4000
                     return;
                 }
                 isShowCableLengtVoltage = value;
-                this.RaisePropertyChanged("IsShowCableLengtVoltage");
+                this.OnPropertyChanged("IsShowCableLengtVoltage");
             }
         }
         #endregion
@@ -563,7 +563,7 @@ namespace System4000
                     return;
                 }
                 isShowCableLength_Iso_Self = value;
-                this.RaisePropertyChanged("IsShowCableLength_Iso_Self");
+                this.OnPropertyChanged("IsShowCableLength_Iso_Self");
             }
         }
         #endregion
@@ -582,7 +582,7 @@ namespace System4000
                     return;
                 }
                 cableLengtVoltage_Start = value;
-                this.RaisePropertyChanged("CableLengtVoltage_Start");
+                this.OnPropertyChanged("CableLengtVoltage_Start");
             }
         }
         #endregion
@@ -612,7 +612,7 @@ namespace System4000
                 {
                     cableLengtVoltage_UB1_QUIESCENT = "";
                 }
-                this.RaisePropertyChanged("CableLengtVoltage_UB1_QUIESCENT");
+                this.OnPropertyChanged("CableLengtVoltage_UB1_QUIESCENT");
             }
         }
         #endregion
@@ -637,7 +637,7 @@ namespace System4000
                 {
                     cableLengtVoltage_UB1_FIRE = "";
                 }
-                this.RaisePropertyChanged("CableLengtVoltage_UB1_FIRE");
+                this.OnPropertyChanged("CableLengtVoltage_UB1_FIRE");
             }
         }
         #endregion

@@ -20,7 +20,7 @@ namespace System4000 {
             set {
                 if (double.TryParse(value.Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double d)) cableLengtVoltage_UB1_LAMPTEST = d > 0 ? value : "0";
                 else cableLengtVoltage_UB1_LAMPTEST = "";
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -33,7 +33,7 @@ namespace System4000 {
             set {
                 if (double.TryParse(value.Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double d)) cableLengtVoltage_UB2_QUIESCENT = d > 0 ? value : "0";
                 else cableLengtVoltage_UB2_QUIESCENT = "";
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -42,7 +42,7 @@ namespace System4000 {
             set {
                 if (double.TryParse(value.Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double d)) cableLengtVoltage_UB2_FIRE = d > 0 ? value : "0";
                 else cableLengtVoltage_UB2_FIRE = "";
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -55,7 +55,7 @@ namespace System4000 {
             set {
                 if (double.TryParse(value.Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double d)) cableLengtVoltage_UB2_LAMPTEST = d > 0 ? value : "0";
                 else cableLengtVoltage_UB2_LAMPTEST = "";
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -68,7 +68,7 @@ namespace System4000 {
             set {
                 if (isIsoModulConnected == value) return;
                 isIsoModulConnected = value;
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -77,7 +77,7 @@ namespace System4000 {
             set {
                 if (isSelfSupplied == value) return;
                 isSelfSupplied = value;
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -93,7 +93,7 @@ namespace System4000 {
             get => cableLengtCurrent_UB1_QUIESCENT;
             set {
                 cableLengtCurrent_UB1_QUIESCENT = CableLengtVoltage_UB1_QUIESCENT == "0" ? "0" : value;
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -102,14 +102,14 @@ namespace System4000 {
             get => cableLengtCurrent_UB1_FIRE;
             set {
                 cableLengtCurrent_UB1_FIRE = CableLengtVoltage_UB1_FIRE == "0" ? "0" : value;
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
         public string CableLengtCurrent_UB1_LAMPTEST {
             get => cableLengtCurrent_UB1_LAMPTEST;
             set {
                 cableLengtCurrent_UB1_LAMPTEST = CableLengtVoltage_UB1_LAMPTEST == "0" ? "0" : value;
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -117,7 +117,7 @@ namespace System4000 {
             get => cableLengtCurrent_UB2_QUIESCENT;
             set {
                 cableLengtCurrent_UB2_QUIESCENT = CableLengtVoltage_UB2_QUIESCENT == "0" ? "0" : value;
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -125,14 +125,14 @@ namespace System4000 {
             get => cableLengtCurrent_UB2_FIRE;
             set {
                 cableLengtCurrent_UB2_FIRE = CableLengtVoltage_UB2_FIRE == "0" ? "0" : value;
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
         public string CableLengtCurrent_UB2_LAMPTEST {
             get => cableLengtCurrent_UB2_LAMPTEST;
             set {
                 cableLengtCurrent_UB2_LAMPTEST = CableLengtVoltage_UB2_LAMPTEST == "0" ? "0" : value;
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -143,7 +143,7 @@ namespace System4000 {
             set {
                 if (compressed_Read == value) return;
                 compressed_Read = value;
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -152,7 +152,7 @@ namespace System4000 {
             set {
                 if (compressed_Write == value) return;
                 compressed_Write = value;
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
         /// <summary>
@@ -164,7 +164,7 @@ namespace System4000 {
             set {
                 if (modbusAdapterList == value) return;
                 modbusAdapterList = value;
-                RaisePropertyChanged();
+                OnPropertyChanged();
             }
         }
 

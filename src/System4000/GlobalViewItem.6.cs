@@ -34,5 +34,10 @@ namespace System4000 {
 			add { propertyChangedHandler += value; }
 			remove { propertyChangedHandler -= value; }
 		}
+
+		public void OnPropertyChanged(string _propertyName)
+		{
+			propertyChangedHandler?.Invoke(this, new PropertyChangedEventArgs(_propertyName));
+		}
 	}
 }

@@ -57,7 +57,7 @@ namespace System4000
 			this.m_popUpTimer = dispatcherTimer;
 			this.m_popUpTimer.Tick += this.m_popUpTimer_Tick;
 			this.m_GlobalViewItem = _globalViewItem;
-			this.m_GlobalViewHelpClass = GlobalView.getInstance().globalViewHelpClass;
+			this.m_GlobalViewHelpClass = GlobalView.GetInstance().globalViewHelpClass;
 			GlobalViewHelpClass.CheckIfDeviceConnectEvent += this.GlobalViewHelpClass_CheckIfDeviceConnectEvent;
 			this.DataContext = this;
 			this.m_loadAutomatic = _loadAutomatic;
@@ -120,7 +120,7 @@ namespace System4000
 			if (this.m_isKDFDownload)
 			{
 				this.m_isKDFDownload = false;
-				GlobalView view = GlobalView.getInstance();
+				GlobalView view = GlobalView.GetInstance();
 				view.globalViewHelpClass.StopDataAfterLogin(this.m_GlobalViewItem);
 				List<GlobalViewItem> items = view.GetDevices(false).Where((GlobalViewItem t) => t.IsSelected).ToList<GlobalViewItem>();
 				if (items.Any<GlobalViewItem>())
@@ -149,8 +149,8 @@ namespace System4000
 									this.m_GlobalViewHelpClass.ResetSlaveAddresses();
 									view.CloseAllConnection(false, false);
 								}
-								List<GlobalViewItem> smdMasters = GlobalView.getInstance().Children.OfType<GlobalViewItem>().Where((GlobalViewItem t) => t.IsSMDEasyDriveMaster).ToList<GlobalViewItem>();
-								List<GlobalViewItem> smdDevices = GlobalView.getInstance().Children.OfType<GlobalViewItem>().Where((GlobalViewItem t) => t.ExProtocoll == GlobalViewItem.EXTPROT_ENUM.SMD).Reverse<GlobalViewItem>().ToList<GlobalViewItem>();
+								List<GlobalViewItem> smdMasters = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where((GlobalViewItem t) => t.IsSMDEasyDriveMaster).ToList<GlobalViewItem>();
+								List<GlobalViewItem> smdDevices = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where((GlobalViewItem t) => t.ExProtocoll == GlobalViewItem.EXTPROT_ENUM.SMD).Reverse<GlobalViewItem>().ToList<GlobalViewItem>();
 								if (smdMasters.Any<GlobalViewItem>())
 								{
 									foreach (GlobalViewItem smdMaster in smdMasters)
@@ -161,7 +161,7 @@ namespace System4000
 										// item in Children order the first candidate.
 										foreach (GlobalViewItem smdSlave in smdDevices.Where((GlobalViewItem t) => !t.IsLinked))
 										{
-											GlobalView.getInstance().LinkDevices(smdSlave, smdMaster, LinkerTypEnum.Busmaster, LinkerTypEnum.None, Link.c_DefaultLinkColor);
+											GlobalView.GetInstance().LinkDevices(smdSlave, smdMaster, LinkerTypEnum.Busmaster, LinkerTypEnum.None, Link.c_DefaultLinkColor);
 											break;
 										}
 									}
@@ -262,14 +262,14 @@ namespace System4000
 			this.m_isKDFUpload = true;
 			List<GlobalViewItem> listMasterItems = GlobalViewHelpClass.ListMasterItems;
 			listMasterItems.Remove(this.m_GlobalViewItem);
-			GlobalView view = GlobalView.getInstance();
+			GlobalView view = GlobalView.GetInstance();
 			// When this device is part of a multi-selection, the window closes and the upload is
 			// handed to the iterative upload over all selected items.
 			bool flag = view.SelectedItems.Contains(this.m_GlobalViewItem) && view.SelectedItems.Count > 1;
 			if (flag)
 			{
 				this.Close();
-				GlobalView.getInstance().UploadDataIterative();
+				GlobalView.GetInstance().UploadDataIterative();
 			}
 			else
 			{
@@ -480,7 +480,7 @@ namespace System4000
 			GlobalViewHelpClass.CreateDataset_Uplaod(_globalViewItem, false, false);
 			GlobalViewHelpClass.ClearLinerAndFilterList(_globalViewItem);
 			GlobalViewHelpClass.CloseAllConnectionWithClearBuffer(_globalViewItem);
-			GlobalView.getInstance().ViewModel.UpdateLinkColor(_globalViewItem);
+			GlobalView.GetInstance().ViewModel.UpdateLinkColor(_globalViewItem);
 		}
 
 		/// <summary>
@@ -671,11 +671,11 @@ namespace System4000
 					CommonClass.RefreshDevice(owner.m_GlobalViewItem);
 					GlobalViewHelpClass.CreateDataset_Uplaod(owner.m_GlobalViewItem, false, false);
 					GlobalViewHelpClass.RefreshAllItems();
-					GlobalView.getInstance().UpdateLayout();
+					GlobalView.GetInstance().UpdateLayout();
 					GlobalViewHelpClass.ClearLinerAndFilterList(owner.m_GlobalViewItem);
 					CommonClass.SetActBusAdrForSubDevices(owner.m_GlobalViewItem);
 					GlobalViewHelpClass.CloseAllConnectionWithClearBuffer(owner.m_GlobalViewItem);
-					GlobalView.getInstance().ViewModel.UpdateLinkColor(owner.m_GlobalViewItem);
+					GlobalView.GetInstance().ViewModel.UpdateLinkColor(owner.m_GlobalViewItem);
 					this.Context.SelectedItem.UpdateToolTip();
 					// An automatic read closes the window right away. A manual read shows the
 					// popup, and the timer closes it later.

@@ -512,7 +512,7 @@ namespace System4000
         #region öffentliche Methoden        
         public static void ClearAllLinkErrors()
         {
-            GlobalView globalView = GlobalView.CurrentGlobalView;
+            GlobalView globalView = GlobalView.GetInstance();
             // These bulk operations do nothing while the current global view is the main window
             // itself, or when it holds no Link children.
             if (globalView == Application.Current.MainWindow)
@@ -535,7 +535,7 @@ namespace System4000
 
         public static void StrokeThicknessAllLinks(double _strokeThickness, bool _andAnalyse)
         {
-            GlobalView globalView = GlobalView.CurrentGlobalView;
+            GlobalView globalView = GlobalView.GetInstance();
             if (globalView == Application.Current.MainWindow)
             {
                 return;
@@ -559,7 +559,7 @@ namespace System4000
 
         public static void DashedAllLines(List<double> _dash, bool _andAnalyse)
         {
-            GlobalView globalView = GlobalView.CurrentGlobalView;
+            GlobalView globalView = GlobalView.GetInstance();
             if (globalView == Application.Current.MainWindow)
             {
                 return;
@@ -584,7 +584,7 @@ namespace System4000
 
         public static void OpacityAllLinks(double _value, bool _andAnalyse)
         {
-            GlobalView globalView = GlobalView.CurrentGlobalView;
+            GlobalView globalView = GlobalView.GetInstance();
             if (globalView == Application.Current.MainWindow)
             {
                 return;
@@ -710,6 +710,12 @@ namespace System4000
 
         #region INotifyPropertyChanged Members
         public event PropertyChangedEventHandler PropertyChanged;
+
+        private void Upd(string _propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(_propertyName));
+        }
+
         private void DiagramView_RedrawAllLinks()
         {
             globalView.Redraw_LinkPositions();

@@ -722,6 +722,11 @@ namespace System4000
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        private void NotifyPropertyChanged(string _propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(_propertyName));
+        }
+
         private void Hyperlink_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
             // The link opens in the shell's default handler. Handled stops WPF from trying to

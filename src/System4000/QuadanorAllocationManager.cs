@@ -128,7 +128,7 @@ namespace System4000
         {
             try
             {
-                GlobalView view = GlobalView.Instance;
+                GlobalView view = GlobalView.GetInstance();
 
                 if (view == null) return;
 

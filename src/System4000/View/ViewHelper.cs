@@ -35,17 +35,17 @@ namespace System4000.View
 
 		public static ViewElement.ViewTyp GetActViewTyp
 		{
-			get { return GlobalView.GetActGlobalView.ViewHelper.ActView.Data.ViewElementTyp; }
+			get { return GlobalView.GetInstance().ViewHelper.ActView.Data.ViewElementTyp; }
 		}
 
 		public static bool IsActViewRoot
 		{
-			get { return GlobalView.GetActGlobalView.ViewHelper.ActView.IsRoot; }
+			get { return GlobalView.GetInstance().ViewHelper.ActView.IsRoot; }
 		}
 
 		public static Node<ViewElement> GetActView
 		{
-			get { return GlobalView.GetActGlobalView.ViewHelper.ActView; }
+			get { return GlobalView.GetInstance().ViewHelper.ActView; }
 		}
 
 		public Node<ViewElement> ActView
@@ -54,9 +54,9 @@ namespace System4000.View
 			set
 			{
 				_actView = value;
-				GlobalView.GetActGlobalView.ViewControlEnabled =
+				GlobalView.GetInstance().ViewControlEnabled =
 					_actView.Data.ViewElementTyp == ViewElement.ViewTyp.BusView;
-				GlobalView.GetActGlobalView.EnableToolBar(_actView.Data.ViewElementTyp == ViewElement.ViewTyp.BusView || _actView.Data.ViewElementTyp == ViewElement.ViewTyp.SystemConfiguration);
+				GlobalView.GetInstance().EnableToolBar(_actView.Data.ViewElementTyp == ViewElement.ViewTyp.BusView || _actView.Data.ViewElementTyp == ViewElement.ViewTyp.SystemConfiguration);
 				PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ActView"));
 			}
 		}
@@ -98,9 +98,9 @@ namespace System4000.View
 					// InitializeGlobalViewItem to run, then taken off again; the new view shows
 					// them later when it becomes the active view.
 					var item = GlobalView.DeserializeViewElement(v, new Guid(v.Attribute("Id").Value), 0, 0, GlobalView.DeserializeTyp_Enum.View);
-					GlobalView.GetActGlobalView.canvasBack.Children.Add(item);
-					GlobalView.GetActGlobalView.InitializeGlobalViewItem(item);
-					GlobalView.GetActGlobalView.canvasBack.Children.Remove(item);
+					GlobalView.GetInstance().canvasBack.Children.Add(item);
+					GlobalView.GetInstance().InitializeGlobalViewItem(item);
+					GlobalView.GetInstance().canvasBack.Children.Remove(item);
 					fAllViewItems.Add(item);
 					// fAllViewItems and vAllViewItems stay index-aligned so
 					// PostDeserializeViewElement later gets each item together with its own XML.
@@ -123,7 +123,7 @@ namespace System4000.View
 				var fConnections = fViewElements.First().Elements("AllConnections").Elements("Connection");
 				foreach (var con in fConnections)
 				{
-					if (GlobalView.GetActGlobalView.DeserializeConnection(con, false, out var link))
+					if (GlobalView.GetInstance().DeserializeConnection(con, false, out var link))
 					{
 						newView.Connections.Add(link);
 					}
@@ -149,16 +149,16 @@ namespace System4000.View
 			_asyncWindow = true;
 			if (ActView.IsRoot == false)
 			{
-				InfoContainer.InfoEvent(GlobalView.GetActGlobalView, EventArgs.Empty);
+				InfoContainer.InfoEvent(GlobalView.GetInstance(), EventArgs.Empty);
 				// The info items shown are stored in the view being left before the canvas is
 				// cleared, and ShowHiddenElements later loads those of the new view.
 				OnViewReturn();
 				// A view with items on the canvas is saved and kept in the tree; an empty view is
 				// removed from the tree once the parent is active.
-				if (GlobalView.GetActGlobalView.canvasBack.Children.Count > 0)
+				if (GlobalView.GetInstance().canvasBack.Children.Count > 0)
 				{
 					RememberViewItems();
-					GlobalView.GetActGlobalView.ClearView(true, true, true);
+					GlobalView.GetInstance().ClearView(true, true, true);
 					ActView = ActView.GetParent();
 				}
 				else
@@ -171,9 +171,9 @@ namespace System4000.View
 					PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ActView"));
 					RememberViewItems();
 				}
-				ActView.Data.GlobalViewItems.ToList().ForEach(d => GlobalView.GetActGlobalView.canvasBack.Children.Add(d));
-				ActView.Data.Connections.ToList().ForEach(d => GlobalView.GetActGlobalView.canvasBack.Children.Add(d));
-				var globalViewItem = GlobalView.GetActGlobalView.globalViewHelpClass.GlobalViewItem;
+				ActView.Data.GlobalViewItems.ToList().ForEach(d => GlobalView.GetInstance().canvasBack.Children.Add(d));
+				ActView.Data.Connections.ToList().ForEach(d => GlobalView.GetInstance().canvasBack.Children.Add(d));
+				var globalViewItem = GlobalView.GetInstance().globalViewHelpClass.GlobalViewItem;
 				ToolBarKnotenShowView();
 				// UpdateViewItems runs only when the new view has a parent, so returning to the
 				// root skips it.
@@ -182,8 +182,8 @@ namespace System4000.View
 			}
 
 			ShowHiddenElements();
-			GlobalView.GetActGlobalView.RefreshView();
-			InfoContainer.InfoEvent(GlobalView.GetActGlobalView, EventArgs.Empty);
+			GlobalView.GetInstance().RefreshView();
+			InfoContainer.InfoEvent(GlobalView.GetInstance(), EventArgs.Empty);
 
 			_asyncWindow = false;
 			return ActView.GetNodeLevel();
@@ -191,25 +191,25 @@ namespace System4000.View
 
 		private void ShowHiddenElements()
 		{
-			GlobalView.GetActGlobalView.ShowInfoItemOnView.Items.Clear();
+			GlobalView.GetInstance().ShowInfoItemOnView.Items.Clear();
 			foreach (var infoItem in ActView.Data.InformationItemList)
 			{
-				GlobalView.GetActGlobalView.ShowInfoItemOnView.AddInfoItem(infoItem);
+				GlobalView.GetInstance().ShowInfoItemOnView.AddInfoItem(infoItem);
 			}
 		}
 
 		private void OnViewReturn()
 		{
 			ActView.Data.InformationItemList.Clear();
-			ActView.Data.InformationItemList.AddRange(GlobalView.GetActGlobalView.ShowInfoItemOnView.Items.ToList());
+			ActView.Data.InformationItemList.AddRange(GlobalView.GetInstance().ShowInfoItemOnView.Items.ToList());
 		}
 
 		public void RememberViewItems()
 		{
 			if (_asyncWindow)
 			{
-				ActView.Data.GlobalViewItems = new ObservableCollection<GlobalViewItem>(GlobalView.GetActGlobalView.canvasBack.Children.OfType<GlobalViewItem>().ToList());
-				ActView.Data.Connections = new ObservableCollection<Link>(GlobalView.GetActGlobalView.canvasBack.Children.OfType<Link>().ToList());
+				ActView.Data.GlobalViewItems = new ObservableCollection<GlobalViewItem>(GlobalView.GetInstance().canvasBack.Children.OfType<GlobalViewItem>().ToList());
+				ActView.Data.Connections = new ObservableCollection<Link>(GlobalView.GetInstance().canvasBack.Children.OfType<Link>().ToList());
 			}
 		}
 
@@ -302,9 +302,9 @@ namespace System4000.View
 				{
 					var welvirelElements = actViewNode.GetParent().Data.GlobalViewItems
 						.Where(d => d.ID == actViewNode.Data.ParentID).ToList();
-					var welvirelInViews = GlobalView.GetActGlobalView.canvasBack.Children.OfType<GlobalViewItem>()
+					var welvirelInViews = GlobalView.GetInstance().canvasBack.Children.OfType<GlobalViewItem>()
 						.Where(d => d.Typ == GlobalViewItem.ElementType.WELVIREL_IN);
-					var welvirelOutViews = GlobalView.GetActGlobalView.canvasBack.Children.OfType<GlobalViewItem>()
+					var welvirelOutViews = GlobalView.GetInstance().canvasBack.Children.OfType<GlobalViewItem>()
 						.Where(d => d.Typ == GlobalViewItem.ElementType.WELVIREL_OUT);
 					foreach (var welvirelOut in welvirelOutViews)
 					{
@@ -637,14 +637,14 @@ namespace System4000.View
 					// Starting with the second element, the PROC before it is joined to the
 					// PROC_DEF at index i, so the canvas must already hold PROC_DEF elements at
 					// those indexes.
-					var procIn = GlobalView.GetActGlobalView.canvasBack.Children.OfType<GlobalViewItem>()
+					var procIn = GlobalView.GetInstance().canvasBack.Children.OfType<GlobalViewItem>()
 						.Where(d => d.Typ == GlobalViewItem.ElementType.PROC)
 						.ToList()[i - 1];
-					var procOut = GlobalView.GetActGlobalView.canvasBack.Children.OfType<GlobalViewItem>()
+					var procOut = GlobalView.GetInstance().canvasBack.Children.OfType<GlobalViewItem>()
 						.Where(d => d.Typ == GlobalViewItem.ElementType.PROC_DEF)
 						.ToList()[i];
 
-					GlobalView.GetActGlobalView.CreateConnection(procIn, procOut,
+					GlobalView.GetInstance().CreateConnection(procIn, procOut,
 						LinkerTypEnum.Start,
 						LinkerTypEnum.End, Link.c_DefaultLinkColor);
 				}
