@@ -18,7 +18,7 @@ namespace System4000
         /// </summary>
         public enum VerifyingCheckSum_Enum { OK_CHECKSUM, NO_CHECKSUM, FALSE_CHECKSUM }
 
-        public enum UpdateDetailView { Update, LoadUpdate }
+        public enum UpdateDetailView { Update, LoadUpdate, Normal }
 
         #endregion GUNDMember
     }

@@ -185,6 +185,7 @@ namespace System4000
 
                 // An empty save path marks the new project as not yet saved.
                 m_SavePath = "";
+                FileChange = false;
 
                 ((MainWindow.MainDockPanel)App.Current.MainWindow).m_GVFileHandling.SetCurrentGVFileName("");
                 // A null property name tells listeners that all properties may have changed.
@@ -236,6 +237,7 @@ namespace System4000
                     if (LoadFromFile(this, filename))
                     {
                         m_SavePath = filename;
+                        FileChange = false;
 
                         ((MainWindow.MainDockPanel)App.Current.MainWindow).m_GVFileHandling.SetCurrentGVFileName(filename);
 

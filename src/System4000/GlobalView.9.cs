@@ -56,6 +56,7 @@ namespace System4000
                         MainWindow.GetMainWindow().Title = _dialog.SafeFileNames[0];
                         SetGlobalViewProperties(this, System.IO.Path.GetFileName(m_SavePath));
                         m_SaveAsCompleted = true;
+                        FileChange = false;
                     }
                     else
                     {

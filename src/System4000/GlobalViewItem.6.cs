@@ -35,7 +35,7 @@ namespace System4000 {
 			remove { propertyChangedHandler -= value; }
 		}
 
-		public void OnPropertyChanged(string _propertyName)
+		public void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string _propertyName = null)
 		{
 			propertyChangedHandler?.Invoke(this, new PropertyChangedEventArgs(_propertyName));
 		}

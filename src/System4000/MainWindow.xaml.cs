@@ -116,7 +116,7 @@ namespace System4000
 
             // While the global view updates the detail data, the detail expander is disabled.
             // Otherwise it is enabled again and opened.
-            if (globalView.m_updateDetailView)
+            if (globalView.m_updateDetailView != GlobalView.UpdateDetailView.Normal)
             {
                 detailViewExpander.IsEnabled = false;
                 SetDetailViewUB(globalView);
@@ -231,7 +231,7 @@ namespace System4000
         private void MyGlobalView_Loaded(object sender, RoutedEventArgs e)
         {
             // Load Dialogbox languages
-            foreach (GviBoxItem gviLanguageboxItem in GlobalViewHelpClass.GetInstance().GviBoxItems)
+            foreach (GviBoxItem gviLanguageboxItem in GviBoxItemClass.getInstance().gviBoxItemList)
             {
                 ControlsLibrary_UPC.SetEnumValues(gviLanguageboxItem);
             }
@@ -401,7 +401,7 @@ namespace System4000
 
         private void wMain_Closing(object sender, CancelEventArgs e)
         {
-            e.Cancel = GlobalView.AskForCloseProjekt();
+            e.Cancel = !AskForCloseProjekt();
             if (e.Cancel == false)
             {
                 // The setup is written before shutdown. Environment.Exit then ends the process
@@ -741,7 +741,7 @@ namespace System4000
             // ignored.
             if ((uint)e.AddedItems.Count > (uint)0)
             {
-                LanguageCodeEnum selectedLng = LanguageCodeEnum.LANG_NONE;
+                LanguageCodeEnum selectedLng = LanguageCodeEnum.LanguageCodeEnum_MaxValue;
                 string progressbarLng = "";
 
                 // The display text is matched against the displayer keys to find the enum name. If
@@ -774,7 +774,7 @@ namespace System4000
 
                 if (quest.ResultValue == MessageBoxSystem4000.ResultValue_Enum.YES)
                 {
-                    if (GlobalView.AskForCloseProjekt() == false)
+                    if (AskForCloseProjekt())
                     {
 
                         string msg = "";

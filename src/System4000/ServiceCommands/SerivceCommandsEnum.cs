@@ -83,6 +83,7 @@ namespace System4000.ServiceCommands
         SCMD_READ_STATE                 = SCMD_GETDEVICESTATE,
         EXECUTE_READ_FEATURES           = SCMD_GETFEATURES,
         SwitchMaintenanceMode           = SCMD_WARTUNGSMODE,
+        GLOBALVIEW_REPORT               = SCMD_SET_LOGMASK,
 
         // Commands of the tasks whose codes the list above does not hold; their numbers follow
         // on from it and are to be checked against the device firmware.

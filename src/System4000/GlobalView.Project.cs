@@ -1,0 +1,29 @@
+using System;
+using System.Windows.Controls;
+
+namespace System4000
+{
+    public partial class GlobalView
+    {
+        /// <summary>
+        /// Set when items or links are added to or removed from the view after a project was
+        /// loaded, saved or started new; the main window asks to save before closing.
+        /// </summary>
+        public bool FileChange { get; set; }
+
+        protected override void OnVisualChildrenChanged(System.Windows.DependencyObject visualAdded, System.Windows.DependencyObject visualRemoved)
+        {
+            base.OnVisualChildrenChanged(visualAdded, visualRemoved);
+            if (m_LoadingProject == false)
+                FileChange = true;
+        }
+
+        /// <summary>
+        /// The name part of a report file: the date and time the report is saved.
+        /// </summary>
+        public static string NewReportName()
+        {
+            return DateTime.Now.ToString("yyyyMMdd_HHmmss");
+        }
+    }
+}

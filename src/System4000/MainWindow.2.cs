@@ -1,0 +1,109 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using SYLELIA.System4000;
+
+namespace System4000
+{
+    public partial class MainWindow
+    {
+        public MainWindow()
+        {
+            InitializeComponent();
+
+            m_RecentFileCollection = new ObservableCollection<RecentFileName>();
+            LanguageCodeEnum_EmumDisplayer = DataClasses_Help.LanguageCodeEnumEnumDisplayer;
+            SelectedLanguage = App.ProgLanguage;
+
+            Link.UpdateDetailViewEvent += GlobalView_UpdateDetailViewEvent;
+            GlobalViewHelpClass.UpdateReportEvent += GlobalViewHelpClass_UpdateReportEvent;
+            GlobalViewHelpClass.EndReportEvent += GlobalViewHelpClass_EndReportEvent;
+            globalView.SizeChanged += MyGlobalView_SizeChanged;
+            globalView.Loaded += MyGlobalView_Loaded;
+            monitoringElementsDataGrid.Loaded += dgMonitoringElements_Loaded;
+
+            // A project file given at start is opened once the window is shown.
+            string[] args = Environment.GetCommandLineArgs();
+            if (args.Length > 1)
+                openFile = args[1];
+            Loaded += OpenStartFile;
+        }
+
+        public static MainWindow GetMainWindow()
+        {
+            return (MainWindow)Application.Current.MainWindow;
+        }
+
+        private void OpenStartFile(object sender, RoutedEventArgs e)
+        {
+            if (openFile != null)
+                globalView.Open_Executed(null, null);
+        }
+
+        private void MainWindow_Drop(object sender, DragEventArgs e)
+        {
+            // A project file dropped on the window is opened like a file given at start.
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+                if (files.Length > 0)
+                {
+                    openFile = files[0];
+                    globalView.Open_Executed(null, null);
+                }
+            }
+        }
+
+        private void MyRibbon_Loaded(object sender, RoutedEventArgs e)
+        {
+            GetRibbonElements();
+        }
+
+        private void exToolBox_Expanded(object sender, RoutedEventArgs e)
+        {
+            // Undoes exToolBox_Collapsed: the height kept before collapsing comes back with the
+            // splitter.
+            if (GlobalViewHeightBeforeCollapsion.Value > 0)
+                globalViewGrid.RowDefinitions[0].Height = GlobalViewHeightBeforeCollapsion;
+            toolBoxSplitter.Visibility = Visibility.Visible;
+        }
+
+        private void dgDetailView_CableLenght_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            // The three cable-length grids show one row per item: a row selected in one is
+            // selected in the others.
+            DataGrid grid = (DataGrid)sender;
+            foreach (DataGrid other in new[] { cableLengthDataGrid, cableLengthUB1DataGrid, cableLengthUB2DataGrid })
+            {
+                if (other != grid && other.SelectedIndex != grid.SelectedIndex)
+                    other.SelectedIndex = grid.SelectedIndex;
+            }
+        }
+
+        private void OnSizeOfGlobalViewChanged(EventArgs e, Size _newSize)
+        {
+            SizeOfGlobalViewChanged?.Invoke(_newSize, e);
+        }
+
+        private void OnSizeOfGlobalViewContainerChanged(EventArgs e, Size _newSize)
+        {
+            // GlobalView reads the new size from the sender.
+            SizeOfGlobalViewContainerChanged?.Invoke(_newSize, e);
+        }
+
+        private void ShowReport(GlobalViewHelpClass.Report_EventArgs _reportArgs)
+        {
+            reportTextBox.AppendText(_reportArgs.ReportText + Environment.NewLine);
+            reportTextBox.ScrollToEnd();
+
+            // While a report file is being written each report line goes into it as well.
+            if (CanRunReport && FCriptic != null)
+            {
+                FCriptic.WriteLine(_reportArgs.ReportText);
+                FCriptic.Flush();
+            }
+        }
+    }
+}
