@@ -88,22 +88,22 @@ namespace System4000 {
             List<XAttribute> SavedHashAttrNodeLst = _XDocument.Descendants(XNamespace.None.GetName("GlobalViewItem")).Where(x => x.Attribute(XNamespace.None.GetName("HashCode")) != null).Select(x => x.Attribute(XNamespace.None.GetName("HashCode"))).ToList();
             if (SavedHashAttrNodeLst.Any()) {
                 string strSavedHash = SavedHashAttrNodeLst.First().Value;
-                Log.Log.write("hashCode alt berechnet: " + strSavedHash, Log.LogItems.allLogItems);
+                Log.getInstance().UpdateLog("hashCode alt berechnet: " + strSavedHash, Log.getInstance().allLogItems);
                 _XDocument.Descendants(XNamespace.None.GetName("HashCode")).Remove();
                 MD5CryptoServiceProvider hashAlgorithm = new MD5CryptoServiceProvider();
                 byte[] ArrBytes = hashAlgorithm.ComputeHash(UnicodeEncoding.Unicode.GetBytes(_XDocument.ToString()));
                 string _strHashNeu = BitConverter.ToString(ArrBytes).Replace("-", String.Empty).ToUpper(System.Globalization.CultureInfo.InvariantCulture);
-                Log.Log.write("gesparter hashCode: " + _strHashNeu, Log.LogItems.allLogItems);
-                if (_strHashNeu.Equals(strSavedHash.ToUpper(System.Globalization.CultureInfo.InvariantCulture))) return VerifyingCheckSum_Enum.True;
+                Log.getInstance().UpdateLog("gesparter hashCode: " + _strHashNeu, Log.getInstance().allLogItems);
+                if (_strHashNeu.Equals(strSavedHash.ToUpper(System.Globalization.CultureInfo.InvariantCulture))) return VerifyingCheckSum_Enum.OK_CHECKSUM;
                 else {
                     byte[] ArrBytesAlt = hashAlgorithm.ComputeHash(Encoding.UTF8.GetBytes(_XDocument.ToString()));
                     string s = BitConverter.ToString(ArrBytesAlt).Replace("-", String.Empty).ToUpper(System.Globalization.CultureInfo.InvariantCulture);
-                    Log.Log.write("gesparter hashCode neu: " + s, Log.LogItems.allLogItems);
-                    return s.Equals(strSavedHash.ToUpper(System.Globalization.CultureInfo.InvariantCulture)) ? VerifyingCheckSum_Enum.True : VerifyingCheckSum_Enum.False;
+                    Log.getInstance().UpdateLog("gesparter hashCode neu: " + s, Log.getInstance().allLogItems);
+                    return s.Equals(strSavedHash.ToUpper(System.Globalization.CultureInfo.InvariantCulture)) ? VerifyingCheckSum_Enum.OK_CHECKSUM : VerifyingCheckSum_Enum.FALSE_CHECKSUM;
                 }
             } else {
-                Log.Log.write("Kein hashCode gesparter", Log.LogItems.allLogItems);
-                return VerifyingCheckSum_Enum.Unknown;
+                Log.getInstance().UpdateLog("Kein hashCode gesparter", Log.getInstance().allLogItems);
+                return VerifyingCheckSum_Enum.NO_CHECKSUM;
             }
         }
 

@@ -262,13 +262,13 @@ namespace System4000
                 {
                     // A changed address is logged with the warning text. Assigning the current
                     // address again logs the error text instead and raises no change event.
-                    LogItemCollection.Log.AddLogItem(String.Format(String_RM.Get("GlobalView.DevAdrUSBConnected.Warning", PrgSettings.Default.Language), value), LogItemCollection.Log.allLogItems);
+                    Logging.Log.getInstance().UpdateLog(String.Format(String_RM.Get("GlobalView.DevAdrUSBConnected.Warning", PrgSettings.Default.Language), value), Logging.Log.getInstance().allLogItems);
                     devAdrUSBConnected = value;
                     OnPropertyChanged("DevAdrUSBConnected");
                 }
                 else
                 {
-                    LogItemCollection.Log.AddLogItem(String.Format(String_RM.Get("GlobalView.DevAdrUSBConnected.Error", PrgSettings.Default.Language), value), LogItemCollection.Log.allLogItems);
+                    Logging.Log.getInstance().UpdateLog(String.Format(String_RM.Get("GlobalView.DevAdrUSBConnected.Error", PrgSettings.Default.Language), value), Logging.Log.getInstance().allLogItems);
                 } 
             }
             get { return   devAdrUSBConnected; }

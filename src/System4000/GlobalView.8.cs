@@ -77,7 +77,7 @@ namespace System4000
                 // take this path, and all earlier values take the subnet payload below.
                 if (testGVI.ElementConfig >= GlobalViewTypes.ConfigTypes.NE8_4)
                 {
-                    var SCMD = new ServiceCommandInvoker(nAdr, null, CommonHelpersFunc.GetString(77759)
+                    var SCMD = new ServiceCommandInvoker(nAdr, null, Singletons.ResourceStrings.GetString(77759)
                         , (ServiceCommand)SCMD_CMD.cLED1
                         , BitConverter.GetBytes(10 * 50), 0 != 0
                         , ri != null, ri != null && ri.Locality == RoutingLocationType.Local);
@@ -113,7 +113,7 @@ namespace System4000
                     // The two bytes are read back as a UInt16 in machine byte order and written
                     // out again in the same order, so the payload stays [subnet, 0xF4] on either
                     // endianness.
-                    var SCMD = new ServiceCommandInvoker(nAdr, null, CommonHelpersFunc.GetString(77759)
+                    var SCMD = new ServiceCommandInvoker(nAdr, null, Singletons.ResourceStrings.GetString(77759)
                          , (ServiceCommand)SCMD_CMD.cLED1
                          , BitConverter.GetBytes(BitConverter.ToUInt16(ldLst.ToArray(), 0))
                          , 0 != 0
@@ -161,10 +161,13 @@ namespace System4000
         private static void Close_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             // The overview is closed only when CloseGlobalView allows it.
-            if (((MainWindow.MainDockPanel)App.Current.MainWindow).CSTHelper.CloseGlobalView())
+            if (MainWindow.AskForCloseProjekt())
             {
-                ((System4000.Controls.GlobalViewControl)
-                ((MainWindow.MainDockPanel)App.Current.MainWindow).dockablePanel2.GetDockableContent()).Close();
+                GlobalView globalView = GetInstance();
+                GlobalViewHelpClass.ClearQuavidexObjects(globalView.Children);
+                globalView.m_SavePath = "";
+                globalView.FileChange = false;
+                MainWindow.GetMainWindow().Title = "";
             }
         }
         private static void Close_Enabled(object sender, CanExecuteRoutedEventArgs e)
@@ -176,7 +179,7 @@ namespace System4000
         #region New
         private void New_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            if (((MainWindow.MainDockPanel)App.Current.MainWindow).CSTHelper.ProceedToScan())
+            if (MainWindow.AskForCloseProjekt())
             {
                 // The canvas is cleared only after ProceedToScan agrees; otherwise the current
                 // project stays unchanged.
@@ -187,10 +190,10 @@ namespace System4000
                 m_SavePath = "";
                 FileChange = false;
 
-                ((MainWindow.MainDockPanel)App.Current.MainWindow).m_GVFileHandling.SetCurrentGVFileName("");
+                MainWindow.GetMainWindow().Title = "";
                 // A null property name tells listeners that all properties may have changed.
                 OnPropertyChanged(null);
-                ((App)App.Current).WriteLogEntry("New file created");
+                Logging.Log.getInstance().UpdateLog("New file created", Logging.Log.LogItems.SONSTIGES);
             }
         }
         private static void New_Enabled(object sender, CanExecuteRoutedEventArgs e)
@@ -212,11 +215,11 @@ namespace System4000
                 string filename = MainWindow.openFile;
 
                 // Parameter passed: coming from main, not from gv
-                if ((MainWindow.openFile != null) || ((e != null) && (((MainWindow.MainDockPanel)App.Current.MainWindow).CSTHelper.LoadGlobalView((ExecutedRoutedEventArgs)e) == GlobalView.GlobalViewFileVersion.GV5_0)))
+                if ((MainWindow.openFile != null) || ((e != null) && MainWindow.AskForCloseProjekt()))
                 {
                     if (MainWindow.openFile == null)
                     {
-                        string InitialDirectory = AppProg4000FrameWrk.getFileDir();
+                        string InitialDirectory = App.LastFolder;
                         // The dialog filter depends on the program version: ".gv" below Version_5,
                         // ".gv5" otherwise.
                         var ext = App.Prog40000Version < CstVersions.Version_5 ? ".gv" : ".gv5";
@@ -239,9 +242,9 @@ namespace System4000
                         m_SavePath = filename;
                         FileChange = false;
 
-                        ((MainWindow.MainDockPanel)App.Current.MainWindow).m_GVFileHandling.SetCurrentGVFileName(filename);
+                        MainWindow.GetMainWindow().Title = System.IO.Path.GetFileName(filename);
 
-                        ((App)App.Current).WriteLogEntry(CommonHelpersFunc.GetString(77760) + ((MainWindow.MainDockPanel)App.Current.MainWindow).GetGlobalView().m_SavePath);
+                        Logging.Log.getInstance().UpdateLog(Singletons.ResourceStrings.GetString(77760) + m_SavePath, Logging.Log.LogItems.SONSTIGES);
 
                         RecentFileList.GetInstance().AddFile(filename);
 
@@ -278,7 +281,7 @@ namespace System4000
                 // Any failure is shown to the user and logged, together with the dialog result and
                 // the full exception text.
                 var ee = MessageBox.Show(e1.Message);
-                ((App)App.Current).LogManager.LogError(string.Format(CommonHelpersFunc.GetString(77762), ee, e1.Message, e1.ToString()));
+                Logging.Log.getInstance().UpdateLog(string.Format(Singletons.ResourceStrings.GetString(77762), ee, e1.Message, e1.ToString()), Logging.Log.LogItems.ERROR);
             }
         }
         #endregion

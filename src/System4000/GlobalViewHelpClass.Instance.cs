@@ -1,3 +1,7 @@
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+
 namespace System4000
 {
     public partial class GlobalViewHelpClass
@@ -9,6 +13,15 @@ namespace System4000
             if (instance == null)
                 instance = new GlobalViewHelpClass();
             return instance;
+        }
+
+        /// <summary>
+        /// Takes the project's items and links off the canvas.
+        /// </summary>
+        public static void ClearQuavidexObjects(UIElementCollection _children)
+        {
+            foreach (UIElement element in _children.OfType<GlobalViewItem>().Cast<UIElement>().Concat(_children.OfType<Link>()).ToList())
+                _children.Remove(element);
         }
     }
 }
