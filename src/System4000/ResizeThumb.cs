@@ -18,6 +18,53 @@ namespace System4000
             DragDelta += new DragDeltaEventHandler(ResizeThumb_DragDelta);
         }
 
+        /// <summary>
+        /// Resizes every selected item of the global view by the drag of this thumb; the thumb's
+        /// alignment tells which edge moves. No item shrinks below its minimum size or past the
+        /// canvas origin.
+        /// </summary>
+        private void ResizeThumb_DragDelta(object sender, DragDeltaEventArgs e)
+        {
+            GlobalViewItem globalViewItem = DataContext as GlobalViewItem;
+            GlobalView globalView = GlobalView.GetInstance();
+            if (globalViewItem == null || globalView == null || globalViewItem.IsSelect == false)
+                return;
+
+            List<GlobalViewItem> selectedItems = globalView.Children.OfType<GlobalViewItem>().Where(item => item.IsSelect).ToList();
+            double minLeft, minTop, minDeltaHorizontal, minDeltaVertical;
+            getDesignerItemsSize(selectedItems, out minLeft, out minTop, out minDeltaHorizontal, out minDeltaVertical);
+
+            foreach (GlobalViewItem item in selectedItems)
+            {
+                double delta;
+                switch (VerticalAlignment)
+                {
+                    case VerticalAlignment.Top:
+                        delta = Math.Min(Math.Max(-minTop, e.VerticalChange), minDeltaVertical);
+                        SizeLeftDown((item.ActualHeight - delta) / item.ActualHeight, item);
+                        break;
+                    case VerticalAlignment.Bottom:
+                        delta = Math.Min(-e.VerticalChange, minDeltaVertical);
+                        SizeRightUp((item.ActualHeight - delta) / item.ActualHeight, item);
+                        break;
+                }
+
+                switch (HorizontalAlignment)
+                {
+                    case HorizontalAlignment.Left:
+                        delta = Math.Min(Math.Max(-minLeft, e.HorizontalChange), minDeltaHorizontal);
+                        SizeLeft((item.ActualWidth - delta) / item.ActualWidth, item);
+                        break;
+                    case HorizontalAlignment.Right:
+                        delta = Math.Min(-e.HorizontalChange, minDeltaHorizontal);
+                        SizeRight((item.ActualWidth - delta) / item.ActualWidth, item);
+                        break;
+                }
+            }
+
+            e.Handled = true;
+        }
+
         private static void getDesignerItemsSize(IEnumerable<GlobalViewItem> _ggItems,
           out double _minLeft, out double _minTop,
           out double _minDeltaHorizontal, out double _minDeltaVertical)

@@ -13,7 +13,7 @@ namespace System4000.Converter
             // binding trigger but is not printed.
             if (values.Count() == 3)
             {
-                return Functions.Translate("Resources.msgProperties22", values[1], values[2]);
+                return string.Format(Functions.GetStringResource("Resources.msgProperties22"), values[1], values[2]);
             }
             else
             {

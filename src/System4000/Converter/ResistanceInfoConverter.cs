@@ -13,17 +13,17 @@ namespace System4000.Converter
             // Readings from 13 to 21 map to the first text.
             if (Math.Abs(r - 17) <= 4)
             {
-                return Functions.Translate("Resources.msgProperties8");
+                return Functions.GetStringResource("Resources.msgProperties8");
             }
 
             // Readings from 231 to 297 map to the second text.
             if (Math.Abs(r - 264) <= 33)
             {
-                return Functions.Translate("Resources.msgProperties9");
+                return Functions.GetStringResource("Resources.msgProperties9");
             }
 
             // Any other reading is passed to Translate as it stands.
-            return Functions.Translate(value == null ? "Resources.msgProperties10" : value);
+            return Functions.GetStringResource(value == null ? "Resources.msgProperties10" : value.ToString());
         }
 
         public object ConvertBack(object value, Type targetType,
