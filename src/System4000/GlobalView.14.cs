@@ -50,7 +50,7 @@ namespace System4000
         /// </summary>
         private void LinkInfo_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
+            foreach (Link l in this.Children.OfType<Link>())
             {
                 if (l.IsSelected == true)
                 {
@@ -73,9 +73,9 @@ namespace System4000
         {
             bool isEnabled = true;
 
-            if (this.GetDrawingGrid().Children.OfType<Link>().Count() == 1)
+            if (this.Children.OfType<Link>().Count() == 1)
             {
-                if (this.GetDrawingGrid().Children.OfType<Link>().First().IsEvent == false || this.GetDrawingGrid().Children.OfType<Link>().First().LinkMode == Link.PlaybackMode.Auto)
+                if (this.Children.OfType<Link>().First().IsEvent == false || this.Children.OfType<Link>().First().LinkMode == Link.PlaybackMode.Auto)
                     isEnabled = false;
             }
 
@@ -85,7 +85,7 @@ namespace System4000
 
         private void LinkInfo_Delete_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
+            foreach (Link l in this.Children.OfType<Link>())
             {
                 // Hidden keeps the highlight's layout space, unlike the Collapsed state used when
                 // highlighting.
@@ -101,9 +101,9 @@ namespace System4000
 
             // Disabled only when the single link is a data link. With zero or several links it
             // stays enabled.
-            if (this.GetDrawingGrid().Children.OfType<Link>().Count() == 1)
+            if (this.Children.OfType<Link>().Count() == 1)
             {
-                if (this.GetDrawingGrid().Children.OfType<Link>().First().IsDataLink == true)
+                if (this.Children.OfType<Link>().First().IsDataLink == true)
                 {
                     isEnabled = false;
                 }
@@ -120,7 +120,7 @@ namespace System4000
 
         private void ConnectionColor_Black_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
+            foreach (Link l in this.Children.OfType<Link>())
             {
                 l.ChangeConnectionColors(ConnectionColor.Black());
             }
@@ -132,7 +132,7 @@ namespace System4000
 
         private void ConnectionColor_Yellow_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
+            foreach (Link l in this.Children.OfType<Link>())
             {
                 l.ChangeConnectionColors(ConnectionColor.Yellow());
             }
@@ -144,7 +144,7 @@ namespace System4000
 
         private void ConnectionColor_Red_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
+            foreach (Link l in this.Children.OfType<Link>())
             {
                 l.ChangeConnectionColors(ConnectionColor.Red());
             }
@@ -156,7 +156,7 @@ namespace System4000
 
         private void ConnectionColor_Blue_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
+            foreach (Link l in this.Children.OfType<Link>())
             {
                 l.ChangeConnectionColors(ConnectionColor.Blue());
             }
@@ -170,7 +170,7 @@ namespace System4000
         /// The colour commands recolour every link but are enabled only when exactly one link
         /// exists, so in practice one link changes.
         /// </summary>
-        private void ConnectionColor_Enabled(object sender, CanExecuteRoutedEventArgs e) => e.CanExecute = this.GetDrawingGrid().Children.OfType<Link>().Count() == 1;
+        private void ConnectionColor_Enabled(object sender, CanExecuteRoutedEventArgs e) => e.CanExecute = this.Children.OfType<Link>().Count() == 1;
 
         #endregion
 
@@ -206,11 +206,11 @@ namespace System4000
             // follow the current layout.
             this.ResetNumerationStamping(this.GetDrawingGrid());
 
-            List<GlobalViewItem> items = this.GetDrawingGrid().Children.OfType<GlobalViewItem>().ToList();
+            List<GlobalViewItem> items = this.Children.OfType<GlobalViewItem>().ToList();
 
             List<GlobalViewItem> result = Find_X_Position(items, true, false);
 
-            List<Link> links = this.GetDrawingGrid().Children.OfType<Link>().ToList();
+            List<Link> links = this.Children.OfType<Link>().ToList();
 
             // Only the conversion result decides the return value. The XML is still built and
             // returned when the conversion fails, and errorMessage comes from this call.

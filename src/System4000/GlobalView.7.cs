@@ -31,19 +31,19 @@ namespace System4000
             float raus = loopResistance + (float)GlobalStaticConfigs.T2.Prog4000.Global.Tool.LoopResistanceToKDF.KonstanteKabelwiderstand_in_Ohm;
 
 
-            var addCount1 = (from g in this.OfType<GlobalViewItem>() where g.Content is QUAVIDEXDual select g).Count();
-            var addCount2 = (from g in this.OfType<GlobalViewItem>() where g.Content is TUEZ select g).Count();
-            var addCount3 = (from g in this.OfType<GlobalViewItem>() where g.Content is TUEZzusatz select g).Count();
+            var addCount1 = (from g in this.Children.OfType<GlobalViewItem>() where g.Content is QUAVIDEXDual select g).Count();
+            var addCount2 = (from g in this.Children.OfType<GlobalViewItem>() where g.Content is TUEZ select g).Count();
+            var addCount3 = (from g in this.Children.OfType<GlobalViewItem>() where g.Content is TUEZzusatz select g).Count();
 
             // Each TXM adds its Typ as an integer rather than counting once, so two TXM with Typ 2
             // and 3 add 5 allowances.
             var addCount4 = (
-                from g in this.OfType<GlobalViewItem>()
+                from g in this.Children.OfType<GlobalViewItem>()
                 where g.Content is TXM
                 let xm = g.Content as TXM
                 select (int)xm.Typ).Sum();
 
-            var addCount5 = (from g in this.OfType<GlobalViewItem>() where g.Content is TDM8 select g).Count();
+            var addCount5 = (from g in this.Children.OfType<GlobalViewItem>() where g.Content is TDM8 select g).Count();
 
 
             // Each item count is multiplied by its own per-item allowance, e.g. 10 mA measured
@@ -117,7 +117,7 @@ namespace System4000
 
 
             var vList =
-                from g in this.OfType<GlobalViewItem>()
+                from g in this.Children.OfType<GlobalViewItem>()
                 where g.Content is TGD2 ||
                       g.Content is QUAVIDEXDual ||
                       g.Content is TUEZ
@@ -144,7 +144,7 @@ namespace System4000
         {
             // The command is enabled only while at least one item on the canvas is an excluded
             // group item.
-            int count = this.OfType<GlobalViewItem>().Where(g => IsExcludedGroupItem(g)).Count();
+            int count = this.Children.OfType<GlobalViewItem>().Where(g => IsExcludedGroupItem(g)).Count();
             e.CanExecute = count > 0;
         }
 

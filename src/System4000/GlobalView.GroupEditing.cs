@@ -114,7 +114,7 @@ namespace System4000 {
         //group edit
         private void Group_Executed( object sender, ExecutedRoutedEventArgs e ) {
             List<GlobalViewItem> selectedElements =
-                this.SurfaceItems
+                this.Children
                     .OfType<GlobalViewItem>()
                     .Where(Item => (Item.Visibility == Visibility.Visible)).ToList();
 
@@ -133,7 +133,7 @@ namespace System4000 {
 
         private void Group_Enabled( object sender, CanExecuteRoutedEventArgs e ) {
             int selectedElements =
-                this.SurfaceItems
+                this.Children
                     .OfType<GlobalViewItem>()
                     .Where(Item => (Item.Visibility == Visibility.Visible)).Count();
 
@@ -144,12 +144,12 @@ namespace System4000 {
         //Ungroup Event
         private void Ungroup_Executed( object sender, ExecutedRoutedEventArgs e ) {
             GlobalViewItem[] gl =
-                        this.SurfaceItems
+                        this.Children
                             .OfType<GlobalViewItem>()
                             .Where(Item => (Item.Visibility == Visibility.Visible)).ToArray();
             foreach (var iControl in gl) {
                 foreach (GlobalViewItem iControlEl in
-                        this.SurfaceItems
+                        this.Children
                             .OfType<GlobalViewItem>()
                             .Where(Item => (Item.Visibility == Visibility.Visible))) {
                     // Children that point at this item lose their group link before it is removed.

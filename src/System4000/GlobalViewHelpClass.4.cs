@@ -188,7 +188,7 @@ namespace System4000
         /// </summary>
         static public bool HaveConfigurationFBF()
         {
-            IEnumerable<GlobalViewItem> gvItems = GlobalView.GetInstance().Items.OfType<GlobalViewItem>();
+            IEnumerable<GlobalViewItem> gvItems = GlobalView.GetInstance().Children.OfType<GlobalViewItem>();
 
             List<GlobalViewItem> items = gvItems.Where(item => item.BusConfigType == BusType.FBF).ToList();
 
@@ -203,7 +203,7 @@ namespace System4000
         /// </summary>
         static public bool HaveConfigurationFBA()
         {
-            IEnumerable<GlobalViewItem> gvItems = GlobalView.GetInstance().Items.OfType<GlobalViewItem>();
+            IEnumerable<GlobalViewItem> gvItems = GlobalView.GetInstance().Children.OfType<GlobalViewItem>();
 
             List<GlobalViewItem> items = gvItems.Where(item => item.BusConfigType == BusType.FBA).ToList();
 
@@ -218,7 +218,7 @@ namespace System4000
         /// </summary>
         static public bool HaveConfigurationGMT()
         {
-            IEnumerable<GlobalViewItem> gvItems = GlobalView.GetInstance().Items.OfType<GlobalViewItem>();
+            IEnumerable<GlobalViewItem> gvItems = GlobalView.GetInstance().Children.OfType<GlobalViewItem>();
 
             List<GlobalViewItem> items = gvItems.Where(item => item.BusConfigType == BusType.GMT).ToList();
 
@@ -234,7 +234,7 @@ namespace System4000
         /// </summary>
         static public GlobalViewItem GetGlobalItem(byte _devAdr)
         {
-            List<GlobalViewItem> globalViewItems = GlobalView.GetInstance().Items.OfType<GlobalViewItem>().Where(item => item.DevAddress.Equals(_devAdr)).ToList<GlobalViewItem>();
+            List<GlobalViewItem> globalViewItems = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where(item => item.DevAddress.Equals(_devAdr)).ToList<GlobalViewItem>();
 
             // Returns null both when no item has this address and when several share it.
             return ((globalViewItems.Count == 1) == true) ? globalViewItems.First<GlobalViewItem>() : null;

@@ -39,7 +39,7 @@ namespace System4000
         {
             // Only the address without its Dauer part is compared, so two items whose addresses
             // differ only in that part collide here.
-            List<GlobalViewItem> items = GlobalViewList.List.OfType<GlobalViewItem>().Where(i => i.DevAdr.DevAdrWithoutDauer == _devAdr && i.DevTyp == _gerätetype).ToList<GlobalViewItem>();
+            List<GlobalViewItem> items = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where(i => i.DevAdr.DevAdrWithoutDauer == _devAdr && i.DevTyp == _gerätetype).ToList<GlobalViewItem>();
             // A lookup that finds two or more items with the same address and type is treated like
             // no match and yields a new GlobalEmptyDevice, never the first hit.
             return items.Count == 1 ? items.First<GlobalViewItem>() : (GlobalViewItem)new GlobalEmptyDevice();
@@ -55,7 +55,7 @@ namespace System4000
         {
             // With _allViews the list is copied with ToList before filtering, and null entries are
             // skipped; the other branch relies on OfType to drop nulls.
-            List<GlobalViewItem> items = _allViews ? GlobalViewList.List.ToList<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && (int)i.Seriennummer[0] == (int)_serial[0] && (int)i.Seriennummer[1] == (int)_serial[1] && (int)i.Seriennummer[2] == (int)_serial[2] && (int)i.Seriennummer[3] == (int)_serial[3]).ToList<GlobalViewItem>() : GlobalViewList.List.OfType<GlobalViewItem>().Where(i => (int)i.Seriennummer[0] == (int)_serial[0] && (int)i.Seriennummer[1] == (int)_serial[1] && (int)i.Seriennummer[2] == (int)_serial[2] && (int)i.Seriennummer[3] == (int)_serial[3]).ToList<GlobalViewItem>();
+            List<GlobalViewItem> items = _allViews ? GlobalViewList.List.ToList<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && (int)i.Seriennummer[0] == (int)_serial[0] && (int)i.Seriennummer[1] == (int)_serial[1] && (int)i.Seriennummer[2] == (int)_serial[2] && (int)i.Seriennummer[3] == (int)_serial[3]).ToList<GlobalViewItem>() : GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where(i => (int)i.Seriennummer[0] == (int)_serial[0] && (int)i.Seriennummer[1] == (int)_serial[1] && (int)i.Seriennummer[2] == (int)_serial[2] && (int)i.Seriennummer[3] == (int)_serial[3]).ToList<GlobalViewItem>();
             // Both branches keep a match only when the first four serial bytes agree, so a shorter
             // serial on either side throws and a longer one is told apart only by those four
             // bytes.
@@ -69,7 +69,7 @@ namespace System4000
         /// <returns>List of all GlobalViewItem which is of this _type or a empty List if there is no Device with _type</returns>
         public static List<GlobalViewItem> GetGlobalItem(GlobalViewItem.ElementType _type)
         {
-            List<GlobalViewItem> items = GlobalViewList.List.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.Type == _type).ToList<GlobalViewItem>();
+            List<GlobalViewItem> items = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.Type == _type).ToList<GlobalViewItem>();
             // ToList never returns null, so this branch hands back the filtered list itself
             // whenever it has items, and a fresh empty list otherwise.
             return items.Count >= 1 ? items : new List<GlobalViewItem>();
@@ -82,7 +82,7 @@ namespace System4000
         /// <returns>List of all GlobalViewItem which is of this _groupType or a empty List if there is no Device with _groupType</returns>
         public static List<GlobalViewItem> GetGlobalItem(GlobalViewItem.ElementGroupType _groupType)
         {
-            List<GlobalViewItem> items = GlobalViewList.List.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.GroupType == _groupType).ToList<GlobalViewItem>();
+            List<GlobalViewItem> items = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.GroupType == _groupType).ToList<GlobalViewItem>();
             return items.Count >= 1 ? items : new List<GlobalViewItem>();
         }
 
@@ -98,7 +98,7 @@ namespace System4000
         {
             // The parent is found by matching its own address without Dauer against the child's
             // ModAdr; more than one candidate gives an empty device, just as none does.
-            List<GlobalViewItem> items = GlobalViewList.List.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.DevAdr.DevAdrWithoutDauer == _item.ModAdr).ToList<GlobalViewItem>();
+            List<GlobalViewItem> items = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.DevAdr.DevAdrWithoutDauer == _item.ModAdr).ToList<GlobalViewItem>();
             return items.Count == 1 ? items.First<GlobalViewItem>() : (GlobalViewItem)new GlobalEmptyDevice();
         }
 
@@ -111,7 +111,7 @@ namespace System4000
         {
             // The Quadanor, Fb-F, Fb-A and Welvirel-Proc lookups below all compare a different parent field
             // with the same ModAdr of _item, so one item can match more than one of them.
-            List<GlobalViewItem> items = GlobalViewList.List.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.QuadanorAdr == _item.ModAdr).ToList<GlobalViewItem>();
+            List<GlobalViewItem> items = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.QuadanorAdr == _item.ModAdr).ToList<GlobalViewItem>();
             return items.Count == 1 ? items.First<GlobalViewItem>() : (GlobalViewItem)new GlobalEmptyDevice();
         }
 
@@ -122,7 +122,7 @@ namespace System4000
         /// <returns>GlobalViewItem which is Fb-F parent of _item or a EmptyDevice if there is no Device which is this parent</returns>
         public static GlobalViewItem GetFbfParent(GlobalViewItem _item)
         {
-            List<GlobalViewItem> items = GlobalViewList.List.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.FbFAdr == _item.ModAdr).ToList<GlobalViewItem>();
+            List<GlobalViewItem> items = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.FbFAdr == _item.ModAdr).ToList<GlobalViewItem>();
             return items.Count == 1 ? items.First<GlobalViewItem>() : (GlobalViewItem)new GlobalEmptyDevice();
         }
 
@@ -133,7 +133,7 @@ namespace System4000
         /// <returns>GlobalViewItem which is Fb-A parent of _item or a EmptyDevice if there is no Device which is this parent</returns>
         public static GlobalViewItem GetFbaParent(GlobalViewItem _item)
         {
-            List<GlobalViewItem> items = GlobalViewList.List.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.FBAdr == _item.ModAdr).ToList<GlobalViewItem>();
+            List<GlobalViewItem> items = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.FBAdr == _item.ModAdr).ToList<GlobalViewItem>();
             return items.Count == 1 ? items.First<GlobalViewItem>() : (GlobalViewItem)new GlobalEmptyDevice();
         }
 
@@ -144,7 +144,7 @@ namespace System4000
         /// <returns>GlobalViewItem which is Welvirel-Proc parent of _item or a EmptyDevice if there is no Device which is this parent</returns>
         public static GlobalViewItem GetWelvirelProcParent(GlobalViewItem _item)
         {
-            List<GlobalViewItem> items = GlobalViewList.List.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.WELVIRELProAdr == _item.ModAdr).ToList<GlobalViewItem>();
+            List<GlobalViewItem> items = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.WELVIRELProAdr == _item.ModAdr).ToList<GlobalViewItem>();
             return items.Count == 1 ? items.First<GlobalViewItem>() : (GlobalViewItem)new GlobalEmptyDevice();
         }
 

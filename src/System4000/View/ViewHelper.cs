@@ -98,9 +98,9 @@ namespace System4000.View
 					// InitializeGlobalViewItem to run, then taken off again; the new view shows
 					// them later when it becomes the active view.
 					var item = GlobalView.DeserializeViewElement(v, new Guid(v.Attribute("Id").Value), 0, 0, GlobalView.DeserializeTyp_Enum.View);
-					GlobalView.GetInstance().canvasBack.Children.Add(item);
+					GlobalView.GetInstance().Children.Add(item);
 					GlobalView.GetInstance().InitializeGlobalViewItem(item);
-					GlobalView.GetInstance().canvasBack.Children.Remove(item);
+					GlobalView.GetInstance().Children.Remove(item);
 					fAllViewItems.Add(item);
 					// fAllViewItems and vAllViewItems stay index-aligned so
 					// PostDeserializeViewElement later gets each item together with its own XML.
@@ -155,7 +155,7 @@ namespace System4000.View
 				OnViewReturn();
 				// A view with items on the canvas is saved and kept in the tree; an empty view is
 				// removed from the tree once the parent is active.
-				if (GlobalView.GetInstance().canvasBack.Children.Count > 0)
+				if (GlobalView.GetInstance().Children.Count > 0)
 				{
 					RememberViewItems();
 					GlobalView.GetInstance().ClearView(true, true, true);
@@ -171,8 +171,8 @@ namespace System4000.View
 					PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ActView"));
 					RememberViewItems();
 				}
-				ActView.Data.GlobalViewItems.ToList().ForEach(d => GlobalView.GetInstance().canvasBack.Children.Add(d));
-				ActView.Data.Connections.ToList().ForEach(d => GlobalView.GetInstance().canvasBack.Children.Add(d));
+				ActView.Data.GlobalViewItems.ToList().ForEach(d => GlobalView.GetInstance().Children.Add(d));
+				ActView.Data.Connections.ToList().ForEach(d => GlobalView.GetInstance().Children.Add(d));
 				var globalViewItem = GlobalView.GetInstance().globalViewHelpClass.GlobalViewItem;
 				ToolBarKnotenShowView();
 				// UpdateViewItems runs only when the new view has a parent, so returning to the
@@ -208,8 +208,8 @@ namespace System4000.View
 		{
 			if (_asyncWindow)
 			{
-				ActView.Data.GlobalViewItems = new ObservableCollection<GlobalViewItem>(GlobalView.GetInstance().canvasBack.Children.OfType<GlobalViewItem>().ToList());
-				ActView.Data.Connections = new ObservableCollection<Link>(GlobalView.GetInstance().canvasBack.Children.OfType<Link>().ToList());
+				ActView.Data.GlobalViewItems = new ObservableCollection<GlobalViewItem>(GlobalView.GetInstance().Children.OfType<GlobalViewItem>().ToList());
+				ActView.Data.Connections = new ObservableCollection<Link>(GlobalView.GetInstance().Children.OfType<Link>().ToList());
 			}
 		}
 
@@ -302,9 +302,9 @@ namespace System4000.View
 				{
 					var welvirelElements = actViewNode.GetParent().Data.GlobalViewItems
 						.Where(d => d.ID == actViewNode.Data.ParentID).ToList();
-					var welvirelInViews = GlobalView.GetInstance().canvasBack.Children.OfType<GlobalViewItem>()
+					var welvirelInViews = GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
 						.Where(d => d.Typ == GlobalViewItem.ElementType.WELVIREL_IN);
-					var welvirelOutViews = GlobalView.GetInstance().canvasBack.Children.OfType<GlobalViewItem>()
+					var welvirelOutViews = GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
 						.Where(d => d.Typ == GlobalViewItem.ElementType.WELVIREL_OUT);
 					foreach (var welvirelOut in welvirelOutViews)
 					{
@@ -637,10 +637,10 @@ namespace System4000.View
 					// Starting with the second element, the PROC before it is joined to the
 					// PROC_DEF at index i, so the canvas must already hold PROC_DEF elements at
 					// those indexes.
-					var procIn = GlobalView.GetInstance().canvasBack.Children.OfType<GlobalViewItem>()
+					var procIn = GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
 						.Where(d => d.Typ == GlobalViewItem.ElementType.PROC)
 						.ToList()[i - 1];
-					var procOut = GlobalView.GetInstance().canvasBack.Children.OfType<GlobalViewItem>()
+					var procOut = GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
 						.Where(d => d.Typ == GlobalViewItem.ElementType.PROC_DEF)
 						.ToList()[i];
 
