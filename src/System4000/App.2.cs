@@ -50,7 +50,6 @@ namespace System4000
 
             Logging.Log.getInstance().Init();
 
-            HelpFileFileName = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
             SetMasterLanguage(SearchLanguage(Settings.Default.Language));
 
             base.OnStartup(e);

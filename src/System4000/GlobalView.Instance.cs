@@ -1,3 +1,5 @@
+using System.Windows;
+
 namespace System4000
 {
     public partial class GlobalView
@@ -10,6 +12,19 @@ namespace System4000
         public static GlobalView GetInstance()
         {
             return instance;
+        }
+
+        private void GlobalView_Loaded(object sender, RoutedEventArgs e)
+        {
+            AppWindow = Window.GetWindow(this) as MainWindow;
+        }
+
+        /// <summary>
+        /// The window that holds the global view; dialogs opened from it take it as owner.
+        /// </summary>
+        public Window ParentWindow()
+        {
+            return Window.GetWindow(this);
         }
     }
 }

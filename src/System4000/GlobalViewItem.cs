@@ -85,7 +85,7 @@ namespace System4000
 			// they are replaced later.
 			this.ConfigUpdateElement = new ObservableCollection<ConfigElementClass>();
 			this.WELVIREL4000ConnectEntryList = new List<Controls.ConnectEntry>();
-			this.Deviceinfo_list = new GlobalViewItem_Info();
+			this.Info = new GlobalViewItem_Info();
 		}
 
 		/// <summary>

@@ -28,7 +28,7 @@ namespace System4000
             string[] args = Environment.GetCommandLineArgs();
             if (args.Length > 1)
                 openFile = args[1];
-            Loaded += OpenStartFile;
+            Loaded += MainWindow_Loaded;
         }
 
         public static MainWindow GetMainWindow()
@@ -36,8 +36,11 @@ namespace System4000
             return (MainWindow)Application.Current.MainWindow;
         }
 
-        private void OpenStartFile(object sender, RoutedEventArgs e)
+        private void MainWindow_Loaded(object sender, RoutedEventArgs e)
         {
+            // From here on the windows' change handlers update their texts.
+            UpdateStrings = true;
+
             if (openFile != null)
                 globalView.Open_Executed(null, null);
         }
