@@ -61,7 +61,7 @@ namespace System4000 {
             // The selected node is logged only when the routing info is valid. Its name is used
             // directly as the format string.
             if (routingInfo.IsValid) {
-                System4000.Logging.Log.Instance.SaveItem(String.Format(routingInfo.Name), System4000.Logging.Log.LogItems.INFO);
+                System4000.Logging.Log.getInstance().UpdateLog(String.Format(routingInfo.Name), System4000.Logging.Log.LogItems.SONSTIGES);
             }
             // The routing/pointer list is read only when the caller asks for it.
             if (_readPointerList) {

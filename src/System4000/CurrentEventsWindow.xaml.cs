@@ -170,7 +170,7 @@ namespace System4000
 
         private void LogToFile(string text)
         {
-            Logging.Log.AddLogText(Logging.Log.TestfileNameNoPath, text, Logging.Log.LogItems.EMPTY);
+            Logging.Log.getInstance().UpdateLog(text, Logging.Log.LogItems.CURRENTEVENTS);
         }
 
         private void SOLRETECManagerLog(object sender, EventArgs e)

@@ -52,12 +52,12 @@ namespace System4000
                 // return null.
                 if (!File.Exists(_StartPath))
                 {
-                    Log.Instance.Info("InitAndImportSysTextList " + _StartPath, Log.LogItems.DeviceLanguage);
+                    Log.getInstance().UpdateLog("InitAndImportSysTextList " + _StartPath, Log.LogItems.SONSTIGES);
                     return;
                 }
                 else if (new FileInfo(_StartPath).Length == 0)
                 {
-                    Log.Instance.Info("InitAndImportSysTextList QUAVIDEX-Zusatzsprachen sind leer " + _StartPath, Log.LogItems.DeviceLanguage);
+                    Log.getInstance().UpdateLog("InitAndImportSysTextList QUAVIDEX-Zusatzsprachen sind leer " + _StartPath, Log.LogItems.SONSTIGES);
                     return;
                 }
                 // Encoding.Default is the system ANSI code page, so the file has to be saved in
@@ -65,7 +65,7 @@ namespace System4000
                 string[] _SplittedStartPath = File.ReadAllLines(_StartPath, Encoding.Default);
                 if (_SplittedStartPath.Length <= 0)
                 {
-                    Log.Instance.Info("InitAndImportSysTextList QUAVIDEX-Zusatzsprachen Dateiliste ist leer " + _StartPath, Log.LogItems.DeviceLanguage);
+                    Log.getInstance().UpdateLog("InitAndImportSysTextList QUAVIDEX-Zusatzsprachen Dateiliste ist leer " + _StartPath, Log.LogItems.SONSTIGES);
                     return;
                 }
 
@@ -180,7 +180,7 @@ namespace System4000
             }
             catch (Exception ex)
             {
-                Log.Instance.Info(string.Format("DeviceLanguage.GetSysTextByLanguageWithFallback error by checking language: {0} Details: {1}", languageCode, ex.Message), Log.LogItems.DeviceLanguage);
+                Log.getInstance().UpdateLog(string.Format("DeviceLanguage.GetSysTextByLanguageWithFallback error by checking language: {0} Details: {1}", languageCode, ex.Message), Log.LogItems.SONSTIGES);
                 return null;
             }
         }
@@ -266,7 +266,7 @@ namespace System4000
             }
             catch (Exception ex)
             {
-                Log.Instance.Info(string.Format("UpdateKDFWithLanguageTexts error by language: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English), ex.Message), Log.LogItems.DeviceLanguage);
+                Log.getInstance().UpdateLog(string.Format("UpdateKDFWithLanguageTexts error by language: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English), ex.Message), Log.LogItems.SONSTIGES);
                 return false;
             }
         }
@@ -287,7 +287,7 @@ namespace System4000
                 _gvi.FixHeader.KDFSysTexts.Clear();
                 if (_thisSysText.QUAVIDEXSysTextList is null || _thisSysText.QUAVIDEXSysTextList.Count == 0)
                 {
-                    Log.Instance.Info(string.Format("UpdateKDFWithLanguageSysTexts error by language: {0} or empty Device Texts{1}", languageCode, _gvi.DeviceStandardLanguage), Log.LogItems.DeviceLanguage);
+                    Log.getInstance().UpdateLog(string.Format("UpdateKDFWithLanguageSysTexts error by language: {0} or empty Device Texts{1}", languageCode, _gvi.DeviceStandardLanguage), Log.LogItems.SONSTIGES);
                     return false;
                 }
 
@@ -320,7 +320,7 @@ namespace System4000
             }
             catch (Exception ex)
             {
-                Log.Instance.Info(string.Format("UpdateKDFWithLanguageSysTexts error by language: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English), ex.Message), Log.LogItems.DeviceLanguage);
+                Log.getInstance().UpdateLog(string.Format("UpdateKDFWithLanguageSysTexts error by language: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English), ex.Message), Log.LogItems.SONSTIGES);
                 return false;
             }
         }
@@ -357,7 +357,7 @@ namespace System4000
             {
                 if (_gvi?.FixHeader?.KDFAllgemein == null || _gvi.FixHeader.KDFAllgemein.Count == 0)
                 {
-                    Log.Instance.Info(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code initialization fail for gvi: {0}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English)), Log.LogItems.DeviceLanguage);
+                    Log.getInstance().UpdateLog(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code initialization fail for gvi: {0}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English)), Log.LogItems.SONSTIGES);
                     return false;
                 }
                
@@ -368,12 +368,12 @@ namespace System4000
                 // DeviceStandardLanguage, so the code written here is the one read back.
                 quavidexAllgemein.Parameter = "0"; // Update parameter to match
 
-                Log.Instance.Info(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code updated in KDF: {0} for gvi: {1}", languageCode, _gvi.DeviceStandardLanguage), Log.LogItems.DeviceLanguage);
+                Log.getInstance().UpdateLog(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code updated in KDF: {0} for gvi: {1}", languageCode, _gvi.DeviceStandardLanguage), Log.LogItems.SONSTIGES);
                 return true;
             }
             catch (Exception ex)
             {
-                Log.Instance.Info(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code update error: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English), ex.Message), Log.LogItems.DeviceLanguage);
+                Log.getInstance().UpdateLog(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code update error: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English), ex.Message), Log.LogItems.SONSTIGES);
                 return false;
             }
         }

@@ -515,7 +515,7 @@ namespace System4000
             GlobalView globalView = GlobalView.GetInstance();
             // These bulk operations do nothing while the current global view is the main window
             // itself, or when it holds no Link children.
-            if (globalView == Application.Current.MainWindow)
+            if ((object)globalView == Application.Current.MainWindow)
             {
                 return;
             }
@@ -536,7 +536,7 @@ namespace System4000
         public static void StrokeThicknessAllLinks(double _strokeThickness, bool _andAnalyse)
         {
             GlobalView globalView = GlobalView.GetInstance();
-            if (globalView == Application.Current.MainWindow)
+            if ((object)globalView == Application.Current.MainWindow)
             {
                 return;
             }
@@ -560,7 +560,7 @@ namespace System4000
         public static void DashedAllLines(List<double> _dash, bool _andAnalyse)
         {
             GlobalView globalView = GlobalView.GetInstance();
-            if (globalView == Application.Current.MainWindow)
+            if ((object)globalView == Application.Current.MainWindow)
             {
                 return;
             }
@@ -585,7 +585,7 @@ namespace System4000
         public static void OpacityAllLinks(double _value, bool _andAnalyse)
         {
             GlobalView globalView = GlobalView.GetInstance();
-            if (globalView == Application.Current.MainWindow)
+            if ((object)globalView == Application.Current.MainWindow)
             {
                 return;
             }

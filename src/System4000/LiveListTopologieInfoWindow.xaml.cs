@@ -107,7 +107,7 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 
 	public void UpdateLiveListLog(string _info, bool _toWindow)
 	{
-		Log.Instance.Add(_info, Log.LogItems.Gerätesuche);
+		Log.getInstance().UpdateLog(_info, Log.LogItems.LIVELISTLOOP);
 		if (_toWindow)
 		{
 			SetInfoForUser(this, _info);

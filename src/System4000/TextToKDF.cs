@@ -41,11 +41,11 @@ namespace System4000
                     // method returns null.
                     if (File.Exists(kdfFile) == false)
                     {
-                        System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132279), kdfFile), System4000.Logging.Log.LogItems.System);
+                        System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132279), kdfFile), System4000.Logging.Log.LogItems.SONSTIGES);
                     }
                     else if (File.Exists(logoFile) == false)
                     {
-                        System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132342), logoFile), System4000.Logging.Log.LogItems.System);
+                        System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132342), logoFile), System4000.Logging.Log.LogItems.SONSTIGES);
                         // Without a logo file the KDF bytes are returned unchanged, yet the
                         // requested logo name is still reported to the caller.
                         return new DefaultKDFInfo(Array.AsReadOnly(File.ReadAllBytes(kdfFile)), _logoFileName);
@@ -176,7 +176,7 @@ namespace System4000
             {
                 // Any exception is logged with both file names and turns into a null result;
                 // callers must handle null.
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132407), _kdfFileName, _logoFileName, ex.Message), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132407), _kdfFileName, _logoFileName, ex.Message), System4000.Logging.Log.LogItems.SONSTIGES);
             }
 
             return null;
@@ -258,7 +258,7 @@ namespace System4000
                 // only the file path.
                 if (!File.Exists(path) || FileHelper.IsFileEmpty(path))
                 {
-                    System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132844), path), System4000.Logging.Log.LogItems.System);
+                    System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132844), path), System4000.Logging.Log.LogItems.SONSTIGES);
                 }
                 else
                 {
@@ -271,7 +271,7 @@ namespace System4000
             }
             catch (Exception ex)
             {
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132913), ex.Message), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132913), ex.Message), System4000.Logging.Log.LogItems.SONSTIGES);
             }
         }
 
@@ -289,7 +289,7 @@ namespace System4000
                 // A missing or empty logo file is only logged and the element is left unchanged.
                 if (!File.Exists(path) || FileHelper.IsFileEmpty(path))
                 {
-                    System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133160), path), System4000.Logging.Log.LogItems.System);
+                    System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133160), path), System4000.Logging.Log.LogItems.SONSTIGES);
                 }
                 else
                 {
@@ -303,7 +303,7 @@ namespace System4000
             }
             catch (Exception ex)
             {
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133223), ex.Message), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133223), ex.Message), System4000.Logging.Log.LogItems.SONSTIGES);
             }
         }
 
@@ -320,28 +320,28 @@ namespace System4000
 
                 if (!File.Exists(path) || FileHelper.IsFileEmpty(path))
                 {
-                    System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133321), path), System4000.Logging.Log.LogItems.System);
+                    System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133321), path), System4000.Logging.Log.LogItems.SONSTIGES);
                     return null;
                 }
 
                 var x = File.ReadAllText(path);
                 // Both the encrypted text and the decrypted XML are written to the system log in
                 // full.
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133390), x), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133390), x), System4000.Logging.Log.LogItems.SONSTIGES);
 
                 var decrypted = StringCipher.Decrypt(x, StringCipher.Passphrase);
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133479), decrypted), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133479), decrypted), System4000.Logging.Log.LogItems.SONSTIGES);
                 var xDoc = XDocument.Parse(decrypted);
 
                 if (DevDescHelper.GetDocumentState(xDoc) == DevDescHelper.DocumentState.Valid)
                     return xDoc;
 
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133568), path), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133568), path), System4000.Logging.Log.LogItems.SONSTIGES);
                 return null;
             }
             catch (Exception ex)
             {
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133671), ex.Message, ex.StackTrace), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133671), ex.Message, ex.StackTrace), System4000.Logging.Log.LogItems.SONSTIGES);
                 return null;
             }
         }
