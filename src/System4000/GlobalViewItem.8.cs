@@ -1,5 +1,4 @@
 using SYLELIA.DotNetExtension;
-using SYLELIA.DotNetExtension.Globalization;
 using SYLELIA.System4000;
 using SYLELIA.System4000.Extensions;
 using System;
