@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 
 namespace SYLELIA.System4000
 {
@@ -37,15 +38,23 @@ namespace SYLELIA.System4000
             Flags = value ? (Byte)(Flags | ClrStartByOneSecondary) : (Byte)(Flags & ~ClrStartByOneSecondary);
         }
 
+        /// <summary>
+        /// The objects the Modbus object refers to.
+        /// </summary>
+        public List<TObjekt> getListOfQUAVIDEXObjekts()
+        {
+            return Objekte.ToList();
+        }
+
         public ModbusRegType RegisterFunctionType
         {
-            get { return _registerFunctionType; }
+            get { return Declared(_registerFunctionType); }
             set { SetValue(ref _registerFunctionType, value, "RegisterFunctionType"); }
         }
 
         public ModbusDeviceType DeviceType
         {
-            get { return _deviceType; }
+            get { return Declared(_deviceType); }
             set { SetValue(ref _deviceType, value, "DeviceType"); }
         }
 
@@ -79,10 +88,13 @@ namespace SYLELIA.System4000
             set { SetText(ref _description, value, "Description"); }
         }
 
+        [Browsable(false)]
+        public TObjekt[] Objekte { get; set; } = new TObjekt[] { new TObjekt() };
+
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_registerFunctionType);
-            DataClasses_Help.WriteValue(binaryWriter, (Byte)_deviceType);
+            DataClasses_Help.WriteValue(binaryWriter, (UInt16)_deviceType);
             DataClasses_Help.WriteValue(binaryWriter, _holdingRegAddrStart);
             DataClasses_Help.WriteValue(binaryWriter, _mem1632_SwitchingBit);
             DataClasses_Help.WriteValue(binaryWriter, _unitID_StaticAssignment);
@@ -92,7 +104,7 @@ namespace SYLELIA.System4000
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
             _registerFunctionType = (ModbusRegType)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _deviceType = (ModbusDeviceType)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _deviceType = (ModbusDeviceType)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _holdingRegAddrStart = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _mem1632_SwitchingBit = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _unitID_StaticAssignment = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
