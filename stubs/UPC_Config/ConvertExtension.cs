@@ -1,0 +1,30 @@
+// Stands in for the value conversions of the UPC_Config library (outside code that no package
+// registry serves): the numbers and colours of its file format 1.5.0, written culture-invariant.
+using System.Globalization;
+using System.Windows.Media;
+
+namespace UPC_Config
+{
+    public static class ConvertExtension
+    {
+        public static double Convert_1_5_0_Decimal(this string _value)
+        {
+            return double.Parse(_value, NumberStyles.Float, CultureInfo.InvariantCulture);
+        }
+
+        public static string ToStringUPC_1_5_0_Decimal(this double _value)
+        {
+            return _value.ToString("R", CultureInfo.InvariantCulture);
+        }
+
+        public static int Convert_1_5_0_Integer(this string _value)
+        {
+            return int.Parse(_value, NumberStyles.Integer, CultureInfo.InvariantCulture);
+        }
+
+        public static Color Convert_1_5_0_Color(this string _value)
+        {
+            return (Color)ColorConverter.ConvertFromString(_value);
+        }
+    }
+}
