@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -7,6 +8,17 @@ namespace System4000
     public partial class GlobalViewHelpClass
     {
         private static GlobalViewHelpClass instance;
+
+        /// <summary>
+        /// Raised when a device connects or disconnects; the open windows refresh their device
+        /// state.
+        /// </summary>
+        public static event EventHandler CheckIfDeviceConnectEvent;
+
+        public static void ReleaseCheckIfDeviceConnectEvent(RoutingInfo _routingInfo)
+        {
+            CheckIfDeviceConnectEvent?.Invoke(_routingInfo, EventArgs.Empty);
+        }
 
         public static GlobalViewHelpClass GetInstance()
         {
