@@ -9,6 +9,14 @@ namespace System4000
         /// </summary>
         private static GlobalView instance;
 
+        internal sealed partial class DelegateCache
+        {
+            /// <summary>
+            /// The one cache of predicates the view's queries share.
+            /// </summary>
+            internal static readonly DelegateCache Instance = new DelegateCache();
+        }
+
         public static GlobalView GetInstance()
         {
             return instance;
