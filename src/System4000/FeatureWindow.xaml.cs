@@ -56,13 +56,13 @@ namespace System4000
 
         private void UploadFeatureFile_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            // Upload is enabled only when MainWindow.Instance exists, no task in m_manager is
-            // unfinished and PC and device are connected. If MainWindow.Instance is null, the
+            // Upload is enabled only when GlobalView.GetInstance() exists, no task in m_manager is
+            // unfinished and PC and device are connected. If GlobalView.GetInstance() is null, the
             // condition is true, so "== false" fails and the command stays disabled. CanExecute
             // defaults to false, so every other path also leaves it disabled.
-            if ((MainWindow.Instance.IsNotNull() ? this.m_manager.Tasks.Any(x => x.TaskDone == false) : true) == false)
+            if ((GlobalView.GetInstance().IsNotNull() ? this.m_manager.Tasks.Any(x => x.TaskDone == false) : true) == false)
             {
-                if (MainWindow.Instance.globalViewHelpClass.PcAndDeviceAreConnect)
+                if (GlobalView.GetInstance().globalViewHelpClass.PcAndDeviceAreConnect)
                 {
                     e.CanExecute = true;
                 }
@@ -102,9 +102,9 @@ namespace System4000
         {
             // Same rule as for upload. Both commands become available only together, when the
             // device is idle and connected.
-            if ((MainWindow.Instance.IsNotNull() ? this.m_manager.Tasks.Any(x=>x.TaskDone == false) : true ) == false)
+            if ((GlobalView.GetInstance().IsNotNull() ? this.m_manager.Tasks.Any(x=>x.TaskDone == false) : true ) == false)
             {
-                if (MainWindow.Instance.globalViewHelpClass.PcAndDeviceAreConnect)
+                if (GlobalView.GetInstance().globalViewHelpClass.PcAndDeviceAreConnect)
                 {
                     e.CanExecute = true;
                 }

@@ -11,6 +11,11 @@ namespace System4000
         /// </summary>
         public bool FileChange { get; set; }
 
+        /// <summary>
+        /// Set while a topology analysis runs on the view's devices.
+        /// </summary>
+        public bool IsAnalyseRunning { get; set; }
+
         protected override void OnVisualChildrenChanged(System.Windows.DependencyObject visualAdded, System.Windows.DependencyObject visualRemoved)
         {
             base.OnVisualChildrenChanged(visualAdded, visualRemoved);

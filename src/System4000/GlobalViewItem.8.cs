@@ -16,7 +16,7 @@ using System.Xml.Linq;
 namespace System4000 {
 	public partial class GlobalViewItem : ContentControl, ISelect, IGroup, INotifyPropertyChanged {
 		public static void OpacityAllGlobalViewItems(double _value, bool _analyse) {
-			GlobalView globalView = MainWindow.mainGlobalViewProvider.GetGlobalView();
+			GlobalView globalView = GlobalView.GetInstance();
 			if (globalView == null) {
 				return;
 			}
