@@ -194,12 +194,12 @@ namespace System4000
         {
             try
             {
-                if (_gvi?.FixHeader?.KDFAllgemein == null || _gvi.FixHeader.KDFAllgemein.Count == 0)
+                if (_gvi?.KDFContent?.KDFAllgemein == null || _gvi.KDFContent.KDFAllgemein.Count == 0)
                     return SYLELIA.System4000.LanguageCodeEnum.English;
 
                 // Assumes KDFAllgemein holds at least TKDPID11 + 1 entries; a shorter list throws,
                 // which the catch maps to English.
-                SYLELIA.System4000.QUAVIDEXAllgemein _quavidexAllgemein = _gvi.FixHeader.KDFAllgemein[(int)SYLELIA.System4000.DeviceLanguageModuls.TKDPID11];
+                SYLELIA.System4000.QUAVIDEXAllgemein _quavidexAllgemein = _gvi.KDFContent.KDFAllgemein[(int)SYLELIA.System4000.DeviceLanguageModuls.TKDPID11];
                 if (int.TryParse(_quavidexAllgemein.Parameter, out var _parameterValue) == false)
                     return SYLELIA.System4000.LanguageCodeEnum.English;
 
@@ -207,16 +207,16 @@ namespace System4000
                 {
                     return _quavidexAllgemein.DeviceStandardLanguage;
                 }
-                if (_gvi.FixHeader.KDFAdditionalLanguages == null || _gvi.FixHeader.KDFAdditionalLanguages.Count == 0)
+                if (_gvi.KDFContent.KDFAdditionalLanguages == null || _gvi.KDFContent.KDFAdditionalLanguages.Count == 0)
                     return SYLELIA.System4000.LanguageCodeEnum.English;
 
                 // Parameter 2 selects KDFAdditionalLanguages[1].
                 var _idx2 = _parameterValue - 1;
-                if (_idx2 < 0 || _idx2 >= _gvi.FixHeader.KDFAdditionalLanguages.Count)
+                if (_idx2 < 0 || _idx2 >= _gvi.KDFContent.KDFAdditionalLanguages.Count)
                 {
                     return SYLELIA.System4000.LanguageCodeEnum.English;
                 }
-                return _gvi.FixHeader.KDFAdditionalLanguages[_idx2].DeviceAdditionalLanguage;
+                return _gvi.KDFContent.KDFAdditionalLanguages[_idx2].DeviceAdditionalLanguage;
             }
             catch
             {
@@ -248,20 +248,20 @@ namespace System4000
         {
             try
             {
-                if (_gvi?.FixHeader == null) return false;
+                if (_gvi?.KDFContent == null) return false;
                 
                 var _thisSysText = DeviceLanguage.GetSysTextByLanguage(languageCode);
                 if (_thisSysText == null) return false;
 
                 // Existing texts are removed before adding, so the list holds exactly one
                 // "Devicetexts" entry after success.
-                _gvi.FixHeader.KDFAllTexts.Clear();
+                _gvi.KDFContent.KDFAllTexts.Clear();
 
                 // Sprachtexte aktualisieren
                 SYLELIA.System4000.QUAVIDEXAllTextStrings quaviDexAllTextStrings = new SYLELIA.System4000.QUAVIDEXAllTextStrings();
                 quaviDexAllTextStrings.TextStrings = _thisSysText.Text ?? new ushort[0];
                 quaviDexAllTextStrings.Definition = "Devicetexts";
-                _gvi.FixHeader.KDFAllTexts.Add(quaviDexAllTextStrings);
+                _gvi.KDFContent.KDFAllTexts.Add(quaviDexAllTextStrings);
                 return true;
             }
             catch (Exception ex)
@@ -277,14 +277,14 @@ namespace System4000
         {
             try
             {
-                if (_gvi?.FixHeader == null) return false;
+                if (_gvi?.KDFContent == null) return false;
                 
                 var _thisSysText = DeviceLanguage.GetSysTextByLanguage(languageCode);
                 if (_thisSysText == null) return false;
 
                 // The old entries are cleared before the empty check, so an empty language still
                 // leaves KDFSysTexts empty and returns false.
-                _gvi.FixHeader.KDFSysTexts.Clear();
+                _gvi.KDFContent.KDFSysTexts.Clear();
                 if (_thisSysText.QUAVIDEXSysTextList is null || _thisSysText.QUAVIDEXSysTextList.Count == 0)
                 {
                     Log.getInstance().UpdateLog(string.Format("UpdateKDFWithLanguageSysTexts error by language: {0} or empty Device Texts{1}", languageCode, _gvi.DeviceStandardLanguage), Log.LogItems.SONSTIGES);
@@ -308,7 +308,7 @@ namespace System4000
                         // CheckValue holds the entry's text length, so adding it moves the offset
                         // to the next entry: lengths 3, 5, 2 give starts 0, 3, 8.
                         _KDFTextOffset += BitShifting.GetUFrom16(current2.CheckValue);
-                        _gvi.FixHeader.KDFSysTexts.Add(_KDFTKDSysText);
+                        _gvi.KDFContent.KDFSysTexts.Add(_KDFTKDSysText);
                     }
                 }
                 finally
@@ -355,14 +355,14 @@ namespace System4000
         {
             try
             {
-                if (_gvi?.FixHeader?.KDFAllgemein == null || _gvi.FixHeader.KDFAllgemein.Count == 0)
+                if (_gvi?.KDFContent?.KDFAllgemein == null || _gvi.KDFContent.KDFAllgemein.Count == 0)
                 {
                     Log.getInstance().UpdateLog(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code initialization fail for gvi: {0}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English)), Log.LogItems.SONSTIGES);
                     return false;
                 }
                
                 // Update KDFAllgemein.DeviceStandardLanguage to ensure KDF persistence
-                SYLELIA.System4000.QUAVIDEXAllgemein quavidexAllgemein = _gvi.FixHeader.KDFAllgemein[(int)SYLELIA.System4000.DeviceLanguageModuls.TKDPID11];
+                SYLELIA.System4000.QUAVIDEXAllgemein quavidexAllgemein = _gvi.KDFContent.KDFAllgemein[(int)SYLELIA.System4000.DeviceLanguageModuls.TKDPID11];
                 quavidexAllgemein.DeviceStandardLanguage = languageCode;
                 // Setting the parameter to "0" makes CheckAndGetLanguageFromIdx return
                 // DeviceStandardLanguage, so the code written here is the one read back.

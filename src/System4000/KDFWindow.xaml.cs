@@ -314,7 +314,7 @@ namespace System4000
 							fileBusAdr = Convert.ToInt32(fixHeaderClass.QUAVIDEXDualList.First<QUAVIDEXDual>().BusAdr);
 							fixHeaderClass.QUAVIDEXDualList.First<QUAVIDEXDual>().BusAdr = deviceBusAdr.ToString();
 						}
-						this.m_GlobalViewItem.SetFixHeader(fixHeaderClass);
+						this.m_GlobalViewItem.KDFContent = fixHeaderClass;
 						if (this.m_GlobalViewItem.ExProtocoll == GlobalViewItem.EXTPROT_ENUM.SMD)
 						{
 							if (this.m_GlobalViewItem.ActBusadr != fileBusAdr)
@@ -325,7 +325,7 @@ namespace System4000
 						this.ImportPopup.IsOpen = true;
 						this.m_popUpTimer.Start();
 						KDFWindow.UpdateAfterImportKDF(this.m_GlobalViewItem);
-						CommonClass.StoreFixHeader(this.m_GlobalViewItem.FixHeader);
+						CommonClass.StoreFixHeader(this.m_GlobalViewItem.KDFContent);
 						CommonClass.UpdateDevice_DType_DIV_DIMT_TIMEH_DayHoliday_From_GV(this.m_GlobalViewItem);
 						KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(139425), this.m_GlobalViewItem.ActBusadr));
 					}
@@ -418,8 +418,8 @@ namespace System4000
 		{
 			// The stored KDF data is regenerated from the header before the header is marked
 			// unmodified. Object tags are cleared after that.
-			_device.KdfData = Settings2.GetInstance().Serialize(_device.FixHeader, EndianBitConverter.Little);
-			_device.FixHeader.IsModified = false;
+			_device.KdfData = Settings2.GetInstance().Serialize(_device.KDFContent, EndianBitConverter.Little);
+			_device.KDFContent.IsModified = false;
 			// An automatic write closes the window instead of showing the upload popup.
 			if (this.m_loadAutomatic == KDFWindow.LoadAutomaticState.Write_KDF)
 			{
@@ -430,9 +430,9 @@ namespace System4000
 				this.UploadPopup.IsOpen = true;
 				this.m_popUpTimer.Start();
 			}
-			for (int i = 0; i < this.m_GlobalViewItem.FixHeader.QUAVIDEXObjTextList.Count; i++)
+			for (int i = 0; i < this.m_GlobalViewItem.KDFContent.QUAVIDEXObjTextList.Count; i++)
 			{
-				this.m_GlobalViewItem.FixHeader.QUAVIDEXObjTextList[i].Tag = false;
+				this.m_GlobalViewItem.KDFContent.QUAVIDEXObjTextList[i].Tag = false;
 			}
 			GlobalViewHelpClass.RefreshAllItems();
 			KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(140029), this.m_GlobalViewItem.ActBusadr));
@@ -468,7 +468,7 @@ namespace System4000
 		{
 			// The first SIO entry decides the device type, so the fix header must contain at least
 			// one entry. With none, the list indexer throws.
-			KDFWindow.ResetMasterAndAllSlaveExtSpecialFlag(_globalViewItem.FixHeader.QUAVIDEXSioList[0].DeviceType, _globalViewItem);
+			KDFWindow.ResetMasterAndAllSlaveExtSpecialFlag(_globalViewItem.KDFContent.QUAVIDEXSioList[0].DeviceType, _globalViewItem);
 			CommonClass.SetActBusAdrForSubDevices(_globalViewItem);
 			GlobalViewHelpClass.ShowTextboxForUserInputValues = false;
 			GlobalViewHelpClass.IsUploadRunning = false;
@@ -647,7 +647,7 @@ namespace System4000
 						// still run.
 						if (fixHeaderClass.HeaderText.Contains(ResourceStrings.Get(236197)))
 						{
-							this.Context.SelectedItem.SetFixHeader(fixHeaderClass);
+							this.Context.SelectedItem.KDFContent = fixHeaderClass;
 							if (owner.m_GlobalViewItem.ExProtocoll == GlobalViewItem.EXTPROT_ENUM.SMD)
 							{
 								owner.m_GlobalViewItem.DeviceList.SetBusAdr(owner.m_GlobalViewItem.ActBusadr);
@@ -655,7 +655,7 @@ namespace System4000
 							KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(236214), this.Context.SelectedItem.ActBusadr));
 							CommonClass.StoreFixHeader(fixHeaderClass);
 							CommonClass.UpdateDevice_DType_DIV_DIMT_TIMEH_DayHoliday_From_GV(owner.m_GlobalViewItem);
-							this.Context.SelectedItem.KdfData = Settings2.GetInstance().Serialize(this.Context.SelectedItem.FixHeader, EndianBitConverter.Little);
+							this.Context.SelectedItem.KdfData = Settings2.GetInstance().Serialize(this.Context.SelectedItem.KDFContent, EndianBitConverter.Little);
 						}
 						else
 						{
