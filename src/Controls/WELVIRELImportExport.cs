@@ -33,12 +33,12 @@ namespace Controls
         public Dictionary<string, int> GenInterfaceDictionary()
         {
             Dictionary<string, int> l_dictcolumn = new Dictionary<string, int>();
-            l_dictcolumn.Add(App.s_objtext.Langstr(57294), (int)eInterface.eInterface_MaxValue);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57301), (int)eInterface.IN_RFID);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57322), (int)eInterface.HOLDINGFUNCTION);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57331), (int)eInterface.IN_PUSHBUTTON);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57344), (int)eInterface.SUPERVISORY_MODES);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57353), (int)eInterface.OUT_BEACON);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57294), (int)eInterface.eInterface_MaxValue);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57301), (int)eInterface.IN_RFID);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57322), (int)eInterface.HOLDINGFUNCTION);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57331), (int)eInterface.IN_PUSHBUTTON);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57344), (int)eInterface.SUPERVISORY_MODES);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57353), (int)eInterface.OUT_BEACON);
             return l_dictcolumn;
 
         }
@@ -49,31 +49,31 @@ namespace Controls
         public Dictionary<string, int> GenHeaderDict()
         {
             Dictionary<string, int> l_dictcolumn = new Dictionary<string, int>();
-            l_dictcolumn.Add(App.s_objtext.Langstr(57362), (int)eColumn.idnumber);
-            l_dictcolumn.Add(App.s_objtext.Langstr(2940), (int)eColumn.text);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57375), (int)eColumn.checklink);
-            l_dictcolumn.Add(App.s_objtext.Langstr(2968), (int)eColumn.cycletime);
-            l_dictcolumn.Add(App.s_objtext.Langstr(2927), (int)eColumn.toleranceup);
-            l_dictcolumn.Add(App.s_objtext.Langstr(2914), (int)eColumn.tolerancedown);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57394), (int)eColumn.delay);
-            l_dictcolumn.Add(App.s_objtext.Langstr(27499), (int)eColumn.pin);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57415), (int)eColumn.distancemin);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57440), (int)eColumn.distancemax);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57463), (int)eColumn.targetdistance);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57484), (int)eColumn.cleansing);
-            l_dictcolumn.Add(App.s_objtext.Langstr(33163), (int)eColumn.interface_ret);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57491), (int)eColumn.devicetype);
-            l_dictcolumn.Add(App.s_objtext.Langstr(1944), (int)eColumn.bitpage);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57502), (int)eColumn.mode);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57511), (int)eColumn.eol);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57520), (int)eColumn.bind);
-            l_dictcolumn.Add(App.s_objtext.Langstr(26946), (int)eColumn.empty);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57362), (int)eColumn.idnumber);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(2940), (int)eColumn.text);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57375), (int)eColumn.checklink);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(2968), (int)eColumn.cycletime);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(2927), (int)eColumn.toleranceup);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(2914), (int)eColumn.tolerancedown);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57394), (int)eColumn.delay);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(27499), (int)eColumn.pin);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57415), (int)eColumn.distancemin);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57440), (int)eColumn.distancemax);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57463), (int)eColumn.targetdistance);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57484), (int)eColumn.cleansing);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(33163), (int)eColumn.interface_ret);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57491), (int)eColumn.devicetype);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(1944), (int)eColumn.bitpage);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57502), (int)eColumn.mode);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57511), (int)eColumn.eol);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57520), (int)eColumn.bind);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(26946), (int)eColumn.empty);
             // These keys go into the same dictionary as the column keys; Dictionary.Add throws if
             // any of these texts repeats an earlier key, and the interface values can share
             // numbers with column values.
-            l_dictcolumn.Add(App.s_objtext.Langstr(57294), (int)eInterface.eInterface_MaxValue);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57549), (int)eInterface.pos);
-            l_dictcolumn.Add(App.s_objtext.Langstr(57566), (int)eInterface.carrier);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57294), (int)eInterface.eInterface_MaxValue);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57549), (int)eInterface.pos);
+            l_dictcolumn.Add(Singletons.ResourceStrings.GetString(57566), (int)eInterface.carrier);
             return l_dictcolumn;
         }
 
