@@ -71,17 +71,17 @@ namespace System4000
 
             // Two ways to fill the list. If the view holds any CBT, ABT or FBF element, several
             // addresses may be offered. Otherwise at most one CBT or GMT address is offered.
-            if (globalViewItemList.Any(p => p.ElementTyp == GlobalViewItem.ElementType.CBT
-                || p.ElementTyp == GlobalViewItem.ElementType.ABT
-                || p.ElementTyp == GlobalViewItem.ElementType.FBF))
+            if (globalViewItemList.Any(p => p.TypeIDExtern == GlobalViewItem.ElementType.CBT
+                || p.TypeIDExtern == GlobalViewItem.ElementType.ABT
+                || p.TypeIDExtern == GlobalViewItem.ElementType.FBF))
             {
                 // GMT and KeyDepot elements count here only outside ABT mode. They count toward
                 // the slot limit only when at least one CBT, ABT or FBF element exists.
-                IEnumerable<GlobalViewItem> globalViewItemCBTEnumberable = globalViewItemList.Where(p => p.ElementTyp == GlobalViewItem.ElementType.CBT
-                    || p.ElementTyp == GlobalViewItem.ElementType.ABT
-                    || p.ElementTyp == GlobalViewItem.ElementType.FBF
-                    || (!MainWindow.IsAbtMode && p.ElementTyp == GlobalViewItem.ElementType.GMT)
-                    || (!MainWindow.IsAbtMode && p.ElementTyp == GlobalViewItem.ElementType.KeyDepot));
+                IEnumerable<GlobalViewItem> globalViewItemCBTEnumberable = globalViewItemList.Where(p => p.TypeIDExtern == GlobalViewItem.ElementType.CBT
+                    || p.TypeIDExtern == GlobalViewItem.ElementType.ABT
+                    || p.TypeIDExtern == GlobalViewItem.ElementType.FBF
+                    || (!MainWindow.IsAbtMode && p.TypeIDExtern == GlobalViewItem.ElementType.GMT)
+                    || (!MainWindow.IsAbtMode && p.TypeIDExtern == GlobalViewItem.ElementType.KeyDepot));
                 // This query is deferred, so Count, foreach and First each re-run it against the
                 // live GlobalViewItems. The collection must not change while this method runs.
                 if (globalViewItemCBTEnumberable.Count() < DBConstMap.Max_Slots_Per_CBTGruppe)
@@ -110,8 +110,8 @@ namespace System4000
             }
             else
             {
-                IEnumerable<GlobalViewItem> globalViewItemCBTEnumberable = globalViewItemList.Where(p => p.ElementTyp == GlobalViewItem.ElementType.CBT
-                    || (p.ElementTyp == GlobalViewItem.ElementType.GMT && !MainWindow.IsAbtMode));
+                IEnumerable<GlobalViewItem> globalViewItemCBTEnumberable = globalViewItemList.Where(p => p.TypeIDExtern == GlobalViewItem.ElementType.CBT
+                    || (p.TypeIDExtern == GlobalViewItem.ElementType.GMT && !MainWindow.IsAbtMode));
                 // If nothing matches, AdresseList and Adresse stay untouched.
                 if (globalViewItemCBTEnumberable.Any())
                 {

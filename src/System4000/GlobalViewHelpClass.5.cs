@@ -69,7 +69,7 @@ namespace System4000
         /// <returns>List of all GlobalViewItem which is of this _type or a empty List if there is no Device with _type</returns>
         public static List<GlobalViewItem> GetGlobalItem(GlobalViewItem.ElementType _type)
         {
-            List<GlobalViewItem> items = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.Type == _type).ToList<GlobalViewItem>();
+            List<GlobalViewItem> items = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where<GlobalViewItem>(i => i != null && i.TypeIDExtern == _type).ToList<GlobalViewItem>();
             // ToList never returns null, so this branch hands back the filtered list itself
             // whenever it has items, and a fresh empty list otherwise.
             return items.Count >= 1 ? items : new List<GlobalViewItem>();

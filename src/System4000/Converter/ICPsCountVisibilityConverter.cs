@@ -12,10 +12,10 @@ namespace System4000.Converter
             GlobalViewItem Item = values as GlobalViewItem;
 
             // Only an item of type SC hides the element; null and every other type stay visible.
-            if ((Item == null)||(Item.Type != GlobalViewItem.ElementType.SC))
+            if ((Item == null)||(Item.TypeIDExtern != GlobalViewItem.ElementType.SC))
                 return Visibility.Visible;
 
-            if (Item.Type == GlobalViewItem.ElementType.SC)
+            if (Item.TypeIDExtern == GlobalViewItem.ElementType.SC)
                 return Visibility.Hidden;
 
             return Visibility.Visible;

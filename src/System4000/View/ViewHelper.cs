@@ -230,7 +230,7 @@ namespace System4000.View
 				// sepSlaveDevicesList, and so its slot in SepSlaveDevices, follows the reversed
 				// canvas order.
 				var reversedTabConnected = ActView.Data.GlobalViewItems
-					.Where(item => item.Typ == GlobalViewItem.ElementType.TAB_CONNECTED).Reverse();
+					.Where(item => item.TypeIDExtern == GlobalViewItem.ElementType.TAB_CONNECTED).Reverse();
 				var sepSlaveDevicesList = new ObservableCollection<GlobalViewItem>();
 				foreach (var connectedTab in reversedTabConnected)
 				{
@@ -263,7 +263,7 @@ namespace System4000.View
 							var device = new SEPSlaveDevice_t();
 							// wObjectID holds the type count from GetElementTypeCount, not a
 							// running number.
-							device.wObjectID = (ushort) GetElementTypeCount(vSlaveObject.Typ);
+							device.wObjectID = (ushort) GetElementTypeCount(vSlaveObject.TypeIDExtern);
 							var msSlave = new MemoryStream(allComponents.First().ViewElementData.AppKonfigList.First().ConfigData);
 							uint allSize = (uint) msSlave.Length;
 							var allConfigs = new KonfigData_SEP();
@@ -303,9 +303,9 @@ namespace System4000.View
 					var welvirelElements = actViewNode.GetParent().Data.GlobalViewItems
 						.Where(d => d.ID == actViewNode.Data.ParentID).ToList();
 					var welvirelInViews = GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
-						.Where(d => d.Typ == GlobalViewItem.ElementType.WELVIREL_IN);
+						.Where(d => d.TypeIDExtern == GlobalViewItem.ElementType.WELVIREL_IN);
 					var welvirelOutViews = GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
-						.Where(d => d.Typ == GlobalViewItem.ElementType.WELVIREL_OUT);
+						.Where(d => d.TypeIDExtern == GlobalViewItem.ElementType.WELVIREL_OUT);
 					foreach (var welvirelOut in welvirelOutViews)
 					{
 						// Every WELVIREL_OUT target is reset first, so an output that no WELVIREL_IN reaches
@@ -389,7 +389,7 @@ namespace System4000.View
 			Application.Current.Dispatcher.Invoke(() =>
 			{
 				Console.Out.WriteLine(string.Empty);
-				if (_gvi.Typ == GlobalViewItem.ElementType.DCPROJEKT)
+				if (_gvi.TypeIDExtern == GlobalViewItem.ElementType.DCPROJEKT)
 				{
 					Console.Out.WriteLine(string.Format(Properties.Resources.ExportAutoCodeStart));
 					// The connect entries are read before generation and written back after it, so
@@ -405,7 +405,7 @@ namespace System4000.View
 
 		public static void ImportAutoCode(GlobalViewItem _gvi)
 		{
-			if (_gvi.Typ == GlobalViewItem.ElementType.DCPROJEKT)
+			if (_gvi.TypeIDExtern == GlobalViewItem.ElementType.DCPROJEKT)
 			{
 				AutoCodeGeneratorHelper.ImportJsonCode(_gvi.PathToDCProject);
 				_gvi.DrawItem(_gvi.DrawingObject.Drawing);
@@ -638,10 +638,10 @@ namespace System4000.View
 					// PROC_DEF at index i, so the canvas must already hold PROC_DEF elements at
 					// those indexes.
 					var procIn = GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
-						.Where(d => d.Typ == GlobalViewItem.ElementType.PROC)
+						.Where(d => d.TypeIDExtern == GlobalViewItem.ElementType.PROC)
 						.ToList()[i - 1];
 					var procOut = GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
-						.Where(d => d.Typ == GlobalViewItem.ElementType.PROC_DEF)
+						.Where(d => d.TypeIDExtern == GlobalViewItem.ElementType.PROC_DEF)
 						.ToList()[i];
 
 					GlobalView.GetInstance().CreateConnection(procIn, procOut,
