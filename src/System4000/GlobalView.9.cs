@@ -132,7 +132,7 @@ namespace System4000
         {
             List<Link> _links = _items.OfType<Link>().ToList();
             List<GlobalViewItem> _globalViewItems = _items.OfType<GlobalViewItem>().ToList();
-            GlobalView _globalView = Get();
+            GlobalView _globalView = GetInstance();
 
             // Must run before the loops below, while the items are still on the canvas and still
             // hold their link references.
@@ -140,7 +140,7 @@ namespace System4000
 
             foreach (Link _link in _links)
             {
-                _link.Remove_Link(_link.Source, _link.Target);
+                _link.Remove_Link(_link.Begin, _link.End);
                 _link.Detach();
                 _globalView.Children.Remove(_link);
             }
@@ -151,11 +151,11 @@ namespace System4000
                 GlobalViewItem _globalViewItem = _globalViewItems.ElementAt(_index);
                 // The list is copied with ToList so that entries can be removed from InfoItems
                 // while this snapshot is iterated.
-                List<InfoItem> _infoItems = Get().InfoItemLayer.InfoItems.Where(i => i.Parent == _globalViewItem).ToList();
+                List<InfoItem> _infoItems = GetInstance().InfoItemLayer.InfoItems.Where(i => i.Parent == _globalViewItem).ToList();
 
                 foreach (InfoItem _item in _infoItems)
                 {
-                    bool _bool = Get().InfoItemLayer.InfoItems.Remove(_item);
+                    bool _bool = GetInstance().InfoItemLayer.InfoItems.Remove(_item);
                 }
 
                 _control = _globalViewItem.ParentWindow.FindControl(_globalViewItem.Name, _globalViewItem) as Control;
@@ -171,7 +171,7 @@ namespace System4000
                 // a separate pass.
                 foreach (Link _link in _links2)
                 {
-                    _link.Remove_Link(_link.Source, _link.Target);
+                    _link.Remove_Link(_link.Begin, _link.End);
                     _link.Detach();
                 }
 
@@ -180,7 +180,7 @@ namespace System4000
                     _globalView.Children.Remove(_link);
                 }
 
-                Get().GlobalViewItems.Remove(_globalViewItem);
+                GetInstance().GlobalViewItems.Remove(_globalViewItem);
             }
 
             // Items leave the canvas only after all link handling is done. Each one is then reset
@@ -208,10 +208,10 @@ namespace System4000
             _globalView.Selection.ClearSelection();
             OutgoingLoopsGlobalViewItems();
             IncomingLoopsRSelectsGlobalViewItems();
-            GlobalViewItem _checkedItem = Get().globalViewHelpClass.Check_InfoItems();
+            GlobalViewItem _checkedItem = GetInstance().globalViewHelpClass.Check_InfoItems();
 
             // QUADANOR items are skipped, so their outgoing loop selections are left as they are.
-            foreach (var globalViewItem_Select in GetGlobalViewItems(Get(), true))
+            foreach (var globalViewItem_Select in GetGlobalViewItems(GetInstance(), true))
             {
                 if (globalViewItem_Select.ItemType != GlobalViewItem.Type.QUADANOR)
                 {
@@ -220,7 +220,7 @@ namespace System4000
             }
 
             MainWindow.RefreshGlobalViewItems();
-            RemoveLinkInfoItems(Get());
+            RemoveLinkInfoItems(GetInstance());
         }
 
         private void Delete_Enabled(object sender, CanExecuteRoutedEventArgs e)
