@@ -110,7 +110,7 @@ namespace System4000
         //
         private void Settings_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            if (GetSelection(e, out GlobalViewItem gvi))
+            if (ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem gvi))
             {
                 // Exact type checks are used, so subclasses of these types fall through to the
                 // later branches.
@@ -183,7 +183,7 @@ namespace System4000
                 tmp.Text = "Firmware-Update";
                 new FirmwareWindow(tmp) { Owner = Owner }.ShowDialog();
             }
-            else if (GetSelection(e, out GlobalViewItem gvi))
+            else if (ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem gvi))
             {
                 // Items of these types do not reach the firmware dialog; all other selected items
                 // do.

@@ -144,7 +144,7 @@ namespace System4000
         {
             // The window opens only for a selected dual item of one of the six listed models; any
             // other selection does nothing.
-            if (TryGetSelectedItem(e, out var gvItem)
+            if (ExecutedRoutedEventArgsToGlobalViewItem(e, out var gvItem)
                 && gvItem.ProductNr == e_DIC.DUAL_Q && (gvItem.ProductSubNr == (byte)e_MODEL.IQ_BASIC
                                                     || gvItem.ProductSubNr == (byte)e_MODEL.IQ_EASY
                                                     || gvItem.ProductSubNr == (byte)e_MODEL.IQ_STANDARD
@@ -168,7 +168,7 @@ namespace System4000
             {
                 if (selectedItems.Any())
                 {
-                    if (TryGetSelectedItem(e, out var gvItem))
+                    if (ExecutedRoutedEventArgsToGlobalViewItem(e, out var gvItem))
                     {
                         if (gvItem.ProductNr == e_DIC.DUAL_Q && (gvItem.ProductSubNr == (byte)e_MODEL.IQ_BASIC
                                                                                 || gvItem.ProductSubNr == (byte)e_MODEL.IQ_EASY

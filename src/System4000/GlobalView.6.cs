@@ -23,7 +23,7 @@ namespace System4000
             // Only UNIT200 items whose unit count is in 7, 11, 15, …, 51 open the dialog. These
             // are the values 4k + 3 for k = 1 to 12; any other count, or an item that can't be
             // resolved, does nothing.
-            if (GetMbItemFromObject(e, out _VmBItems) && _VmBItems.m_UnitType == GlobalViewItem.UnitType.UNIT200 && (_VmBItems.m_UnitCount == 7 || _VmBItems.m_UnitCount == 11 || _VmBItems.m_UnitCount == 15 || _VmBItems.m_UnitCount == 19 || _VmBItems.m_UnitCount == 23 || _VmBItems.m_UnitCount == 27 || _VmBItems.m_UnitCount == 31 || _VmBItems.m_UnitCount == 35 || _VmBItems.m_UnitCount == 39 || _VmBItems.m_UnitCount == 43 || _VmBItems.m_UnitCount == 47 || _VmBItems.m_UnitCount == 51))
+            if (ExecutedRoutedEventArgsToGlobalViewItem(e, out _VmBItems) && _VmBItems.m_UnitType == GlobalViewItem.UnitType.UNIT200 && (_VmBItems.m_UnitCount == 7 || _VmBItems.m_UnitCount == 11 || _VmBItems.m_UnitCount == 15 || _VmBItems.m_UnitCount == 19 || _VmBItems.m_UnitCount == 23 || _VmBItems.m_UnitCount == 27 || _VmBItems.m_UnitCount == 31 || _VmBItems.m_UnitCount == 35 || _VmBItems.m_UnitCount == 39 || _VmBItems.m_UnitCount == 43 || _VmBItems.m_UnitCount == 47 || _VmBItems.m_UnitCount == 51))
             {
                 EventMemoryWindow _EventMemoryWindow = new(_VmBItems) { Owner = GetParentWindow() };
                 _ = _EventMemoryWindow.ShowDialog();
@@ -41,7 +41,7 @@ namespace System4000
                     // This uses the same count set as the execute handler. For a count outside the
                     // set, Enabled is never called here, so the command keeps whatever state it
                     // had before this handler ran.
-                    if (GetMbItemFromObject(e, out GlobalViewItem _VmB) && (_VmB.m_UnitCount == 7 || _VmB.m_UnitCount == 11 || _VmB.m_UnitCount == 15 || _VmB.m_UnitCount == 19 || _VmB.m_UnitCount == 23 || _VmB.m_UnitCount == 27 || _VmB.m_UnitCount == 31 || _VmB.m_UnitCount == 35 
+                    if (ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem _VmB) && (_VmB.m_UnitCount == 7 || _VmB.m_UnitCount == 11 || _VmB.m_UnitCount == 15 || _VmB.m_UnitCount == 19 || _VmB.m_UnitCount == 23 || _VmB.m_UnitCount == 27 || _VmB.m_UnitCount == 31 || _VmB.m_UnitCount == 35 
                         || _VmB.m_UnitCount == 39 || _VmB.m_UnitCount == 43 || _VmB.m_UnitCount == 47 || _VmB.m_UnitCount == 51))
                     {
                         // The unit type is checked only after the count matches. A matching count

@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Windows.Controls;
+using System.Windows.Input;
 
 namespace System4000
 {
@@ -21,6 +23,17 @@ namespace System4000
             base.OnVisualChildrenChanged(visualAdded, visualRemoved);
             if (m_LoadingProject == false)
                 FileChange = true;
+        }
+
+        /// <summary>
+        /// The item a command works on: the item given as command parameter, else the first
+        /// selected item of the view. False when there is none.
+        /// </summary>
+        private bool ExecutedRoutedEventArgsToGlobalViewItem(ExecutedRoutedEventArgs e, out GlobalViewItem _globalViewItem)
+        {
+            _globalViewItem = (e == null ? null : e.Parameter as GlobalViewItem)
+                ?? Children.OfType<GlobalViewItem>().FirstOrDefault(item => item.IsSelect);
+            return _globalViewItem != null;
         }
 
         /// <summary>
