@@ -52,15 +52,15 @@ namespace System4000
         {
             foreach (Link l in this.Children.OfType<Link>())
             {
-                if (l.IsSelected == true)
+                if (l.IsSelect == true)
                 {
                     l.HighlightConnection(Visibility.Visible);
                 }
 
-                else if (l.IsSelected == false)
+                else if (l.IsSelect == false)
                     l.HighlightConnection(Visibility.Collapsed);
 
-                else if (l.IsSelected == null)
+                else if (l.IsSelect == null)
                     l.HighlightConnection(Visibility.Collapsed);
             }
         }
