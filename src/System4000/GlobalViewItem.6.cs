@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
@@ -34,6 +35,11 @@ namespace System4000 {
 			add { propertyChangedHandler += value; }
 			remove { propertyChangedHandler -= value; }
 		}
+
+		/// <summary>
+		/// The configuration elements of the item; SelectedConfigUpdateElement is one of them.
+		/// </summary>
+		public ObservableCollection<ConfigElementClass> ConfigUpdateElement { get; set; }
 
 		public void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string _propertyName = null)
 		{

@@ -51,42 +51,42 @@ namespace System4000 {
 			case InfoItem.CodeType_Enum.Warning:
 				// A warning is only added when the list already holds an entry with the
 				// StoppedCodeForErrors code; otherwise it is dropped.
-				if (Enumerable.Any(InformationItems, (InfoItem x) => x.Code == InfoItem.SpecialNumbers.StoppedCodeForErrors)) {
-					InformationItems.Add(_item);
+				if (Enumerable.Any(InformationItemList, (InfoItem x) => x.Code == InfoItem.SpecialNumbers.StoppedCodeForErrors)) {
+					InformationItemList.Add(_item);
 				}
 				break;
 			case InfoItem.CodeType_Enum.OK:
 				// An OK item is only added when a Healthy entry is already present; otherwise it
 				// is dropped.
-				if (Enumerable.Any(InformationItems, (InfoItem x) => x.Code == InfoItem.SpecialNumbers.Healthy)) {
-					InformationItems.Add(_item);
+				if (Enumerable.Any(InformationItemList, (InfoItem x) => x.Code == InfoItem.SpecialNumbers.Healthy)) {
+					InformationItemList.Add(_item);
 				}
 				break;
 			default:
-				InformationItems.Add(_item);
+				InformationItemList.Add(_item);
 				break;
 			}
 		}
 
 		public void RemoveFromInformationItemList(InfoItem _item) {
-			// The matches are copied to a list first, because removing from InformationItems while
+			// The matches are copied to a list first, because removing from InformationItemList while
 			// enumerating it would throw.
-			List<InfoItem> list = Enumerable.ToList(Enumerable.Where(InformationItems, (InfoItem x) => _item.Equals(x)));
+			List<InfoItem> list = Enumerable.ToList(Enumerable.Where(InformationItemList, (InfoItem x) => _item.Equals(x)));
 			if (!Enumerable.Any(list)) {
 				return;
 			}
 			foreach (InfoItem current in list) {
-				InformationItems.Remove(current);
+				InformationItemList.Remove(current);
 			}
 		}
 
 		public void RemoveFromInformationItemList(InfoItem.CodeType_Enum _removeType) {
-			if (InformationItems != null && InformationItems.Count != 0) {
+			if (InformationItemList != null && InformationItemList.Count != 0) {
 				// Walks backwards so that RemoveAt does not shift the indices of entries not yet
 				// checked.
-				for (int num = InformationItems.Count - 1; num >= 0; num--) {
-					if (InformationItems[num].CodeType == _removeType) {
-						InformationItems.RemoveAt(num);
+				for (int num = InformationItemList.Count - 1; num >= 0; num--) {
+					if (InformationItemList[num].CodeType == _removeType) {
+						InformationItemList.RemoveAt(num);
 					}
 				}
 			}
