@@ -249,7 +249,7 @@ namespace System4000
                         RecentFileList.GetInstance().AddFile(filename);
 
                         ThemesController.ITheme activeTheme = ThemesController.CurrentTheme;
-                        activeTheme.SetBreaker_V2_2014_SymbolBrush(((MainWindow.MainDockPanel)App.Current.MainWindow).GetGlobalView());
+                        activeTheme.SetBreaker_V2_2014_SymbolBrush(this);
                         ((MainWindow.MainDockPanel)App.Current.MainWindow).SetProg4000Title();
 
                         ((MainWindow.MainDockPanel)App.Current.MainWindow).GlobalView_UpdateSelectionDependentItems(App.Current.MainWindow.GetType(), false);
@@ -258,7 +258,7 @@ namespace System4000
                         // Every loaded item resets its Config and reloads its settings and min/max
                         // values; earthing items are flagged separately in both calls. Tag must be
                         // a Config, or the cast throws and the catch below reports it.
-                        foreach (GlobalViewItem gVI in System4000.UPC.readerwriterlib_bravitix.FindLogicalChildren<GlobalViewItem>(((MainWindow.MainDockPanel)App.Current.MainWindow).GetGlobalView()))
+                        foreach (GlobalViewItem gVI in System4000.UPC.readerwriterlib_bravitix.FindLogicalChildren<GlobalViewItem>(this))
                         {
                             ((GlobalViewItem.Config)gVI.Tag).Reset();
                             gVI.UploadSettingsFromConfig(gVI, true, (gVI.TypeIDExtern == GlobalViewItem.ElementType.Earthing));
