@@ -34,17 +34,17 @@ namespace System4000
 			featuresInfo = System.String.Empty;
 			isQuadanorLinkOK = false;
 			isExtProtLinkOK = false;
-			modTyp = ExtProtEnum.Keine;
+			modTyp = ExtProtEnum.ExtProtEnum_MaxValue;
 			// Starts as "-" rather than an empty string.
 			quadanorProtokoll = "-";
-			_state = States.Normal;
+			_state = States.GREEN;
 			// The CollectionChanged subscription further down casts informationItemList, so this
 			// field must hold an ObservableCollection before that line runs.
 			informationItemList = new ObservableCollection<InfoItem>();
 			linkerList = new Collection<Linker>();
 			rectangleColor = GlobalView.c_BOARDERCOLOR_OF_NORMAL_GVI;
 			rectangleStrokeThickness = 1;
-			sysTextLanguage = LanguageCodeEnum.DE;
+			sysTextLanguage = LanguageCodeEnum.LANG_DE;
 			// The constant is parsed with the invariant culture, but ToString() without a provider
 			// formats with the current culture. Under a German culture, for example, "12.5" is
 			// stored as "12,5". Any code that parses this field back must use the same culture.
