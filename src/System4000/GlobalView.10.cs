@@ -122,11 +122,11 @@ namespace System4000
                 {
                     if ((gvi.GetType() == typeof(Adapter_IN_Window4000)) && (Convert.ToBoolean(gvi is Adapter_IN_Window4000)))
                     {
-                        new Adapter_IN_Window(gvi as Adapter_IN_Window4000, Adapter_IN_Window.WindowStatus.Eingang) { Owner = Owner }.ShowDialog();
+                        new Adapter_IN_Window(gvi as Adapter_IN_Window4000, Adapter_IN_Window.WindowStatus.Eingang) { Owner = ParentWindow() }.ShowDialog();
                     }
                     else if ((gvi.GetType() == typeof(Adapter_OUT_Window4000)) && (Convert.ToBoolean(gvi is Adapter_OUT_Window4000)))
                     {
-                        new Adapter_OUT_Window(gvi as Adapter_OUT_Window4000, Adapter_OUT_Window.WindowStatus.Ausgang) { Owner = Owner }.ShowDialog();
+                        new Adapter_OUT_Window(gvi as Adapter_OUT_Window4000, Adapter_OUT_Window.WindowStatus.Ausgang) { Owner = ParentWindow() }.ShowDialog();
                     }
                 }
                 else if (gvi.GetType() == typeof(Life4000))
@@ -135,7 +135,7 @@ namespace System4000
                     // otherwise nothing happens.
                     if ((gvi as Life4000).XParent is Adapter_OUT_Window4000)
                     {
-                        new Adapter_OUT_Window(gvi as Adapter_OUT_Window4000, Adapter_OUT_Window.WindowStatus.Adapter_Ausgang) { Owner = Owner }.ShowDialog();
+                        new Adapter_OUT_Window(gvi as Adapter_OUT_Window4000, Adapter_OUT_Window.WindowStatus.Adapter_Ausgang) { Owner = ParentWindow() }.ShowDialog();
                     }
                 }
                 else
@@ -181,7 +181,7 @@ namespace System4000
                 tmp.DevUpd = true;
                 tmp.Dev_ID = globalViewHelpClass.m_Connected_Device_Info;
                 tmp.Text = "Firmware-Update";
-                new FirmwareWindow(tmp) { Owner = Owner }.ShowDialog();
+                new FirmwareWindow(tmp) { Owner = ParentWindow() }.ShowDialog();
             }
             else if (ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem gvi))
             {
@@ -189,7 +189,7 @@ namespace System4000
                 // do.
                 if ((gvi.GetType() != typeof(Life4000)) && (gvi.GetType() != typeof(MessageBox4000)) && (gvi.GetType() != typeof(YearEventBox4000)) && (gvi.GetType() != typeof(JahresMonatBox4000)) && (gvi.GetType() != typeof(Hour_MinuteBox4000)) && (gvi.GetType() != typeof(UrlaubsTage4000)) && (gvi.GetType() != typeof(Printer_Info4000)) && (gvi.GetType() != typeof(Printer_Cut4000)) && (gvi.GetType() != typeof(Printer_Forward4000)) && (gvi.GetType() != typeof(EMail_Out4000)) && (gvi.GetType() != typeof(EMail_In4000)) && (gvi.GetType() != typeof(DateTimeParser4000)) && (gvi.GetType() != typeof(Event_Out4000)) && (gvi.GetType() != typeof(Met_Out4000)) && (gvi.GetType() != typeof(YearCollector4000)) && (gvi.GetType() != typeof(Notification4000)))
                 {
-                    new FirmwareWindow(gvi) { Owner = Owner }.ShowDialog();
+                    new FirmwareWindow(gvi) { Owner = ParentWindow() }.ShowDialog();
                 }
             }
         }

@@ -262,13 +262,13 @@ namespace System4000
                 {
                     // A changed address is logged with the warning text. Assigning the current
                     // address again logs the error text instead and raises no change event.
-                    Logging.Log.getInstance().UpdateLog(String.Format(String_RM.Get("GlobalView.DevAdrUSBConnected.Warning", PrgSettings.Default.Language), value), Logging.Log.getInstance().allLogItems);
+                    Logging.Log.getInstance().UpdateLog(String.Format(Functions.GetStringResource("GlobalView.DevAdrUSBConnected.Warning"), value), Logging.Log.getInstance().allLogItems);
                     devAdrUSBConnected = value;
                     OnPropertyChanged("DevAdrUSBConnected");
                 }
                 else
                 {
-                    Logging.Log.getInstance().UpdateLog(String.Format(String_RM.Get("GlobalView.DevAdrUSBConnected.Error", PrgSettings.Default.Language), value), Logging.Log.getInstance().allLogItems);
+                    Logging.Log.getInstance().UpdateLog(String.Format(Functions.GetStringResource("GlobalView.DevAdrUSBConnected.Error"), value), Logging.Log.getInstance().allLogItems);
                 } 
             }
             get { return   devAdrUSBConnected; }
@@ -525,7 +525,7 @@ namespace System4000
                     // The parameter is compared with the localized button text in
                     // m_TaskManager.Language. If that language differs from the one used for the
                     // button label, this part of the check does not match.
-                    if ((e.Parameter as string) == String_RM.Get("InterfaceProg4000.button_Einlesen", m_TaskManager.Language)  || this.globalViewHelpClass.m_Connected_Device_Info == e_CU_Info.e_CU2021)
+                    if ((e.Parameter as string) == Functions.GetStringResource("InterfaceProg4000.button_Einlesen")  || this.globalViewHelpClass.m_Connected_Device_Info == e_CU_Info.e_CU2021)
                     {
                         e.CanExecute = false;
                     }

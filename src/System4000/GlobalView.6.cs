@@ -46,7 +46,7 @@ namespace System4000
                     {
                         // The unit type is checked only after the count matches. A matching count
                         // on a non-UNIT200 item explicitly disables the command.
-                        e.Enabled(_VmB.m_UnitType == GlobalViewItem.UnitType.UNIT200);
+                        e.CanExecute = _VmB.m_UnitType == GlobalViewItem.UnitType.UNIT200;
                     }
                 }
             }
@@ -56,7 +56,7 @@ namespace System4000
                 {
                     // When the status is not VISIBLE, a selected unit and a CheckState result of 0
                     // decide the state. The count and type rules do not apply on this path.
-                    e.Enabled(Keyboard.Modifiers.CheckState(ModifierKeys.Control, true) == 0);
+                    e.CanExecute = Keyboard.Modifiers.CheckState(ModifierKeys.Control, true) == 0;
                 }
             }
         }
@@ -93,7 +93,7 @@ namespace System4000
                     _CanCheckLoopResistance = _ContainsNotRunningTasks == false;
                 }
             }
-            e.Enabled(_CanCheckLoopResistance);
+            e.CanExecute = _CanCheckLoopResistance;
         }
         public void CheckLoopResistance(bool _IsShowLoopResistance, bool _LoopResistanceToKDF)
         {
@@ -133,7 +133,7 @@ namespace System4000
                     _Checked = true;
                 }
             }
-            e.Enabled(_Checked);
+            e.CanExecute = _Checked;
         }
         #endregion
     }
