@@ -198,14 +198,14 @@ namespace System4000
 		{
 			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(WindowStatus: Adapter_IN_Window.WindowStatus.CPU);
 
-			AdapterWindow_OBJ.Owner = S.Instance.S_GlobalViewGet(this);
+			AdapterWindow_OBJ.Owner = ParentWindow();
 
 			AdapterWindow_OBJ.ShowDialog();
 		}
 		private void CpuOutWELVIREL4000_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
 			Adapter_OUT_Window AdapterWindow_OBJ = new Adapter_OUT_Window(WindowStatus: Adapter_OUT_Window.WindowStatus.CPU);
-			AdapterWindow_OBJ.Owner = S.Instance.S_GlobalViewGet(this);
+			AdapterWindow_OBJ.Owner = ParentWindow();
 
 			AdapterWindow_OBJ.ShowDialog();
 		}
@@ -217,7 +217,7 @@ namespace System4000
 		{
 			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(WindowStatus: Adapter_IN_Window.WindowStatus.DETECTOR);
 
-			AdapterWindow_OBJ.Owner = S.Instance.S_GlobalViewGet(this);
+			AdapterWindow_OBJ.Owner = ParentWindow();
 
 			AdapterWindow_OBJ.ShowDialog();
 		}
@@ -225,7 +225,7 @@ namespace System4000
 		{
 			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(WindowStatus: Adapter_IN_Window.WindowStatus.GMT);
 
-			AdapterWindow_OBJ.Owner = S.Instance.S_GlobalViewGet(this);
+			AdapterWindow_OBJ.Owner = ParentWindow();
 
 			AdapterWindow_OBJ.ShowDialog();
 		}
@@ -334,7 +334,7 @@ namespace System4000
 					// selection.
 					var selectedProducts = new List<GlobalViewItem>();
 					selectedProducts.Add(globalViewItem);
-					U.CreatePdf(selectedProducts);
+					PdfCreator.CreatePDF_Settings(selectedProducts);
 
 					break;
 			}
@@ -348,7 +348,7 @@ namespace System4000
 
 			PasswordEditWindow passwordWindow = new PasswordEditWindow(SelectedGlobalViewItem);
 
-			passwordWindow.Owner = S.Instance.S_GlobalViewGet(this);
+			passwordWindow.Owner = ParentWindow();
 
 			passwordWindow.ShowDialog();
 		}
