@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows;
+using System.Windows.Input;
 
 namespace System4000
 {
@@ -39,6 +41,32 @@ namespace System4000
                     selection = new ViewSelection(this);
                 return selection;
             }
+        }
+
+        /// <summary>
+        /// With it set, a selection of links only cannot be deleted.
+        /// </summary>
+        public bool RestrictToItems { get; set; }
+
+        /// <summary>
+        /// The items on the view; with _onlyVisible only those shown.
+        /// </summary>
+        public static List<GlobalViewItem> GetGlobalViewItems(GlobalView _globalView, bool _onlyVisible)
+        {
+            return _globalView.Children.OfType<GlobalViewItem>().Where(item => _onlyVisible == false || item.Visibility == Visibility.Visible).ToList();
+        }
+
+        /// <summary>
+        /// The selected items on the view; with _onlyVisible only those shown.
+        /// </summary>
+        public static List<GlobalViewItem> GetSelectedItems(GlobalView _globalView, bool _onlyVisible)
+        {
+            return GetGlobalViewItems(_globalView, _onlyVisible).Where(item => item.IsSelect).ToList();
+        }
+
+        private void Delete_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            RemoveGlobalViewItem(Selection.SelectedItems.Cast<object>().ToList(), true);
         }
 
         public void ElementSelect_Add(ISelect _item)
