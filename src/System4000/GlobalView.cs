@@ -407,6 +407,7 @@ namespace System4000
         {
             instance = this;
             globalViewHelpClass = GlobalViewHelpClass.GetInstance();
+            m_ViewHelper = new View.ViewHelper();
 
             // A dummy item stands in for the ring LED indicator display. It is configured before
             // the scale is read and before the proxy setup runs.

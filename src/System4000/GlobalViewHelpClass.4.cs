@@ -125,7 +125,7 @@ namespace System4000
         static public bool IsConfigurationDual()
         {
             // Only items of the active view are checked, not those of other views.
-            List<GlobalViewItem> globalViewItems = GlobalView.GetInstance().ViewTree.ActiveView.Root.ViewModel.GlobalViewItems.Where((item) => (((GlobalViewItem)item).IsConfigDualOk == true)).ToList();
+            List<GlobalViewItem> globalViewItems = View.ViewHelper.GetActView.Root.Data.GlobalViewItems.Where((item) => (((GlobalViewItem)item).IsConfigDualOk == true)).ToList();
 
             if (globalViewItems.Count > 0)
                  return true;
@@ -143,7 +143,7 @@ namespace System4000
 
             if (_allViews == true)
             {
-                using (IEnumerator<Node<System4000.View.ViewElement>> nodIt = GlobalView.GetInstance().ViewTree.ActiveView.Root.NodeList.GetEnumerator())
+                using (IEnumerator<Node<System4000.View.ViewElement>> nodIt = View.ViewHelper.GetActView.Root.NodeList.GetEnumerator())
                 {
                     while (nodIt.MoveNext() == true)
                     {
@@ -162,7 +162,7 @@ namespace System4000
                                 {
                                     // Compares against the node, so items of the active view are
                                     // skipped when it is excluded.
-                                    if (GlobalView.GetInstance().ViewTree.ActiveView != currentNode)  // Add only if IT IS NOT the active view
+                                    if (View.ViewHelper.GetActView != currentNode)  // Add only if IT IS NOT the active view
                                         globalViewItems.Add(item);
                                 }
                             }
@@ -174,7 +174,7 @@ namespace System4000
             {
                 // In this branch the active view's items are taken as they are, including those
                 // not configured, and _includingActView has no effect.
-                globalViewItems.AddRange(GlobalView.GetInstance().ViewTree.ActiveView.ViewModel.GlobalViewItems);
+                globalViewItems.AddRange(View.ViewHelper.GetActView.Data.GlobalViewItems);
             }
 
             // The same item may appear in more than one node, so duplicates are removed before

@@ -35,17 +35,17 @@ namespace System4000.View
 
 		public static ViewElement.ViewTyp GetActViewTyp
 		{
-			get { return GlobalView.GetInstance().ViewHelper.ActView.Data.ViewElementTyp; }
+			get { return GlobalView.GetInstance().m_ViewHelper.ActView.Data.ViewElementTyp; }
 		}
 
 		public static bool IsActViewRoot
 		{
-			get { return GlobalView.GetInstance().ViewHelper.ActView.IsRoot; }
+			get { return GlobalView.GetInstance().m_ViewHelper.ActView.IsRoot; }
 		}
 
 		public static Node<ViewElement> GetActView
 		{
-			get { return GlobalView.GetInstance().ViewHelper.ActView; }
+			get { return GlobalView.GetInstance().m_ViewHelper.ActView; }
 		}
 
 		public Node<ViewElement> ActView
