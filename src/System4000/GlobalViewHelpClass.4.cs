@@ -150,7 +150,7 @@ namespace System4000
                         Node<System4000.View.ViewElement> currentNode = nodIt.Current;
 
                         // Items whose bus type is NotConfigured are never collected from any view.
-                        using (IEnumerator<GlobalViewItem> _gvItems = currentNode.ViewModel.GlobalViewItems.Where(item => (item.BusConfigType != BusType.NotConfigured)).GetEnumerator())
+                        using (IEnumerator<GlobalViewItem> _gvItems = currentNode.Data.GlobalViewItems.Where(item => (item.BusConfigType != BusType.NotConfigured)).GetEnumerator())
                         {
                             while (_gvItems.MoveNext() == true)
                             {
