@@ -71,6 +71,25 @@ namespace System4000
             // right and middle clicks.
             startOfDrag = e.GetPosition(this);
         }
+
+        //starts dragging the item's element type to the global view once the mouse has moved far enough with the left button held.
+        protected override void OnPreviewMouseMove(MouseEventArgs e)
+        {
+            base.OnPreviewMouseMove(e);
+            if (e.LeftButton != MouseButtonState.Pressed)
+                startOfDrag = null;
+
+            if (startOfDrag.HasValue)
+            {
+                Vector moved = e.GetPosition(this) - startOfDrag.Value;
+                if (Math.Abs(moved.X) > SystemParameters.MinimumHorizontalDragDistance || Math.Abs(moved.Y) > SystemParameters.MinimumVerticalDragDistance)
+                {
+                    startOfDrag = null;
+                    DragDrop.DoDragDrop(this, new DataObject(typeof(GviBoxItem), this), DragDropEffects.Copy);
+                    e.Handled = true;
+                }
+            }
+        }
     }
 
 }
