@@ -451,7 +451,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// true from a previous run is cleared. The other flags are only ever set, never
 				// reset here.
 				_item.UB_Error = true;
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_UB_ERR));
+				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_UB_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
 				GlobalView.GetInstance().RootItem.LstLogItems.Add(Log.InitLogItem(logText + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
@@ -464,7 +464,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_DualRing");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_DUAL_ERR))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_DUAL_ERR));
+				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_DUAL_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -475,7 +475,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR))
 			{
 				_item.Conflict_Error = true;
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR));
+				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText2 = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
 				GlobalView.GetInstance().RootItem.LstLogItems.Add(Log.InitLogItem(logText2 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
@@ -488,7 +488,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_ExtSio");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_EXTSIO_ERR))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_EXTSIO_ERR));
+				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_EXTSIO_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -502,7 +502,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// error flags.
 				_item.FBF_Error = true;
 				_item.FBAComm_Error = true;
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FBFCOM_ERR));
+				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FBFCOM_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -513,7 +513,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_FEAT_NETZ_ERR))
 			{
 				_item.VarNetz_Error = true;
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_NETZ_ERR));
+				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_NETZ_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -526,7 +526,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// The Varisys feature error sets the same VarNetz_Error flag as the network
 				// analysis error.
 				_item.VarNetz_Error = true;
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VAR_ERR));
+				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VAR_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -536,7 +536,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Feature_DIP");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_HWID_ERR))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_HWID_ERR));
+				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_HWID_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -557,7 +557,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Feature_Vendor");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_FEAT_VENDOR_ERR))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VENDOR_ERR));
+				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VENDOR_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -567,7 +567,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_WelvirelProc");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_IMTPROC_ERR))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_IMTPROC_ERR));
+				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_IMTPROC_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -583,9 +583,9 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// be traced back to this panel.
 				InfoItem infoItem = Log.InitLogItem(dualText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_DUAL);
 				infoItem.DeviceId = _item.Id;
-				rootItem.AddInfoItem(infoItem);
+				rootItem.AddToInformationItemList(infoItem);
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, InfoItem.CodeType_Enum.QUADANOR));
+				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, InfoItem.CodeType_Enum.QUADANOR));
 				_item.IsInDualMode = true;
 			}
 			else
@@ -596,7 +596,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strInfo_Wartung");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_WARTUNG))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_WARTUNG));
+				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_WARTUNG));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText3 = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
 				GlobalView.GetInstance().RootItem.LstLogItems.Add(Log.InitLogItem(logText3 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
@@ -608,7 +608,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Kaltstart");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_KALTSTART))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_KALTSTART));
+				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_KALTSTART));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
