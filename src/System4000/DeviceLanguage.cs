@@ -173,7 +173,7 @@ namespace System4000
                     return firstOrDefault;
                 }
 
-                var actualDefault = DeviceLanguage.SysTextList.FirstOrDefault<SysTextClass>(sysText => sysText.LanguageCode == SYLELIA.System4000.LanguageCodeEnum.English);
+                var actualDefault = DeviceLanguage.SysTextList.FirstOrDefault<SysTextClass>(sysText => sysText.LanguageCode == SYLELIA.System4000.LanguageCodeEnum.LANG_EN);
                 return actualDefault;
 
 
@@ -195,32 +195,32 @@ namespace System4000
             try
             {
                 if (_gvi?.KDFContent?.KDFAllgemein == null || _gvi.KDFContent.KDFAllgemein.Count == 0)
-                    return SYLELIA.System4000.LanguageCodeEnum.English;
+                    return SYLELIA.System4000.LanguageCodeEnum.LANG_EN;
 
                 // Assumes KDFAllgemein holds at least TKDPID11 + 1 entries; a shorter list throws,
                 // which the catch maps to English.
                 SYLELIA.System4000.QUAVIDEXAllgemein _quavidexAllgemein = _gvi.KDFContent.KDFAllgemein[(int)SYLELIA.System4000.DeviceLanguageModuls.TKDPID11];
                 if (int.TryParse(_quavidexAllgemein.Parameter, out var _parameterValue) == false)
-                    return SYLELIA.System4000.LanguageCodeEnum.English;
+                    return SYLELIA.System4000.LanguageCodeEnum.LANG_EN;
 
                 if (_parameterValue == 0)
                 {
                     return _quavidexAllgemein.DeviceStandardLanguage;
                 }
                 if (_gvi.KDFContent.KDFAdditionalLanguages == null || _gvi.KDFContent.KDFAdditionalLanguages.Count == 0)
-                    return SYLELIA.System4000.LanguageCodeEnum.English;
+                    return SYLELIA.System4000.LanguageCodeEnum.LANG_EN;
 
                 // Parameter 2 selects KDFAdditionalLanguages[1].
                 var _idx2 = _parameterValue - 1;
                 if (_idx2 < 0 || _idx2 >= _gvi.KDFContent.KDFAdditionalLanguages.Count)
                 {
-                    return SYLELIA.System4000.LanguageCodeEnum.English;
+                    return SYLELIA.System4000.LanguageCodeEnum.LANG_EN;
                 }
                 return _gvi.KDFContent.KDFAdditionalLanguages[_idx2].DeviceAdditionalLanguage;
             }
             catch
             {
-                return SYLELIA.System4000.LanguageCodeEnum.English;
+                return SYLELIA.System4000.LanguageCodeEnum.LANG_EN;
             }
         }
 
@@ -266,7 +266,7 @@ namespace System4000
             }
             catch (Exception ex)
             {
-                Log.getInstance().UpdateLog(string.Format("UpdateKDFWithLanguageTexts error by language: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English), ex.Message), Log.LogItems.SONSTIGES);
+                Log.getInstance().UpdateLog(string.Format("UpdateKDFWithLanguageTexts error by language: {0} Details: {1}", (byte)(_gvi != null ? _gvi.SysTextLanguage : SYLELIA.System4000.LanguageCodeEnum.LANG_EN), ex.Message), Log.LogItems.SONSTIGES);
                 return false;
             }
         }
@@ -287,7 +287,7 @@ namespace System4000
                 _gvi.KDFContent.KDFSysTexts.Clear();
                 if (_thisSysText.QUAVIDEXSysTextList is null || _thisSysText.QUAVIDEXSysTextList.Count == 0)
                 {
-                    Log.getInstance().UpdateLog(string.Format("UpdateKDFWithLanguageSysTexts error by language: {0} or empty Device Texts{1}", languageCode, _gvi.DeviceStandardLanguage), Log.LogItems.SONSTIGES);
+                    Log.getInstance().UpdateLog(string.Format("UpdateKDFWithLanguageSysTexts error by language: {0} or empty Device Texts{1}", languageCode, _gvi.SysTextLanguage), Log.LogItems.SONSTIGES);
                     return false;
                 }
 
@@ -320,7 +320,7 @@ namespace System4000
             }
             catch (Exception ex)
             {
-                Log.getInstance().UpdateLog(string.Format("UpdateKDFWithLanguageSysTexts error by language: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English), ex.Message), Log.LogItems.SONSTIGES);
+                Log.getInstance().UpdateLog(string.Format("UpdateKDFWithLanguageSysTexts error by language: {0} Details: {1}", (byte)(_gvi != null ? _gvi.SysTextLanguage : SYLELIA.System4000.LanguageCodeEnum.LANG_EN), ex.Message), Log.LogItems.SONSTIGES);
                 return false;
             }
         }
@@ -338,9 +338,9 @@ namespace System4000
 
                 // Only the in-memory value is changed; the configuration data is updated by
                 // UpdateLanguageCodeInKDF.
-                if (_gvi.DeviceStandardLanguage != languageCode)
+                if (_gvi.SysTextLanguage != languageCode)
                 {
-                    _gvi.DeviceStandardLanguage = languageCode;
+                    _gvi.SysTextLanguage = languageCode;
                 }
 
                 return true;
@@ -357,7 +357,7 @@ namespace System4000
             {
                 if (_gvi?.KDFContent?.KDFAllgemein == null || _gvi.KDFContent.KDFAllgemein.Count == 0)
                 {
-                    Log.getInstance().UpdateLog(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code initialization fail for gvi: {0}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English)), Log.LogItems.SONSTIGES);
+                    Log.getInstance().UpdateLog(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code initialization fail for gvi: {0}", (byte)(_gvi != null ? _gvi.SysTextLanguage : SYLELIA.System4000.LanguageCodeEnum.LANG_EN)), Log.LogItems.SONSTIGES);
                     return false;
                 }
                
@@ -368,12 +368,12 @@ namespace System4000
                 // DeviceStandardLanguage, so the code written here is the one read back.
                 quavidexAllgemein.Parameter = "0"; // Update parameter to match
 
-                Log.getInstance().UpdateLog(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code updated in KDF: {0} for gvi: {1}", languageCode, _gvi.DeviceStandardLanguage), Log.LogItems.SONSTIGES);
+                Log.getInstance().UpdateLog(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code updated in KDF: {0} for gvi: {1}", languageCode, _gvi.SysTextLanguage), Log.LogItems.SONSTIGES);
                 return true;
             }
             catch (Exception ex)
             {
-                Log.getInstance().UpdateLog(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code update error: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English), ex.Message), Log.LogItems.SONSTIGES);
+                Log.getInstance().UpdateLog(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code update error: {0} Details: {1}", (byte)(_gvi != null ? _gvi.SysTextLanguage : SYLELIA.System4000.LanguageCodeEnum.LANG_EN), ex.Message), Log.LogItems.SONSTIGES);
                 return false;
             }
         }
