@@ -193,11 +193,11 @@ namespace System4000
             // exception is not caught here. The element's list is filled with the same QUAVIDEXSysText
             // instances, not copies.
             var ret = QUAVIDEXDefaults.c_SysTextClassStaticList.First(_ret => _ret.LanguageCode == _gvi.ElementLanguageCode);
-            _gvi.QUAVIDEX_Data.QUAVIDEXSysTextList.Clear();
+            _gvi.KDFContent.QUAVIDEXSysTextList.Clear();
 
             foreach (var txt in ret.QUAVIDEXSysTextList)
             {
-                _gvi.QUAVIDEX_Data.QUAVIDEXSysTextList.Add(txt);
+                _gvi.KDFContent.QUAVIDEXSysTextList.Add(txt);
             }
 
             return ret;
@@ -263,8 +263,8 @@ namespace System4000
                 }
                 else
                 {
-                    _globalViewItem.QUAVIDEX_Data.QUAVIDEXGrafikCharsetList.Clear();
-                    var charsetList = _globalViewItem.QUAVIDEX_Data.QUAVIDEXGrafikCharsetList;
+                    _globalViewItem.KDFContent.QUAVIDEXGrafikCharsetList.Clear();
+                    var charsetList = _globalViewItem.KDFContent.QUAVIDEXGrafikCharsetList;
                     var charset = new QUAVIDEXGrafikCharset();
                     charset.FileName = path;
                     charsetList.Add(charset);
@@ -361,7 +361,7 @@ namespace System4000
 
                 foreach (var ixm in IXMList)
                 {
-                    foreach (var code in ixm.QUAVIDEX_Data.QUAVIDEXCodeList)
+                    foreach (var code in ixm.KDFContent.QUAVIDEXCodeList)
                     {
                         // Every auto code is marked as set at first; codes still in use are reset
                         // below, so whatever stays marked is treated as unused and removed.
@@ -374,7 +374,7 @@ namespace System4000
                 List<SYLELIA.System4000.QUAVIDEXCode> PBCodeList = new List<SYLELIA.System4000.QUAVIDEXCode>();
                 foreach (var pb in OGIPBLogicList)
                 {
-                    foreach (var code in pb.QUAVIDEX_Data.QUAVIDEXCodeList.Where(c => c.QUAVIDEX_CodeIsAuto))
+                    foreach (var code in pb.KDFContent.QUAVIDEXCodeList.Where(c => c.QUAVIDEX_CodeIsAuto))
                     {
                         // Codes are deduplicated by CodeWert and the first PB element holding a
                         // value wins, so its QUAVIDEX_Code and ArtikelNr are the ones copied.
@@ -388,12 +388,12 @@ namespace System4000
                 {
                     foreach (var code in PBCodeList)
                     {
-                        var dc = ixm.QUAVIDEX_Data.QUAVIDEXCodeList.FirstOrDefault(c => c.CodeWert == code.CodeWert);
+                        var dc = ixm.KDFContent.QUAVIDEXCodeList.FirstOrDefault(c => c.CodeWert == code.CodeWert);
                         // A code the IXM lacks is added unset and flagged as new and as coming
                         // from the merge, so the removal pass below keeps it.
                         if (dc == null)
                         {
-                            var codeList = ixm.QUAVIDEX_Data.QUAVIDEXCodeList;
+                            var codeList = ixm.KDFContent.QUAVIDEXCodeList;
                             var cIXM = new SYLELIA.System4000.QUAVIDEXCode()
                             {
                                 QUAVIDEX_Code = code.QUAVIDEX_Code,
@@ -421,12 +421,12 @@ namespace System4000
                 {
                     // Iterates backwards so RemoveAt does not shift indices that are still to be
                     // visited.
-                    for (int i = ixm.QUAVIDEX_Data.QUAVIDEXCodeList.Count - 1; i >= 0; i--)
+                    for (int i = ixm.KDFContent.QUAVIDEXCodeList.Count - 1; i >= 0; i--)
                     {
                         // Convert.ToBoolean treats a null flag as false, so such codes are kept.
-                        if (Convert.ToBoolean(ixm.QUAVIDEX_Data.QUAVIDEXCodeList[i].QUAVIDEX_CodeIsSet))
+                        if (Convert.ToBoolean(ixm.KDFContent.QUAVIDEXCodeList[i].QUAVIDEX_CodeIsSet))
                         {
-                            ixm.QUAVIDEX_Data.QUAVIDEXCodeList.RemoveAt(i);
+                            ixm.KDFContent.QUAVIDEXCodeList.RemoveAt(i);
                         }
                     }
                 }
@@ -436,7 +436,7 @@ namespace System4000
                     // Any new code makes the IXM report an error and puts an info entry at device
                     // level; otherwise the IXM's system infos are removed along with the matching
                     // device info.
-                    if (ixm.QUAVIDEX_Data.QUAVIDEXCodeList.Any(c => c.QUAVIDEX_CodeIsNew is bool isNew && isNew))
+                    if (ixm.KDFContent.QUAVIDEXCodeList.Any(c => c.QUAVIDEX_CodeIsNew is bool isNew && isNew))
                     {
                         var ievent = new InfoItem(TypeControl.AddressText2, InfoItem.LevelState_Enum.Error,
                                                   InfoItem.InfoElement_Enum.IXM90, InfoItem.CodeType_Enum.System);
@@ -461,7 +461,7 @@ namespace System4000
                 }
 
                 // The code lists are refreshed only after all additions and removals are done.
-                IXMList.ForEach(ixm => ixm.QUAVIDEX_Data.UpdateCodeList());
+                IXMList.ForEach(ixm => ixm.KDFContent.UpdateCodeList());
             }
 
             TypeControl.mc_Device.SortInfoList();
@@ -476,12 +476,12 @@ namespace System4000
                 // Legends are filled only when the element has none, so user-edited legends are
                 // never overwritten. LegendNumber counts from 1 in dictionary order: the third
                 // default entry gets "3".
-                if (_gvi.QUAVIDEX_Data != null && !_gvi.QUAVIDEX_Data.TKDIMTLegendList.Any())
+                if (_gvi.KDFContent != null && !_gvi.KDFContent.TKDIMTLegendList.Any())
                 {
                     for (int i = 0; i < QUAVIDEXDefaults.DefaultWELVIRELLegendList.Count(); i++)
                     {
                         var def = QUAVIDEXDefaults.DefaultWELVIRELLegendList.ElementAt(i);
-                        var list = _gvi.QUAVIDEX_Data.TKDIMTLegendList;
+                        var list = _gvi.KDFContent.TKDIMTLegendList;
                         var lgd = new TKDIMTLegend();
 
                         var val = def.Value;
