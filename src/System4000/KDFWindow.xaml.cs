@@ -88,7 +88,7 @@ namespace System4000
 				{
 					// With active routing, requests go to the routing target's bus address instead
 					// of this device's own address.
-					return this.m_routingInfo.IsActive ? this.m_routingInfo.TargetItem.ActBusadr : this.m_actDevAdr;
+					return this.m_routingInfo.IsActive ? this.m_routingInfo.TargetItem.DevAdr : this.m_actDevAdr;
 				}
 				// 0 is returned whenever the device is not connected, and tasks created then are
 				// addressed to 0.
@@ -184,7 +184,7 @@ namespace System4000
 			string title;
 			if (!this.m_routingInfo.IsActive)
 			{
-				title = string.Format(Strings.Window_KDF + " - " + Strings.Master_Caption, this.m_GlobalViewItem.ActBusadr);
+				title = string.Format(Strings.Window_KDF + " - " + Strings.Master_Caption, this.m_GlobalViewItem.DevAdr);
 			}
 			else
 			{
@@ -196,7 +196,7 @@ namespace System4000
 				parts[4] = Strings.Slave_Caption;
 				// The routed title takes the target's bus address as the first placeholder and
 				// this device's address as the second.
-				title = string.Format(string.Concat(parts), this.m_routingInfo.TargetItem.ActBusadr, this.m_GlobalViewItem.ActBusadr);
+				title = string.Format(string.Concat(parts), this.m_routingInfo.TargetItem.DevAdr, this.m_GlobalViewItem.DevAdr);
 			}
 			this.Title = title;
 			this.m_GlobalViewItem.KdfWindowOpen = true;
@@ -294,7 +294,7 @@ namespace System4000
 					byte[] bufferData = new byte[fileStream.Length];
 					int count = fileStream.Read(bufferData, 0, bufferData.Length);
 					fileStream.Close();
-					byte deviceBusAdr = this.m_GlobalViewItem.ActBusadr;
+					byte deviceBusAdr = this.m_GlobalViewItem.DevAdr;
 					EndianBinaryReader reader = new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(bufferData, false), false);
 					// The registry is cleared first so that it holds only the header being
 					// imported.
@@ -317,9 +317,9 @@ namespace System4000
 						this.m_GlobalViewItem.KDFContent = fixHeaderClass;
 						if (this.m_GlobalViewItem.ExProtocoll == GlobalViewItem.EXTPROT_ENUM.SMD)
 						{
-							if (this.m_GlobalViewItem.ActBusadr != fileBusAdr)
+							if (this.m_GlobalViewItem.DevAdr != fileBusAdr)
 							{
-								this.m_GlobalViewItem.DeviceList.SetBusAdr(this.m_GlobalViewItem.ActBusadr);
+								this.m_GlobalViewItem.DeviceList.SetBusAdr(this.m_GlobalViewItem.DevAdr);
 							}
 						}
 						this.ImportPopup.IsOpen = true;
@@ -327,7 +327,7 @@ namespace System4000
 						KDFWindow.UpdateAfterImportKDF(this.m_GlobalViewItem);
 						CommonClass.StoreFixHeader(this.m_GlobalViewItem.KDFContent);
 						CommonClass.UpdateDevice_DType_DIV_DIMT_TIMEH_DayHoliday_From_GV(this.m_GlobalViewItem);
-						KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(139425), this.m_GlobalViewItem.ActBusadr));
+						KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(139425), this.m_GlobalViewItem.DevAdr));
 					}
 					else
 					{
@@ -435,7 +435,7 @@ namespace System4000
 				this.m_GlobalViewItem.KDFContent.QUAVIDEXObjTextList[i].Tag = false;
 			}
 			GlobalViewHelpClass.RefreshAllItems();
-			KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(140029), this.m_GlobalViewItem.ActBusadr));
+			KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(140029), this.m_GlobalViewItem.DevAdr));
 		}
 
 		private void EnableButtons(bool download, bool upload, bool import, bool export)
@@ -650,9 +650,9 @@ namespace System4000
 							this.Context.SelectedItem.KDFContent = fixHeaderClass;
 							if (owner.m_GlobalViewItem.ExProtocoll == GlobalViewItem.EXTPROT_ENUM.SMD)
 							{
-								owner.m_GlobalViewItem.DeviceList.SetBusAdr(owner.m_GlobalViewItem.ActBusadr);
+								owner.m_GlobalViewItem.DeviceList.SetBusAdr(owner.m_GlobalViewItem.DevAdr);
 							}
-							KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(236214), this.Context.SelectedItem.ActBusadr));
+							KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(236214), this.Context.SelectedItem.DevAdr));
 							CommonClass.StoreFixHeader(fixHeaderClass);
 							CommonClass.UpdateDevice_DType_DIV_DIMT_TIMEH_DayHoliday_From_GV(owner.m_GlobalViewItem);
 							this.Context.SelectedItem.KdfData = Settings2.GetInstance().Serialize(this.Context.SelectedItem.KDFContent, EndianBitConverter.Little);
