@@ -89,7 +89,7 @@ namespace System4000
                     // Without a routing the request goes straight to the device's own address; the
                     // two flags after the payload record whether the target address differs from
                     // the device and whether a routing was found.
-                    byte devAddress = routingInfo != null ? routingInfo.Routing : globalViewItem.DeviceAddress;
+                    byte devAddress = routingInfo != null ? routingInfo.Routing : globalViewItem.DevAdr;
 
                     // The payload follows the current SystemMode: 1 when it is set, 0 when it is
                     // not. The flag is then written back with the same value, so this handler
@@ -97,14 +97,14 @@ namespace System4000
                     if (globalViewItem.SystemMode)
                     {
                         addTasks.Add(DeviceTask.NewReadWrite(devAddress, globalViewItem, ServiceCommands.ServiceCommand.SwitchMaintenanceMode, new[] { (byte)1 }, true,
-                            globalViewItem.DeviceAddress != devAddress, routingInfo != null));
+                            globalViewItem.DevAdr != devAddress, routingInfo != null));
 
                         globalViewItem.SystemMode = true;
                     }
                     else
                     {
                         addTasks.Add(DeviceTask.NewReadWrite(devAddress, globalViewItem, ServiceCommands.ServiceCommand.SwitchMaintenanceMode, new[] { (byte)0 }, false,
-                            globalViewItem.DeviceAddress != devAddress, routingInfo != null));
+                            globalViewItem.DevAdr != devAddress, routingInfo != null));
 
                         globalViewItem.SystemMode = false;
                     }
