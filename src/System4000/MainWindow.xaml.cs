@@ -424,12 +424,12 @@ namespace System4000
 
             if (globalView.FileChange)
             {
-                MessageBoxSystem4000 question = MessageBoxSystem4000.GetInstance();
-                question.IsYesButtonVisible = true;
-                question.IsNoButtonVisible = true;
-                question.IsCancelButtonVisible = true;
-                question.MessageBoxText_Body = Level4Window.PGChanges;
-                question.MessageBoxTitle = Level4Window.SaveChangesTitle;
+                MessageBoxSystem4000 question = new MessageBoxSystem4000();
+                question.ShowYesButton = true;
+                question.ShowNoButton = true;
+                question.ShowCancelButton = true;
+                question.InfoText = Level4Window.PGChanges;
+                question.WindowText = Level4Window.SaveChangesTitle;
 
                 MessageBoxSystem4000 quest = question;
 
@@ -670,11 +670,11 @@ namespace System4000
 
         private void ClearReport_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            MessageBoxSystem4000 question = MessageBoxSystem4000.GetInstance();
-            question.ShowYesNoButtons = true;
-            question.IsCancelButtonVisible = false;
-            question.MessageBoxText_Body = Level4Window.ClearReportHint;
-            question.MessageBoxTitle = Level4Window.MsgBoxTitle;
+            MessageBoxSystem4000 question = new MessageBoxSystem4000();
+            question.ShowYesButton = question.ShowNoButton = true;
+            question.ShowCancelButton = false;
+            question.InfoText = Level4Window.ClearReportHint;
+            question.WindowText = Level4Window.MsgBoxTitle;
             question.Owner = Window.GetWindow(this);
 
             MessageBoxSystem4000 quest = question;
@@ -761,11 +761,11 @@ namespace System4000
                 if (selectedLng == App.ProgLanguage)
                     return;
 
-                MessageBoxSystem4000 question = MessageBoxSystem4000.GetInstance();
-                question.IsYesButtonVisible = true;
-                question.IsNoButtonVisible = true;
-                question.MessageBoxText_Body = string.Format(Level4Window.ChangeLngQuestion, e.AddedItems[0].ToString());
-                question.MessageBoxTitle = Level4Window.MsgBoxTitle;
+                MessageBoxSystem4000 question = new MessageBoxSystem4000();
+                question.ShowYesButton = true;
+                question.ShowNoButton = true;
+                question.InfoText = string.Format(Level4Window.ChangeLngQuestion, e.AddedItems[0].ToString());
+                question.WindowText = Level4Window.MsgBoxTitle;
                 question.Owner = Window.GetWindow(this);
 
                 MessageBoxSystem4000 quest = question;
