@@ -30,7 +30,7 @@ namespace System4000.View
 
 		public ViewHelper()
 		{
-			ActView = new Node<ViewElement>(new ViewElement(ViewElement.ViewTyp.SystemConfiguration));
+			ActView = new Node<ViewElement>(new ViewElement(ViewElement.ViewTyp.ROOT));
 		}
 
 		public static ViewElement.ViewTyp GetActViewTyp
@@ -56,7 +56,7 @@ namespace System4000.View
 				_actView = value;
 				GlobalView.GetInstance().ViewControlEnabled =
 					_actView.Data.ViewElementTyp == ViewElement.ViewTyp.BusView;
-				GlobalView.GetInstance().EnableToolBar(_actView.Data.ViewElementTyp == ViewElement.ViewTyp.BusView || _actView.Data.ViewElementTyp == ViewElement.ViewTyp.SystemConfiguration);
+				GlobalView.GetInstance().EnableToolBar(_actView.Data.ViewElementTyp == ViewElement.ViewTyp.BusView || _actView.Data.ViewElementTyp == ViewElement.ViewTyp.ROOT);
 				PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ActView"));
 			}
 		}
@@ -295,7 +295,7 @@ namespace System4000.View
 		/// </summary>
 		public static void UpdateWELVIRELView()
 		{
-			if (ViewHelper.GetActViewTyp == ViewElement.ViewTyp.WELVIRELConfig)
+			if (ViewHelper.GetActViewTyp == ViewElement.ViewTyp.Welvirel)
 			{
 				var actViewNode = ViewHelper.GetActView;
 				if (actViewNode.GetParent() != null)
