@@ -41,6 +41,40 @@ namespace System4000 {
 		/// </summary>
 		public ObservableCollection<ConfigElementClass> ConfigUpdateElement { get; set; }
 
+		private byte positionInBus;
+
+		/// <summary>
+		/// Position of the item in its chain of the WELVIREL configuration view, counted from 0.
+		/// </summary>
+		public byte PositionInBus
+		{
+			get { return positionInBus; }
+			set
+			{
+				if (positionInBus == value)
+					return;
+				positionInBus = value;
+				OnPropertyChanged(nameof(PositionInBus));
+			}
+		}
+
+		private KnotenTypEnum targetKnotenTyp;
+
+		/// <summary>
+		/// The node type of the WELVIREL input whose chain the item belongs to.
+		/// </summary>
+		public KnotenTypEnum TargetKnotenTyp
+		{
+			get { return targetKnotenTyp; }
+			set
+			{
+				if (targetKnotenTyp == value)
+					return;
+				targetKnotenTyp = value;
+				OnPropertyChanged(nameof(TargetKnotenTyp));
+			}
+		}
+
 		public void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string _propertyName = null)
 		{
 			propertyChangedHandler?.Invoke(this, new PropertyChangedEventArgs(_propertyName));
