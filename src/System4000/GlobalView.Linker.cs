@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -16,6 +17,18 @@ namespace System4000
             while (element != null && !(element is GlobalViewItem))
                 element = VisualTreeHelper.GetParent(element);
             return element as GlobalViewItem;
+        }
+
+        /// <summary>
+        /// Draws every link of the view anew from the present positions of its linkers.
+        /// </summary>
+        public void Redraw_LinkPositions()
+        {
+            foreach (Link link in Children.OfType<Link>().ToList())
+            {
+                link.DrawPath();
+                link.UpdatePosition();
+            }
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
@@ -17,6 +19,35 @@ namespace System4000
             {
                 linker.LinkVisibility = linker.GetAllLinks().Any(link => link != this) ? Visibility.Visible : Visibility.Hidden;
             }
+        }
+
+        /// <summary>
+        /// Draws the right-angled way from the begin linker to the end linker.
+        /// </summary>
+        internal void DrawPath()
+        {
+            List<Point> points = Begin.GetAnchor().GetRoutePoints(End.Position, End.GetOrientation());
+            PathFigure figure = new PathFigure();
+            figure.StartPoint = points[0];
+            figure.Segments.Add(new PolyLineSegment(points.Skip(1), true));
+            PathGeometry geometry = new PathGeometry();
+            geometry.Figures.Add(figure);
+            PathGeometry = geometry;
+        }
+
+        /// <summary>
+        /// Both ends take the direction in which the new path leaves them, in degrees.
+        /// </summary>
+        private void OnPathGeometryChanged()
+        {
+            if (pathGeometry == null)
+                return;
+
+            Point point, tangent;
+            pathGeometry.GetPointAtFractionLength(0, out point, out tangent);
+            MyAnchorAngleBegin = Math.Atan2(tangent.Y, tangent.X) * 180 / Math.PI;
+            pathGeometry.GetPointAtFractionLength(1, out point, out tangent);
+            MyAnchorAngleEnd = Math.Atan2(tangent.Y, tangent.X) * 180 / Math.PI;
         }
 
         /// <summary>
