@@ -141,10 +141,10 @@ namespace Singletons
             if (dgram == null)
                 return;
             // Returns early on a diagram with no items, so an empty diagram is left untouched.
-            if (!(from item in dgram.Items.OfType<GlobalViewItem>() select item).Any())
+            if (!(from item in dgram.Children.OfType<GlobalViewItem>() select item).Any())
                 return;
 
-            foreach (var item in dgram.Items.OfType<GlobalViewItem>())
+            foreach (var item in dgram.Children.OfType<GlobalViewItem>())
             {
                 if (highlightMaxLF)
                 {
@@ -165,10 +165,10 @@ namespace Singletons
             GlobalView dgram = GlobalView.GetInstance();
             if (dgram == null)
                 return;
-            if (!(from item in dgram.Items.OfType<GlobalViewItem>() select item).Any())
+            if (!(from item in dgram.Children.OfType<GlobalViewItem>() select item).Any())
                 return;
 
-            foreach (var item in dgram.Items.OfType<GlobalViewItem>())
+            foreach (var item in dgram.Children.OfType<GlobalViewItem>())
             {
                 int kind = (int)item.IsCableBox;
                 if ((kind == IntConstants.GetInt(102652) && item.HV_MV_Power != IntConstants.GetInt(102656))
@@ -190,7 +190,7 @@ namespace Singletons
             GlobalView dgram = GlobalView.GetInstance();
             if (dgram == null)
                 return;
-            if (!(from item in dgram.Items.OfType<GlobalViewItem>() select item).Any())
+            if (!(from item in dgram.Children.OfType<GlobalViewItem>() select item).Any())
                 return;
             dgram.AllowNormalNodeControl = allowNormalNodeControl;
             GlobalView.GetInstance().TitleText = ResourceStrings.GetString(61102);
@@ -201,7 +201,7 @@ namespace Singletons
             List<CableType> deviceList3 = new List<CableType>();
             List<GlobalViewItem> deviceList = new List<GlobalViewItem>();
             List<Link> linkslist = new List<Link>();
-            List<GlobalViewItem> firstItemCollection = (from item in dgram.Items.OfType<GlobalViewItem>()
+            List<GlobalViewItem> firstItemCollection = (from item in dgram.Children.OfType<GlobalViewItem>()
                                                         where
                                                         ((int)item.IsCableBox == IntConstants.GetInt(185888) || (int)item.IsCableBox == IntConstants.GetInt(185892)
                                                         || (int)item.IsCableBox == IntConstants.GetInt(185896) || (int)item.IsCableBox == IntConstants.GetInt(185900)

@@ -265,7 +265,7 @@ namespace System4000
 			GlobalView view = GlobalView.GetInstance();
 			// When this device is part of a multi-selection, the window closes and the upload is
 			// handed to the iterative upload over all selected items.
-			bool flag = view.SelectedItems.Contains(this.m_GlobalViewItem) && view.SelectedItems.Count > 1;
+			bool flag = GlobalView.GetSelectedItems(view, false).Contains(this.m_GlobalViewItem) && GlobalView.GetSelectedItems(view, false).Count > 1;
 			if (flag)
 			{
 				this.Close();

@@ -134,7 +134,7 @@ namespace System4000
 
                 // Only value columns take part. With none there is nothing to merge, so no refresh
                 // happens either.
-                List<GlobalViewItem> viewItems = view.Items.OfType<GlobalViewItem>().Where(GlobalView.IsValueColumn).ToList();
+                List<GlobalViewItem> viewItems = view.Children.OfType<GlobalViewItem>().Where(GlobalView.IsValueColumn).ToList();
 
                 if ( ! viewItems.Any() ) return;
 
