@@ -46,26 +46,22 @@ namespace System4000
             // The light grey background stands for unset bits; only set bits are drawn black over
             // it.
             g.Clear(Color.LightGray);
-            int begin = 0;
-            int end = FAT_LOGO_WIDTH;
             int index = 0;
-            for (int y = 0; y < FAT_LOGO_HEIGHT; y += 8)
+            for (int y = 0; y < FAT_LOGO_HEIGHT; y++)
             {
                 for (int x = 0; x < FAT_LOGO_WIDTH; x += 8)
                 {
-                    // Bit n of the current byte maps to offset n from begin, matching the
-                    // lowest-bit-first order written by BitmapToBytes.
-                    for (int rx = begin, n = 0; rx < end && rx < FAT_LOGO_WIDTH; rx++, n++)
+                    // Bit n of the current byte maps to the pixel n to the right of x, matching
+                    // the lowest-bit-first order written by BitmapToBytes.
+                    for (int n = 0; n < 8; n++)
                     {
                         if ((imageData[index] & (1 << n)) != 0)
                         {
-                            bitmap.SetPixel(x, rx, Color.Black);
+                            bitmap.SetPixel(x + n, y, Color.Black);
                         }
                     }
                     index++;
                 }
-                begin = end;
-                end += FAT_LOGO_WIDTH;
             }
             g.Flush();
             g.Dispose();
@@ -87,20 +83,18 @@ namespace System4000
             // The packed result always has 128 * 44 / 8 = 704 bytes, the same length BytesToBitmap
             // requires, so output from here can be read back there.
             byte[] result = new byte[FAT_LOGO_WIDTH * FAT_LOGO_HEIGHT / 8];
-            int begin = 0;
-            int end = FAT_LOGO_WIDTH;
             int bi = 0;
-            for (int y = 0; y < FAT_LOGO_HEIGHT; y += 8)
+            for (int y = 0; y < FAT_LOGO_HEIGHT; y++)
             {
                 for (int x = 0; x < FAT_LOGO_WIDTH; x += 8)
                 {
                     byte pixelBits = 0;
-                    // Bit rx of the byte carries the pixel at offset rx from begin, lowest bit
+                    // Bit rx of the byte carries the pixel rx to the right of x, lowest bit
                     // first; the decoder tests bit n the same way, so both sides must keep this
                     // order.
-                    for (int n = begin, rx = 0; n < end && n < FAT_LOGO_WIDTH; n++, rx++)
+                    for (int rx = 0; rx < 8; rx++)
                     {
-                        Color color = scale.GetPixel(x, n);
+                        Color color = scale.GetPixel(x + rx, y);
                         // A pixel sets its bit only on an exact ARGB match with opaque black, so
                         // dark grey or anti-aliased edges left by the scaling above count as
                         // unset.
@@ -111,8 +105,6 @@ namespace System4000
                     }
                     result[bi++] = pixelBits;
                 }
-                begin = end;
-                end += FAT_LOGO_WIDTH;
             }
             g.Dispose();
             return result;
@@ -156,25 +148,25 @@ namespace System4000
         }
 
 
-        internal static QUAVIDEXObjText GetTextLogo(GlobalViewItem _globalViewItem)
+        internal static QUAVIDEXObjText GetTextlogo(GlobalViewItem _globalViewItem)
         {
             // Only the type of the first Objekt entry decides whether a logo counts as a text
             // logo.
-            return _globalViewItem.Kd.Logos.Count > 0 ? _globalViewItem.Kd.Logos.FirstOrDefault(x => x.Objekt[0].Typ == ((int)TObjektyp.Text).ToString()) : null;
+            return _globalViewItem.KDFContent.QUAVIDEXObjTextList.Count > 0 ? _globalViewItem.KDFContent.QUAVIDEXObjTextList.FirstOrDefault(x => x.Objekt[0].Typ == ((int)TObjektyp.Text).ToString()) : null;
         }
 
         internal static bool HasLogoText(GlobalViewItem _globalViewItem)
         {
-            if (_globalViewItem.Kd.Logos.Count > 0)
+            if (_globalViewItem.KDFContent.QUAVIDEXObjTextList.Count > 0)
             {
                 // The matches are copied to a list first, because removing items from Logos while
                 // the query still enumerates it would fail.
-                IEnumerable<QUAVIDEXObjText> textLogos = _globalViewItem.Kd.Logos.Where(x => x.Objekt[0].Typ == ((int)TObjektyp.Text).ToString()).ToList();
+                IEnumerable<QUAVIDEXObjText> textLogos = _globalViewItem.KDFContent.QUAVIDEXObjTextList.Where(x => x.Objekt[0].Typ == ((int)TObjektyp.Text).ToString()).ToList();
                 if (textLogos.Any())
                 {
                     foreach (QUAVIDEXObjText logo in textLogos)
                     {
-                        bool deleted = _globalViewItem.Kd.Logos.Remove(logo);
+                        bool deleted = _globalViewItem.KDFContent.QUAVIDEXObjTextList.Remove(logo);
                     }
                     return true;
                 }
@@ -193,7 +185,7 @@ namespace System4000
             obj.Typ = ((int)TObjektyp.Text).ToString();
             newTextLogo.Col1 = col1;
             newTextLogo.Col2 = col2;
-            _globalViewItem.Kd.Logos.Add(newTextLogo);
+            _globalViewItem.KDFContent.QUAVIDEXObjTextList.Add(newTextLogo);
 
         }
 
@@ -207,7 +199,7 @@ namespace System4000
             ClearLogoImages(_globalViewItem);
             var newimageLogo = new QUAVIDEXLogoImage();
             newimageLogo.Image = LogoFunction.ImageSourceToBytes(logo);
-            _globalViewItem.Kd.Signet.Add(newimageLogo);
+            _globalViewItem.KDFContent.QUAVIDEXLogoImageList.Add(newimageLogo);
         }
 
         internal static void AddLogoImage(GlobalViewItem _globalViewItem, Bitmap logo)
@@ -218,12 +210,12 @@ namespace System4000
             ClearLogoImages(_globalViewItem);
             var newimageLogo = new QUAVIDEXLogoImage();
             newimageLogo.Image = LogoFunction.BitmapToBytes(logo);
-            _globalViewItem.Kd.Signet.Add(newimageLogo);
+            _globalViewItem.KDFContent.QUAVIDEXLogoImageList.Add(newimageLogo);
         }
 
         internal static void ClearLogoImages(GlobalViewItem _globalViewItem)
         {
-            _globalViewItem.Kd.Signet.Clear();
+            _globalViewItem.KDFContent.QUAVIDEXLogoImageList.Clear();
         }
 
         internal static ImageSource LoadLogoImageSource(string path)

@@ -8,6 +8,13 @@ namespace System4000
         KEINLOGO    = 0,
         GRAFIKLOGO  = 1,
         TEXTLOGO    = 2,
+        TKDLOGO,
+        ObdazoLOGO,
+        BFTLOGO,
+        JaltazoLOGO,
+        ENGELLOGO,
+        SimpleMode,
+        ProMode,
     }
 
 }
