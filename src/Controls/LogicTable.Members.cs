@@ -202,5 +202,51 @@ namespace Controls
         {
             GeneratePreview();
         }
+
+        /// <summary>
+        /// The configuration the table was loaded from (set through FixHeader).
+        /// </summary>
+        internal FixHeaderClass FixHeaderContent
+        {
+            get { return fixHeader; }
+        }
+
+        /// <summary>
+        /// Puts a logic row at _index of the logic or macro table; with _update the rows are
+        /// renumbered.
+        /// </summary>
+        internal void InsertLogicElement(int _index, LogicElement _element, eTableIndexMacro _tableindex, bool _update)
+        {
+            ObservableCollection<LogicElement> table = _tableindex == eTableIndexMacro.tablemacro ? m_tableMacro : m_table;
+            table.Insert(Math.Min(Math.Max(_index, 0), table.Count), _element);
+            if (_update)
+                updateTableNr(table);
+        }
+
+        /// <summary>
+        /// Appends a logic row to the logic or macro table and renumbers it.
+        /// </summary>
+        internal void AddLogicElement(LogicElement _element, eTableIndexMacro _tableindex)
+        {
+            ObservableCollection<LogicElement> table = _tableindex == eTableIndexMacro.tablemacro ? m_tableMacro : m_table;
+            InsertLogicElement(table.Count, _element, _tableindex, true);
+        }
+
+        /// <summary>
+        /// Returns the input element of the table that holds the input of _input, adding it (and
+        /// its input to the configuration) if the table has none yet.
+        /// </summary>
+        public InputElement checkInputandAddifNeccessary(InputElement _input, string _name, bool _useCycle)
+        {
+            if (m_inputelements == null)
+                return null;
+            InputElement found = m_inputelements.FirstOrDefault(e => e.Input == _input.Input);
+            if (found != null)
+                return found;
+            if (fixHeader != null && !fixHeader.TKDIMTInList.Contains(_input.Input))
+                fixHeader.TKDIMTInList.Add(_input.Input);
+            m_inputelements.Add(new InputElement(this, _input.Input, _name, _useCycle));
+            return m_inputelements[m_inputelements.Count - 1];
+        }
     }
 }

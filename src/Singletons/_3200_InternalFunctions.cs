@@ -62,6 +62,8 @@ namespace Singletons
         /// </summary>
         protected internal static readonly InputConnectorTwoNoJump Default;
         internal static readonly InputConnectorTwoNoJump Instance;
+
+        internal static void Invoke(Controls.LogicElement element, object value) { element.Param2 = value; }
     }
     internal sealed class WindowInitializer
     {
