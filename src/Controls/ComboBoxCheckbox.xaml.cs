@@ -75,6 +75,14 @@ namespace Controls
             Text = checkedItems.Count > 0 ? string.Join(", ", checkedItems) : MyDefaultText;
         }
 
+        /// <summary>
+        /// A new items source (also one set by a binding) refreshes the text.
+        /// </summary>
+        internal static void OnItemsSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ((ComboBoxCheckbox)d).Combo_box_item_source_updated();
+        }
+
         private static CheckBox FindCheckBox(DependencyObject _parent)
         {
             for (int i = 0; i < VisualTreeHelper.GetChildrenCount(_parent); i++)

@@ -639,4 +639,33 @@ namespace Singletons {
         
         internal static DispatcherOperation ccbe6c0b6b3ad96a9f5a30d2c58368207(Dispatcher dispatcher, Delegate method, DispatcherPriority priority) { return dispatcher.BeginInvoke(method, priority); }
     }
+    
+    /// <summary>
+    /// Program-wide slots read when a linked input or output of the WELVIREL root is built: its
+    /// record and its module table. Null until some code assigns them.
+    /// </summary>
+    internal sealed class FrameHolder {
+        
+        internal static TKDIMTIn Transit;
+    }
+    
+    internal sealed class ConfigHolder {
+        
+        internal static System4000.IMTHWConfIOExt ConfigIO;
+    }
+    
+    internal sealed class ImageHolder2 {
+        
+        internal static void Invoke(System4000.WELVIRELInExt input, TKDIMTIn record) { input.m_TKDIMTInx = record; }
+    }
+    
+    internal sealed class DualHolder061 {
+        
+        internal static void Invoke(System4000.WELVIRELOutExt output, TKDIMTOut record) { output.m_TKDIMTOutx = record; }
+    }
+    
+    internal sealed class PropertyChangedHandlers {
+        
+        internal static readonly PropertyChangedCallback Handler = new PropertyChangedCallback(ComboBoxCheckbox.OnItemsSourceChanged);
+    }
 }

@@ -20,6 +20,16 @@ namespace System4000
                     new Point(0, 0),
                     OnPositionOfLinkerChanged));
 
+        /// <summary>
+        /// A child that moves makes its panel lay out its children again.
+        /// </summary>
+        private static void OnPositionOfLinkerChanged(DependencyObject _element, DependencyPropertyChangedEventArgs e)
+        {
+            PositionOfLinker panel = System.Windows.Media.VisualTreeHelper.GetParent(_element) as PositionOfLinker;
+            if (panel != null)
+                panel.InvalidateArrange();
+        }
+
         public static void SetRelativePosition(UIElement _element, Point _point)
         {
             // Null elements are rejected before the attached value is touched.

@@ -17,7 +17,7 @@ namespace System4000
 
 
         // Zugriff auf die QUAVIDEX
-        public TKDIMTIn m_TKDIMT { get; set; }
+        public TKDIMTIn m_TKDIMTInx { get; set; }
 
 
 

@@ -18,7 +18,7 @@ namespace System4000
 
 
         // Zugriff auf die QUAVIDEX
-        public TKDIMTOut m_TKDIMT { get; set; }
+        public TKDIMTOut m_TKDIMTOutx { get; set; }
 
 
 

@@ -65,6 +65,10 @@ namespace System4000 {
         }
         #region Properties---------------------------
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        private void OnPropertyChanged(string propertyName){
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
         #endregion------------------------------------
     }
 }

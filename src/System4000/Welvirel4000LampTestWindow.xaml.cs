@@ -41,7 +41,7 @@ namespace System4000
                 if (m_SelectedInterfaceValue == value)
                     return;
                 m_SelectedInterfaceValue = value;
-                OnPropertyChanged("SelectedInterface");
+                OnPropertyChanged("SelectedInterfaceValue");
             }
         }
 
@@ -83,6 +83,11 @@ namespace System4000
         #region INotifyPropertyChanged Members
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        private void OnPropertyChanged(string _propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(_propertyName));
+        }
 
         #endregion
     }// END class Welvirel4000LampTestWindow
