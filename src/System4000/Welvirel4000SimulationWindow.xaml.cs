@@ -128,7 +128,7 @@ namespace System4000
             // exists, Send is enabled only while the simulation runs and a trigger task is still
             // pending, meaning neither Ready nor Stop.
             bool result = false;
-            if (this.m_SimulationAdapterList.Any((sim) => { return (sim.m_SimulationRecord.rCfg_Header.cst_ID == this.m_ActSimulationRecord.rCfg_Header.cst_ID); }))
+            if (this.m_SimulationAdapterList.Any((sim) => { return (sim.WelvirelIn.rCfg_Header.cst_ID == this.m_ActSimulationRecord.rCfg_Header.cst_ID); }))
             {
                 if (IsSimulationRun && (this.m_manager.TaskExists((task) => { return ((task.m_Command == ServiceCommand.IMTT_MSIMU_TRIGGER) && (task.m_myState != ePTSID.Ready) && (task.m_myState != ePTSID.Stop)); })))
                     result = true;
@@ -163,13 +163,33 @@ namespace System4000
             {
                 // A Finish trigger is queued for each removed record, matching the Start trigger
                 // queued when the record was sent.
-                SendTriggerTO_WELVIREL(adapter.m_SimulationRecord.GetTriggerData(eTriggerEvent.gehend));
+                SendTriggerTO_WELVIREL(adapter.WelvirelIn.GetTriggerData(eTriggerEvent.gehend));
                 bool result = this.m_SimulationAdapterList.Remove(adapter);
             }
 
         }
 
 
+        private void DeleteWELVIRELSimulationRecord_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = this.simulationGrid.SelectedItems.Count > 0;
+        }
+
+        /// <summary>
+        /// Ends the simulation: a Finish trigger is queued for every record still listed, as
+        /// deleting each of them would.
+        /// </summary>
+        private void StopSimulation()
+        {
+            if (!IsSimulationRun)
+                return;
+            foreach (var adapter in this.m_SimulationAdapterList.ToList())
+            {
+                SendTriggerTO_WELVIREL(adapter.WelvirelIn.GetTriggerData(eTriggerEvent.gehend));
+                this.m_SimulationAdapterList.Remove(adapter);
+            }
+            IsSimulationRun = false;
+        }
     
         #endregion 
 
@@ -188,8 +208,8 @@ namespace System4000
         {
 
             var adapter = new SimulationAdapter();
-            adapter.m_SimulationRecord = _simRecord;
-            adapter.m_TriggerEvent = _triggerEvent;
+            adapter.WelvirelIn = _simRecord;
+            adapter.TriggerEvent = _triggerEvent;
             this.m_SimulationAdapterList.Add(adapter);
 
         }
@@ -216,6 +236,11 @@ namespace System4000
 
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        private void OnPropertyChanged(string _propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(_propertyName));
+        }
 
     }
 
