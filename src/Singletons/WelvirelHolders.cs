@@ -668,4 +668,12 @@ namespace Singletons {
         
         internal static readonly PropertyChangedCallback Handler = new PropertyChangedCallback(ComboBoxCheckbox.OnItemsSourceChanged);
     }
+    
+    /// <summary>
+    /// The string pool read through an object: each text by its number.
+    /// </summary>
+    internal sealed class ObjTextPool {
+        
+        internal string Langstr(int id) { return ResourceStrings.Get(id); }
+    }
 }
