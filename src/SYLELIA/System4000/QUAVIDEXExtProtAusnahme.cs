@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace SYLELIA.System4000
@@ -38,6 +37,9 @@ namespace SYLELIA.System4000
             get { return _changeTime; }
             set { SetValue(ref _changeTime, value, "ChangeTime"); }
         }
+
+        [Browsable(false)]
+        public RegelInfo_t[] RegelInfo { get; set; } = new RegelInfo_t[] { new RegelInfo_t() };
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
