@@ -152,7 +152,7 @@ namespace System4000
         {
             // Only the type of the first Objekt entry decides whether a logo counts as a text
             // logo.
-            return _globalViewItem.KDFContent.QUAVIDEXObjTextList.Count > 0 ? _globalViewItem.KDFContent.QUAVIDEXObjTextList.FirstOrDefault(x => x.Objekt[0].Typ == ((int)TObjektyp.Text).ToString()) : null;
+            return _globalViewItem.KDFContent.QUAVIDEXObjTextList.Count > 0 ? _globalViewItem.KDFContent.QUAVIDEXObjTextList.FirstOrDefault(x => x.Objekte[0].Typ == ((int)TObjektyp.Text).ToString()) : null;
         }
 
         internal static bool HasLogoText(GlobalViewItem _globalViewItem)
@@ -161,7 +161,7 @@ namespace System4000
             {
                 // The matches are copied to a list first, because removing items from Logos while
                 // the query still enumerates it would fail.
-                IEnumerable<QUAVIDEXObjText> textLogos = _globalViewItem.KDFContent.QUAVIDEXObjTextList.Where(x => x.Objekt[0].Typ == ((int)TObjektyp.Text).ToString()).ToList();
+                IEnumerable<QUAVIDEXObjText> textLogos = _globalViewItem.KDFContent.QUAVIDEXObjTextList.Where(x => x.Objekte[0].Typ == ((int)TObjektyp.Text).ToString()).ToList();
                 if (textLogos.Any())
                 {
                     foreach (QUAVIDEXObjText logo in textLogos)
