@@ -299,5 +299,24 @@ namespace SYLELIA.System4000
             _mirrorWarning = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             _label = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
         }
+
+        /// <summary>
+        /// One parameter group of a logic row as the WELVIREL function file carries it.
+        /// </summary>
+        [Serializable]
+        public class LogicParam
+        {
+            public string ActAddress = "";
+            public string DecimalPoint = "";
+            public string Address = "";
+            public string Mframe = "";
+        }
+
+        public LogicParam Standin_param { get; set; } = new LogicParam();
+        public LogicParam Feedback_param { get; set; } = new LogicParam();
+        public LogicParam DP_param { get; set; } = new LogicParam();
+        public LogicParam ActValue_param { get; set; } = new LogicParam();
+        public LogicParam Intermediate_param { get; set; } = new LogicParam();
+        public LogicParam Energ_param { get; set; } = new LogicParam();
     }
 }
