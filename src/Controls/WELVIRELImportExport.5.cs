@@ -98,34 +98,34 @@ namespace Controls
                         }
                     }
 
-                    for (int i = 0; i < (m_globalviewitem.m_globvarElements).Count; i++)
+                    for (int i = 0; i < (m_globalviewitem.LogicTableControl.m_globvarElements).Count; i++)
                     {
                         List<LogicElement> globvars = selectedlogics.Where(e => e.m_type == System4000.GlobalViewItem.ElementType.GlobalVariablen).ToList();
                         if (globvars.Count > 0)
                         {
-                            exporttext = m_globalviewitem.m_globvarElements[i].ToString();
+                            exporttext = m_globalviewitem.LogicTableControl.m_globvarElements[i].ToString();
                             file.WriteLine(exporttext);
                             file.Flush();
                         }
                     }
 
-                    for (int i = 0; i < m_globalviewitem.m_interruptelements.Count; i++)
+                    for (int i = 0; i < m_globalviewitem.LogicTableControl.m_interruptelements.Count; i++)
                     {
                         List<LogicElement> interrupts = selectedlogics.Where(e => e.m_type == System4000.GlobalViewItem.ElementType.InterruptElement).ToList();
                         if (interrupts.Count > 0)
                         {
-                            exporttext = m_globalviewitem.m_interruptelements[i].ToString();
+                            exporttext = m_globalviewitem.LogicTableControl.m_interruptelements[i].ToString();
                             file.WriteLine(exporttext);
                             file.Flush();
                         }
                     }
 
-                    for (int i = 0; i < m_globalviewitem.m_outelements.Count; i++)
+                    for (int i = 0; i < m_globalviewitem.LogicTableControl.m_outelements.Count; i++)
                     {
                         List<LogicElement> outputs = selectedlogics.Where(e => e.m_type == System4000.GlobalViewItem.ElementType.OutputElement).ToList();
                         if (outputs.Count > 0)
                         {
-                            exporttext = m_globalviewitem.m_outelements[i].ToString();
+                            exporttext = m_globalviewitem.LogicTableControl.m_outelements[i].ToString();
                             file.WriteLine(exporttext);
                             file.Flush();
                         }
