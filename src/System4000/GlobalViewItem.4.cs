@@ -642,6 +642,14 @@ namespace System4000
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// A WELVIREL importer/exporter working on this item (its logic table loads through it).
+        /// </summary>
+        public Controls.WELVIRELImportExport CreateDosTableImporter()
+        {
+            return new Controls.WELVIRELImportExport(this);
+        }
     }
     #endregion
 }
