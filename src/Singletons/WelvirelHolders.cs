@@ -676,4 +676,9 @@ namespace Singletons {
         
         internal string Langstr(int id) { return ResourceStrings.Get(id); }
     }
+    
+    internal sealed class NumericUpDownCaster {
+        
+        internal static NumericUpDown CastToNumericUpDown(object value) { return ((NumericUpDown)(value)); }
+    }
 }
