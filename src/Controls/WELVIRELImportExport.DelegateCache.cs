@@ -46,11 +46,11 @@ namespace Controls
             }
 
             /// <summary>
-            /// The address (offset) an input takes in its kind.
+            /// The address (offset) an input takes in its kind, as the new input is given it.
             /// </summary>
             internal int GetInputOffset(SYLELIA.System4000.TKDIMTIn input)
             {
-                return input.address;
+                return Singletons.IndexOffsetCalculator.Invoke(Singletons.DualHolder040.Get(input));
             }
 
             /// <summary>

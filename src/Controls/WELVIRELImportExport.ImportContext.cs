@@ -50,11 +50,11 @@ namespace Controls
         private sealed partial class Counter
         {
             /// <summary>
-            /// Inputs of the kind the loop is at.
+            /// Inputs of the kind the loop is at (the group number the new input is given).
             /// </summary>
             internal bool IsSecondaryKind(TKDIMTIn input)
             {
-                return input.Kind == ExpectedKind;
+                return Singletons.IndexOffsetCalculator.Invoke(Singletons.InstanceHolder457.Get(input)) == ExpectedKind;
             }
         }
     }
