@@ -26,7 +26,15 @@ namespace Controls
         public int LogicTableIndex;
         public int FunctionCodeNumber;
         public string AliasName = "";
-        public System4000.GlobalViewItem.ElementType m_type;
+        /// <summary>
+        /// Kept as its number so that the row class loads without the view item's type.
+        /// </summary>
+        public System4000.GlobalViewItem.ElementType m_type
+        {
+            get { return (System4000.GlobalViewItem.ElementType)m_typeValue; }
+            set { m_typeValue = (int)value; }
+        }
+        private int m_typeValue;
         public List<MacroParameter> MacroParameters;
         public bool IsDebugging;
 
