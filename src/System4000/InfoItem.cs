@@ -72,7 +72,8 @@ namespace System4000
             DUAL_RING_ELEMENT,
             SONSTIGES_ELEMENT,
             LIVE_LIST_ELEMENT,
-            DEVICE_ELEMENT
+            DEVICE_ELEMENT,
+            Analyse
         }
 
         private AnalyseTopologieWindow.QUADANORState_Enum quadanorState = AnalyseTopologieWindow.QUADANORState_Enum.NONE;
@@ -119,7 +120,8 @@ namespace System4000
         {
             LEVEL1,
             LEVEL2,
-            LEVEL3
+            LEVEL3,
+            Error
         }
         /// <summary>
         /// Members count up from NONE = 0, so TRENNERZU_ERROR = 1 and MERGE_CODE_TABLE = 10.
@@ -138,6 +140,8 @@ namespace System4000
             WARTUNGSMODE,
             SEP_MODIFIED,
             MERGE_CODE_TABLE,
+            Warning,
+            OK,
         }
 
         private CodeType_Enum codeType = CodeType_Enum.NONE;
@@ -147,5 +151,20 @@ namespace System4000
             get { return codeType; }
             set { codeType = value; }
         }
+
+        /// <summary>
+        /// Marks of the entries a warning or an OK message of the item's information list waits
+        /// for (see GlobalViewItem.AddToInformationItemList).
+        /// </summary>
+        public enum SpecialNumbers
+        {
+            StoppedCodeForErrors,
+            Healthy
+        }
+
+        /// <summary>
+        /// The mark of this entry; null for an entry without one.
+        /// </summary>
+        public SpecialNumbers? Code { get; set; }
     }
 }
