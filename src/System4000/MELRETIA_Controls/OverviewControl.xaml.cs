@@ -125,9 +125,9 @@ namespace System4000.MELRETIA_Controls
                 {
                     Data.Columns.Add(Properties.Resources.Kennung);
                     Data.Columns.Add(Properties.Resources.LPLTP_Queue);
-                    foreach (Empfänger item in selectedItemAsEmpfängerAll.EmpfängerListe)
+                    foreach (Empfänger item in selectedItemAsEmpfängerAll.Empfänger_Collection)
                     {
-                        Data.Rows.Add(item.VollständigeKennung, item.Queue);
+                        Data.Rows.Add(item.DisplayText, item.Empfängerziel);
                     }
                 }
                 if (!initialize)
@@ -136,8 +136,8 @@ namespace System4000.MELRETIA_Controls
                     // and it matches rows to items purely by index.
                     for (int i = 0; i < Data.Rows.Count; i++)
                     {
-                        Data.Rows[i][0] = selectedItemAsEmpfängerAll.EmpfängerListe[i].VollständigeKennung;
-                        Data.Rows[i][1] = selectedItemAsEmpfängerAll.EmpfängerListe[i].Queue;
+                        Data.Rows[i][0] = selectedItemAsEmpfängerAll.Empfänger_Collection[i].DisplayText;
+                        Data.Rows[i][1] = selectedItemAsEmpfängerAll.Empfänger_Collection[i].Empfängerziel;
                     }
                 }
                 return;
@@ -148,29 +148,29 @@ namespace System4000.MELRETIA_Controls
                 {
                     Data.Columns.Add(Properties.Resources.GruppenKennung);
                     Data.Columns.Add(Properties.Resources.EnthalteneEmpfänger);
-                    foreach (EmpfängerGruppe item2 in selectedItemAsEmpfängerGruppeAll.EmpfängerGruppen)
+                    foreach (EmpfängerGruppe item2 in selectedItemAsEmpfängerGruppeAll.EmpfängerGruppe_Collection)
                     {
                         // Each member's identifier is followed by a newline, including the last
                         // one. For members A and B the cell holds "A\nB\n". A group with no
                         // members gives "".
                         string kennung = "";
-                        foreach (Empfänger item3 in item2.EnthalteneEmpfänger)
+                        foreach (Empfänger item3 in item2.IncludedEmpfänger)
                         {
-                            kennung += item3.VollständigeKennung + Environment.NewLine;
+                            kennung += item3.DisplayText + Environment.NewLine;
                         }
-                        Data.Rows.Add(item2.VollständigeKennung, kennung);
+                        Data.Rows.Add(item2.DisplayText, kennung);
                     }
                 }
                 if (!initialize)
                 {
                     for (int j = 0; j < Data.Rows.Count; j++)
                     {
-                        EmpfängerGruppe item4 = selectedItemAsEmpfängerGruppeAll.EmpfängerGruppen[j];
-                        Data.Rows[j][0] = item4.VollständigeKennung;
+                        EmpfängerGruppe item4 = selectedItemAsEmpfängerGruppeAll.EmpfängerGruppe_Collection[j];
+                        Data.Rows[j][0] = item4.DisplayText;
                         string kennung4 = "";
-                        for (int m = 0; m < item4.EnthalteneEmpfänger.Count; m++)
+                        for (int m = 0; m < item4.IncludedEmpfänger.Count; m++)
                         {
-                            kennung4 += item4.EnthalteneEmpfänger[m].VollständigeKennung + Environment.NewLine;
+                            kennung4 += item4.IncludedEmpfänger[m].DisplayText + Environment.NewLine;
                         }
                         Data.Rows[j][1] = kennung4;
                     }
@@ -183,20 +183,20 @@ namespace System4000.MELRETIA_Controls
                 {
                     Data.Columns.Add(Properties.Resources.RegelName);
                     Data.Columns.Add(Properties.Resources.Empfänger);
-                    foreach (Regel item5 in selectedItemAsRegelAll.Regeln)
+                    foreach (Regel item5 in selectedItemAsRegelAll.Regel_Collection)
                     {
                         // Senders come first, then sender groups, and both are joined in one
                         // column, so a rule with sender X and group G shows "X\nG\n".
                         string kennung2 = "";
-                        foreach (Empfänger item6 in item5.Senderliste)
+                        foreach (Empfänger item6 in item5.IncludedEmpfänger)
                         {
-                            kennung2 += item6.VollständigeKennung + Environment.NewLine;
+                            kennung2 += item6.DisplayText + Environment.NewLine;
                         }
-                        foreach (EmpfängerGruppe item7 in item5.SenderGruppenliste)
+                        foreach (EmpfängerGruppe item7 in item5.IncludedEmpfängerGruppe)
                         {
-                            kennung2 += item7.VollständigeKennung + Environment.NewLine;
+                            kennung2 += item7.DisplayText + Environment.NewLine;
                         }
-                        Data.Rows.Add(item5.Name, kennung2);
+                        Data.Rows.Add(item5.Regelname, kennung2);
                     }
                 }
                 // The initial build ends here. Only the refresh path continues to rewrite cells.
@@ -206,16 +206,16 @@ namespace System4000.MELRETIA_Controls
                 }
                 for (int k = 0; k < Data.Rows.Count; k++)
                 {
-                    Regel item8 = selectedItemAsRegelAll.Regeln[k];
-                    Data.Rows[k][0] = item8.Name;
+                    Regel item8 = selectedItemAsRegelAll.Regel_Collection[k];
+                    Data.Rows[k][0] = item8.Regelname;
                     string kennung3 = "";
-                    for (int n = 0; n < item8.Senderliste.Count; n++)
+                    for (int n = 0; n < item8.IncludedEmpfänger.Count; n++)
                     {
-                        kennung3 += item8.Senderliste[n].VollständigeKennung + Environment.NewLine;
+                        kennung3 += item8.IncludedEmpfänger[n].DisplayText + Environment.NewLine;
                     }
-                    for (int o = 0; o < item8.SenderGruppenliste.Count; o++)
+                    for (int o = 0; o < item8.IncludedEmpfängerGruppe.Count; o++)
                     {
-                        kennung3 += item8.SenderGruppenliste[o].VollständigeKennung + Environment.NewLine;
+                        kennung3 += item8.IncludedEmpfängerGruppe[o].DisplayText + Environment.NewLine;
                     }
                     Data.Rows[k][1] = kennung3;
                 }
@@ -253,16 +253,16 @@ namespace System4000.MELRETIA_Controls
             if (selectedItemAsEmpfänger != null)
             {
                 // Adding "" turns a null resource string into an empty title.
-                DetailItems.Add(new DetailItem { Title = Properties.Resources.Kennung + "", Value = selectedItemAsEmpfänger.VollständigeKennung });
-                DetailItems.Add(new DetailItem { Title = Properties.Resources.LPLTP_Queue + "", Value = selectedItemAsEmpfänger.Queue });
+                DetailItems.Add(new DetailItem { Title = Properties.Resources.Kennung + "", Value = selectedItemAsEmpfänger.DisplayText });
+                DetailItems.Add(new DetailItem { Title = Properties.Resources.LPLTP_Queue + "", Value = selectedItemAsEmpfänger.Empfängerziel });
             }
             else if (selectedItemAsEmpfängerGruppe != null)
             {
-                DetailItems.Add(new DetailItem { Title = Properties.Resources.GruppenKennung + "", Value = selectedItemAsEmpfängerGruppe.VollständigeKennung });
+                DetailItems.Add(new DetailItem { Title = Properties.Resources.GruppenKennung + "", Value = selectedItemAsEmpfängerGruppe.DisplayText });
                 string ding1 = "";
-                foreach (Empfänger item2 in selectedItemAsEmpfängerGruppe.EnthalteneEmpfänger)
+                foreach (Empfänger item2 in selectedItemAsEmpfängerGruppe.IncludedEmpfänger)
                 {
-                    ding1 += item2.VollständigeKennung + Environment.NewLine;
+                    ding1 += item2.DisplayText + Environment.NewLine;
                 }
                 DetailItems.Add(new DetailItem { Title = Properties.Resources.Empfänger + "", Value = ding1 });
             }
@@ -272,24 +272,24 @@ namespace System4000.MELRETIA_Controls
                 {
                     return;
                 }
-                DetailItems.Add(new DetailItem { Title = Properties.Resources.RegelName + "", Value = selectedItemAsRegel.Name });
+                DetailItems.Add(new DetailItem { Title = Properties.Resources.RegelName + "", Value = selectedItemAsRegel.Regelname });
                 // A rule's sender and group sections are added only when non-empty. A rule with
                 // neither shows just its name.
-                if (selectedItemAsRegel.Senderliste.Any())
+                if (selectedItemAsRegel.IncludedEmpfänger.Any())
                 {
                     string text2 = "";
-                    foreach (Empfänger sender in selectedItemAsRegel.Senderliste)
+                    foreach (Empfänger sender in selectedItemAsRegel.IncludedEmpfänger)
                     {
-                        text2 += sender.VollständigeKennung + Environment.NewLine;
+                        text2 += sender.DisplayText + Environment.NewLine;
                     }
                     DetailItems.Add(new DetailItem { Title = Properties.Resources.Empfänger + "", Value = text2 });
                 }
-                if (selectedItemAsRegel.SenderGruppenliste.Any())
+                if (selectedItemAsRegel.IncludedEmpfängerGruppe.Any())
                 {
                     string ding2 = "";
-                    foreach (EmpfängerGruppe sender2 in selectedItemAsRegel.SenderGruppenliste)
+                    foreach (EmpfängerGruppe sender2 in selectedItemAsRegel.IncludedEmpfängerGruppe)
                     {
-                        ding2 += sender2.VollständigeKennung + Environment.NewLine;
+                        ding2 += sender2.DisplayText + Environment.NewLine;
                     }
                     DetailItems.Add(new DetailItem { Title = Properties.Resources.EmpfängerGruppe + "", Value = ding2 });
                 }
@@ -313,7 +313,7 @@ namespace System4000.MELRETIA_Controls
                 // for every index.
                 for (int index = 0; index < rows.Count(); index++)
                 {
-                    rows.ElementAt(index).Tag = selectedItemAsEmpfängerAll.EmpfängerListe[index];
+                    rows.ElementAt(index).Tag = selectedItemAsEmpfängerAll.Empfänger_Collection[index];
                 }
             }
             else if (selectedItemAsEmpfängerGruppeAll != null)
@@ -321,7 +321,7 @@ namespace System4000.MELRETIA_Controls
                 IEnumerable<DataGridRow> rows2 = GetDataGridRows(ContentDataGrid);
                 for (int index = 0; index < rows2.Count(); index++)
                 {
-                    rows2.ElementAt(index).Tag = selectedItemAsEmpfängerGruppeAll.EmpfängerGruppen[index];
+                    rows2.ElementAt(index).Tag = selectedItemAsEmpfängerGruppeAll.EmpfängerGruppe_Collection[index];
                 }
             }
             else if (selectedItemAsRegelAll != null)
@@ -329,7 +329,7 @@ namespace System4000.MELRETIA_Controls
                 IEnumerable<DataGridRow> rows3 = GetDataGridRows(ContentDataGrid);
                 for (int i = 0; i < rows3.Count(); i++)
                 {
-                    rows3.ElementAt(i).Tag = selectedItemAsRegelAll.Regeln[i];
+                    rows3.ElementAt(i).Tag = selectedItemAsRegelAll.Regel_Collection[i];
                 }
             }
             // The first row is preselected so the toolbar commands have a target as soon as the
