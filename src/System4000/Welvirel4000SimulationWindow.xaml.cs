@@ -91,14 +91,15 @@ namespace System4000
             MessageBoxSystem4000 messageBox = new MessageBoxSystem4000();
             // The command can fire with no record selected, and then m_ActSimulationRecord is null
             // and this line throws.
-            messageBox.m_Message = $"Simulation '{this.m_ActSimulationRecord.rCfg_Header.cst_Name}' starten";
+            messageBox.InfoText = $"Simulation '{this.m_ActSimulationRecord.rCfg_Header.cst_Name}' starten";
             messageBox.m_ShowOption = true;
             messageBox.m_Option_Message = "Live PSG-Daten verwerfen?";
-            messageBox.m_Buttons.Add(System.Windows.Forms.DialogResult.OK);
-            messageBox.m_Buttons.Add(System.Windows.Forms.DialogResult.Cancel);
+            messageBox.ShowOKButton = true;
+            messageBox.ShowCancelButton = true;
 
             // IsSimulationRun is only set on OK. The option answer is not read here.
-            if (messageBox.m_Start() == System.Windows.Forms.DialogResult.OK)
+            messageBox.ShowDialog();
+            if (messageBox.ResultValue == MessageBoxSystem4000.ResultValue_Enum.OK)
             {
                 IsSimulationRun = true;
             }
