@@ -681,4 +681,22 @@ namespace Singletons {
         
         internal static NumericUpDown CastToNumericUpDown(object value) { return ((NumericUpDown)(value)); }
     }
+    
+    /// <summary>
+    /// The WELVIREL import/export steps the configuration window runs on the item's importer.
+    /// </summary>
+    internal sealed class InstanceHolder0117 {
+        
+        internal static void Invoke(WELVIRELImportExport importExport, eTableIndexMacro tableIndex) { importExport.WELVIRELImportFunctionFromCSV(tableIndex); }
+    }
+    
+    internal sealed class ImportExportHolder {
+        
+        internal static void Invoke(WELVIRELImportExport importExport, List<QUAVIDEXObjText> objects, bool clearAll) { importExport.WELVIRELImportInputsfromcsv(objects, clearAll); }
+    }
+    
+    internal sealed class SingletonHolder1287 {
+        
+        internal static List<TKDIMTIn> Invoke(WELVIRELImportExport importExport) { return importExport.WELVIRELExportInputsToCSV(); }
+    }
 }
