@@ -30,11 +30,6 @@ namespace Singletons {
         internal static List<TKDIMTFuncAlias> Call() { return new List<TKDIMTFuncAlias>(); }
     }
     
-    internal sealed class StringArrayConversions {
-        
-        internal static string[] NewArrayOfString(int length) { return new string[length]; }
-    }
-    
     /// <summary>
     /// The function number of a logic row.
     /// </summary>
@@ -279,27 +274,6 @@ namespace Singletons {
         internal static InputElement c9dc57f1eada42d8ddc24cb384e491d28(TKDIMTIn input) { return Call(input); }
     }
     
-    /// <summary>
-    /// The decimal text of a number.
-    /// </summary>
-    internal sealed class InstanceHolder1247 {
-        
-        internal static string Call(ref int value) { return value.ToString(); }
-        
-        internal static string Get(ref int value) { return Call(ref value); }
-        
-        internal static string Invoke(ref int value) { return Call(ref value); }
-        
-        internal static string c9dc57f1eada42d8ddc24cb384e491d28(ref int value) { return Call(ref value); }
-    }
-    
-    internal sealed class SingletonHolder0556 {
-        
-        internal static string Call(ref byte value) { return value.ToString(); }
-        
-        internal static string c9dc57f1eada42d8ddc24cb384e491d28(ref byte value) { return Call(ref value); }
-    }
-    
     internal sealed class SharedInstanceHolder29 {
         
         internal static int Invoke(object value) { return Convert.ToInt32(value); }
@@ -319,27 +293,6 @@ namespace Singletons {
     internal sealed class InstanceHolder13210 {
         
         internal static int Invoke(ref int value, int other) { return value.CompareTo(other); }
-    }
-    
-    internal sealed class InstanceHolder0845 {
-        
-        internal static int ccbe6c0b6b3ad96a9f5a30d2c58368207(string text) { return text.Length; }
-        
-        internal static int Get(string text) { return text.Length; }
-        
-        internal static int Invoke(string text) { return text.Length; }
-    }
-    
-    internal sealed class StringEquality {
-        
-        internal static bool Invoke(string a, string b) { return string.Equals(a, b); }
-        
-        internal static bool Call(string a, string b) { return Invoke(a, b); }
-    }
-    
-    internal sealed class SingletonHolder1052 {
-        
-        internal static bool StringEquals(string a, string b, StringComparison comparison) { return string.Equals(a, b, comparison); }
     }
     
     /// <summary>
@@ -488,17 +441,6 @@ namespace Singletons {
         internal static LogicTable ccbe6c0b6b3ad96a9f5a30d2c58368207(System4000.GlobalViewItem item) { return Call(item); }
     }
     
-    internal sealed class InstanceHolder0609 {
-        
-        internal static FixHeaderClass Call(System4000.GlobalViewItem item) { return item.KDFContent; }
-        
-        internal static FixHeaderClass Invoke(System4000.GlobalViewItem item) { return Call(item); }
-        
-        internal static FixHeaderClass Apply(System4000.GlobalViewItem item) { return Call(item); }
-        
-        internal static FixHeaderClass Get(System4000.GlobalViewItem item) { return Call(item); }
-    }
-    
     internal sealed class InstanceHolder293 {
         
         internal static FixHeaderClass Call(LogicTable table) { return table.FixHeaderContent; }
@@ -586,20 +528,6 @@ namespace Singletons {
         internal static InputElement Invoke(ref List<InputElement>.Enumerator enumerator) { return enumerator.Current; }
     }
     
-    /// <summary>
-    /// The element type and device address of an item of the global view.
-    /// </summary>
-    internal sealed class SingletonHolder962 {
-        
-        internal static System4000.GlobalViewItem.ElementType Call(System4000.GlobalViewItem item) { return item.TypeIDExtern; }
-        
-        internal static System4000.GlobalViewItem.ElementType GetKind(System4000.GlobalViewItem item) { return Call(item); }
-        
-        internal static System4000.GlobalViewItem.ElementType Get(System4000.GlobalViewItem item) { return Call(item); }
-        
-        internal static System4000.GlobalViewItem.ElementType Invoke(System4000.GlobalViewItem item) { return Call(item); }
-    }
-    
     internal sealed class PillarRegistry {
         
         internal static byte Call(System4000.GlobalViewItem item) { return item.DevAdr; }
@@ -616,18 +544,6 @@ namespace Singletons {
         internal static byte Get(System4000.GlobalViewItem item) { return Invoke(item); }
         
         internal static byte Apply(System4000.GlobalViewItem item) { return Invoke(item); }
-    }
-    
-    /// <summary>
-    /// The running application, its dispatcher, and a call queued on that dispatcher.
-    /// </summary>
-    internal sealed class StaticHolder0644 {
-        
-        internal static Application Call() { return Application.Current; }
-        
-        internal static Application Invoke() { return Call(); }
-        
-        internal static Application c9dc57f1eada42d8ddc24cb384e491d28() { return Call(); }
     }
     
     internal sealed class SharedHolder001 {
@@ -675,11 +591,6 @@ namespace Singletons {
     internal sealed class ObjTextPool {
         
         internal string Langstr(int id) { return ResourceStrings.Get(id); }
-    }
-    
-    internal sealed class NumericUpDownCaster {
-        
-        internal static NumericUpDown CastToNumericUpDown(object value) { return ((NumericUpDown)(value)); }
     }
     
     /// <summary>
