@@ -224,5 +224,16 @@ namespace System4000
         {
             Singletons.StaticHolder1155.Invoke(e, Singletons.IntConstants.Value(116880) != 0);
         }
+        private void WELVIRELFunctionExport_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = SelectedFuncAlias != null;
+        }
+        /// <summary>
+        /// Writes the functions of the selected alias to a CSV file the user picks.
+        /// </summary>
+        private void WELVIRELFunctionExport_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            GlobalItem.LogicTableControl.ImportExport.WELVIRELExportCsvFunction(SelectedFuncAlias);
+        }
     }
 }
