@@ -47,5 +47,12 @@ namespace System4000 {
             ResultValue = ResultValue_Enum.YES;
             this.Close();
         }
+
+        /// <summary>
+        /// The option button sets the reverse order; checking and unchecking both land here.
+        /// </summary>
+        private void RadioButton_Checked(object sender, RoutedEventArgs e){
+            ReverseOrder = ((RadioButton)sender).IsChecked == true;
+        }
     }
 }

@@ -218,6 +218,14 @@ namespace System4000
 
         #region Eventhandler / Methoden
 
+        /// <summary>
+        /// The record chosen in the combo box is the one Start and Send work on.
+        /// </summary>
+        private void CbSimuationRecord_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            this.m_ActSimulationRecord = this.simulationRecordCombo.SelectedItem as TKDIMTIn;
+        }
+
 
         /// <summary>
         /// Beenden der Simulation wenn man das Fenster schliesst

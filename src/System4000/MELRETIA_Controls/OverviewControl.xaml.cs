@@ -341,6 +341,15 @@ namespace System4000.MELRETIA_Controls
         }
 
         /// <summary>
+        /// The selected row's source object (its Tag) is what the toolbar commands work on.
+        /// </summary>
+        private void DgShowContend_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            DataGridRow row = (DataGridRow)ContentDataGrid.ItemContainerGenerator.ContainerFromItem(ContentDataGrid.SelectedItem);
+            selectedGridItem = row?.Tag;
+        }
+
+        /// <summary>
         /// The editor is chosen from the Tag of each selected row, not from the grid's
         /// SelectedItem, because the rows are bound to DataRowViews and not to the domain objects.
         /// </summary>
