@@ -448,15 +448,6 @@ namespace Singletons {
         internal static FixHeaderClass ccbe6c0b6b3ad96a9f5a30d2c58368207(LogicTable table) { return Call(table); }
     }
     
-    internal sealed class PromptHolder {
-        
-        internal static ObservableCollection<TKDIMTIn> Invoke(FixHeaderClass fixHeader) { return fixHeader.TKDIMTInList; }
-        
-        internal static ObservableCollection<TKDIMTIn> Apply(FixHeaderClass fixHeader) { return Invoke(fixHeader); }
-        
-        internal static ObservableCollection<TKDIMTIn> ccbe6c0b6b3ad96a9f5a30d2c58368207(FixHeaderClass fixHeader) { return Invoke(fixHeader); }
-    }
-    
     internal sealed class SharedDefaultHolder015 {
         
         internal static ObservableCollection<TKDIMTInterrupt> Invoke(FixHeaderClass fixHeader) { return fixHeader.TKDIMTInterruptList; }
