@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
+using System4000.ItemConfig.UserControls;
 using CALROVAN;
 using SYLELIA.System4000;
 using Microsoft.Win32;
@@ -669,11 +670,6 @@ namespace System4000 {
 
             reportList.Add(_reportItem);
             reportListbox.ScrollIntoView(_reportItem);
-        }
-
-        public class ReportItem {
-            public string Text { get; set; }
-            public System.Windows.Media.Brush Foreground { get; set; }
         }
 
         /// <summary>
