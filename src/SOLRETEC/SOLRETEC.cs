@@ -260,6 +260,21 @@ namespace SOLRETEC
         /// with data its first byte is a service command. Its routed form is ROUTING.
         /// </summary>
         SOLRETEC_DirectAccess = READ_POINTER_LIST,
+
+        /// <summary>
+        /// A record the device answers with a notification or an acknowledgement; its command
+        /// byte says which (SOLRETEC_CommandType). Code lost: a free one.
+        /// </summary>
+        NotificationOrAcknowledgementRequired_Typ = 0x10,
+    }
+
+    /// <summary>
+    /// Command byte of a NotificationOrAcknowledgementRequired_Typ record.
+    /// </summary>
+    public enum SOLRETEC_CommandType : byte
+    {
+        NotificationOrAcknowledgement_Feature_HeaderData_Command = 0x01,
+        NotificationOrAcknowledgement_Feature_HWData_Command = 0x02,
     }
 
     /// <summary>

@@ -309,7 +309,7 @@ namespace System4000 {
 
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
                 m_GlobalViewItem.ProductionNr, _handler, "CALROVAN - Get_DigiInfo() =>",
-                System4000.ServiceCommands.e_SCMD.SCMD_GET_ETHR_INFO, new byte[] { _sioNr }, true);
+                System4000.ServiceCommands.ServiceCommand.SCMD_GET_ETHR_INFO, new byte[] { _sioNr }, true);
             _solreTecTaskManager.AddTask(_sci);
         }
 
@@ -327,7 +327,7 @@ namespace System4000 {
             System.Diagnostics.Debug.WriteLine("CALROVAN SOLRETEC_START -> ");
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
                 m_GlobalViewItem.ProductionNr, _handler, "CALROVAN - InitCom() =>",
-                System4000.ServiceCommands.e_SCMD.SCMD_IBPSTARTCOMM, new byte[] { _sioNr }, true);
+                System4000.ServiceCommands.ServiceCommand.SCMD_IBPSTARTCOMM, new byte[] { _sioNr }, true);
             _solreTecTaskManager.AddTask(_sci);
         }
 
@@ -345,7 +345,7 @@ namespace System4000 {
             System.Diagnostics.Debug.WriteLine("CALROVAN SOLRETEC_STOPP -> ");
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
                 m_GlobalViewItem.ProductionNr, _handler, "CALROVAN - StopCom() =>",
-                System4000.ServiceCommands.e_SCMD.SCMD_IBPSTOPPCOMM, new byte[] { _sioNr }, true);
+                System4000.ServiceCommands.ServiceCommand.SCMD_IBPSTOPPCOMM, new byte[] { _sioNr }, true);
             _solreTecTaskManager.AddTask(_sci);
         }
 

@@ -34,7 +34,7 @@ namespace System4000.ServiceCommands
 		}
 
 		/// <summary>
-		/// OK, HD1 and HD2 are handled alike. Any other result is only traced. retryCount picks the
+		/// Success and Acknowledged are handled alike. Any other result is only traced. retryCount picks the
 		/// branch: the first-side scan value finishes a side, and any other value retries.
 		/// </summary>
 		void HandleMasterResult(SOLRETEC.SOLRETEC_MasterOperationResult e)
@@ -43,9 +43,8 @@ namespace System4000.ServiceCommands
 
 			switch (e)
 			{
-				case SOLRETEC.SOLRETEC_MasterOperationResult.OK:
-				case SOLRETEC.SOLRETEC_MasterOperationResult.HD1:
-				case SOLRETEC.SOLRETEC_MasterOperationResult.HD2:
+				case SOLRETEC.SOLRETEC_MasterOperationResult.Success:
+				case SOLRETEC.SOLRETEC_MasterOperationResult.Acknowledged:
 					switch (retryCount)
 					{
 							case DordaniaGlb.cComPraxis_nq_topologieScanFirstSide:

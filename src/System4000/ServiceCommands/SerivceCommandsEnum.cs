@@ -84,14 +84,42 @@ namespace System4000.ServiceCommands
         EXECUTE_READ_FEATURES           = SCMD_GETFEATURES,
         SwitchMaintenanceMode           = SCMD_WARTUNGSMODE,
 
-        // Commands of the tasks whose codes the list above does not hold; their numbers follow
-        // on from it and are to be checked against the device firmware.
-        RunGoTo,
+        // The dual-ring telegrams of the scan go out through the ring manager.
+        PING                            = SCMD_DUAL_SEND_RINGMAN,
+        TELNR_P_SET                     = SCMD_DUAL_SEND_RINGMAN,
+        SendOut_DoubleSio               = SCMD_DUAL_SEND_RINGMAN,
+
+        // Commands of the tasks and windows whose codes the list above does not hold; their
+        // numbers follow on from it and are to be checked against the device firmware.
+        RunGoTo                         = 43,
         Reset,
         RunBootloader,
         RunApplication,
         SetSerialNo,
         AddPointer,
+        SIO_Errors,
+        SIO_HardwareVersion,
+        SLCMD_DIAG_TOP_SIT_LOID_FCT,
+        SLCMD_DIAG_DATA_RESET,
+        IMTT_MSIMU_TRIGGER,
+        IMTT_EMODE,
+        GSM_UPDATE_DEVLIST,
+        Upload_SCMD,
+        SERVICE_CHECK_RING_CABLE_LENGTH,
+        RelPruefen_32,
+        EXECUTE_EXCEL_EXPORT,
+        GLOBALVIEW_REPORT,
+        CommandError,
+        B3SW_B2232F,
+        SCMD_GET_ETHR_INFO,
+        SCMD_IBPSTARTCOMM,
+        SCMD_IBPSTOPPCOMM,
+        SOLRETEC_EVENT_RF_NFC_POLL_TAGS,
+        SOLRETEC_EVENT_RF_NFC_TABLE,
+        SOLRETEC_EVENT_RF_NFC_SET_NFC_TEXT,
+        SOLRETEC_EVENT_RF_NFC_ADD_NFC_TAG,
+        SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG,
+        ReadSendIOGVTelegr_F0           = 0xF0,
     }
 
     /// <summary>
@@ -117,6 +145,8 @@ namespace System4000.ServiceCommands
         CMD_SetAddress                  = MCMD_SETDEVADR,
         SetAdress                       = MCMD_SETDEVADR,
         GetSerial                       = MCMD_GETSERIAL,
+        NR0                             = 0,
+        CMD_SetVoltage                  = 14,       /* Code verloren: freier Wert */
     }
 
     /// <summary>
@@ -162,7 +192,8 @@ namespace System4000.ServiceCommands
     public enum NoticeLastRec
     {
         DONT_NOTICE                 = 0,
-        NOTICE                      = 1
+        NOTICE                      = 1,
+        ON                          = NOTICE
     }
 
     /// <summary>
@@ -177,6 +208,8 @@ namespace System4000.ServiceCommands
 
         Sio1                        = DUAL_SIO1,
         S2                          = DUAL_SIO2,
+        NR1                         = 1,
+        NR3                         = 3,
     }
 
     public enum TopologieReadTyp
@@ -187,6 +220,7 @@ namespace System4000.ServiceCommands
 
         // "Geraete einlesen": a new list, not merged into the one shown.
         NewList                     = READ_WITHOUT_MERGE,
+        SINGLE_DEVICE               = 3,
     }
 
     public enum e_ServiceMode_State : byte
@@ -258,6 +292,15 @@ namespace System4000.ServiceCommands
         MeasureVoltage                          = ACTION_SCMD_MEASURE_VOLTAGE,
         SetVoltage                              = ACTION_SCMD_SWITCH_VOLTAGE,
         getAddress                              = ACTION_SCMD_GETDEVADR,
+        SetAddress                              = ACTION_MCMD_SETDEVADR,
+        setAddress                              = ACTION_MCMD_SETDEVADR,
+        writeSerialNumber_1                     = ACTION_MCMD_GETSERIAL,
+        writeSerialNumber_2                     = ACTION_MCMD_GETSERIAL_SIO2,
+        SET_OPT_AP_ADDR                         = ACTION_SCMD_SETDEVADR,
+        PING_FIRST_SIDE                         = 30,
+        PING_SECOND_SIDE                        = 31,
+        ANSCHLUSS                               = 32,
+        FIRST_SIDE                              = 33,
     }
 
     public enum e_SetDevAdrParam
@@ -274,7 +317,8 @@ namespace System4000.ServiceCommands
     {
         UNVERÄNDERT                 = 0,
         EIN                         = 1,
-        AUS                         = 2
+        AUS                         = 2,
+        ON                          = EIN
     }; 
 
     /// <summary>

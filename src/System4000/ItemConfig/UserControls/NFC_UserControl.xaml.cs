@@ -365,7 +365,7 @@ namespace System4000.ItemConfig.UserControls
                 _callback?.Invoke(tagResult);
             };
 
-            const e_SCMD NFC_POLL_TAGS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_POLL_TAGS;
+            const ServiceCommand NFC_POLL_TAGS_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_POLL_TAGS;
             var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Poll Tags", NFC_POLL_TAGS_EVENT, null, false);
             _solreTecTaskManager.AddTask(serviceCmd);
         }
@@ -408,7 +408,7 @@ namespace System4000.ItemConfig.UserControls
                 callback?.Invoke(true); // Success
             };
 
-            const e_SCMD NFC_TABLE_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_TABLE;
+            const ServiceCommand NFC_TABLE_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_TABLE;
             var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Read Table", NFC_TABLE_EVENT, null, false);
             OwnerWindow.m_manager.AddTask(serviceCmd);
         }
@@ -513,7 +513,7 @@ namespace System4000.ItemConfig.UserControls
                 callback?.Invoke(actionSuccessful);
             };
 
-            const e_SCMD NFC_SET_TEXT_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_SET_NFC_TEXT;
+            const ServiceCommand NFC_SET_TEXT_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_SET_NFC_TEXT;
             var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Set Text", NFC_SET_TEXT_EVENT, txBuffer, false);
             OwnerWindow.m_manager.AddTask(serviceCmd);
         }
@@ -664,7 +664,7 @@ namespace System4000.ItemConfig.UserControls
                 callback?.Invoke(actionSuccessful);
             };
 
-            const e_SCMD REMOVE_NFC_TAGS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
+            const ServiceCommand REMOVE_NFC_TAGS_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
             var serviceCmdRemove = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Remove Tag", REMOVE_NFC_TAGS_EVENT, txBuffer.ToArray(), false);
             OwnerWindow.m_manager.AddTask(serviceCmdRemove);
         }
@@ -798,8 +798,8 @@ namespace System4000.ItemConfig.UserControls
                 finish();
             };
 
-            const e_SCMD ADD_NFC_GROUPS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_ADD_NFC_TAG;
-            const e_SCMD REMOVE_NFC_GROUPS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
+            const ServiceCommand ADD_NFC_GROUPS_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_ADD_NFC_TAG;
+            const ServiceCommand REMOVE_NFC_GROUPS_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
 
             EventHandler removeCallback = (s, e) =>
             {
