@@ -50,6 +50,7 @@ namespace Singletons
     internal sealed class RecordListAdder
     {
         protected internal static readonly RecordListAdder Default;
+        internal static void Add(System.Collections.Generic.List<SOLRETEC.SOLRETEC_Record> _list, SOLRETEC.SOLRETEC_Record _record) { _list.Add(_record); }
     }
     internal sealed class ProtocolFormatter
     {

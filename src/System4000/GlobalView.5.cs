@@ -38,12 +38,12 @@ namespace System4000
                 mb.ShowYesNoQuestion(String.Format(Language._("Proceed ?")));
                 if (mb.DialogResult == true)
                 {
-                    _deviceCommunication.ReadTopology(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
+                    _deviceCommunication.Start(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
                 }
             }
             else
             {
-                _deviceCommunication.ReadTopology(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
+                _deviceCommunication.Start(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
             }
         }
 

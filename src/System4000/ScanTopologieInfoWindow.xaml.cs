@@ -71,6 +71,14 @@ namespace System4000 {
 			Logs.Add(_s);
 		}
 
+		/// <summary>
+		/// A scan cancelled in this window ends with the window.
+		/// </summary>
+		private void CustomWindow_Closed(object sender, System.EventArgs e) {
+			if(bCanceled)
+				m_DeviceCommunication.EndScan(false, false);
+		}
+
 		private void DragWindow(object sender, MouseButtonEventArgs e) {
 			// DragMove needs the left mouse button held down.
 			DragMove();

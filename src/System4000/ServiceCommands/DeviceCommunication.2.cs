@@ -27,7 +27,7 @@ namespace System4000.ServiceCommands
 
             // Once the run flag is cleared, the scan ends without a success result and nothing
             // further is sent.
-            if (HW.GVs.run == false)
+            if (SC_Help.In().run == false)
             {
                 EndScan(false, false);
                 return;
@@ -42,7 +42,7 @@ namespace System4000.ServiceCommands
                 case GlobalViewItem.ElementType.FdrahtZweigFest:
                     if (GetSerialNumber(actTopologieTestDevice, ScanWindow, out tp))
                     {
-                        AddMessage("Seriennummer gelesen", true);
+                        DeviceCommunication_Message("Seriennummer gelesen", true);
                         EndScan(true, true);
                         return;
                     }
@@ -51,7 +51,7 @@ namespace System4000.ServiceCommands
                 case GlobalViewItem.ElementType.FdrahtZweigBeweglich:
                     // A movable branch element takes over the indicator index of the current list
                     // entry before it is handled like the other devices below.
-                    actTopologieTestDevice.connectedFSBIndikatorIndex = HW.GVs.GviList[HW.GVs.actGVI_IDX].connectedFSBIndikatorIndex;
+                    actTopologieTestDevice.connectedFSBIndikatorIndex = SC_Help.In().GviList[SC_Help.In().actGVI_IDX].connectedFSBIndikatorIndex;
                     break;
 
                 default:
@@ -72,28 +72,28 @@ namespace System4000.ServiceCommands
                         // is not added to the list.
                         if (GetSerialNumber(actTopologieTestDevice, ScanWindow, out tmr))
                         {
-                            AddMessage("Seriennummer gelesen", true);
+                            DeviceCommunication_Message("Seriennummer gelesen", true);
                             HW.MainWindow.TopologieView.Refresh();
                             EndScan(true, true);
                             return;
                         }
 
-                        AddMessage(string.Format("{0}: Adresse {1}", HW.GetDeviceName(actTopologieTestDevice, false), actTopologieTestDevice.address), true);
+                        DeviceCommunication_Message(string.Format("{0}: Adresse {1}", HW.GetDeviceName(actTopologieTestDevice, false), actTopologieTestDevice.address), true);
 
                         // The entry is appended to the end of the list, so Last() in the address
                         // step below refers to this device.
-                        List<SC_Help.GlobalViewItemInfo> gviList = HW.GVs.GviList;
+                        List<SC_Help.GlobalViewItemInfo> gviList = SC_Help.In().GviList;
                         SC_Help.GlobalViewItemInfo info = new SC_Help.GlobalViewItemInfo();
                         info.ViewItem = actTopologieTestDevice;
                         gviList.Add(info);
 
                         // A count below 2 means this is the first entry added, so the link info is
                         // reported only once per scan.
-                        if (HW.GVs.GviList.Count < 2)
+                        if (SC_Help.In().GviList.Count < 2)
                         {
                             string dc;
-                            HW.GetLinkInfo(HW.GVs.aufbauÜberSio2 ? LinkTyp.Sio2 : LinkTyp.Sio1, null, out dc);
-                            AddMessage(dc, true);
+                            HW.GetLinkInfo(SC_Help.In().aufbauÜberSio2 ? LinkTyp.Sio2 : LinkTyp.Sio1, null, out dc);
+                            DeviceCommunication_Message(dc, true);
                         }
 
                         globalView.Add(actTopologieTestDevice);
@@ -106,10 +106,10 @@ namespace System4000.ServiceCommands
                 case GlobalViewItem.ElementType.ZweigEndStromEnde:
                 case GlobalViewItem.ElementType.ZweigEndeSpannungsende:
                     {
-                        AddMessage(string.Format("Klassifizierung: {0}", HW.GetDeviceName(actTopologieTestDevice, false)), true);
+                        DeviceCommunication_Message(string.Format("Klassifizierung: {0}", HW.GetDeviceName(actTopologieTestDevice, false)), true);
                         string df;
                         HW.GetLinkInfo(LinkTyp.Fdraht, actTopologieTestDevice, out df);
-                        AddMessage(df, true);
+                        DeviceCommunication_Message(df, true);
                     }
                     break;
 
@@ -128,22 +128,22 @@ namespace System4000.ServiceCommands
                     // A visible item is given its address through a dual ring command. The payload
                     // is the device type bytes, the serial number, and the target address as the
                     // last byte.
-                    if (IsVisibleItem(HW.GVs.GviList.Last().ViewItem))
+                    if (IsVisibleItem(SC_Help.In().GviList.Last().ViewItem))
                     {
                         List<byte> data = new List<byte>();
                         data.AddRange(BitConverter.GetBytes(serialInfo.Gerätetyp));
                         data.AddRange(serialInfo.Seriennummer);
-                        data.Add(HW.GVs.GviList.Last().ViewItem.address);
+                        data.Add(SC_Help.In().GviList.Last().ViewItem.DevAdr);
                         addressAction = e_SET_ADDRESS_ACTION.SetAddress;
-                        AddMessage(string.Format("Adresse {0} setzen", HW.GVs.GviList.Last().ViewItem.address), true);
+                        DeviceCommunication_Message(string.Format("Adresse {0} setzen", SC_Help.In().GviList.Last().ViewItem.DevAdr), true);
                         string reply = "";
                         // The command is sent through the root entry's address, and the target
                         // address goes in the payload. The SetAddress case passes 0 as the device
                         // argument.
-                        ExecuteCommand(ServiceCommand.DualRingCommand, HW.GVs.GviList[HW.GVs.rootGVI_IDX].ViewItem.address, null,
-                                       HW.BuildDualRingCommand(e_DUALSIO_ID.Sio1, ServiceCommand.SetAddress, e_MCMD.CMD_SetAddress, 0,
+                        ExecuteCommand(ServiceCommand.DualRingCommand, SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr, null,
+                                       BuildDualRingCommand(e_DUALSIO_ID.Sio1, ServiceCommand.SetAddress, e_MCMD.CMD_SetAddress, 0,
                                                                data.Count, data.ToArray(), ref deviceAddress, ref allDualRingMan, ref reply));
-                        AddMessage(reply, true);
+                        DeviceCommunication_Message(reply, true);
                     }
                     else
                     {
@@ -153,32 +153,32 @@ namespace System4000.ServiceCommands
                         List<byte> data = new List<byte>();
                         data.Add(0x01);
                         data.Add(0x00);
-                        data.AddRange(BitConverter.GetBytes(HW.GVs.GviList[HW.GVs.rootGVI_IDX].voltage.Voltage2));
+                        data.AddRange(BitConverter.GetBytes(SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].voltage.Voltage2));
                         data.Add(0x00);
                         string reply = "";
-                        ExecuteCommand(ServiceCommand.DualRingCommand, HW.GVs.GviList[HW.GVs.rootGVI_IDX].ViewItem.address, null,
-                                       HW.BuildDualRingCommand(e_DUALSIO_ID.Sio1, ServiceCommand.SetVoltage, e_MCMD.CMD_SetVoltage, HW.GVs.GviList.Last().ViewItem.address,
+                        ExecuteCommand(ServiceCommand.DualRingCommand, SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr, null,
+                                       BuildDualRingCommand(e_DUALSIO_ID.Sio1, ServiceCommand.SetVoltage, e_MCMD.CMD_SetVoltage, SC_Help.In().GviList.Last().ViewItem.DevAdr,
                                                                data.Count, data.ToArray(), ref deviceAddress, ref allDualRingMan, ref reply));
-                        AddMessage(reply, true);
+                        DeviceCommunication_Message(reply, true);
                     }
                     break;
 
                 // After SetVoltage has been handled, a visible last item still receives its
                 // address. The same payload layout is used as in the MeasureVoltage case.
                 case e_SET_ADDRESS_ACTION.SetVoltage:
-                    if (IsVisibleItem(HW.GVs.GviList.Last().ViewItem))
+                    if (IsVisibleItem(SC_Help.In().GviList.Last().ViewItem))
                     {
                         List<byte> data = new List<byte>();
                         data.AddRange(BitConverter.GetBytes(serialInfo.Gerätetyp));
                         data.AddRange(serialInfo.Seriennummer);
-                        data.Add(HW.GVs.GviList.Last().ViewItem.address);
+                        data.Add(SC_Help.In().GviList.Last().ViewItem.DevAdr);
                         addressAction = e_SET_ADDRESS_ACTION.SetAddress;
-                        AddMessage(string.Format("Adresse {0} setzen", HW.GVs.GviList.Last().ViewItem.address), true);
+                        DeviceCommunication_Message(string.Format("Adresse {0} setzen", SC_Help.In().GviList.Last().ViewItem.DevAdr), true);
                         string reply = "";
-                        ExecuteCommand(ServiceCommand.DualRingCommand, HW.GVs.GviList[HW.GVs.rootGVI_IDX].ViewItem.address, null,
-                                       HW.BuildDualRingCommand(e_DUALSIO_ID.Sio1, ServiceCommand.SetAddress, e_MCMD.CMD_SetAddress, 0,
+                        ExecuteCommand(ServiceCommand.DualRingCommand, SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr, null,
+                                       BuildDualRingCommand(e_DUALSIO_ID.Sio1, ServiceCommand.SetAddress, e_MCMD.CMD_SetAddress, 0,
                                                                data.Count, data.ToArray(), ref deviceAddress, ref allDualRingMan, ref reply));
-                        AddMessage(reply, true);
+                        DeviceCommunication_Message(reply, true);
                     }
                     break;
 
@@ -198,15 +198,15 @@ namespace System4000.ServiceCommands
                 tm.Tag = (int)tm.Tag + 1;
                 // The action state is shown as an e_MCMD name. This cast depends on the two enums
                 // sharing numeric values.
-                AddMessage(string.Format("Wiederholung {0}: {1} {2}", retryCount, Enum.ToObject(typeof(e_MCMD), addressAction), HW.GVs.lastRec.Last()), true);
-                AddMessage(string.Format("Versuch {0}", (int)tm.Tag), true);
+                DeviceCommunication_Message(string.Format("Wiederholung {0}: {1} {2}", retryCount, Enum.ToObject(typeof(e_MCMD), addressAction), SC_Help.In().lastRec.Last()), true);
+                DeviceCommunication_Message(string.Format("Versuch {0}", (int)tm.Tag), true);
                 // The last records sent are sent again unchanged.
-                HW.SendRecords(HW.GVs.lastRec, this);
+                SendRecords(SC_Help.In().lastRec);
             }
             else
             {
                 retryTimer.Stop();
-                AddMessage("Keine Antwort", true);
+                DeviceCommunication_Message("Keine Antwort", true);
                 EndScan(false, false);
             }
         }

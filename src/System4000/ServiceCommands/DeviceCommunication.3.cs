@@ -21,20 +21,20 @@ namespace System4000.ServiceCommands
         void SendNextItem()
         {
             addressAction = (e_SET_ADDRESS_ACTION)IntConstants.Get(174156);
-            StaticHolder050.Call().run = IntConstants.Get(174160) != 0;
+            SC_Help.In().run = IntConstants.Get(174160) != 0;
             // Past the last item, stop requesting settings and move on to addressing or finishing.
-            if (StaticHolder050.Call().actGVI_IDX < SingletonHolder0386.Invoke(StaticHolder050.Call().GviList))
+            if (SC_Help.In().actGVI_IDX < SC_Help.In().GviList.Count)
             {
-                var gvi = InstanceHolder586.Invoke(StaticHolder050.Call().GviList, StaticHolder050.Call().actGVI_IDX).gvi;
+                var gvi = SC_Help.In().GviList[SC_Help.In().actGVI_IDX].ViewItem;
                 if(UConfig.GetDeviceParamsOrLRCO(SingletonHolder962.Invoke(gvi)) || UConfig.GVI_ContainsLampControlSettings(SingletonHolder962.Invoke(gvi)))                {   //get device params
-                    AddMessage(ErrorFactory.Call(StaticHolder1402.Call(), InstanceHolder08913.Invoke(gvi)), IntConstants.Get(174180) != 0);
+                    DeviceCommunication_Message(ErrorFactory.Call(StaticHolder1402.Call(), InstanceHolder08913.Invoke(gvi)), IntConstants.Get(174180) != 0);
                     ExecuteCommand((ServiceCommand)(byte)IntConstants.Get(174184), InstanceHolder08913.Invoke(gvi), null, ObjectHolder.Value);
                 }
                 else
                 {
                     // Skip items without device params or lamp control settings and try the next
                     // index.
-                    StaticHolder050.Call().actGVI_IDX++;
+                    SC_Help.In().actGVI_IDX++;
                     SendNextItem();
                 }
             }
@@ -44,9 +44,9 @@ namespace System4000.ServiceCommands
                 {
                     // Index is reset to 0 so address assignment starts at the first item; this
                     // reads GviList[0], so the list must not be empty here.
-                    StaticHolder050.Call().actGVI_IDX = 0;
+                    SC_Help.In().actGVI_IDX = 0;
                     addressAction = e_SET_ADDRESS_ACTION.SET_OPT_AP_ADDR;
-                    ExecuteCommand(ServiceCommand.SET_ADDRESS, InstanceHolder08913.Invoke(InstanceHolder586.Invoke(StaticHolder050.Call().GviList, StaticHolder050.Call().actGVI_IDX).gvi), IntConstants.Get(174208), IntConstants.Get(174212));
+                    ExecuteCommand(ServiceCommand.SET_ADDRESS, InstanceHolder08913.Invoke(SC_Help.In().GviList[SC_Help.In().actGVI_IDX].ViewItem), IntConstants.Get(174208), IntConstants.Get(174212));
                 }
                 else//standalone device
                 {

@@ -33,7 +33,7 @@ namespace System4000.ServiceCommands
             InstanceHolder0321.Invoke(SharedHolder47.Invoke(SingletonHolder0938.Invoke(SingletonHolder1253.Call())));
             // The run flag is set before the refresh tick handler is attached, so the first tick
             // already sees the new value.
-            StaticHolder050.Call().run = IntConstants.GetInt(174864) != 0;
+            SC_Help.In().run = IntConstants.GetInt(174864) != 0;
             InstanceHolder05712.Call(new EventHandler(OnRefreshTick));
             RenderRoot.Invoke(SingletonHolder0383.Invoke(StaticHolder0644.Call()), IntConstants.GetInt(174868) != 0);
             // The scan window is owned by the caller's window and stored in ScanWindow before any
@@ -58,7 +58,7 @@ namespace System4000.ServiceCommands
                     IntConstants.GetInt(174880) != 0);
             }
             StyleHolder2.Invoke(InstanceHolder0517.Invoke(globalView));
-            SharedInstanceHolder136.Invoke(StaticHolder050.Call());
+            SharedInstanceHolder136.Invoke(SC_Help.In());
             // IsBusy and addressAction are set before ExecuteCommand so the command starts with
             // the reset state.
             IsBusy = IntConstants.GetInt(174884) != 0;
@@ -77,10 +77,10 @@ namespace System4000.ServiceCommands
         {
             Point newPosition = default;
             GlobalViewItem placedItem;
-            Point position = SharedHolder0432.Invoke(InstanceHolder586.Invoke(StaticHolder050.Call().GVIs, StaticHolder050.Call().actGVI_IDX).gvi);
+            Point position = SharedHolder0432.Invoke(SC_Help.In().GviList[SC_Help.In().actGVI_IDX].ViewItem);
             double left = InstanceHolder1033.Call(ref position) + IntConstants.GetDouble(174908);
             // The position is read again because the previous call takes it by ref.
-            position = SharedHolder0432.Invoke(InstanceHolder586.Invoke(StaticHolder050.Call().GVIs, StaticHolder050.Call().actGVI_IDX).gvi);
+            position = SharedHolder0432.Invoke(SC_Help.In().GviList[SC_Help.In().actGVI_IDX].ViewItem);
             SingletonHolder0736.Call(ref newPosition, left, InstanceHolder0262.Call(ref position) + IntConstants.GetDouble(174916));
             // If placement fails, no event handler is attached and only an error message is
             // logged.

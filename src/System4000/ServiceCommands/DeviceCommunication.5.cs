@@ -20,40 +20,40 @@ namespace System4000.ServiceCommands {
                     // Takes the item MaxBusInputNumber places before the end of the list, so the
                     // list must hold at least that many entries or the index is negative. Example:
                     // with 40 entries and a value of 8, index 32 is linked to index 39.
-                    item1 = System.Zentrale.CommandStructures.GviList[System.Zentrale.CommandStructures.GviList.Count - (int)SC_Help.EE_BMK_Input_EEPROM_Object.MaxBusInputNumber].ViewItem;
-                    item2 = System.Zentrale.CommandStructures.GviList.Last().ViewItem;
+                    item1 = SC_Help.In().GviList[SC_Help.In().GviList.Count - (int)SC_Help.EE_BMK_Input_EEPROM_Object.MaxBusInputNumber].ViewItem;
+                    item2 = SC_Help.In().GviList.Last().ViewItem;
                     
                     break;
                 case LinkTyp.CLOSE_RING:
-                    if (System.Zentrale.CommandStructures.aufbauÜberSio2) {
-                        item1 = System.Zentrale.CommandStructures.GviList.Last().ViewItem;
+                    if (SC_Help.In().aufbauÜberSio2) {
+                        item1 = SC_Help.In().GviList.Last().ViewItem;
                         // When the loop is built over the second serial output, the ring closes
                         // back to the last item of the first side rather than to the list's first
                         // item.
-                        item2 = System.Zentrale.CommandStructures.GviList[System.Zentrale.CommandStructures.lastFirstSideGVI_IDX].ViewItem;
+                        item2 = SC_Help.In().GviList[SC_Help.In().lastFirstSideGVI_IDX].ViewItem;
                     } else {
-                        item1 = System.Zentrale.CommandStructures.GviList.Last().ViewItem;
-                        item2 = System.Zentrale.CommandStructures.GviList.First().ViewItem;
+                        item1 = SC_Help.In().GviList.Last().ViewItem;
+                        item2 = SC_Help.In().GviList.First().ViewItem;
                     }
                     break;
                 case LinkTyp.FBF:
                     // actGVI_IDX must point into GviList; the fire-brigade panel passed in becomes
                     // the second end.
-                    item1 = System.Zentrale.CommandStructures.GviList[System.Zentrale.CommandStructures.actGVI_IDX].ViewItem;
+                    item1 = SC_Help.In().GviList[SC_Help.In().actGVI_IDX].ViewItem;
                     item2 = _item;
                     break;
                 case LinkTyp.NORMAL_SIO2:
                     // nur für Sio2 Weggang
-                    if (System.Zentrale.CommandStructures.topologieScanOtherSide_Start) {
+                    if (SC_Help.In().topologieScanOtherSide_Start) {
                         // The first item is marked with the close value of the serial output error
                         // before it is used as a link end.
-                        System.Zentrale.CommandStructures.setGviCurrentInfo_SioOutError(System.Zentrale.CommandStructures.GviList.First().ViewItem, Id_Defines.const_SioOutError_Close);
-                        System.Zentrale.CommandStructures.topologieScanOtherSide_Start = false;
-                        item1 = System.Zentrale.CommandStructures.GviList.First().ViewItem;
-                        item2 = System.Zentrale.CommandStructures.GviList.Last().ViewItem;
+                        System.Zentrale.CommandStructures.setGviCurrentInfo_SioOutError(SC_Help.In().GviList.First().ViewItem, Id_Defines.const_SioOutError_Close);
+                        SC_Help.In().topologieScanOtherSide_Start = false;
+                        item1 = SC_Help.In().GviList.First().ViewItem;
+                        item2 = SC_Help.In().GviList.Last().ViewItem;
                     } else {
-                        item1 = System.Zentrale.CommandStructures.GviList[System.Zentrale.CommandStructures.GviList.Count - (int)SC_Help.EE_BMK_Input_EEPROM_Object.MaxBusInputNumber].ViewItem;
-                        item2 = System.Zentrale.CommandStructures.GviList.Last().ViewItem;
+                        item1 = SC_Help.In().GviList[SC_Help.In().GviList.Count - (int)SC_Help.EE_BMK_Input_EEPROM_Object.MaxBusInputNumber].ViewItem;
+                        item2 = SC_Help.In().GviList.Last().ViewItem;
                     }
                     break;
             }

@@ -165,7 +165,7 @@ namespace System4000.ServiceCommands
 				// the last record is replaced only for one setting value.
 				if ((int)NoticeLastRecCastHelper.CastToNoticeLastRec(param1) == IntConstants.GetValue(175516))
 				{
-					SC_Help sC_Help = StaticHolder050.GetHelp();
+					SC_Help sC_Help = SC_Help.In();
 					List<SOLRETEC_Record> lastRec = FilterMonitor.CreateList(IntConstants.GetValue(175520));
 					RecordListAdder.Add(lastRec, result);
 					sC_Help.lastRec = lastRec;
@@ -175,7 +175,7 @@ namespace System4000.ServiceCommands
 			{
 				// Every other command always replaces the stored last records with a fresh list
 				// holding just this record.
-				SC_Help sC_Help2 = StaticHolder050.GetHelp();
+				SC_Help sC_Help2 = SC_Help.In();
 				List<SOLRETEC_Record> lastRec2 = FilterMonitor.CreateList(IntConstants.GetValue(175524));
 				RecordListAdder.Add(lastRec2, result);
 				sC_Help2.lastRec = lastRec2;
@@ -183,13 +183,13 @@ namespace System4000.ServiceCommands
 
 			// The address action is logged by its enum name together with the record and device
 			// address.
-			LogMessage(SingletonHolder0597.Format(ResourceStrings.GetString(142052), Mortise.GetName(SharedHolder002.GetTypeFromHandle(SetAddressActionTypeHandle.GetTypeHandle()), addressAction), result, deviceAddress), IntConstants.GetValue(175528) != 0);
+			DeviceCommunication_Message(SingletonHolder0597.Format(ResourceStrings.GetString(142052), Mortise.GetName(SharedHolder002.GetTypeFromHandle(SetAddressActionTypeHandle.GetTypeHandle()), addressAction), result, deviceAddress), IntConstants.GetValue(175528) != 0);
 
 			// The record is sent in its own new list, separate from the stored last records, so
 			// later changes to either list do not affect the other.
 			List<SOLRETEC_Record> lastRec3 = FilterMonitor.CreateList(IntConstants.GetValue(175532));
 			RecordListAdder.Add(lastRec3, result);
-			bool flag = CacheMonitor.Process(lastRec3, this);
+			bool flag = SendRecords(lastRec3);
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace System4000.ServiceCommands {
             // The whole raw buffer is mapped onto the struct, while the serial lookups below read
             // the payload from offset 3 of the same buffer.
             var dd = Utils.buffer_to_struct<T_DualRingMan_All>(data.ToArray());
-            A4000_Help.ErrorInfoText(LangReplaceTable4000.loadTextResource((LangID4000)LangEn4000.Sender) + " " + Enum.GetName(typeof(e_MCMD), dd.dualRingManSend.MessageCommand), false);
+            DeviceCommunication_Message(LangReplaceTable4000.loadTextResource((LangID4000)LangEn4000.Sender) + " " + Enum.GetName(typeof(e_MCMD), dd.dualRingManSend.MessageCommand), false);
 
             if (dd.dualRingManSend.MessageCommand == (byte)e_MCMD.GetSerial) {
                 switch (addressAction) {
@@ -27,13 +27,13 @@ namespace System4000.ServiceCommands {
                             retryCount = 0;
                             // The serial is matched against the last entry of GviList, so that
                             // entry must be the device currently being addressed.
-                            if (GviHelper.getGviWithSerial(data.Skip(3).ToArray(), (byte)MyGlobal.miscContent().GviList.Last().ViewItem, out serialInfo)) {
+                            if (GviHelper.getGviWithSerial(data.Skip(3).ToArray(), SC_Help.In().GviList.Last().ViewItem.DevAdr, out serialInfo)) {
                                 m_StandAloneDevice = true;
                                 GetStandAlone(serialInfo, true, dd.dualRingManSend.sender);
                             }
                             else {
                                 // GVI für Adressiertes Gerät nicht gefunden
-                                A4000_Help.ErrorInfoText(LangResRuntime.adressedGVINotFound + " (GetSerial) SN:" + MyGlobal.miscContent().GviList.Last().ViewItem, false);
+                                DeviceCommunication_Message(LangResRuntime.adressedGVINotFound + " (GetSerial) SN:" + SC_Help.In().GviList.Last().ViewItem, false);
                                 GlobalViewHelpClass.clearGlobalView(this, false, false);
                             }
                             break;
@@ -47,19 +47,19 @@ namespace System4000.ServiceCommands {
                             switch (testData) {
                                 case 0: // GVI nicht gefunden in Globalview
                                     retryCount = 0;
-                                    A4000_Help.ErrorInfoText(LangReplaceTable4000.loadTextResource(LangResRuntime.adressedGVINotFound) + " (GetAdress) SN:" + MyGlobal.miscContent().GviList.Last().ViewItem, false);
+                                    DeviceCommunication_Message(LangReplaceTable4000.loadTextResource(LangResRuntime.adressedGVINotFound) + " (GetAdress) SN:" + SC_Help.In().GviList.Last().ViewItem, false);
                                     break;
                                 case 1: // SerialNumber eines Geräten ist falsch
                                     string statusstr = LangReplaceTable4000.loadTextResource(LangResRuntime.sendVoltageField);
-                                    A4000_Help.ErrorInfoText(statusstr + " SN:" + MyGlobal.miscContent().GviList.Last().ViewItem, false);
+                                    DeviceCommunication_Message(statusstr + " SN:" + SC_Help.In().GviList.Last().ViewItem, false);
                                     // Status 1 returns false so that polling continues and
                                     // retryCount is kept, unlike the other statuses, which reset
                                     // it.
                                     return false;
                                 case 2: // alles OK
                                     retryCount = 0;
-                                    string value = LangReplaceTable4000.loadTextResource(LangResRuntime.sendVoltageField) + " SN: " + MyGlobal.miscContent().GviList.Last().ViewItem + "  OK";
-                                    A4000_Help.ErrorInfoText(value, false);
+                                    string value = LangReplaceTable4000.loadTextResource(LangResRuntime.sendVoltageField) + " SN: " + SC_Help.In().GviList.Last().ViewItem + "  OK";
+                                    DeviceCommunication_Message(value, false);
                                     break;
                                 default: break;
                             }
@@ -69,7 +69,7 @@ namespace System4000.ServiceCommands {
                         {
                             // writeSerialNumber_1
                             retryCount = 0;
-                            if (GviHelper.getGviWithSerial(data.Skip(3).ToArray(), (byte)MyGlobal.miscContent().GviList.Last().ViewItem, out serialInfo)) {
+                            if (GviHelper.getGviWithSerial(data.Skip(3).ToArray(), SC_Help.In().GviList.Last().ViewItem.DevAdr, out serialInfo)) {
                                 m_StandAloneDevice = true;
                                 GetStandAlone(serialInfo, true, dd.dualRingManSend.sender);
                             }
@@ -89,13 +89,13 @@ namespace System4000.ServiceCommands {
                             // NormalRun; its length is passed as the byte count.
                             list8.Add((byte)(MyGlobal.mySysPara.SIO_NR + 1));
                             list8.Add((byte)(MyGlobal.mySysPara.SIO_NR + 1));
-                            list8.AddRange(MyGlobal.miscContent().GviList.ElementAt(MyGlobal.miscContent().rootGVI_IDX).voltage.Voltage3);
+                            list8.AddRange(SC_Help.In().GviList.ElementAt(SC_Help.In().rootGVI_IDX).voltage.Voltage3);
                             list8.Add((byte)((userInfo != etUserInfo.NormalRun) ? 1u : 0u));
                             string retrval = "";
                             // The command is sent through the root GVI (rootGVI_IDX) and targets
                             // the last GVI, the device being addressed.
-                            ExecuteCommand(ServiceCommand.SendOut_DoubleSio, (byte)MyGlobal.miscContent().GviList.ElementAt(MyGlobal.miscContent().rootGVI_IDX).ViewItem, null, GlobalViewHelpClass.MCMD_GETSERIAL.createForMcmd(e_DUALSIO_ID.S2, ServiceCommand.C2_SendOut_DualRingMan, e_MCMD.SetAdress, (byte)MyGlobal.miscContent().GviList.Last().ViewItem, (byte)list8.Count, list8.ToArray(), ref deviceAddress, ref allDualRingMan, ref retrval));
-                            A4000_Help.ErrorInfoText(retrval, false);
+                            ExecuteCommand(ServiceCommand.SendOut_DoubleSio, SC_Help.In().GviList.ElementAt(SC_Help.In().rootGVI_IDX).ViewItem.DevAdr, null, BuildDualRingCommand(e_DUALSIO_ID.S2, ServiceCommand.C2_SendOut_DualRingMan, e_MCMD.SetAdress, SC_Help.In().GviList.Last().ViewItem.DevAdr, (byte)list8.Count, list8.ToArray(), ref deviceAddress, ref allDualRingMan, ref retrval));
+                            DeviceCommunication_Message(retrval, false);
                             break;
                         }
                     case e_SET_ADDRESS_ACTION.setAddress:
@@ -104,16 +104,16 @@ namespace System4000.ServiceCommands {
                             switch (testData) {
                                 case 0: // GVI nicht gefunden in Globalview
                                     retryCount = 0;
-                                    A4000_Help.ErrorInfoText(LangReplaceTable4000.loadTextResource(LangResRuntime.adressedGVINotFound) + " (GetAdress) SN:" + MyGlobal.miscContent().GviList.Last().ViewItem, false);
+                                    DeviceCommunication_Message(LangReplaceTable4000.loadTextResource(LangResRuntime.adressedGVINotFound) + " (GetAdress) SN:" + SC_Help.In().GviList.Last().ViewItem, false);
                                     break;
                                 case 1: // SerialNumber eines Geräten ist falsch
                                     string statusstr = LangReplaceTable4000.loadTextResource(LangResRuntime.sendVoltageField);
-                                    A4000_Help.ErrorInfoText(statusstr + " SN:" + MyGlobal.miscContent().GviList.Last().ViewItem, false);
+                                    DeviceCommunication_Message(statusstr + " SN:" + SC_Help.In().GviList.Last().ViewItem, false);
                                     return false;
                                 case 2: // alles OK
                                     retryCount = 0;
-                                    string value = LangReplaceTable4000.loadTextResource(LangResRuntime.sendVoltageField) + " SN: " + MyGlobal.miscContent().GviList.Last().ViewItem + "  OK";
-                                    A4000_Help.ErrorInfoText(value, false);
+                                    string value = LangReplaceTable4000.loadTextResource(LangResRuntime.sendVoltageField) + " SN: " + SC_Help.In().GviList.Last().ViewItem + "  OK";
+                                    DeviceCommunication_Message(value, false);
                                     break;
                                 default: break;
                             }
@@ -136,24 +136,24 @@ namespace System4000.ServiceCommands {
                     && dd.dualRingManSend.ident2 == allDualRingMan.dualRingManSend.ident2) {
                     // von der zweiten Seite wird das Telegramm wieder empfangen
                     m_TelegrammUmlauf = true;
-                    if (MyGlobal.miscContent().aufbauÜberSio2) {
-                        MyGlobal.miscContent().lastSecondSideAction = addressAction;
+                    if (SC_Help.In().aufbauÜberSio2) {
+                        SC_Help.In().lastSecondSideAction = addressAction;
                         // When the ring is built over SIO2, the second-side index is capped.
                         // Example: lastFirstSideGVI_IDX 3, 10 GVIs and SIO_NR 2 give 3 + 1 - 10 =
                         // -6, which is below 2, so the last index 9 is stored; otherwise SIO_NR is
                         // stored.
-                        if ((MyGlobal.miscContent().lastFirstSideGVI_IDX + 1 - MyGlobal.miscContent().GviList.Count()) < MyGlobal.mySysPara.SIO_NR) {
-                            MyGlobal.miscContent().lastSecondSideGVI_IDX = (byte)(MyGlobal.miscContent().GviList.Count() - 1);
+                        if ((SC_Help.In().lastFirstSideGVI_IDX + 1 - SC_Help.In().GviList.Count()) < MyGlobal.mySysPara.SIO_NR) {
+                            SC_Help.In().lastSecondSideGVI_IDX = (byte)(SC_Help.In().GviList.Count() - 1);
                         }
                         else {
-                            MyGlobal.miscContent().lastSecondSideGVI_IDX = (byte)(MyGlobal.mySysPara.SIO_NR);
+                            SC_Help.In().lastSecondSideGVI_IDX = (byte)(MyGlobal.mySysPara.SIO_NR);
                         }
                     }
                     else {
-                        MyGlobal.miscContent().lastFirstSideAction = addressAction;
+                        SC_Help.In().lastFirstSideAction = addressAction;
                         // Without SIO2 setup, the first side records its state and the last GVI
                         // index so the second side can continue from there.
-                        MyGlobal.miscContent().lastFirstSideGVI_IDX = (byte)(MyGlobal.miscContent().GviList.Count() - 1);
+                        SC_Help.In().lastFirstSideGVI_IDX = (byte)(SC_Help.In().GviList.Count() - 1);
                     }
                     // The last argument is true only when this station is not the SIO slave.
                     GlobalViewHelpClass.clearGlobalView(this, false, true, !MyGlobal.mySysPara.SIOisSlave);
@@ -192,7 +192,7 @@ namespace System4000.ServiceCommands {
                 // command, and the run flag is cleared first; the last task argument is true when
                 // everything is cancelled or no voltage check is wanted.
                 if (m_StandAloneDevice) {
-                    MyGlobal.miscContent().run = false;
+                    SC_Help.In().run = false;
                     EventHandler tt = new EventHandler(InfoControlUpdateTimer5000_Tick);
                     taskManager.RegisterTaskInstance(ExtraFunc4000.createBPTaskItem(0, tt, LangResRuntime.stopTelegramUpdate, ServiceCommand.SIO_HardwareVersion, data,
                         (_cancelAll || !_checkAndSendVoltage)));
@@ -200,14 +200,14 @@ namespace System4000.ServiceCommands {
                 else {
                     // With an empty GviList, ident1 falls back to 0, so rootGVI_IDX is not used to
                     // index an empty list.
-                    byte ident1 = (byte)((MyGlobal.miscContent().GviList.Any()) ?
-                        MyGlobal.miscContent().GviList.ElementAt(MyGlobal.miscContent().rootGVI_IDX).ViewItem : 0);
+                    byte ident1 = (byte)((SC_Help.In().GviList.Any()) ?
+                        SC_Help.In().GviList.ElementAt(SC_Help.In().rootGVI_IDX).ViewItem.DevAdr : 0);
                     ExecuteCommand(ServiceCommand.SendOut_DoubleSio, ident1, data, null);
                 }
 
             }
             else {
-                A4000_Help.ErrorInfoText(LangReplaceTable4000.loadTextResource(LangResRuntime.pegelAbfrage) + " " + LangResRuntime.running, false);
+                DeviceCommunication_Message(LangReplaceTable4000.loadTextResource(LangResRuntime.pegelAbfrage) + " " + LangResRuntime.running, false);
                 if (_cancelAll) {
                     GlobalViewHelpClass.clearGlobalView(this, false, false);
                 }

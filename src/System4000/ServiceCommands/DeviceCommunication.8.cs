@@ -39,7 +39,7 @@ namespace System4000.ServiceCommands
 		/// </summary>
 		void HandleMasterResult(SOLRETEC.SOLRETEC_MasterOperationResult e)
 		{
-			Notice(dialog.GetMsg(Displays._3100.Parameter_Store.ProtocolTrace, Enum.GetName(typeof(SOLRETEC.SOLRETEC_MasterOperationResult), e), retryCount), true);
+			DeviceCommunication_Message(dialog.GetMsg(Displays._3100.Parameter_Store.ProtocolTrace, Enum.GetName(typeof(SOLRETEC.SOLRETEC_MasterOperationResult), e), retryCount), true);
 
 			switch (e)
 			{
@@ -52,31 +52,31 @@ namespace System4000.ServiceCommands
 								switch (addressAction)
 								{
 									case e_SET_ADDRESS_ACTION.PING_FIRST_SIDE:
-									Notice(dialog.GetMsg(Displays._3100.UDP.FirstSide_Ok), true);
+									DeviceCommunication_Message(dialog.GetMsg(Displays._3100.UDP.FirstSide_Ok), true);
 									break;
 									case e_SET_ADDRESS_ACTION.PING_SECOND_SIDE:
-									Notice(dialog.GetMsg(Displays._3100.UDP.SecondSide_Ok), true);
+									DeviceCommunication_Message(dialog.GetMsg(Displays._3100.UDP.SecondSide_Ok), true);
 									break;
 								}
 								if (!m_ServiceModeEnde)
 								{
-									if (DordaniaGlb.AktApp.aufbauÜberSio2)
+									if (SC_Help.In().aufbauÜberSio2)
 									{
-										Notice(DordaniaGlb.cNichtMultipleSio2_1);
-										Notice(DordaniaGlb.cNichtMultipleSio2_2);
-										DordaniaGlb.AktApp.aufbauÜberSio2 = false;
+										DeviceCommunication_Message(DordaniaGlb.cNichtMultipleSio2_1);
+										DeviceCommunication_Message(DordaniaGlb.cNichtMultipleSio2_2);
+										SC_Help.In().aufbauÜberSio2 = false;
 
-										DordaniaGlb.AktApp.topologieScanOtherSide_Start = true;
+										SC_Help.In().topologieScanOtherSide_Start = true;
 										// Stores the first-side index as four below the GVIs
 										// length. The byte cast wraps when the length is under 4,
 										// e.g. a length of 3 gives 255.
-										DordaniaGlb.AktApp.lastFirstSideGVI_IDX = (byte)(DordaniaGlb.AktApp.GVIs.Length - 4);
-										DordaniaGlb.AktApp.lastFirstSideAction = addressAction;
+										SC_Help.In().lastFirstSideGVI_IDX = (byte)(SC_Help.In().GviList.Count - 4);
+										SC_Help.In().lastFirstSideAction = addressAction;
 
 										// The second-side ping is sent only when more than two
 										// view items exist. Otherwise the topology is reported as
 										// invalid.
-										if (DordaniaGlb.AktApp.GVIs.Length > 2)
+										if (SC_Help.In().GviList.Count > 2)
 										{
 											// The record goes out on NR3 as a second-side ping.
 											// addressAction is set back to first side before the
@@ -84,35 +84,35 @@ namespace System4000.ServiceCommands
 											// side.
 											addressAction = e_SET_ADDRESS_ACTION.PING_SECOND_SIDE;
 											string Str = "";
-											ExecuteCommand(ServiceCommand.PING, DordaniaGlb.globalView.Find(DordaniaGlb.AktApp.GVIs, DordaniaGlb.AktApp.rootGVI_IDX).gvi.Address, NoticeLastRec.ON, SOLRETEC.SOLRETEC_RECORD.GetRecord(e_DUALSIO_ID.NR3, ServiceCommand.PING, e_MCMD.NR0, 5, 0, null, ref deviceAddress, ref allDualRingMan, ref Str));
-											Notice(Str);
+											ExecuteCommand(ServiceCommand.PING, SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr, NoticeLastRec.ON, BuildDualRingCommand(e_DUALSIO_ID.NR3, ServiceCommand.PING, e_MCMD.NR0, 5, 0, null, ref deviceAddress, ref allDualRingMan, ref Str));
+											DeviceCommunication_Message(Str);
 											
 											addressAction = e_SET_ADDRESS_ACTION.PING_FIRST_SIDE;
 											ExecuteCommand(ServiceCommand.SWITCH_VOLTAGE, DordaniaGlb.TD_ADR_MY, e_SWITCH_VOLTAGE.ON, e_SWITCH_VOLTAGE.ON);
 										}
 										else
 										{
-											Notice(DordaniaGlb.cUngueltigeTopologie);
+											DeviceCommunication_Message(DordaniaGlb.cUngueltigeTopologie);
 										}
 									}
 									else
 									{
-										DordaniaGlb.AktApp.lastSecondSideAction = addressAction;
+										SC_Help.In().lastSecondSideAction = addressAction;
 
 										// The subtraction is int arithmetic and is compared with
 										// 0xffff, not 0. Any ordinary negative or small result
 										// passes, and only a difference of 0xffff or more takes
 										// the zero branch.
-										if ((DordaniaGlb.AktApp.lastFirstSideGVI_IDX + 3 - DordaniaGlb.AktApp.GVIs.Length) < 0xffff)
+										if ((SC_Help.In().lastFirstSideGVI_IDX + 3 - SC_Help.In().GviList.Count) < 0xffff)
 										{
-											DordaniaGlb.AktApp.lastSecondSideGVI_IDX = (byte)(DordaniaGlb.AktApp.GVIs.Length - 4);
+											SC_Help.In().lastSecondSideGVI_IDX = (byte)(SC_Help.In().GviList.Count - 4);
 										}
 										else
 										{
-											DordaniaGlb.AktApp.lastSecondSideGVI_IDX = 0;
+											SC_Help.In().lastSecondSideGVI_IDX = 0;
 										}
 
-										Notice(DordaniaGlb.cAufbauAbgeschlossen);
+										DeviceCommunication_Message(DordaniaGlb.cAufbauAbgeschlossen);
 										DordaniaGlb.TDCommunication.Init_TD(this, false, false, false);
 									}
 								}
@@ -127,16 +127,16 @@ namespace System4000.ServiceCommands
 							{
 								// Retries only while a last record exists. Otherwise the retry
 								// chain ends, and the message shows retryCount + 1 of 3.
-								if ((uint)DordaniaGlb.AktApp.lastRec.Count > 0)
+								if ((uint)SC_Help.In().lastRec.Count > 0)
 								{
 									retryCount += 1;
-									Notice(dialog.GetMsg(Displays._3100.Parameter_Notice.Retry, retryCount, Enum.GetName(typeof(e_SET_ADDRESS_ACTION), addressAction), DordaniaGlb.AktApp.lastRec.Last()), true);
-									Notice(dialog.GetMsg(Displays._3100.Parameter_Notice.RetryCount, retryCount, (byte)3), true);
+									DeviceCommunication_Message(dialog.GetMsg(Displays._3100.Parameter_Notice.Retry, retryCount, Enum.GetName(typeof(e_SET_ADDRESS_ACTION), addressAction), SC_Help.In().lastRec.Last()), true);
+									DeviceCommunication_Message(dialog.GetMsg(Displays._3100.Parameter_Notice.RetryCount, retryCount, (byte)3), true);
 									ApplyAddressAction(addressAction);
 								}
 								else
 								{
-									Notice(dialog.GetMsg(Displays._3100.MsgBox.RetryFailedEnd, retryCount + 1, 3), true);
+									DeviceCommunication_Message(dialog.GetMsg(Displays._3100.MsgBox.RetryFailedEnd, retryCount + 1, 3), true);
 								}
 							}
 							break;
@@ -155,8 +155,8 @@ namespace System4000.ServiceCommands
 						// restored afterwards so the next reply is matched to the right side.
 						addressAction = e_SET_ADDRESS_ACTION.ANSCHLUSS;
 						string Str = "";
-						ExecuteCommand(ServiceCommand.PING, DordaniaGlb.globalView.Find(DordaniaGlb.AktApp.GVIs, DordaniaGlb.AktApp.rootGVI_IDX).gvi.Address, NoticeLastRec.ON, SOLRETEC.SOLRETEC_RECORD.GetRecord(e_DUALSIO_ID.NR1, ServiceCommand.PING, e_MCMD.NR0, 5, 0, null, ref deviceAddress, ref allDualRingMan, ref Str));
-						Notice(Str, true);
+						ExecuteCommand(ServiceCommand.PING, SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr, NoticeLastRec.ON, BuildDualRingCommand(e_DUALSIO_ID.NR1, ServiceCommand.PING, e_MCMD.NR0, 5, 0, null, ref deviceAddress, ref allDualRingMan, ref Str));
+						DeviceCommunication_Message(Str, true);
 						addressAction = e_SET_ADDRESS_ACTION.PING_FIRST_SIDE;
 					}
 					break;
@@ -165,13 +165,13 @@ namespace System4000.ServiceCommands
 					{
 						addressAction = e_SET_ADDRESS_ACTION.ANSCHLUSS;
 						string Str = "";
-						ExecuteCommand(ServiceCommand.PING, DordaniaGlb.globalView.Find(DordaniaGlb.AktApp.GVIs, DordaniaGlb.AktApp.rootGVI_IDX).gvi.Address, NoticeLastRec.ON, SOLRETEC.SOLRETEC_RECORD.GetRecord(e_DUALSIO_ID.NR3, ServiceCommand.PING, e_MCMD.NR0, 5, 0, null, ref deviceAddress, ref allDualRingMan, ref Str));
-						Notice(Str, true);
+						ExecuteCommand(ServiceCommand.PING, SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr, NoticeLastRec.ON, BuildDualRingCommand(e_DUALSIO_ID.NR3, ServiceCommand.PING, e_MCMD.NR0, 5, 0, null, ref deviceAddress, ref allDualRingMan, ref Str));
+						DeviceCommunication_Message(Str, true);
 						addressAction = e_SET_ADDRESS_ACTION.PING_SECOND_SIDE;
 					}
 					break;
 			}
-			DordaniaGlb.RecordsControl.plcRR.TestMeldung(DordaniaGlb.AktApp.lastRec, this);
+			SendRecords(SC_Help.In().lastRec);
 		}
 		
 		/// <summary>
@@ -182,14 +182,14 @@ namespace System4000.ServiceCommands
 		{
 			addressAction = e_SET_ADDRESS_ACTION.FIRST_SIDE;
 			string Str = "";
-			ExecuteCommand(ServiceCommand.TELNR_P_SET, DordaniaGlb.globalView.Find(DordaniaGlb.AktApp.GVIs, DordaniaGlb.AktApp.rootGVI_IDX).gvi.Address, NoticeLastRec.ON, SOLRETEC.SOLRETEC_RECORD.GetRecord(byAddrA, ServiceCommand.TELNR_P_SET, e_MCMD.NR0, DordaniaGlb.TD_ADR_TD_A, DordaniaGlb.TD_ADR_TD_B, null, ref deviceAddress, ref allDualRingMan, ref Str));
-			Notice(Str);
+			ExecuteCommand(ServiceCommand.TELNR_P_SET, SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr, NoticeLastRec.ON, BuildDualRingCommand(byAddrA, ServiceCommand.TELNR_P_SET, e_MCMD.NR0, DordaniaGlb.TD_ADR_TD_A, DordaniaGlb.TD_ADR_TD_B, null, ref deviceAddress, ref allDualRingMan, ref Str));
+			DeviceCommunication_Message(Str);
 			DordaniaGlb.VC.QuestionQueAdd(QUESTIONS.QUESTION_NOT_SEND_RETRY);
 
 			addressAction = bySideActionFirstSide;
 			Str = "";
-			ExecuteCommand(ServiceCommand.TELNR_P_SET, DordaniaGlb.globalView.Find(DordaniaGlb.AktApp.GVIs, DordaniaGlb.AktApp.rootGVI_IDX).gvi.Address, null, SOLRETEC.SOLRETEC_RECORD.GetRecord(byAddrB, ServiceCommand.TELNR_P_SET, e_MCMD.NR0, DordaniaGlb.TD_ADR_TD_A, DordaniaGlb.TD_ADR_TD_B, null, ref deviceAddress, ref allDualRingMan, ref Str));
-			Notice(Str);
+			ExecuteCommand(ServiceCommand.TELNR_P_SET, SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr, null, BuildDualRingCommand(byAddrB, ServiceCommand.TELNR_P_SET, e_MCMD.NR0, DordaniaGlb.TD_ADR_TD_A, DordaniaGlb.TD_ADR_TD_B, null, ref deviceAddress, ref allDualRingMan, ref Str));
+			DeviceCommunication_Message(Str);
 		}
 
 		private sealed partial class ProtocolTypeFilter

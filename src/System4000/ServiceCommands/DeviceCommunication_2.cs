@@ -7,7 +7,7 @@ namespace System4000.ServiceCommands {
     public partial class DeviceCommunication {
 
         private void ProcessViewItems() {
-            foreach (SC_Help.GlobalViewItemInfo item in GlobalConfig.globNode3.ObjectBasis.GviList) {
+            foreach (SC_Help.GlobalViewItemInfo item in SC_Help.In().GviList) {
 
                 if ((int)item.ViewItem.Status == (int)GlobalView_States.ON) {
 
@@ -31,17 +31,17 @@ namespace System4000.ServiceCommands {
                     if (voltage1 < Global.OPERATE_VOLTAGE) {
                         string s = String.Format(Message7ById_English, voltage1, item.ViewItem.Name, item.ViewItem.GVI, (byte)Global.OPERATE_VOLTAGE);
 
-                        AddProtokoll(s, true);
+                        DeviceCommunication_Message(s, true);
                         item.ViewItem.Infos = new Info(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE);
                     }
                     else if (voltage1 > 1 && voltage1 < Global.STEUERN_VOLTAGE) {
                         string s = String.Format(Message8ById_English, voltage1, item.ViewItem.Name, item.ViewItem.GVI, (byte)Global.OPERATE_VOLTAGE, (byte)Global.STEUERN_VOLTAGE);
 
-                        AddProtokoll(s, true);
+                        DeviceCommunication_Message(s, true);
                         item.ViewItem.Infos = new Info(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE);
                     }
                     else {
-                        AddProtokoll(string.Format(ModbusCommand.M_Message9_ById_English, voltage1, item.ViewItem.Name, item.ViewItem.GVI));
+                        DeviceCommunication_Message(string.Format(ModbusCommand.M_Message9_ById_English, voltage1, item.ViewItem.Name, item.ViewItem.GVI));
                     }
 
                     if (item.ViewItem.IsThreePhase) {
@@ -51,13 +51,13 @@ namespace System4000.ServiceCommands {
                         if ((voltage1 > voltage2 + 5) || (voltage1 < voltage2 - 5) || (voltage2 < 234)) {
                             string s = String.Format("Voltage1 {0} l1{2} l2{3}  it seems that phase #{2} has no Voltage ", voltage1, voltage2, item.ViewItem.Name, item.ViewItem.GVI, 182.0);
 
-                            AddProtokoll(s, true);
+                            DeviceCommunication_Message(s, true);
                             item.ViewItem.Infos = new Info(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE);
                         }
                         else if (voltage1 > voltage3 + 5 || voltage1 < voltage3 - 5 || voltage3 < 234) {
                             string s = String.Format("Voltage1 {0} l1{2} l3{3}  it seems that phase #{2} has no Voltage ", voltage1, voltage3, item.ViewItem.Name, item.ViewItem.GVI, 182.0);
 
-                            AddProtokoll(s, true);
+                            DeviceCommunication_Message(s, true);
                             item.ViewItem.Infos = new Info(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE);
                         }
                     }
@@ -67,12 +67,12 @@ namespace System4000.ServiceCommands {
                         // other phases are left unchanged.
                         item.ViewItem.Linkers.Where(X => X.Phase == 2).ToList().ForEach(delegate (Linker f) {
                             f.SetVoltage(voltage2);
-                            if (f.aggState == LinkerState.OFF_ON) AddProtokoll(string.Format(ModbusCommand.M_Message10_ById_English, f.PortNr, f.Device.Name, item.ViewItem.GVI));
+                            if (f.aggState == LinkerState.OFF_ON) DeviceCommunication_Message(string.Format(ModbusCommand.M_Message10_ById_English, f.PortNr, f.Device.Name, item.ViewItem.GVI));
                         });
 
                         item.ViewItem.Linkers.Where(X => X.Phase == 3).ToList().ForEach(delegate (Linker f) {
                             f.SetVoltage(voltage3);
-                            if (f.aggState == LinkerState.OFF_ON) AddProtokoll(string.Format(ModbusCommand.M_Message11_ById_English, f.PortNr, f.Device.Name, item.ViewItem.GVI));
+                            if (f.aggState == LinkerState.OFF_ON) DeviceCommunication_Message(string.Format(ModbusCommand.M_Message11_ById_English, f.PortNr, f.Device.Name, item.ViewItem.GVI));
                         });
                     }
                 }
@@ -84,17 +84,17 @@ namespace System4000.ServiceCommands {
                 return true;
             }
             else {
-                if (item.GVI > GlobalConfig.globNode3.ObjectBasis.GviList[GlobalConfig.globNode3.ObjectBasis.rootGVI_IDX].ViewItem.GVI) {
+                if (item.GVI > SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.GVI) {
                     // Keeps calling oneDevice until the address is at most one above the root's,
                     // so the loop ends only if oneDevice lowers item.GVI.
-                    while (item.GVI > GlobalConfig.globNode3.ObjectBasis.GviList[GlobalConfig.globNode3.ObjectBasis.rootGVI_IDX].ViewItem.GVI + 1) {
-                        PRES_PRIO.oneDevice(item, (byte)(GlobalConfig.globNode3.ObjectBasis.GviList[GlobalConfig.globNode3.ObjectBasis.rootGVI_IDX].ViewItem.GVI + 1));
+                    while (item.GVI > SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.GVI + 1) {
+                        PRES_PRIO.oneDevice(item, (byte)(SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.GVI + 1));
                     }
                     return true;
                 }
                 else {
                     // The address after the last list entry; the byte cast wraps 255 to 0.
-                    byte nextGvi = (byte)(GlobalConfig.globNode3.ObjectBasis.GviList[GlobalConfig.globNode3.ObjectBasis.GviList.Count() - 1].ViewItem.GVI + 1);
+                    byte nextGvi = (byte)(SC_Help.In().GviList[SC_Help.In().GviList.Count() - 1].ViewItem.GVI + 1);
                     if (item.GVI > nextGvi) {
                         PRES_PRIO.oneDevice(item, nextGvi);
                     }
