@@ -45,6 +45,16 @@ namespace System4000.ServiceCommands
             CommandManagerRequery();
         }
 
+        /// <summary>
+        /// The one-shot wait (set by whoever starts generateItemTimer) is over: on with the next
+        /// item.
+        /// </summary>
+        private void WaitTimerReset_Tick(object sender, EventArgs e)
+        {
+            generateItemTimer.Stop();
+            SendNextItem();
+        }
+
         private static void CommandManagerRequery()
         {
             System.Windows.Input.CommandManager.InvalidateRequerySuggested();
