@@ -718,7 +718,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		// the address the QUADANOR request is sent to.
 		if (m_FirstGeraet.Id == 1)
 		{
-			ServiceCommandInvoker invoker = new ServiceCommandInvoker(1, GetQUADANORStateHandler, MyResources.GetString("msgBox_Abfragen_Text_12"), ServiceCommand.GetQUADANORState, null, true);
+			ServiceCommandInvoker invoker = new ServiceCommandInvoker(1, QUADANORStateHandler, MyResources.GetString("msgBox_Abfragen_Text_12"), ServiceCommand.GetQUADANORState, null, true);
 			m_SOLRETECTaskManager.AddTask(invoker);
 		}
 		foreach (byte device2 in _dualAlveTroe.pucLiveList.Where((byte _p2) => _p2 > 0))
@@ -861,9 +861,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 
 	private void btCancel_Click(object sender, RoutedEventArgs e)
 	{
-		// The running task is cancelled first, then the queue, so nothing still queued starts
-		// after the current task stops.
-		m_SOLRETECTaskManager.CurrentTask.Cancel();
+		// The queue is dropped, so nothing still queued starts after the current task ends.
 		m_SOLRETECTaskManager.CancelAll();
 		m_WaitForLifeListValidTimer.Stop();
 		m_WaitAfterLifeListValidTimer.Stop();

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Threading;
 using SOLRETEC;
 
 namespace System4000
@@ -42,10 +43,16 @@ namespace System4000
 		} = SOLRETEC_NakType.SOLRETECError_OK;
 
 		/// <summary>
+		/// The thread that started the task (the UI thread of a window), on which its end is told.
+		/// </summary>
+		private SynchronizationContext m_StartContext;
+
+		/// <summary>
 		/// Runs DoWork on a thread of its own.
 		/// </summary>
 		protected void StartTask()
 		{
+			m_StartContext = SynchronizationContext.Current;
 			this.IsRunning_HandlerMessage(true);
 			m_bgWorker = new BackgroundWorker();
 			m_bgWorker.DoWork += new DoWorkEventHandler(this.OnBackgroundWorkerDoWork);
@@ -68,7 +75,8 @@ namespace System4000
 
 		/// <summary>
 		/// Ends the task: a task that did not succeed without an error of its own ends with Error.
-		/// Calls the end handler given to the constructor, then the task manager.
+		/// Calls the end handler given to the constructor, then the task manager, on the thread
+		/// that started the task.
 		/// </summary>
 		protected void SOLRETECTaskCompleted(bool _success)
 		{
@@ -78,6 +86,17 @@ namespace System4000
 				this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_ERROR);
 			this.IsRunning_HandlerMessage(false);
 			this.TaskDone = true;
+			if (m_StartContext != null)
+				m_StartContext.Post(delegate { this.RaiseCompleted(); }, null);
+			else
+				this.RaiseCompleted();
+		}
+
+		/// <summary>
+		/// The end handler given to the constructor, then the task manager.
+		/// </summary>
+		private void RaiseCompleted()
+		{
 			if (m_endEvent != null)
 				m_endEvent(this, EventArgs.Empty);
 			EventHandler completed = this.TaskCompleted;

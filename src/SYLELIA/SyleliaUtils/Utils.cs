@@ -1323,5 +1323,18 @@ namespace SYLELIA.SyleliaUtils
             retval = Math.Max(retval, _min);
             return retval;
         }
+
+        /// <summary>
+        /// True if every bit of the flag _flag is set in _value (test_mask for flag enums).
+        /// </summary>
+        public static bool IsSet<T>(T _value, T _flag) where T : Enum
+        {
+            return test_mask(Convert.ToUInt64(_value), Convert.ToUInt64(_flag));
+        }
+
+        public static bool test_mask(ulong _value, ulong _mask)
+        {
+            return ((_value & _mask) == _mask);
+        }
     }
 } //namespace

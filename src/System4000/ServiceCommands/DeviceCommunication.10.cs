@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using System.Windows;
 using SOLRETEC;
 using SYLELIA.SyleliaUtils;
 
@@ -103,8 +102,8 @@ namespace System4000.ServiceCommands
 
         /// <summary>
         /// Sends the records through the task manager to the device and starts the retry timer;
-        /// the answer goes to HandleMasterResult and a dual-ring answer to ProcessIncomingTelegram,
-        /// on the thread of the timers. False when there is nothing to send.
+        /// the answer goes to HandleMasterResult and a dual-ring answer to ProcessIncomingTelegram
+        /// (the task tells its end on the thread that started it, the one of the timers). False when there is nothing to send.
         /// </summary>
         private bool SendRecords(List<SOLRETEC_Record> _records)
         {
@@ -116,16 +115,13 @@ namespace System4000.ServiceCommands
             EventHandler finished = (sender, e) =>
             {
                 SOLRETECDataSender sent = (SOLRETECDataSender)sender;
-                Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                retryTimer.Stop();
+                IsBusy = false;
+                if (sent.Response != null && sent.Response.Length >= System.Runtime.InteropServices.Marshal.SizeOf(typeof(T_DualRingMan_All)))
                 {
-                    retryTimer.Stop();
-                    IsBusy = false;
-                    if (sent.Response != null && sent.Response.Length >= System.Runtime.InteropServices.Marshal.SizeOf(typeof(T_DualRingMan_All)))
-                    {
-                        ProcessIncomingTelegram(sent.Response.ToList());
-                    }
-                    HandleMasterResult(sent.LastError);
-                }));
+                    ProcessIncomingTelegram(sent.Response.ToList());
+                }
+                HandleMasterResult(sent.LastError);
             };
             taskManager.AddTask(new SOLRETECDataSender(_records[0].DeviceAddress, 0, finished, "DeviceCommunication", _records, SOLRETECTask.OperationMode.Egal, false, false));
             return true;
