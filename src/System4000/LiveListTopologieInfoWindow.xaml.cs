@@ -158,7 +158,7 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 				}
 				else
 				{
-					ServiceCommandInvoker invoker = ServiceCommandInvoker.Create(3, action, "Bitte warten Sie bis der B3-Befehl ausgeführt wurde.", ServiceCommand.B3SW_B2232F, null, _isCyclic: false);
+					ServiceCommandInvoker invoker = new ServiceCommandInvoker(3, action, "Bitte warten Sie bis der B3-Befehl ausgeführt wurde.", ServiceCommand.B3SW_B2232F, null, false);
 					UpdateLiveListLog(Properties.Resources.b3LifeListInfo, _toWindow: true);
 					m_SOLRETECTaskManager.AddTask(invoker);
 				}
