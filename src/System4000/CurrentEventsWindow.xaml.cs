@@ -55,9 +55,9 @@ namespace System4000
 
         private void CurrentEventsReadCommand_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            // Reading is offered only when nothing else is busy and the task manager holds at
-            // least one finished task.
-            e.CanExecute = !GlobalSettings.IsBusy && IBPTM.Any((t) => t.Status == SOLRETECTask.TaskStatus.Finished);
+            // Reading is offered only when nothing else is busy and no task of the window is
+            // still running.
+            e.CanExecute = !GlobalSettings.IsBusy && !IBPTM.Tasks.Any((t) => t.TaskDone == false);
         }
 
         private void ReadAmem(object sender, EventArgs e)

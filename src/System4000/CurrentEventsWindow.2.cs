@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Input;
+using SOLRETEC;
+using SYLELIA.System4000;
+using FunctionLibrary = SYLELIA.SyleliaUtils.Utils;
+
+namespace System4000
+{
+    public partial class CurrentEventsWindow
+    {
+        /// <summary>
+        /// Reads the event memory of the connected device: its pointer list gives the address of
+        /// the device info (AMEM_INFO), the list heads follow it, then ReadAmem reads the events
+        /// of each list.
+        /// </summary>
+        private void CurrentEventsReadCommand_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            AmemListHead.Clear();
+            _actAmemhead = 0;
+            _IsFirstRead = true;
+            ReadRecord.Type = SOLRETEC_RecordType.READ;
+            MainTabs.IsEnabled = false;
+            AmemProgress.Visibility = Visibility.Visible;
+            IBPTM.AddTask(new PointerListReader(0, AmemPointerListRead, false, "ReadAmemInfo"));
+        }
+
+        private void AmemPointerListRead(object sender, EventArgs e)
+        {
+            SOLRETEC_Pointerlist pointerList = ((PointerListReader)sender).PointerList;
+            if (pointerList == null)
+            {
+                this.EndOfReadAMEM(false);
+                return;
+            }
+            DevInfoAdress = pointerList.StateMemAddress;
+            ReadRecord.MemorySelector = pointerList.MemorySelectorStateMem;
+            IBPTM.AddTask(new SOLRETECDataSender(0, 0, AmemInfoRead, "ReadAmemInfo", SOLRETEC_Commands.ReadCommand(0, ReadRecord.MemorySelector, (uint)Marshal.SizeOf(typeof(AMEM_INFO)), DevInfoAdress),
+                SOLRETECTask.OperationMode.Synchron, true, false));
+        }
+
+        /// <summary>
+        /// AMEM_INFO read: the HeadNumber list heads of HeadSize bytes stand right after it.
+        /// </summary>
+        private void AmemInfoRead(object sender, EventArgs e)
+        {
+            byte[] info = ((SOLRETECDataSender)sender).Response;
+            if (info == null || info.Length < Marshal.SizeOf(typeof(AMEM_INFO)))
+            {
+                this.EndOfReadAMEM(false);
+                return;
+            }
+            amemInfos = FunctionLibrary.buffer_to_struct<AMEM_INFO>(info);
+            _MaxNumberEvents = (int)amemInfos.EventNumber;
+            uint headsLength = amemInfos.HeadNumber * amemInfos.HeadSize;
+            if (headsLength == 0)
+            {
+                this.EndOfReadAMEM(false);
+                return;
+            }
+            IBPTM.AddTask(new SOLRETECDataSender(0, 0, AmemHeadsRead, "ReadAmemHeads", SOLRETEC_Commands.ReadCommand(0, ReadRecord.MemorySelector, headsLength, DevInfoAdress + (uint)Marshal.SizeOf(typeof(AMEM_INFO))),
+                SOLRETECTask.OperationMode.Synchron, true, false));
+        }
+
+        /// <summary>
+        /// One tab per list head (its level is its place among the heads), then the events.
+        /// </summary>
+        private void AmemHeadsRead(object sender, EventArgs e)
+        {
+            byte[] heads = ((SOLRETECDataSender)sender).Response;
+            if (heads == null)
+            {
+                this.EndOfReadAMEM(false);
+                return;
+            }
+            for (int i = 0; i < amemInfos.HeadNumber && (i + 1) * amemInfos.HeadSize <= heads.Length; i++)
+            {
+                AMEM_LISTHEAD_S head = FunctionLibrary.buffer_to_struct<AMEM_LISTHEAD_S>(heads, (int)(i * amemInfos.HeadSize));
+                AMEM_LISTHEAD_CLASS headClass = new AMEM_LISTHEAD_CLASS(head, (Ebene)i);
+                headClass.Header = ((Ebene)i).ToString();
+                AmemListHead.Add(headClass);
+            }
+            _ByteAdressIndexEvents = 0;
+            SkipEmptyHeads();
+            ReadAmem(sender, e);
+        }
+
+        private void SkipEmptyHeads()
+        {
+            while (AmemListHead.Count > _actAmemhead && AmemListHead.ElementAt(_actAmemhead).AmemListHead.EventLists.Size == 0)
+            {
+                _actAmemhead++;
+            }
+        }
+
+        /// <summary>
+        /// One event read: it joins its list, then the next event of the list (Size events from
+        /// HeadIdx, the index running round at EventNumber) or the next list is read.
+        /// </summary>
+        private void ReadAmemProz(object sender, EventArgs e)
+        {
+            SOLRETECDataSender reader = (SOLRETECDataSender)sender;
+            byte[] amemEvent = reader.Response;
+            if (amemEvent == null)
+            {
+                this.EndOfReadAMEM(false);
+                return;
+            }
+            AMEM_LISTHEAD_CLASS head = AmemListHead.ElementAt(_actAmemhead);
+            EventMemoryWindow.Event_tClass entry = new EventMemoryWindow.Event_tClass();
+            entry.CaseID = _actEventIdx.ToString();
+            entry.Event = BitConverter.ToString(amemEvent);
+            head.AmemList.Add(entry);
+            _ByteAdressIndexEvents += (uint)amemEvent.Length;
+            _actEventIdx = amemInfos.EventNumber == 0 ? 0 : (_actEventIdx + 1) % amemInfos.EventNumber;
+            if (head.AmemList.Count >= head.AmemListHead.EventLists.Size)
+            {
+                _actAmemhead++;
+                _IsFirstRead = true;
+                SkipEmptyHeads();
+            }
+            ReadAmem(sender, e);
+        }
+    }
+}
