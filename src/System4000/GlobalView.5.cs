@@ -138,6 +138,42 @@ namespace System4000
             e.CanExecute = true;
         }
         #endregion
+
+        /// <summary>
+        /// The new address of the selected device (the addresses of the other devices are taken)
+        /// goes to the device (SCMD_SETDEVADR: new address, dual mode) and, once the device has
+        /// taken it, to the item.
+        /// </summary>
+        private void ChangeDevAdr_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            if (!TryGetSelectedItem(e, out var gvItem))
+                return;
+            List<byte> devAdrList = Children.OfType<GlobalViewItem>().Where(item => item != gvItem).Select(item => item.DevAdr).ToList();
+            var wnd = new ChangeDevAdrWindow(gvItem, devAdrList) { Owner = DeviceCollection };
+            if (wnd.ShowDialog() != true)
+                return;
+            byte newDevAdr = wnd.NewDevAdr;
+            byte[] data = { newDevAdr, (byte)(gvItem.IsInDualMode ? ServiceCommands.e_SetDevAdrParam.DUAL_AKTIV : ServiceCommands.e_SetDevAdrParam.NOT_DUAL_AKTIV) };
+            EventHandler finished = (s, args) =>
+            {
+                if (((SOLRETECTask)s).Result != SOLRETEC.SOLRETEC_NakType.SOLRETECError_OK)
+                    return;
+                if (gvItem.m_ProcType == ProcType.LocalMaster)
+                    gvItem.m_LocalMasterAdr = newDevAdr;
+                else
+                    gvItem.m_norm_id.m_adr = newDevAdr;
+            };
+            m_TaskManager.AddTask(new ServiceCommandInvoker(gvItem.DevAdr, finished, "ChangeDevAdr", ServiceCommands.ServiceCommand.SCMD_SETDEVADR, data, false));
+        }
+
+        /// <summary>
+        /// The features of the selected device.
+        /// </summary>
+        private void ConfigFeature_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            if (TryGetSelectedItem(e, out var gvItem))
+                new FeatureWindow(gvItem.DevAdr) { Owner = DeviceCollection }.ShowDialog();
+        }
         #endregion
         #region DualConfig
         public void DualConfig_Executed(object sender, ExecutedRoutedEventArgs e)
