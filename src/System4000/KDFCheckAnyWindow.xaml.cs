@@ -22,7 +22,7 @@ namespace System4000
             // The window is its own binding source for InfoString.
             DataContext = this;
             solreTecTaskManager = new SOLRETECTaskManager();
-            solreTecTaskManager.ManagerLog += solretecTaskManager_m_SOLRETECManagerLog;
+            solreTecTaskManager.m_SOLRETECManagerLog += solretecTaskManager_m_SOLRETECManagerLog;
             Init();
         }
 
@@ -46,7 +46,7 @@ namespace System4000
             FinishButton.Visibility = Visibility.Hidden;
             CancelButton.Visibility = Visibility.Visible;
             // Stops any tasks still running on this manager before the new list is started.
-            OperationHandler.SOLRETECTaskStop(solreTecTaskManager);
+            solreTecTaskManager.CancelAll();
             extendedViewItems = ProgModuleToParameters.GetReadableParameter(Operation.Mode, true);
             statsCount = extendedViewItems.Count;
             List<SOLRETECTask> taskList = new List<SOLRETECTask>();
@@ -58,10 +58,10 @@ namespace System4000
                 byte casIdKnot = ProgModuleToParameters.GetPointer(routingInfo) ? ProgModuleToParameters.GetCasid(ProgModuleToParameters.GetCASIDKnot(routingInfo)) : ProgModuleToParameters.GetCasid(viewItem);
                 // Each item queues two tasks, a parameter read and then a serial-number query, so
                 // the list holds twice as many tasks as there are items.
-                taskList.Add(CASIDHandling.CasidMessage(casIdKnot, ReadPointerList, EXTENDED_MODE: true, ProgModuleToParameters.GetCasid(viewItem), ProgModuleToParameters.GetPointer(routingInfo), Readers.BuildTaskName(7)));
-                taskList.Add(CASIDHandling.CasidMessage(casIdKnot, new EventHandler(SerialNumberHandler), Readers.BuildTaskName(4), ServiceCommand.SERIALNR, null, single: true, ProgModuleToParameters.GetCasid(viewItem), ProgModuleToParameters.GetPointer(routingInfo)));
+                taskList.Add(new PointerListReader(casIdKnot, ReadPointerList, true, ProgModuleToParameters.GetCasid(viewItem), ProgModuleToParameters.GetPointer(routingInfo), Readers.BuildTaskName(7)));
+                taskList.Add(new ServiceCommandInvoker(casIdKnot, new EventHandler(SerialNumberHandler), Readers.BuildTaskName(4), ServiceCommand.SERIALNR, null, true, ProgModuleToParameters.GetCasid(viewItem), ProgModuleToParameters.GetPointer(routingInfo)));
             }
-            solreTecTaskManager.SOLRETECStart(taskList);
+            solreTecTaskManager.AddTask(taskList);
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace System4000
         /// </summary>
         public void AnalyseFinished(bool _closeWindow)
         {
-            OperationHandler.SOLRETECTaskStop(solreTecTaskManager);
+            solreTecTaskManager.CancelAll();
             FinishButton.Visibility = Visibility.Visible;
             CancelButton.Visibility = Visibility.Hidden;
             AnalyseProgressBar.IsIndeterminate = false;
@@ -83,7 +83,7 @@ namespace System4000
 
         private void btCancel_Click(object sender, RoutedEventArgs e)
         {
-            OperationHandler.SOLRETECTaskStop(solreTecTaskManager);
+            solreTecTaskManager.CancelAll();
             // Drops the queued tasks so that none of them remain in the manager.
             solreTecTaskManager.Tasks.Clear();
             FinishButton.Visibility = Visibility.Hidden;
@@ -101,7 +101,7 @@ namespace System4000
         {
             // Detaches from the manager's log event so that later log messages no longer reach a
             // closed window.
-            solreTecTaskManager.ManagerLog -= solretecTaskManager_m_SOLRETECManagerLog;
+            solreTecTaskManager.m_SOLRETECManagerLog -= solretecTaskManager_m_SOLRETECManagerLog;
         }
 
         private void solretecTaskManager_m_SOLRETECManagerLog(object sender, EventArgs e)
