@@ -273,8 +273,8 @@ namespace SOLRETEC
     /// </summary>
     public enum SOLRETEC_CommandType : byte
     {
-        NotificationOrAcknowledgement_Feature_HeaderData_Command = 0x01,
-        NotificationOrAcknowledgement_Feature_HWData_Command = 0x02,
+        NotificationOrAcknowledgement_Feature_HeaderData_Command = 0x00,
+        NotificationOrAcknowledgement_Feature_HWData_Command = 0x01,
     }
 
     /// <summary>

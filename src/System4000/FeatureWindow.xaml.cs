@@ -86,7 +86,7 @@ namespace System4000
                 if (Nullable.Equals(result, true))
                 {
                     EventHandler TaskFinishedEvent = this.TaskFinished;
-                    this.m_manager.AddTask(new BeginnCommand_Command_VersandTask_Task((byte)units.LEONARDO, TaskFinishedEvent, "Feature Upload", ServiceCommand.Upload_SCMD, null, false, (byte)StreckenTarif.RouteNumbers.Route_201, true));
+                    this.m_manager.AddTask(new ServiceCommandInvoker((byte)units.LEONARDO, TaskFinishedEvent, "Feature Upload", ServiceCommand.Upload_SCMD, System.IO.File.ReadAllBytes(ofd.FileName), false, (byte)StreckenTarif.RouteNumbers.Route_201, true));
                 }
             }
             catch (System.Exception ex)
@@ -121,6 +121,8 @@ namespace System4000
             System.Windows.Forms.DialogResult result = folderBrowserDialog.ShowDialog();
             if (result == System.Windows.Forms.DialogResult.OK)
             {
+                this.m_DownloadFolder = folderBrowserDialog.SelectedPath;
+                this.m_FeatureHeader = null;
                 EventHandler TaskFinishedEvent = this.TaskFinished;
                 List<SOLRETEC.SOLRETEC_Record> records = new List<SOLRETEC.SOLRETEC_Record>();
                 // The download starts with a header request to device c_SendDeviceID. Records sent
@@ -138,7 +140,7 @@ namespace System4000
         {
             Log.f(new Log.LogDataIDs($"DeleteProgData():setComputerAndReaderWidht:{this.c_devAdr}", c_devAdr), Log.LogItems.eLogProgMessages);
             EventHandler TaskFinishedEvent = (sender, e) => { };
-            this.m_manager.AddTask(new BeginnCommand_Command_VersandTask_Task((byte)units.LEONARDO, TaskFinishedEvent, false, "Feature Info"));
+            this.m_manager.AddTask(new PointerListReader((byte)units.LEONARDO, TaskFinishedEvent, false, "Feature Info"));
             this.Info = string.Format(Globals.FeatureInfoText, this.c_devAdr);
         }
 

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+
+namespace System4000
+{
+    public partial class FeatureWindow
+    {
+        /// <summary>
+        /// The folder the download writes to, and the header the device answered with.
+        /// </summary>
+        private string m_DownloadFolder;
+        private byte[] m_FeatureHeader;
+
+        private void OnPropertyChanged(string _propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(_propertyName));
+        }
+
+        /// <summary>
+        /// End of a feature task: its result is shown. A download first gets the header; a valid
+        /// one asks for the feature data of the length it gives, and data still to be copied goes
+        /// into a feature file in the chosen folder.
+        /// </summary>
+        private void TaskFinished(object sender, EventArgs e)
+        {
+            SOLRETECTask task = (SOLRETECTask)sender;
+            this.Info = task.m_Description_SOLRETECTask + ": " + task.Result;
+            SOLRETECDataSender download = sender as SOLRETECDataSender;
+            if (download == null || task.Result != SOLRETEC.SOLRETEC_NakType.SOLRETECError_OK)
+                return;
+            if (this.m_FeatureHeader == null)
+            {
+                if (!CheckFeatureHeader(download.Response))
+                    return;
+                this.m_FeatureHeader = download.Response;
+                UInt16 länge = BitConverter.ToUInt16(download.Response, UPCCommandsHelper.EcCY_LXCRT_VIEW_HEADER_COUNT_OF_BYTES_POS);
+                List<SOLRETEC.SOLRETEC_Record> records = new List<SOLRETEC.SOLRETEC_Record> { GetFeaturData_Record(c_SendDeviceID, länge) };
+                this.m_manager.AddTask(new SOLRETECDataSender(download.m_DevAdr, 0, this.TaskFinished, "Feature Download", records, SOLRETECTask.OperationMode.einzeln, false, false, download.SepAdr, download.RoutingEnabled));
+            }
+            else if (!CheckFeatureData(download.Response))
+            {
+                File.WriteAllBytes(Path.Combine(this.m_DownloadFolder, this.c_devAdr + ".UPCFeature"), download.Response);
+            }
+        }
+    }
+}
