@@ -130,6 +130,8 @@ namespace SOLRETEC
             for (int i = 0; i < records.Count && (int)result <= C_OP_RESULT_OK; i++)
             {
                 SOLRETEC_Record record = records[i];
+                if (record.IsUserVisible && record.startCommandRuntimeText != null)
+                    m_currentOperationText = record.startCommandRuntimeText;
                 byte[] frame = m_codec.Encode(record.ToByteArray());
                 int tries = 0;
                 while (true)

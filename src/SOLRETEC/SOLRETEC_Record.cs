@@ -45,6 +45,7 @@ namespace SOLRETEC
         public byte ReceiverAddress { get { return DeviceAddress; } set { DeviceAddress = value; } }
         public byte _DestinationAddress { get { return DeviceAddress; } set { DeviceAddress = value; } }
         public byte DestinationDevice { get { return DeviceAddress; } set { DeviceAddress = value; } }
+        public byte ProductionNr { get { return DeviceAddress; } set { DeviceAddress = value; } }
 
         /// <summary>
         /// Address of the sender; the PC unless set otherwise.
@@ -110,6 +111,13 @@ namespace SOLRETEC
 
         public byte TargetMajorRevision { get { return MemorySelector; } set { MemorySelector = value; } }
         public byte Memory_NumberOfPages { get { return MemorySelector; } set { MemorySelector = value; } }
+        public byte GroupPointer { get { return MemorySelector; } set { MemorySelector = value; } }
+
+        /// <summary>
+        /// Text the progress shows while the record is sent, where IsUserVisible (not sent).
+        /// </summary>
+        public string startCommandRuntimeText { get; set; }
+        public bool IsUserVisible { get; set; }
 
         /// <summary>
         /// Checksum the record is sent with.

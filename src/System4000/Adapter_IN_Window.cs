@@ -620,7 +620,7 @@ namespace System4000
 		{
 			// Disabled when offline or while any task in the task manager's list reports
 			// IsTerminated.
-			e.CanExecute = GlobalViewHelpClass.Connection.IsConnected && !m_TaskManager.Tasks.Any((SOLRETECTask x) => x.IsTerminated());
+			e.CanExecute = GlobalViewHelpClass.Connection.IsConnected && !m_TaskManager.Tasks.Any((SOLRETECTask x) => x.TaskDone);
 		}
 	}
 }

@@ -33,6 +33,15 @@ namespace System4000
 		}
 
 		/// <summary>
+		/// The data the device answered with (of SendSOLRETECRecord and InvokeServiceCommand).
+		/// </summary>
+		public byte[] ResponseData
+		{
+			get;
+			private set;
+		}
+
+		/// <summary>
 		/// Outcome as the device reports it: SOLRETECError_OK, the NAK code of the device, or
 		/// SOLRETEC_NoAnswer.
 		/// </summary>

@@ -410,6 +410,7 @@ namespace System4000
 				this.m_EvtFinished.WaitOne(this.MasterWaitTime + c_EMEMWaitTime);
 			}
 
+			this.ResponseData = response;
 			return response;
 		}
 
@@ -517,6 +518,7 @@ namespace System4000
 				Thread.Sleep(1);
 			}
 
+			this.ResponseData = response;
 			return response;
 		}
 

@@ -81,7 +81,7 @@ namespace System4000
             // Start is blocked while IMTT_EMODE tasks on this window's own task manager are
             // neither Ready nor Stop, so a pending mode change cannot be started twice. It also
             // requires the communication menu to be online.
-            e.CanExecute = ((!IsSimulationRun) && (Root_Module.m_Comm_im_Menu.s_Online) && (!this.m_manager.TaskExists((task) => { return ((task.m_Command == ServiceCommand.IMTT_EMODE) && (task.m_myState != ePTSID.Ready) && (task.m_myState != ePTSID.Stop)); })));
+            e.CanExecute = ((!IsSimulationRun) && (Root_Module.m_Comm_im_Menu.s_Online) && (!this.m_manager.TaskExists((task) => { return ((task is ServiceCommandInvoker invoker) && (invoker.Command == ServiceCommand.IMTT_EMODE) && (task.TaskDone == false)); })));
 
 
         }
@@ -130,7 +130,7 @@ namespace System4000
             bool result = false;
             if (this.m_SimulationAdapterList.Any((sim) => { return (sim.m_SimulationRecord.rCfg_Header.cst_ID == this.m_ActSimulationRecord.rCfg_Header.cst_ID); }))
             {
-                if (IsSimulationRun && (this.m_manager.TaskExists((task) => { return ((task.m_Command == ServiceCommand.IMTT_MSIMU_TRIGGER) && (task.m_myState != ePTSID.Ready) && (task.m_myState != ePTSID.Stop)); })))
+                if (IsSimulationRun && (this.m_manager.TaskExists((task) => { return ((task is ServiceCommandInvoker invoker) && (invoker.Command == ServiceCommand.IMTT_MSIMU_TRIGGER) && (task.TaskDone == false)); })))
                     result = true;
                 else
                     result = false;

@@ -353,13 +353,13 @@ namespace System4000.ItemConfig.UserControls
                 var sci = s as ServiceCommandInvoker;
                 // The received bytes are parsed only when the device accepted the command.
                 // Otherwise the caller receives null.
-                bool deviceAcceptedCommand = sci != null && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
+                bool deviceAcceptedCommand = sci != null && sci.LastError == SOLRETEC_MasterOperationResult.Success;
 
                 // Only parse the received array if the device accepted the command as valid.
                 if (deviceAcceptedCommand)
                 {
                     // Copy the byte array that was received.
-                    byte[] nfcTableRawData = sci.m_byRXparams.ToArray();
+                    byte[] nfcTableRawData = sci.CmdAnswer.ToArray();
                     tagResult = ParseNfcTableBytes(nfcTableRawData);
                 }
                 _callback?.Invoke(tagResult);
@@ -396,11 +396,11 @@ namespace System4000.ItemConfig.UserControls
             EventHandler deviceCallback = (s, e) =>
             {
                 // Ensure that the SOLRETEC request was accepted by the device.
-                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
+                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.LastError == SOLRETEC_MasterOperationResult.Success;
 
                 if (!deviceAcceptedCommand)
                 {
-                    AddEthr3ReportLine($"Device did not accept the NFC read tags request: {(s as ServiceCommandInvoker)?.DispatchResults}", false);
+                    AddEthr3ReportLine($"Device did not accept the NFC read tags request: {(s as ServiceCommandInvoker)?.LastError}", false);
                     callback?.Invoke(false); // Failure
                     return;
                 }
@@ -482,7 +482,7 @@ namespace System4000.ItemConfig.UserControls
             EventHandler deviceCallback = (s, e) =>
             {
                 // Ensure that the SOLRETEC request was accepted by the device.
-                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
+                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.LastError == SOLRETEC_MasterOperationResult.Success;
                 bool actionSuccessful = deviceAcceptedCommand;
 
                 if (actionSuccessful)
@@ -638,7 +638,7 @@ namespace System4000.ItemConfig.UserControls
             EventHandler deviceCallback = (s, e) =>
             {
                 // Ensure that the SOLRETEC request was accepted by the device.
-                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
+                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.LastError == SOLRETEC_MasterOperationResult.Success;
                 bool actionSuccessful = deviceAcceptedCommand;
 
                 if (actionSuccessful)
@@ -786,13 +786,13 @@ namespace System4000.ItemConfig.UserControls
             EventHandler addCallback = (s, e) =>
             {
                 var sci = s as ServiceCommandInvoker;
-                if (sci != null && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success)
+                if (sci != null && sci.LastError == SOLRETEC_MasterOperationResult.Success)
                 {
                     AddEthr3ReportLine("Added to groups: " + string.Join(", ", addedGroups), true);
                 }
                 else
                 {
-                    AddEthr3ReportLine(string.Format("Device did not accept adding the groups: {0}", sci?.DispatchResults), false);
+                    AddEthr3ReportLine(string.Format("Device did not accept adding the groups: {0}", sci?.LastError), false);
                     actionSuccessful = false;
                 }
                 finish();
@@ -804,13 +804,13 @@ namespace System4000.ItemConfig.UserControls
             EventHandler removeCallback = (s, e) =>
             {
                 var sci = s as ServiceCommandInvoker;
-                if (sci != null && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success)
+                if (sci != null && sci.LastError == SOLRETEC_MasterOperationResult.Success)
                 {
                     AddEthr3ReportLine("Removed from groups: " + string.Join(", ", removedGroups), true);
                 }
                 else
                 {
-                    AddEthr3ReportLine(string.Format("Device did not accept removing the groups: {0}", sci?.DispatchResults), false);
+                    AddEthr3ReportLine(string.Format("Device did not accept removing the groups: {0}", sci?.LastError), false);
                     actionSuccessful = false;
                 }
 
