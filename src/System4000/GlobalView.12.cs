@@ -45,7 +45,7 @@ namespace System4000
 
                 byte iState = (routinginfo == null) ? gitema.g_c_Site_Master : routinginfo.Site_Number;
 
-                m_TaskManager.AddTask(new SOLRETECForm_it_a_CommandThread<byte>(ServiceCommand.SLCMD_DIAG_DATA_RESET, null, (bool)e.Parameter, gitema.g_c_Master_Lon_Add, iState, (routinginfo == null)));
+                m_TaskManager.AddTask(new ServiceCommandInvoker(gitema.g_c_Master_Lon_Add, null, ServiceCommand.SLCMD_DIAG_DATA_RESET.ToString(), ServiceCommand.SLCMD_DIAG_DATA_RESET, null, (bool)e.Parameter, iState, (routinginfo == null)));
             }
         }
 
@@ -63,7 +63,7 @@ namespace System4000
         private void LoopReset_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
             e.CanExecute =  this.Children.OfType<GlobalViewItem>().Any() &&
-                            m_TaskManager.Tasks.Any(task => (task is SOLRETECForm_it_CommandThread) && ((SOLRETECForm_it_CommandThread)task).ICMD_ID == ServiceCommand.SLCMD_DIAG_TOP_SIT_LOID_FCT) == false;
+                            m_TaskManager.Tasks.Any(task => (task is ServiceCommandInvoker invoker) && invoker.Command == ServiceCommand.SLCMD_DIAG_TOP_SIT_LOID_FCT) == false;
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace System4000
                 }
 
                 byte _ID = (FullAdr == null) ? EmptyAdr.ID : FullAdr.ID;                                                            // Address of the Device
-                m_TaskManager.AddTask(new SOLRETECForm_it_a_CommandThread<byte>((byte)_ID, new EventHandler(loopReset_OnFinished), "Loopreset", ServiceCommand.SLCMD_DIAG_TOP_SIT_LOID_FCT, new byte[] { 0xA5, 0x00 }));
+                m_TaskManager.AddTask(new ServiceCommandInvoker((byte)_ID, new EventHandler(loopReset_OnFinished), "Loopreset", ServiceCommand.SLCMD_DIAG_TOP_SIT_LOID_FCT, new byte[] { 0xA5, 0x00 }, false));
             }
             #endregion Build Packet
         }

@@ -81,7 +81,7 @@ namespace System4000
                         , (ServiceCommand)SCMD_CMD.cLED1
                         , BitConverter.GetBytes(10 * 50), 0 != 0
                         , ri != null, ri != null && ri.Locality == RoutingLocationType.Local);
-                    TaskManagerHelpers.AddSCMD(m_TaskManager, SCMD);
+                    m_TaskManager.AddTask(SCMD);
 
                     GlobalViewItem.SetLEDTestState(testGVI, GlobalViewItem.LEDTestState.ledSet);
 
@@ -118,7 +118,7 @@ namespace System4000
                          , BitConverter.GetBytes(BitConverter.ToUInt16(ldLst.ToArray(), 0))
                          , 0 != 0
                          , ri != null, ri != null && ri.Locality == RoutingLocationType.Local);
-                    TaskManagerHelpers.AddSCMD(m_TaskManager, SCMD);
+                    m_TaskManager.AddTask(SCMD);
 
 
                     // The state set here only affects the display; the same cLED1 command was
