@@ -15,7 +15,7 @@ namespace System4000
 		/// </summary>
 		public static SOLRETECTask NewReadWrite(byte _devAdr, GlobalViewItem _item, ServiceCommand _command, byte[] _data, bool _systemMode, bool _otherTarget, bool _routed)
 		{
-			return new ServiceCommandInvoker(_devAdr, null, _command.ToString(), _command, _data, false, _item.DeviceAddress, _otherTarget && _routed);
+			return new ServiceCommandInvoker(_devAdr, null, _command.ToString(), _command, _data, false, _item.DevAdr, _otherTarget && _routed);
 		}
 	}
 }
