@@ -96,7 +96,7 @@ namespace Stubs.SolretecDevice
             SOLRETEC_RecordBuildResult built = request.Build(_frame);
             if (built == SOLRETEC_RecordBuildResult.ChecksumError || built == SOLRETEC_RecordBuildResult.RecordLengthToShort || built == SOLRETEC_RecordBuildResult.RecordIntegrityError)
                 return;
-            if (request.DeviceAddress != Address)
+            if (request.DeviceAddress != Address && !IsDeviceStateOfThisDevice(request))
                 return;
             lock (Received)
                 Received.Add(request);
@@ -212,6 +212,20 @@ namespace Stubs.SolretecDevice
                     return SOLRETEC_NakType.NOT_SUPPORTED;
             }
         }
+
+        /// <summary>
+        /// The device state is asked at address 128 with the device's address in the last data
+        /// byte (the topology analysis).
+        /// </summary>
+        private bool IsDeviceStateOfThisDevice(SOLRETEC_Record _request)
+        {
+            byte[] data = _request.Data;
+            return _request.DeviceAddress == DeviceStateAddress && data != null && data.Length > 1
+                && data[0] == (byte)ServiceCommand.SCMD_GETDEVICESTATE && data[data.Length - 1] == Address;
+        }
+
+        /// <summary>Address the device state of a ring device is asked at.</summary>
+        public const byte DeviceStateAddress = 128;
 
         private static SOLRETEC_NakType? Answer(SOLRETEC_Record _reply, byte[] _data)
         {

@@ -16,6 +16,7 @@ namespace Prog4000.Tests
     /// The program's master and task manager against the stand-in device (one class: the master
     /// of the connected device is one for the program).
     /// </summary>
+    [Collection("SOLRETEC master")]
     public class SolretecDeviceTests : IDisposable
     {
         private const byte DeviceAddress = 5;

@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using SOLRETEC;
+using Stubs.SolretecDevice;
+using System4000;
+using System4000.ServiceCommands;
+using Xunit;
+
+namespace Prog4000.Tests
+{
+    /// <summary>
+    /// The device jobs of the windows (scan, analysis, address change, current events) through
+    /// the tasks they queue, against the stand-in device.
+    /// </summary>
+    [Collection("SOLRETEC master")]
+    public class DeviceJobTests : IDisposable
+    {
+        private const byte DeviceAddress = 5;
+        private readonly SolretecDevice m_device;
+        private readonly SOLRETEC_Master m_master;
+        private readonly SOLRETECTaskManager m_manager = new SOLRETECTaskManager();
+
+        public DeviceJobTests()
+        {
+            Tuple<Stream, Stream> pair = StreamPair.Create();
+            m_device = new SolretecDevice(pair.Item2, DeviceAddress, 1024);
+            m_master = new SOLRETEC_Master(pair.Item1, null);
+            m_master.OperationDelay = 0;
+        }
+
+        public void Dispose()
+        {
+            m_master.Dispose();
+            m_device.Dispose();
+        }
+
+        private T Run<T>(Func<EventHandler, T> _create) where T : SOLRETECTask
+        {
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            T task = _create((sender, e) => done.Set());
+            m_manager.AddTask(task);
+            Assert.True(done.Wait(20000), "task did not end");
+            return task;
+        }
+
+        [Fact]
+        public void Scan_FirstSteps_MeasureTheVoltageAndReadTheSerialOfTheDevice()
+        {
+            m_device.Voltage = new byte[] { 0xF0, 0x08, 0, 0, 0xE6, 0x08, 0, 0, 0xE2, 0x08, 0, 0 };
+
+            ServiceCommandInvoker voltage = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "voltage", ServiceCommand.MeasureVoltage, null, false));
+            ServiceCommandInvoker serial = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "serial", ServiceCommand.SERIALNR, null, false));
+
+            Assert.Equal(2288u, BitConverter.ToUInt32(voltage.CmdAnswer, 0));
+            Assert.Equal(2278u, BitConverter.ToUInt32(voltage.CmdAnswer, 4));
+            Assert.Equal(m_device.Serial, serial.CmdAnswer);
+        }
+
+        [Fact]
+        public void ChangeDeviceAddress_TheDeviceAnswersOnTheNewAddress()
+        {
+            byte[] data = { 17, (byte)e_SetDevAdrParam.NOT_DUAL_AKTIV };
+
+            ServiceCommandInvoker change = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "ChangeDevAdr", ServiceCommand.SCMD_SETDEVADR, data, false));
+            ServiceCommandInvoker read = Run(end => new ServiceCommandInvoker(17, end, "address", ServiceCommand.SCMD_GETDEVADR, null, false));
+
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, change.Result);
+            Assert.Equal(17, m_device.Address);
+            Assert.Equal(new byte[] { 17 }, read.CmdAnswer);
+        }
+
+        [Fact]
+        public void TopologyAnalysis_ReadsTheDualRingStateAndTheDeviceStateOfOneDevice()
+        {
+            byte[] dualAlveTroe = new byte[141];
+            BitConverter.GetBytes(0x7200ADC1u).CopyTo(dualAlveTroe, 0);
+            BitConverter.GetBytes(0x8000u).CopyTo(dualAlveTroe, 4);
+            dualAlveTroe[8] = 1;
+            dualAlveTroe[12] = DeviceAddress;
+            m_device.DualAlveTroe = dualAlveTroe;
+            m_device.DeviceState = Enumerable.Range(0, 70).Select(i => (byte)i).ToArray();
+            byte[] request = new byte[24 + 1];
+            request[24] = DeviceAddress;
+
+            ServiceCommandInvoker dual = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "dual ring state", ServiceCommand.GetDualAlveTroe, null, true));
+            ServiceCommandInvoker state = Run(end => new ServiceCommandInvoker(SolretecDevice.DeviceStateAddress, end, "device state", ServiceCommand.GetDeviceState, request, true));
+
+            Assert.Equal(141, dual.CmdAnswer.Length);
+            Assert.Equal(0x7200ADC1u, BitConverter.ToUInt32(dual.CmdAnswer, 0));
+            Assert.Equal(DeviceAddress, dual.CmdAnswer[12]);
+            Assert.Equal(m_device.DeviceState, state.CmdAnswer);
+        }
+
+        [Fact]
+        public void CurrentEvents_TheEventsInTheDeviceImageAreReadBackPerList()
+        {
+            const uint stateMem = 0x100;
+            const uint eventSize = 16;
+            byte[] pointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
+            BitConverter.GetBytes(stateMem).CopyTo(pointerList, 20);
+            m_device.PointerList = pointerList;
+            m_device.Address = 0;
+            // AMEM_INFO: one list head of 8 bytes, 8 events of 16 bytes; the head: events 6 and 7.
+            BitConverter.GetBytes(8u).CopyTo(m_device.Image, stateMem);
+            BitConverter.GetBytes(1u).CopyTo(m_device.Image, stateMem + 4);
+            BitConverter.GetBytes(eventSize).CopyTo(m_device.Image, stateMem + 8);
+            BitConverter.GetBytes(8u).CopyTo(m_device.Image, stateMem + 12);
+            BitConverter.GetBytes((ushort)6).CopyTo(m_device.Image, stateMem + 24);
+            BitConverter.GetBytes((ushort)7).CopyTo(m_device.Image, stateMem + 26);
+            BitConverter.GetBytes((ushort)2).CopyTo(m_device.Image, stateMem + 28);
+            for (int i = 0; i < 2 * eventSize; i++)
+                m_device.Image[stateMem + 6 * eventSize + i] = (byte)(0x40 + i);
+
+            PointerListReader reader = Run(end => new PointerListReader(0, end, false, "ReadAmemInfo"));
+            uint devInfoAdress = reader.PointerList.StateMemAddress;
+            SOLRETECDataSender info = Run(end => new SOLRETECDataSender(0, 0, end, "ReadAmemInfo", SOLRETEC_Commands.ReadCommand(0, reader.PointerList.MemorySelectorStateMem, 24, devInfoAdress), SOLRETECTask.OperationMode.Synchron, true, false));
+            uint headNumber = BitConverter.ToUInt32(info.Response, 4);
+            uint amemEventSize = BitConverter.ToUInt32(info.Response, 8);
+            SOLRETECDataSender heads = Run(end => new SOLRETECDataSender(0, 0, end, "ReadAmemHeads", SOLRETEC_Commands.ReadCommand(0, reader.PointerList.MemorySelectorStateMem, headNumber * BitConverter.ToUInt32(info.Response, 0), devInfoAdress + 24), SOLRETECTask.OperationMode.Synchron, true, false));
+            ushort headIdx = BitConverter.ToUInt16(heads.Response, 0);
+            ushort size = BitConverter.ToUInt16(heads.Response, 4);
+            List<byte[]> events = new List<byte[]>();
+            for (uint idx = headIdx; idx < headIdx + size; idx++)
+            {
+                SOLRETEC_Record read = new SOLRETEC_Record();
+                read.Type = SOLRETEC_RecordType.READ;
+                read.Address = devInfoAdress + idx * amemEventSize;
+                read.Data = new byte[] { (byte)(amemEventSize >> 24), (byte)(amemEventSize >> 16), (byte)(amemEventSize >> 8), (byte)amemEventSize };
+                events.Add(Run(end => new SOLRETECDataSender(0, 0, end, "ReadAmemProz", new List<SOLRETEC_Record> { read }, SOLRETECTask.OperationMode.Synchron, true, false)).Response);
+            }
+
+            Assert.Equal(stateMem, devInfoAdress);
+            Assert.Equal(1u, headNumber);
+            Assert.Equal(2, events.Count);
+            Assert.Equal(m_device.Image.Skip((int)(stateMem + 6 * eventSize)).Take((int)eventSize).ToArray(), events[0]);
+            Assert.Equal(m_device.Image.Skip((int)(stateMem + 7 * eventSize)).Take((int)eventSize).ToArray(), events[1]);
+        }
+    }
+}
