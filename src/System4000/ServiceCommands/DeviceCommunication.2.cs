@@ -35,7 +35,7 @@ namespace System4000.ServiceCommands
 
             string tp;
 
-            switch (actTopologieTestDevice.elementType)
+            switch (actTopologieTestDevice.TypeIDExtern)
             {
                 // When a serial number can be read for a fixed branch element, the scan ends with
                 // success right here. The later switches are then never reached for this tick.
@@ -58,7 +58,7 @@ namespace System4000.ServiceCommands
                     break;
             }
 
-            switch (actTopologieTestDevice.elementType)
+            switch (actTopologieTestDevice.TypeIDExtern)
             {
                 case GlobalViewItem.ElementType.FdrahtZweigBeweglich:
                 case GlobalViewItem.ElementType.Start:
@@ -73,12 +73,12 @@ namespace System4000.ServiceCommands
                         if (GetSerialNumber(actTopologieTestDevice, ScanWindow, out tmr))
                         {
                             DeviceCommunication_Message("Seriennummer gelesen", true);
-                            HW.MainWindow.TopologieView.Refresh();
+                            globalView.InvalidateVisual();
                             EndScan(true, true);
                             return;
                         }
 
-                        DeviceCommunication_Message(string.Format("{0}: Adresse {1}", HW.GetDeviceName(actTopologieTestDevice, false), actTopologieTestDevice.address), true);
+                        DeviceCommunication_Message(string.Format("{0}: Adresse {1}", actTopologieTestDevice.DevName, actTopologieTestDevice.DevAdr), true);
 
                         // The entry is appended to the end of the list, so Last() in the address
                         // step below refers to this device.
@@ -92,11 +92,11 @@ namespace System4000.ServiceCommands
                         if (SC_Help.In().GviList.Count < 2)
                         {
                             string dc;
-                            HW.GetLinkInfo(SC_Help.In().aufbauÜberSio2 ? LinkTyp.Sio2 : LinkTyp.Sio1, null, out dc);
+                            GenerateLink(SC_Help.In().aufbauÜberSio2 ? LinkTyp.Sio2 : LinkTyp.Sio1, null, out dc);
                             DeviceCommunication_Message(dc, true);
                         }
 
-                        globalView.Add(actTopologieTestDevice);
+                        globalView.Children.Add(actTopologieTestDevice);
                         globalView.SetConnectingInfo(actTopologieTestDevice);
                     }
                     break;
@@ -106,9 +106,9 @@ namespace System4000.ServiceCommands
                 case GlobalViewItem.ElementType.ZweigEndStromEnde:
                 case GlobalViewItem.ElementType.ZweigEndeSpannungsende:
                     {
-                        DeviceCommunication_Message(string.Format("Klassifizierung: {0}", HW.GetDeviceName(actTopologieTestDevice, false)), true);
+                        DeviceCommunication_Message(string.Format("Klassifizierung: {0}", actTopologieTestDevice.DevName), true);
                         string df;
-                        HW.GetLinkInfo(LinkTyp.Fdraht, actTopologieTestDevice, out df);
+                        GenerateLink(LinkTyp.Fdraht, actTopologieTestDevice, out df);
                         DeviceCommunication_Message(df, true);
                     }
                     break;

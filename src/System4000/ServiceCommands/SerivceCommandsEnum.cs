@@ -187,6 +187,10 @@ namespace System4000.ServiceCommands
         CLOSE_RING                      = 2,
         FBF                             = 3,
 
+        // The names the scan uses: the ring over the first or second SIO, the end elements.
+        Sio1                            = NORMAL,
+        Sio2                            = NORMAL_SIO2,
+        Fdraht                          = FBF,
     }
 
     public enum NoticeLastRec
