@@ -1,7 +1,10 @@
-// The small proxies DeviceCommunication.ExecuteCommand builds and logs its records through.
+// The small proxies DeviceCommunication builds and logs its records, and starts and ends the scan,
+// through.
 using System;
 using System.Collections.Generic;
+using System.Windows.Threading;
 using SOLRETEC;
+using System4000;
 using System4000.ServiceCommands;
 
 namespace Singletons
@@ -23,4 +26,9 @@ namespace Singletons
     internal static class Mortise { internal static string GetName(Type _enumType, object _value) { return Enum.GetName(_enumType, _value); } }
     internal static class SharedHolder002 { internal static Type GetTypeFromHandle(RuntimeTypeHandle _handle) { return Type.GetTypeFromHandle(_handle); } }
     internal static class SetAddressActionTypeHandle { internal static RuntimeTypeHandle GetTypeHandle() { return typeof(e_SET_ADDRESS_ACTION).TypeHandle; } }
+    internal static class ExportPool { internal static ScanTopologieInfoWindow Call(DeviceCommunication _deviceCommunication) { return new ScanTopologieInfoWindow(_deviceCommunication); } }
+    internal static class SingletonHolder1162 { internal static void Invoke(ScanTopologieInfoWindow _window) { _window.Show(); } }
+    internal static class SharedInstanceHolder136 { internal static void Invoke(SC_Help _help) { _help.Init(); } }
+    internal static class RefundHolder { internal static void Invoke(DispatcherTimer _timer) { _timer.Stop(); } }
+    internal static class InstanceHolder0687 { internal static void Call(DeviceCommunication _deviceCommunication, bool _cancelAndClearGlobalView, bool _checkAndSendVoltage, bool _cancelAll) { _deviceCommunication.ServiceModeEndeAndCancel(_cancelAndClearGlobalView, _checkAndSendVoltage, _cancelAll); } }
 }
