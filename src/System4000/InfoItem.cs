@@ -54,6 +54,7 @@ namespace System4000
         public String Text { get; set; }
         public LevelState_Enum Level { get; set; }
         public int DevAdr { get; set; }
+        public byte DeviceId { get { return (byte)DevAdr; } set { DevAdr = value; } }
 
         private InfoElement_Enum infoTyp = InfoElement_Enum.NONE;
 
@@ -72,7 +73,10 @@ namespace System4000
             DUAL_RING_ELEMENT,
             SONSTIGES_ELEMENT,
             LIVE_LIST_ELEMENT,
-            DEVICE_ELEMENT
+            DEVICE_ELEMENT,
+            // A message of the topology analysis; the scan's message of a device.
+            Analyse,
+            DEVICE_MESSAGE = DEVICE_ELEMENT,
         }
 
         private AnalyseTopologieWindow.QUADANORState_Enum quadanorState = AnalyseTopologieWindow.QUADANORState_Enum.NONE;
@@ -119,7 +123,10 @@ namespace System4000
         {
             LEVEL1,
             LEVEL2,
-            LEVEL3
+            LEVEL3,
+            // The analysis' errors; the scan's messages of a device.
+            Error = LEVEL3,
+            DEVICE_MESSAGE,
         }
         /// <summary>
         /// Members count up from NONE = 0, so TRENNERZU_ERROR = 1 and MERGE_CODE_TABLE = 10.
@@ -138,6 +145,8 @@ namespace System4000
             WARTUNGSMODE,
             SEP_MODIFIED,
             MERGE_CODE_TABLE,
+            QUADANOR,
+            MISC_CODE,
         }
 
         private CodeType_Enum codeType = CodeType_Enum.NONE;

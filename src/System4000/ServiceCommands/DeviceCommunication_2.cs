@@ -1,4 +1,4 @@
-using InfoItem;
+using static System4000.InfoItem;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,7 +11,7 @@ namespace System4000.ServiceCommands {
 
                 if ((int)item.ViewItem.Status == (int)GlobalView_States.ON) {
 
-                    List<GlobalViewItem> gvItems = globalView.OfType<GlobalViewItem>().Where(I => I.GVI == item.ViewItem.GVI).ToList();
+                    List<GlobalViewItem> gvItems = globalView.Children.OfType<GlobalViewItem>().Where(I => I.DevAdr == item.ViewItem.DevAdr).ToList();
 
                     // Raw readings are in tenths of a volt, so a raw 2305 becomes 230.5 after
                     // dividing by 10 and rounding to one decimal.
@@ -29,19 +29,19 @@ namespace System4000.ServiceCommands {
                     // checks, and the three checks exclude one another, so only one of these
                     // messages is logged per device.
                     if (voltage1 < Global.OPERATE_VOLTAGE) {
-                        string s = String.Format(Message7ById_English, voltage1, item.ViewItem.Name, item.ViewItem.GVI, (byte)Global.OPERATE_VOLTAGE);
+                        string s = String.Format(Message7ById_English, voltage1, item.ViewItem.Name, item.ViewItem.DevAdr, (byte)Global.OPERATE_VOLTAGE);
 
                         DeviceCommunication_Message(s, true);
-                        item.ViewItem.Infos = new Info(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE);
+                        item.ViewItem.AddInfoItem(new InfoItem(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE));
                     }
                     else if (voltage1 > 1 && voltage1 < Global.STEUERN_VOLTAGE) {
-                        string s = String.Format(Message8ById_English, voltage1, item.ViewItem.Name, item.ViewItem.GVI, (byte)Global.OPERATE_VOLTAGE, (byte)Global.STEUERN_VOLTAGE);
+                        string s = String.Format(Message8ById_English, voltage1, item.ViewItem.Name, item.ViewItem.DevAdr, (byte)Global.OPERATE_VOLTAGE, (byte)Global.STEUERN_VOLTAGE);
 
                         DeviceCommunication_Message(s, true);
-                        item.ViewItem.Infos = new Info(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE);
+                        item.ViewItem.AddInfoItem(new InfoItem(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE));
                     }
                     else {
-                        DeviceCommunication_Message(string.Format(ModbusCommand.M_Message9_ById_English, voltage1, item.ViewItem.Name, item.ViewItem.GVI));
+                        DeviceCommunication_Message(string.Format(ModbusCommand.M_Message9_ById_English, voltage1, item.ViewItem.Name, item.ViewItem.DevAdr));
                     }
 
                     if (item.ViewItem.IsThreePhase) {
@@ -49,16 +49,16 @@ namespace System4000.ServiceCommands {
                         // reads below 234 V, e.g. 230.0 against 236.0. Phase 3 is checked only if
                         // phase 2 passed, so one message at most.
                         if ((voltage1 > voltage2 + 5) || (voltage1 < voltage2 - 5) || (voltage2 < 234)) {
-                            string s = String.Format("Voltage1 {0} l1{2} l2{3}  it seems that phase #{2} has no Voltage ", voltage1, voltage2, item.ViewItem.Name, item.ViewItem.GVI, 182.0);
+                            string s = String.Format("Voltage1 {0} l1{2} l2{3}  it seems that phase #{2} has no Voltage ", voltage1, voltage2, item.ViewItem.Name, item.ViewItem.DevAdr, 182.0);
 
                             DeviceCommunication_Message(s, true);
-                            item.ViewItem.Infos = new Info(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE);
+                            item.ViewItem.AddInfoItem(new InfoItem(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE));
                         }
                         else if (voltage1 > voltage3 + 5 || voltage1 < voltage3 - 5 || voltage3 < 234) {
-                            string s = String.Format("Voltage1 {0} l1{2} l3{3}  it seems that phase #{2} has no Voltage ", voltage1, voltage3, item.ViewItem.Name, item.ViewItem.GVI, 182.0);
+                            string s = String.Format("Voltage1 {0} l1{2} l3{3}  it seems that phase #{2} has no Voltage ", voltage1, voltage3, item.ViewItem.Name, item.ViewItem.DevAdr, 182.0);
 
                             DeviceCommunication_Message(s, true);
-                            item.ViewItem.Infos = new Info(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE);
+                            item.ViewItem.AddInfoItem(new InfoItem(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE));
                         }
                     }
 
@@ -67,12 +67,12 @@ namespace System4000.ServiceCommands {
                         // other phases are left unchanged.
                         item.ViewItem.Linkers.Where(X => X.Phase == 2).ToList().ForEach(delegate (Linker f) {
                             f.SetVoltage(voltage2);
-                            if (f.aggState == LinkerState.OFF_ON) DeviceCommunication_Message(string.Format(ModbusCommand.M_Message10_ById_English, f.PortNr, f.Device.Name, item.ViewItem.GVI));
+                            if (f.aggState == LinkerState.OFF_ON) DeviceCommunication_Message(string.Format(ModbusCommand.M_Message10_ById_English, f.PortNr, f.Device.Name, item.ViewItem.DevAdr));
                         });
 
                         item.ViewItem.Linkers.Where(X => X.Phase == 3).ToList().ForEach(delegate (Linker f) {
                             f.SetVoltage(voltage3);
-                            if (f.aggState == LinkerState.OFF_ON) DeviceCommunication_Message(string.Format(ModbusCommand.M_Message11_ById_English, f.PortNr, f.Device.Name, item.ViewItem.GVI));
+                            if (f.aggState == LinkerState.OFF_ON) DeviceCommunication_Message(string.Format(ModbusCommand.M_Message11_ById_English, f.PortNr, f.Device.Name, item.ViewItem.DevAdr));
                         });
                     }
                 }
@@ -84,18 +84,18 @@ namespace System4000.ServiceCommands {
                 return true;
             }
             else {
-                if (item.GVI > SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.GVI) {
+                if (item.DevAdr > SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr) {
                     // Keeps calling oneDevice until the address is at most one above the root's,
-                    // so the loop ends only if oneDevice lowers item.GVI.
-                    while (item.GVI > SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.GVI + 1) {
-                        PRES_PRIO.oneDevice(item, (byte)(SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.GVI + 1));
+                    // so the loop ends only if oneDevice lowers item.DevAdr.
+                    while (item.DevAdr > SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr + 1) {
+                        PRES_PRIO.oneDevice(item, (byte)(SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr + 1));
                     }
                     return true;
                 }
                 else {
                     // The address after the last list entry; the byte cast wraps 255 to 0.
-                    byte nextGvi = (byte)(SC_Help.In().GviList[SC_Help.In().GviList.Count() - 1].ViewItem.GVI + 1);
-                    if (item.GVI > nextGvi) {
+                    byte nextGvi = (byte)(SC_Help.In().GviList[SC_Help.In().GviList.Count() - 1].ViewItem.DevAdr + 1);
+                    if (item.DevAdr > nextGvi) {
                         PRES_PRIO.oneDevice(item, nextGvi);
                     }
                     else
