@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 
 namespace SYLELIA.System4000
 {
@@ -10,5 +8,11 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXNfcTag : QuavidexDataBaseClass
     {
+        /// <summary>
+        /// The function an NFC tag starts; the values come from the configuration constants.
+        /// </summary>
+        public enum QUAVIDEXNfcTag_FbfFunctionEnum : byte
+        {
+        }
     }
 }

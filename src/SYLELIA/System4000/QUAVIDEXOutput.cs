@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 
 namespace SYLELIA.System4000
 {
@@ -10,5 +8,8 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXOutput : QuavidexDataBaseClass
     {
+        public enum QUAVIDEXOutput_OutputIDEnum : byte
+        {
+        }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace SYLELIA.System4000
@@ -38,6 +37,9 @@ namespace SYLELIA.System4000
         private UInt16 _address;
         private UInt16 _funcIndex;
         private UInt16 m_number;
+        private Byte m_source;
+        private Byte __FuncVisibility;
+        private Int32 m_index;
         private string _name = "";
         private string m_name = "";
         private string m_text = "";
@@ -69,61 +71,61 @@ namespace SYLELIA.System4000
 
         public eTableIndexMacro tableindex
         {
-            get { return m_tableindex; }
+            get { return Declared(m_tableindex); }
             set { SetValue(ref m_tableindex, value, "tableindex"); }
         }
 
         public eMakroValueType eMakroValueType
         {
-            get { return m_eMakroValueType; }
+            get { return Declared(m_eMakroValueType); }
             set { SetValue(ref m_eMakroValueType, value, "eMakroValueType"); }
         }
 
         public eMakroValueType eValueType1
         {
-            get { return m_eValueType1; }
+            get { return Declared(m_eValueType1); }
             set { SetValue(ref m_eValueType1, value, "eValueType1"); }
         }
 
         public eMakroValueType eValueType2
         {
-            get { return m_eValueType2; }
+            get { return Declared(m_eValueType2); }
             set { SetValue(ref m_eValueType2, value, "eValueType2"); }
         }
 
         public eMakroValueType eValueType3
         {
-            get { return m_eValueType3; }
+            get { return Declared(m_eValueType3); }
             set { SetValue(ref m_eValueType3, value, "eValueType3"); }
         }
 
         public eMakroValueType eValueType4
         {
-            get { return m_eValueType4; }
+            get { return Declared(m_eValueType4); }
             set { SetValue(ref m_eValueType4, value, "eValueType4"); }
         }
 
         public eMakroValueType eValueType5
         {
-            get { return m_eValueType5; }
+            get { return Declared(m_eValueType5); }
             set { SetValue(ref m_eValueType5, value, "eValueType5"); }
         }
 
         public eMakroValueType eValueType6
         {
-            get { return m_eValueType6; }
+            get { return Declared(m_eValueType6); }
             set { SetValue(ref m_eValueType6, value, "eValueType6"); }
         }
 
         public eMakroValueType eValueType7
         {
-            get { return m_eValueType7; }
+            get { return Declared(m_eValueType7); }
             set { SetValue(ref m_eValueType7, value, "eValueType7"); }
         }
 
         public eMakroValueType eValueType8
         {
-            get { return m_eValueType8; }
+            get { return Declared(m_eValueType8); }
             set { SetValue(ref m_eValueType8, value, "eValueType8"); }
         }
 
@@ -229,6 +231,24 @@ namespace SYLELIA.System4000
             set { SetValue(ref m_number, Convert.ToUInt16(value), "number"); }
         }
 
+        public Byte source
+        {
+            get { return m_source; }
+            set { SetValue(ref m_source, value, "source"); }
+        }
+
+        public Byte _FuncVisibility
+        {
+            get { return __FuncVisibility; }
+            set { SetValue(ref __FuncVisibility, value, "_FuncVisibility"); }
+        }
+
+        public Int32 index
+        {
+            get { return m_index; }
+            set { SetValue(ref m_index, value, "index"); }
+        }
+
         [Browsable(false)]
         public UInt16 WELVIRELFuncAliasID { get; set; }
 
@@ -292,6 +312,9 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, _address);
             DataClasses_Help.WriteValue(binaryWriter, _funcIndex);
             DataClasses_Help.WriteValue(binaryWriter, m_number);
+            DataClasses_Help.WriteValue(binaryWriter, m_source);
+            DataClasses_Help.WriteValue(binaryWriter, __FuncVisibility);
+            DataClasses_Help.WriteValue(binaryWriter, m_index);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
@@ -324,6 +347,9 @@ namespace SYLELIA.System4000
             _address = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _funcIndex = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             m_number = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            m_source = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            __FuncVisibility = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_index = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 
 namespace SYLELIA.System4000
 {
@@ -19,7 +17,12 @@ namespace SYLELIA.System4000
         private Byte m_bTyp4;
         private Byte m_bTyp5;
         private Int32 m_address;
-        private UInt16 _objectNo;
+        private Int32 _objectNo;
+        private Byte m_iMelder;
+        private Int32 m_id;
+        private Int32 m_ccs;
+        private Int32 m_sectorID;
+        private Int32 m_time_in_min;
         private UInt16 _number;
         private bool _dateTimeValid;
         private string _name = "";
@@ -34,7 +37,15 @@ namespace SYLELIA.System4000
         private string m_time = "";
         private string _timerProcessingTime = "";
         private string _timerProcessingTimeEnd = "";
+        private string _interruptParameter = "";
+        private string _reservedID = "";
+        private string _rowsDeleted = "";
+        private string _rowsInserted = "";
+        private string _rowsUpdated = "";
+        private string _rowvStoreRunning = "";
+        private string _timerActionTime = "";
 
+        [System.Xml.Serialization.XmlType("TKDIMTInterrupt_Typ_e")]
         public enum Typ_e : byte
         {
             K,
@@ -43,13 +54,13 @@ namespace SYLELIA.System4000
 
         public eInterruptType LogicType
         {
-            get { return _logicType; }
+            get { return Declared(_logicType); }
             set { SetValue(ref _logicType, value, "LogicType"); }
         }
 
         public Typ_e iTyp
         {
-            get { return m_iTyp; }
+            get { return Declared(m_iTyp); }
             set { SetValue(ref m_iTyp, value, "iTyp"); }
         }
 
@@ -95,10 +106,40 @@ namespace SYLELIA.System4000
             set { SetValue(ref m_address, value, "address"); }
         }
 
-        public UInt16 ObjectNo
+        public Int32 ObjectNo
         {
             get { return _objectNo; }
             set { SetValue(ref _objectNo, value, "ObjectNo"); }
+        }
+
+        public Byte iMelder
+        {
+            get { return m_iMelder; }
+            set { SetValue(ref m_iMelder, value, "iMelder"); }
+        }
+
+        public Int32 id
+        {
+            get { return m_id; }
+            set { SetValue(ref m_id, value, "id"); }
+        }
+
+        public Int32 ccs
+        {
+            get { return m_ccs; }
+            set { SetValue(ref m_ccs, value, "ccs"); }
+        }
+
+        public Int32 sectorID
+        {
+            get { return m_sectorID; }
+            set { SetValue(ref m_sectorID, value, "sectorID"); }
+        }
+
+        public Int32 time_in_min
+        {
+            get { return m_time_in_min; }
+            set { SetValue(ref m_time_in_min, value, "time_in_min"); }
         }
 
         public string Number
@@ -185,6 +226,48 @@ namespace SYLELIA.System4000
             set { SetText(ref _timerProcessingTimeEnd, value, "TimerProcessingTimeEnd"); }
         }
 
+        public string InterruptParameter
+        {
+            get { return _interruptParameter; }
+            set { SetText(ref _interruptParameter, value, "InterruptParameter"); }
+        }
+
+        public string ReservedID
+        {
+            get { return _reservedID; }
+            set { SetText(ref _reservedID, value, "ReservedID"); }
+        }
+
+        public string RowsDeleted
+        {
+            get { return _rowsDeleted; }
+            set { SetText(ref _rowsDeleted, value, "RowsDeleted"); }
+        }
+
+        public string RowsInserted
+        {
+            get { return _rowsInserted; }
+            set { SetText(ref _rowsInserted, value, "RowsInserted"); }
+        }
+
+        public string RowsUpdated
+        {
+            get { return _rowsUpdated; }
+            set { SetText(ref _rowsUpdated, value, "RowsUpdated"); }
+        }
+
+        public string RowvStoreRunning
+        {
+            get { return _rowvStoreRunning; }
+            set { SetText(ref _rowvStoreRunning, value, "RowvStoreRunning"); }
+        }
+
+        public string TimerActionTime
+        {
+            get { return _timerActionTime; }
+            set { SetText(ref _timerActionTime, value, "TimerActionTime"); }
+        }
+
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_logicType);
@@ -197,6 +280,11 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, m_bTyp5);
             DataClasses_Help.WriteValue(binaryWriter, m_address);
             DataClasses_Help.WriteValue(binaryWriter, _objectNo);
+            DataClasses_Help.WriteValue(binaryWriter, m_iMelder);
+            DataClasses_Help.WriteValue(binaryWriter, m_id);
+            DataClasses_Help.WriteValue(binaryWriter, m_ccs);
+            DataClasses_Help.WriteValue(binaryWriter, m_sectorID);
+            DataClasses_Help.WriteValue(binaryWriter, m_time_in_min);
             DataClasses_Help.WriteValue(binaryWriter, _number);
             DataClasses_Help.WriteValue(binaryWriter, (Byte)(_dateTimeValid ? 1 : 0));
         }
@@ -212,7 +300,12 @@ namespace SYLELIA.System4000
             m_bTyp4 = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_bTyp5 = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             m_address = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
-            _objectNo = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _objectNo = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
+            m_iMelder = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_id = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
+            m_ccs = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
+            m_sectorID = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
+            m_time_in_min = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             _number = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _dateTimeValid = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
         }
