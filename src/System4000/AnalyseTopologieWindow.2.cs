@@ -32,7 +32,7 @@ public partial class AnalyseTopologieWindow
 	/// </summary>
 	private void GetDualAlveTroeHandler(object sender, EventArgs e)
 	{
-		List<GlobalViewItem> list = MainWindow.Instance.Items.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.Id == 1).ToList();
+		List<GlobalViewItem> list = MainWindow.Instance.Items.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.DevAdr == 1).ToList();
 		if (list.Count != 1)
 		{
 			UpdateAnalyseLog(MyResources.GetString("strAnalyseGewechselt"));
@@ -104,7 +104,7 @@ public partial class AnalyseTopologieWindow
 		m_RingIstOpen = FunctionLibrary.IsSet(state, DualAlveTroe_Enum.DSB_RING_OPEN);
 		if (_dualAlveTroe.ucConflictAdr != 0)
 		{
-			foreach (GlobalViewItem item in MainWindow.Instance.Items.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.Id == _dualAlveTroe.ucConflictAdr))
+			foreach (GlobalViewItem item in MainWindow.Instance.Items.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.DevAdr == _dualAlveTroe.ucConflictAdr))
 			{
 				item.Conflict_Error = true;
 			}
@@ -165,12 +165,12 @@ public partial class AnalyseTopologieWindow
 	private void FirstDeviceStateHandler(object sender, EventArgs e)
 	{
 		byte[] answer = (sender as ServiceCommandInvoker).CmdAnswer;
-		EvaluateDeviceState(answer, m_FirstGeraet.Id);
+		EvaluateDeviceState(answer, m_FirstGeraet.DevAdr);
 	}
 
 	private void EvaluateDeviceState(byte[] _answer, byte _device)
 	{
-		GlobalViewItem item = MainWindow.Instance.Items.OfType<GlobalViewItem>().FirstOrDefault((GlobalViewItem _item) => _item.Id == _device);
+		GlobalViewItem item = MainWindow.Instance.Items.OfType<GlobalViewItem>().FirstOrDefault((GlobalViewItem _item) => _item.DevAdr == _device);
 		if (item == null)
 		{
 			UpdateAnalyseLog(MyResources.GetString("strAnalyseGewechselt"));
@@ -188,7 +188,7 @@ public partial class AnalyseTopologieWindow
 	}
 
 	/// <summary>
-	/// The voltages of one device (three values in tenths of a volt) go to its item.
+	/// The voltages of one device (three values in tenths of a volt) go to the log.
 	/// </summary>
 	private void GetDeviceVoltageHandler(object sender, EventArgs e)
 	{
@@ -200,11 +200,8 @@ public partial class AnalyseTopologieWindow
 			return;
 		}
 		DeviceCommunication.T_SCMD_MEASURE_VOLTAGE voltage = FunctionLibrary.buffer_to_struct<DeviceCommunication.T_SCMD_MEASURE_VOLTAGE>(answer);
-		GlobalViewItem item = MainWindow.Instance.Items.OfType<GlobalViewItem>().FirstOrDefault((GlobalViewItem _item) => _item.Id == device);
-		if (item != null)
-		{
-			item.SetVoltages(Math.Round(voltage.Voltage1 / 10.0, 1), Math.Round(voltage.Voltage2 / 10.0, 1), Math.Round(voltage.Voltage3 / 10.0, 1));
-		}
+		string text = MyResources.GetString("strAnalyse_Device") + device;
+		UpdateAnalyseLog(text.PadRight(c_LogDistance) + string.Format("{0} / {1} / {2}", Math.Round(voltage.Voltage1 / 10.0, 1), Math.Round(voltage.Voltage2 / 10.0, 1), Math.Round(voltage.Voltage3 / 10.0, 1)));
 	}
 
 	/// <summary>

@@ -356,7 +356,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 	private static void ColorItem(string _logString, GlobalViewItem _el, Link _le)
 	{
 		_el.Opacity = 1.0;
-		_el.LstLogItems.Add(Log.InitLogItem(_logString, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+		_el.LstLogItems.Add(new InfoItem(_logString, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 		_le.Opacity = 1.0;
 		_le.StrokeDashArray = new DoubleCollection(Link.c_DOT_AND_DASHED_LINE);
 		_le.StrokeThickness = Link.c_StrokeThickness_L;
@@ -365,7 +365,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		if (!_le.Errors.Any())
 		{
 			_le.Errors.Add(Link.LinkErrors.e_Error_Ring);
-			_le.LstLogItems.Add(Log.InitLogItem(_logString, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+			_le.LstLogItems.Add(new InfoItem(_logString, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			UpdateAnalyseLog(_logString);
 		}
 	}
@@ -400,7 +400,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (flag)
 			{
 				current.Errors.Add(_error);
-				current.LstLogItems.Add(Log.InitLogItem(_info, _errorLevel, InfoItem.InfoElement_Enum.Analyse));
+				current.LstLogItems.Add(new InfoItem(_info, _errorLevel, InfoItem.InfoElement_Enum.Analyse));
 				UpdateAnalyseLog(_info);
 			}
 		}
@@ -427,7 +427,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 	public void EvaluatQUADANORState(QUADANORState_t _quadanorState, GlobalViewItem _item)
 	{
 		string @string = MyResources.GetString("strAnalyse_Device") + MyResources.GetString("strQUADANOR");
-		byte address = _item.Id;
+		byte address = _item.DevAdr;
 		string str = address.ToString();
 		InfoString = @string + str;
 		UpdateAnalyseLog(@string.PadRight(c_LogDistance) + str);
@@ -451,10 +451,10 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// true from a previous run is cleared. The other flags are only ever set, never
 				// reset here.
 				_item.UB_Error = true;
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_UB_ERR));
+				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_UB_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				MainWindow.Instance.RootItem.LstLogItems.Add(Log.InitLogItem(logText + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				MainWindow.Instance.RootItem.LstLogItems.Add(new InfoItem(logText + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -464,7 +464,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_DualRing");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_DUAL_ERR))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_DUAL_ERR));
+				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_DUAL_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -475,10 +475,10 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR))
 			{
 				_item.Conflict_Error = true;
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR));
+				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText2 = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				MainWindow.Instance.RootItem.LstLogItems.Add(Log.InitLogItem(logText2 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				MainWindow.Instance.RootItem.LstLogItems.Add(new InfoItem(logText2 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -488,7 +488,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_ExtSio");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_EXTSIO_ERR))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_EXTSIO_ERR));
+				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_EXTSIO_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -502,7 +502,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// error flags.
 				_item.FBF_Error = true;
 				_item.FBAComm_Error = true;
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FBFCOM_ERR));
+				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FBFCOM_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -513,7 +513,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_FEAT_NETZ_ERR))
 			{
 				_item.VarNetz_Error = true;
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_NETZ_ERR));
+				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_NETZ_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -526,7 +526,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// The Varisys feature error sets the same VarNetz_Error flag as the network
 				// analysis error.
 				_item.VarNetz_Error = true;
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VAR_ERR));
+				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VAR_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -536,7 +536,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Feature_DIP");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_HWID_ERR))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_HWID_ERR));
+				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_HWID_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -546,8 +546,8 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Feature_Digi");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_DIGIME_ERR))
 			{
-				string digiText = string.Format(MyResources.GetString("strSystemErr_Feature_Digi"), _item.Id, _item.Name);
-				MainWindow.Instance.RootItem.LstLogItems.Add(Log.InitLogItem(digiText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				string digiText = string.Format(MyResources.GetString("strSystemErr_Feature_Digi"), _item.DevAdr, _item.Name);
+				MainWindow.Instance.RootItem.LstLogItems.Add(new InfoItem(digiText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -557,7 +557,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Feature_Vendor");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_FEAT_VENDOR_ERR))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VENDOR_ERR));
+				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VENDOR_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -567,7 +567,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_WelvirelProc");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_IMTPROC_ERR))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_IMTPROC_ERR));
+				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_IMTPROC_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -577,15 +577,15 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strInfo_DualNutzung");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_DUAL))
 			{
-				string dualText = string.Format(MyResources.GetString("strInfo_DualNutzung_Detail"), _item.Id, _item.Name);
+				string dualText = string.Format(MyResources.GetString("strInfo_DualNutzung_Detail"), _item.DevAdr, _item.Name);
 				GlobalViewItem rootItem = MainWindow.Instance.RootItem;
 				// The dual use notice is tagged with the device address, so the root log entry can
 				// be traced back to this panel.
-				InfoItem infoItem = Log.InitLogItem(dualText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_DUAL);
-				infoItem.DeviceId = _item.Id;
+				InfoItem infoItem = new InfoItem(dualText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_DUAL);
+				infoItem.DeviceId = _item.DevAdr;
 				rootItem.AddInfoItem(infoItem);
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, InfoItem.CodeType_Enum.QUADANOR));
+				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, InfoItem.CodeType_Enum.QUADANOR));
 				_item.IsInDualMode = true;
 			}
 			else
@@ -596,10 +596,10 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strInfo_Wartung");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_WARTUNG))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_WARTUNG));
+				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_WARTUNG));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText3 = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				MainWindow.Instance.RootItem.LstLogItems.Add(Log.InitLogItem(logText3 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				MainWindow.Instance.RootItem.LstLogItems.Add(new InfoItem(logText3 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -608,7 +608,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Kaltstart");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_KALTSTART))
 			{
-				_item.AddInfoItem(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_KALTSTART));
+				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_KALTSTART));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -618,7 +618,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		}
 		else
 		{
-			UpdateAnalyseLog(string.Format(MyResources.GetString("strUnknownStatus"), _quadanorState.State, _item.Id));
+			UpdateAnalyseLog(string.Format(MyResources.GetString("strUnknownStatus"), _quadanorState.State, _item.DevAdr));
 		}
 	}
 
@@ -710,13 +710,13 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		m_LiveListClean = m_LiveList.Where((byte _p) => _p > 0).ToList();
 		// The first device is skipped here because its state is requested separately through
 		// FirstDeviceStateHandler.
-		foreach (byte device in _dualAlveTroe.pucLiveList.Where((byte _p1) => _p1 != 0 && _p1 != m_FirstGeraet.Id))
+		foreach (byte device in _dualAlveTroe.pucLiveList.Where((byte _p1) => _p1 != 0 && _p1 != m_FirstGeraet.DevAdr))
 		{
 			GetDeviceState(device);
 		}
 		// The control panel state is queried only when the first device has address 1, which is
 		// the address the QUADANOR request is sent to.
-		if (m_FirstGeraet.Id == 1)
+		if (m_FirstGeraet.DevAdr == 1)
 		{
 			ServiceCommandInvoker invoker = new ServiceCommandInvoker(1, QUADANORStateHandler, MyResources.GetString("msgBox_Abfragen_Text_12"), ServiceCommand.GetQUADANORState, null, true);
 			m_SOLRETECTaskManager.AddTask(invoker);
@@ -807,12 +807,12 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		if (flag)
 		{
 			UpdateAnalyseLog(MyResources.GetString("msgBox_Abfragen_Text_07"));
-			byte byDev = m_FirstGeraet.Id;
+			byte byDev = m_FirstGeraet.DevAdr;
 			EventHandler ev = FirstDeviceStateHandler;
 			string msg = MyResources.GetString("topo_Request_Data");
 			ServiceCommand svcCmd = ServiceCommand.GetDeviceState;
 			byte[] array = new byte[24 + 1];
-			array[24] = m_FirstGeraet.Id;
+			array[24] = m_FirstGeraet.DevAdr;
 			ServiceCommandInvoker invoker = new ServiceCommandInvoker(byDev, ev, msg, svcCmd, array, true);
 			m_SOLRETECTaskManager.AddTask(invoker);
 		}
@@ -825,7 +825,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 	private void QUADANORStateHandler(object sender, EventArgs e)
 	{
 		byte[] array = (sender as ServiceCommandInvoker).CmdAnswer;
-		InfoString = string.Format(MyResources.GetString("msgBox_Checkpoint_Text_10"), m_FirstGeraet.Id);
+		InfoString = string.Format(MyResources.GetString("msgBox_Checkpoint_Text_10"), m_FirstGeraet.DevAdr);
 		// GetQUADANORState follows the same inverted convention as GetDualAlveTroe: true means
 		// failure.
 		if (GetQUADANORState(array, out var _quadanorState, 1, out var _errorString))
@@ -840,7 +840,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			UpdateAnalyseLog(MyResources.GetString("msgBox_Abfragen_Text_13"));
 			// Order matters here: the QUADANOR state is evaluated first, then dual mode is queried. The
 			// dual mode handler then requests the first device's state.
-			ServiceCommandInvoker invoker = new ServiceCommandInvoker(m_FirstGeraet.Id, DualModeStateHandler, MyResources.GetString("msgBox_Abfragen_Text_08"), ServiceCommand.GetDualMode, null, true);
+			ServiceCommandInvoker invoker = new ServiceCommandInvoker(m_FirstGeraet.DevAdr, DualModeStateHandler, MyResources.GetString("msgBox_Abfragen_Text_08"), ServiceCommand.GetDualMode, null, true);
 			m_SOLRETECTaskManager.AddTask(invoker);
 		}
 	}
@@ -906,8 +906,8 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 	private void LiveListHandler(object sender, EventArgs e)
 	{
 		byte[] cmdAnswer = (sender as ServiceCommandInvoker).CmdAnswer;
-		UpdateAnalyseLog(string.Format(MyResources.GetString("strWaitAnalyse_Done"), m_FirstGeraet.Id));
-		if (GetDualAlveTroe(cmdAnswer, out var _dualAlveTroe, m_FirstGeraet.Id, out var _errorString))
+		UpdateAnalyseLog(string.Format(MyResources.GetString("strWaitAnalyse_Done"), m_FirstGeraet.DevAdr));
+		if (GetDualAlveTroe(cmdAnswer, out var _dualAlveTroe, m_FirstGeraet.DevAdr, out var _errorString))
 		{
 			UpdateAnalyseLog(_errorString);
 			InfoString = _errorString;
@@ -916,7 +916,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		}
 		// The analysis relies on exactly one item with Id 0 in the view. If there is none or more
 		// than one, the configuration is treated as changed and the analysis stops.
-		List<GlobalViewItem> list = MainWindow.Instance.Items.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.Id == 0).ToList();
+		List<GlobalViewItem> list = MainWindow.Instance.Items.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.DevAdr == 0).ToList();
 		if (list.Count == 1)
 		{
 			m_SecondGeraet = list.First();
