@@ -54,6 +54,14 @@ namespace System4000.ServiceCommands
             SendNextItem();
         }
 
+        /// <summary>
+        /// The stand-alone device has left the service mode: the scan is over.
+        /// </summary>
+        private void InfoControlUpdateTimer5000_Tick(object sender, EventArgs e)
+        {
+            EndScan(false, false);
+        }
+
         private static void CommandManagerRequery()
         {
             System.Windows.Input.CommandManager.InvalidateRequerySuggested();

@@ -83,13 +83,13 @@ namespace System4000.ServiceCommands {
                             // reply to the SetAdress command is evaluated by the setAddress
                             // branch.
                             addressAction = e_SET_ADDRESS_ACTION.setAddress;
-                            List<byte> list8 = cmdcr.New_Mcmd_Empty();
+                            List<byte> list8 = new List<byte>();
                             // The payload is built in this order: SIO_NR + 1 twice, then the root
                             // GVI's Voltage3 bytes, then a flag that is 1 when userInfo is not
                             // NormalRun; its length is passed as the byte count.
                             list8.Add((byte)(MyGlobal.mySysPara.SIO_NR + 1));
                             list8.Add((byte)(MyGlobal.mySysPara.SIO_NR + 1));
-                            list8.AddRange(SC_Help.In().GviList.ElementAt(SC_Help.In().rootGVI_IDX).voltage.Voltage3);
+                            list8.AddRange(BitConverter.GetBytes(SC_Help.In().GviList.ElementAt(SC_Help.In().rootGVI_IDX).voltage.Voltage3));
                             list8.Add((byte)((userInfo != etUserInfo.NormalRun) ? 1u : 0u));
                             string retrval = "";
                             // The command is sent through the root GVI (rootGVI_IDX) and targets
@@ -178,10 +178,10 @@ namespace System4000.ServiceCommands {
                 addressAction = (_cancelAll) ? e_SET_ADDRESS_ACTION.cancelAddressWriting : e_SET_ADDRESS_ACTION.cancel;
                 byte[] data;
                 if (addressAction == e_SET_ADDRESS_ACTION.cancel) {
-                    data = ExtraFunc4000.allocate_bytes(1);
+                    data = new byte[1];
                 }
                 else {
-                    data = ExtraFunc4000.allocate_bytes(2);
+                    data = new byte[2];
                     data[0] = (byte)1; // Adresse löschen als ident1
                     // IsLoopEnabled is set only on the cancelAddressWriting path; a plain cancel
                     // leaves it unchanged.
@@ -194,7 +194,7 @@ namespace System4000.ServiceCommands {
                 if (m_StandAloneDevice) {
                     SC_Help.In().run = false;
                     EventHandler tt = new EventHandler(InfoControlUpdateTimer5000_Tick);
-                    taskManager.RegisterTaskInstance(ExtraFunc4000.createBPTaskItem(0, tt, LangResRuntime.stopTelegramUpdate, ServiceCommand.SIO_HardwareVersion, data,
+                    taskManager.AddTask(new ServiceCommandInvoker(0, tt, LangResRuntime.stopTelegramUpdate, ServiceCommand.SIO_HardwareVersion, data,
                         (_cancelAll || !_checkAndSendVoltage)));
                 }
                 else {
