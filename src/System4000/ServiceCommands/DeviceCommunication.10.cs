@@ -109,7 +109,8 @@ namespace System4000.ServiceCommands
         }
 
         /// <summary>
-        /// Sends the records through the task manager to the device and starts the retry timer;
+        /// Sends the records through the task manager to the device and starts the retry timer
+        /// (which resends them until they are answered);
         /// the answer goes to HandleMasterResult and a dual-ring answer to ProcessIncomingTelegram
         /// (the task tells its end on the thread that started it, the one of the timers). False when there is nothing to send.
         /// </summary>
@@ -118,12 +119,18 @@ namespace System4000.ServiceCommands
             if (_records == null || _records.Count == 0)
                 return false;
             IsBusy = true;
-            retryTimer.Tag = 0;
-            retryTimer.Start();
+            // A resend keeps the count of the retry timer running.
+            if (!retryTimer.IsEnabled)
+            {
+                retryTimer.Tag = 0;
+                retryTimer.Start();
+            }
             EventHandler finished = (sender, e) =>
             {
                 SOLRETECDataSender sent = (SOLRETECDataSender)sender;
-                retryTimer.Stop();
+                // Without an answer the retry timer resends the records.
+                if ((int)sent.LastError <= SOLRETEC_Master.C_OP_RESULT_OK)
+                    retryTimer.Stop();
                 IsBusy = false;
                 if (sent.Response != null && sent.Response.Length >= System.Runtime.InteropServices.Marshal.SizeOf(typeof(T_DualRingMan_All)))
                 {
