@@ -188,7 +188,7 @@ public partial class AnalyseTopologieWindow
 	}
 
 	/// <summary>
-	/// The voltages of one device (three values in tenths of a volt) go to the log.
+	/// The voltages of one device (three values in tenths of a volt) go to its item.
 	/// </summary>
 	private void GetDeviceVoltageHandler(object sender, EventArgs e)
 	{
@@ -200,8 +200,11 @@ public partial class AnalyseTopologieWindow
 			return;
 		}
 		DeviceCommunication.T_SCMD_MEASURE_VOLTAGE voltage = FunctionLibrary.buffer_to_struct<DeviceCommunication.T_SCMD_MEASURE_VOLTAGE>(answer);
-		string text = MyResources.GetString("strAnalyse_Device") + device;
-		UpdateAnalyseLog(text.PadRight(c_LogDistance) + string.Format("{0} / {1} / {2}", Math.Round(voltage.Voltage1 / 10.0, 1), Math.Round(voltage.Voltage2 / 10.0, 1), Math.Round(voltage.Voltage3 / 10.0, 1)));
+		GlobalViewItem item = MainWindow.Instance.Items.OfType<GlobalViewItem>().FirstOrDefault((GlobalViewItem _item) => _item.DevAdr == device);
+		if (item != null)
+		{
+			item.SetVoltage(Math.Round(voltage.Voltage1 / 10.0, 1), Math.Round(voltage.Voltage2 / 10.0, 1), Math.Round(voltage.Voltage3 / 10.0, 1));
+		}
 	}
 
 	/// <summary>

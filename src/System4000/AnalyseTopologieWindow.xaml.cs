@@ -356,16 +356,16 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 	private static void ColorItem(string _logString, GlobalViewItem _el, Link _le)
 	{
 		_el.Opacity = 1.0;
-		_el.LstLogItems.Add(new InfoItem(_logString, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+		_el.InformationItemList.Add(new InfoItem(_logString, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 		_le.Opacity = 1.0;
 		_le.StrokeDashArray = new DoubleCollection(Link.c_DOT_AND_DASHED_LINE);
-		_le.StrokeThickness = Link.c_StrokeThickness_L;
+		_le.StrokeThicknessAnalyse = Link.c_StrokeThickness_L;
 		// The ring error and its log entry are added only to a link that has no error yet, so one
 		// link is never logged twice.
-		if (!_le.Errors.Any())
+		if (!_le.LinkErrorList.Any())
 		{
-			_le.Errors.Add(Link.LinkErrors.e_Error_Ring);
-			_le.LstLogItems.Add(new InfoItem(_logString, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+			_le.LinkErrorList.Add(Link.LinkErrors.e_Error_Ring);
+			_le.InformationItemList.Add(new InfoItem(_logString, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			UpdateAnalyseLog(_logString);
 		}
 	}
@@ -376,7 +376,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		{
 			// Assigning each property to itself re-runs its setter, which refreshes the link's
 			// drawing after opacity changes.
-			current.IsSelected = current.IsSelected;
+			current.IsSelect = current.IsSelect;
 			current.IsHighlighted = current.IsHighlighted;
 			current.IsHoveredOver = current.IsHoveredOver;
 		}
@@ -393,14 +393,14 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		{
 			// Each error kind is recorded and logged once per link. The styling is reapplied on
 			// every call, though.
-			bool flag = !current.Errors.Any() || !current.Errors.Contains(_error);
+			bool flag = !current.LinkErrorList.Any() || !current.LinkErrorList.Contains(_error);
 			current.Opacity = 1.0;
 			current.StrokeDashArray = new DoubleCollection(Link.c_DOT_AND_DASHED_LINE);
-			current.StrokeThickness = Link.c_StrokeThickness_L;
+			current.StrokeThicknessAnalyse = Link.c_StrokeThickness_L;
 			if (flag)
 			{
-				current.Errors.Add(_error);
-				current.LstLogItems.Add(new InfoItem(_info, _errorLevel, InfoItem.InfoElement_Enum.Analyse));
+				current.LinkErrorList.Add(_error);
+				current.InformationItemList.Add(new InfoItem(_info, _errorLevel, InfoItem.InfoElement_Enum.Analyse));
 				UpdateAnalyseLog(_info);
 			}
 		}
@@ -451,10 +451,10 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// true from a previous run is cleared. The other flags are only ever set, never
 				// reset here.
 				_item.UB_Error = true;
-				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_UB_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_UB_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				MainWindow.Instance.RootItem.LstLogItems.Add(new InfoItem(logText + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				MainWindow.Instance.RootItem.InformationItemList.Add(new InfoItem(logText + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -464,7 +464,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_DualRing");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_DUAL_ERR))
 			{
-				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_DUAL_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_DUAL_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -475,10 +475,10 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR))
 			{
 				_item.Conflict_Error = true;
-				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText2 = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				MainWindow.Instance.RootItem.LstLogItems.Add(new InfoItem(logText2 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				MainWindow.Instance.RootItem.InformationItemList.Add(new InfoItem(logText2 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -488,7 +488,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_ExtSio");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_EXTSIO_ERR))
 			{
-				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_EXTSIO_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_EXTSIO_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -502,7 +502,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// error flags.
 				_item.FBF_Error = true;
 				_item.FBAComm_Error = true;
-				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FBFCOM_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FBFCOM_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -513,7 +513,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_FEAT_NETZ_ERR))
 			{
 				_item.VarNetz_Error = true;
-				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_NETZ_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_NETZ_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -526,7 +526,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// The Varisys feature error sets the same VarNetz_Error flag as the network
 				// analysis error.
 				_item.VarNetz_Error = true;
-				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VAR_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VAR_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -536,7 +536,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Feature_DIP");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_HWID_ERR))
 			{
-				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_HWID_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_HWID_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -547,7 +547,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_DIGIME_ERR))
 			{
 				string digiText = string.Format(MyResources.GetString("strSystemErr_Feature_Digi"), _item.DevAdr, _item.Name);
-				MainWindow.Instance.RootItem.LstLogItems.Add(new InfoItem(digiText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				MainWindow.Instance.RootItem.InformationItemList.Add(new InfoItem(digiText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -557,7 +557,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Feature_Vendor");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_FEAT_VENDOR_ERR))
 			{
-				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VENDOR_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VENDOR_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -567,7 +567,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_WelvirelProc");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_IMTPROC_ERR))
 			{
-				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_IMTPROC_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_IMTPROC_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -583,9 +583,9 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// be traced back to this panel.
 				InfoItem infoItem = new InfoItem(dualText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_DUAL);
 				infoItem.DeviceId = _item.DevAdr;
-				rootItem.AddInfoItem(infoItem);
+				rootItem.AddToInformationItemList(infoItem);
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
-				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, InfoItem.CodeType_Enum.QUADANOR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, InfoItem.CodeType_Enum.QUADANOR));
 				_item.IsInDualMode = true;
 			}
 			else
@@ -596,10 +596,10 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strInfo_Wartung");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_WARTUNG))
 			{
-				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_WARTUNG));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_WARTUNG));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText3 = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				MainWindow.Instance.RootItem.LstLogItems.Add(new InfoItem(logText3 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				MainWindow.Instance.RootItem.InformationItemList.Add(new InfoItem(logText3 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -608,7 +608,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Kaltstart");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_KALTSTART))
 			{
-				_item.AddInfoItem(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_KALTSTART));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_KALTSTART));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -762,12 +762,12 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		UB_Status.IsUBInProgress = true;
 		// Earlier analysis results are cleared and all links and devices are reset to their plain
 		// look before new errors are drawn.
-		MainWindow.Instance.RootItem.LstLogItems.Clear();
+		MainWindow.Instance.RootItem.InformationItemList.Clear();
 		Items.SetLines();
 		Link.SetAllStrokeDashed(Link.c_DASHED_LINE, false);
 		Link.SetAllStrokeThickness(Link.c_StrokeThickness_S, false);
 		Link.SetAllOpacity(1.0, false);
-		GlobalViewItem.SetAllOpacity(1.0, false);
+		GlobalViewItem.OpacityAllGlobalViewItems(1.0, false);
 		EventHandler ev = GetDualAlveTroeHandler;
 		UpdateAnalyseLog(MyResources.GetString("msgBox_Abfragen_Text_05"));
 		// Entry point of the request chain: the dual ring state of address 1 is read first, and

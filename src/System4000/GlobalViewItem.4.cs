@@ -644,8 +644,7 @@ namespace System4000
         #endregion
 
         #region Topology analysis
-        // What the topology analysis finds on the device: its errors, its dual ring state and
-        // its messages.
+        // What the topology analysis finds on the device: its errors and its dual ring state.
         public bool UB_Error { get; set; }
         public bool Conflict_Error { get; set; }
         public bool FBF_Error { get; set; }
@@ -653,12 +652,6 @@ namespace System4000
         public bool VarNetz_Error { get; set; }
         public bool IsInDualMode { get; set; }
         public AnalyseTopologieWindow.DualAlveTroe_t DualState { get; set; }
-        public ObservableCollection<InfoItem> LstLogItems { get; } = new ObservableCollection<InfoItem>();
-
-        public void AddInfoItem(InfoItem _infoItem)
-        {
-            LstLogItems.Add(_infoItem);
-        }
         #endregion
     }
     #endregion

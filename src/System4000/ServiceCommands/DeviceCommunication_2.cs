@@ -22,7 +22,7 @@ namespace System4000.ServiceCommands {
                     // Voltages are pushed to the view only when exactly one view element matches
                     // the address; none or duplicates are skipped.
                     if (gvItems.Count == 1) {
-                        gvItems.First().SetVoltages(voltage1, voltage2, voltage3);
+                        gvItems.First().SetVoltage(voltage1, voltage2, voltage3);
                     }
 
                     // voltage1 is the reference for both the undervoltage and the control-voltage
@@ -32,13 +32,13 @@ namespace System4000.ServiceCommands {
                         string s = String.Format(Message7ById_English, voltage1, item.ViewItem.Name, item.ViewItem.DevAdr, (byte)Global.OPERATE_VOLTAGE);
 
                         DeviceCommunication_Message(s, true);
-                        item.ViewItem.AddInfoItem(new InfoItem(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE));
+                        item.ViewItem.AddToInformationItemList(new InfoItem(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE));
                     }
                     else if (voltage1 > 1 && voltage1 < Global.STEUERN_VOLTAGE) {
                         string s = String.Format(Message8ById_English, voltage1, item.ViewItem.Name, item.ViewItem.DevAdr, (byte)Global.OPERATE_VOLTAGE, (byte)Global.STEUERN_VOLTAGE);
 
                         DeviceCommunication_Message(s, true);
-                        item.ViewItem.AddInfoItem(new InfoItem(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE));
+                        item.ViewItem.AddToInformationItemList(new InfoItem(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE));
                     }
                     else {
                         DeviceCommunication_Message(string.Format(ModbusCommand.M_Message9_ById_English, voltage1, item.ViewItem.Name, item.ViewItem.DevAdr));
@@ -52,13 +52,13 @@ namespace System4000.ServiceCommands {
                             string s = String.Format("Voltage1 {0} l1{2} l2{3}  it seems that phase #{2} has no Voltage ", voltage1, voltage2, item.ViewItem.Name, item.ViewItem.DevAdr, 182.0);
 
                             DeviceCommunication_Message(s, true);
-                            item.ViewItem.AddInfoItem(new InfoItem(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE));
+                            item.ViewItem.AddToInformationItemList(new InfoItem(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE));
                         }
                         else if (voltage1 > voltage3 + 5 || voltage1 < voltage3 - 5 || voltage3 < 234) {
                             string s = String.Format("Voltage1 {0} l1{2} l3{3}  it seems that phase #{2} has no Voltage ", voltage1, voltage3, item.ViewItem.Name, item.ViewItem.DevAdr, 182.0);
 
                             DeviceCommunication_Message(s, true);
-                            item.ViewItem.AddInfoItem(new InfoItem(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE));
+                            item.ViewItem.AddToInformationItemList(new InfoItem(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE));
                         }
                     }
 
