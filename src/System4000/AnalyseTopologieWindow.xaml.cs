@@ -332,9 +332,9 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			List<Link> list = new List<Link>();
 			// Collects all dual links of the item, whether marked okay or not, plus its okay
 			// serial links. Items without such links are skipped.
-			GlobalViewItem.IsSetLinkFlag(current.Linker, LinkerTypEnum.Dual, list, _bOkay: true);
-			GlobalViewItem.IsSetLinkFlag(current.Linker, LinkerTypEnum.Dual, list, _bOkay: false);
-			GlobalViewItem.IsSetLinkFlag(current.Linker, LinkerTypEnum.Sio, list, _bOkay: true);
+			GlobalViewItem.IsSetLinkFlag(current.LinkerList, LinkerTypEnum.Dual, list, _bOkay: true);
+			GlobalViewItem.IsSetLinkFlag(current.LinkerList, LinkerTypEnum.Dual, list, _bOkay: false);
+			GlobalViewItem.IsSetLinkFlag(current.LinkerList, LinkerTypEnum.Sio, list, _bOkay: true);
 			if (!list.Any())
 			{
 				continue;

@@ -299,7 +299,7 @@ namespace System4000.ServiceCommands {
         /// </summary>
         private static List<Linker> FilterLinkers(GlobalViewItem _gvi, LinkerTypEnum linkertyp) {
 
-            return _gvi.Linkers.Where(linker => linker.Linkertype == linkertyp).ToList();
+            return _gvi.LinkerList.Where(linker => linker.Linkertype == linkertyp).ToList();
         }
 
 
@@ -309,7 +309,7 @@ namespace System4000.ServiceCommands {
         /// </summary>
         private static List<Linker> FilterLinkersByRange(GlobalViewItem _gvi, LinkerTypEnum linkertyp, LinkerTypEnum linkertyp2) {
 
-            return _gvi.Linkers.Where(linker => linker.Linkertype == linkertyp || linker.Linkertype == linkertyp2).ToList();
+            return _gvi.LinkerList.Where(linker => linker.Linkertype == linkertyp || linker.Linkertype == linkertyp2).ToList();
         }
 
 

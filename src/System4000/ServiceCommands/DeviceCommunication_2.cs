@@ -65,12 +65,12 @@ namespace System4000.ServiceCommands {
                     if (m_StandAloneDevice == true) {
                         // Outputs take the voltage of the phase they are wired to; outputs on
                         // other phases are left unchanged.
-                        item.ViewItem.Linkers.Where(X => X.Phase == 2).ToList().ForEach(delegate (Linker f) {
+                        item.ViewItem.LinkerList.Where(X => X.Phase == 2).ToList().ForEach(delegate (Linker f) {
                             f.SetVoltage(voltage2);
                             if (f.aggState == LinkerState.OFF_ON) DeviceCommunication_Message(string.Format(ModbusCommand.M_Message10_ById_English, f.PortNr, f.Device.Name, item.ViewItem.DevAdr));
                         });
 
-                        item.ViewItem.Linkers.Where(X => X.Phase == 3).ToList().ForEach(delegate (Linker f) {
+                        item.ViewItem.LinkerList.Where(X => X.Phase == 3).ToList().ForEach(delegate (Linker f) {
                             f.SetVoltage(voltage3);
                             if (f.aggState == LinkerState.OFF_ON) DeviceCommunication_Message(string.Format(ModbusCommand.M_Message11_ById_English, f.PortNr, f.Device.Name, item.ViewItem.DevAdr));
                         });
