@@ -285,11 +285,11 @@ namespace System4000.ServiceCommands {
             if (link != Link.defaultit) {
                 // The result text names the components on the source and sink sides of the new
                 // link, joined by "<->".
-                _info = System.Zentrale.CommandStructures.GetkompNrZeitFromGVI(System.Zentrale.CommandStructures.GetGVIFromLinker(link.SourceLinker)) + "<->" +
+                _info = System.Zentrale.CommandStructures.GetkompNrZeitFromGVI(System.Zentrale.CommandStructures.GetGVIFromLinker(link.Begin)) + "<->" +
 
-                                 System.Zentrale.CommandStructures.GetkompNrZeitFromGVI(System.Zentrale.CommandStructures.GetGVIFromLinker(link.SinkLinker));
+                                 System.Zentrale.CommandStructures.GetkompNrZeitFromGVI(System.Zentrale.CommandStructures.GetGVIFromLinker(link.End));
                 // Only the source side's item is handed to the mimic redraw.
-                System.Zentrale.CommandStructures.coordinationWithMimicsRedraw(System.Zentrale.CommandStructures.GetGVIFromLinker(link.SourceLinker));
+                System.Zentrale.CommandStructures.coordinationWithMimicsRedraw(System.Zentrale.CommandStructures.GetGVIFromLinker(link.Begin));
             }
         }
 
@@ -299,7 +299,7 @@ namespace System4000.ServiceCommands {
         /// </summary>
         private static List<Linker> FilterLinkers(GlobalViewItem _gvi, LinkerTypEnum linkertyp) {
 
-            return _gvi.LinkerList.Where(linker => linker.Linkertype == linkertyp).ToList();
+            return _gvi.LinkerList.Where(linker => linker.LinkerTyp == linkertyp).ToList();
         }
 
 
@@ -309,7 +309,7 @@ namespace System4000.ServiceCommands {
         /// </summary>
         private static List<Linker> FilterLinkersByRange(GlobalViewItem _gvi, LinkerTypEnum linkertyp, LinkerTypEnum linkertyp2) {
 
-            return _gvi.LinkerList.Where(linker => linker.Linkertype == linkertyp || linker.Linkertype == linkertyp2).ToList();
+            return _gvi.LinkerList.Where(linker => linker.LinkerTyp == linkertyp || linker.LinkerTyp == linkertyp2).ToList();
         }
 
 
