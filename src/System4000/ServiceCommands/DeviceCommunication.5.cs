@@ -64,7 +64,7 @@ namespace System4000.ServiceCommands {
                 List<Linker> liste1, liste2;
                 // Which linker type is used on each end depends on the element types of both
                 // items; pairs not listed in either switch draw nothing.
-                switch (System.Zentrale.CommandStructures.GetElementType(item1)) {
+                switch (item1.TypeIDExtern) {
                 case GlobalViewItem.ElementType.DG_LRM_BMK:
                 case GlobalViewItem.ElementType.DG_LDM_BMK:
                 case GlobalViewItem.ElementType.DG_QUADANOR_SPK:
@@ -73,7 +73,7 @@ namespace System4000.ServiceCommands {
                 case GlobalViewItem.ElementType.Unknown:
                 case GlobalViewItem.ElementType.TP_2E:
                 case GlobalViewItem.ElementType.KTM_2E:
-                    switch (System.Zentrale.CommandStructures.GetElementType(item2)) {
+                    switch (item2.TypeIDExtern) {
                     case GlobalViewItem.ElementType.DG_LRM_BMK:
                     case GlobalViewItem.ElementType.DG_LDM_BMK:
                     case GlobalViewItem.ElementType.DG_QUADANOR_SPK:
@@ -240,7 +240,7 @@ namespace System4000.ServiceCommands {
                 case GlobalViewItem.ElementType.KTMS_1E:
                 case GlobalViewItem.ElementType.MERU:
                 case GlobalViewItem.ElementType.DG_VBU_1E:
-                    switch (System.Zentrale.CommandStructures.GetElementType(item2)) {
+                    switch (item2.TypeIDExtern) {
                     case GlobalViewItem.ElementType.DG_LRM_BMK:
                     case GlobalViewItem.ElementType.DG_LDM_BMK:
                     case GlobalViewItem.ElementType.DG_QUADANOR_SPK:
@@ -278,7 +278,7 @@ namespace System4000.ServiceCommands {
 
 
             } else {
-                _info = System.Zentrale.CommandStructures.Language.ItemList[142646];
+                _info = Singletons.ResourceStrings.Get(142646);
             }
             // Only a link that was actually drawn produces component text and a mimic redraw; an
             // early return above skips both.
