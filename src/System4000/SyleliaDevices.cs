@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using SYLELIA.HID_Usb;
 using System4000.Properties;
+using Singletons;
 
 namespace System4000
 {
@@ -152,9 +153,53 @@ namespace System4000
         {
             if (!IsSylelia_Known(_productId, _vendorId) || !HID_Stream.IsAttached(new HID_DeviceID(_productId, _vendorId)))
             {
+                CloseMaster(_productId, _vendorId);
                 return DeviceTyp.NONE;
             }
+            OpenMaster(new HID_DeviceID(_productId, _vendorId));
             return GetDeviceType(_productId, _vendorId);
+        }
+
+        private static bool IsHeldDevice(string _productId, string _vendorId)
+        {
+            HID_Stream stream = HidStreamHolder.HidStream;
+            return stream != null && stream.DeviceId.AdapterTyp == _productId && stream.DeviceId.DevID == _vendorId;
+        }
+
+        /// <summary>
+        /// The device found gets the program's master on its HID stream (held in MasterHost and
+        /// HidStreamHolder); the one already held stays.
+        /// </summary>
+        private static void OpenMaster(HID_DeviceID _deviceId)
+        {
+            if (IsHeldDevice(_deviceId.AdapterTyp, _deviceId.DevID) && MasterHost.Master != null)
+            {
+                return;
+            }
+            CloseMaster(null, null);
+            HID_Stream stream = HID_Stream.Open(_deviceId);
+            HidStreamHolder.HidStream = stream;
+            if (stream != null)
+            {
+                MasterHost.Master = new SOLRETEC.SOLRETEC_Master(stream, null);
+            }
+        }
+
+        /// <summary>
+        /// The master and stream of the device held go when it is gone (ids null: whatever is held).
+        /// </summary>
+        private static void CloseMaster(string _productId, string _vendorId)
+        {
+            if (HidStreamHolder.HidStream == null || (_productId != null && !IsHeldDevice(_productId, _vendorId)))
+            {
+                return;
+            }
+            if (MasterHost.Master != null)
+            {
+                MasterHost.Master.Dispose();
+            }
+            HidStreamHolder.HidStream.Dispose();
+            HidStreamHolder.HidStream = null;
         }
 
         /// <summary>
