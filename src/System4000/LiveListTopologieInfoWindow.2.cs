@@ -35,6 +35,14 @@ public partial class LiveListTopologieInfoWindow
 		OtherAdvancedShowLifeList(finished: false);
 	}
 
+	/// <summary>
+	/// End of the live list's enabling: the live list is checked again.
+	/// </summary>
+	private void LifeListValid(object sender, EventArgs e)
+	{
+		LifeListValid();
+	}
+
 	private void btCancel_Click(object sender, RoutedEventArgs e)
 	{
 		OtherAdvancedShowLifeList(finished: false);
