@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using SOLRETEC;
+using SOLRETEC.FileOperations;
 using Stubs.SolretecDevice;
 using System4000;
 using System4000.ServiceCommands;
@@ -92,6 +93,29 @@ namespace Prog4000.Tests
             Assert.Equal(0x7200ADC1u, BitConverter.ToUInt32(dual.CmdAnswer, 0));
             Assert.Equal(DeviceAddress, dual.CmdAnswer[12]);
             Assert.Equal(m_device.DeviceState, state.CmdAnswer);
+        }
+
+        [Fact]
+        public void FirmwareUpdate_TheRecordsOfAFirmwareFileAreWrittenToTheDevice()
+        {
+            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
+            byte[] firmware = Enumerable.Range(0, 300).Select(i => (byte)(i * 3 + 1)).ToArray();
+            string file = Path.GetTempFileName();
+            try
+            {
+                SOLRETEC_Files.SaveFile(file, SOLRETEC_FirmwareFileBuilder.ConvertToSOLRETEC(firmware, 64, 2, 256, 0, 0, DeviceAddress, 0, 0, false, false, false), SOLRETEC_FileType.DEFAULT);
+                List<SOLRETEC_Record> records = SOLRETEC_Files.ReadFile(file);
+
+                SOLRETECDataSender writer = Run(end => new SOLRETECDataSender(DeviceAddress, SOLRETECTask.c_EMEMWaitTime, end, "Firmware-Update", records, SOLRETECTask.OperationMode.Bootloader, true, true));
+
+                Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, writer.Result);
+                Assert.Equal(firmware, m_device.Image.Take(firmware.Length).ToArray());
+                Assert.Equal(0u, m_device.JumpedTo);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]
