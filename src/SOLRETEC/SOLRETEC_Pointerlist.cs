@@ -30,6 +30,14 @@ namespace SOLRETEC
         }
 
         /// <summary>
+        /// The pointer list as the device sent it.
+        /// </summary>
+        public byte[] PointerlistBytes
+        {
+            get { return receivedPointerlist; }
+        }
+
+        /// <summary>
         /// Convert two consecutive bytes to ushort
         /// </summary>
         /// <param name="highByte">byte that will become the high byte</param>
