@@ -13,14 +13,14 @@ namespace System4000.ServiceCommands
 		/// </summary>
 		private void OnRefreshTick(object sender, EventArgs e)
 		{
-			DisplaySize = (Size)sender;
+			GlobalViewSize = (Size)sender;
 
 			// Only adjusts when the view scale differs from the stored status scale by more than
 			// 0.01, so a scale that already matches is left alone.
 			if (Math.Abs(DordaniaDial.AktualStatusInfo.FloorPlanScale - globalView.FloorPlanScale) > 0.01)
 			{
-				while ((this.RenderSize.Width * globalView.FloorPlanScale) > globalView.ViewportSize.Width
-					|| (this.RenderSize.Height * globalView.FloorPlanScale) > globalView.ViewportSize.Height)
+				while ((GlobalViewSize.Width * globalView.FloorPlanScale) > globalView.ViewportSize.Width
+					|| (GlobalViewSize.Height * globalView.FloorPlanScale) > globalView.ViewportSize.Height)
 				{
 					globalView.FloorPlanScale = globalView.FloorPlanScale - 0.05;
 
