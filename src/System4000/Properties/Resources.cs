@@ -66,5 +66,10 @@ namespace System4000.Properties
         public static string ShowPinCode => ResourceManager.GetString("ShowPinCode", Culture);
         public static string ShowPressControl => ResourceManager.GetString("ShowPressControl", Culture);
         public static string ShowZentraleControl => ResourceManager.GetString("ShowZentraleControl", Culture);
+        public static string errorLifeListStart => ResourceManager.GetString("errorLifeListStart", Culture);
+        public static string errorLifeListValid => ResourceManager.GetString("errorLifeListValid", Culture);
+        public static string b3LifeListInfo => ResourceManager.GetString("b3LifeListInfo", Culture);
+        public static string connectionErrorRemoveDevices => ResourceManager.GetString("connectionErrorRemoveDevices", Culture);
+        public static string removeDevice => ResourceManager.GetString("removeDevice", Culture);
     }
 }
