@@ -154,6 +154,24 @@ namespace System4000
         /// </summary>
         public SyleliaDevices.DeviceTyp ActHIDDevice => SyleliaDevices.IsConnected(hidDeviceId.AdapterTyp, hidDeviceId.DevID);
 
+        /// <summary>
+        /// The USB device the program talks to: the one held, else the first known one plugged in.
+        /// </summary>
+        private static HID_DeviceID hidDeviceId
+        {
+            get
+            {
+                if (Singletons.Holder0562.DeviceId == null || !HID_Stream.IsAttached(Singletons.Holder0562.DeviceId))
+                    Singletons.Holder0562.DeviceId = SyleliaDevices.FindAttachedDevice();
+                return Singletons.Holder0562.DeviceId;
+            }
+        }
+
+        /// <summary>
+        /// Raised when the program has checked whether PC and device are connected.
+        /// </summary>
+        public static event EventHandler CheckIfDeviceConnectEvent;
+
         #region GenerateQUAVIDEX
 
         /// <summary>

@@ -160,6 +160,15 @@ namespace System4000
             return GetDeviceType(_productId, _vendorId);
         }
 
+        /// <summary>
+        /// The ids of the first known device plugged in; empty ids when there is none.
+        /// </summary>
+        public static HID_DeviceID FindAttachedDevice()
+        {
+            DeviceRecord found = Devices.FirstOrDefault((DeviceRecord device) => device.ProductId != "" && device.VendorId != "" && HID_Stream.IsAttached(new HID_DeviceID(device.ProductId, device.VendorId)));
+            return found == null ? new HID_DeviceID("", "") : new HID_DeviceID(found.ProductId, found.VendorId);
+        }
+
         private static bool IsHeldDevice(string _productId, string _vendorId)
         {
             HID_Stream stream = HidStreamHolder.HidStream;
