@@ -383,7 +383,7 @@ namespace System4000
         }
 
         /// <summary>
-        /// Returns null when no record has the type, or when GviBoxItem.Instances holds no box with
+        /// Returns null when no record has the type, or when the box list holds no box with
         /// the record's view type. For DeviceTyp.NONE the view type comes from index 3.
         /// </summary>
         public static GviBoxItem GetViewTyp(DeviceTyp _DEVICETYPE)
@@ -391,7 +391,7 @@ namespace System4000
             DeviceRecord found = Devices.FirstOrDefault((DeviceRecord device) => device.DeviceType == _DEVICETYPE);
             if (found != null)
             {
-                return GviBoxItem.Instances.FirstOrDefault((GviBoxItem box) => box.ElementType == found.ViewTyp);
+                return GviBoxItemClass.getInstance().gviBoxItemList.FirstOrDefault((GviBoxItem box) => box.GetGlobalViewItemTyp() == found.ViewTyp);
             }
             return null;
         }
