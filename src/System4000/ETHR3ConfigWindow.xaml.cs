@@ -170,7 +170,7 @@ namespace System4000 {
         /// disconnect, the cached info is dropped and the view is cleared.
         /// </summary>
         private async void GlobalViewHelpClass_CheckIfDeviceConnectEvent(object sender, EventArgs e) {
-            if (e is ConnectedDeviceInfo _info) {
+            if (e is Connected_Device_Info _info) {
                 if (_info.IsConnected) { // = Device wurde (wieder) angeschlossen
                     isReloading = true;
                     CommandManager.InvalidateRequerySuggested();

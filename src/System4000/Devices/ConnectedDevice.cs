@@ -1,5 +1,4 @@
 using System;
-using SOLRETEC;
 
 namespace System4000.Devices
 {
@@ -8,23 +7,11 @@ namespace System4000.Devices
     /// </summary>
     public class ConnectedDevice
     {
-        public class ConnectedDeviceInfo : EventArgs
-        {
-            public bool IsConnect { get; set; }
-            public bool IsBootloader { get; set; }
-            public byte DevAdr { get; set; }
-            public GlobalViewHelpClass.SCMD_GETSERIAL T_SCMD_GetSerial { get; set; }
-            public ServiceCommands.APP_OR_BOOT Operation { get; set; }
-            public SOLRETEC_Pointerlist PointerList { get; set; }
-            public uint[] Features { get; set; }
-            public AnalyseTopologieWindow.DeviceState_t DeviceState { get; set; }
-            public GlobalViewItem.ElementType ElementTyp { get; set; }
-        }
         /// <summary>
         /// Replaced as a whole by SetConnectedDevice; handlers of the event read the new value
         /// here.
         /// </summary>
-        public ConnectedDeviceInfo ActConnectedDevice;
+        public Connected_Device_Info ActConnectedDevice;
 
 
 
@@ -39,9 +26,9 @@ namespace System4000.Devices
         /// Static, so subscribers need no reference to the instance, and subscriptions last for the
         /// life of the process.
         /// </summary>
-        public static event EventHandler<ConnectedDeviceInfo> ConnectedDeviceEvent;
+        public static event EventHandler<Connected_Device_Info> ConnectedDeviceEvent;
 
-        public void OnConnectedDeviceEvent(ConnectedDeviceInfo e)
+        public void OnConnectedDeviceEvent(Connected_Device_Info e)
         {
             // Copying the delegate first means a handler removed on another thread between the
             // check and the call cannot leave a null to invoke.
@@ -50,7 +37,7 @@ namespace System4000.Devices
                 Handler(this, e);
         }
 
-        public void SetConnectedDevice(ConnectedDeviceInfo connectedDeviceInfo)
+        public void SetConnectedDevice(Connected_Device_Info connectedDeviceInfo)
         {
             // Stored before the event is raised, so handlers that read ActConnectedDevice see the
             // new device.
