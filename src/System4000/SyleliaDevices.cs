@@ -177,7 +177,7 @@ namespace System4000
 
         /// <summary>
         /// The device found gets the program's master on its HID stream (held in MasterHost and
-        /// HidStreamHolder); the one already held stays.
+        /// HidStreamHolder) and is the connected device; the one already held stays.
         /// </summary>
         private static void OpenMaster(HID_DeviceID _deviceId)
         {
@@ -191,6 +191,7 @@ namespace System4000
             if (stream != null)
             {
                 MasterHost.Master = new SOLRETEC.SOLRETEC_Master(stream, null);
+                Devices.ConnectedDevice.Instance.SetConnectedDevice(new Connected_Device_Info { IsConnect = true, ElementTyp = GetElementType(_deviceId.AdapterTyp, _deviceId.DevID) });
             }
         }
 
@@ -209,6 +210,7 @@ namespace System4000
             }
             HidStreamHolder.HidStream.Dispose();
             HidStreamHolder.HidStream = null;
+            Devices.ConnectedDevice.Instance.SetConnectedDevice(new Connected_Device_Info { IsConnect = false });
         }
 
         /// <summary>
