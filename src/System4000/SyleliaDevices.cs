@@ -191,7 +191,7 @@ namespace System4000
             if (stream != null)
             {
                 MasterHost.Master = new SOLRETEC.SOLRETEC_Master(stream, null);
-                Devices.ConnectedDevice.Instance.SetConnectedDevice(new Connected_Device_Info { IsConnect = true, ElementTyp = GetElementType(_deviceId.AdapterTyp, _deviceId.DevID) });
+                global::System4000.Devices.ConnectedDevice.Instance.SetConnectedDevice(new Connected_Device_Info { IsConnect = true, ElementTyp = GetElementType(_deviceId.AdapterTyp, _deviceId.DevID) });
             }
         }
 
@@ -210,7 +210,7 @@ namespace System4000
             }
             HidStreamHolder.HidStream.Dispose();
             HidStreamHolder.HidStream = null;
-            Devices.ConnectedDevice.Instance.SetConnectedDevice(new Connected_Device_Info { IsConnect = false });
+            global::System4000.Devices.ConnectedDevice.Instance.SetConnectedDevice(new Connected_Device_Info { IsConnect = false });
         }
 
         /// <summary>
