@@ -28,8 +28,9 @@ namespace System4000.ServiceCommands
         }
 
         /// <summary>
-        /// Stops the scan: the timers, the run flag and the busy state. With _refreshView the
-        /// view shows the devices found.
+        /// Stops the scan: the timers, the run flag and the busy state. A scan that succeeded
+        /// hands the voltages it measured to the devices found; with _refreshView the view shows
+        /// them.
         /// </summary>
         internal void EndScan(bool _success, bool _refreshView)
         {
@@ -39,6 +40,8 @@ namespace System4000.ServiceCommands
             generateViewItemTimer.Stop();
             SC_Help.In().run = false;
             IsBusy = false;
+            if (_success)
+                ProcessViewItems();
             if (_refreshView && globalView != null)
                 globalView.InvalidateVisual();
             CommandManagerRequery();
