@@ -11,8 +11,8 @@ namespace System4000.ServiceCommands {
     public partial class DeviceCommunication {
 
         public static void GenerateLink(LinkTyp _linkTyp, GlobalViewItem _item, out string _info) {
-            GlobalViewItem item1 = GlobalViewItem.defaultit;
-            GlobalViewItem item2 = GlobalViewItem.defaultit;
+            GlobalViewItem item1 = null;
+            GlobalViewItem item2 = null;
             _info = "";
 
             switch (_linkTyp) {
@@ -57,7 +57,7 @@ namespace System4000.ServiceCommands {
                     }
                     break;
             }
-            Link link = Link.defaultit;
+            Link link = null;
             // Linking an item to itself is refused and reported with a text from the language list
             // instead of a link.
             if (item1 != item2) {
@@ -282,7 +282,7 @@ namespace System4000.ServiceCommands {
             }
             // Only a link that was actually drawn produces component text and a mimic redraw; an
             // early return above skips both.
-            if (link != Link.defaultit) {
+            if (link != null) {
                 // The result text names the components on the source and sink sides of the new
                 // link, joined by "<->".
                 _info = System.Zentrale.CommandStructures.GetkompNrZeitFromGVI(System.Zentrale.CommandStructures.GetGVIFromLinker(link.Begin)) + "<->" +
