@@ -332,9 +332,9 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			List<Link> list = new List<Link>();
 			// Collects all dual links of the item, whether marked okay or not, plus its okay
 			// serial links. Items without such links are skipped.
-			GlobalViewItem.IsSetLinkFlag(current.Linker, LinkerTypEnum.Dual, list, _bOkay: true);
-			GlobalViewItem.IsSetLinkFlag(current.Linker, LinkerTypEnum.Dual, list, _bOkay: false);
-			GlobalViewItem.IsSetLinkFlag(current.Linker, LinkerTypEnum.Sio, list, _bOkay: true);
+			GlobalViewItem.IsSetLinkFlag(current.LinkerList, LinkerTypEnum.Dual, list, _bOkay: true);
+			GlobalViewItem.IsSetLinkFlag(current.LinkerList, LinkerTypEnum.Dual, list, _bOkay: false);
+			GlobalViewItem.IsSetLinkFlag(current.LinkerList, LinkerTypEnum.Sio, list, _bOkay: true);
 			if (!list.Any())
 			{
 				continue;
@@ -356,31 +356,31 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 	private static void ColorItem(string _logString, GlobalViewItem _el, Link _le)
 	{
 		_el.Opacity = 1.0;
-		_el.LstLogItems.Add(Log.InitLogItem(_logString, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+		_el.InformationItemList.Add(new InfoItem(_logString, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 		_le.Opacity = 1.0;
 		_le.StrokeDashArray = new DoubleCollection(Link.c_DOT_AND_DASHED_LINE);
-		_le.StrokeThickness = Link.c_StrokeThickness_L;
+		_le.StrokeThicknessAnalyse = Link.c_StrokeThickness_L;
 		// The ring error and its log entry are added only to a link that has no error yet, so one
 		// link is never logged twice.
-		if (!_le.Errors.Any())
+		if (!_le.LinkErrorList.Any())
 		{
-			_le.Errors.Add(Link.LinkErrors.e_Error_Ring);
-			_le.LstLogItems.Add(Log.InitLogItem(_logString, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+			_le.LinkErrorList.Add(Link.LinkErrors.e_Error_Ring);
+			_le.InformationItemList.Add(new InfoItem(_logString, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			UpdateAnalyseLog(_logString);
 		}
 	}
 
 	public static void UpdateOpacity()
 	{
-		foreach (Link current in GlobalView.GetInstance().Children.OfType<Link>().ToList())
+		foreach (Link current in MainWindow.Instance.Items.OfType<Link>().ToList())
 		{
 			// Assigning each property to itself re-runs its setter, which refreshes the link's
 			// drawing after opacity changes.
-			current.IsSelected = current.IsSelected;
+			current.IsSelect = current.IsSelect;
 			current.IsHighlighted = current.IsHighlighted;
 			current.IsHoveredOver = current.IsHoveredOver;
 		}
-		foreach (GlobalViewItem current2 in GlobalView.GetInstance().Children.OfType<GlobalViewItem>().ToList())
+		foreach (GlobalViewItem current2 in MainWindow.Instance.Items.OfType<GlobalViewItem>().ToList())
 		{
 			// Same refresh trick for devices: the setter reapplies the current opacity.
 			current2.Opacity = current2.Opacity;
@@ -393,14 +393,14 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		{
 			// Each error kind is recorded and logged once per link. The styling is reapplied on
 			// every call, though.
-			bool flag = !current.Errors.Any() || !current.Errors.Contains(_error);
+			bool flag = !current.LinkErrorList.Any() || !current.LinkErrorList.Contains(_error);
 			current.Opacity = 1.0;
 			current.StrokeDashArray = new DoubleCollection(Link.c_DOT_AND_DASHED_LINE);
-			current.StrokeThickness = Link.c_StrokeThickness_L;
+			current.StrokeThicknessAnalyse = Link.c_StrokeThickness_L;
 			if (flag)
 			{
-				current.Errors.Add(_error);
-				current.LstLogItems.Add(Log.InitLogItem(_info, _errorLevel, InfoItem.InfoElement_Enum.Analyse));
+				current.LinkErrorList.Add(_error);
+				current.InformationItemList.Add(new InfoItem(_info, _errorLevel, InfoItem.InfoElement_Enum.Analyse));
 				UpdateAnalyseLog(_info);
 			}
 		}
@@ -417,7 +417,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		cancelButton.Visibility = Visibility.Hidden;
 		progressBar.IsIndeterminate = false;
 		// Clears the global running flag so the main window accepts a new analysis.
-		GlobalView.GetInstance().IsAnalyseRunning = false;
+		MainWindow.Instance.IsAnalyseRunning = false;
 		if (_closeWindow)
 		{
 			Close();
@@ -427,7 +427,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 	public void EvaluatQUADANORState(QUADANORState_t _quadanorState, GlobalViewItem _item)
 	{
 		string @string = MyResources.GetString("strAnalyse_Device") + MyResources.GetString("strQUADANOR");
-		byte address = _item.Id;
+		byte address = _item.DevAdr;
 		string str = address.ToString();
 		InfoString = @string + str;
 		UpdateAnalyseLog(@string.PadRight(c_LogDistance) + str);
@@ -451,10 +451,10 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// true from a previous run is cleared. The other flags are only ever set, never
 				// reset here.
 				_item.UB_Error = true;
-				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_UB_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_UB_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				GlobalView.GetInstance().RootItem.LstLogItems.Add(Log.InitLogItem(logText + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				MainWindow.Instance.RootItem.InformationItemList.Add(new InfoItem(logText + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -464,7 +464,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_DualRing");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_DUAL_ERR))
 			{
-				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_DUAL_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_DUAL_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -475,10 +475,10 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR))
 			{
 				_item.Conflict_Error = true;
-				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText2 = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				GlobalView.GetInstance().RootItem.LstLogItems.Add(Log.InitLogItem(logText2 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				MainWindow.Instance.RootItem.InformationItemList.Add(new InfoItem(logText2 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -488,7 +488,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_ExtSio");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_EXTSIO_ERR))
 			{
-				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_EXTSIO_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_EXTSIO_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -502,7 +502,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// error flags.
 				_item.FBF_Error = true;
 				_item.FBAComm_Error = true;
-				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FBFCOM_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FBFCOM_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -513,7 +513,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_FEAT_NETZ_ERR))
 			{
 				_item.VarNetz_Error = true;
-				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_NETZ_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_NETZ_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -526,7 +526,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				// The Varisys feature error sets the same VarNetz_Error flag as the network
 				// analysis error.
 				_item.VarNetz_Error = true;
-				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VAR_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VAR_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -536,7 +536,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Feature_DIP");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_HWID_ERR))
 			{
-				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_HWID_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_HWID_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -546,8 +546,8 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Feature_Digi");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_DIGIME_ERR))
 			{
-				string digiText = string.Format(MyResources.GetString("strSystemErr_Feature_Digi"), _item.Id, _item.Name);
-				GlobalView.GetInstance().RootItem.LstLogItems.Add(Log.InitLogItem(digiText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				string digiText = string.Format(MyResources.GetString("strSystemErr_Feature_Digi"), _item.DevAdr, _item.Name);
+				MainWindow.Instance.RootItem.InformationItemList.Add(new InfoItem(digiText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -557,7 +557,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Feature_Vendor");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_FEAT_VENDOR_ERR))
 			{
-				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VENDOR_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_FEAT_VENDOR_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -567,7 +567,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_WelvirelProc");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_IMTPROC_ERR))
 			{
-				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_IMTPROC_ERR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_IMTPROC_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -577,15 +577,15 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strInfo_DualNutzung");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_DUAL))
 			{
-				string dualText = string.Format(MyResources.GetString("strInfo_DualNutzung_Detail"), _item.Id, _item.Name);
-				GlobalViewItem rootItem = GlobalView.GetInstance().RootItem;
+				string dualText = string.Format(MyResources.GetString("strInfo_DualNutzung_Detail"), _item.DevAdr, _item.Name);
+				GlobalViewItem rootItem = MainWindow.Instance.RootItem;
 				// The dual use notice is tagged with the device address, so the root log entry can
 				// be traced back to this panel.
-				InfoItem infoItem = Log.InitLogItem(dualText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_DUAL);
-				infoItem.DeviceId = _item.Id;
+				InfoItem infoItem = new InfoItem(dualText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_DUAL);
+				infoItem.DeviceId = _item.DevAdr;
 				rootItem.AddToInformationItemList(infoItem);
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
-				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, InfoItem.CodeType_Enum.QUADANOR));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, InfoItem.CodeType_Enum.QUADANOR));
 				_item.IsInDualMode = true;
 			}
 			else
@@ -596,10 +596,10 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strInfo_Wartung");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_WARTUNG))
 			{
-				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_WARTUNG));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_WARTUNG));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText3 = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				GlobalView.GetInstance().RootItem.LstLogItems.Add(Log.InitLogItem(logText3 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				MainWindow.Instance.RootItem.InformationItemList.Add(new InfoItem(logText3 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -608,7 +608,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			text = MyResources.GetString("strSystem_Kaltstart");
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_KALTSTART))
 			{
-				_item.AddToInformationItemList(Log.InitLogItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_KALTSTART));
+				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_KALTSTART));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -618,7 +618,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		}
 		else
 		{
-			UpdateAnalyseLog(string.Format(MyResources.GetString("strUnknownStatus"), _quadanorState.State, _item.Id));
+			UpdateAnalyseLog(string.Format(MyResources.GetString("strUnknownStatus"), _quadanorState.State, _item.DevAdr));
 		}
 	}
 
@@ -710,15 +710,15 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		m_LiveListClean = m_LiveList.Where((byte _p) => _p > 0).ToList();
 		// The first device is skipped here because its state is requested separately through
 		// FirstDeviceStateHandler.
-		foreach (byte device in _dualAlveTroe.pucLiveList.Where((byte _p1) => _p1 != 0 && _p1 != m_FirstGeraet.Id))
+		foreach (byte device in _dualAlveTroe.pucLiveList.Where((byte _p1) => _p1 != 0 && _p1 != m_FirstGeraet.DevAdr))
 		{
 			GetDeviceState(device);
 		}
 		// The control panel state is queried only when the first device has address 1, which is
 		// the address the QUADANOR request is sent to.
-		if (m_FirstGeraet.Id == 1)
+		if (m_FirstGeraet.DevAdr == 1)
 		{
-			ServiceCommandInvoker invoker = new ServiceCommandInvoker(1, GetQUADANORStateHandler, MyResources.GetString("msgBox_Abfragen_Text_12"), ServiceCommand.GetQUADANORState, null, true);
+			ServiceCommandInvoker invoker = new ServiceCommandInvoker(1, QUADANORStateHandler, MyResources.GetString("msgBox_Abfragen_Text_12"), ServiceCommand.GetQUADANORState, null, true);
 			m_SOLRETECTaskManager.AddTask(invoker);
 		}
 		foreach (byte device2 in _dualAlveTroe.pucLiveList.Where((byte _p2) => _p2 > 0))
@@ -762,12 +762,12 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		UB_Status.IsUBInProgress = true;
 		// Earlier analysis results are cleared and all links and devices are reset to their plain
 		// look before new errors are drawn.
-		GlobalView.GetInstance().RootItem.LstLogItems.Clear();
+		MainWindow.Instance.RootItem.InformationItemList.Clear();
 		Items.SetLines();
 		Link.SetAllStrokeDashed(Link.c_DASHED_LINE, false);
 		Link.SetAllStrokeThickness(Link.c_StrokeThickness_S, false);
 		Link.SetAllOpacity(1.0, false);
-		GlobalViewItem.SetAllOpacity(1.0, false);
+		GlobalViewItem.OpacityAllGlobalViewItems(1.0, false);
 		EventHandler ev = GetDualAlveTroeHandler;
 		UpdateAnalyseLog(MyResources.GetString("msgBox_Abfragen_Text_05"));
 		// Entry point of the request chain: the dual ring state of address 1 is read first, and
@@ -807,12 +807,12 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		if (flag)
 		{
 			UpdateAnalyseLog(MyResources.GetString("msgBox_Abfragen_Text_07"));
-			byte byDev = m_FirstGeraet.Id;
+			byte byDev = m_FirstGeraet.DevAdr;
 			EventHandler ev = FirstDeviceStateHandler;
 			string msg = MyResources.GetString("topo_Request_Data");
 			ServiceCommand svcCmd = ServiceCommand.GetDeviceState;
 			byte[] array = new byte[24 + 1];
-			array[24] = m_FirstGeraet.Id;
+			array[24] = m_FirstGeraet.DevAdr;
 			ServiceCommandInvoker invoker = new ServiceCommandInvoker(byDev, ev, msg, svcCmd, array, true);
 			m_SOLRETECTaskManager.AddTask(invoker);
 		}
@@ -825,7 +825,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 	private void QUADANORStateHandler(object sender, EventArgs e)
 	{
 		byte[] array = (sender as ServiceCommandInvoker).CmdAnswer;
-		InfoString = string.Format(MyResources.GetString("msgBox_Checkpoint_Text_10"), m_FirstGeraet.Id);
+		InfoString = string.Format(MyResources.GetString("msgBox_Checkpoint_Text_10"), m_FirstGeraet.DevAdr);
 		// GetQUADANORState follows the same inverted convention as GetDualAlveTroe: true means
 		// failure.
 		if (GetQUADANORState(array, out var _quadanorState, 1, out var _errorString))
@@ -840,7 +840,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			UpdateAnalyseLog(MyResources.GetString("msgBox_Abfragen_Text_13"));
 			// Order matters here: the QUADANOR state is evaluated first, then dual mode is queried. The
 			// dual mode handler then requests the first device's state.
-			ServiceCommandInvoker invoker = new ServiceCommandInvoker(m_FirstGeraet.Id, DualModeStateHandler, MyResources.GetString("msgBox_Abfragen_Text_08"), ServiceCommand.GetDualMode, null, true);
+			ServiceCommandInvoker invoker = new ServiceCommandInvoker(m_FirstGeraet.DevAdr, DualModeStateHandler, MyResources.GetString("msgBox_Abfragen_Text_08"), ServiceCommand.GetDualMode, null, true);
 			m_SOLRETECTaskManager.AddTask(invoker);
 		}
 	}
@@ -861,9 +861,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 
 	private void btCancel_Click(object sender, RoutedEventArgs e)
 	{
-		// The running task is cancelled first, then the queue, so nothing still queued starts
-		// after the current task stops.
-		m_SOLRETECTaskManager.CurrentTask.Cancel();
+		// The queue is dropped, so nothing still queued starts after the current task ends.
 		m_SOLRETECTaskManager.CancelAll();
 		m_WaitForLifeListValidTimer.Stop();
 		m_WaitAfterLifeListValidTimer.Stop();
@@ -908,8 +906,8 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 	private void LiveListHandler(object sender, EventArgs e)
 	{
 		byte[] cmdAnswer = (sender as ServiceCommandInvoker).CmdAnswer;
-		UpdateAnalyseLog(string.Format(MyResources.GetString("strWaitAnalyse_Done"), m_FirstGeraet.Id));
-		if (GetDualAlveTroe(cmdAnswer, out var _dualAlveTroe, m_FirstGeraet.Id, out var _errorString))
+		UpdateAnalyseLog(string.Format(MyResources.GetString("strWaitAnalyse_Done"), m_FirstGeraet.DevAdr));
+		if (GetDualAlveTroe(cmdAnswer, out var _dualAlveTroe, m_FirstGeraet.DevAdr, out var _errorString))
 		{
 			UpdateAnalyseLog(_errorString);
 			InfoString = _errorString;
@@ -918,7 +916,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		}
 		// The analysis relies on exactly one item with Id 0 in the view. If there is none or more
 		// than one, the configuration is treated as changed and the analysis stops.
-		List<GlobalViewItem> list = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.Id == 0).ToList();
+		List<GlobalViewItem> list = MainWindow.Instance.Items.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.DevAdr == 0).ToList();
 		if (list.Count == 1)
 		{
 			m_SecondGeraet = list.First();

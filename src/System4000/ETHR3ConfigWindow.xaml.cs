@@ -170,7 +170,7 @@ namespace System4000 {
         /// disconnect, the cached info is dropped and the view is cleared.
         /// </summary>
         private async void GlobalViewHelpClass_CheckIfDeviceConnectEvent(object sender, EventArgs e) {
-            if (e is ConnectedDeviceInfo _info) {
+            if (e is Connected_Device_Info _info) {
                 if (_info.IsConnected) { // = Device wurde (wieder) angeschlossen
                     isReloading = true;
                     CommandManager.InvalidateRequerySuggested();
@@ -310,7 +310,7 @@ namespace System4000 {
 
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
                 m_GlobalViewItem.ProductionNr, _handler, "CALROVAN - Get_DigiInfo() =>",
-                System4000.ServiceCommands.e_SCMD.SCMD_GET_ETHR_INFO, new byte[] { _sioNr }, true);
+                System4000.ServiceCommands.ServiceCommand.SCMD_GET_ETHR_INFO, new byte[] { _sioNr }, true);
             _solreTecTaskManager.AddTask(_sci);
         }
 
@@ -328,7 +328,7 @@ namespace System4000 {
             System.Diagnostics.Debug.WriteLine("CALROVAN SOLRETEC_START -> ");
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
                 m_GlobalViewItem.ProductionNr, _handler, "CALROVAN - InitCom() =>",
-                System4000.ServiceCommands.e_SCMD.SCMD_IBPSTARTCOMM, new byte[] { _sioNr }, true);
+                System4000.ServiceCommands.ServiceCommand.SCMD_IBPSTARTCOMM, new byte[] { _sioNr }, true);
             _solreTecTaskManager.AddTask(_sci);
         }
 
@@ -346,7 +346,7 @@ namespace System4000 {
             System.Diagnostics.Debug.WriteLine("CALROVAN SOLRETEC_STOPP -> ");
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
                 m_GlobalViewItem.ProductionNr, _handler, "CALROVAN - StopCom() =>",
-                System4000.ServiceCommands.e_SCMD.SCMD_IBPSTOPPCOMM, new byte[] { _sioNr }, true);
+                System4000.ServiceCommands.ServiceCommand.SCMD_IBPSTOPPCOMM, new byte[] { _sioNr }, true);
             _solreTecTaskManager.AddTask(_sci);
         }
 

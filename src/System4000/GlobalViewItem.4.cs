@@ -650,6 +650,17 @@ namespace System4000
         {
             return new Controls.WELVIRELImportExport(this);
         }
+
+        #region Topology analysis
+        // What the topology analysis finds on the device: its errors and its dual ring state.
+        public bool UB_Error { get; set; }
+        public bool Conflict_Error { get; set; }
+        public bool FBF_Error { get; set; }
+        public bool FBAComm_Error { get; set; }
+        public bool VarNetz_Error { get; set; }
+        public bool IsInDualMode { get; set; }
+        public AnalyseTopologieWindow.DualAlveTroe_t DualState { get; set; }
+        #endregion
     }
     #endregion
 }

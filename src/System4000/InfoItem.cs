@@ -54,6 +54,7 @@ namespace System4000
         public String Text { get; set; }
         public LevelState_Enum Level { get; set; }
         public int DevAdr { get; set; }
+        public byte DeviceId { get { return (byte)DevAdr; } set { DevAdr = value; } }
 
         private InfoElement_Enum infoTyp = InfoElement_Enum.NONE;
 
@@ -73,7 +74,9 @@ namespace System4000
             SONSTIGES_ELEMENT,
             LIVE_LIST_ELEMENT,
             DEVICE_ELEMENT,
-            Analyse
+            // A message of the topology analysis; the scan's message of a device.
+            Analyse,
+            DEVICE_MESSAGE = DEVICE_ELEMENT,
         }
 
         private AnalyseTopologieWindow.QUADANORState_Enum quadanorState = AnalyseTopologieWindow.QUADANORState_Enum.NONE;
@@ -121,7 +124,9 @@ namespace System4000
             LEVEL1,
             LEVEL2,
             LEVEL3,
-            Error
+            // The analysis' errors; the scan's messages of a device.
+            Error = LEVEL3,
+            DEVICE_MESSAGE,
         }
         /// <summary>
         /// Members count up from NONE = 0, so TRENNERZU_ERROR = 1 and MERGE_CODE_TABLE = 10.
@@ -142,6 +147,8 @@ namespace System4000
             MERGE_CODE_TABLE,
             Warning,
             OK,
+            QUADANOR,
+            MISC_CODE,
         }
 
         private CodeType_Enum codeType = CodeType_Enum.NONE;

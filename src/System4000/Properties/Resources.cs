@@ -73,5 +73,10 @@ namespace System4000.Properties
         public static string RegelName => ResourceManager.GetString("RegelName", Culture);
         public static string Empfänger => ResourceManager.GetString("Empfänger", Culture);
         public static string EmpfängerGruppe => ResourceManager.GetString("EmpfängerGruppe", Culture);
+        public static string errorLifeListStart => ResourceManager.GetString("errorLifeListStart", Culture);
+        public static string errorLifeListValid => ResourceManager.GetString("errorLifeListValid", Culture);
+        public static string b3LifeListInfo => ResourceManager.GetString("b3LifeListInfo", Culture);
+        public static string connectionErrorRemoveDevices => ResourceManager.GetString("connectionErrorRemoveDevices", Culture);
+        public static string removeDevice => ResourceManager.GetString("removeDevice", Culture);
     }
 }
