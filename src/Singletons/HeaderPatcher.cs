@@ -26,50 +26,122 @@ namespace Singletons
         /// </summary>
         public static void ApplyHeaderFix(EndianBinaryReader myReader, FixHeaderClass fxh)
         {
-            fxh.DataFields.Clear();
-            fxh.Ident = myReader.ReadInt32();
+            fxh.DataFieldClassList.Clear();
+            fxh.HeaderLenght = (short)myReader.ReadUInt16();
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             for (int i = IntConstants.Get(81632); i < IntConstants.Get(81640); i += IntConstants.Get(81636))
             {
                 sb.Append(Convert.ToChar(myReader.ReadByte()));
             }
-            fxh.Desc0 = sb.ToString();
-            fxh.EstLen = myReader.ReadByte();
-            fxh.DateTime = myReader.ReadByte();
+            fxh.KDF = sb.ToString();
+            fxh.VersionX = myReader.ReadByte();
+            fxh.VersionY = myReader.ReadByte();
+            fxh.VersionZ = myReader.ReadByte();
+            fxh.VersionR = myReader.ReadByte();
             fxh.FieldNum = myReader.ReadByte();
-            fxh.RecCnt = myReader.ReadByte();
-            fxh.FieldSize = myReader.ReadByte();
-            fxh.FieldDefSize = myReader.ReadByte();
-            fxh.TagSize = myReader.ReadByte();
+            fxh.Reserve_1 = myReader.ReadByte();
+            fxh.Reserve_2 = myReader.ReadByte();
             int totLen = IntConstants.Get(81644);
-            // RecLen is not read here and must already be set. If it is at or below the starting
+            // HeaderLenght, read first, bounds the descriptors. If it is at or below the starting
             // length, no descriptors are read and the trailing bytes follow at once.
-            while (totLen < fxh.RecLen)
+            while (totLen < fxh.HeaderLenght)
             {
                 DataFieldClass eh = new DataFieldClass();
                 eh.Ident = myReader.ReadUInt16();
                 // Name stays null when no table entry matches; when several match, the last one
                 // wins.
-                KeyValuePair<char, string>[] sl = EXCELERStructs.common.structuresList.Where(kvp => kvp.Key == eh.Ident).ToArray();
+                KeyValuePair<char, string>[] sl = NameOfAllStructuresClass.getInstance().structuresList.Where(kvp => kvp.Key == eh.Ident).ToArray();
                 foreach (var v in sl) eh.Name = v.Value;
                 eh.FieldNum = myReader.ReadUInt16();
                 eh.Len = myReader.ReadUInt32();
                 eh.Adr = myReader.ReadUInt32();
-                fxh.DataFields.Add(eh);
+                fxh.DataFieldClassList.Add(eh);
                 totLen += IntConstants.Get(81648);
             }
-            fxh.TagDefSize = myReader.ReadByte();
-            fxh.RecSize = myReader.ReadByte();
-            fxh.Version = myReader.ReadByte();
-            fxh.TaNormLen = myReader.ReadByte();
+            fxh.Reserve_3 = myReader.ReadByte();
+            fxh.Reserve_4 = myReader.ReadByte();
+            fxh.Reserve_5 = myReader.ReadByte();
+            fxh.HeaderCheckSum = myReader.ReadByte();
         }
+        /// <summary>
+        /// Reads a whole configuration image into fxh: the header, then the records of every table
+        /// the header lists. False when the image ends early or a record cannot be read.
+        /// </summary>
+        public bool Analyze(EndianBinaryReader myReader, FixHeaderClass fxh)
+        {
+            try
+            {
+                LoadFromStream(myReader, fxh);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                UpdateInfoBox?.Invoke(ex.Message, System.Drawing.Color.Red, 1, CreateEvents.InformationsTyp.ERROR);
+                return false;
+            }
+        }
+
+        public bool ReadHeader(EndianBinaryReader myReader, FixHeaderClass fxh)
+        {
+            return Analyze(myReader, fxh);
+        }
+
+        /// <summary>
+        /// The header first; each data field then names a table (Ident), its record count
+        /// (FieldNum), the length of one record (Len) and where its records start (Adr).
+        /// Records of a table whose ident no list of FixHeaderClass carries are kept as
+        /// DefaultClass records, so they are written back unchanged.
+        /// </summary>
+        public void LoadFromStream(EndianBinaryReader myReader, FixHeaderClass fxh)
+        {
+            ApplyHeaderFix(myReader, fxh);
+            Dictionary<ushort, System.Collections.IList> tables = new Dictionary<ushort, System.Collections.IList>();
+            foreach (System.Collections.IList table in Tables(fxh))
+            {
+                Collective sample = (Collective)Activator.CreateInstance(table.GetType().GetGenericArguments()[0]);
+                if (!tables.ContainsKey(sample.GetIdent())) tables.Add(sample.GetIdent(), table);
+            }
+            fxh.DefaultClassList.Clear();
+            foreach (DataFieldClass field in fxh.DataFieldClassList)
+            {
+                myReader.BaseStream.Position = field.Adr;
+                System.Collections.IList table;
+                bool known = tables.TryGetValue(field.Ident, out table);
+                if (known) table.Clear();
+                else
+                {
+                    table = new System.Collections.ObjectModel.ObservableCollection<DefaultClass>();
+                    fxh.DefaultClassList.Add((System.Collections.ObjectModel.ObservableCollection<DefaultClass>)table);
+                }
+                for (int i = 0; i < field.FieldNum; i++)
+                {
+                    Collective record = known ? (Collective)Activator.CreateInstance(table.GetType().GetGenericArguments()[0]) : new DefaultClass { Ident = field.Ident, FieldNum = (ushort)(i + 1) };
+                    uint len = field.Len;
+                    record.Import(myReader, ref len);
+                    if (record is QuavidexDataBaseClass) ((QuavidexDataBaseClass)record).BasisFixHeaderClass = fxh;
+                    table.Add(record);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The record tables of a configuration in the order FixHeaderClass declares them.
+        /// </summary>
+        internal static List<System.Collections.IList> Tables(FixHeaderClass fxh)
+        {
+            return typeof(FixHeaderClass).GetProperties()
+                .Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(System.Collections.ObjectModel.ObservableCollection<>)
+                    && typeof(Collective).IsAssignableFrom(p.PropertyType.GetGenericArguments()[0]) && !p.PropertyType.GetGenericArguments()[0].IsAbstract)
+                .Select(p => (System.Collections.IList)p.GetValue(fxh)).ToList();
+        }
+
         public void WriteFooter()
         {
             // The casts keep only the low byte of each preset value.
-            FixHeaderRegistry.GetInstance().Headers[IntConstants.Get(81652)].EstLen = (byte)IntConstants.Get(81656);
-            FixHeaderRegistry.GetInstance().Headers[IntConstants.Get(81660)].DateTime = (byte)IntConstants.Get(81664);
-            FixHeaderRegistry.GetInstance().Headers[IntConstants.Get(81668)].FieldNum = (byte)IntConstants.Get(81672);
-            FixHeaderRegistry.GetInstance().Headers[IntConstants.Get(81676)].RecCnt = (byte)IntConstants.Get(81680);
+            FixHeaderRegistry.GetInstance().Headers[IntConstants.Get(81652)].VersionX = (byte)IntConstants.Get(81656);
+            FixHeaderRegistry.GetInstance().Headers[IntConstants.Get(81660)].VersionY = (byte)IntConstants.Get(81664);
+            FixHeaderRegistry.GetInstance().Headers[IntConstants.Get(81668)].VersionZ = (byte)IntConstants.Get(81672);
+            FixHeaderRegistry.GetInstance().Headers[IntConstants.Get(81676)].VersionR = (byte)IntConstants.Get(81680);
         }
     }
 }

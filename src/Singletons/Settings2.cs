@@ -1,4 +1,6 @@
 namespace Singletons {
+    using System.Linq;
+
     class Settings2 {
         
         public const int Limit = 12;
@@ -21,6 +23,61 @@ namespace Singletons {
         {
             if (instance == RegistryThetaSix.Selection) instance = new Settings2();
             return instance;
+        }
+        /// <summary>
+        /// The configuration image in the layout HeaderPatcher reads: header, one data field per
+        /// non-empty table (ident, record count, record length, start), the header checksum, then
+        /// every record with its checksum byte. DataFieldClassList and FieldNum are set to the
+        /// tables written.
+        /// </summary>
+        public byte[] Serialize(SYLELIA.System4000.FixHeaderClass fixHeader, SYLELIA.EndianBitConverter converter)
+        {
+            System.Collections.Generic.List<System.Collections.IList> tables = HeaderPatcher.Tables(fixHeader).Where(t => t.Count > 0).ToList();
+            tables.AddRange(fixHeader.DefaultClassList.Where(t => t.Count > 0));
+            int kdfLength = 0;
+            for (int i = IntConstants.Get(81632); i < IntConstants.Get(81640); i += IntConstants.Get(81636)) kdfLength++;
+            uint adr = (uint)(2 + kdfLength + 7 + tables.Count * 12 + 4);
+            fixHeader.DataFieldClassList.Clear();
+            foreach (System.Collections.IList table in tables)
+            {
+                SYLELIA.System4000.Collective first = (SYLELIA.System4000.Collective)table[0];
+                SYLELIA.System4000.DataFieldClass field = new SYLELIA.System4000.DataFieldClass { Ident = first.GetIdent(), FieldNum = (ushort)table.Count, Len = (uint)first.GetLenght(), Adr = adr };
+                fixHeader.DataFieldClassList.Add(field);
+                adr += field.Len * field.FieldNum;
+            }
+            fixHeader.FieldNum = (byte)tables.Count;
+            fixHeader.HeaderLenght = (short)(IntConstants.Get(81644) + tables.Count * IntConstants.Get(81648));
+
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            SYLELIA.EndianBinaryWriter writer = new SYLELIA.EndianBinaryWriter(converter, stream);
+            writer.Write((ushort)fixHeader.HeaderLenght);
+            for (int i = 0; i < kdfLength; i++) writer.Write((byte)fixHeader._kdf[i]);
+            writer.Write(new byte[] { fixHeader.VersionX, fixHeader.VersionY, fixHeader.VersionZ, fixHeader.VersionR, fixHeader.FieldNum, fixHeader.Reserve_1, fixHeader.Reserve_2 });
+            foreach (SYLELIA.System4000.DataFieldClass field in fixHeader.DataFieldClassList)
+            {
+                writer.Write(field.Ident);
+                writer.Write(field.FieldNum);
+                writer.Write(field.Len);
+                writer.Write(field.Adr);
+            }
+            writer.Write(new byte[] { fixHeader.Reserve_3, fixHeader.Reserve_4, fixHeader.Reserve_5 });
+            // Header and checksum add up to 0 mod 256, as a record and its checksum do.
+            fixHeader.HeaderCheckSum = (byte)((0x100 - stream.ToArray().Sum(b => (int)b)) & 0xFF);
+            writer.Write(fixHeader.HeaderCheckSum);
+            foreach (System.Collections.IList table in tables)
+            {
+                foreach (SYLELIA.System4000.Collective record in table)
+                {
+                    record.Export(writer);
+                    record.GetCheckSum(writer, converter);
+                }
+            }
+            return stream.ToArray();
+        }
+
+        public byte[] ComposeDataToByteArray(SYLELIA.System4000.FixHeaderClass fixHeader, SYLELIA.EndianBitConverter converter)
+        {
+            return Serialize(fixHeader, converter);
         }
     }
 }
