@@ -14,7 +14,7 @@ namespace Singletons
             msg.Text = "Es wurden Fehler gefunden. Wollen Sie diese neu einlesen?";
             msg.ShowDialog();
             // The dialog result is the only thing returned; the checkbox state is not read here.
-            return (msg.DialogResult == System.Windows.Forms.DialogResult.Yes);
+            return (msg.ResultValue == MessageBoxSystem4000.ResultValue_Enum.YES);
         }
     }
 }

@@ -170,6 +170,10 @@ namespace System4000
             InitializeComponent();
 
             DataContext = this;
+            TextOkButton = Properties.Language.Ok;
+            TextJaButton = Properties.Language.Ja;
+            TextNeinButton = Properties.Language.Nein;
+            TextAbbrechenButton = Properties.Language.Abbrechen;
         }
 
         private void OkButton_Click(Object sender, RoutedEventArgs e)
