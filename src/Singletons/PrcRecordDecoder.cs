@@ -94,6 +94,15 @@ namespace Singletons
 			return this.statusFlag;
 		}
 
+		/// <summary>
+		/// The record's text block up to its first zero byte; empty when the record has no text.
+		/// </summary>
+		public string GetText()
+		{
+			int length = Array.IndexOf(this.textBuffer, (byte)0);
+			return this.encoding.GetString(this.textBuffer, 0, length < 0 ? this.textBuffer.Length : length);
+		}
+
 		public bool HasPrimaryFlag()
 		{
 			return (this.header.Flags & (byte)IntConstants.cf8e46887a7e6958970ce6eaf52ab5ffa(141428)) > IntConstants.cf8e46887a7e6958970ce6eaf52ab5ffa(141432);

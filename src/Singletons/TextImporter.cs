@@ -55,18 +55,18 @@ namespace Singletons
                     if (!uint.TryParse(values[4], out detector))
                         continue;
                     string text = values[5];
-                    // With ImportOnlyAlarms set, elements with an empty text are dropped.
-                    if ((_options & ImportOptions.ImportOnlyAlarms) > 0 && text.Length == 0)
+                    // With NoEmptyTextElements set, elements with an empty text are dropped.
+                    if ((_options & ImportOptions.NoEmptyTextElements) > 0 && text.Length == 0)
                         continue;
                     // The cast keeps only the low 16 bits of the detector, so 65537 becomes 1.
                     var elem = new ElementText(SYLELIA.System4000.codesEnum.None, SYLELIA.System4000.DeviceType.None, 0, zone, (ushort)detector, text);
                     elements.Add(elem);
                     var args = new ElementTextImportedEventArgs();
-                    args.TextElement = elem;
+                    args.ElementText = elem;
                     // Reports the base stream advance since the last imported element, so skipped
                     // lines count toward the next report; the reader buffers, so this moves in
                     // buffer-sized steps rather than per line.
-                    args.ReadBytes = sr.BaseStream.Position - oldPos;
+                    args.BytesProcessed = sr.BaseStream.Position - oldPos;
                     this.OnElementTextImported(args);
                     oldPos = sr.BaseStream.Position;
                 }
@@ -75,6 +75,11 @@ namespace Singletons
             return elements;
         }
         #endregion
+
+        protected virtual void OnElementTextImported(ElementTextImportedEventArgs e)
+        {
+            ElementTextImported?.Invoke(this, e);
+        }
     }
 
 

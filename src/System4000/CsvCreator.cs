@@ -64,7 +64,7 @@ namespace System4000
 
 
             using (StreamWriter sw = new StreamWriter(_fileName, append, System.Text.Encoding.GetEncoding(20127)))
-            using (CsvWriter csv = new CsvWriter(sw, csvConfig, append))
+            using (CsvWriter csv = new CsvWriter(sw, csvConfig))
             {
                 // For this one path, the header comes from Event_tClass members, while the rows
                 // still follow csvFieldMap.

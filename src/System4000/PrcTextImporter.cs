@@ -87,6 +87,11 @@ namespace System4000
 
 		public event EventHandler<ElementTextImportedEventArgs> ElementTextImported;
 
+		internal void OnElementTextImported(ElementTextImportedEventArgs e)
+		{
+			ElementTextImported?.Invoke(this, e);
+		}
+
 		private bool aborted;
 	}
 }

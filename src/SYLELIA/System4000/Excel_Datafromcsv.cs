@@ -499,6 +499,11 @@ namespace SYLELIA.System4000
         [BrowsableAttribute(false)]
         codesEnum_MaxValue = 4294967295,
         
+        /// <summary>
+        /// An element without event code, as the text importers create it.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        None = no_code,
     }
     
     /// <summary>

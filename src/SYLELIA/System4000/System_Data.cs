@@ -692,7 +692,12 @@ namespace SYLELIA.System4000
         /// </summary>
         [Browsable(false)]
         [DisplayString("DEV_NULL")]
-        DEV_NULL = 145
+        DEV_NULL = 145,
+        /// <summary>
+        /// An element without device type, as the text importers create it.
+        /// </summary>
+        [Browsable(false)]
+        None = DEV_NULL
     }
 
     /// <summary>
