@@ -15,7 +15,7 @@ namespace System4000
 {
     public class CsvCreator
     {
-        static List<string> _headers = new List<string>
+        internal static List<string> _headers = new List<string>
         {
             "CaseID",
             "Event",
@@ -35,7 +35,7 @@ namespace System4000
         /// Each entry must stay at the same position as its header in _headers, since values are
         /// written by index with no name matching; adding a column means adding to both lists.
         /// </summary>
-        static List<Func<EventMemoryWindow.Event_tClass, object>> csvFieldMap = new List<Func<EventMemoryWindow.Event_tClass, object>>
+        internal static List<Func<EventMemoryWindow.Event_tClass, object>> csvFieldMap = new List<Func<EventMemoryWindow.Event_tClass, object>>
         {
             r=> r.CaseID,
             r=> r.Event,

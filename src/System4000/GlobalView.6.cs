@@ -136,5 +136,13 @@ namespace System4000
             e.Enabled(_Checked);
         }
         #endregion
+
+        /// <summary>
+        /// An item's image logo (display bits) as a bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap ConvertGrafiklogoMode(byte[] grafiklogo)
+        {
+            return LogoFunction.BytesToBitmap(grafiklogo);
+        }
     }
 }

@@ -642,6 +642,16 @@ namespace System4000
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// The logo the item's configuration carries: an image, a text logo or none.
+        /// </summary>
+        public LogoModeEnum Logo => KDFContent != null && KDFContent.QUAVIDEXLogoImageList.Count > 0 ? LogoModeEnum.GRAFIKLOGO : LogoFunction.GetTextLogo(this) != null ? LogoModeEnum.TEXTLOGO : LogoModeEnum.KEINLOGO;
+
+        /// <summary>
+        /// The display bits of the item's image logo.
+        /// </summary>
+        public byte[] Grafiklogo => KDFContent.QUAVIDEXLogoImageList[0].Image;
     }
     #endregion
 }

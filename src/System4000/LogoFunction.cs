@@ -308,5 +308,33 @@ namespace System4000
         }
 
 
+        #region PDF
+        // Labels and stamps of the logo block of the PDF export (PdfCreator.AddConfiguration_Logo).
+
+        public static string VersionHeader => Properties.Language.Version;
+        public static string Logo_und_Hinweis => Properties.Language.Logo;
+        public static string Konfigurator_Version => System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+        public static string Konfigurator_Datum => File.GetLastWriteTime(System.Reflection.Assembly.GetExecutingAssembly().Location).ToString(FlexLa);
+        public static string Versionblock => Properties.Language.Version;
+        public static string Logoblock => Properties.Language.Text_Logo;
+        public static string Zeitstempelblock => Properties.Language.Datum;
+        public static string AngebotsnummerBlock => "Angebot";
+        public const string GrafikLogo = "GrafikLogo";
+        public const string FlexLa = "dd.MM.yyyy HH:mm";
+        public static DateTime Jetzt => DateTime.Now;
+
+        public static string CreateTimeStamp()
+        {
+            return Jetzt.ToString(FlexLa);
+        }
+
+        /// <summary>
+        /// The image enlarged by factor in both directions.
+        /// </summary>
+        public static Bitmap ImageResize(System.Drawing.Image image, int factor)
+        {
+            return new Bitmap(image, image.Width * factor, image.Height * factor);
+        }
+        #endregion
     }
 }

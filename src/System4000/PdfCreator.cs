@@ -7,6 +7,7 @@ using System.Globalization;
 using PdfSharpCore.Pdf;
 using MigraDocCore.DocumentObjectModel;
 using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
 using System.Diagnostics;
 using System.Drawing;
 using SYLELIA.System4000;
@@ -25,7 +26,7 @@ namespace System4000
         {
             Document document = new Document { UseCmykColor = true };
             Style style = document.Styles[StyleNames.Normal];
-            style.Font = new MigraDoc.DocumentObjectModel.Font("Arial", 10) { Color = Colors.Black };
+            style.Font = new MigraDocCore.DocumentObjectModel.Font("Arial", 10) { Color = Colors.Black };
             Section section = document.AddSection();
             section.PageSetup.TopMargin = Unit.FromMillimeter(8);
             AddHeaderInfo(document);
@@ -55,9 +56,9 @@ namespace System4000
                 }
             }
 
-            // Unicode text with every font embedded, so the saved file shows the same glyphs on
-            // machines without Arial.
-            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(true, PdfFontEmbedding.Always) { Document = document };
+            // Unicode text; PdfSharpCore embeds the fonts it uses, so the saved file shows the same
+            // glyphs on machines without Arial.
+            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(true) { Document = document };
             pdfRenderer.RenderDocument();
 
             var sfd = new System.Windows.Forms.SaveFileDialog { FileName = "Konfigurator_Parameter.pdf" };
@@ -69,7 +70,7 @@ namespace System4000
 
                 // Opens the saved file in whatever application is associated with .pdf. If the
                 // dialog is cancelled, the rendered document is discarded unsaved.
-                System.Diagnostics.Process.Start(sfd.FileNames[0]);
+                System.Diagnostics.Process.Start(new ProcessStartInfo(sfd.FileNames[0]) { UseShellExecute = true });
             }
         }
 
@@ -77,7 +78,7 @@ namespace System4000
         {
             Document document = new Document { UseCmykColor = true };
             Style style = document.Styles[StyleNames.Normal];
-            style.Font = new MigraDoc.DocumentObjectModel.Font("Arial", 10) { Color = Colors.Black };
+            style.Font = new MigraDocCore.DocumentObjectModel.Font("Arial", 10) { Color = Colors.Black };
             Section section = document.AddSection();
             section.PageSetup.Orientation = Orientation.Landscape;
             section.PageSetup.TopMargin = Unit.FromMillimeter(8);
@@ -113,7 +114,7 @@ namespace System4000
 
         public static void AddConfiguration_Logo(Document document, GlobalViewItem _gvi)
         {
-            if (_gvi.Logo == LogoModeEnum.TKDLOGO || _gvi.Logo == LogoModeEnum.ObdazoLOGO || _gvi.Logo == LogoModeEnum.BFTLOGO || _gvi.Logo == LogoModeEnum.JaltazoLOGO || _gvi.Logo == LogoModeEnum.ENGELLOGO)
+            if (_gvi.Logo == LogoModeEnum.KEINLOGO || _gvi.Logo == LogoModeEnum.GRAFIKLOGO || _gvi.Logo == LogoModeEnum.TEXTLOGO)
             {
                 // All logo output goes into one paragraph in the body of the current last section,
                 // not into the header.
@@ -139,7 +140,7 @@ namespace System4000
                             Text tgrafiklogo1 = paragraph0.AddText(LogoFunction.VersionHeader + "    " + LogoFunction.Logo_und_Hinweis + "    " + LogoFunction.Konfigurator_Version + " " + LogoFunction.Konfigurator_Datum);
                             paragraph0.AddLineBreak();
 
-                            // AddImage takes a file path, so the bitmap is written to a temp file
+                            // The image is read from a file, so the bitmap is written to a temp file
                             // with a fixed name. Each call overwrites it, and the file must still
                             // exist when the document is rendered.
                             string imgfile0 = LogoFunction.GrafikLogo + ".png";
@@ -165,7 +166,9 @@ namespace System4000
                             img0.Dispose();
                             img1.Dispose();
 
-                            MigraDoc.DocumentObjectModel.Shapes.Image img2 = paragraph0.AddImage(destPath);
+                            if (ImageSource.ImageSourceImpl == null)
+                                ImageSource.ImageSourceImpl = new PdfSharpCore.Utils.ImageSharpImageSource<SixLabors.ImageSharp.PixelFormats.Rgba32>();
+                            MigraDocCore.DocumentObjectModel.Shapes.Image img2 = paragraph0.AddImage(ImageSource.FromFile(destPath));
                         }
                         catch (Exception)
                         {
@@ -174,7 +177,7 @@ namespace System4000
                         break;
                     case LogoModeEnum.TEXTLOGO:
 
-                        QUAVIDEXObjText textlogo = LogoFunction.GetTextlogo(_gvi);
+                        QUAVIDEXObjText textlogo = LogoFunction.GetTextLogo(_gvi);
 
                         Text ttextlogo1 = paragraph0.AddText(LogoFunction.VersionHeader + "    " + LogoFunction.Logo_und_Hinweis + "    " + LogoFunction.Konfigurator_Version + " " + LogoFunction.Konfigurator_Datum);
                         paragraph0.AddLineBreak();
