@@ -217,7 +217,7 @@ namespace Singletons
             double startVoltage = double.Parse(firstItemCollection.First().LoadFlow.Replace((char)IntConstants.GetInt(102712), (char)IntConstants.GetInt(102716)), (NumberStyles)IntConstants.GetInt(102720), CultureInfo.InvariantCulture);
             // Forward collection fills deviceList and linkslist in walk order. Results are later
             // written back by index, so deviceList and deviceList3 must stay aligned one to one.
-            CollectConnectedItems(firstItemCollection.First(), deviceList, linkslist, LinkerTypEnum.forward);
+            CollectConnectedItems(firstItemCollection.First(), deviceList, linkslist, LinkerTypEnum.S1);
 
             calculateCablesAndDevices(deviceList, deviceList3, linkslist, cableList);
 
@@ -229,17 +229,17 @@ namespace Singletons
                 for (int i = 0; i < deviceList3.Count; i++)
                 {
                     value = Math.Round(deviceList3[i].GetLoad((Load)IntConstants.GetInt(102736)), IntConstants.GetInt(102740));
-                    deviceList[i].VoltageText1 = value.ToString();
+                    deviceList[i].CableLengtVoltage_UB1_QUIESCENT = value.ToString();
                     value = Math.Round(deviceList3[i].GetLoad((Load)IntConstants.GetInt(102744)), IntConstants.GetInt(102748));
-                    deviceList[i].VoltageText2 = value.ToString();
+                    deviceList[i].CableLengtVoltage_UB1_FIRE = value.ToString();
                     value = Math.Round(deviceList3[i].GetLoad((Load)IntConstants.GetInt(102752)), IntConstants.GetInt(102756));
-                    deviceList[i].VoltageText3 = value.ToString();
+                    deviceList[i].CableLengtVoltage_UB1_LAMPTEST = value.ToString();
                     value = Math.Round(deviceList3[i].ComputeFactor((Load)IntConstants.GetInt(102760)), IntConstants.GetInt(102764));
-                    deviceList[i].CurrentText1 = value.ToString();
+                    deviceList[i].CableLengtCurrent_UB1_QUIESCENT = value.ToString();
                     value = Math.Round(deviceList3[i].ComputeFactor((Load)IntConstants.GetInt(102768)), IntConstants.GetInt(102772));
-                    deviceList[i].CurrentText2 = value.ToString();
+                    deviceList[i].CableLengtCurrent_UB1_FIRE = value.ToString();
                     value = Math.Round(deviceList3[i].ComputeFactor((Load)IntConstants.GetInt(102776)), IntConstants.GetInt(102780));
-                    deviceList[i].CurrentText3 = value.ToString();
+                    deviceList[i].CableLengtCurrent_UB1_LAMPTEST = value.ToString();
                 }
                 // The lists are emptied and rebuilt for the second direction so the backward
                 // results map onto that walk's own order of items.
@@ -254,44 +254,44 @@ namespace Singletons
                 for (int i = 0; i < deviceList3.Count; i++)
                 {
                     value = Math.Round(deviceList3[i].GetLoad((Load)IntConstants.GetInt(102800)), IntConstants.GetInt(102804));
-                    deviceList[i].BackVoltageText1 = value.ToString();
+                    deviceList[i].CableLengtVoltage_UB2_QUIESCENT = value.ToString();
                     value = Math.Round(deviceList3[i].GetLoad((Load)IntConstants.GetInt(102808)), IntConstants.GetInt(102812));
-                    deviceList[i].BackVoltageText2 = value.ToString();
+                    deviceList[i].CableLengtVoltage_UB2_FIRE = value.ToString();
                     value = Math.Round(deviceList3[i].GetLoad((Load)IntConstants.GetInt(102816)), IntConstants.GetInt(102820));
-                    deviceList[i].BackVoltageText3 = value.ToString();
+                    deviceList[i].CableLengtVoltage_UB2_LAMPTEST = value.ToString();
                     value = Math.Round(deviceList3[i].ComputeFactor((Load)IntConstants.GetInt(102824)), IntConstants.GetInt(102828));
-                    deviceList[i].BackCurrentText1 = value.ToString();
+                    deviceList[i].CableLengtCurrent_UB2_QUIESCENT = value.ToString();
                     value = Math.Round(deviceList3[i].ComputeFactor((Load)IntConstants.GetInt(102832)), IntConstants.GetInt(102836));
-                    deviceList[i].BackCurrentText2 = value.ToString();
+                    deviceList[i].CableLengtCurrent_UB2_FIRE = value.ToString();
                     value = Math.Round(deviceList3[i].ComputeFactor((Load)IntConstants.GetInt(102840)), IntConstants.GetInt(102844));
-                    deviceList[i].BackCurrentText3 = value.ToString();
+                    deviceList[i].CableLengtCurrent_UB2_LAMPTEST = value.ToString();
                 }
                 // Each First() throws if no source item has the required HV_MV_Power value, so
                 // every one of these items must exist in the diagram.
-                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185932)).First().VoltageText1 = startVoltage.ToString();
-                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185936)).First().VoltageText2 = startVoltage.ToString();
-                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185940)).First().VoltageText3 = startVoltage.ToString();
-                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185944)).First().BackVoltageText1 = startVoltage.ToString();
-                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185948)).First().BackVoltageText2 = startVoltage.ToString();
-                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185952)).First().BackVoltageText3 = startVoltage.ToString();
+                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185932)).First().CableLengtVoltage_UB1_QUIESCENT = startVoltage.ToString();
+                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185936)).First().CableLengtVoltage_UB1_FIRE = startVoltage.ToString();
+                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185940)).First().CableLengtVoltage_UB1_LAMPTEST = startVoltage.ToString();
+                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185944)).First().CableLengtVoltage_UB2_QUIESCENT = startVoltage.ToString();
+                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185948)).First().CableLengtVoltage_UB2_FIRE = startVoltage.ToString();
+                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185952)).First().CableLengtVoltage_UB2_LAMPTEST = startVoltage.ToString();
                 GlobalViewItem motorItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185956)).First();
                 value = Math.Round(actLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102852), IntConstants.GetInt(102856), IntConstants.GetInt(102860) != 0), IntConstants.GetInt(102864));
-                motorItem.CurrentText1 = value.ToString();
+                motorItem.CableLengtCurrent_UB1_QUIESCENT = value.ToString();
                 GlobalViewItem transformerItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185960)).First();
                 value = Math.Round(actLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102868), IntConstants.GetInt(102872), IntConstants.GetInt(102876) != 0), IntConstants.GetInt(102880));
-                transformerItem.CurrentText2 = value.ToString();
+                transformerItem.CableLengtCurrent_UB1_FIRE = value.ToString();
                 GlobalViewItem meterItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185964)).First();
                 value = Math.Round(actLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102884), IntConstants.GetInt(102888), IntConstants.GetInt(102892) != 0), IntConstants.GetInt(102896));
-                meterItem.CurrentText3 = value.ToString();
+                meterItem.CableLengtCurrent_UB1_LAMPTEST = value.ToString();
                 GlobalViewItem sensorItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185968)).First();
                 value = Math.Round(backwardLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102900), IntConstants.GetInt(102904), IntConstants.GetInt(102908) != 0), IntConstants.GetInt(102912));
-                sensorItem.BackCurrentText1 = value.ToString();
+                sensorItem.CableLengtCurrent_UB2_QUIESCENT = value.ToString();
                 GlobalViewItem relayItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185972)).First();
                 value = Math.Round(backwardLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102916), IntConstants.GetInt(102920), IntConstants.GetInt(102924) != 0), IntConstants.GetInt(102928));
-                relayItem.BackCurrentText2 = value.ToString();
+                relayItem.CableLengtCurrent_UB2_FIRE = value.ToString();
                 GlobalViewItem breakerItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185976)).First();
                 value = Math.Round(backwardLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102932), IntConstants.GetInt(102936), IntConstants.GetInt(102940) != 0), IntConstants.GetInt(102944));
-                breakerItem.BackCurrentText3 = value.ToString();
+                breakerItem.CableLengtCurrent_UB2_LAMPTEST = value.ToString();
             }
             // Raised once after all texts are written, so the view refreshes with the forward and
             // backward values together.

@@ -644,6 +644,11 @@ namespace System4000
         #endregion
 
         /// <summary>
+        /// The item's linkers, where the cable calculation looks for its links.
+        /// </summary>
+        public Collection<Linker> Connector => LinkerList;
+
+        /// <summary>
         /// The logo the item's configuration carries: an image, a text logo or none.
         /// </summary>
         public LogoModeEnum Logo => KDFContent != null && KDFContent.QUAVIDEXLogoImageList.Count > 0 ? LogoModeEnum.GRAFIKLOGO : LogoFunction.GetTextLogo(this) != null ? LogoModeEnum.TEXTLOGO : LogoModeEnum.KEINLOGO;

@@ -375,6 +375,12 @@ namespace System4000
         /// </summary>
         private Cable cableLengthCalculation_Cable = new Cable(100, Defines.DefaultCableDiameter);
 
+        /// <summary>
+        /// The two ends of the link under the names the cable calculation walks by.
+        /// </summary>
+        public Linker Source => Begin;
+        public Linker Target => End;
+
         public Cable CableLengthCalculation_Cable
         {
             get { return cableLengthCalculation_Cable; }

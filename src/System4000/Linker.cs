@@ -115,6 +115,20 @@ namespace System4000
             return element as GlobalView;
         }
 
+        /// <summary>
+        /// Das Element der GlobalView, an dem der Linker sitzt
+        /// </summary>
+        public GlobalViewItem Item
+        {
+            get
+            {
+                DependencyObject element = this;
+                while (element != null && !(element is GlobalViewItem))
+                    element = VisualTreeHelper.GetParent(element);
+                return element as GlobalViewItem;
+            }
+        }
+
         private void UpdatePosition()
         {
             GlobalView globalView = GetGlobalView();
