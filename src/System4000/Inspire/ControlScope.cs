@@ -90,6 +90,9 @@ namespace System4000.Inspire
     /// </summary>
     public class Device
     {
+        public string uid;
+
+        public string address;
     }
 
     /// <summary>

@@ -6,16 +6,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Xml.Linq;
 using Singletons;
-using UPCConfigurationFile.Actors;
-using UPCConfigurationFile.Areas;
-using UPCConfigurationFile.Building;
-using UPCConfigurationFile.Building.DeviceList;
-using UPCConfigurationFile.COM;
-using UPCConfigurationFile.Control;
-using UPCConfigurationFile.ControlCenter;
-using UPCConfigurationFile.Devices;
-using UPCConfigurationFile.Devices.OutputActions;
-using UPCConfigurationFile.Lists;
 
 namespace System4000.Inspire;
 
@@ -158,9 +148,10 @@ public partial class InspireImport
     public ControlScope NF3XImport(string _filename, ControlScope _controlScope, List<ErrorInfo> _infoErrorList,
         bool onlyDevices = false)
     {
-        // The connection string is the _filename parameter. The using declaration disposes the
-        // connection when the method returns or throws, including when a device list import fails.
-        using var conn = new OleDbConnection(_filename);
+        // DbUtility builds the Jet connection string around the file name. The using declaration
+        // disposes the connection when the method returns or throws, including when a device list
+        // import fails.
+        using var conn = DbUtility.eConnection(_filename);
         conn.Open();
         // Holidays and mapping are imported only for one value of onlyDevices. They run before the
         // device lists because they reassign _controlScope, and the device loop walks the
