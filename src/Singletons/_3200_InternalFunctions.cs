@@ -10,6 +10,8 @@ namespace Singletons
         /// class.
         /// </summary>
         protected internal static readonly CommandSetter Default;
+
+        internal static void Set(System4000.GMT4000Window.DataSet dataSet, SYLELIA.System4000.BedienBefehl_t command) { dataSet.OperationBedienBefehl = command; }
     }
     internal sealed class PasswordDeriverFactory
     {
@@ -18,6 +20,11 @@ namespace Singletons
     internal sealed class LongErrorSource
     {
         internal static readonly LongErrorSource Instance;
+
+        /// <summary>
+        /// The message for a value outside its unsigned range: the general error text.
+        /// </summary>
+        internal static string Invoke() { return System4000.Properties.Resources.GeneralError; }
     }
     internal sealed class ErrorHolder2
     {
@@ -50,6 +57,8 @@ namespace Singletons
     internal sealed class RecordListAdder
     {
         protected internal static readonly RecordListAdder Default;
+
+        internal static void Add(System.Collections.Generic.List<SOLRETEC.SOLRETEC_Record> list, SOLRETEC.SOLRETEC_Record record) { list.Add(record); }
     }
     internal sealed class ProtocolFormatter
     {
@@ -62,6 +71,8 @@ namespace Singletons
         /// </summary>
         protected internal static readonly InputConnectorTwoNoJump Default;
         internal static readonly InputConnectorTwoNoJump Instance;
+
+        internal static void Invoke(Controls.LogicElement element, object input) { element.Input2 = input; }
     }
     internal sealed class WindowInitializer
     {
@@ -111,5 +122,7 @@ namespace Singletons
     internal sealed class ObjectStringifier
     {
         protected internal static readonly ObjectStringifier Default;
+
+        internal static string Invoke(object value) { return System.Convert.ToString(value); }
     }
 }
