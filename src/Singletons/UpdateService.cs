@@ -375,7 +375,7 @@ namespace Singletons
 			}
 			catch (Exception ex)
 			{
-				Log.DoLog(Log.GetExeLogTag(), ResourceStrings.Get(230308) + SingletonHolder067.Invoke(ex) + SharedHolder0273.Invoke(ex), Log.LogItems.Normal);
+				Log.getInstance().UpdateLog(ResourceStrings.Get(230308) + SingletonHolder067.Invoke(ex) + SharedHolder0273.Invoke(ex), Log.LogItems.ONLINEUPDATE);
 				return new Dictionary<string, Dictionary<string, byte[]>>();
 			}
 		}
@@ -564,7 +564,7 @@ namespace Singletons
 				FilterHolder3.Invoke(messageBoxSystem2, SharedHolder58.Call());
 				WindowOwnerSetter.Invoke(messageBoxSystem2, InstanceHolder0865.Call(SingletonHolder0383.Invoke(StaticHolder0644.Call())));
 				messageBoxSystem2.ShowDialog();
-				VelvetHolder.Invoke(UmbraHolder.Call(), ErrorFactory.Call(ResourceStrings.Get(101512), SingletonHolder067.Invoke(ex2)), Log.LogItems.Critical);
+				VelvetHolder.Invoke(UmbraHolder.Call(), ErrorFactory.Call(ResourceStrings.Get(101512), SingletonHolder067.Invoke(ex2)), Log.LogItems.ERROR);
 				return false;
 			}
 			return false;
@@ -579,6 +579,68 @@ namespace Singletons
 			DateTime date = InstanceHolder1017.Call();
 			string time = TimerPool.Call(ref date, ResourceStrings.Get(101601));
 			return ErrorFactory.Call(ResourceStrings.Get(101632), time);
+		}
+
+		/// <summary>
+		/// True when the update server answers at all (whatever the status); primary picks the
+		/// ticket service, otherwise the change-log service, as ReportEvent does.
+		/// </summary>
+		public static bool IsServiceAvailable(bool primary)
+		{
+			try
+			{
+				RestClient restClient = UpdateService.CreateClient(primary ? UpdateService.RequestKind.Topic11 : UpdateService.RequestKind.Topic10);
+				RestRequest restRequest = SingletonHolder543.Call();
+				WorkerThreads.Invoke(restRequest, Method.Post);
+				return InstanceHolder11715.Call(restClient, restRequest).ResponseStatus == ResponseStatus.Completed;
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// The version data of the item's device (without an item: of the program) as JSON, the
+		/// requested version as ToVersion; encrypted with the string cipher when encrypt is set.
+		/// </summary>
+		public static string GetCryptoBranding(GlobalViewItem globalViewItem, bool encrypt, string version, bool updateType)
+		{
+			UpdateService.DeviceVersionInfo info = new UpdateService.DeviceVersionInfo();
+			if (globalViewItem != null)
+			{
+				info.SoftwareVersion = globalViewItem.Info.FirmwareVersionString;
+				info.HardwareVersion = globalViewItem.Info.HardwareVersionString;
+				info.BootloaderVersion = globalViewItem.Info.BootloaderVersionString;
+				info.branding = globalViewItem.Hersteller;
+				info.UniqueIdentifier = globalViewItem.SerialNumber;
+				info.Features = globalViewItem.FeaturesInfo;
+				info.Text = globalViewItem.DevName;
+			}
+			else
+			{
+				info.SoftwareVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+				info.UniqueIdentifier = App.PCSecurityIdentifier;
+			}
+			info.ToVersion = version;
+			info.UpdateType = updateType.ToString();
+			string json = InstanceHolder06814.Call(info);
+			return encrypt ? StringCipher.Encrypt(json, StringCipher.Passphrase) : json;
+		}
+
+		/// <summary>
+		/// The server sends a zip; its entry zipName holds the record stream ParseArchive reads.
+		/// </summary>
+		public static Dictionary<string, Dictionary<string, byte[]>> ExtractArchive(byte[] rawBytes, string zipName)
+		{
+			using (ZipArchive zipArchive = new ZipArchive(new MemoryStream(rawBytes), ZipArchiveMode.Read))
+			using (Stream entryStream = zipArchive.GetEntry(zipName).Open())
+			{
+				MemoryStream records = new MemoryStream();
+				entryStream.CopyTo(records);
+				records.Position = 0;
+				return UpdateService.ParseArchive(records);
+			}
 		}
 
 		public enum RequestKind

@@ -1,0 +1,9 @@
+namespace Singletons {
+    using System.Windows;
+    
+    
+    internal sealed class InstanceHolder0865 {
+        
+        internal static Window Call(DependencyObject element) { return Window.GetWindow(element); }
+    }
+}

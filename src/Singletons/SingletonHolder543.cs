@@ -1,0 +1,9 @@
+namespace Singletons {
+    using RestSharp;
+    
+    
+    internal sealed class SingletonHolder543 {
+        
+        internal static RestRequest Call() { return new RestRequest(); }
+    }
+}
