@@ -316,8 +316,7 @@ namespace System4000
             string languageLink = (byte)languageCode == 0 ?
                 "Impressum_EN.pdf" : "Impressum_DE.pdf";
 
-            // Languages without an entry fall back to the German help file name. That name is only
-            // logged, not stored.
+            // Languages without an entry fall back to the German help file name.
             string fileName =
                 languageTranslations.ContainsKey(languageCode) ?
                 languageTranslations[languageCode].Item1 : "HelpFile_DE.pdf";
@@ -326,7 +325,7 @@ namespace System4000
             // segment. It expects the field to hold only the base folder beforehand; when it is
             // null, Concat treats it as empty.
             HelpFileFileName = string.Concat(
-                HelpFileFileName, "\\Documents\\", languageLink, "");
+                HelpFileFileName, "\\Documents\\", fileName, "");
 
             ProgLanguage = languageCode;
 

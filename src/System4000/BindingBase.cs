@@ -67,6 +67,11 @@ namespace System4000
 			}
 		}
 
+		internal void NotifyPropertyChanged(string propertyName)
+		{
+			OnPropertyChanged(propertyName);
+		}
+
 		/// <summary>
 		/// Raises the notification only when the value really changes, using the default equality
 		/// comparer for the type.

@@ -18,17 +18,15 @@ namespace System4000 {
                 if ( File.Exists ( tfHelpFile ) ) {
                     this.helpBrowser.Navigate ( tfHelpFile );
                 } else {
-                    Log.LogItem ( Log.Modules.DirectoriesModule,
-                                  string.Format ( Properties.Resources.Help_FileNotFound, tfHelpFile ),
-                                  Log.LogItems.Error );
+                    Log.getInstance ( ).UpdateLog ( string.Format ( Properties.Resources.Help_FileNotFound, tfHelpFile ),
+                                                    Log.LogItems.ERROR );
                 }
             } catch ( Exception ex ) {
                 // Any failure is logged rather than thrown, so constructing the window never fails
                 // here.
-                Log.LogItem ( Log.Modules.DirectoriesModule,
-                              "Help_Error" +
-                              ex.Message,
-                              Log.LogItems.Error );
+                Log.getInstance ( ).UpdateLog ( "Help_Error" +
+                                                ex.Message,
+                                                Log.LogItems.ERROR );
             }
         }
     }

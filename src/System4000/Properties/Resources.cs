@@ -30,5 +30,6 @@ namespace System4000.Properties
 
         public static string GeneralError => ResourceManager.GetString("GeneralError", Culture);
         public static string Unknown => ResourceManager.GetString("Unknown", Culture);
+        public static string Help_FileNotFound => ResourceManager.GetString("Help_FileNotFound", Culture);
     }
 }
