@@ -1,0 +1,11 @@
+namespace Singletons {
+    using System.Windows.Controls.Primitives;
+    
+    
+    internal sealed class CheckBoxStateReader {
+        
+        internal static bool? Apply(ToggleButton button) { return button.IsChecked; }
+        
+        internal static bool? Invoke(ToggleButton button) { return button.IsChecked; }
+    }
+}
