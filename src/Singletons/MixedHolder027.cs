@@ -1,0 +1,11 @@
+namespace Singletons {
+    using System.Windows;
+    
+    
+    internal sealed class MixedHolder027 {
+        
+        internal static void Invoke(FrameworkElement element, object dataContext) { element.DataContext = dataContext; }
+        
+        internal static void c9dc57f1eada42d8ddc24cb384e491d28(FrameworkElement element, object dataContext) { element.DataContext = dataContext; }
+    }
+}
