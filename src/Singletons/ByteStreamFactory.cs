@@ -1,0 +1,9 @@
+namespace Singletons {
+    using System.IO;
+    
+    
+    internal sealed class ByteStreamFactory {
+        
+        internal static MemoryStream Call(byte[] bytes) { return new MemoryStream(bytes); }
+    }
+}

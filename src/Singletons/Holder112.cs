@@ -1,0 +1,9 @@
+namespace Singletons {
+    using System.Collections;
+    
+    
+    internal sealed class Holder112 {
+        
+        internal static int Get(IList list) { return list.Count; }
+    }
+}
