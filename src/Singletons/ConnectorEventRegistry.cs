@@ -1,0 +1,11 @@
+namespace Singletons {
+    using System.Windows;
+    
+    
+    internal sealed class ConnectorEventRegistry {
+        
+        internal static void Invoke(FrameworkElement element, RoutedEventHandler handler) { element.Loaded += handler; }
+        
+        internal static void c9dc57f1eada42d8ddc24cb384e491d28(FrameworkElement element, RoutedEventHandler handler) { element.Loaded += handler; }
+    }
+}
