@@ -5,8 +5,11 @@ namespace Singletons {
     
     internal sealed class AtlasHolder2 {
         
-        internal static IList Get(DataGrid dataGrid) { return dataGrid.SelectedItems; }
+        /// <summary>
+        /// The collection the control shows.
+        /// </summary>
+        internal static IEnumerable Invoke(ItemsControl control) { return control.ItemsSource; }
         
-        internal static IList Invoke(DataGrid dataGrid) { return dataGrid.SelectedItems; }
+        internal static IEnumerable Get(ItemsControl control) { return Invoke(control); }
     }
 }

@@ -4,6 +4,9 @@ namespace Singletons {
     
     internal sealed class ByteStreamFactory {
         
-        internal static MemoryStream Call(byte[] bytes) { return new MemoryStream(bytes); }
+        /// <summary>
+        /// A stream over the bytes.
+        /// </summary>
+        internal static MemoryStream Call(byte[] data) { return new MemoryStream(data); }
     }
 }

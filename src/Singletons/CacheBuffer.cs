@@ -4,8 +4,11 @@ namespace Singletons {
     
     internal sealed class CacheBuffer {
         
-        internal static void Run(NavigationService service, NavigatingCancelEventHandler handler) { service.Navigating += handler; }
+        /// <summary>
+        /// Removes the handler from the Navigating event.
+        /// </summary>
+        internal static void Run(NavigationService service, NavigatingCancelEventHandler handler) { service.Navigating -= handler; }
         
-        internal static void ccbe6c0b6b3ad96a9f5a30d2c58368207(NavigationService service, NavigatingCancelEventHandler handler) { service.Navigating += handler; }
+        internal static void ccbe6c0b6b3ad96a9f5a30d2c58368207(NavigationService service, NavigatingCancelEventHandler handler) { Run(service, handler); }
     }
 }

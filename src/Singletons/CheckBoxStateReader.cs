@@ -4,8 +4,8 @@ namespace Singletons {
     
     internal sealed class CheckBoxStateReader {
         
-        internal static bool? Apply(ToggleButton button) { return button.IsChecked; }
-        
         internal static bool? Invoke(ToggleButton button) { return button.IsChecked; }
+        
+        internal static bool? Apply(ToggleButton button) { return Invoke(button); }
     }
 }

@@ -7,6 +7,6 @@ namespace Singletons {
         
         internal static CommandBindingCollection Invoke(UIElement element) { return element.CommandBindings; }
         
-        internal static CommandBindingCollection c9dc57f1eada42d8ddc24cb384e491d28(UIElement element) { return element.CommandBindings; }
+        internal static CommandBindingCollection c9dc57f1eada42d8ddc24cb384e491d28(UIElement element) { return Invoke(element); }
     }
 }

@@ -5,7 +5,7 @@ namespace Singletons {
     internal sealed class EndianConverterProvider {
         
         /// <summary>
-        /// The byte order of configuration images, as the KDF import reads them.
+        /// Little-endian, the order the settings blocks are written in (QUAVIDEXAppKonfig).
         /// </summary>
         internal static EndianBitConverter Call() { return EndianBitConverter.Little; }
     }

@@ -1,8 +1,14 @@
 namespace Singletons {
+    using Controls;
     
     
     internal sealed class NumericUpDownCaster {
         
-        internal static Controls.NumericUpDown CastToNumericUpDown(object value) { return (Controls.NumericUpDown)value; }
+        /// <summary>
+        /// Throws InvalidCastException if value is not this type; null passes through.
+        /// </summary>
+        internal static NumericUpDown CastToNumericUpDown(object value) {
+            return ((NumericUpDown)(value));
+        }
     }
 }

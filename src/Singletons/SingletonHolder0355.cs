@@ -9,10 +9,10 @@ namespace Singletons {
         /// </summary>
         internal static GlobalViewItem Call(ConfigurationWindow window) { return window.GlobalItem; }
         
-        internal static GlobalViewItem Get(ConfigurationWindow window) { return window.GlobalItem; }
+        internal static GlobalViewItem Invoke(ConfigurationWindow window) { return Call(window); }
         
-        internal static GlobalViewItem Invoke(ConfigurationWindow window) { return window.GlobalItem; }
+        internal static GlobalViewItem Get(ConfigurationWindow window) { return Call(window); }
         
-        internal static GlobalViewItem Resolve(ConfigurationWindow window) { return window.GlobalItem; }
+        internal static GlobalViewItem Resolve(ConfigurationWindow window) { return Call(window); }
     }
 }

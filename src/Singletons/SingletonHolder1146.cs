@@ -1,11 +1,15 @@
 namespace Singletons {
     using System.Collections.Generic;
+    using System4000;
     
     
     internal sealed class SingletonHolder1146 {
         
-        internal static TKey Call<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) { return pair.Key; }
+        /// <summary>
+        /// The variant of a variant entry.
+        /// </summary>
+        internal static VarianteProvider Call(ref KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) { return entry.Key; }
         
-        internal static TKey Invoke<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) { return pair.Key; }
+        internal static VarianteProvider Invoke(ref KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) { return Call(ref entry); }
     }
 }

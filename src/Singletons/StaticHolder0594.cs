@@ -4,8 +4,8 @@ namespace Singletons {
     
     internal sealed class StaticHolder0594 {
         
-        internal static ItemCollection Call(ItemsControl control) { return control.Items; }
-        
         internal static ItemCollection Invoke(ItemsControl control) { return control.Items; }
+        
+        internal static ItemCollection Call(ItemsControl control) { return Invoke(control); }
     }
 }

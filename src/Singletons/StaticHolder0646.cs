@@ -5,6 +5,9 @@ namespace Singletons {
     
     internal sealed class StaticHolder0646 {
         
-        internal static ObservableCollection<QUAVIDEXAppKonfig> Invoke(FixHeaderClass fixHeader) { return fixHeader.QUAVIDEXAppKonfigList; }
+        /// <summary>
+        /// The application (external protocol) settings records of the image.
+        /// </summary>
+        internal static ObservableCollection<QUAVIDEXAppKonfig> Invoke(FixHeaderClass header) { return header.QUAVIDEXAppKonfigList; }
     }
 }

@@ -5,10 +5,13 @@ namespace Singletons {
     
     internal sealed class StaticHolder0785 {
         
-        internal static ObservableCollection<QUAVIDEXAllgemein> Get(FixHeaderClass fixHeader) { return fixHeader.QUAVIDEXAllgemeinList; }
+        /// <summary>
+        /// The general settings records of the image.
+        /// </summary>
+        internal static ObservableCollection<QUAVIDEXAllgemein> Invoke(FixHeaderClass header) { return header.QUAVIDEXAllgemeinList; }
         
-        internal static ObservableCollection<QUAVIDEXAllgemein> Invoke(FixHeaderClass fixHeader) { return fixHeader.QUAVIDEXAllgemeinList; }
+        internal static ObservableCollection<QUAVIDEXAllgemein> Get(FixHeaderClass header) { return Invoke(header); }
         
-        internal static ObservableCollection<QUAVIDEXAllgemein> Resolve(FixHeaderClass fixHeader) { return fixHeader.QUAVIDEXAllgemeinList; }
+        internal static ObservableCollection<QUAVIDEXAllgemein> Resolve(FixHeaderClass header) { return Invoke(header); }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace SYLELIA.System4000
@@ -13,7 +12,7 @@ namespace SYLELIA.System4000
         private QUAVIDEXSio_SioIdEnum _m_SioID;
         private QUAVIDEXSio_ProtTypeEnum _protType;
         private Byte _sioNr;
-        private Byte _sIONum;
+        private Byte _sioNum;
         private Byte _component;
         private Byte _module;
         private Byte _driveAdr;
@@ -22,14 +21,19 @@ namespace SYLELIA.System4000
         private bool _isSubnet;
         private bool _ubCheck;
         private QUAVIDEXSio_UBStatusEnum _terminalCheckStatus;
-        private Byte _qUAVIDEXAuswahlverhalten;
-        private Byte _qUAVIDEXMeldebereich;
-        private Byte _qUAVIDEXRaAktiv;
+        private FBFDevice_t _deviceType;
+        private Byte _quavidexAuswahlverhalten;
+        private Byte _quavidexMeldebereich;
+        private Byte _quavidexRaAktiv;
         private UInt16 _grenzwertStrom;
+        private Byte _sioConfig_Baudrate;
+        private Byte _sioConfig_Databits;
+        private Byte _sioConfig_Parity;
+        private Byte _sioConfig_Stopbits;
         private Byte _protocol;
         private string _name = "";
-        private string _iPAddress = "";
-        private string _qUAVIDEXDruckerText = "";
+        private string _ipAddress = "";
+        private string _quavidexDruckerText = "";
 
         public enum QUAVIDEXSio_SioIdEnum : byte
         {
@@ -101,13 +105,13 @@ namespace SYLELIA.System4000
 
         public QUAVIDEXSio_SioIdEnum m_SioID
         {
-            get { return _m_SioID; }
+            get { return Declared(_m_SioID); }
             set { SetValue(ref _m_SioID, value, "m_SioID"); }
         }
 
         public QUAVIDEXSio_ProtTypeEnum ProtType
         {
-            get { return _protType; }
+            get { return Declared(_protType); }
             set { SetValue(ref _protType, value, "ProtType"); }
         }
 
@@ -119,8 +123,8 @@ namespace SYLELIA.System4000
 
         public string SIONum
         {
-            get { return _sIONum.ToString(); }
-            set { SetValue(ref _sIONum, Convert.ToByte(value), "SIONum"); }
+            get { return _sioNum.ToString(); }
+            set { SetValue(ref _sioNum, Convert.ToByte(value), "SIONum"); }
         }
 
         public string Component
@@ -149,7 +153,7 @@ namespace SYLELIA.System4000
 
         public SioParitaet Com1Paritaet
         {
-            get { return _com1Paritaet; }
+            get { return Declared(_com1Paritaet); }
             set { SetValue(ref _com1Paritaet, value, "Com1Paritaet"); }
         }
 
@@ -167,32 +171,62 @@ namespace SYLELIA.System4000
 
         public QUAVIDEXSio_UBStatusEnum TerminalCheckStatus
         {
-            get { return _terminalCheckStatus; }
+            get { return Declared(_terminalCheckStatus); }
             set { SetValue(ref _terminalCheckStatus, value, "TerminalCheckStatus"); }
+        }
+
+        public FBFDevice_t DeviceType
+        {
+            get { return Declared(_deviceType); }
+            set { SetValue(ref _deviceType, value, "DeviceType"); }
         }
 
         public string QUAVIDEXAuswahlverhalten
         {
-            get { return _qUAVIDEXAuswahlverhalten.ToString(); }
-            set { SetValue(ref _qUAVIDEXAuswahlverhalten, Convert.ToByte(value), "QUAVIDEXAuswahlverhalten"); }
+            get { return _quavidexAuswahlverhalten.ToString(); }
+            set { SetValue(ref _quavidexAuswahlverhalten, Convert.ToByte(value), "QUAVIDEXAuswahlverhalten"); }
         }
 
         public string QUAVIDEXMeldebereich
         {
-            get { return _qUAVIDEXMeldebereich.ToString(); }
-            set { SetValue(ref _qUAVIDEXMeldebereich, Convert.ToByte(value), "QUAVIDEXMeldebereich"); }
+            get { return _quavidexMeldebereich.ToString(); }
+            set { SetValue(ref _quavidexMeldebereich, Convert.ToByte(value), "QUAVIDEXMeldebereich"); }
         }
 
         public string QUAVIDEXRaAktiv
         {
-            get { return _qUAVIDEXRaAktiv.ToString(); }
-            set { SetValue(ref _qUAVIDEXRaAktiv, Convert.ToByte(value), "QUAVIDEXRaAktiv"); }
+            get { return _quavidexRaAktiv.ToString(); }
+            set { SetValue(ref _quavidexRaAktiv, Convert.ToByte(value), "QUAVIDEXRaAktiv"); }
         }
 
         public UInt16 GrenzwertStrom
         {
             get { return _grenzwertStrom; }
             set { SetValue(ref _grenzwertStrom, value, "GrenzwertStrom"); }
+        }
+
+        public string SioConfig_Baudrate
+        {
+            get { return _sioConfig_Baudrate.ToString(); }
+            set { SetValue(ref _sioConfig_Baudrate, Convert.ToByte(value), "SioConfig_Baudrate"); }
+        }
+
+        public string SioConfig_Databits
+        {
+            get { return _sioConfig_Databits.ToString(); }
+            set { SetValue(ref _sioConfig_Databits, Convert.ToByte(value), "SioConfig_Databits"); }
+        }
+
+        public string SioConfig_Parity
+        {
+            get { return _sioConfig_Parity.ToString(); }
+            set { SetValue(ref _sioConfig_Parity, Convert.ToByte(value), "SioConfig_Parity"); }
+        }
+
+        public string SioConfig_Stopbits
+        {
+            get { return _sioConfig_Stopbits.ToString(); }
+            set { SetValue(ref _sioConfig_Stopbits, Convert.ToByte(value), "SioConfig_Stopbits"); }
         }
 
         public Byte Protocol
@@ -209,14 +243,14 @@ namespace SYLELIA.System4000
 
         public string IPAddress
         {
-            get { return _iPAddress; }
-            set { SetText(ref _iPAddress, value, "IPAddress"); }
+            get { return _ipAddress; }
+            set { SetText(ref _ipAddress, value, "IPAddress"); }
         }
 
         public string QUAVIDEXDruckerText
         {
-            get { return _qUAVIDEXDruckerText; }
-            set { SetText(ref _qUAVIDEXDruckerText, value, "QUAVIDEXDruckerText"); }
+            get { return _quavidexDruckerText; }
+            set { SetText(ref _quavidexDruckerText, value, "QUAVIDEXDruckerText"); }
         }
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
@@ -224,7 +258,7 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_m_SioID);
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_protType);
             DataClasses_Help.WriteValue(binaryWriter, _sioNr);
-            DataClasses_Help.WriteValue(binaryWriter, _sIONum);
+            DataClasses_Help.WriteValue(binaryWriter, _sioNum);
             DataClasses_Help.WriteValue(binaryWriter, _component);
             DataClasses_Help.WriteValue(binaryWriter, _module);
             DataClasses_Help.WriteValue(binaryWriter, _driveAdr);
@@ -233,10 +267,15 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, (Byte)(_isSubnet ? 1 : 0));
             DataClasses_Help.WriteValue(binaryWriter, (Byte)(_ubCheck ? 1 : 0));
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_terminalCheckStatus);
-            DataClasses_Help.WriteValue(binaryWriter, _qUAVIDEXAuswahlverhalten);
-            DataClasses_Help.WriteValue(binaryWriter, _qUAVIDEXMeldebereich);
-            DataClasses_Help.WriteValue(binaryWriter, _qUAVIDEXRaAktiv);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)_deviceType);
+            DataClasses_Help.WriteValue(binaryWriter, _quavidexAuswahlverhalten);
+            DataClasses_Help.WriteValue(binaryWriter, _quavidexMeldebereich);
+            DataClasses_Help.WriteValue(binaryWriter, _quavidexRaAktiv);
             DataClasses_Help.WriteValue(binaryWriter, _grenzwertStrom);
+            DataClasses_Help.WriteValue(binaryWriter, _sioConfig_Baudrate);
+            DataClasses_Help.WriteValue(binaryWriter, _sioConfig_Databits);
+            DataClasses_Help.WriteValue(binaryWriter, _sioConfig_Parity);
+            DataClasses_Help.WriteValue(binaryWriter, _sioConfig_Stopbits);
             DataClasses_Help.WriteValue(binaryWriter, _protocol);
         }
 
@@ -245,7 +284,7 @@ namespace SYLELIA.System4000
             _m_SioID = (QUAVIDEXSio_SioIdEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _protType = (QUAVIDEXSio_ProtTypeEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _sioNr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _sIONum = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _sioNum = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _component = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _module = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _driveAdr = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
@@ -254,10 +293,15 @@ namespace SYLELIA.System4000
             _isSubnet = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
             _ubCheck = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
             _terminalCheckStatus = (QUAVIDEXSio_UBStatusEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _qUAVIDEXAuswahlverhalten = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _qUAVIDEXMeldebereich = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            _qUAVIDEXRaAktiv = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _deviceType = (FBFDevice_t)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _quavidexAuswahlverhalten = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _quavidexMeldebereich = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _quavidexRaAktiv = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _grenzwertStrom = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _sioConfig_Baudrate = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _sioConfig_Databits = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _sioConfig_Parity = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _sioConfig_Stopbits = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _protocol = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
         }
     }
