@@ -53,6 +53,6 @@ namespace Singletons
     internal sealed class ConfigurationHolder
     {
         
-        internal static Configuration Configuration;
+        internal static System4000.ConfigurationWindow Configuration;
     }
 }
