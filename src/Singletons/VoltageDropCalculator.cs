@@ -137,20 +137,20 @@ namespace Singletons
         }
         public static void SetItemVisibility(bool highlightMaxLF)
         {
-            GlobalView dgram = GlobalView.Get();
+            GlobalView dgram = GlobalView.GetInstance();
             if (dgram == null)
                 return;
             // Returns early on a diagram with no items, so an empty diagram is left untouched.
-            if (!(from item in dgram.Items.OfType<GlobalViewItem>() select item).Any())
+            if (!(from item in dgram.Children.OfType<GlobalViewItem>() select item).Any())
                 return;
 
-            foreach (var item in dgram.Items.OfType<GlobalViewItem>())
+            foreach (var item in dgram.Children.OfType<GlobalViewItem>())
             {
                 if (highlightMaxLF)
                 {
                     // Only one item kind is marked while highlighting. Other items keep whatever
                     // IsCheckTube flag they had, and that flag alone picks their opacity.
-                    if ((int)item.IsCableBox == IntConstants.GetInt(102616))
+                    if ((int)item.TypeIDExtern == IntConstants.GetInt(102616))
                         item.IsCheckTube = highlightMaxLF;
                     item.Opacity = item.IsCheckTube ? IntConstants.GetDouble(102632) : IntConstants.GetDouble(102624);
                 }
@@ -162,59 +162,59 @@ namespace Singletons
         }
         public static void ResetItemStates()
         {
-            GlobalView dgram = GlobalView.Get();
+            GlobalView dgram = GlobalView.GetInstance();
             if (dgram == null)
                 return;
-            if (!(from item in dgram.Items.OfType<GlobalViewItem>() select item).Any())
+            if (!(from item in dgram.Children.OfType<GlobalViewItem>() select item).Any())
                 return;
 
-            foreach (var item in dgram.Items.OfType<GlobalViewItem>())
+            foreach (var item in dgram.Children.OfType<GlobalViewItem>())
             {
-                int kind = (int)item.IsCableBox;
+                int kind = (int)item.TypeIDExtern;
                 if ((kind == IntConstants.GetInt(102652) && item.HV_MV_Power != IntConstants.GetInt(102656))
                     || kind == IntConstants.GetInt(102660) || kind == IntConstants.GetInt(102664)
                     || kind == IntConstants.GetInt(102668) || kind == IntConstants.GetInt(102672)
                     || kind == IntConstants.GetInt(102676) || kind == IntConstants.GetInt(102680)
                     || kind == IntConstants.GetInt(102684) || kind == IntConstants.GetInt(102688))
                 {
-                    item.ShowLoadFlow = true;
+                    item.IsShowCableLengtVoltage = true;
                 }
                 else
                 {
-                    item.ShowLoadFlow = false;
+                    item.IsShowCableLengtVoltage = false;
                 }
             }
         }
         public static void RunCalculation(bool allowNormalNodeControl)
         {
-            GlobalView dgram = GlobalView.Get();
+            GlobalView dgram = GlobalView.GetInstance();
             if (dgram == null)
                 return;
-            if (!(from item in dgram.Items.OfType<GlobalViewItem>() select item).Any())
+            if (!(from item in dgram.Children.OfType<GlobalViewItem>() select item).Any())
                 return;
             dgram.AllowNormalNodeControl = allowNormalNodeControl;
-            GlobalView.Get().TitleText = ResourceStrings.GetString(61102);
-            GlobalView.Get().SubtitleText = ResourceStrings.GetString(61117);
-            GlobalView.Get().TitleColor = GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
-            GlobalView.Get().SubtitleColor = GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
+            GlobalView.GetInstance().TitleText = ResourceStrings.GetString(61102);
+            GlobalView.GetInstance().SubtitleText = ResourceStrings.GetString(61117);
+            GlobalView.GetInstance().TitleColor = GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
+            GlobalView.GetInstance().SubtitleColor = GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
             List<Cable> cableList = new List<Cable>();
             List<CableType> deviceList3 = new List<CableType>();
             List<GlobalViewItem> deviceList = new List<GlobalViewItem>();
             List<Link> linkslist = new List<Link>();
-            List<GlobalViewItem> firstItemCollection = (from item in dgram.Items.OfType<GlobalViewItem>()
+            List<GlobalViewItem> firstItemCollection = (from item in dgram.Children.OfType<GlobalViewItem>()
                                                         where
-                                                        ((int)item.IsCableBox == IntConstants.GetInt(185888) || (int)item.IsCableBox == IntConstants.GetInt(185892)
-                                                        || (int)item.IsCableBox == IntConstants.GetInt(185896) || (int)item.IsCableBox == IntConstants.GetInt(185900)
-                                                        || (int)item.IsCableBox == IntConstants.GetInt(185904) || (int)item.IsCableBox == IntConstants.GetInt(185908)
-                                                        || (int)item.IsCableBox == IntConstants.GetInt(185912) || (int)item.IsCableBox == IntConstants.GetInt(185916)
-                                                        || (int)item.IsCableBox == IntConstants.GetInt(185920) || (int)item.IsCableBox == IntConstants.GetInt(185924))
+                                                        ((int)item.TypeIDExtern == IntConstants.GetInt(185888) || (int)item.TypeIDExtern == IntConstants.GetInt(185892)
+                                                        || (int)item.TypeIDExtern == IntConstants.GetInt(185896) || (int)item.TypeIDExtern == IntConstants.GetInt(185900)
+                                                        || (int)item.TypeIDExtern == IntConstants.GetInt(185904) || (int)item.TypeIDExtern == IntConstants.GetInt(185908)
+                                                        || (int)item.TypeIDExtern == IntConstants.GetInt(185912) || (int)item.TypeIDExtern == IntConstants.GetInt(185916)
+                                                        || (int)item.TypeIDExtern == IntConstants.GetInt(185920) || (int)item.TypeIDExtern == IntConstants.GetInt(185924))
                                                         orderby item.HV_MV_Power ascending
                                                         select item).ToList();
             dgram.HighlightSelectedItems = false;
             // The start voltage is read from the text of the lowest-ordered source item after a
             // character swap, parsed with the invariant culture. Text that will not parse throws
             // here. First() also throws if no item matches the source kinds.
-            double startVoltage = double.Parse(firstItemCollection.First().LoadFlow.Replace((char)IntConstants.GetInt(102712), (char)IntConstants.GetInt(102716)), (NumberStyles)IntConstants.GetInt(102720), CultureInfo.InvariantCulture);
+            double startVoltage = double.Parse(firstItemCollection.First().CableLengtVoltage_Start.Replace((char)IntConstants.GetInt(102712), (char)IntConstants.GetInt(102716)), (NumberStyles)IntConstants.GetInt(102720), CultureInfo.InvariantCulture);
             // Forward collection fills deviceList and linkslist in walk order. Results are later
             // written back by index, so deviceList and deviceList3 must stay aligned one to one.
             CollectConnectedItems(firstItemCollection.First(), deviceList, linkslist, LinkerTypEnum.S1);
