@@ -334,7 +334,7 @@ namespace System4000
 					// selection.
 					var selectedProducts = new List<GlobalViewItem>();
 					selectedProducts.Add(globalViewItem);
-					U.CreatePdf(selectedProducts);
+					PdfCreator.CreatePDF_Settings(selectedProducts);
 
 					break;
 			}
