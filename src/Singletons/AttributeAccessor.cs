@@ -1,0 +1,9 @@
+namespace Singletons {
+    using System.Xml.Linq;
+    
+    
+    internal sealed class AttributeAccessor {
+        
+        internal static XName GetValue(XAttribute attribute) { return attribute.Name; }
+    }
+}
