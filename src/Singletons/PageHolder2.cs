@@ -1,0 +1,9 @@
+namespace Singletons {
+    using System.Collections.Generic;
+    
+    
+    internal sealed class PageHolder2 {
+        
+        internal static IEnumerator<T> Invoke<T>(IEnumerable<T> items) { return items.GetEnumerator(); }
+    }
+}
