@@ -35,6 +35,19 @@ namespace System4000
         }
 
         /// <summary>
+        /// Reports a program fault: the level as title, the fault and its number as text, an OK
+        /// button.
+        /// </summary>
+        public static void Constructor(APPLICATION_EXCEPTION fault, int number, NotReportedException.ERROR_LEVEL level)
+        {
+            MessageBoxSystem4000 box = new MessageBoxSystem4000();
+            box.WindowText = level.ToString();
+            box.InfoText = string.Format("{0} ({1})", fault, number);
+            box.ShowOKButton = true;
+            box.ShowDialog();
+        }
+
+        /// <summary>
         /// Shows one dialog with the given buttons; the button of defaultResult is the default
         /// button. Closing without a click gives MessageBoxResult.None.
         /// </summary>
