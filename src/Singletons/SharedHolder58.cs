@@ -4,7 +4,7 @@ namespace Singletons {
     internal sealed class SharedHolder58 {
         
         /// <summary>
-        /// The title of the box for a failed copy: the general error text.
+        /// The text of the box for a failed copy: the general error text.
         /// </summary>
         internal static string Call() { return System4000.Properties.Resources.GeneralError; }
     }

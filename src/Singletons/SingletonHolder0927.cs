@@ -4,7 +4,7 @@ namespace Singletons {
     internal sealed class SingletonHolder0927 {
         
         /// <summary>
-        /// The text of an error box: the general error text.
+        /// The caption of an error box: the general error text.
         /// </summary>
         internal static string Call() { return System4000.Properties.Resources.GeneralError; }
         

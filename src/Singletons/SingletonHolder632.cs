@@ -4,10 +4,10 @@ namespace Singletons {
     
     internal sealed class SingletonHolder632 {
         
-        internal static void Apply(MessageBoxSystem4000 box, string text) { box.InfoText = text; }
+        internal static void Apply(MessageBoxSystem4000 box, string caption) { box.WindowText = caption; }
         
-        internal static void Invoke(MessageBoxSystem4000 box, string text) { box.InfoText = text; }
+        internal static void Invoke(MessageBoxSystem4000 box, string caption) { box.WindowText = caption; }
         
-        internal static void SetMessage(MessageBoxSystem4000 box, string text) { box.InfoText = text; }
+        internal static void SetMessage(MessageBoxSystem4000 box, string caption) { box.WindowText = caption; }
     }
 }

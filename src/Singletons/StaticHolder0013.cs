@@ -4,8 +4,8 @@ namespace Singletons {
     internal sealed class StaticHolder0013 {
         
         /// <summary>
-        /// The title of the box for a folder that cannot be written: the general error text.
+        /// The text of the box for a folder the copy may not write to.
         /// </summary>
-        internal static string Call() { return System4000.Properties.Resources.GeneralError; }
+        internal static string Call() { return System4000.Properties.Language.Fehler_Keine_Schreibrechte_in_den_Ordner; }
     }
 }

@@ -3,9 +3,6 @@ namespace Singletons {
     
     internal sealed class UnknownTextProvider {
         
-        /// <summary>
-        /// The text for an unknown outcome.
-        /// </summary>
-        internal static string Invoke() { return System4000.Properties.Resources.Unknown; }
+        internal static string Invoke() { return System4000.Properties.Language.Fehler_beim_senden_des_Feedbacks; }
     }
 }
