@@ -661,6 +661,21 @@ namespace System4000
         public bool IsInDualMode { get; set; }
         public AnalyseTopologieWindow.DualAlveTroe_t DualState { get; set; }
         #endregion
+
+        /// <summary>
+        /// The item's linkers, where the cable calculation looks for its links.
+        /// </summary>
+        public Collection<Linker> Connector => LinkerList;
+
+        /// <summary>
+        /// The logo the item's configuration carries: an image, a text logo or none.
+        /// </summary>
+        public LogoModeEnum Logo => KDFContent != null && KDFContent.QUAVIDEXLogoImageList.Count > 0 ? LogoModeEnum.GRAFIKLOGO : LogoFunction.GetTextLogo(this) != null ? LogoModeEnum.TEXTLOGO : LogoModeEnum.KEINLOGO;
+
+        /// <summary>
+        /// The display bits of the item's image logo.
+        /// </summary>
+        public byte[] Grafiklogo => KDFContent.QUAVIDEXLogoImageList[0].Image;
     }
     #endregion
 }

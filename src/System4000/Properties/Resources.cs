@@ -30,6 +30,7 @@ namespace System4000.Properties
 
         public static string GeneralError => ResourceManager.GetString("GeneralError", Culture);
         public static string Unknown => ResourceManager.GetString("Unknown", Culture);
+        public static string Help_FileNotFound => ResourceManager.GetString("Help_FileNotFound", Culture);
         public static string ControlCondition => ResourceManager.GetString("ControlCondition", Culture);
         public static string DataSetItem => ResourceManager.GetString("DataSetItem", Culture);
         public static string DetectorLabel => ResourceManager.GetString("DetectorLabel", Culture);
