@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System4000.UPC4000.GUI;
-using System4000.UPC4000.Helpers;
 using System4000.UPC4000.Protocol.Settings;
 using System4000.UPC4000.Protocol.Settings.InputSettings;
 using System4000.UPC4000.Support.Placeholder;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System4000.UPC4000.Protocol.Settings;
 using System4000.UPC4000.Protocol.Settings.InputSettings;
-using System4000.UPC4000.Protocol.Settings.InputSettings.FS20;
 using System4000.UPC4000.Support;
 using System4000.UPC4000.Support.Placeholder;
 
@@ -20,12 +19,12 @@ namespace System4000.UPC4000.Protocol
         public override List<InputSettingsDefinition> GetSupportedInputSettings()
         {
             List<InputSettingsDefinition> supported = base.GetSupportedInputSettings();
-            // Uses the constructor without an explicit type, unlike the Int entries below.
-            supported.Add(new InputSettingsDefinition((uint) Input.FS20.Operate.OperatorOnOffWithAddress, "OperatorOnOffWithAddress", ""));
-            supported.Add(new InputSettingsDefinition(InputSettingsDefinition.InputSettingsType.Int, (uint)Input.FS20.Operate.OperatorDimWithAddress, "OperatorDimWithAddress", ""));
-            supported.Add(new InputSettingsDefinition(InputSettingsDefinition.InputSettingsType.Int, (uint)Input.FS20.Operate.OperatorAlarmWithAddress, "OperatorAlarmWithAddress", ""));
-            supported.Add(new InputSettingsDefinition(InputSettingsDefinition.InputSettingsType.Int, (uint)Input.FS20.Operate.OperatorSpecialActions, "OperatorSpecialActions", ""));
-            supported.Add(new InputSettingsDefinition(InputSettingsDefinition.InputSettingsType.Int, (uint)Input.FS20.Operate.OperatorEmergency, "OperatorEmergency", ""));
+            // Each operator mode is a number setting in its own raw value.
+            supported.Add(new NumberInputSetting("OperatorOnOffWithAddress", 255, (int)Input.FS20.Operate.OperatorOnOffWithAddress, "", ""));
+            supported.Add(new NumberInputSetting("OperatorDimWithAddress", 255, (int)Input.FS20.Operate.OperatorDimWithAddress, "", ""));
+            supported.Add(new NumberInputSetting("OperatorAlarmWithAddress", 255, (int)Input.FS20.Operate.OperatorAlarmWithAddress, "", ""));
+            supported.Add(new NumberInputSetting("OperatorSpecialActions", 255, (int)Input.FS20.Operate.OperatorSpecialActions, "", ""));
+            supported.Add(new NumberInputSetting("OperatorEmergency", 255, (int)Input.FS20.Operate.OperatorEmergency, "", ""));
             return supported;
         }
 

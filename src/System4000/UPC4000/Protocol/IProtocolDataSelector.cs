@@ -100,6 +100,30 @@ namespace System4000.UPC4000.Protocol
         IhdDetectomat,
         NSC,
         DBM,
-        ZA5000
+        ZA5000,
+        Abi,
+        Autrosafe4,
+        ComplexGms,
+        Cs1140,
+        Daitem,
+        EsserDrucker,
+        Ff1016,
+        Ff1024,
+        Fp2000,
+        Hx340,
+        Icx,
+        Infobus,
+        Isp,
+        Mep,
+        MX2,
+        Previdia,
+        SecuriPro,
+        Sep,
+        Zetfas,
+
+        /// <summary>
+        /// Reported while no protocol is selected; the highest number, so no protocol has it.
+        /// </summary>
+        UPC_P_UNKNOWN = 255
     }
 }

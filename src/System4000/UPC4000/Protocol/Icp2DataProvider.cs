@@ -28,7 +28,7 @@ namespace System4000.UPC4000.Protocol
         public override List<Placeholder.Type> GetSupportedTextPlaceholder()
         {
             Placeholder.Type[] supportedTypes = { Placeholder.Type.Buffer };
-            return GetSupportedTextPlaceholder(supportedTypes);
+            return new List<Placeholder.Type>(supportedTypes);
         }
 
         public override bool ProtocolNeedsAddress => (bool)_ProtocolNeedsAddress;
@@ -43,7 +43,7 @@ namespace System4000.UPC4000.Protocol
         public override List<InputSettingsDefinition> GetSupportedInputSettings()
         {
             List<InputSettingsDefinition> inputSettings = base.GetSupportedInputSettings();
-            inputSettings.Add(new InputSettingsDefinition((uint)Input.Constants.ValueForTet, "ValueForText", "CodeC"));
+            inputSettings.Add(new NumberInputSetting("ValueForText", 255, (int)Input.Constants.ValueForTet, "CodeC", ""));
             return inputSettings;
         }
     }

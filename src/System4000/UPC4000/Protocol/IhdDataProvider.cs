@@ -17,7 +17,7 @@ namespace System4000.UPC4000.Protocol
         public override List<Placeholder.Type> GetSupportedTextPlaceholder()
         {
             Placeholder.Type[] supportedTypes = { Placeholder.Type.Buffer };
-            return GetSupportedTextPlaceholder(supportedTypes);
+            return new List<Placeholder.Type>(supportedTypes);
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System4000.UPC4000.Protocol.Settings;
 using System4000.UPC4000.Protocol.Settings.InputSettings;
-using System4000.UPC4000.Protocol.Settings.InputSettings.MX2;
 using System4000.UPC4000.Support;
 using System4000.UPC4000.Support.Placeholder;
 
@@ -20,7 +19,7 @@ namespace System4000.UPC4000.Protocol
         public override List<Placeholder.Type> GetSupportedTextPlaceholder()
         {
             Placeholder.Type[] supportedTypes = { Placeholder.Type.Buffer };
-            return GetSupportedTextPlaceholder(supportedTypes);
+            return new List<Placeholder.Type>(supportedTypes);
         }
 
         /// <summary>
@@ -30,12 +29,12 @@ namespace System4000.UPC4000.Protocol
         public override List<InputSettingsDefinition> GetSupportedInputSettings()
         {
             List<InputSettingsDefinition> supported = base.GetSupportedInputSettings();
-            supported.Add(new InputSettingsDefinition(InputSettingsDefinition.InputSettingsType.Int, (uint)Input.MX2.Operate.OperatorOnOffWithAddress, "OperatorOnOffWithAddress", ""));
-            supported.Add(new InputSettingsDefinition(InputSettingsDefinition.InputSettingsType.Int, (uint)Input.MX2.Operate.OperatorDimWithAddress, "OperatorDimWithAddress", ""));
-            supported.Add(new InputSettingsDefinition(InputSettingsDefinition.InputSettingsType.Int, (uint)Input.MX2.Operate.OperatorAlarmWithAddress, "OperatorAlarmWithAddress", ""));
-            supported.Add(new InputSettingsDefinition(InputSettingsDefinition.InputSettingsType.Int, (uint)Input.MX2.Operate.OperatorSpecialActions, "OperatorSpecialActions", ""));
+            supported.Add(new NumberInputSetting("OperatorOnOffWithAddress", 255, (int)Input.MX2.Operate.OperatorOnOffWithAddress, "", ""));
+            supported.Add(new NumberInputSetting("OperatorDimWithAddress", 255, (int)Input.MX2.Operate.OperatorDimWithAddress, "", ""));
+            supported.Add(new NumberInputSetting("OperatorAlarmWithAddress", 255, (int)Input.MX2.Operate.OperatorAlarmWithAddress, "", ""));
+            supported.Add(new NumberInputSetting("OperatorSpecialActions", 255, (int)Input.MX2.Operate.OperatorSpecialActions, "", ""));
             // This entry passes no Input.MX2 value, unlike the four before it.
-            supported.Add(new InputSettingsDefinition(InputSettingsDefinition.InputSettingsType.Int, "OperatorCommandWithAddress", ""));
+            supported.Add(new NumberInputSetting("OperatorCommandWithAddress", 255, 0, "", ""));
             return supported;
         }
 

@@ -21,7 +21,7 @@ namespace System4000.UPC4000.Protocol
         public override List<InputSettingsDefinition> GetSupportedInputSettings()
         {
             List<InputSettingsDefinition> supported = base.GetSupportedInputSettings();
-            supported.Add(new InputSettingsDefinition((uint)Input.Notifier.Operate.AlarmWithAddress, "AlarmWithAddress", "AddressSettings"));
+            supported.Add(new NumberInputSetting("AlarmWithAddress", 255, (int)Input.Notifier.Operate.AlarmWithAddress, "AddressSettings", ""));
             return supported;
         }
     }

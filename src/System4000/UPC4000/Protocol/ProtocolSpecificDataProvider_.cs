@@ -9,7 +9,7 @@ namespace System4000.UPC4000.Protocol
 	/// Base provider for alarm transmission protocols; every virtual member gives the default that
 	/// a protocol-specific subclass may override.
 	/// </summary>
-	public class ProtocolSpecificDataProvider_ : IProtocolSpecificDataProvider
+	public class ProtocolSpecificDataProvider_ : IProtocolSpecificDataProvider, IProtocolDeviceTypeProvider
 	{
 		private string m_LanguageString;
 		/// <summary>
@@ -266,6 +266,56 @@ namespace System4000.UPC4000.Protocol
 			{
 				return false;
 			}
+		}
+
+		/// <summary>
+		/// The supported placeholders without the given ones (DBM and EDP leave out the panel number).
+		/// </summary>
+		protected List<Placeholder.Type> GetSupportedTextPlaceholder(Placeholder.Type[] _restrictedPlaceholders)
+		{
+			List<Placeholder.Type> listPlaceholder = GetCombinedStdPlaceholderList(new Placeholder.Type[0]);
+			listPlaceholder.RemoveAll(p => System.Array.IndexOf(_restrictedPlaceholders, p) >= 0);
+			return listPlaceholder;
+		}
+
+		/// <summary>
+		/// Number of the IDP loop, stored in the raw value at _index and limited to _maxValue.
+		/// </summary>
+		protected static InputSettingsDefinition IDPLoopSetting(uint _maxValue, int _index, string _text, string _hint)
+		{
+			return new NumberInputSetting("", _maxValue, _index, _text, _hint);
+		}
+
+		/// <summary>
+		/// IDP loop setting with the loop limit the Bosch and DBM protocols pass (20000).
+		/// </summary>
+		protected static InputSettingsDefinition IDPLoopSetting(int _index, string _text, string _hint)
+		{
+			return IDPLoopSetting(20000, _index, _text, _hint);
+		}
+
+		/// <summary>
+		/// Multiple query count, kept where DBM keeps it (raw value 1).
+		/// </summary>
+		protected static InputSettingsDefinition MultipleQuery(string _text, string _hint)
+		{
+			return IDPLoopSetting(1, _text, _hint);
+		}
+
+		/// <summary>
+		/// Holdback delay time, a number of up to 255 in the raw value at _index.
+		/// </summary>
+		protected static InputSettingsDefinition HoldbackDelayTime(int _index, string _text, string _hint)
+		{
+			return InputSettingsFactory.CreateDummyValueSetting(_index, _text, _hint);
+		}
+
+		/// <summary>
+		/// Extended FACP status on or off, bit 0 of the raw value at _index.
+		/// </summary>
+		protected static InputSettingsDefinition FacpExtendedStatusSetting(int _index, string _text, string _hint)
+		{
+			return InputSettingsFactory.CreateSysBitSetting(_index, 1, _text, _hint);
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using System4000.UPC4000.GUI;
-using System4000.UPC4000.Helpers;
 namespace System4000.UPC4000.Support.Placeholder
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System4000.UPC4000.GUI;
-using System4000.UPC4000.Helpers;
 namespace System4000.UPC4000.Support.Placeholder
 {
     /// <summary>
