@@ -692,7 +692,23 @@ namespace SYLELIA.System4000
         /// </summary>
         [Browsable(false)]
         [DisplayString("DEV_NULL")]
-        DEV_NULL = 145
+        DEV_NULL = 145,
+
+        /* Zielgeräte der Protokolle und Weiterleitungsregeln (UPC4000) */
+        FAT4000 = 277,
+        MOD4000 = 278,
+        Pager = 279,
+        LCBGMC = 280,
+        LCBGIR = 281,
+        LCBunited = 282,
+        LCB2008 = 283,
+        ESPA44x4_18Output = 284,
+        MC6220 = 285,
+        ESPA4x4_18_MFR_BIN_8 = 286,
+        EspaX_12xOut = 287,
+        EspaX_Signal_3Feld = 288,
+        EspaX_Signal_3Feld_Extended = 289,
+        EspaX_Signal_Prioliste = 290
     }
 
     /// <summary>
