@@ -73,8 +73,8 @@ namespace SYLELIA.System4000
     
     /// <summary>
     /// The numeric values are fixed codes, so never renumber or reorder an entry. 109 is followed
-    /// by a gap up to 254, so no names exist for 110 to 253 and a cast from such a number gives an
-    /// unnamed value. BrowsableAttribute(false) only hides an entry from selection lists; the value
+    /// by the protocols' event codes (110 to 152) and a gap up to 254, so no names exist for 153 to
+    /// 253 and a cast from such a number gives an unnamed value. BrowsableAttribute(false) only hides an entry from selection lists; the value
     /// stays valid in data.
     /// </summary>
     public enum codesEnum : UInt32
@@ -498,6 +498,137 @@ namespace SYLELIA.System4000
         [DisplayStringAttribute("codesEnum_MaxValue")]
         [BrowsableAttribute(false)]
         codesEnum_MaxValue = 4294967295,
+
+        // Ereigniscodes der Fremdprotokolle (System4000.Protocol), in der Lücke nach 109.
+        [DisplayStringAttribute("SYSTEM_SELF_TEST")]
+        SYSTEM_SELF_TEST = 110,
+
+        [DisplayStringAttribute("SYSTEM_MALFUNCTION")]
+        SYSTEM_MALFUNCTION = 111,
+
+        [DisplayStringAttribute("SYSTEM_COMMON_FAULT")]
+        SYSTEM_COMMON_FAULT = 112,
+
+        [DisplayStringAttribute("MOTHERBOARD_COMMON_FAULT")]
+        MOTHERBOARD_COMMON_FAULT = 113,
+
+        [DisplayStringAttribute("MONITORED_INPUTS")]
+        MONITORED_INPUTS = 114,
+
+        [DisplayStringAttribute("EVAC_INPUTS")]
+        EVAC_INPUTS = 115,
+
+        [DisplayStringAttribute("EVAC_OUTPUTS")]
+        EVAC_OUTPUTS = 116,
+
+        [DisplayStringAttribute("EVAC_BELLS")]
+        EVAC_BELLS = 117,
+
+        [DisplayStringAttribute("LOW_PRIORITY_OUTPUTS")]
+        LOW_PRIORITY_OUTPUTS = 118,
+
+        [DisplayStringAttribute("SOUNDER_CIRCUIT")]
+        SOUNDER_CIRCUIT = 119,
+
+        [DisplayStringAttribute("REMOTE_OUTPUTS")]
+        REMOTE_OUTPUTS = 120,
+
+        [DisplayStringAttribute("AAM_COMMON_FAULT")]
+        AAM_COMMON_FAULT = 121,
+
+        [DisplayStringAttribute("TEMP_EVAC_INPUTS")]
+        TEMP_EVAC_INPUTS = 122,
+
+        [DisplayStringAttribute("PERM_EVAC_INPUTS")]
+        PERM_EVAC_INPUTS = 123,
+
+        [DisplayStringAttribute("ALARM_OUTPUT")]
+        ALARM_OUTPUT = 124,
+
+        [DisplayStringAttribute("SIGNAL_CONDITION")]
+        SIGNAL_CONDITION = 125,
+
+        [DisplayStringAttribute("NODE3914")]
+        NODE3914 = 126,
+
+        [DisplayStringAttribute("NODE6569")]
+        NODE6569 = 127,
+
+        [DisplayStringAttribute("LINNNODE6563")]
+        LINNNODE6563 = 128,
+
+        [DisplayStringAttribute("NODE6545")]
+        NODE6545 = 129,
+
+        [DisplayStringAttribute("STATE_ALARM")]
+        STATE_ALARM = 130,
+
+        [DisplayStringAttribute("NODE7136")]
+        NODE7136 = 131,
+
+        [DisplayStringAttribute("PANELISOLTREQ")]
+        PANELISOLTREQ = 132,
+
+        [DisplayStringAttribute("STATE_PREALARM")]
+        STATE_PREALARM = 133,
+
+        [DisplayStringAttribute("NODE7100")]
+        NODE7100 = 134,
+
+        [DisplayStringAttribute("PANELNODE3954")]
+        PANELNODE3954 = 135,
+
+        [DisplayStringAttribute("IUISAFETY")]
+        IUISAFETY = 136,
+
+        [DisplayStringAttribute("PANELTMPREQ")]
+        PANELTMPREQ = 137,
+
+        [DisplayStringAttribute("STATE_CATWARNING")]
+        STATE_CATWARNING = 138,
+
+        [DisplayStringAttribute("STATE_WARNING")]
+        STATE_WARNING = 139,
+
+        [DisplayStringAttribute("FIREDETECTED")]
+        FIREDETECTED = 140,
+
+        [DisplayStringAttribute("FIRE2DETECTED")]
+        FIRE2DETECTED = 141,
+
+        [DisplayStringAttribute("AUTO")]
+        AUTO = 142,
+
+        [DisplayStringAttribute("OTHEREVENT")]
+        OTHEREVENT = 143,
+
+        [DisplayStringAttribute("STATE_GENERALDEFECT")]
+        STATE_GENERALDEFECT = 144,
+
+        [DisplayStringAttribute("NODE5638")]
+        NODE5638 = 145,
+
+        [DisplayStringAttribute("NODE6542")]
+        NODE6542 = 146,
+
+        [DisplayStringAttribute("CSM4510NODE14415")]
+        CSM4510NODE14415 = 147,
+
+        [DisplayStringAttribute("CSM4613NODE14440")]
+        CSM4613NODE14440 = 148,
+
+        [DisplayStringAttribute("LINNNODE8905")]
+        LINNNODE8905 = 149,
+
+        [DisplayStringAttribute("NODE3879")]
+        NODE3879 = 150,
+
+        [DisplayStringAttribute("NODE4413")]
+        NODE4413 = 151,
+
+        [DisplayStringAttribute("STATE_MAINTENANCE")]
+        STATE_MAINTENANCE = 152,
+
         
     }
     
