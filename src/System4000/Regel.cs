@@ -395,5 +395,75 @@ namespace System4000
             this._IncludedEmpfängerGruppe = new ObservableCollection<EmpfängerGruppe>();
             this._Ausnahme_Collection = new ObservableCollection<Ausnahme>();
         }
+
+        private const string _Start = "";
+        private bool _BlockEspaMessage;
+        private NachrichtenTyp_Enum _NachrichtenTyp;
+        private bool _IsDeviceTypeEditable;
+        private string _TextRule = "";
+
+        /// <summary>
+        /// True for a rule held in another rule's UnterRegeln.
+        /// </summary>
+        public bool IstUnterregel { get; set; }
+
+        public ObservableCollection<Regel> UnterRegeln { get; set; } = new ObservableCollection<Regel>();
+
+        /// <summary>
+        /// No ESPA message is sent for this rule; it then needs no recipient.
+        /// </summary>
+        public bool BlockEspaMessage
+        {
+            get { return this._BlockEspaMessage; }
+            set { this.SetField(ref this._BlockEspaMessage, value); }
+        }
+
+        public NachrichtenTyp_Enum NachrichtenTyp
+        {
+            get { return this._NachrichtenTyp; }
+            set { this.SetField(ref this._NachrichtenTyp, value); }
+        }
+
+        public bool IsDeviceTypeEditable
+        {
+            get { return this._IsDeviceTypeEditable; }
+            set { this.SetField(ref this._IsDeviceTypeEditable, value); }
+        }
+
+        /// <summary>
+        /// Text rule of the message, with its placeholders ("[O] [D]").
+        /// </summary>
+        public string TextRule
+        {
+            get { return this._TextRule; }
+            set { this.SetField(ref this._TextRule, value); }
+        }
+
+        /// <summary>
+        /// Same limit as the range fields: null or more than 255 characters throws.
+        /// </summary>
+        private void CheckFormat(string value)
+        {
+            if (value.Length > 255) { throw new Exception(); }
+        }
+
+        /// <summary>
+        /// Tells the views that show the rule to read all of it again.
+        /// </summary>
+        public void uiAktualisieren()
+        {
+            this.OnPropertyChanged(string.Empty);
+        }
+    }
+
+    /// <summary>
+    /// Kind of message a rule sends.
+    /// </summary>
+    public enum NachrichtenTyp_Enum
+    {
+        [DisplayString("SYLELIA_Telegramm")]
+        SYLELIA_Telegramm,
+        [DisplayString("Espa_x4000")]
+        Espa_x4000
     }
 }

@@ -12,6 +12,8 @@ namespace SYLELIA.System4000
         kommend                         = 0,
         [DisplayString("gehend")]
         gehend                          = 1,
+        [DisplayString("TriggerEventExternal")]
+        TriggerEventExternal            = 2,
 
     }
 }

@@ -30,5 +30,7 @@ namespace System4000.Properties
 
         public static string GeneralError => ResourceManager.GetString("GeneralError", Culture);
         public static string Unknown => ResourceManager.GetString("Unknown", Culture);
+        public static string TitleNewRegel => ResourceManager.GetString("TitleNewRegel", Culture);
+        public static string TitleEditRegel => ResourceManager.GetString("TitleEditRegel", Culture);
     }
 }

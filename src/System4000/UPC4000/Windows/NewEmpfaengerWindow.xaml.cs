@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 
 using System.Windows.Input;
@@ -77,12 +78,47 @@ namespace System4000.UPC4000.Windows
 		private bool DataIsDifferentToAllEmpfaenger(Empfänger empfänger)
 		{
 			// This compares the text exactly, so "1" and "01" count as different numbers.
-			return empfänger.StoppuhrNummer != tbStoppuhrNummer.Text;
+			return empfänger.Empfängerziel != tbStoppuhrNummer.Text;
 		}
 
 		private bool DataIsDifferentToAllNames(Empfänger empfänger)
 		{
-			return empfänger.StoppuhrNummer != tbStoppuhrNummer.Text;
+			return empfänger.Empfängername != tbNameDesEmpfängers.Text;
+		}
+
+		/// <summary>
+		/// OK stays disabled while another recipient has the same number or the same name.
+		/// </summary>
+		private void CheckForDuplicatedZeitnehmerNrAndDuplicatedNames()
+		{
+			_sameNameNumberError = false;
+			foreach (Empfänger empfänger in _mainLevel.EmpfängerAll_Collection.First().Empfänger_Collection)
+			{
+				if (empfänger != m_Empfänger && (!DataIsDifferentToAllEmpfaenger(empfänger) || !DataIsDifferentToAllNames(empfänger)))
+				{
+					_sameNameNumberError = true;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The recipient takes the number (its target) and the name.
+		/// </summary>
+		private void CloseWindowOK_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+		{
+			m_Empfänger.Empfängerziel = tbStoppuhrNummer.Text;
+			m_Empfänger.Empfängername = tbNameDesEmpfängers.Text;
+			DialogResult = true;
+			Close();
+		}
+
+		private void cwNewEmpfängerWindow_PreviewKeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.Key == Key.Escape)
+			{
+				DialogResult = false;
+				Close();
+			}
 		}
 	}
 }

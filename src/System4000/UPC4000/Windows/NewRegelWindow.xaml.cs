@@ -14,6 +14,7 @@ using static System.Windows.MessageBoxResult;
 using System.Windows.Controls;
 using System4000.UPC4000.Support;
 using Welrerix.UPC4000.Support;
+using Welrerix.UPC4000.Windows;
 using static System4000.UPC4000.Windows.NewRegelWindow;
 
 
@@ -181,10 +182,10 @@ namespace System4000.UPC4000.Windows
         /// </summary>
         private void EditTextRule_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            TextRuleHelper helper = new TextRuleHelper(new TextRuleV100_Sample(m_Regel));
+            TextRuleHelper helper = new TextRuleHelper { TextRule = m_Regel.TextRule };
             helper.SyncNeuRuleMitTextRuleHelper(this.m_Regel);
 
-            EditTextRuleWindow editTextRuleWindow = new EditTextRuleWindow(new TextRuleV100_Sample(m_Regel));
+            EditTextRuleWindow editTextRuleWindow = new EditTextRuleWindow(helper, new System4000.UPC4000.Protocol.DefaultProtocolDataSelector { DeviceNameString = m_GlobalViewItem.DevName ?? "" }.GetProtocolDataProvider().GetSupportedTextPlaceholder());
             editTextRuleWindow.Owner = this;
 
             if (editTextRuleWindow.ShowDialog() == true)
@@ -272,7 +273,7 @@ namespace System4000.UPC4000.Windows
             // own.
             if (m_parentRegel != null && isNewRegel)
             {
-                m_Regel.DeviceType = m_parentRegel.DeviceType;
+                m_Regel.DeviceTypeValue = m_parentRegel.DeviceTypeValue;
             }
         }
 
@@ -288,13 +289,13 @@ namespace System4000.UPC4000.Windows
 
             // First() throws if the top-level recipient collection is empty, so at least one entry
             // is assumed to exist.
-            foreach (var empfänger in mainLevel.m_AllEmpfaenger_All.First().Items)
+            foreach (var empfänger in mainLevel.EmpfängerAll_Collection.First().Empfänger_Collection)
             {
                 var temp_Num = laufendeNummer;
                 laufendeNummer++;
-                empfänger.SetNummer(temp_Num);
+                empfänger.Index = temp_Num;
 
-                if (m_Regel.Empfaenger_List.Contains(empfänger))
+                if (m_Regel.IncludedEmpfänger.Contains(empfänger))
                 {
                     m_SelectedEmpänger.Add(empfänger);
                 }
@@ -304,13 +305,13 @@ namespace System4000.UPC4000.Windows
                 }
             }
 
-            foreach (var empfängerGruppe in mainLevel.m_AllEmpfaengerGruppe_All.First().Items)
+            foreach (var empfängerGruppe in mainLevel.EmpfängerGruppeAll_Collection.First().EmpfängerGruppe_Collection)
             {
                 var temp_Num = laufendeNummer;
                 laufendeNummer++;
-                empfängerGruppe.SetNummer(temp_Num);
+                empfängerGruppe.Index = temp_Num;
 
-                if (m_Regel.EmpfaengerGruppe_List.Contains(empfängerGruppe))
+                if (m_Regel.IncludedEmpfängerGruppe.Contains(empfängerGruppe))
                 {
                     m_SelectedEmpängerGruppe.Add(empfängerGruppe);
                 }
@@ -363,7 +364,7 @@ namespace System4000.UPC4000.Windows
             foreach (var setting in settingsDict)
             {
                 setting.Value.targetElement.Visibility = Visibility.Collapsed;
-                SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings.SetVisibility(setting.Key, Visibility.Collapsed, setting.Value.parameterName);
+                VisibilityManager.SetVisibility(setting.Key, Visibility.Collapsed, setting.Value.parameterName);
             }
 
             // Signals 1 to 3 are shown for every protocol, including NONE. ESPA adds signals 4 to
@@ -376,12 +377,9 @@ namespace System4000.UPC4000.Windows
             var uiElementSignal3 = settingsDict[SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum.ESpa_SettingSignal3_Id];
             SetElementVisibility(uiElementSignal3.targetElement, Visibility.Visible);
 
-            switch (m_GlobalViewItem.ExtProt)
+            switch (m_GlobalViewItem.ModTyp)
             {
-                case ExtProtEnum.NONE:
-                    break;
-
-                case ExtProtEnum.ESPA:
+                case ExtProtEnum.EXTPROTNR_ESPA:
                     var uiElementEspaSignal4 = settingsDict[SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum.ESpa_SettingSignal4_Id];
                     SetElementVisibility(uiElementEspaSignal4.targetElement, Visibility.Visible);
                     var uiElementEspaSignal5 = settingsDict[SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum.ESpa_SettingSignal5_Id];
@@ -392,7 +390,7 @@ namespace System4000.UPC4000.Windows
                     SetElementVisibility(uiElementEspaSignal7.targetElement, Visibility.Visible);
                     break;
 
-                case ExtProtEnum.ESPAX:
+                case ExtProtEnum.EXTPROTNR_ESPA_X:
                     var uiElementBedWard = settingsDict[SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum.BedWard_Id];
                     SetElementVisibility(uiElementBedWard.targetElement, Visibility.Visible);
                     var uiElementEspaXSignal8 = settingsDict[SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum.Espa_SettingSignal8_Id];
@@ -419,7 +417,7 @@ namespace System4000.UPC4000.Windows
                 var (targetElement, parameter) = setting.Value;
                 SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum settingId = setting.Key;
 
-                SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings.SetVisibility(settingId, targetElement.Visibility, parameter);
+                VisibilityManager.SetVisibility(settingId, targetElement.Visibility, parameter);
             }
         }
 
@@ -443,7 +441,7 @@ namespace System4000.UPC4000.Windows
             {
                 m_errorMessageToShow("Das Feld Regelname dürfen nicht leer sein!");
             }
-            else if (mainLevel.m_AllRegel_All.First().Items.Any(regel => regel.Regelname == tbRegelname.Text
+            else if (mainLevel.RegelAll_Collection.First().Regel_Collection.Any(regel => regel.Regelname == tbRegelname.Text
             && regel != m_Regel))
             {
                 m_errorMessageToShow("Der angezeigte Regelname darf nicht doppelt vorkommen!");
@@ -453,7 +451,7 @@ namespace System4000.UPC4000.Windows
                 // Sub-rules are checked separately because the top-level scan only looks at the
                 // list itself. A name that matches any sub-rule of any rule is rejected, and the
                 // method returns at once so no later message replaces this one.
-                foreach (var regel in mainLevel.m_AllRegel_All.First().Items)
+                foreach (var regel in mainLevel.RegelAll_Collection.First().Regel_Collection)
                 {
                     if (regel.UnterRegeln.Any(unterRegel => unterRegel.Regelname == tbRegelname.Text
                     && unterRegel != m_Regel))
@@ -502,7 +500,7 @@ namespace System4000.UPC4000.Windows
                 {
                     // For a new rule, the first entry of the displayer becomes the default. An
                     // edited rule keeps its stored type.
-                    m_Regel.DeviceType = dictionary_List_1.Keys.First();
+                    m_Regel.DeviceTypeValue = dictionary_List_1.Keys.First();
                 }
             }
             else if (m_parentRegel == null && m_Regel.NachrichtenTyp == NachrichtenTyp_Enum.Espa_x4000)
@@ -523,7 +521,7 @@ namespace System4000.UPC4000.Windows
 
                 if (_isNewRegel)
                 {
-                    m_Regel.DeviceType = dictionary_List_2.Keys.First();
+                    m_Regel.DeviceTypeValue = dictionary_List_2.Keys.First();
                 }
 
                 m_Regel.IsDeviceTypeEditable = true;
@@ -531,10 +529,83 @@ namespace System4000.UPC4000.Windows
             else
             {
                 DeviceType_EnumDisplayer.Clear();
-                DeviceType_EnumDisplayer.Add(m_Regel.DeviceType);
-                m_Regel.DeviceType = m_Regel.DeviceType;
+                DeviceType_EnumDisplayer.Add(m_Regel.DeviceTypeValue);
+                m_Regel.DeviceTypeValue = m_Regel.DeviceTypeValue;
                 m_Regel.IsDeviceTypeEditable = false;
             }
+        }
+
+        /// <summary>
+        /// Takes the name, the selected recipients and groups into the rule.
+        /// </summary>
+        private void CloseWindowOK_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            m_Regel.Regelname = tbRegelname.Text;
+            m_Regel.IncludedEmpfänger = new ObservableCollection<Empfänger>(m_SelectedEmpänger);
+            m_Regel.IncludedEmpfängerGruppe = new ObservableCollection<EmpfängerGruppe>(m_SelectedEmpängerGruppe);
+            DialogResult = true;
+            Close();
+        }
+
+        private void Add_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = lbAllItems.SelectedItems.Count > 0;
+        }
+
+        /// <summary>
+        /// Moves the recipients and groups marked in the available list to the selected list.
+        /// </summary>
+        private void Add_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (object item in lbAllItems.SelectedItems.Cast<object>().ToList())
+            {
+                if (item is Empfänger empfänger && m_AllEmpänger.Remove(empfänger))
+                {
+                    m_SelectedEmpänger.Add(empfänger);
+                }
+                else if (item is EmpfängerGruppe gruppe && m_AllEmpängerGruppe.Remove(gruppe))
+                {
+                    m_SelectedEmpängerGruppe.Add(gruppe);
+                }
+            }
+            VerificateRuleValidation();
+        }
+
+        private void Remove_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = lbSelectedItems.SelectedItems.Count > 0;
+        }
+
+        /// <summary>
+        /// Moves the recipients and groups marked in the selected list back to the available list.
+        /// </summary>
+        private void Remove_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (object item in lbSelectedItems.SelectedItems.Cast<object>().ToList())
+            {
+                if (item is Empfänger empfänger && m_SelectedEmpänger.Remove(empfänger))
+                {
+                    m_AllEmpänger.Add(empfänger);
+                }
+                else if (item is EmpfängerGruppe gruppe && m_SelectedEmpängerGruppe.Remove(gruppe))
+                {
+                    m_AllEmpängerGruppe.Add(gruppe);
+                }
+            }
+            VerificateRuleValidation();
+        }
+
+        /// <summary>
+        /// The lists of the combo boxes: placeholders, ESPA-X signals, priorities, bed/ward and the
+        /// ESPA output settings.
+        /// </summary>
+        private void InitializeEnumDisplayers()
+        {
+            PlaceholderTyp_EnumDisplayer = new EnumDisplayer(typeof(Support.Placeholder.Placeholder.Type));
+            EspaX_Signal_EmumDisplayer = new EnumDisplayer(typeof(ESPA_X_SIGNAL_ENUM));
+            EspaX_Priority_EmumDisplayer = new EnumDisplayer(typeof(ESPA_X_PRIORITY_ENUM));
+            Espa_Output_EmumDisplayer = new EnumDisplayer(typeof(ESPA_OUTPUTSETTING_ENUM));
+            EspaX_Bed_Ward_EmumDisplayer = new EnumDisplayer(typeof(ESPA_X_BED_WARD_ENUM));
         }
     }
 }

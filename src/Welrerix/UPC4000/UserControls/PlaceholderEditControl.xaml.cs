@@ -63,7 +63,7 @@ namespace Welrerix.UPC4000.UserControls
             InitializeComponent();
             DataContext = this;
             placeholder = _placeholder;
-            this.tbName.Text = placeholder.GetInfoText();
+            this.tbName.Text = placeholder.GetLabelText();
             // The control starts with the example text box hidden.
             this.DisableEdit();
         }
@@ -119,6 +119,53 @@ namespace Welrerix.UPC4000.UserControls
         private void btTakeOver_Click(object sender, RoutedEventArgs e)
         {
             TakeOverClicked?.Invoke(this, null);
+        }
+
+        public static readonly DependencyProperty PlaceholderValueProperty = DependencyProperty.Register(nameof(PlaceholderValue), typeof(string), typeof(PlaceholderEditControl));
+
+        /// <summary>
+        /// Bound to the text the placeholder is replaced by.
+        /// </summary>
+        public string PlaceholderValue
+        {
+            get { return (string)GetValue(PlaceholderValueProperty); }
+            set { SetValue(PlaceholderValueProperty, value); }
+        }
+
+        public static readonly DependencyProperty ExampleProperty = DependencyProperty.Register(nameof(Example), typeof(string), typeof(PlaceholderEditControl),
+            new PropertyMetadata("", (d, e) => ((PlaceholderEditControl)d).ExampleText = (string)e.NewValue));
+
+        /// <summary>
+        /// The example text of the placeholder: what was typed into the example box, or what a
+        /// binding put there.
+        /// </summary>
+        public string Example
+        {
+            get { return ExampleText; }
+            set { SetValue(ExampleProperty, value); }
+        }
+
+        /// <summary>
+        /// Whether the example box (the source of the example text) is shown.
+        /// </summary>
+        public bool ShowSource
+        {
+            get { return ShowEdit; }
+            set { ShowEdit = value; }
+        }
+
+        /// <summary>
+        /// Position of the control in the editor's list.
+        /// </summary>
+        public int Sequenz { get; set; }
+
+        /// <summary>
+        /// Date and time placeholders: the example shows the current date or time in the
+        /// culture's format.
+        /// </summary>
+        public void SetFormatter()
+        {
+            ExampleText = placeholder.Id == Placeholder.Type.DateTime ? DateTime.Now.ToShortDateString() : DateTime.Now.ToLongTimeString();
         }
     }
 }

@@ -51,7 +51,7 @@ namespace Welrerix.UPC4000.Windows {
 
     string _Example = "";
 
-    TextRuleHelper _textRuleHelper = new TextRuleHelper(new TextRule());
+    TextRuleHelper _textRuleHelper = new TextRuleHelper();
 
     bool _CreatingExample = false;
     List<PlaceholderEditControl> _PlaceholderEditControls = new List<PlaceholderEditControl>();
@@ -94,13 +94,15 @@ namespace Welrerix.UPC4000.Windows {
       this._textRuleHelper = _textRuleHelper;
       int sequenz = 1;
       foreach (Placeholder.Type pType in _supportedPlaceholders) {
-        Placeholder p = new Placeholder(pType);
+        Placeholder p = PlaceholderFactory.CreateFromId(pType);
+        // Ids without a placeholder class (the protocols' own ids) get no control.
+        if (p == null) continue;
         PlaceholderEditControl pec = new PlaceholderEditControl(p);
         pec.SetBinding(PlaceholderEditControl.PlaceholderValueProperty, new Binding($"{nameof(TextRuleHelper)}.{nameof(Placeholder)}.{nameof(Placeholder.Value)}"));
 
         pec.SetBinding(PlaceholderEditControl.ExampleProperty, new Binding($"{nameof(TextRuleHelper)}.{nameof(Placeholder.Example)}"));
         pec.PlaceholderClicked += PlaceholderEditControl_PlaceholderClicked;
-        pec.TakeoverClicked += PlaceholderEditControl_TakeOverClicked;
+        pec.TakeOverClicked += PlaceholderEditControl_TakeOverClicked;
         pec.ExampleTextChanged += PlaceholderEditControl_ExampleTextChanged;
         pec.ShowSource = true;
         // Sequence numbers go up in steps of 10, so the controls get 1, 11, 21 and so on in the
@@ -115,7 +117,7 @@ namespace Welrerix.UPC4000.Windows {
         spManual.Children.Add(pec);
         _PlaceholderEditControls.Add(pec);
       }
-      tbTextRule.SetBinding(TextBox.TextProperty, new Binding($"{nameof(TextRuleHelper)}.{nameof(TextRuleHelper.Rule)}"));
+      tbTextRule.SetBinding(TextBox.TextProperty, new Binding($"{nameof(TextRuleHelper)}.{nameof(TextRuleHelper.TextRule)}"));
       // The caret goes to the end of the bound rule text, so typing continues after the existing
       // rule.
       tbTextRule.SelectionStart = tbTextRule.Text.Length;
@@ -131,10 +133,48 @@ namespace Welrerix.UPC4000.Windows {
           // Each control's TypeDescription is replaced by its example text in the order the
           // controls were added. Because this writes to the helper's own Rule, the placeholders
           // are no longer in it after this runs.
-          _textRuleHelper.Rule = _textRuleHelper.Rule.Replace(pec.Placeholder.TypeDescription, pec.Example);
+          _textRuleHelper.TextRule = _textRuleHelper.TextRule.Replace(pec.Placeholder.TypeDescription, pec.Example);
         }
-        Example = _textRuleHelper.Rule;
+        Example = _textRuleHelper.TextRule;
 
+      }
+    }
+
+    /// <summary>
+    /// Opens the offset/length editor on the placeholder's text and puts the placeholder it
+    /// builds into the rule at the caret.
+    /// </summary>
+    void PlaceholderEditControl_PlaceholderClicked(object sender, EventArgs e) {
+      PlaceholderEditControl pec = (PlaceholderEditControl)sender;
+      System4000.UPC4000.Windows.PlaceholderEditWindow window = new System4000.UPC4000.Windows.PlaceholderEditWindow(_textRuleHelper.GetInfoText(pec.Placeholder.Id));
+      window.Owner = this;
+      window.PlaceholderId = pec.Placeholder.GetChar();
+      if (window.ShowDialog() == true) {
+        insertIntoRule(window.OutputText);
+      }
+    }
+
+    /// <summary>
+    /// Puts the placeholder as it is into the rule at the caret.
+    /// </summary>
+    void PlaceholderEditControl_TakeOverClicked(object sender, EventArgs e) {
+      insertIntoRule(((PlaceholderEditControl)sender).Placeholder.GetTextRule());
+    }
+
+    void insertIntoRule(string _text) {
+      int caret = tbTextRule.CaretIndex;
+      _ignoreTextChanged = true;
+      tbTextRule.Text = tbTextRule.Text.Insert(caret, _text);
+      tbTextRule.CaretIndex = caret + _text.Length;
+      _ignoreTextChanged = false;
+      _textRuleHelper.TextRule = tbTextRule.Text;
+      refreshPlaceholders();
+    }
+
+    private void wEditTextRule_PreviewKeyDown(object sender, KeyEventArgs e) {
+      if (e.Key == Key.Escape) {
+        DialogResult = false;
+        Close();
       }
     }
 
@@ -162,7 +202,7 @@ namespace Welrerix.UPC4000.Windows {
 
         // The helper's rule is updated only after the character is removed, so the rule and the
         // example are built from the shortened text.
-        _textRuleHelper.Rule=tbTextRule.Text;
+        _textRuleHelper.TextRule=tbTextRule.Text;
         refreshPlaceholders();
         _ignoreTextChanged = false;
 

@@ -207,5 +207,23 @@ namespace System4000.UPC4000.Support.Placeholder
             return this.GetLabelText();
         }
 
+        /// <summary>
+        /// How the placeholder stands in a text rule ("[O]", "[X:2]").
+        /// </summary>
+        public string TypeDescription
+        {
+            get { return GetTextRule(); }
+        }
+
+        /// <summary>
+        /// The value the placeholder is replaced by.
+        /// </summary>
+        public string Value { get; set; }
+
+        /// <summary>
+        /// An example of the text the placeholder stands for.
+        /// </summary>
+        public string Example { get; set; }
+
     }
 }
