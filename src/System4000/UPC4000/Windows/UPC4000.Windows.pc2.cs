@@ -131,10 +131,10 @@ namespace System4000.UPC4000.Windows {
         }
         
         private void BindCollections() {
-            for (int i = 0; (i < this._treeViewData.AllEmpfängerPerGruppe.First().m_Children.Count); i = (i + 1)) {
-                Empfänger tmpEmpfänger = this._treeViewData.AllEmpfängerPerGruppe.First().m_Children[i];
+            for (int i = 0; (i < this._treeViewData.EmpfängerAll_Collection.First().Empfänger_Collection.Count); i = (i + 1)) {
+                Empfänger tmpEmpfänger = this._treeViewData.EmpfängerAll_Collection.First().Empfänger_Collection[i];
                 tmpEmpfänger.Index = i;
-                if (this.m_EmpfängerGruppe.m_Children.Contains(tmpEmpfänger)) {
+                if (this.m_EmpfängerGruppe.IncludedEmpfänger.Contains(tmpEmpfänger)) {
                     this.m_SelectedEmpänger.Add(tmpEmpfänger);
                 }
                 else {
@@ -145,9 +145,9 @@ namespace System4000.UPC4000.Windows {
             this.AllLb.ItemsSource = this.m_AllEmpänger;
             this.Selected_Lb.ItemsSource = this.m_SelectedEmpänger;
             System.Windows.Data.CollectionView viewAll = ((System.Windows.Data.CollectionView)(System.Windows.Data.CollectionViewSource.GetDefaultView(this.AllLb.ItemsSource)));
-            viewAll.SortDescriptions.Add(new System.ComponentModel.SortDescription("Name", System.ComponentModel.ListSortDirection.Ascending));
+            viewAll.SortDescriptions.Add(new System.ComponentModel.SortDescription("Empfängername", System.ComponentModel.ListSortDirection.Ascending));
             System.Windows.Data.CollectionView viewSelected = ((System.Windows.Data.CollectionView)(System.Windows.Data.CollectionViewSource.GetDefaultView(this.Selected_Lb.ItemsSource)));
-            viewSelected.SortDescriptions.Add(new System.ComponentModel.SortDescription("Name", System.ComponentModel.ListSortDirection.Ascending));
+            viewSelected.SortDescriptions.Add(new System.ComponentModel.SortDescription("Empfängername", System.ComponentModel.ListSortDirection.Ascending));
         }
         
         private void SelectFirstItems() {
@@ -225,11 +225,60 @@ namespace System4000.UPC4000.Windows {
         }
         
         private bool GruppeNameMatches(EmpfängerGruppe gruppe) {
-            return gruppe.Name == this.AllTb.Text;
+            return gruppe.Gruppenname == this.AllTb.Text;
         }
         
         private bool GruppeNameExists(EmpfängerGruppe gruppe) {
-            return gruppe.Name == this.AllTb.Text;
+            return gruppe.Gruppenname == this.AllTb.Text;
+        }
+
+        /// <summary>
+        /// The group takes the name and the selected recipients.
+        /// </summary>
+        private void CloseWindowOK_Command_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) {
+            this.m_EmpfängerGruppe.Gruppenname = this.AllTb.Text;
+            this.m_EmpfängerGruppe.IncludedEmpfänger = new System.Collections.ObjectModel.ObservableCollection<Empfänger>(this.m_SelectedEmpänger);
+            this.DialogResult = true;
+            this.Close();
+        }
+        
+        private void Add_Command_Enabled(object sender, System.Windows.Input.CanExecuteRoutedEventArgs e) {
+            e.CanExecute = this.AllLb.SelectedItems.Count > 0;
+        }
+        
+        private void Add_Command_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) {
+            foreach (Empfänger empfänger in this.AllLb.SelectedItems.Cast<Empfänger>().ToList()) {
+                this.m_AllEmpänger.Remove(empfänger);
+                this.m_SelectedEmpänger.Add(empfänger);
+            }
+            this.FilterCollections();
+        }
+        
+        private void Remove_Command_Enabled(object sender, System.Windows.Input.CanExecuteRoutedEventArgs e) {
+            e.CanExecute = this.Selected_Lb.SelectedItems.Count > 0;
+        }
+        
+        private void Remove_Command_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) {
+            foreach (Empfänger empfänger in this.Selected_Lb.SelectedItems.Cast<Empfänger>().ToList()) {
+                this.m_SelectedEmpänger.Remove(empfänger);
+                this.m_AllEmpänger.Add(empfänger);
+            }
+            this.FilterCollections();
+        }
+        
+        /// <summary>
+        /// A name another group already has is an error; the label counts the selected recipients.
+        /// </summary>
+        private void FilterCollections() {
+            this.m_Error = this._treeViewData.EmpfängerGruppeAll_Collection.First().EmpfängerGruppe_Collection.Any(gruppe => gruppe != this.m_EmpfängerGruppe && this.GruppeNameExists(gruppe));
+            this.Count_Lbl.Content = this.m_SelectedEmpänger.Count;
+        }
+        
+        private void cwNewEmpfängerGruppeWindow_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e) {
+            if (e.Key == System.Windows.Input.Key.Escape) {
+                this.DialogResult = false;
+                this.Close();
+            }
         }
     }
 }
