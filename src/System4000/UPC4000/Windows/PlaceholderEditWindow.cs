@@ -94,13 +94,13 @@ namespace System4000.UPC4000.Windows {
 			string outputText = "";
 			int lengthAct;
 			// Text that does not parse, including an empty field, counts as 0.
-			if (!int.TryParse(this.nudLength.Text, out lengthAct))
+			if (!int.TryParse(this.nudLength.Value, out lengthAct))
 			{
 				lengthAct = 0;
 			}
 			
 			int offsetAct;
-			if (!int.TryParse(this.nudOffset.Text, out offsetAct))
+			if (!int.TryParse(this.nudOffset.Value, out offsetAct))
 			{
 				offsetAct = 0;
 			}
