@@ -52,12 +52,12 @@ namespace System4000
                 // return null.
                 if (!File.Exists(_StartPath))
                 {
-                    Log.Instance.Info("InitAndImportSysTextList " + _StartPath, Log.LogItems.DeviceLanguage);
+                    Log.getInstance().UpdateLog("InitAndImportSysTextList " + _StartPath, Log.LogItems.SONSTIGES);
                     return;
                 }
                 else if (new FileInfo(_StartPath).Length == 0)
                 {
-                    Log.Instance.Info("InitAndImportSysTextList QUAVIDEX-Zusatzsprachen sind leer " + _StartPath, Log.LogItems.DeviceLanguage);
+                    Log.getInstance().UpdateLog("InitAndImportSysTextList QUAVIDEX-Zusatzsprachen sind leer " + _StartPath, Log.LogItems.SONSTIGES);
                     return;
                 }
                 // Encoding.Default is the system ANSI code page, so the file has to be saved in
@@ -65,7 +65,7 @@ namespace System4000
                 string[] _SplittedStartPath = File.ReadAllLines(_StartPath, Encoding.Default);
                 if (_SplittedStartPath.Length <= 0)
                 {
-                    Log.Instance.Info("InitAndImportSysTextList QUAVIDEX-Zusatzsprachen Dateiliste ist leer " + _StartPath, Log.LogItems.DeviceLanguage);
+                    Log.getInstance().UpdateLog("InitAndImportSysTextList QUAVIDEX-Zusatzsprachen Dateiliste ist leer " + _StartPath, Log.LogItems.SONSTIGES);
                     return;
                 }
 
@@ -113,10 +113,10 @@ namespace System4000
                             }
                             TextElement _textElement = new TextElement();
                             _textElement.Text = _ImportFileName;
-                            _textElement.Code = Convert.ToInt32(current[0]);
+                            _textElement.ID = Convert.ToInt32(current[0]);
                             TextElement _ef = _textElement;
                             SYLELIA.System4000.QUAVIDEXSysText _sysText = new SYLELIA.System4000.QUAVIDEXSysText();
-                            int _offset = _ef.Code;
+                            int _offset = _ef.ID;
                             // TextOffset holds the code from the first column, not a position; the
                             // running character position is kept in LayoutText.
                             _sysText.TextOffset = BitShifting.Get16FromU(ref _offset);
@@ -173,14 +173,14 @@ namespace System4000
                     return firstOrDefault;
                 }
 
-                var actualDefault = DeviceLanguage.SysTextList.FirstOrDefault<SysTextClass>(sysText => sysText.LanguageCode == SYLELIA.System4000.LanguageCodeEnum.English);
+                var actualDefault = DeviceLanguage.SysTextList.FirstOrDefault<SysTextClass>(sysText => sysText.LanguageCode == SYLELIA.System4000.LanguageCodeEnum.LANG_EN);
                 return actualDefault;
 
 
             }
             catch (Exception ex)
             {
-                Log.Instance.Info(string.Format("DeviceLanguage.GetSysTextByLanguageWithFallback error by checking language: {0} Details: {1}", languageCode, ex.Message), Log.LogItems.DeviceLanguage);
+                Log.getInstance().UpdateLog(string.Format("DeviceLanguage.GetSysTextByLanguageWithFallback error by checking language: {0} Details: {1}", languageCode, ex.Message), Log.LogItems.SONSTIGES);
                 return null;
             }
         }
@@ -194,33 +194,33 @@ namespace System4000
         {
             try
             {
-                if (_gvi?.FixHeader?.KDFAllgemein == null || _gvi.FixHeader.KDFAllgemein.Count == 0)
-                    return SYLELIA.System4000.LanguageCodeEnum.English;
+                if (_gvi?.KDFContent?.QUAVIDEXAllgemeinList == null || _gvi.KDFContent.QUAVIDEXAllgemeinList.Count == 0)
+                    return SYLELIA.System4000.LanguageCodeEnum.LANG_EN;
 
                 // Assumes KDFAllgemein holds at least TKDPID11 + 1 entries; a shorter list throws,
                 // which the catch maps to English.
-                SYLELIA.System4000.QUAVIDEXAllgemein _quavidexAllgemein = _gvi.FixHeader.KDFAllgemein[(int)SYLELIA.System4000.DeviceLanguageModuls.TKDPID11];
+                SYLELIA.System4000.QUAVIDEXAllgemein _quavidexAllgemein = _gvi.KDFContent.QUAVIDEXAllgemeinList[(int)SYLELIA.System4000.DeviceLanguageModuls.TKDPID11];
                 if (int.TryParse(_quavidexAllgemein.Parameter, out var _parameterValue) == false)
-                    return SYLELIA.System4000.LanguageCodeEnum.English;
+                    return SYLELIA.System4000.LanguageCodeEnum.LANG_EN;
 
                 if (_parameterValue == 0)
                 {
                     return _quavidexAllgemein.DeviceStandardLanguage;
                 }
-                if (_gvi.FixHeader.KDFAdditionalLanguages == null || _gvi.FixHeader.KDFAdditionalLanguages.Count == 0)
-                    return SYLELIA.System4000.LanguageCodeEnum.English;
+                if (_gvi.KDFContent.KDFAdditionalLanguages == null || _gvi.KDFContent.KDFAdditionalLanguages.Count == 0)
+                    return SYLELIA.System4000.LanguageCodeEnum.LANG_EN;
 
                 // Parameter 2 selects KDFAdditionalLanguages[1].
                 var _idx2 = _parameterValue - 1;
-                if (_idx2 < 0 || _idx2 >= _gvi.FixHeader.KDFAdditionalLanguages.Count)
+                if (_idx2 < 0 || _idx2 >= _gvi.KDFContent.KDFAdditionalLanguages.Count)
                 {
-                    return SYLELIA.System4000.LanguageCodeEnum.English;
+                    return SYLELIA.System4000.LanguageCodeEnum.LANG_EN;
                 }
-                return _gvi.FixHeader.KDFAdditionalLanguages[_idx2].DeviceAdditionalLanguage;
+                return _gvi.KDFContent.KDFAdditionalLanguages[_idx2].DeviceAdditionalLanguage;
             }
             catch
             {
-                return SYLELIA.System4000.LanguageCodeEnum.English;
+                return SYLELIA.System4000.LanguageCodeEnum.LANG_EN;
             }
         }
 
@@ -248,25 +248,25 @@ namespace System4000
         {
             try
             {
-                if (_gvi?.FixHeader == null) return false;
+                if (_gvi?.KDFContent == null) return false;
                 
                 var _thisSysText = DeviceLanguage.GetSysTextByLanguage(languageCode);
                 if (_thisSysText == null) return false;
 
                 // Existing texts are removed before adding, so the list holds exactly one
                 // "Devicetexts" entry after success.
-                _gvi.FixHeader.KDFAllTexts.Clear();
+                _gvi.KDFContent.QUAVIDEXAllTextStringsList.Clear();
 
                 // Sprachtexte aktualisieren
                 SYLELIA.System4000.QUAVIDEXAllTextStrings quaviDexAllTextStrings = new SYLELIA.System4000.QUAVIDEXAllTextStrings();
                 quaviDexAllTextStrings.TextStrings = _thisSysText.Text ?? new ushort[0];
                 quaviDexAllTextStrings.Definition = "Devicetexts";
-                _gvi.FixHeader.KDFAllTexts.Add(quaviDexAllTextStrings);
+                _gvi.KDFContent.QUAVIDEXAllTextStringsList.Add(quaviDexAllTextStrings);
                 return true;
             }
             catch (Exception ex)
             {
-                Log.Instance.Info(string.Format("UpdateKDFWithLanguageTexts error by language: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English), ex.Message), Log.LogItems.DeviceLanguage);
+                Log.getInstance().UpdateLog(string.Format("UpdateKDFWithLanguageTexts error by language: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.LANG_EN), ex.Message), Log.LogItems.SONSTIGES);
                 return false;
             }
         }
@@ -277,17 +277,17 @@ namespace System4000
         {
             try
             {
-                if (_gvi?.FixHeader == null) return false;
+                if (_gvi?.KDFContent == null) return false;
                 
                 var _thisSysText = DeviceLanguage.GetSysTextByLanguage(languageCode);
                 if (_thisSysText == null) return false;
 
                 // The old entries are cleared before the empty check, so an empty language still
                 // leaves KDFSysTexts empty and returns false.
-                _gvi.FixHeader.KDFSysTexts.Clear();
+                _gvi.KDFContent.QUAVIDEXSysTextList.Clear();
                 if (_thisSysText.QUAVIDEXSysTextList is null || _thisSysText.QUAVIDEXSysTextList.Count == 0)
                 {
-                    Log.Instance.Info(string.Format("UpdateKDFWithLanguageSysTexts error by language: {0} or empty Device Texts{1}", languageCode, _gvi.DeviceStandardLanguage), Log.LogItems.DeviceLanguage);
+                    Log.getInstance().UpdateLog(string.Format("UpdateKDFWithLanguageSysTexts error by language: {0} or empty Device Texts{1}", languageCode, _gvi.DeviceStandardLanguage), Log.LogItems.SONSTIGES);
                     return false;
                 }
 
@@ -308,7 +308,7 @@ namespace System4000
                         // CheckValue holds the entry's text length, so adding it moves the offset
                         // to the next entry: lengths 3, 5, 2 give starts 0, 3, 8.
                         _KDFTextOffset += BitShifting.GetUFrom16(current2.CheckValue);
-                        _gvi.FixHeader.KDFSysTexts.Add(_KDFTKDSysText);
+                        _gvi.KDFContent.QUAVIDEXSysTextList.Add(_KDFTKDSysText);
                     }
                 }
                 finally
@@ -320,7 +320,7 @@ namespace System4000
             }
             catch (Exception ex)
             {
-                Log.Instance.Info(string.Format("UpdateKDFWithLanguageSysTexts error by language: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English), ex.Message), Log.LogItems.DeviceLanguage);
+                Log.getInstance().UpdateLog(string.Format("UpdateKDFWithLanguageSysTexts error by language: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.LANG_EN), ex.Message), Log.LogItems.SONSTIGES);
                 return false;
             }
         }
@@ -355,25 +355,25 @@ namespace System4000
         {
             try
             {
-                if (_gvi?.FixHeader?.KDFAllgemein == null || _gvi.FixHeader.KDFAllgemein.Count == 0)
+                if (_gvi?.KDFContent?.QUAVIDEXAllgemeinList == null || _gvi.KDFContent.QUAVIDEXAllgemeinList.Count == 0)
                 {
-                    Log.Instance.Info(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code initialization fail for gvi: {0}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English)), Log.LogItems.DeviceLanguage);
+                    Log.getInstance().UpdateLog(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code initialization fail for gvi: {0}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.LANG_EN)), Log.LogItems.SONSTIGES);
                     return false;
                 }
                
                 // Update KDFAllgemein.DeviceStandardLanguage to ensure KDF persistence
-                SYLELIA.System4000.QUAVIDEXAllgemein quavidexAllgemein = _gvi.FixHeader.KDFAllgemein[(int)SYLELIA.System4000.DeviceLanguageModuls.TKDPID11];
+                SYLELIA.System4000.QUAVIDEXAllgemein quavidexAllgemein = _gvi.KDFContent.QUAVIDEXAllgemeinList[(int)SYLELIA.System4000.DeviceLanguageModuls.TKDPID11];
                 quavidexAllgemein.DeviceStandardLanguage = languageCode;
                 // Setting the parameter to "0" makes CheckAndGetLanguageFromIdx return
                 // DeviceStandardLanguage, so the code written here is the one read back.
                 quavidexAllgemein.Parameter = "0"; // Update parameter to match
 
-                Log.Instance.Info(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code updated in KDF: {0} for gvi: {1}", languageCode, _gvi.DeviceStandardLanguage), Log.LogItems.DeviceLanguage);
+                Log.getInstance().UpdateLog(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code updated in KDF: {0} for gvi: {1}", languageCode, _gvi.DeviceStandardLanguage), Log.LogItems.SONSTIGES);
                 return true;
             }
             catch (Exception ex)
             {
-                Log.Instance.Info(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code update error: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.English), ex.Message), Log.LogItems.DeviceLanguage);
+                Log.getInstance().UpdateLog(string.Format("UpdateLanguageCodeInKDF sendingLogItem device language code update error: {0} Details: {1}", (byte)(_gvi != null ? _gvi.DeviceStandardLanguage : SYLELIA.System4000.LanguageCodeEnum.LANG_EN), ex.Message), Log.LogItems.SONSTIGES);
                 return false;
             }
         }

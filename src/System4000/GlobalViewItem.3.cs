@@ -854,5 +854,11 @@ namespace System4000
                 }
             }
         }
+
+        /// <summary>
+        /// The device's language as set in the program (DeviceLanguage); the KDF keeps it in the
+        /// general parameters.
+        /// </summary>
+        public SYLELIA.System4000.LanguageCodeEnum DeviceStandardLanguage { get; set; }
     }
 }
