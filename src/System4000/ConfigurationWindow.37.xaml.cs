@@ -30,7 +30,7 @@ namespace System4000
         /// A pair is kept when its provider's Variante equals the configured Variante.
         /// </summary>
         private bool IsSelectedVariant(KeyValuePair<VarianteProvider, List<ProtocolProvider>> kvp)
-            => kvp.Key.Variante == _configuration.Variante;
+            => kvp.Key.ModelName == _configuration.Variante;
         /// <summary>
         /// Returns the pair's providers whose Name equals the selected device's Name, in list
         /// order; duplicates are kept.
@@ -41,7 +41,7 @@ namespace System4000
             => p.Name == selectedDevice.Name;
 
         private bool IsOtherVariant(KeyValuePair<VarianteProvider, List<ProtocolProvider>> kvp)
-            => kvp.Key.Variante == _configuration.Variante;
+            => kvp.Key.ModelName == _configuration.Variante;
         private IEnumerable<ProtocolProvider> GetOtherProtocols(KeyValuePair<VarianteProvider, List<ProtocolProvider>> kvp)
             => kvp.Value.Where(IsOtherProtocol);
         private bool IsOtherProtocol(ProtocolProvider p)
@@ -51,7 +51,7 @@ namespace System4000
         /// A pair qualifies when its provider's Variante equals the configured Variante.
         /// </summary>
         private bool HasDefaultVariant(KeyValuePair<VarianteProvider, List<ProtocolProvider>> kvp)
-            => kvp.Key.Variante == _configuration.Variante;
+            => kvp.Key.ModelName == _configuration.Variante;
         private IEnumerable<ProtocolProvider> GetDefaultProtocols(KeyValuePair<VarianteProvider, List<ProtocolProvider>> kvp)
             => kvp.Value.Where(IsDefaultProtocol);
         /// <summary>

@@ -94,26 +94,26 @@ namespace System4000
         /// </summary>
         private bool IsGroupedWith(GlobalViewItem other) => (object)other != (object)this == true == false;
         /// <summary>
-        /// Variants match by varId, not by reference; DataContext must be a VarianteProvider or the
+        /// Variants match by model name, not by reference; DataContext must be a VarianteProvider or the
         /// cast throws.
         /// </summary>
-        private bool MatchesVariant(VarianteProvider variant) => variant.varId == ((VarianteProvider)this.DataContext).varId;
-        private bool IsVariantVisible(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.varId == ((VarianteProvider)this.DataContext).varId;
-        private bool IsVariantActive(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.varId == ((VarianteProvider)this.DataContext).varId;
+        private bool MatchesVariant(VarianteProvider variant) => variant.ModelName == ((VarianteProvider)this.DataContext).ModelName;
+        private bool IsVariantVisible(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.ModelName == ((VarianteProvider)this.DataContext).ModelName;
+        private bool IsVariantActive(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.ModelName == ((VarianteProvider)this.DataContext).ModelName;
         /// <summary>
         /// A null other gives false; otherwise true only when both items share the same DataContext
         /// reference.
         /// </summary>
         private bool IsSiblingOf(GlobalViewItem other) => other != null ? other.DataContext == this.DataContext != false : false != false;
-        private bool IsVariantSelected(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.varId == ((VarianteProvider)this.DataContext).varId;
-        private bool IsVariantLinked(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.varId == ((VarianteProvider)this.DataContext).varId;
-        private bool IsVariantAvailable(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.varId == ((VarianteProvider)this.DataContext).varId;
+        private bool IsVariantSelected(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.ModelName == ((VarianteProvider)this.DataContext).ModelName;
+        private bool IsVariantLinked(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.ModelName == ((VarianteProvider)this.DataContext).ModelName;
+        private bool IsVariantAvailable(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.ModelName == ((VarianteProvider)this.DataContext).ModelName;
         /// <summary>
         /// Content must be a FixHeaderClass, or the cast throws for every protocol checked.
         /// </summary>
         private IEnumerable<ProtocolProvider> GetOwnedProtocols(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Value.Where(protocol => protocol.connectorKeyName == ((SYLELIA.System4000.FixHeaderClass)this.Content).ProtocollFixHeader.connectorKeyName);
         private bool IsProtocolOwned(ProtocolProvider protocol) => protocol.connectorKeyName == ((SYLELIA.System4000.FixHeaderClass)this.Content).ProtocollFixHeader.connectorKeyName;
-        private bool IsVariantOwned(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.varId == ((VarianteProvider)this.DataContext).varId;
+        private bool IsVariantOwned(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.ModelName == ((VarianteProvider)this.DataContext).ModelName;
         /// <summary>
         /// DataContext and Content are typed object, so this compares references.
         /// </summary>

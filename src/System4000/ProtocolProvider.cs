@@ -40,7 +40,7 @@ namespace System4000
 
         EspaEingabeProtokoll = _espaEingabeProtokoll;
 
-        Protocol = _protocol;
+        Name = _protocol;
         Nummer = _nummer;
         // GetFileName strips any directory part. For example, "logos\abc.bmp" becomes "abc.bmp".
         LogoName_WithExtension = Path.GetFileName(_defaultKDFData_PRIRORIO.logoFileName);
@@ -156,7 +156,7 @@ namespace System4000
 
     #region Private Felder
 
-    private string Protocol { get; set; }
+    public string Name { get; private set; }
     public ReadOnlyCollection<byte> DefaultFixHeaderClass_PRIRORIO { get; set; }
     public ReadOnlyCollection<byte> DefaultFixHeaderClass_FAT { get; set; }
     public ReadOnlyCollection<byte> DefaultFixHeaderClass_WELVIREL { get; set; }
@@ -190,7 +190,7 @@ namespace System4000
     /// </summary>
     public override string ToString()
     {
-      return Protocol;
+      return Name;
     }
     #endregion Overrides
   }

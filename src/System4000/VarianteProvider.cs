@@ -16,5 +16,13 @@ namespace System4000
         }
         public string ModelName { get; set; }
         public string ViewName { get; set; }
+
+        /// <summary>
+        /// The view name is what a list or combo box shows.
+        /// </summary>
+        public override string ToString()
+        {
+            return ViewName;
+        }
     }
 }
