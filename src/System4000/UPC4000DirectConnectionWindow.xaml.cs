@@ -30,12 +30,13 @@ namespace System4000
             // reports a cancel to the caller.
             WindowResultValue = ResultValue_Enum.CANCEL;
             SelectedFunction = FunctionValue_Enum.READOUT;
+            readoutRadioButton.IsChecked = true;
         }
 
         private void FillCBProviderHersteller()
         {
             manufacturerComboBox.Items.Clear();
-            foreach (VarianteProvider var_provider in ConfigurationProviderPool.GetHerstellerWithTypes().Keys)
+            foreach (VarianteProvider var_provider in GlobalViewHelpClass.GetHerstellerList().Keys)
             {
                 int idx = manufacturerComboBox.Items.Add(var_provider);
             }
@@ -99,7 +100,7 @@ namespace System4000
             protocolComboBox.Items.Clear();
             // Matches manufacturers by their ToString text rather than by reference. If several
             // share a name, the first one wins. If none match, First() below throws.
-            var prov_provider = ConfigurationProviderPool.GetHerstellerWithTypes().AsEnumerable().
+            var prov_provider = GlobalViewHelpClass.GetHerstellerList().AsEnumerable().
                                           Where(provider => provider.Key.ToString() == ((VarianteProvider)manufacturerComboBox.SelectedItem).ToString()).ToList();
 
             foreach (ProtocolProvider prot_provider in prov_provider.First().Value)
@@ -111,6 +112,7 @@ namespace System4000
         private void btCloseWindowOK_Click(object sender, RoutedEventArgs e)
         {
             WindowResultValue = ResultValue_Enum.OK;
+            SelectedFunction = reconfigureRadioButton.IsChecked == true ? FunctionValue_Enum.RECONFIGURE : FunctionValue_Enum.READOUT;
             this.Close();
         }
 
@@ -118,6 +120,18 @@ namespace System4000
         {
             WindowResultValue = ResultValue_Enum.CANCEL;
             this.Close();
+        }
+    }
+
+    public static class ElementTypeExtensions
+    {
+        /// <summary>
+        /// Whether the element type is an output device of an external protocol, i.e. has a protocol
+        /// number (ExtProtEnum EXTPROTNR_ plus its name: ESPA, DRUCKER, SMS, ...).
+        /// </summary>
+        public static bool ValueIsInteger(this GlobalViewItem.ElementType _element)
+        {
+            return Enum.IsDefined(typeof(SYLELIA.System4000.ExtProtEnum), "EXTPROTNR_" + _element.ToString());
         }
     }
 }
