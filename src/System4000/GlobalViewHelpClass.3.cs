@@ -366,5 +366,10 @@ namespace System4000
             }
             return false;
         }
+
+        /// <summary>
+        /// Manufacturers (variants) with their protocols; GetHerstellerList hands it out.
+        /// </summary>
+        private static Dictionary<VarianteProvider, List<ProtocolProvider>> ManufacturerMap = new Dictionary<VarianteProvider, List<ProtocolProvider>>();
     }
 }
