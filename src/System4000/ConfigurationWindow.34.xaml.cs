@@ -16,21 +16,21 @@ public partial class ConfigurationWindow : Window, System.ComponentModel.INotify
     /// </summary>
     void InitEnumDictionaries()
     {
-        EnumDisplayer = new EnumDisplayer(typeof(SYLELIA.System4000.EspaSonderversion));
+        EnumDisplayer = new EnumDisplayer(typeof(ESPA_SONDERVERSION));
         System.Collections.ObjectModel.ReadOnlyCollection<string> readOnlyCollection = EnumDisplayer.GetEnumNames();
-        EnumDisplayer enumDisplayer = new EnumDisplayer(typeof(SYLELIA.System4000.SystemQUAVIDEXObjTextTypEnum));
+        EnumDisplayer enumDisplayer = new EnumDisplayer(typeof(QUAVIDEXObjText_TypEnum));
         readOnlyCollection = enumDisplayer.GetEnumNames();
         EnumDisplayer typ
-             = new EnumDisplayer(typeof(SYLELIA.System4000.TypEnumMiderel));
+             = new EnumDisplayer(typeof(QUAVIDEXObjText_TypEnum_Miderel));
         readOnlyCollection = typ.GetEnumNames();
         EnumDisplayer code
-             = new EnumDisplayer(typeof(SYLELIA.System4000.Code));
+             = new EnumDisplayer(typeof(SYLELIA.System4000.codesEnum));
         readOnlyCollection = code.GetEnumNames();
         EnumDisplayer notifireOutPut
-             = new EnumDisplayer(typeof(SYLELIA.System4000.NotifireOutputEnum));
+             = new EnumDisplayer(typeof(NotifireOutputEnum));
         readOnlyCollection = notifireOutPut.GetEnumNames();
         EnumDisplayer devTypOesterreich
-             = new EnumDisplayer(typeof(SYLELIA.System4000.DevTypOesterreich));
+             = new EnumDisplayer(typeof(DevTypOesterreichEnum));
         readOnlyCollection = devTypOesterreich.GetEnumNames();
         // The event dictionary comes from the SystemQUAVIDEXObjTextTypEnum displayer.
         m_CodeEnumIDictionary = code.GetKeyNameIDictionary();
@@ -39,7 +39,7 @@ public partial class ConfigurationWindow : Window, System.ComponentModel.INotify
         m_NotifireOutputEnumIDictionary = notifireOutPut.GetKeyNameIDictionary();
         m_DevTypOesterreichEnumIDictionary = devTypOesterreich.GetKeyNameIDictionary();
         EnumDisplayer errorCodeEnum 
-             = new EnumDisplayer(typeof(SYLELIA.System4000.GsmErrorCodeEnum));
+             = new EnumDisplayer(typeof(GSM_ERRORCODE_ENUM));
         readOnlyCollection = errorCodeEnum.GetEnumNames();
         m_ErrorCodeEnumIDictionary = errorCodeEnum.GetKeyNameIDictionary();
     }

@@ -45,6 +45,11 @@ namespace System4000
         /// </summary>
         [DisplayString("DEV_WBSYS")]    DEV_WBSYS       = 271,  //Screen Funktionen, Service etc.
         [DisplayString("DEV_FDASYS")]   DEV_FDASYS      = 276,  //Informationen vom FeuerwehrAnzeigePanel 
+
+        /// <summary>
+        /// Not set yet (a new message filter); no type code is 0.
+        /// </summary>
+        [DisplayString("QUAVIDEXObjText_Typ_UNKNOWN"), System.ComponentModel.Browsable(false)] QUAVIDEXObjText_Typ_UNKNOWN = 0,
     }
 
     /// <summary>

@@ -8,6 +8,10 @@ namespace System4000
     /// </summary>
     public enum GSM_ERRORCODE_ENUM
     {
+        /// <summary>
+        /// No error; the error codes are the values above it.
+        /// </summary>
+        [DisplayString(nameof(GSM_ERROR_NONE))]                     GSM_ERROR_NONE                      = 0,
         [DisplayString(nameof(GSMERROR_PUKReqired))]                GSMERROR_PUKReqired                 = 3121,
         [DisplayString(nameof(GSMERROR_SIMFailure))]                GSMERROR_SIMFailure                 = 3122,
         [DisplayString(nameof(GSMERROR_SIMNotInserted))]            GSMERROR_SIMNotInserted             = 3123,

@@ -161,7 +161,7 @@ namespace System4000
 										// item in Children order the first candidate.
 										foreach (GlobalViewItem smdSlave in smdDevices.Where((GlobalViewItem t) => !t.IsLinked))
 										{
-											GlobalView.getInstance().LinkDevices(smdSlave, smdMaster, LinkerTypEnum.Busmaster, LinkerTypEnum.None, Link.c_DefaultLinkColor);
+											GlobalView.getInstance().LinkDevices(smdSlave, smdMaster, LinkerTypEnum.Busmaster, LinkerTypEnum.NONE, Link.c_DefaultLinkColor);
 											break;
 										}
 									}

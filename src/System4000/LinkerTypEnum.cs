@@ -41,5 +41,23 @@ namespace System4000
         /// </summary>
         [DisplayString("UB1")] UB1 = 17,
         [DisplayString("UB2")] UB2 = 18,
+
+        /// <summary>
+        /// Link ends the scans, the topology analysis and the link drawing name.
+        /// </summary>
+        Open = 19,
+        FireAlarm = 20,
+        Dual = 21,
+        Sio = 22,
+        Busmaster = 23,
+        Start = 24,
+        End = 25,
+        forward = 26,
+        UPCLinkStateLink = 27,
+        GESPERRT = 28,
+        LnK_IDENT = 29,
+        LnK_eIdent = 30,
+        LagacyDualBusSection = 31,
+        LagacyDualBusSectionTarget = 32,
     };
 }
