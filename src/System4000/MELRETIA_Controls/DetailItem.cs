@@ -3,7 +3,7 @@ namespace System4000.MELRETIA_Controls {
     /// A label and value pair, each shown as plain text in detail lists.
     /// </summary>
     public class DetailItem {
-        public string Bezeichner { get; set; }
-        public string Wert { get; set; }
+        public string Title { get; set; }
+        public string Value { get; set; }
     }
 }

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System4000.UPC4000.Windows;
 
 namespace System4000.MELRETIA_Controls
 {
@@ -125,9 +126,9 @@ namespace System4000.MELRETIA_Controls
                 {
                     Data.Columns.Add(Properties.Resources.Kennung);
                     Data.Columns.Add(Properties.Resources.LPLTP_Queue);
-                    foreach (Empfänger item in selectedItemAsEmpfängerAll.EmpfängerListe)
+                    foreach (Empfänger item in selectedItemAsEmpfängerAll.Empfänger_Collection)
                     {
-                        Data.Rows.Add(item.VollständigeKennung, item.Queue);
+                        Data.Rows.Add(item.Empfängername, item.Empfängerziel);
                     }
                 }
                 if (!initialize)
@@ -136,8 +137,8 @@ namespace System4000.MELRETIA_Controls
                     // and it matches rows to items purely by index.
                     for (int i = 0; i < Data.Rows.Count; i++)
                     {
-                        Data.Rows[i][0] = selectedItemAsEmpfängerAll.EmpfängerListe[i].VollständigeKennung;
-                        Data.Rows[i][1] = selectedItemAsEmpfängerAll.EmpfängerListe[i].Queue;
+                        Data.Rows[i][0] = selectedItemAsEmpfängerAll.Empfänger_Collection[i].Empfängername;
+                        Data.Rows[i][1] = selectedItemAsEmpfängerAll.Empfänger_Collection[i].Empfängerziel;
                     }
                 }
                 return;
@@ -148,29 +149,29 @@ namespace System4000.MELRETIA_Controls
                 {
                     Data.Columns.Add(Properties.Resources.GruppenKennung);
                     Data.Columns.Add(Properties.Resources.EnthalteneEmpfänger);
-                    foreach (EmpfängerGruppe item2 in selectedItemAsEmpfängerGruppeAll.EmpfängerGruppen)
+                    foreach (EmpfängerGruppe item2 in selectedItemAsEmpfängerGruppeAll.EmpfängerGruppe_Collection)
                     {
                         // Each member's identifier is followed by a newline, including the last
                         // one. For members A and B the cell holds "A\nB\n". A group with no
                         // members gives "".
                         string kennung = "";
-                        foreach (Empfänger item3 in item2.EnthalteneEmpfänger)
+                        foreach (Empfänger item3 in item2.IncludedEmpfänger)
                         {
-                            kennung += item3.VollständigeKennung + Environment.NewLine;
+                            kennung += item3.Empfängername + Environment.NewLine;
                         }
-                        Data.Rows.Add(item2.VollständigeKennung, kennung);
+                        Data.Rows.Add(item2.Gruppenname, kennung);
                     }
                 }
                 if (!initialize)
                 {
                     for (int j = 0; j < Data.Rows.Count; j++)
                     {
-                        EmpfängerGruppe item4 = selectedItemAsEmpfängerGruppeAll.EmpfängerGruppen[j];
-                        Data.Rows[j][0] = item4.VollständigeKennung;
+                        EmpfängerGruppe item4 = selectedItemAsEmpfängerGruppeAll.EmpfängerGruppe_Collection[j];
+                        Data.Rows[j][0] = item4.Gruppenname;
                         string kennung4 = "";
-                        for (int m = 0; m < item4.EnthalteneEmpfänger.Count; m++)
+                        for (int m = 0; m < item4.IncludedEmpfänger.Count; m++)
                         {
-                            kennung4 += item4.EnthalteneEmpfänger[m].VollständigeKennung + Environment.NewLine;
+                            kennung4 += item4.IncludedEmpfänger[m].Empfängername + Environment.NewLine;
                         }
                         Data.Rows[j][1] = kennung4;
                     }
@@ -183,20 +184,20 @@ namespace System4000.MELRETIA_Controls
                 {
                     Data.Columns.Add(Properties.Resources.RegelName);
                     Data.Columns.Add(Properties.Resources.Empfänger);
-                    foreach (Regel item5 in selectedItemAsRegelAll.Regeln)
+                    foreach (Regel item5 in selectedItemAsRegelAll.Regel_Collection)
                     {
                         // Senders come first, then sender groups, and both are joined in one
                         // column, so a rule with sender X and group G shows "X\nG\n".
                         string kennung2 = "";
-                        foreach (Empfänger item6 in item5.Senderliste)
+                        foreach (Empfänger item6 in item5.IncludedEmpfänger)
                         {
-                            kennung2 += item6.VollständigeKennung + Environment.NewLine;
+                            kennung2 += item6.Empfängername + Environment.NewLine;
                         }
-                        foreach (EmpfängerGruppe item7 in item5.SenderGruppenliste)
+                        foreach (EmpfängerGruppe item7 in item5.IncludedEmpfängerGruppe)
                         {
-                            kennung2 += item7.VollständigeKennung + Environment.NewLine;
+                            kennung2 += item7.Gruppenname + Environment.NewLine;
                         }
-                        Data.Rows.Add(item5.Name, kennung2);
+                        Data.Rows.Add(item5.Regelname, kennung2);
                     }
                 }
                 // The initial build ends here. Only the refresh path continues to rewrite cells.
@@ -206,16 +207,16 @@ namespace System4000.MELRETIA_Controls
                 }
                 for (int k = 0; k < Data.Rows.Count; k++)
                 {
-                    Regel item8 = selectedItemAsRegelAll.Regeln[k];
-                    Data.Rows[k][0] = item8.Name;
+                    Regel item8 = selectedItemAsRegelAll.Regel_Collection[k];
+                    Data.Rows[k][0] = item8.Regelname;
                     string kennung3 = "";
-                    for (int n = 0; n < item8.Senderliste.Count; n++)
+                    for (int n = 0; n < item8.IncludedEmpfänger.Count; n++)
                     {
-                        kennung3 += item8.Senderliste[n].VollständigeKennung + Environment.NewLine;
+                        kennung3 += item8.IncludedEmpfänger[n].Empfängername + Environment.NewLine;
                     }
-                    for (int o = 0; o < item8.SenderGruppenliste.Count; o++)
+                    for (int o = 0; o < item8.IncludedEmpfängerGruppe.Count; o++)
                     {
-                        kennung3 += item8.SenderGruppenliste[o].VollständigeKennung + Environment.NewLine;
+                        kennung3 += item8.IncludedEmpfängerGruppe[o].Gruppenname + Environment.NewLine;
                     }
                     Data.Rows[k][1] = kennung3;
                 }
@@ -253,16 +254,16 @@ namespace System4000.MELRETIA_Controls
             if (selectedItemAsEmpfänger != null)
             {
                 // Adding "" turns a null resource string into an empty title.
-                DetailItems.Add(new DetailItem { Title = Properties.Resources.Kennung + "", Value = selectedItemAsEmpfänger.VollständigeKennung });
-                DetailItems.Add(new DetailItem { Title = Properties.Resources.LPLTP_Queue + "", Value = selectedItemAsEmpfänger.Queue });
+                DetailItems.Add(new DetailItem { Title = Properties.Resources.Kennung + "", Value = selectedItemAsEmpfänger.Empfängername });
+                DetailItems.Add(new DetailItem { Title = Properties.Resources.LPLTP_Queue + "", Value = selectedItemAsEmpfänger.Empfängerziel });
             }
             else if (selectedItemAsEmpfängerGruppe != null)
             {
-                DetailItems.Add(new DetailItem { Title = Properties.Resources.GruppenKennung + "", Value = selectedItemAsEmpfängerGruppe.VollständigeKennung });
+                DetailItems.Add(new DetailItem { Title = Properties.Resources.GruppenKennung + "", Value = selectedItemAsEmpfängerGruppe.Gruppenname });
                 string ding1 = "";
-                foreach (Empfänger item2 in selectedItemAsEmpfängerGruppe.EnthalteneEmpfänger)
+                foreach (Empfänger item2 in selectedItemAsEmpfängerGruppe.IncludedEmpfänger)
                 {
-                    ding1 += item2.VollständigeKennung + Environment.NewLine;
+                    ding1 += item2.Empfängername + Environment.NewLine;
                 }
                 DetailItems.Add(new DetailItem { Title = Properties.Resources.Empfänger + "", Value = ding1 });
             }
@@ -272,24 +273,24 @@ namespace System4000.MELRETIA_Controls
                 {
                     return;
                 }
-                DetailItems.Add(new DetailItem { Title = Properties.Resources.RegelName + "", Value = selectedItemAsRegel.Name });
+                DetailItems.Add(new DetailItem { Title = Properties.Resources.RegelName + "", Value = selectedItemAsRegel.Regelname });
                 // A rule's sender and group sections are added only when non-empty. A rule with
                 // neither shows just its name.
-                if (selectedItemAsRegel.Senderliste.Any())
+                if (selectedItemAsRegel.IncludedEmpfänger.Any())
                 {
                     string text2 = "";
-                    foreach (Empfänger sender in selectedItemAsRegel.Senderliste)
+                    foreach (Empfänger sender in selectedItemAsRegel.IncludedEmpfänger)
                     {
-                        text2 += sender.VollständigeKennung + Environment.NewLine;
+                        text2 += sender.Empfängername + Environment.NewLine;
                     }
                     DetailItems.Add(new DetailItem { Title = Properties.Resources.Empfänger + "", Value = text2 });
                 }
-                if (selectedItemAsRegel.SenderGruppenliste.Any())
+                if (selectedItemAsRegel.IncludedEmpfängerGruppe.Any())
                 {
                     string ding2 = "";
-                    foreach (EmpfängerGruppe sender2 in selectedItemAsRegel.SenderGruppenliste)
+                    foreach (EmpfängerGruppe sender2 in selectedItemAsRegel.IncludedEmpfängerGruppe)
                     {
-                        ding2 += sender2.VollständigeKennung + Environment.NewLine;
+                        ding2 += sender2.Gruppenname + Environment.NewLine;
                     }
                     DetailItems.Add(new DetailItem { Title = Properties.Resources.EmpfängerGruppe + "", Value = ding2 });
                 }
@@ -313,7 +314,7 @@ namespace System4000.MELRETIA_Controls
                 // for every index.
                 for (int index = 0; index < rows.Count(); index++)
                 {
-                    rows.ElementAt(index).Tag = selectedItemAsEmpfängerAll.EmpfängerListe[index];
+                    rows.ElementAt(index).Tag = selectedItemAsEmpfängerAll.Empfänger_Collection[index];
                 }
             }
             else if (selectedItemAsEmpfängerGruppeAll != null)
@@ -321,7 +322,7 @@ namespace System4000.MELRETIA_Controls
                 IEnumerable<DataGridRow> rows2 = GetDataGridRows(ContentDataGrid);
                 for (int index = 0; index < rows2.Count(); index++)
                 {
-                    rows2.ElementAt(index).Tag = selectedItemAsEmpfängerGruppeAll.EmpfängerGruppen[index];
+                    rows2.ElementAt(index).Tag = selectedItemAsEmpfängerGruppeAll.EmpfängerGruppe_Collection[index];
                 }
             }
             else if (selectedItemAsRegelAll != null)
@@ -329,7 +330,7 @@ namespace System4000.MELRETIA_Controls
                 IEnumerable<DataGridRow> rows3 = GetDataGridRows(ContentDataGrid);
                 for (int i = 0; i < rows3.Count(); i++)
                 {
-                    rows3.ElementAt(i).Tag = selectedItemAsRegelAll.Regeln[i];
+                    rows3.ElementAt(i).Tag = selectedItemAsRegelAll.Regel_Collection[i];
                 }
             }
             // The first row is preselected so the toolbar commands have a target as soon as the
@@ -358,7 +359,7 @@ namespace System4000.MELRETIA_Controls
                 Regel selectedItemAsRegel = rowSelectedItem as Regel;
                 if (selectedItemAsEmpfänger != null)
                 {
-                    NewEmpfängerWindow newWindow = NewEmpfängerControl.ShowAsWindow(mainLevel, selectedItemAsEmpfänger, preselectedElement: true);
+                    NewEmpfängerWindow newWindow = new NewEmpfängerWindow(mainLevel, selectedItemAsEmpfänger, false);
                     // GetActWindow uses SingleOrDefault, which gives null when no window is active
                     // and throws when more than one reports IsActive.
                     newWindow.Owner = GetActWindow;
@@ -370,7 +371,7 @@ namespace System4000.MELRETIA_Controls
                 }
                 else if (selectedItemAsEmpfGruppe != null)
                 {
-                    NewEmpfängerGruppeWindow newWindow2 = NewEmpfängerGruppeControl.ShowAsWindow(mainLevel, selectedItemAsEmpfGruppe, preselectedElement: true);
+                    NewEmpfängerGruppeWindow newWindow2 = new NewEmpfängerGruppeWindow(mainLevel, selectedItemAsEmpfGruppe, false);
                     newWindow2.Owner = GetActWindow;
                     bool? dialogResult = newWindow2.ShowDialog();
                     if (dialogResult == true)
@@ -378,13 +379,91 @@ namespace System4000.MELRETIA_Controls
                 }
                 else if (selectedItemAsRegel != null)
                 {
-                    NewRegelWindow newWindow3 = NewRegelControl.ShowAsWindow(mainLevel, selectedItemAsRegel, preselectedElement: true, globalViewItem);
+                    NewRegelWindow newWindow3 = new NewRegelWindow(mainLevel, selectedItemAsRegel, null, false, globalViewItem);
                     newWindow3.Owner = GetActWindow;
                     bool? dialogResult = newWindow3.ShowDialog();
                     if (dialogResult == true)
                         ShowContend(initialize: false);
                 }
             }
+        }
+
+        /// <summary>
+        /// The domain object of the selected row (its Tag) is the target of the commands.
+        /// </summary>
+        private void DgShowContend_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            DataGridRow selectedRow = GetDataGridRows(ContentDataGrid).FirstOrDefault(row => row != null && row.IsSelected);
+            selectedGridItem = selectedRow?.Tag;
+        }
+
+        private void Details_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = selectedGridItem != null;
+        }
+
+        /// <summary>
+        /// Shows the detail list of the selected row instead of the table.
+        /// </summary>
+        private void Details_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            ShowContend(selectedGridItem);
+            ContentDataGrid.Visibility = Visibility.Hidden;
+            ContentGroupBox.Visibility = Visibility.Visible;
+        }
+
+        private void Copy_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = ContentDataGrid.Visibility == Visibility.Visible && ContentDataGrid.SelectedItems.Count > 0;
+        }
+
+        /// <summary>
+        /// Copies the selected rows to the clipboard, as the grid's own copy does.
+        /// </summary>
+        private void Copy_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            ApplicationCommands.Copy.Execute(null, ContentDataGrid);
+        }
+
+        private void Edit_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = selectedGridItem != null;
+        }
+
+        /// <summary>
+        /// Opens the editor of the selected row, as a double click does.
+        /// </summary>
+        private void Edit_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            Row_DoubleClick(sender, null);
+        }
+
+        private void Delete_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = selectedGridItem != null;
+        }
+
+        /// <summary>
+        /// Removes the selected recipient, group or rule from its list and its row from the table.
+        /// </summary>
+        private void Delete_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            int index = ContentDataGrid.SelectedIndex;
+            if (selectedTreeViewItem is EmpfängerAll empfängerAll)
+            {
+                empfängerAll.Empfänger_Collection.Remove(selectedGridItem as Empfänger);
+            }
+            else if (selectedTreeViewItem is EmpfängerGruppeAll empfängerGruppeAll)
+            {
+                empfängerGruppeAll.EmpfängerGruppe_Collection.Remove(selectedGridItem as EmpfängerGruppe);
+            }
+            else if (selectedTreeViewItem is RegelAll regelAll)
+            {
+                regelAll.Regel_Collection.Remove(selectedGridItem as Regel);
+            }
+            Data.Rows.RemoveAt(index);
+            selectedGridItem = null;
+            DgShowContend_Loaded(sender, null);
         }
     }
 }

@@ -32,5 +32,12 @@ namespace System4000.Properties
         public static string Unknown => ResourceManager.GetString("Unknown", Culture);
         public static string TitleNewRegel => ResourceManager.GetString("TitleNewRegel", Culture);
         public static string TitleEditRegel => ResourceManager.GetString("TitleEditRegel", Culture);
+        public static string Kennung => ResourceManager.GetString("Kennung", Culture);
+        public static string LPLTP_Queue => ResourceManager.GetString("LPLTP_Queue", Culture);
+        public static string GruppenKennung => ResourceManager.GetString("GruppenKennung", Culture);
+        public static string EnthalteneEmpfänger => ResourceManager.GetString("EnthalteneEmpfänger", Culture);
+        public static string RegelName => ResourceManager.GetString("RegelName", Culture);
+        public static string Empfänger => ResourceManager.GetString("Empfänger", Culture);
+        public static string EmpfängerGruppe => ResourceManager.GetString("EmpfängerGruppe", Culture);
     }
 }

@@ -161,6 +161,24 @@ namespace System4000.UPC4000.Windows
         internal Label lblErrorMessage;
         internal Button btnOK;
 
+        /// <summary>
+        /// Edits _regel (a sub-rule of _parentRegel when that is given) of the tree _mainLevel for the
+        /// UPC _globalViewItem.
+        /// </summary>
+        public NewRegelWindow(MainLevel _mainLevel, Regel _regel, Regel _parentRegel, bool _isNewRegel, GlobalViewItem _globalViewItem)
+        {
+            InitializeComponent();
+            mainLevel = _mainLevel;
+            m_Regel = _regel;
+            m_parentRegel = _parentRegel;
+            m_GlobalViewItem = _globalViewItem;
+            DataContext = this;
+            tbRegelname.Text = m_Regel.Regelname;
+            cbBlockEspaMessage.IsChecked = m_Regel.BlockEspaMessage;
+            InitializeWindow(_isNewRegel);
+            InitializeDeviceTypeControl(_isNewRegel);
+        }
+
         private void CloseWindowOK_Command_Enabled(object sender
         , CanExecuteRoutedEventArgs e)
         {
@@ -221,6 +239,7 @@ namespace System4000.UPC4000.Windows
 
         private void cbBlockEspaMessage_CheckedChange(object sender, RoutedEventArgs e)
         {
+            m_Regel.BlockEspaMessage = cbBlockEspaMessage.IsChecked == true;
             VerificateRuleValidation();
         }
 
