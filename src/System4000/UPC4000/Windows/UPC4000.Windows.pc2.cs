@@ -7,7 +7,7 @@ namespace System4000.UPC4000.Windows {
     /// <summary>
     /// NewEmpfängerGruppeWindow
     /// </summary>
-    public partial class NewEmpfängerGruppeWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector {
+    public partial class NewEmpfängerGruppeWindow : System.Windows.Window {
         
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         private EmpfängerGruppe m_EmpfängerGruppeField;
@@ -22,20 +22,6 @@ namespace System4000.UPC4000.Windows {
         
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         private System.Collections.ObjectModel.ObservableCollection<Empfänger> m_SelectedEmpängerField;
-        
-        internal System4000.UPC4000.Windows.NewEmpfängerGruppeWindow NewEmpfängerGruppeWindow1;
-        
-        internal System.Windows.Controls.TextBox AllTb;
-        
-        internal System.Windows.Controls.ListBox AllLb;
-        
-        internal System.Windows.Controls.ListBox Selected_Lb;
-        
-        internal System.Windows.Controls.Label Count_Lbl;
-        
-        internal System.Windows.Controls.Button CreateGruppe_Btn;
-        
-        private bool _contentLoaded;
         
         public NewEmpfängerGruppeWindow(MainLevel _treeViewData, EmpfängerGruppe _empfängerGruppe, bool _newEmpfängerGruppe) {
             this.InitializeComponent();
@@ -157,71 +143,6 @@ namespace System4000.UPC4000.Windows {
             if (this.m_SelectedEmpänger.Any()) {
                 this.Selected_Lb.SelectedIndex = 0;
             }
-        }
-        
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/System4000; component/ui/windows/newempfängergruppewindow.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\Ui\Windows\NewEmpfängerGruppeWindow.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            switch (connectionId)
-            {
-            case 1:
-                this.NewEmpfängerGruppeWindow1 = ((System4000.UPC4000.Windows.NewEmpfängerGruppeWindow)(target));
-                
-                #line 45 "..\..\Ui\Windows\NewEmpfängerGruppeWindow.xaml"
-                this.NewEmpfängerGruppeWindow1.Loaded += new System.Windows.RoutedEventHandler(this.cwNewEmpfängerGruppeWindow_Loaded);
-                
-                #line default
-                #line hidden
-                
-                #line 46 "..\..\Ui\Windows\NewEmpfängerGruppeWindow.xaml"
-                this.NewEmpfängerGruppeWindow1.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(this.cwNewEmpfängerGruppeWindow_PreviewKeyDown);
-                
-                #line default
-                #line hidden
-                return;
-            case 2:
-                this.AllTb = ((System.Windows.Controls.TextBox)(target));
-                
-                #line 66 "..\..\Ui\Windows\NewEmpfängerGruppeWindow.xaml"
-                this.AllTb.TextChanged += new System.Windows.Controls.TextChangedEventHandler(this.AllTb_TextChanged);
-                
-                #line default
-                #line hidden
-                return;
-            case 3:
-                this.AllLb = ((System.Windows.Controls.ListBox)(target));
-                return;
-            case 4:
-                this.Selected_Lb = ((System.Windows.Controls.ListBox)(target));
-                return;
-            case 5:
-                this.Count_Lbl = ((System.Windows.Controls.Label)(target));
-                return;
-            case 6:
-                this.CreateGruppe_Btn = ((System.Windows.Controls.Button)(target));
-                return;
-            }
-            this._contentLoaded = true;
         }
         
         private bool GruppeNameMatches(EmpfängerGruppe gruppe) {
