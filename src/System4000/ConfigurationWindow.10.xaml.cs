@@ -357,5 +357,14 @@ namespace System4000
                 bool br = GenericMethod.RemoveZuordListeRowFromAllDataSet(KeyDataSets, ds[i]);
             }
         }
+
+        /// <summary>
+        /// The overview of the recipient, group or rule chosen in the tree (tables for the lists,
+        /// details for one item; a double click opens its editor).
+        /// </summary>
+        private void TvEspa_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+        {
+            DeviceTreeGroupBox.Content = new MELRETIA_Controls.OverviewControl(TreeViewData, e.NewValue, m_GlobalViewItem);
+        }
     }
 }
