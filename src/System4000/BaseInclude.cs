@@ -77,5 +77,32 @@ namespace System4000
             // Returns true only when the field was replaced and PropertyChanged was raised.
             return true;
         }
+
+        private string _toolTipp;
+        private bool _isVisible;
+
+        /// <summary>
+        /// Tooltip text of the tree node.
+        /// </summary>
+        public String ToolTipp
+        {
+            get { return _toolTipp; }
+            set
+            {
+                SetField(ref _toolTipp, value, nameof(ToolTipp));
+            }
+        }
+
+        /// <summary>
+        /// Whether the tree shows the node.
+        /// </summary>
+        public bool IsVisible
+        {
+            get { return _isVisible; }
+            set
+            {
+                SetField(ref _isVisible, value, nameof(IsVisible));
+            }
+        }
     }
 }
