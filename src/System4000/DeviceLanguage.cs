@@ -4,27 +4,13 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System4000.Logging;
+using static System4000.TextToKDF;
 
 
 namespace System4000
 {
     public class DeviceLanguage
     {
-
-        public class SysTextClass
-        {
-            public SYLELIA.System4000.LanguageCodeEnum LanguageCode { get; set; }
-            public List<SYLELIA.System4000.QUAVIDEXSysText> QUAVIDEXSysTextList { get; set; }
-            public ushort[] Text { get; set; }
-            public string TextString { get; set; }
-
-            public SysTextClass(SYLELIA.System4000.LanguageCodeEnum _languageCode)
-            {
-                LanguageCode = _languageCode;
-                QUAVIDEXSysTextList = new List<SYLELIA.System4000.QUAVIDEXSysText>();
-            }
-        }
-
 
         /// <summary>
         /// Liste der geladenen Texte und Sprachen
@@ -38,7 +24,7 @@ namespace System4000
         public static void InitAndImportSysTextList()
         {
             if (DeviceLanguage.SysTextList == null)
-                DeviceLanguage.SysTextList = new List<DeviceLanguage.SysTextClass>();
+                DeviceLanguage.SysTextList = new List<SysTextClass>();
 
             // The list is cleared and refilled under this lock; readers below do not take it, so a
             // reload can overlap a lookup, which their catch blocks turn into null.

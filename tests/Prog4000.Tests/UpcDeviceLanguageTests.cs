@@ -24,14 +24,14 @@ namespace Prog4000.Tests
                 File.Delete(path);
             }
 
-            DeviceLanguage.SysTextClass german = DeviceLanguage.GetSysTextByLanguage(LanguageCodeEnum.LANG_DE);
+            TextToKDF.SysTextClass german = DeviceLanguage.GetSysTextByLanguage(LanguageCodeEnum.LANG_DE);
             Assert.Equal("HalloWelt", german.TextString);
             Assert.Equal(2, german.QUAVIDEXSysTextList.Count);
             Assert.Equal(2, german.QUAVIDEXSysTextList[1].TextOffset);
             Assert.Equal(4, german.QUAVIDEXSysTextList[1].CheckValue);
             Assert.Equal(5, german.QUAVIDEXSysTextList[1].LayoutText);
 
-            DeviceLanguage.SysTextClass english = DeviceLanguage.GetSysTextByLanguageWithFallback(LanguageCodeEnum.LANG_EN);
+            TextToKDF.SysTextClass english = DeviceLanguage.GetSysTextByLanguageWithFallback(LanguageCodeEnum.LANG_EN);
             Assert.Equal("Hello2", english.TextString);
             Assert.Equal("Hello2".Length, english.Text.Length);
             Assert.Same(english, DeviceLanguage.GetSysTextByLanguageWithFallback(LanguageCodeEnum.LanguageCodeEnum_MaxValue));
