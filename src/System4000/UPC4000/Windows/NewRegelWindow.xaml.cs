@@ -85,81 +85,6 @@ namespace System4000.UPC4000.Windows
             DeviceType.LCBGMC, DeviceType.LCBGIR, DeviceType.LCBunited, DeviceType.LCB2008, DeviceType.ESPA44x4_18Output, DeviceType.MC6220
         , DeviceType.ESPA4x4_18_MFR_BIN_8 };
 
-        internal NewRegelWindow cwNewEmpfängerWindow;
-        internal TextBox tbRegelname;
-        internal ComboBox cbNachrichtenTyp;
-        internal ComboBox cbDeviceType;
-        internal CheckBox chkOption1;
-        internal Controls.NumericUpDown nudOption1A;
-        internal Controls.NumericUpDown nudOption1B;
-        internal CheckBox chkOption2;
-        internal Controls.NumericUpDown nudOption2A;
-        internal Controls.NumericUpDown nudOption2B;
-        internal CheckBox chkOption3;
-        internal Controls.NumericUpDown nudOption3A;
-        internal Controls.NumericUpDown nudOption3B;
-        internal RadioButton rbOption1;
-        internal RadioButton rbOption2;
-        internal RadioButton rbOption3;
-        internal CheckBox chkOption4;
-        internal TextBlock txtTextTriggerTyp_1;
-        internal ComboBox cbTextTriggerTyp_1;
-        internal TextBox tbTextTrigger_1;
-        internal TextBlock txtTextTriggerTyp_2;
-        internal ComboBox cbTextTriggerTyp_2;
-        internal TextBox tbTextTrigger_2;
-        internal Grid gridBedWard;
-        internal TextBlock txtBedWard;
-        internal CheckBox chkBedWard;
-        internal Grid gridText;
-        internal TextBox tbText_1;
-        internal TextBox tbText_2;
-        internal Button btnEditTextRule;
-        internal Grid gridSignal3;
-        internal TextBlock txtSignal3;
-        internal TextBox tbSignal3;
-        internal Grid gridSignal2;
-        internal TextBlock txtSignal2;
-        internal TextBox tbSignal2;
-        internal Grid gridSignal1;
-        internal TextBlock txtSignal1;
-        internal ComboBox cbSignal1;
-        internal Grid gridSignal7;
-        internal TextBlock txtSignal7;
-        internal ComboBox cbSignal7;
-        internal Grid gridSignal9;
-        internal TextBlock txtSignal9;
-        internal Controls.NumericUpDown nudSignal9;
-        internal Grid gridSignal8;
-        internal TextBlock txtSignal8;
-        internal TextBox tbSignal8;
-        internal Grid gridPriority10;
-        internal TextBlock txtPriority10;
-        internal TextBox tbPriority10;
-        internal Grid gridPriority6;
-        internal TextBlock txtPriority6;
-        internal ComboBox cbPriority6;
-        internal Grid gridPriority567;
-        internal TextBlock txtPriority567;
-        internal ComboBox cbPriority567;
-        internal Grid gridSignal10;
-        internal TextBlock txtSignal10;
-        internal ComboBox cbSignal10;
-        internal Grid gridSignal6;
-        internal TextBlock txtSignal6;
-        internal ComboBox cbSignal6;
-        internal Grid gridSignal5;
-        internal TextBlock txtSignal5;
-        internal ComboBox cbSignal5;
-        internal Grid gridSignal4;
-        internal TextBlock txtSignal4;
-        internal ComboBox cbSignal4;
-        internal CheckBox cbBlockEspaMessage;
-        internal Grid gridEmpfänger;
-        internal ListBox lbAllItems;
-        internal ListBox lbSelectedItems;
-        internal Label lblErrorMessage;
-        internal Button btnOK;
 
         /// <summary>
         /// Edits _regel (a sub-rule of _parentRegel when that is given) of the tree _mainLevel for the
@@ -172,11 +97,15 @@ namespace System4000.UPC4000.Windows
             m_Regel = _regel;
             m_parentRegel = _parentRegel;
             m_GlobalViewItem = _globalViewItem;
-            DataContext = this;
             tbRegelname.Text = m_Regel.Regelname;
             cbBlockEspaMessage.IsChecked = m_Regel.BlockEspaMessage;
+            rbOption1.IsChecked = m_Regel.CommingGoing == Regel.CommingGoingEnum.CommingGoing;
+            rbOption2.IsChecked = m_Regel.CommingGoing == Regel.CommingGoingEnum.Comming;
+            rbOption3.IsChecked = m_Regel.CommingGoing == Regel.CommingGoingEnum.Going;
             InitializeWindow(_isNewRegel);
             InitializeDeviceTypeControl(_isNewRegel);
+            // Last, so the bindings read the lists and the device types filled above.
+            DataContext = this;
         }
 
         private void CloseWindowOK_Command_Enabled(object sender
@@ -560,6 +489,8 @@ namespace System4000.UPC4000.Windows
         private void CloseWindowOK_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             m_Regel.Regelname = tbRegelname.Text;
+            m_Regel.CommingGoing = rbOption2.IsChecked == true ? Regel.CommingGoingEnum.Comming
+                : rbOption3.IsChecked == true ? Regel.CommingGoingEnum.Going : Regel.CommingGoingEnum.CommingGoing;
             m_Regel.IncludedEmpfänger = new ObservableCollection<Empfänger>(m_SelectedEmpänger);
             m_Regel.IncludedEmpfängerGruppe = new ObservableCollection<EmpfängerGruppe>(m_SelectedEmpängerGruppe);
             DialogResult = true;
