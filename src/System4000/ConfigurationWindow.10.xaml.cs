@@ -66,13 +66,13 @@ namespace System4000
         }
         private void RegisterCommandBindings()
         {
-            this.CommandBindings.Add(new CommandBinding(this.NewRule_Command, new ExecutedRoutedEventHandler(this.NewRule_Command_Executed), new CanExecuteRoutedEventHandler(this.NewRule_Command_Enabled)));
+            this.CommandBindings.Add(new CommandBinding(NewRule_Command, new ExecutedRoutedEventHandler(this.NewRule_Command_Executed), new CanExecuteRoutedEventHandler(this.NewRule_Command_Enabled)));
 
-            this.CommandBindings.Add(new CommandBinding(this.NewExceptionRule_Command, new ExecutedRoutedEventHandler(this.NewExceptionRule_Command_Executed), new CanExecuteRoutedEventHandler(this.NewExceptionRule_Command_Enabled)));
+            this.CommandBindings.Add(new CommandBinding(NewExceptionRule_Command, new ExecutedRoutedEventHandler(this.NewExceptionRule_Command_Executed), new CanExecuteRoutedEventHandler(this.NewExceptionRule_Command_Enabled)));
 
-            this.CommandBindings.Add(new CommandBinding(this.NewPager_Command, new ExecutedRoutedEventHandler(this.NewPager_Command_Executed), new CanExecuteRoutedEventHandler(this.NewPager_Command_Enabled)));
+            this.CommandBindings.Add(new CommandBinding(NewPager_Command, new ExecutedRoutedEventHandler(this.NewPager_Command_Executed), new CanExecuteRoutedEventHandler(this.NewPager_Command_Enabled)));
 
-            this.CommandBindings.Add(new CommandBinding(this.NewPagerGroup_Command, new ExecutedRoutedEventHandler(this.NewPagerGroup_Command_Executed), new CanExecuteRoutedEventHandler(this.NewPagerGroup_Command_Enabled)));
+            this.CommandBindings.Add(new CommandBinding(NewPagerGroup_Command, new ExecutedRoutedEventHandler(this.NewPagerGroup_Command_Executed), new CanExecuteRoutedEventHandler(this.NewPagerGroup_Command_Enabled)));
 
             InitMainLevelList InitMainLevel = new InitMainLevelList();
 
@@ -85,15 +85,15 @@ namespace System4000
             NotifyCollectionChangedEventHandler ecc1 = new NotifyCollectionChangedEventHandler(Empfänger_Collection_CollectionChanged);
             // Only the first collection returned is observed; rows added to any further collection
             // do not reach this handler.
-            StaticMethods.GetEmpfängerAllCollection(TreeViewData).First().Rows.CollectionChanged += ecc1;
+            TreeViewData.EmpfängerAll_Collection.First().Empfänger_Collection.CollectionChanged += ecc1;
 
             // Event für EmpfangerGruppe-Liste, prüft wenn eine neue Zeile angelegt wird
             NotifyCollectionChangedEventHandler egcc1 = new NotifyCollectionChangedEventHandler(EmpfängerGruppe_Collection_CollectionChanged);
-            StaticMethods.GetEmpfängerGruppeAllCollection(TreeViewData).First().Rows.CollectionChanged += egcc1;
+            TreeViewData.EmpfängerGruppeAll_Collection.First().EmpfängerGruppe_Collection.CollectionChanged += egcc1;
 
             // Event für Regel-Liste
             NotifyCollectionChangedEventHandler ecc1Reg = new NotifyCollectionChangedEventHandler(Regel_Collection_CollectionChanged);
-            StaticMethods.GetAlleRegelnCollection(TreeViewData).First().Rows.CollectionChanged += ecc1Reg;
+            TreeViewData.RegelAll_Collection.First().Regel_Collection.CollectionChanged += ecc1Reg;
 
         }
 
@@ -105,8 +105,8 @@ namespace System4000
             string strDefaultText = Properties.Resources.Resources.c2e76cb1574eced354883f57467828e93535908374607;
             // The suffix is the current row count plus one, so with 3 rows the new name ends in 4;
             // after a deletion a number can repeat, because the count drops.
-            int i = GetEmpfängerAllCollection(mainLevel).First().Rows.Count + 1;
-            newEmpfänger.sEmpfängerSName = strDefaultText + i;
+            int i = mainLevel.EmpfängerAll_Collection.First().Empfänger_Collection.Count + 1;
+            newEmpfänger.Empfängername = strDefaultText + i;
 
             return newEmpfänger;
         }
@@ -119,8 +119,8 @@ namespace System4000
             string strDefaultText = Properties.Resources.Resources.ce9acd87106552264bd00c248e168de83535902477060;
             // Same numbering as for recipients: row count of the first group collection plus one,
             // so an empty list gives the suffix 1.
-            int i = GetEmpfängerGruppeAllCollection(mainLevel).First().Rows.Count + 1;
-            newEmpfängerGruppe.sEmpfängerGruppeName = strDefaultText + i;
+            int i = mainLevel.EmpfängerGruppeAll_Collection.First().EmpfängerGruppe_Collection.Count + 1;
+            newEmpfängerGruppe.Gruppenname = strDefaultText + i;
 
             return newEmpfängerGruppe;
         }
@@ -133,8 +133,8 @@ namespace System4000
             string strDefaultText = Properties.Resources.Resources.c226f79cc929d829ccc29a86aaacce5b6115417498231;
             // Row count plus one again; the name is built before the rule is added, so the number
             // is only unique while no row has been removed.
-            int i = GetAlleRegelnCollection(mainLevel).First().Rows.Count + 1;
-            neueRegel.sRegelName = strDefaultText + i;
+            int i = mainLevel.RegelAll_Collection.First().Regel_Collection.Count + 1;
+            neueRegel.Regelname = strDefaultText + i;
 
             return neueRegel;
         }
@@ -143,7 +143,7 @@ namespace System4000
         {
             // The check box is only ever enabled here, never disabled, so it stays enabled after
             // the list is emptied again.
-            if (GetAlleRegelnCollection(this).First().Any() == true)
+            if (TreeViewData.RegelAll_Collection.First().Regel_Collection.Any() == true)
             {
                 _enableTestMode_CheckBox.IsEnabled = true;
             }
@@ -151,7 +151,7 @@ namespace System4000
 
         private void EmpfängerGruppe_Collection_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            if (GetEmpfängerGruppeAllCollection(this).First().Any() == true)
+            if (TreeViewData.EmpfängerGruppeAll_Collection.First().EmpfängerGruppe_Collection.Any() == true)
             {
                 _enableTestMode_CheckBox.IsEnabled = true;
             }
@@ -159,7 +159,7 @@ namespace System4000
 
         private void Empfänger_Collection_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            if (GetEmpfängerAllCollection(this).First().Any() == true)
+            if (TreeViewData.EmpfängerAll_Collection.First().Empfänger_Collection.Any() == true)
             {
                 _enableTestMode_CheckBox.IsEnabled = true;
             }
@@ -365,6 +365,59 @@ namespace System4000
         private void TvEspa_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
             DeviceTreeGroupBox.Content = new MELRETIA_Controls.OverviewControl(TreeViewData, e.NewValue, m_GlobalViewItem);
+        }
+
+        private void NewRule_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = true;
+        }
+
+        /// <summary>
+        /// A new rule with the default name, edited in NewRegelWindow; it joins the rules when the
+        /// editor is confirmed.
+        /// </summary>
+        private void NewRule_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            Regel regel = NewDefaultRegel(TreeViewData);
+            UPC4000.Windows.NewRegelWindow window = new UPC4000.Windows.NewRegelWindow(TreeViewData, regel, null, true, m_GlobalViewItem);
+            window.Owner = this;
+            if (window.ShowDialog() == true)
+            {
+                TreeViewData.RegelAll_Collection.First().Regel_Collection.Add(regel);
+            }
+        }
+
+        /// <summary>
+        /// A new recipient with the default name, edited in NewEmpfängerWindow.
+        /// </summary>
+        private void NewPager_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            Empfänger empfänger = NewDefaultEmpfänger(TreeViewData);
+            UPC4000.Windows.NewEmpfängerWindow window = new UPC4000.Windows.NewEmpfängerWindow(TreeViewData, empfänger, true);
+            window.Owner = this;
+            if (window.ShowDialog() == true)
+            {
+                TreeViewData.EmpfängerAll_Collection.First().Empfänger_Collection.Add(empfänger);
+            }
+        }
+
+        private void NewPagerGroup_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = true;
+        }
+
+        /// <summary>
+        /// A new recipient group with the default name, edited in NewEmpfängerGruppeWindow.
+        /// </summary>
+        private void NewPagerGroup_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            EmpfängerGruppe gruppe = NewDefaultEmpfängerGruppe(TreeViewData);
+            UPC4000.Windows.NewEmpfängerGruppeWindow window = new UPC4000.Windows.NewEmpfängerGruppeWindow(TreeViewData, gruppe, true);
+            window.Owner = this;
+            if (window.ShowDialog() == true)
+            {
+                TreeViewData.EmpfängerGruppeAll_Collection.First().EmpfängerGruppe_Collection.Add(gruppe);
+            }
         }
     }
 }
