@@ -192,7 +192,7 @@ namespace System4000
             // First throws if no default text set exists for the element's language, and that
             // exception is not caught here. The element's list is filled with the same QUAVIDEXSysText
             // instances, not copies.
-            var ret = QUAVIDEXDefaults.c_SysTextClassStaticList.First(_ret => _ret.LanguageCode == _gvi.ElementLanguageCode);
+            var ret = DeviceLanguage.SysTextList.First(_ret => _ret.LanguageCode == _gvi.ElementLanguageCode);
             _gvi.QUAVIDEX_Data.QUAVIDEXSysTextList.Clear();
 
             foreach (var txt in ret.QUAVIDEXSysTextList)
