@@ -456,6 +456,17 @@ namespace System4000
         }
     }
 
+    public static class RegelTextRuleExtensions
+    {
+        /// <summary>
+        /// Writes the helper's text rule into the rule.
+        /// </summary>
+        public static void SyncNeuRuleMitTextRuleHelper(this Welrerix.UPC4000.Support.TextRuleHelper _helper, Regel _regel)
+        {
+            _regel.TextRule = _helper.TextRule;
+        }
+    }
+
     /// <summary>
     /// Kind of message a rule sends.
     /// </summary>
