@@ -132,7 +132,7 @@ namespace System4000.UPC4000.Windows
             TextRuleHelper helper = new TextRuleHelper { TextRule = m_Regel.TextRule };
             helper.SyncNeuRuleMitTextRuleHelper(this.m_Regel);
 
-            EditTextRuleWindow editTextRuleWindow = new EditTextRuleWindow(helper, new System4000.UPC4000.Protocol.DefaultProtocolDataSelector { DeviceNameString = m_GlobalViewItem.DevName ?? "" }.GetProtocolDataProvider().GetSupportedTextPlaceholder());
+            EditTextRuleWindow editTextRuleWindow = new EditTextRuleWindow(helper, Enum.GetValues(typeof(Support.Placeholder.Placeholder.Type)).Cast<Support.Placeholder.Placeholder.Type>().ToList());
             editTextRuleWindow.Owner = this;
 
             if (editTextRuleWindow.ShowDialog() == true)
