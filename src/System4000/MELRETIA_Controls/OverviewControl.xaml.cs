@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System4000.UPC4000.Windows;
 
 namespace System4000.MELRETIA_Controls
 {
@@ -127,7 +128,7 @@ namespace System4000.MELRETIA_Controls
                     Data.Columns.Add(Properties.Resources.LPLTP_Queue);
                     foreach (Empfänger item in selectedItemAsEmpfängerAll.Empfänger_Collection)
                     {
-                        Data.Rows.Add(item.DisplayText, item.Empfängerziel);
+                        Data.Rows.Add(item.Empfängername, item.Empfängerziel);
                     }
                 }
                 if (!initialize)
@@ -136,7 +137,7 @@ namespace System4000.MELRETIA_Controls
                     // and it matches rows to items purely by index.
                     for (int i = 0; i < Data.Rows.Count; i++)
                     {
-                        Data.Rows[i][0] = selectedItemAsEmpfängerAll.Empfänger_Collection[i].DisplayText;
+                        Data.Rows[i][0] = selectedItemAsEmpfängerAll.Empfänger_Collection[i].Empfängername;
                         Data.Rows[i][1] = selectedItemAsEmpfängerAll.Empfänger_Collection[i].Empfängerziel;
                     }
                 }
@@ -156,9 +157,9 @@ namespace System4000.MELRETIA_Controls
                         string kennung = "";
                         foreach (Empfänger item3 in item2.IncludedEmpfänger)
                         {
-                            kennung += item3.DisplayText + Environment.NewLine;
+                            kennung += item3.Empfängername + Environment.NewLine;
                         }
-                        Data.Rows.Add(item2.DisplayText, kennung);
+                        Data.Rows.Add(item2.Gruppenname, kennung);
                     }
                 }
                 if (!initialize)
@@ -166,11 +167,11 @@ namespace System4000.MELRETIA_Controls
                     for (int j = 0; j < Data.Rows.Count; j++)
                     {
                         EmpfängerGruppe item4 = selectedItemAsEmpfängerGruppeAll.EmpfängerGruppe_Collection[j];
-                        Data.Rows[j][0] = item4.DisplayText;
+                        Data.Rows[j][0] = item4.Gruppenname;
                         string kennung4 = "";
                         for (int m = 0; m < item4.IncludedEmpfänger.Count; m++)
                         {
-                            kennung4 += item4.IncludedEmpfänger[m].DisplayText + Environment.NewLine;
+                            kennung4 += item4.IncludedEmpfänger[m].Empfängername + Environment.NewLine;
                         }
                         Data.Rows[j][1] = kennung4;
                     }
@@ -190,11 +191,11 @@ namespace System4000.MELRETIA_Controls
                         string kennung2 = "";
                         foreach (Empfänger item6 in item5.IncludedEmpfänger)
                         {
-                            kennung2 += item6.DisplayText + Environment.NewLine;
+                            kennung2 += item6.Empfängername + Environment.NewLine;
                         }
                         foreach (EmpfängerGruppe item7 in item5.IncludedEmpfängerGruppe)
                         {
-                            kennung2 += item7.DisplayText + Environment.NewLine;
+                            kennung2 += item7.Gruppenname + Environment.NewLine;
                         }
                         Data.Rows.Add(item5.Regelname, kennung2);
                     }
@@ -211,11 +212,11 @@ namespace System4000.MELRETIA_Controls
                     string kennung3 = "";
                     for (int n = 0; n < item8.IncludedEmpfänger.Count; n++)
                     {
-                        kennung3 += item8.IncludedEmpfänger[n].DisplayText + Environment.NewLine;
+                        kennung3 += item8.IncludedEmpfänger[n].Empfängername + Environment.NewLine;
                     }
                     for (int o = 0; o < item8.IncludedEmpfängerGruppe.Count; o++)
                     {
-                        kennung3 += item8.IncludedEmpfängerGruppe[o].DisplayText + Environment.NewLine;
+                        kennung3 += item8.IncludedEmpfängerGruppe[o].Gruppenname + Environment.NewLine;
                     }
                     Data.Rows[k][1] = kennung3;
                 }
@@ -253,16 +254,16 @@ namespace System4000.MELRETIA_Controls
             if (selectedItemAsEmpfänger != null)
             {
                 // Adding "" turns a null resource string into an empty title.
-                DetailItems.Add(new DetailItem { Title = Properties.Resources.Kennung + "", Value = selectedItemAsEmpfänger.DisplayText });
+                DetailItems.Add(new DetailItem { Title = Properties.Resources.Kennung + "", Value = selectedItemAsEmpfänger.Empfängername });
                 DetailItems.Add(new DetailItem { Title = Properties.Resources.LPLTP_Queue + "", Value = selectedItemAsEmpfänger.Empfängerziel });
             }
             else if (selectedItemAsEmpfängerGruppe != null)
             {
-                DetailItems.Add(new DetailItem { Title = Properties.Resources.GruppenKennung + "", Value = selectedItemAsEmpfängerGruppe.DisplayText });
+                DetailItems.Add(new DetailItem { Title = Properties.Resources.GruppenKennung + "", Value = selectedItemAsEmpfängerGruppe.Gruppenname });
                 string ding1 = "";
                 foreach (Empfänger item2 in selectedItemAsEmpfängerGruppe.IncludedEmpfänger)
                 {
-                    ding1 += item2.DisplayText + Environment.NewLine;
+                    ding1 += item2.Empfängername + Environment.NewLine;
                 }
                 DetailItems.Add(new DetailItem { Title = Properties.Resources.Empfänger + "", Value = ding1 });
             }
@@ -280,7 +281,7 @@ namespace System4000.MELRETIA_Controls
                     string text2 = "";
                     foreach (Empfänger sender in selectedItemAsRegel.IncludedEmpfänger)
                     {
-                        text2 += sender.DisplayText + Environment.NewLine;
+                        text2 += sender.Empfängername + Environment.NewLine;
                     }
                     DetailItems.Add(new DetailItem { Title = Properties.Resources.Empfänger + "", Value = text2 });
                 }
@@ -289,7 +290,7 @@ namespace System4000.MELRETIA_Controls
                     string ding2 = "";
                     foreach (EmpfängerGruppe sender2 in selectedItemAsRegel.IncludedEmpfängerGruppe)
                     {
-                        ding2 += sender2.DisplayText + Environment.NewLine;
+                        ding2 += sender2.Gruppenname + Environment.NewLine;
                     }
                     DetailItems.Add(new DetailItem { Title = Properties.Resources.EmpfängerGruppe + "", Value = ding2 });
                 }
@@ -341,15 +342,6 @@ namespace System4000.MELRETIA_Controls
         }
 
         /// <summary>
-        /// The selected row's source object (its Tag) is what the toolbar commands work on.
-        /// </summary>
-        private void DgShowContend_SelectionChanged(object sender, SelectionChangedEventArgs e)
-        {
-            DataGridRow row = (DataGridRow)ContentDataGrid.ItemContainerGenerator.ContainerFromItem(ContentDataGrid.SelectedItem);
-            selectedGridItem = row?.Tag;
-        }
-
-        /// <summary>
         /// The editor is chosen from the Tag of each selected row, not from the grid's
         /// SelectedItem, because the rows are bound to DataRowViews and not to the domain objects.
         /// </summary>
@@ -367,7 +359,7 @@ namespace System4000.MELRETIA_Controls
                 Regel selectedItemAsRegel = rowSelectedItem as Regel;
                 if (selectedItemAsEmpfänger != null)
                 {
-                    NewEmpfängerWindow newWindow = NewEmpfängerControl.ShowAsWindow(mainLevel, selectedItemAsEmpfänger, preselectedElement: true);
+                    NewEmpfängerWindow newWindow = new NewEmpfängerWindow(mainLevel, selectedItemAsEmpfänger, false);
                     // GetActWindow uses SingleOrDefault, which gives null when no window is active
                     // and throws when more than one reports IsActive.
                     newWindow.Owner = GetActWindow;
@@ -379,7 +371,7 @@ namespace System4000.MELRETIA_Controls
                 }
                 else if (selectedItemAsEmpfGruppe != null)
                 {
-                    NewEmpfängerGruppeWindow newWindow2 = NewEmpfängerGruppeControl.ShowAsWindow(mainLevel, selectedItemAsEmpfGruppe, preselectedElement: true);
+                    NewEmpfängerGruppeWindow newWindow2 = new NewEmpfängerGruppeWindow(mainLevel, selectedItemAsEmpfGruppe, false);
                     newWindow2.Owner = GetActWindow;
                     bool? dialogResult = newWindow2.ShowDialog();
                     if (dialogResult == true)
@@ -387,13 +379,91 @@ namespace System4000.MELRETIA_Controls
                 }
                 else if (selectedItemAsRegel != null)
                 {
-                    NewRegelWindow newWindow3 = NewRegelControl.ShowAsWindow(mainLevel, selectedItemAsRegel, preselectedElement: true, globalViewItem);
+                    NewRegelWindow newWindow3 = new NewRegelWindow(mainLevel, selectedItemAsRegel, null, false, globalViewItem);
                     newWindow3.Owner = GetActWindow;
                     bool? dialogResult = newWindow3.ShowDialog();
                     if (dialogResult == true)
                         ShowContend(initialize: false);
                 }
             }
+        }
+
+        /// <summary>
+        /// The domain object of the selected row (its Tag) is the target of the commands.
+        /// </summary>
+        private void DgShowContend_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            DataGridRow selectedRow = GetDataGridRows(ContentDataGrid).FirstOrDefault(row => row != null && row.IsSelected);
+            selectedGridItem = selectedRow?.Tag;
+        }
+
+        private void Details_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = selectedGridItem != null;
+        }
+
+        /// <summary>
+        /// Shows the detail list of the selected row instead of the table.
+        /// </summary>
+        private void Details_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            ShowContend(selectedGridItem);
+            ContentDataGrid.Visibility = Visibility.Hidden;
+            ContentGroupBox.Visibility = Visibility.Visible;
+        }
+
+        private void Copy_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = ContentDataGrid.Visibility == Visibility.Visible && ContentDataGrid.SelectedItems.Count > 0;
+        }
+
+        /// <summary>
+        /// Copies the selected rows to the clipboard, as the grid's own copy does.
+        /// </summary>
+        private void Copy_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            ApplicationCommands.Copy.Execute(null, ContentDataGrid);
+        }
+
+        private void Edit_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = selectedGridItem != null;
+        }
+
+        /// <summary>
+        /// Opens the editor of the selected row, as a double click does.
+        /// </summary>
+        private void Edit_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            Row_DoubleClick(sender, null);
+        }
+
+        private void Delete_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = selectedGridItem != null;
+        }
+
+        /// <summary>
+        /// Removes the selected recipient, group or rule from its list and its row from the table.
+        /// </summary>
+        private void Delete_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            int index = ContentDataGrid.SelectedIndex;
+            if (selectedTreeViewItem is EmpfängerAll empfängerAll)
+            {
+                empfängerAll.Empfänger_Collection.Remove(selectedGridItem as Empfänger);
+            }
+            else if (selectedTreeViewItem is EmpfängerGruppeAll empfängerGruppeAll)
+            {
+                empfängerGruppeAll.EmpfängerGruppe_Collection.Remove(selectedGridItem as EmpfängerGruppe);
+            }
+            else if (selectedTreeViewItem is RegelAll regelAll)
+            {
+                regelAll.Regel_Collection.Remove(selectedGridItem as Regel);
+            }
+            Data.Rows.RemoveAt(index);
+            selectedGridItem = null;
+            DgShowContend_Loaded(sender, null);
         }
     }
 }

@@ -67,6 +67,8 @@ namespace System4000.Properties
         public static string ShowPinCode => ResourceManager.GetString("ShowPinCode", Culture);
         public static string ShowPressControl => ResourceManager.GetString("ShowPressControl", Culture);
         public static string ShowZentraleControl => ResourceManager.GetString("ShowZentraleControl", Culture);
+        public static string TitleNewRegel => ResourceManager.GetString("TitleNewRegel", Culture);
+        public static string TitleEditRegel => ResourceManager.GetString("TitleEditRegel", Culture);
         public static string Kennung => ResourceManager.GetString("Kennung", Culture);
         public static string LPLTP_Queue => ResourceManager.GetString("LPLTP_Queue", Culture);
         public static string GruppenKennung => ResourceManager.GetString("GruppenKennung", Culture);

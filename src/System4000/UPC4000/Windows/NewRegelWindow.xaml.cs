@@ -14,6 +14,7 @@ using static System.Windows.MessageBoxResult;
 using System.Windows.Controls;
 using System4000.UPC4000.Support;
 using Welrerix.UPC4000.Support;
+using Welrerix.UPC4000.Windows;
 using static System4000.UPC4000.Windows.NewRegelWindow;
 
 
@@ -84,81 +85,28 @@ namespace System4000.UPC4000.Windows
             DeviceType.LCBGMC, DeviceType.LCBGIR, DeviceType.LCBunited, DeviceType.LCB2008, DeviceType.ESPA44x4_18Output, DeviceType.MC6220
         , DeviceType.ESPA4x4_18_MFR_BIN_8 };
 
-        internal NewRegelWindow cwNewEmpfängerWindow;
-        internal TextBox tbRegelname;
-        internal ComboBox cbNachrichtenTyp;
-        internal ComboBox cbDeviceType;
-        internal CheckBox chkOption1;
-        internal Controls.NumericUpDown nudOption1A;
-        internal Controls.NumericUpDown nudOption1B;
-        internal CheckBox chkOption2;
-        internal Controls.NumericUpDown nudOption2A;
-        internal Controls.NumericUpDown nudOption2B;
-        internal CheckBox chkOption3;
-        internal Controls.NumericUpDown nudOption3A;
-        internal Controls.NumericUpDown nudOption3B;
-        internal RadioButton rbOption1;
-        internal RadioButton rbOption2;
-        internal RadioButton rbOption3;
-        internal CheckBox chkOption4;
-        internal TextBlock txtTextTriggerTyp_1;
-        internal ComboBox cbTextTriggerTyp_1;
-        internal TextBox tbTextTrigger_1;
-        internal TextBlock txtTextTriggerTyp_2;
-        internal ComboBox cbTextTriggerTyp_2;
-        internal TextBox tbTextTrigger_2;
-        internal Grid gridBedWard;
-        internal TextBlock txtBedWard;
-        internal CheckBox chkBedWard;
-        internal Grid gridText;
-        internal TextBox tbText_1;
-        internal TextBox tbText_2;
-        internal Button btnEditTextRule;
-        internal Grid gridSignal3;
-        internal TextBlock txtSignal3;
-        internal TextBox tbSignal3;
-        internal Grid gridSignal2;
-        internal TextBlock txtSignal2;
-        internal TextBox tbSignal2;
-        internal Grid gridSignal1;
-        internal TextBlock txtSignal1;
-        internal ComboBox cbSignal1;
-        internal Grid gridSignal7;
-        internal TextBlock txtSignal7;
-        internal ComboBox cbSignal7;
-        internal Grid gridSignal9;
-        internal TextBlock txtSignal9;
-        internal Controls.NumericUpDown nudSignal9;
-        internal Grid gridSignal8;
-        internal TextBlock txtSignal8;
-        internal TextBox tbSignal8;
-        internal Grid gridPriority10;
-        internal TextBlock txtPriority10;
-        internal TextBox tbPriority10;
-        internal Grid gridPriority6;
-        internal TextBlock txtPriority6;
-        internal ComboBox cbPriority6;
-        internal Grid gridPriority567;
-        internal TextBlock txtPriority567;
-        internal ComboBox cbPriority567;
-        internal Grid gridSignal10;
-        internal TextBlock txtSignal10;
-        internal ComboBox cbSignal10;
-        internal Grid gridSignal6;
-        internal TextBlock txtSignal6;
-        internal ComboBox cbSignal6;
-        internal Grid gridSignal5;
-        internal TextBlock txtSignal5;
-        internal ComboBox cbSignal5;
-        internal Grid gridSignal4;
-        internal TextBlock txtSignal4;
-        internal ComboBox cbSignal4;
-        internal CheckBox cbBlockEspaMessage;
-        internal Grid gridEmpfänger;
-        internal ListBox lbAllItems;
-        internal ListBox lbSelectedItems;
-        internal Label lblErrorMessage;
-        internal Button btnOK;
+
+        /// <summary>
+        /// Edits _regel (a sub-rule of _parentRegel when that is given) of the tree _mainLevel for the
+        /// UPC _globalViewItem.
+        /// </summary>
+        public NewRegelWindow(MainLevel _mainLevel, Regel _regel, Regel _parentRegel, bool _isNewRegel, GlobalViewItem _globalViewItem)
+        {
+            InitializeComponent();
+            mainLevel = _mainLevel;
+            m_Regel = _regel;
+            m_parentRegel = _parentRegel;
+            m_GlobalViewItem = _globalViewItem;
+            tbRegelname.Text = m_Regel.Regelname;
+            cbBlockEspaMessage.IsChecked = m_Regel.BlockEspaMessage;
+            rbOption1.IsChecked = m_Regel.CommingGoing == Regel.CommingGoingEnum.CommingGoing;
+            rbOption2.IsChecked = m_Regel.CommingGoing == Regel.CommingGoingEnum.Comming;
+            rbOption3.IsChecked = m_Regel.CommingGoing == Regel.CommingGoingEnum.Going;
+            InitializeWindow(_isNewRegel);
+            InitializeDeviceTypeControl(_isNewRegel);
+            // Last, so the bindings read the lists and the device types filled above.
+            DataContext = this;
+        }
 
         private void CloseWindowOK_Command_Enabled(object sender
         , CanExecuteRoutedEventArgs e)
@@ -181,10 +129,10 @@ namespace System4000.UPC4000.Windows
         /// </summary>
         private void EditTextRule_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            TextRuleHelper helper = new TextRuleHelper(new TextRuleV100_Sample(m_Regel));
+            TextRuleHelper helper = new TextRuleHelper { TextRule = m_Regel.TextRule };
             helper.SyncNeuRuleMitTextRuleHelper(this.m_Regel);
 
-            EditTextRuleWindow editTextRuleWindow = new EditTextRuleWindow(new TextRuleV100_Sample(m_Regel));
+            EditTextRuleWindow editTextRuleWindow = new EditTextRuleWindow(helper, Enum.GetValues(typeof(Support.Placeholder.Placeholder.Type)).Cast<Support.Placeholder.Placeholder.Type>().ToList());
             editTextRuleWindow.Owner = this;
 
             if (editTextRuleWindow.ShowDialog() == true)
@@ -220,6 +168,7 @@ namespace System4000.UPC4000.Windows
 
         private void cbBlockEspaMessage_CheckedChange(object sender, RoutedEventArgs e)
         {
+            m_Regel.BlockEspaMessage = cbBlockEspaMessage.IsChecked == true;
             VerificateRuleValidation();
         }
 
@@ -272,7 +221,7 @@ namespace System4000.UPC4000.Windows
             // own.
             if (m_parentRegel != null && isNewRegel)
             {
-                m_Regel.DeviceType = m_parentRegel.DeviceType;
+                m_Regel.DeviceTypeValue = m_parentRegel.DeviceTypeValue;
             }
         }
 
@@ -288,13 +237,13 @@ namespace System4000.UPC4000.Windows
 
             // First() throws if the top-level recipient collection is empty, so at least one entry
             // is assumed to exist.
-            foreach (var empfänger in mainLevel.m_AllEmpfaenger_All.First().Items)
+            foreach (var empfänger in mainLevel.EmpfängerAll_Collection.First().Empfänger_Collection)
             {
                 var temp_Num = laufendeNummer;
                 laufendeNummer++;
-                empfänger.SetNummer(temp_Num);
+                empfänger.Index = temp_Num;
 
-                if (m_Regel.Empfaenger_List.Contains(empfänger))
+                if (m_Regel.IncludedEmpfänger.Contains(empfänger))
                 {
                     m_SelectedEmpänger.Add(empfänger);
                 }
@@ -304,13 +253,13 @@ namespace System4000.UPC4000.Windows
                 }
             }
 
-            foreach (var empfängerGruppe in mainLevel.m_AllEmpfaengerGruppe_All.First().Items)
+            foreach (var empfängerGruppe in mainLevel.EmpfängerGruppeAll_Collection.First().EmpfängerGruppe_Collection)
             {
                 var temp_Num = laufendeNummer;
                 laufendeNummer++;
-                empfängerGruppe.SetNummer(temp_Num);
+                empfängerGruppe.Index = temp_Num;
 
-                if (m_Regel.EmpfaengerGruppe_List.Contains(empfängerGruppe))
+                if (m_Regel.IncludedEmpfängerGruppe.Contains(empfängerGruppe))
                 {
                     m_SelectedEmpängerGruppe.Add(empfängerGruppe);
                 }
@@ -376,12 +325,9 @@ namespace System4000.UPC4000.Windows
             var uiElementSignal3 = settingsDict[SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum.ESpa_SettingSignal3_Id];
             SetElementVisibility(uiElementSignal3.targetElement, Visibility.Visible);
 
-            switch (m_GlobalViewItem.ExtProt)
+            switch (m_GlobalViewItem.ModTyp)
             {
-                case ExtProtEnum.NONE:
-                    break;
-
-                case ExtProtEnum.ESPA:
+                case ExtProtEnum.EXTPROTNR_ESPA:
                     var uiElementEspaSignal4 = settingsDict[SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum.ESpa_SettingSignal4_Id];
                     SetElementVisibility(uiElementEspaSignal4.targetElement, Visibility.Visible);
                     var uiElementEspaSignal5 = settingsDict[SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum.ESpa_SettingSignal5_Id];
@@ -392,7 +338,7 @@ namespace System4000.UPC4000.Windows
                     SetElementVisibility(uiElementEspaSignal7.targetElement, Visibility.Visible);
                     break;
 
-                case ExtProtEnum.ESPAX:
+                case ExtProtEnum.EXTPROTNR_ESPA_X:
                     var uiElementBedWard = settingsDict[SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum.BedWard_Id];
                     SetElementVisibility(uiElementBedWard.targetElement, Visibility.Visible);
                     var uiElementEspaXSignal8 = settingsDict[SYLELIA.System4000.QUAVIDEXOutputSettings.QUAVIDEXOutputSettings_SettingsIdEnum.Espa_SettingSignal8_Id];
@@ -443,7 +389,7 @@ namespace System4000.UPC4000.Windows
             {
                 m_errorMessageToShow("Das Feld Regelname dürfen nicht leer sein!");
             }
-            else if (mainLevel.m_AllRegel_All.First().Items.Any(regel => regel.Regelname == tbRegelname.Text
+            else if (mainLevel.RegelAll_Collection.First().Regel_Collection.Any(regel => regel.Regelname == tbRegelname.Text
             && regel != m_Regel))
             {
                 m_errorMessageToShow("Der angezeigte Regelname darf nicht doppelt vorkommen!");
@@ -453,7 +399,7 @@ namespace System4000.UPC4000.Windows
                 // Sub-rules are checked separately because the top-level scan only looks at the
                 // list itself. A name that matches any sub-rule of any rule is rejected, and the
                 // method returns at once so no later message replaces this one.
-                foreach (var regel in mainLevel.m_AllRegel_All.First().Items)
+                foreach (var regel in mainLevel.RegelAll_Collection.First().Regel_Collection)
                 {
                     if (regel.UnterRegeln.Any(unterRegel => unterRegel.Regelname == tbRegelname.Text
                     && unterRegel != m_Regel))
@@ -502,7 +448,7 @@ namespace System4000.UPC4000.Windows
                 {
                     // For a new rule, the first entry of the displayer becomes the default. An
                     // edited rule keeps its stored type.
-                    m_Regel.DeviceType = dictionary_List_1.Keys.First();
+                    m_Regel.DeviceTypeValue = dictionary_List_1.Keys.First();
                 }
             }
             else if (m_parentRegel == null && m_Regel.NachrichtenTyp == NachrichtenTyp_Enum.Espa_x4000)
@@ -523,7 +469,7 @@ namespace System4000.UPC4000.Windows
 
                 if (_isNewRegel)
                 {
-                    m_Regel.DeviceType = dictionary_List_2.Keys.First();
+                    m_Regel.DeviceTypeValue = dictionary_List_2.Keys.First();
                 }
 
                 m_Regel.IsDeviceTypeEditable = true;
@@ -531,10 +477,85 @@ namespace System4000.UPC4000.Windows
             else
             {
                 DeviceType_EnumDisplayer.Clear();
-                DeviceType_EnumDisplayer.Add(m_Regel.DeviceType);
-                m_Regel.DeviceType = m_Regel.DeviceType;
+                DeviceType_EnumDisplayer.Add(m_Regel.DeviceTypeValue);
+                m_Regel.DeviceTypeValue = m_Regel.DeviceTypeValue;
                 m_Regel.IsDeviceTypeEditable = false;
             }
+        }
+
+        /// <summary>
+        /// Takes the name, the selected recipients and groups into the rule.
+        /// </summary>
+        private void CloseWindowOK_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            m_Regel.Regelname = tbRegelname.Text;
+            m_Regel.CommingGoing = rbOption2.IsChecked == true ? Regel.CommingGoingEnum.Comming
+                : rbOption3.IsChecked == true ? Regel.CommingGoingEnum.Going : Regel.CommingGoingEnum.CommingGoing;
+            m_Regel.IncludedEmpfänger = new ObservableCollection<Empfänger>(m_SelectedEmpänger);
+            m_Regel.IncludedEmpfängerGruppe = new ObservableCollection<EmpfängerGruppe>(m_SelectedEmpängerGruppe);
+            DialogResult = true;
+            Close();
+        }
+
+        private void Add_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = lbAllItems.SelectedItems.Count > 0;
+        }
+
+        /// <summary>
+        /// Moves the recipients and groups marked in the available list to the selected list.
+        /// </summary>
+        private void Add_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (object item in lbAllItems.SelectedItems.Cast<object>().ToList())
+            {
+                if (item is Empfänger empfänger && m_AllEmpänger.Remove(empfänger))
+                {
+                    m_SelectedEmpänger.Add(empfänger);
+                }
+                else if (item is EmpfängerGruppe gruppe && m_AllEmpängerGruppe.Remove(gruppe))
+                {
+                    m_SelectedEmpängerGruppe.Add(gruppe);
+                }
+            }
+            VerificateRuleValidation();
+        }
+
+        private void Remove_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = lbSelectedItems.SelectedItems.Count > 0;
+        }
+
+        /// <summary>
+        /// Moves the recipients and groups marked in the selected list back to the available list.
+        /// </summary>
+        private void Remove_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (object item in lbSelectedItems.SelectedItems.Cast<object>().ToList())
+            {
+                if (item is Empfänger empfänger && m_SelectedEmpänger.Remove(empfänger))
+                {
+                    m_AllEmpänger.Add(empfänger);
+                }
+                else if (item is EmpfängerGruppe gruppe && m_SelectedEmpängerGruppe.Remove(gruppe))
+                {
+                    m_AllEmpängerGruppe.Add(gruppe);
+                }
+            }
+            VerificateRuleValidation();
+        }
+
+        /// <summary>
+        /// The lists of the combo boxes: placeholders, ESPA-X signals, priorities, bed/ward and the
+        /// ESPA output settings.
+        /// </summary>
+        private void InitializeEnumDisplayers()
+        {
+            PlaceholderTyp_EnumDisplayer = new EnumDisplayer(typeof(Support.Placeholder.Placeholder.Type));
+            EspaX_Signal_EmumDisplayer = new EnumDisplayer(typeof(ESPA_X_SIGNAL_ENUM));
+            EspaX_Priority_EmumDisplayer = new EnumDisplayer(typeof(ESPA_X_PRIORITY_ENUM));
+            Espa_Output_EmumDisplayer = new EnumDisplayer(typeof(ESPA_OUTPUTSETTING_ENUM));
+            EspaX_Bed_Ward_EmumDisplayer = new EnumDisplayer(typeof(ESPA_X_BED_WARD_ENUM));
         }
     }
 }

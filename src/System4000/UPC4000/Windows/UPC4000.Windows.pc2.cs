@@ -7,7 +7,7 @@ namespace System4000.UPC4000.Windows {
     /// <summary>
     /// NewEmpfängerGruppeWindow
     /// </summary>
-    public partial class NewEmpfängerGruppeWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector {
+    public partial class NewEmpfängerGruppeWindow : System.Windows.Window {
         
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         private EmpfängerGruppe m_EmpfängerGruppeField;
@@ -22,20 +22,6 @@ namespace System4000.UPC4000.Windows {
         
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         private System.Collections.ObjectModel.ObservableCollection<Empfänger> m_SelectedEmpängerField;
-        
-        internal System4000.UPC4000.Windows.NewEmpfängerGruppeWindow NewEmpfängerGruppeWindow1;
-        
-        internal System.Windows.Controls.TextBox AllTb;
-        
-        internal System.Windows.Controls.ListBox AllLb;
-        
-        internal System.Windows.Controls.ListBox Selected_Lb;
-        
-        internal System.Windows.Controls.Label Count_Lbl;
-        
-        internal System.Windows.Controls.Button CreateGruppe_Btn;
-        
-        private bool _contentLoaded;
         
         public NewEmpfängerGruppeWindow(MainLevel _treeViewData, EmpfängerGruppe _empfängerGruppe, bool _newEmpfängerGruppe) {
             this.InitializeComponent();
@@ -131,10 +117,10 @@ namespace System4000.UPC4000.Windows {
         }
         
         private void BindCollections() {
-            for (int i = 0; (i < this._treeViewData.AllEmpfängerPerGruppe.First().m_Children.Count); i = (i + 1)) {
-                Empfänger tmpEmpfänger = this._treeViewData.AllEmpfängerPerGruppe.First().m_Children[i];
+            for (int i = 0; (i < this._treeViewData.EmpfängerAll_Collection.First().Empfänger_Collection.Count); i = (i + 1)) {
+                Empfänger tmpEmpfänger = this._treeViewData.EmpfängerAll_Collection.First().Empfänger_Collection[i];
                 tmpEmpfänger.Index = i;
-                if (this.m_EmpfängerGruppe.m_Children.Contains(tmpEmpfänger)) {
+                if (this.m_EmpfängerGruppe.IncludedEmpfänger.Contains(tmpEmpfänger)) {
                     this.m_SelectedEmpänger.Add(tmpEmpfänger);
                 }
                 else {
@@ -145,9 +131,9 @@ namespace System4000.UPC4000.Windows {
             this.AllLb.ItemsSource = this.m_AllEmpänger;
             this.Selected_Lb.ItemsSource = this.m_SelectedEmpänger;
             System.Windows.Data.CollectionView viewAll = ((System.Windows.Data.CollectionView)(System.Windows.Data.CollectionViewSource.GetDefaultView(this.AllLb.ItemsSource)));
-            viewAll.SortDescriptions.Add(new System.ComponentModel.SortDescription("Name", System.ComponentModel.ListSortDirection.Ascending));
+            viewAll.SortDescriptions.Add(new System.ComponentModel.SortDescription("Empfängername", System.ComponentModel.ListSortDirection.Ascending));
             System.Windows.Data.CollectionView viewSelected = ((System.Windows.Data.CollectionView)(System.Windows.Data.CollectionViewSource.GetDefaultView(this.Selected_Lb.ItemsSource)));
-            viewSelected.SortDescriptions.Add(new System.ComponentModel.SortDescription("Name", System.ComponentModel.ListSortDirection.Ascending));
+            viewSelected.SortDescriptions.Add(new System.ComponentModel.SortDescription("Empfängername", System.ComponentModel.ListSortDirection.Ascending));
         }
         
         private void SelectFirstItems() {
@@ -159,77 +145,61 @@ namespace System4000.UPC4000.Windows {
             }
         }
         
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/System4000; component/ui/windows/newempfängergruppewindow.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\Ui\Windows\NewEmpfängerGruppeWindow.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            switch (connectionId)
-            {
-            case 1:
-                this.NewEmpfängerGruppeWindow1 = ((System4000.UPC4000.Windows.NewEmpfängerGruppeWindow)(target));
-                
-                #line 45 "..\..\Ui\Windows\NewEmpfängerGruppeWindow.xaml"
-                this.NewEmpfängerGruppeWindow1.Loaded += new System.Windows.RoutedEventHandler(this.cwNewEmpfängerGruppeWindow_Loaded);
-                
-                #line default
-                #line hidden
-                
-                #line 46 "..\..\Ui\Windows\NewEmpfängerGruppeWindow.xaml"
-                this.NewEmpfängerGruppeWindow1.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(this.cwNewEmpfängerGruppeWindow_PreviewKeyDown);
-                
-                #line default
-                #line hidden
-                return;
-            case 2:
-                this.AllTb = ((System.Windows.Controls.TextBox)(target));
-                
-                #line 66 "..\..\Ui\Windows\NewEmpfängerGruppeWindow.xaml"
-                this.AllTb.TextChanged += new System.Windows.Controls.TextChangedEventHandler(this.AllTb_TextChanged);
-                
-                #line default
-                #line hidden
-                return;
-            case 3:
-                this.AllLb = ((System.Windows.Controls.ListBox)(target));
-                return;
-            case 4:
-                this.Selected_Lb = ((System.Windows.Controls.ListBox)(target));
-                return;
-            case 5:
-                this.Count_Lbl = ((System.Windows.Controls.Label)(target));
-                return;
-            case 6:
-                this.CreateGruppe_Btn = ((System.Windows.Controls.Button)(target));
-                return;
-            }
-            this._contentLoaded = true;
-        }
-        
         private bool GruppeNameMatches(EmpfängerGruppe gruppe) {
-            return gruppe.Name == this.AllTb.Text;
+            return gruppe.Gruppenname == this.AllTb.Text;
         }
         
         private bool GruppeNameExists(EmpfängerGruppe gruppe) {
-            return gruppe.Name == this.AllTb.Text;
+            return gruppe.Gruppenname == this.AllTb.Text;
+        }
+
+        /// <summary>
+        /// The group takes the name and the selected recipients.
+        /// </summary>
+        private void CloseWindowOK_Command_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) {
+            this.m_EmpfängerGruppe.Gruppenname = this.AllTb.Text;
+            this.m_EmpfängerGruppe.IncludedEmpfänger = new System.Collections.ObjectModel.ObservableCollection<Empfänger>(this.m_SelectedEmpänger);
+            this.DialogResult = true;
+            this.Close();
+        }
+        
+        private void Add_Command_Enabled(object sender, System.Windows.Input.CanExecuteRoutedEventArgs e) {
+            e.CanExecute = this.AllLb.SelectedItems.Count > 0;
+        }
+        
+        private void Add_Command_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) {
+            foreach (Empfänger empfänger in this.AllLb.SelectedItems.Cast<Empfänger>().ToList()) {
+                this.m_AllEmpänger.Remove(empfänger);
+                this.m_SelectedEmpänger.Add(empfänger);
+            }
+            this.FilterCollections();
+        }
+        
+        private void Remove_Command_Enabled(object sender, System.Windows.Input.CanExecuteRoutedEventArgs e) {
+            e.CanExecute = this.Selected_Lb.SelectedItems.Count > 0;
+        }
+        
+        private void Remove_Command_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) {
+            foreach (Empfänger empfänger in this.Selected_Lb.SelectedItems.Cast<Empfänger>().ToList()) {
+                this.m_SelectedEmpänger.Remove(empfänger);
+                this.m_AllEmpänger.Add(empfänger);
+            }
+            this.FilterCollections();
+        }
+        
+        /// <summary>
+        /// A name another group already has is an error; the label counts the selected recipients.
+        /// </summary>
+        private void FilterCollections() {
+            this.m_Error = this._treeViewData.EmpfängerGruppeAll_Collection.First().EmpfängerGruppe_Collection.Any(gruppe => gruppe != this.m_EmpfängerGruppe && this.GruppeNameExists(gruppe));
+            this.Count_Lbl.Content = this.m_SelectedEmpänger.Count;
+        }
+        
+        private void cwNewEmpfängerGruppeWindow_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e) {
+            if (e.Key == System.Windows.Input.Key.Escape) {
+                this.DialogResult = false;
+                this.Close();
+            }
         }
     }
 }
