@@ -45,6 +45,11 @@ namespace System4000
         /// </summary>
         [DisplayString("DEV_WBSYS")]    DEV_WBSYS       = 271,  //Screen Funktionen, Service etc.
         [DisplayString("DEV_FDASYS")]   DEV_FDASYS      = 276,  //Informationen vom FeuerwehrAnzeigePanel 
+
+        /// <summary>
+        /// No type chosen yet (a new filter row); 0 is the enum's default and no type code.
+        /// </summary>
+        [DisplayString("QUAVIDEXObjText_Typ_UNKNOWN"), System.ComponentModel.Browsable(false)] QUAVIDEXObjText_Typ_UNKNOWN = 0,
     }
 
     /// <summary>
@@ -99,6 +104,13 @@ namespace System4000
         [DisplayString("Modul2_VDS")]           SIO_MOD     = 0,
         [DisplayString("Modul1_Schnitt_VDS")]   SIO_QUADANOR1    = 1,
         [DisplayString("Modul1_RS485_VDS")]     SIO_QUADANOR2    = 2,
+
+        // The port choices of AdapterQUAVIDEXSio, numbered as QUAVIDEXSio.QUAVIDEXSio_SioIdEnum
+        // numbers the ports (Link1 on a subnet after them).
+        [DisplayString("Rs485_A")]              Rs485_A          = 0,
+        [DisplayString("Rs485_B")]              Rs485_B          = 1,
+        [DisplayString("LINK1")]                LINK1            = 2,
+        [DisplayString("LINK1SN")]              LINK1SN          = 3,
 
     }
     #endregion
