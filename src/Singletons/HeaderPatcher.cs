@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text;
 using SYLELIA;
@@ -71,8 +72,9 @@ namespace Singletons
         {
             try
             {
+                long start = myReader.BaseStream.Position;
                 LoadFromStream(myReader, fxh);
-                return true;
+                return ChecksumsValid(myReader, fxh, start);
             }
             catch (Exception ex)
             {
@@ -89,25 +91,28 @@ namespace Singletons
         /// <summary>
         /// The header first; each data field then names a table (Ident), its record count
         /// (FieldNum), the length of one record (Len) and where its records start (Adr).
-        /// Records of a table whose ident no list of FixHeaderClass carries are kept as
-        /// DefaultClass records, so they are written back unchanged.
+        /// The records carry no table ident the program knows, so the data fields give the
+        /// tables in the order FixHeaderClass declares them (the order Settings2.Serialize
+        /// writes them); each record keeps the ident read from the image. Data fields beyond the
+        /// known tables are kept as DefaultClass records, so they are written back unchanged.
         /// </summary>
         public void LoadFromStream(EndianBinaryReader myReader, FixHeaderClass fxh)
         {
+            long start = myReader.BaseStream.Position;
             ApplyHeaderFix(myReader, fxh);
-            Dictionary<ushort, System.Collections.IList> tables = new Dictionary<ushort, System.Collections.IList>();
-            foreach (System.Collections.IList table in Tables(fxh))
-            {
-                Collective sample = (Collective)Activator.CreateInstance(table.GetType().GetGenericArguments()[0]);
-                if (!tables.ContainsKey(sample.GetIdent())) tables.Add(sample.GetIdent(), table);
-            }
+            List<System.Collections.IList> tables = Tables(fxh);
             fxh.DefaultClassList.Clear();
-            foreach (DataFieldClass field in fxh.DataFieldClassList)
+            for (int f = 0; f < fxh.DataFieldClassList.Count; f++)
             {
-                myReader.BaseStream.Position = field.Adr;
-                System.Collections.IList table;
-                bool known = tables.TryGetValue(field.Ident, out table);
-                if (known) table.Clear();
+                DataFieldClass field = fxh.DataFieldClassList[f];
+                myReader.BaseStream.Position = start + field.Adr;
+                System.Collections.IList table = null;
+                bool known = f < tables.Count;
+                if (known)
+                {
+                    table = tables[f];
+                    table.Clear();
+                }
                 else
                 {
                     table = new System.Collections.ObjectModel.ObservableCollection<DefaultClass>();
@@ -115,6 +120,7 @@ namespace Singletons
                 }
                 for (int i = 0; i < field.FieldNum; i++)
                 {
+                    myReader.BaseStream.Position = start + field.Adr + i * field.Len;
                     Collective record = known ? (Collective)Activator.CreateInstance(table.GetType().GetGenericArguments()[0]) : new DefaultClass { Ident = field.Ident, FieldNum = (ushort)(i + 1) };
                     uint len = field.Len;
                     record.Import(myReader, ref len);
@@ -129,10 +135,53 @@ namespace Singletons
         /// </summary>
         internal static List<System.Collections.IList> Tables(FixHeaderClass fxh)
         {
+            // Only the tables' own properties (with a setter), not their second names.
             return typeof(FixHeaderClass).GetProperties()
-                .Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(System.Collections.ObjectModel.ObservableCollection<>)
+                .Where(p => p.CanWrite && p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(System.Collections.ObjectModel.ObservableCollection<>)
                     && typeof(Collective).IsAssignableFrom(p.PropertyType.GetGenericArguments()[0]) && !p.PropertyType.GetGenericArguments()[0].IsAbstract)
+                .OrderBy(p => p.MetadataToken)
                 .Select(p => (System.Collections.IList)p.GetValue(fxh)).ToList();
+        }
+
+        /// <summary>
+        /// The header and every record add up to 0 mod 256 with their checksum byte, as
+        /// Settings2.Serialize and Collective.GetCheckSum write them.
+        /// </summary>
+        private static bool ChecksumsValid(EndianBinaryReader myReader, FixHeaderClass fxh, long start)
+        {
+            Stream stream = myReader.BaseStream;
+            // Header length, KDF characters, versions, field count and two reserve bytes, the
+            // data fields, three reserve bytes and the checksum.
+            long headerLength = 2 + 7 + fxh.DataFieldClassList.Count * 12 + 4;
+            for (int i = IntConstants.Get(81632); i < IntConstants.Get(81640); i += IntConstants.Get(81636)) headerLength++;
+            if (SumOf(stream, start, headerLength) != 0)
+            {
+                return false;
+            }
+            foreach (DataFieldClass field in fxh.DataFieldClassList)
+            {
+                for (int i = 0; i < field.FieldNum; i++)
+                {
+                    if (field.Len > 0 && SumOf(stream, start + field.Adr + i * field.Len, field.Len) != 0)
+                    {
+                        return false;
+                    }
+                }
+            }
+            return true;
+        }
+
+        private static int SumOf(Stream stream, long position, long count)
+        {
+            stream.Position = position;
+            int sum = 0;
+            for (long i = 0; i < count; i++)
+            {
+                int b = stream.ReadByte();
+                if (b < 0) return -1;
+                sum += b;
+            }
+            return sum & 0xFF;
         }
 
         public void WriteFooter()

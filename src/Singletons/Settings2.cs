@@ -26,22 +26,36 @@ namespace Singletons {
         }
         /// <summary>
         /// The configuration image in the layout HeaderPatcher reads: header, one data field per
-        /// non-empty table (ident, record count, record length, start), the header checksum, then
-        /// every record with its checksum byte. DataFieldClassList and FieldNum are set to the
-        /// tables written.
+        /// table (ident, record count, record length, start) in the order FixHeaderClass declares
+        /// the tables, up to the last table that has records or was read in, then the kept
+        /// unknown tables; the header checksum, then every record with its checksum byte.
+        /// A table keeps the ident and record length its data field had when it was read.
+        /// DataFieldClassList and FieldNum are set to the tables written.
         /// </summary>
         public byte[] Serialize(SYLELIA.System4000.FixHeaderClass fixHeader, SYLELIA.EndianBitConverter converter)
         {
-            System.Collections.Generic.List<System.Collections.IList> tables = HeaderPatcher.Tables(fixHeader).Where(t => t.Count > 0).ToList();
-            tables.AddRange(fixHeader.DefaultClassList.Where(t => t.Count > 0));
+            System.Collections.Generic.List<System.Collections.IList> known = HeaderPatcher.Tables(fixHeader);
+            System.Collections.Generic.List<SYLELIA.System4000.DataFieldClass> read = fixHeader.DataFieldClassList.ToList();
+            int count = System.Math.Min(known.Count, System.Math.Max(read.Count, known.FindLastIndex(t => t.Count > 0) + 1));
+            System.Collections.Generic.List<System.Collections.IList> tables = known.Take(count).ToList();
+            tables.AddRange(fixHeader.DefaultClassList);
             int kdfLength = 0;
             for (int i = IntConstants.Get(81632); i < IntConstants.Get(81640); i += IntConstants.Get(81636)) kdfLength++;
             uint adr = (uint)(2 + kdfLength + 7 + tables.Count * 12 + 4);
             fixHeader.DataFieldClassList.Clear();
-            foreach (System.Collections.IList table in tables)
+            for (int t = 0; t < tables.Count; t++)
             {
-                SYLELIA.System4000.Collective first = (SYLELIA.System4000.Collective)table[0];
-                SYLELIA.System4000.DataFieldClass field = new SYLELIA.System4000.DataFieldClass { Ident = first.GetIdent(), FieldNum = (ushort)table.Count, Len = (uint)first.GetLenght(), Adr = adr };
+                System.Collections.IList table = tables[t];
+                SYLELIA.System4000.Collective first = table.Count > 0 ? (SYLELIA.System4000.Collective)table[0] : null;
+                SYLELIA.System4000.DataFieldClass before = t < read.Count ? read[t] : null;
+                SYLELIA.System4000.DataFieldClass field = new SYLELIA.System4000.DataFieldClass
+                {
+                    Ident = before != null ? before.Ident : first != null ? first.GetIdent() : (ushort)0,
+                    FieldNum = (ushort)table.Count,
+                    Len = first != null ? (uint)first.GetLenght() : before != null ? before.Len : 0,
+                    Adr = adr,
+                    Name = before != null ? before.Name : null
+                };
                 fixHeader.DataFieldClassList.Add(field);
                 adr += field.Len * field.FieldNum;
             }
