@@ -100,6 +100,14 @@ namespace Singletons
         {
             long start = myReader.BaseStream.Position;
             ApplyHeaderFix(myReader, fxh);
+            ReadTables(myReader, fxh, start);
+        }
+
+        /// <summary>
+        /// The records of the tables fxh's data fields name, from the image that starts at start.
+        /// </summary>
+        internal static void ReadTables(EndianBinaryReader myReader, FixHeaderClass fxh, long start)
+        {
             List<System.Collections.IList> tables = Tables(fxh);
             fxh.DefaultClassList.Clear();
             for (int f = 0; f < fxh.DataFieldClassList.Count; f++)
@@ -147,7 +155,7 @@ namespace Singletons
         /// The header and every record add up to 0 mod 256 with their checksum byte, as
         /// Settings2.Serialize and Collective.GetCheckSum write them.
         /// </summary>
-        private static bool ChecksumsValid(EndianBinaryReader myReader, FixHeaderClass fxh, long start)
+        internal static bool ChecksumsValid(EndianBinaryReader myReader, FixHeaderClass fxh, long start)
         {
             Stream stream = myReader.BaseStream;
             // Header length, KDF characters, versions, field count and two reserve bytes, the
