@@ -529,7 +529,7 @@ namespace System4000
 
 		private static void CreateLogEntry(string message)
 		{
-			Log.GetInstance().AddLogEntry(message, Log.LogItems.LOG_KDF);
+			Log.getInstance().UpdateLog(message, Log.LogItems.KDF);
 		}
 
 		private void SOLRETECManagerStop(bool enableTransfer = false)
