@@ -5,14 +5,17 @@ namespace Singletons {
     
     internal sealed class InstanceHolder0609 {
         
-        internal static FixHeaderClass Apply(GlobalViewItem item) { return item.KDFContent; }
-        
-        internal static FixHeaderClass Call(GlobalViewItem item) { return item.KDFContent; }
-        
-        internal static FixHeaderClass Get(GlobalViewItem item) { return item.KDFContent; }
-        
+        /// <summary>
+        /// The item's configuration image (KDF).
+        /// </summary>
         internal static FixHeaderClass Invoke(GlobalViewItem item) { return item.KDFContent; }
         
-        internal static FixHeaderClass Resolve(GlobalViewItem item) { return item.KDFContent; }
+        internal static FixHeaderClass Call(GlobalViewItem item) { return Invoke(item); }
+        
+        internal static FixHeaderClass Get(GlobalViewItem item) { return Invoke(item); }
+        
+        internal static FixHeaderClass Apply(GlobalViewItem item) { return Invoke(item); }
+        
+        internal static FixHeaderClass Resolve(GlobalViewItem item) { return Invoke(item); }
     }
 }

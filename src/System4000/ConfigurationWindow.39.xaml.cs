@@ -61,6 +61,20 @@ namespace System4000
 
         public partial class GMT4000_Control_Data : INotifyPropertyChanged
         {
+            /// <summary>
+            /// Resource key of the button's title.
+            /// </summary>
+            public string title { get; set; }
+
+            /// <summary>
+            /// Letter shown on the key.
+            /// </summary>
+            public string letter { get; set; }
+
+            public SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum quavidex_led { get => LedID; set => LedID = value; }
+
+            public SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum quavidex_taste { get => KeyID; set => KeyID = value; }
+
             private bool animateItemBorderLed = false;
             public bool IsAnimateItemBorderLED
             {
@@ -224,6 +238,11 @@ namespace System4000
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             private PropertyChangedEventHandler propertyChangedHandler;
 
+            private void NotifyPropertyChanged(string propertyName)
+            {
+                propertyChangedHandler?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            }
+
             public event PropertyChangedEventHandler PropertyChanged
             {
                 add
@@ -269,6 +288,11 @@ namespace System4000
             public CheckedListItem()
             {
             }
+
+            /// <summary>
+            /// The output kind the item filters compare, with the name.
+            /// </summary>
+            public SYLELIA.System4000.QUAVIDEXOutput.QUAVIDEXOutput_OutputIDEnum Kind { get => OutputTyp; set => OutputTyp = value; }
 
             private SYLELIA.System4000.QUAVIDEXOutput.QUAVIDEXOutput_OutputIDEnum outputId;
             public SYLELIA.System4000.QUAVIDEXOutput.QUAVIDEXOutput_OutputIDEnum OutputTyp
@@ -352,6 +376,11 @@ namespace System4000
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             private PropertyChangedEventHandler propertyChangedHandler;
+
+            private void NotifyPropertyChanged(string propertyName)
+            {
+                propertyChangedHandler?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            }
 
             public event PropertyChangedEventHandler PropertyChanged
             {
