@@ -42,11 +42,11 @@ namespace System4000
                     // method returns null.
                     if (File.Exists(kdfFile) == false)
                     {
-                        System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132279), kdfFile), System4000.Logging.Log.LogItems.System);
+                        System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132279), kdfFile), System4000.Logging.Log.LogItems.SONSTIGES);
                     }
                     else if (File.Exists(logoFile) == false)
                     {
-                        System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132342), logoFile), System4000.Logging.Log.LogItems.System);
+                        System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132342), logoFile), System4000.Logging.Log.LogItems.SONSTIGES);
                         // Without a logo file the KDF bytes are returned unchanged, yet the
                         // requested logo name is still reported to the caller.
                         return new DefaultKDFInfo(Array.AsReadOnly(File.ReadAllBytes(kdfFile)), _logoFileName);
@@ -177,7 +177,7 @@ namespace System4000
             {
                 // Any exception is logged with both file names and turns into a null result;
                 // callers must handle null.
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132407), _kdfFileName, _logoFileName, ex.Message), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132407), _kdfFileName, _logoFileName, ex.Message), System4000.Logging.Log.LogItems.SONSTIGES);
             }
 
             return null;
@@ -192,12 +192,12 @@ namespace System4000
             // First throws if no default text set exists for the element's language, and that
             // exception is not caught here. The element's list is filled with the same QUAVIDEXSysText
             // instances, not copies.
-            var ret = QUAVIDEXDefaults.c_SysTextClassStaticList.First(_ret => _ret.LanguageCode == _gvi.ElementLanguageCode);
-            _gvi.QUAVIDEX_Data.QUAVIDEXSysTextList.Clear();
+            var ret = QUAVIDEXDefaults.c_SysTextClassStaticList.First(_ret => _ret.LanguageCode == _gvi.SysTextLanguage);
+            _gvi.KDFContent.QUAVIDEXSysTextList.Clear();
 
             foreach (var txt in ret.QUAVIDEXSysTextList)
             {
-                _gvi.QUAVIDEX_Data.QUAVIDEXSysTextList.Add(txt);
+                _gvi.KDFContent.QUAVIDEXSysTextList.Add(txt);
             }
 
             return ret;
@@ -259,12 +259,12 @@ namespace System4000
                 // only the file path.
                 if (!File.Exists(path) || FileHelper.IsFileEmpty(path))
                 {
-                    System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132844), path), System4000.Logging.Log.LogItems.System);
+                    System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132844), path), System4000.Logging.Log.LogItems.SONSTIGES);
                 }
                 else
                 {
-                    _globalViewItem.QUAVIDEX_Data.QUAVIDEXGrafikCharsetList.Clear();
-                    var charsetList = _globalViewItem.QUAVIDEX_Data.QUAVIDEXGrafikCharsetList;
+                    _globalViewItem.KDFContent.QUAVIDEXGrafikCharsetList.Clear();
+                    var charsetList = _globalViewItem.KDFContent.QUAVIDEXGrafikCharsetList;
                     var charset = new QUAVIDEXGrafikCharset();
                     charset.FileName = path;
                     charsetList.Add(charset);
@@ -272,7 +272,7 @@ namespace System4000
             }
             catch (Exception ex)
             {
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132913), ex.Message), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 132913), ex.Message), System4000.Logging.Log.LogItems.SONSTIGES);
             }
         }
 
@@ -290,7 +290,7 @@ namespace System4000
                 // A missing or empty logo file is only logged and the element is left unchanged.
                 if (!File.Exists(path) || FileHelper.IsFileEmpty(path))
                 {
-                    System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133160), path), System4000.Logging.Log.LogItems.System);
+                    System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133160), path), System4000.Logging.Log.LogItems.SONSTIGES);
                 }
                 else
                 {
@@ -304,7 +304,7 @@ namespace System4000
             }
             catch (Exception ex)
             {
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133223), ex.Message), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133223), ex.Message), System4000.Logging.Log.LogItems.SONSTIGES);
             }
         }
 
@@ -321,28 +321,28 @@ namespace System4000
 
                 if (!File.Exists(path) || FileHelper.IsFileEmpty(path))
                 {
-                    System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133321), path), System4000.Logging.Log.LogItems.System);
+                    System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133321), path), System4000.Logging.Log.LogItems.SONSTIGES);
                     return null;
                 }
 
                 var x = File.ReadAllText(path);
                 // Both the encrypted text and the decrypted XML are written to the system log in
                 // full.
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133390), x), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133390), x), System4000.Logging.Log.LogItems.SONSTIGES);
 
                 var decrypted = StringCipher.Decrypt(x, StringCipher.Passphrase);
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133479), decrypted), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133479), decrypted), System4000.Logging.Log.LogItems.SONSTIGES);
                 var xDoc = XDocument.Parse(decrypted);
 
                 if (DevDescHelper.GetDocumentState(xDoc) == DevDescHelper.DocumentState.Valid)
                     return xDoc;
 
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133568), path), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133568), path), System4000.Logging.Log.LogItems.SONSTIGES);
                 return null;
             }
             catch (Exception ex)
             {
-                System4000.Logging.Log.Instance.LogContent(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133671), ex.Message, ex.StackTrace), System4000.Logging.Log.LogItems.System);
+                System4000.Logging.Log.getInstance().UpdateLog(string.Format(FctNew.Add(FctNew.c_Hex_021AD085, 133671), ex.Message, ex.StackTrace), System4000.Logging.Log.LogItems.SONSTIGES);
                 return null;
             }
         }
@@ -361,7 +361,7 @@ namespace System4000
 
                 foreach (var ixm in IXMList)
                 {
-                    foreach (var code in ixm.QUAVIDEX_Data.QUAVIDEXCodeList)
+                    foreach (var code in ixm.KDFContent.QUAVIDEXCodeList)
                     {
                         // Every auto code is marked as set at first; codes still in use are reset
                         // below, so whatever stays marked is treated as unused and removed.
@@ -374,7 +374,7 @@ namespace System4000
                 List<SYLELIA.System4000.QUAVIDEXCode> PBCodeList = new List<SYLELIA.System4000.QUAVIDEXCode>();
                 foreach (var pb in OGIPBLogicList)
                 {
-                    foreach (var code in pb.QUAVIDEX_Data.QUAVIDEXCodeList.Where(c => c.QUAVIDEX_CodeIsAuto))
+                    foreach (var code in pb.KDFContent.QUAVIDEXCodeList.Where(c => c.QUAVIDEX_CodeIsAuto))
                     {
                         // Codes are deduplicated by CodeWert and the first PB element holding a
                         // value wins, so its QUAVIDEX_Code and ArtikelNr are the ones copied.
@@ -388,12 +388,12 @@ namespace System4000
                 {
                     foreach (var code in PBCodeList)
                     {
-                        var dc = ixm.QUAVIDEX_Data.QUAVIDEXCodeList.FirstOrDefault(c => c.CodeWert == code.CodeWert);
+                        var dc = ixm.KDFContent.QUAVIDEXCodeList.FirstOrDefault(c => c.CodeWert == code.CodeWert);
                         // A code the IXM lacks is added unset and flagged as new and as coming
                         // from the merge, so the removal pass below keeps it.
                         if (dc == null)
                         {
-                            var codeList = ixm.QUAVIDEX_Data.QUAVIDEXCodeList;
+                            var codeList = ixm.KDFContent.QUAVIDEXCodeList;
                             var cIXM = new SYLELIA.System4000.QUAVIDEXCode()
                             {
                                 QUAVIDEX_Code = code.QUAVIDEX_Code,
@@ -421,12 +421,12 @@ namespace System4000
                 {
                     // Iterates backwards so RemoveAt does not shift indices that are still to be
                     // visited.
-                    for (int i = ixm.QUAVIDEX_Data.QUAVIDEXCodeList.Count - 1; i >= 0; i--)
+                    for (int i = ixm.KDFContent.QUAVIDEXCodeList.Count - 1; i >= 0; i--)
                     {
                         // Convert.ToBoolean treats a null flag as false, so such codes are kept.
-                        if (Convert.ToBoolean(ixm.QUAVIDEX_Data.QUAVIDEXCodeList[i].QUAVIDEX_CodeIsSet))
+                        if (Convert.ToBoolean(ixm.KDFContent.QUAVIDEXCodeList[i].QUAVIDEX_CodeIsSet))
                         {
-                            ixm.QUAVIDEX_Data.QUAVIDEXCodeList.RemoveAt(i);
+                            ixm.KDFContent.QUAVIDEXCodeList.RemoveAt(i);
                         }
                     }
                 }
@@ -436,7 +436,7 @@ namespace System4000
                     // Any new code makes the IXM report an error and puts an info entry at device
                     // level; otherwise the IXM's system infos are removed along with the matching
                     // device info.
-                    if (ixm.QUAVIDEX_Data.QUAVIDEXCodeList.Any(c => c.QUAVIDEX_CodeIsNew is bool isNew && isNew))
+                    if (ixm.KDFContent.QUAVIDEXCodeList.Any(c => c.QUAVIDEX_CodeIsNew is bool isNew && isNew))
                     {
                         var ievent = new InfoItem(TypeControl.AddressText2, InfoItem.LevelState_Enum.Error,
                                                   InfoItem.InfoElement_Enum.IXM90, InfoItem.CodeType_Enum.System);
@@ -461,7 +461,7 @@ namespace System4000
                 }
 
                 // The code lists are refreshed only after all additions and removals are done.
-                IXMList.ForEach(ixm => ixm.QUAVIDEX_Data.UpdateCodeList());
+                IXMList.ForEach(ixm => ixm.KDFContent.UpdateCodeList());
             }
 
             TypeControl.mc_Device.SortInfoList();
@@ -476,12 +476,12 @@ namespace System4000
                 // Legends are filled only when the element has none, so user-edited legends are
                 // never overwritten. LegendNumber counts from 1 in dictionary order: the third
                 // default entry gets "3".
-                if (_gvi.QUAVIDEX_Data != null && !_gvi.QUAVIDEX_Data.TKDIMTLegendList.Any())
+                if (_gvi.KDFContent != null && !_gvi.KDFContent.TKDIMTLegendList.Any())
                 {
                     for (int i = 0; i < QUAVIDEXDefaults.DefaultWELVIRELLegendList.Count(); i++)
                     {
                         var def = QUAVIDEXDefaults.DefaultWELVIRELLegendList.ElementAt(i);
-                        var list = _gvi.QUAVIDEX_Data.TKDIMTLegendList;
+                        var list = _gvi.KDFContent.TKDIMTLegendList;
                         var lgd = new TKDIMTLegend();
 
                         var val = def.Value;
