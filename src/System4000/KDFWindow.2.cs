@@ -4,7 +4,6 @@ using SYLELIA;
 using System.IO;
 using System.Windows;
 using System.Windows.Media;
-using System4000.Properties;
 
 namespace System4000
 {
@@ -37,6 +36,36 @@ namespace System4000
 		}
 
 		/// <summary>
+		/// Takes the device's current bus address for the transfers. Opened for an automatic read
+		/// or write, the window starts that transfer once (wKDF_Loaded has already shown it as
+		/// running; its end closes the window); otherwise the transfer buttons follow the
+		/// connection, import and export stay available.
+		/// </summary>
+		private void RefreshView()
+		{
+			this.m_actDevAdr = this.m_GlobalViewItem.ActBusadr;
+			if (this.m_loadAutomatic == KDFWindow.LoadAutomaticState.READ_KDF)
+			{
+				if (!this.m_isKDFDownload)
+				{
+					this.btDownloadKDF_Click(this, null);
+				}
+			}
+			else if (this.m_loadAutomatic == KDFWindow.LoadAutomaticState.Write_KDF)
+			{
+				if (!this.m_isKDFUpload)
+				{
+					this.btUploadKDF_Click(this, null);
+				}
+			}
+			else
+			{
+				bool connected = this.m_GlobalViewItem.IsConnected();
+				this.EnableButtons(connected, connected, true, true);
+			}
+		}
+
+		/// <summary>
 		/// The window's texts from the Language resources; a text the resources do not hold reads
 		/// as its key.
 		/// </summary>
@@ -44,7 +73,7 @@ namespace System4000
 		{
 			private static string Text(string key)
 			{
-				string text = Language.ResourceManager.GetString(key, Language.Culture);
+				string text = global::System4000.Properties.Language.ResourceManager.GetString(key, global::System4000.Properties.Language.Culture);
 				return string.IsNullOrEmpty(text) ? key : text;
 			}
 
