@@ -1309,6 +1309,16 @@ namespace SYLELIA.System4000
         }
 
         /// <summary>
+        /// Renumbers the code records with their 1-based positions after codes were added or
+        /// removed, as UpdateAllFieldNums does for every table.
+        /// </summary>
+        public void UpdateCodeList()
+        {
+            for (int i = 0; i < QUAVIDEXCodeList.Count; i++)
+                QuavidexDataBaseClass.UpdateDataFieldRefClass(QUAVIDEXCodeList[i], (i + 1).ToString());
+        }
+
+        /// <summary>
         /// Appends a record to the table of its type.
         /// </summary>
         public void WriteBytes<T>(T record) where T : Collective
