@@ -47,7 +47,7 @@ namespace System4000
         [DisplayString("DEV_FDASYS")]   DEV_FDASYS      = 276,  //Informationen vom FeuerwehrAnzeigePanel 
 
         /// <summary>
-        /// Not set yet (a new message filter); no type code is 0.
+        /// No type chosen yet (a new filter row); 0 is the enum's default and no type code.
         /// </summary>
         [DisplayString("QUAVIDEXObjText_Typ_UNKNOWN"), System.ComponentModel.Browsable(false)] QUAVIDEXObjText_Typ_UNKNOWN = 0,
     }
@@ -104,6 +104,13 @@ namespace System4000
         [DisplayString("Modul2_VDS")]           SIO_MOD     = 0,
         [DisplayString("Modul1_Schnitt_VDS")]   SIO_QUADANOR1    = 1,
         [DisplayString("Modul1_RS485_VDS")]     SIO_QUADANOR2    = 2,
+
+        // The port choices of AdapterQUAVIDEXSio, numbered as QUAVIDEXSio.QUAVIDEXSio_SioIdEnum
+        // numbers the ports (Link1 on a subnet after them).
+        [DisplayString("Rs485_A")]              Rs485_A          = 0,
+        [DisplayString("Rs485_B")]              Rs485_B          = 1,
+        [DisplayString("LINK1")]                LINK1            = 2,
+        [DisplayString("LINK1SN")]              LINK1SN          = 3,
 
     }
     #endregion
