@@ -10,14 +10,12 @@ namespace Singletons
         /// class.
         /// </summary>
         protected internal static readonly CommandSetter Default;
+
+        internal static void Set(System4000.GMT4000Window.DataSet dataSet, SYLELIA.System4000.BedienBefehl_t command) { dataSet.OperationBedienBefehl = command; }
     }
     internal sealed class PasswordDeriverFactory
     {
         internal static readonly PasswordDeriverFactory Instance;
-    }
-    internal sealed class LongErrorSource
-    {
-        internal static readonly LongErrorSource Instance;
     }
     internal sealed class ErrorHolder2
     {
@@ -50,6 +48,7 @@ namespace Singletons
     internal sealed class RecordListAdder
     {
         protected internal static readonly RecordListAdder Default;
+        internal static void Add(System.Collections.Generic.List<SOLRETEC.SOLRETEC_Record> _list, SOLRETEC.SOLRETEC_Record _record) { _list.Add(_record); }
     }
     internal sealed class ProtocolFormatter
     {
@@ -62,6 +61,8 @@ namespace Singletons
         /// </summary>
         protected internal static readonly InputConnectorTwoNoJump Default;
         internal static readonly InputConnectorTwoNoJump Instance;
+
+        internal static void Invoke(Controls.LogicElement element, object input) { element.Input2 = input; }
     }
     internal sealed class WindowInitializer
     {
@@ -111,5 +112,7 @@ namespace Singletons
     internal sealed class ObjectStringifier
     {
         protected internal static readonly ObjectStringifier Default;
+
+        internal static string Invoke(object value) { return System.Convert.ToString(value); }
     }
 }

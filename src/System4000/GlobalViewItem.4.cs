@@ -642,6 +642,40 @@ namespace System4000
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// A WELVIREL importer/exporter working on this item (its logic table loads through it).
+        /// </summary>
+        public Controls.WELVIRELImportExport CreateDosTableImporter()
+        {
+            return new Controls.WELVIRELImportExport(this);
+        }
+
+        #region Topology analysis
+        // What the topology analysis finds on the device: its errors and its dual ring state.
+        public bool UB_Error { get; set; }
+        public bool Conflict_Error { get; set; }
+        public bool FBF_Error { get; set; }
+        public bool FBAComm_Error { get; set; }
+        public bool VarNetz_Error { get; set; }
+        public bool IsInDualMode { get; set; }
+        public AnalyseTopologieWindow.DualAlveTroe_t DualState { get; set; }
+        #endregion
+
+        /// <summary>
+        /// The item's linkers, where the cable calculation looks for its links.
+        /// </summary>
+        public Collection<Linker> Connector => LinkerList;
+
+        /// <summary>
+        /// The logo the item's configuration carries: an image, a text logo or none.
+        /// </summary>
+        public LogoModeEnum Logo => KDFContent != null && KDFContent.QUAVIDEXLogoImageList.Count > 0 ? LogoModeEnum.GRAFIKLOGO : LogoFunction.GetTextLogo(this) != null ? LogoModeEnum.TEXTLOGO : LogoModeEnum.KEINLOGO;
+
+        /// <summary>
+        /// The display bits of the item's image logo.
+        /// </summary>
+        public byte[] Grafiklogo => KDFContent.QUAVIDEXLogoImageList[0].Image;
     }
     #endregion
 }

@@ -161,7 +161,7 @@ namespace System4000
 										// item in Children order the first candidate.
 										foreach (GlobalViewItem smdSlave in smdDevices.Where((GlobalViewItem t) => !t.IsLinked))
 										{
-											GlobalView.GetInstance().LinkDevices(smdSlave, smdMaster, LinkerTypEnum.Busmaster, LinkerTypEnum.None, Link.c_DefaultLinkColor);
+											GlobalView.GetInstance().LinkDevices(smdSlave, smdMaster, LinkerTypEnum.Busmaster, LinkerTypEnum.NONE, Link.c_DefaultLinkColor);
 											break;
 										}
 									}
@@ -529,7 +529,7 @@ namespace System4000
 
 		private static void CreateLogEntry(string message)
 		{
-			Log.GetInstance().AddLogEntry(message, Log.LogItems.LOG_KDF);
+			Log.getInstance().UpdateLog(message, Log.LogItems.KDF);
 		}
 
 		private void SOLRETECManagerStop(bool enableTransfer = false)

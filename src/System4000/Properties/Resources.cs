@@ -30,6 +30,7 @@ namespace System4000.Properties
 
         public static string GeneralError => ResourceManager.GetString("GeneralError", Culture);
         public static string Unknown => ResourceManager.GetString("Unknown", Culture);
+        public static string Help_FileNotFound => ResourceManager.GetString("Help_FileNotFound", Culture);
         public static string ControlCondition => ResourceManager.GetString("ControlCondition", Culture);
         public static string DataSetItem => ResourceManager.GetString("DataSetItem", Culture);
         public static string DetectorLabel => ResourceManager.GetString("DetectorLabel", Culture);
@@ -66,5 +67,19 @@ namespace System4000.Properties
         public static string ShowPinCode => ResourceManager.GetString("ShowPinCode", Culture);
         public static string ShowPressControl => ResourceManager.GetString("ShowPressControl", Culture);
         public static string ShowZentraleControl => ResourceManager.GetString("ShowZentraleControl", Culture);
+        public static string TitleNewRegel => ResourceManager.GetString("TitleNewRegel", Culture);
+        public static string TitleEditRegel => ResourceManager.GetString("TitleEditRegel", Culture);
+        public static string Kennung => ResourceManager.GetString("Kennung", Culture);
+        public static string LPLTP_Queue => ResourceManager.GetString("LPLTP_Queue", Culture);
+        public static string GruppenKennung => ResourceManager.GetString("GruppenKennung", Culture);
+        public static string EnthalteneEmpfänger => ResourceManager.GetString("EnthalteneEmpfänger", Culture);
+        public static string RegelName => ResourceManager.GetString("RegelName", Culture);
+        public static string Empfänger => ResourceManager.GetString("Empfänger", Culture);
+        public static string EmpfängerGruppe => ResourceManager.GetString("EmpfängerGruppe", Culture);
+        public static string errorLifeListStart => ResourceManager.GetString("errorLifeListStart", Culture);
+        public static string errorLifeListValid => ResourceManager.GetString("errorLifeListValid", Culture);
+        public static string b3LifeListInfo => ResourceManager.GetString("b3LifeListInfo", Culture);
+        public static string connectionErrorRemoveDevices => ResourceManager.GetString("connectionErrorRemoveDevices", Culture);
+        public static string removeDevice => ResourceManager.GetString("removeDevice", Culture);
     }
 }

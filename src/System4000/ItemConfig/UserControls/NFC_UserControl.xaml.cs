@@ -353,19 +353,19 @@ namespace System4000.ItemConfig.UserControls
                 var sci = s as ServiceCommandInvoker;
                 // The received bytes are parsed only when the device accepted the command.
                 // Otherwise the caller receives null.
-                bool deviceAcceptedCommand = sci != null && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
+                bool deviceAcceptedCommand = sci != null && sci.LastError == SOLRETEC_MasterOperationResult.Success;
 
                 // Only parse the received array if the device accepted the command as valid.
                 if (deviceAcceptedCommand)
                 {
                     // Copy the byte array that was received.
-                    byte[] nfcTableRawData = sci.m_byRXparams.ToArray();
+                    byte[] nfcTableRawData = sci.CmdAnswer.ToArray();
                     tagResult = ParseNfcTableBytes(nfcTableRawData);
                 }
                 _callback?.Invoke(tagResult);
             };
 
-            const e_SCMD NFC_POLL_TAGS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_POLL_TAGS;
+            const ServiceCommand NFC_POLL_TAGS_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_POLL_TAGS;
             var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Poll Tags", NFC_POLL_TAGS_EVENT, null, false);
             _solreTecTaskManager.AddTask(serviceCmd);
         }
@@ -396,11 +396,11 @@ namespace System4000.ItemConfig.UserControls
             EventHandler deviceCallback = (s, e) =>
             {
                 // Ensure that the SOLRETEC request was accepted by the device.
-                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
+                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.LastError == SOLRETEC_MasterOperationResult.Success;
 
                 if (!deviceAcceptedCommand)
                 {
-                    AddEthr3ReportLine($"Device did not accept the NFC read tags request: {(s as ServiceCommandInvoker)?.DispatchResults}", false);
+                    AddEthr3ReportLine($"Device did not accept the NFC read tags request: {(s as ServiceCommandInvoker)?.LastError}", false);
                     callback?.Invoke(false); // Failure
                     return;
                 }
@@ -408,7 +408,7 @@ namespace System4000.ItemConfig.UserControls
                 callback?.Invoke(true); // Success
             };
 
-            const e_SCMD NFC_TABLE_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_TABLE;
+            const ServiceCommand NFC_TABLE_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_TABLE;
             var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Read Table", NFC_TABLE_EVENT, null, false);
             OwnerWindow.m_manager.AddTask(serviceCmd);
         }
@@ -482,7 +482,7 @@ namespace System4000.ItemConfig.UserControls
             EventHandler deviceCallback = (s, e) =>
             {
                 // Ensure that the SOLRETEC request was accepted by the device.
-                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
+                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.LastError == SOLRETEC_MasterOperationResult.Success;
                 bool actionSuccessful = deviceAcceptedCommand;
 
                 if (actionSuccessful)
@@ -513,7 +513,7 @@ namespace System4000.ItemConfig.UserControls
                 callback?.Invoke(actionSuccessful);
             };
 
-            const e_SCMD NFC_SET_TEXT_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_SET_NFC_TEXT;
+            const ServiceCommand NFC_SET_TEXT_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_SET_NFC_TEXT;
             var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Set Text", NFC_SET_TEXT_EVENT, txBuffer, false);
             OwnerWindow.m_manager.AddTask(serviceCmd);
         }
@@ -638,7 +638,7 @@ namespace System4000.ItemConfig.UserControls
             EventHandler deviceCallback = (s, e) =>
             {
                 // Ensure that the SOLRETEC request was accepted by the device.
-                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
+                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.LastError == SOLRETEC_MasterOperationResult.Success;
                 bool actionSuccessful = deviceAcceptedCommand;
 
                 if (actionSuccessful)
@@ -664,7 +664,7 @@ namespace System4000.ItemConfig.UserControls
                 callback?.Invoke(actionSuccessful);
             };
 
-            const e_SCMD REMOVE_NFC_TAGS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
+            const ServiceCommand REMOVE_NFC_TAGS_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
             var serviceCmdRemove = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Remove Tag", REMOVE_NFC_TAGS_EVENT, txBuffer.ToArray(), false);
             OwnerWindow.m_manager.AddTask(serviceCmdRemove);
         }
@@ -786,31 +786,31 @@ namespace System4000.ItemConfig.UserControls
             EventHandler addCallback = (s, e) =>
             {
                 var sci = s as ServiceCommandInvoker;
-                if (sci != null && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success)
+                if (sci != null && sci.LastError == SOLRETEC_MasterOperationResult.Success)
                 {
                     AddEthr3ReportLine("Added to groups: " + string.Join(", ", addedGroups), true);
                 }
                 else
                 {
-                    AddEthr3ReportLine(string.Format("Device did not accept adding the groups: {0}", sci?.DispatchResults), false);
+                    AddEthr3ReportLine(string.Format("Device did not accept adding the groups: {0}", sci?.LastError), false);
                     actionSuccessful = false;
                 }
                 finish();
             };
 
-            const e_SCMD ADD_NFC_GROUPS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_ADD_NFC_TAG;
-            const e_SCMD REMOVE_NFC_GROUPS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
+            const ServiceCommand ADD_NFC_GROUPS_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_ADD_NFC_TAG;
+            const ServiceCommand REMOVE_NFC_GROUPS_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
 
             EventHandler removeCallback = (s, e) =>
             {
                 var sci = s as ServiceCommandInvoker;
-                if (sci != null && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success)
+                if (sci != null && sci.LastError == SOLRETEC_MasterOperationResult.Success)
                 {
                     AddEthr3ReportLine("Removed from groups: " + string.Join(", ", removedGroups), true);
                 }
                 else
                 {
-                    AddEthr3ReportLine(string.Format("Device did not accept removing the groups: {0}", sci?.DispatchResults), false);
+                    AddEthr3ReportLine(string.Format("Device did not accept removing the groups: {0}", sci?.LastError), false);
                     actionSuccessful = false;
                 }
 

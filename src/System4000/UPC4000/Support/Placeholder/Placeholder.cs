@@ -51,7 +51,7 @@ namespace System4000.UPC4000.Support.Placeholder
         public abstract Type Id { get; }
 
         /// <summary>
-        /// Backed by byte and numbered 0 to 17 without gaps; CreateFromInt casts raw ints to it, so
+        /// Backed by byte and numbered from 0 without gaps; CreateFromInt casts raw ints to it, so
         /// existing numbers should not change.
         /// </summary>
         public enum Type : byte
@@ -97,6 +97,107 @@ namespace System4000.UPC4000.Support.Placeholder
 
             [DisplayString("Placeholder_PanelNoText")]
             PanelNoText = 17,
+
+            KENNUNG = 18,
+            MASSEINHEIT = 19,
+            PARAMETERWERT = 20,
+            AKTORBESCHREIBUNG = 21,
+            BESCHREIBUNGSTEXT = 22,
+            HAUPTFELDBESCHREIBUNG = 23,
+            MODUL = 24,
+            TYP = 25,
+            SCHLEIFE = 26,
+            ADRESSE = 27,
+            OBJEKTBEZEICHNUNG = 28,
+            ADR64 = 29,
+            OBORTSTEXT = 30,
+            OBORTSTEXTLANG = 31,
+            ORTSGRUPPE = 32,
+            ORTSGRUPPENTEXT = 33,
+            FUNKTIONSSCHLUESSEL = 34,
+            TTS_MODUL = 35,
+            TTS_MODUL_TYP = 36,
+            TTS_SCHLEIFE = 37,
+            TTS_ADRESSE = 38,
+            TTS_OBJEKTBEZEICHNUNG = 39,
+            STATUS = 40,
+            STATUS_KZ = 41,
+            DIENSTART = 42,
+            BOART = 43,
+            AUSGELOESTAM = 44,
+            DATUM = 45,
+            UHRZEIT = 46,
+            ERGEIGNIS_MELDER = 47,
+            ERWEITERUNGSBIT = 48,
+            PLZ = 49,
+            ORT = 50,
+            STRASSE = 51,
+            HAUSNUMMER = 52,
+            EREIGNISMELDER_STATUS = 53,
+            VZ_NUMMER = 54,
+            LFD_ERGEIGNISNUMMER = 55,
+            EREIGNISSTYP = 56,
+            EREIGNISTYPBEZEICHNUNG = 57,
+            EREIGNISMELDUNGSTYP = 58,
+            ERGEIGNISBEDIEHNUNG = 59,
+            ORGA_NR = 60,
+            LFD_ORDNUNGSNR = 61,
+            BANDBREITE = 62,
+            DATENBREITE = 63,
+            ER_LEITUNGSFEHLER = 64,
+            BETROFFENE_BOART = 65,
+            SCHLEIFENLOKALISIERUNGSTEIL = 66,
+            NAME_ORGARUFNR = 67,
+            BKNWRT = 68,
+            INTERN_EXTERN = 69,
+            ORGA_LFD_NR = 70,
+            AA_ORGARUFNR = 71,
+            ORGARUF_ANSCHLUSSPUNKT = 72,
+            EVL_TYP = 73,
+            ZIELWERT = 74,
+            ISTWERT = 75,
+            CAN_ADRESSE = 76,
+            ALARMRAUME = 77,
+            ALARMRAUMEZUERUECKSTELLEN = 78,
+            BILDNUMMER = 79,
+            BILDCODE = 80,
+            BILDVARIANTE = 81,
+            BILDVERSION_URSPRUNG = 82,
+            BILDABRUFCODE = 83,
+            BILDFILE_PFAD = 84,
+            BILDCODE_ZWEITBILD = 85,
+            BILDVARIANTE_ZWEITBILD = 86,
+            BILDVERSION_URSPRUNG_ZWEITBILD = 87,
+            BILDABRUFCODE_ZWEITBILD = 88,
+            BILDFILE_PFAD_ZWEITBILD = 89,
+            ETSB_KENNUNG = 90,
+            EVD_ZIEL_MODULADRESSE = 91,
+            EVD_ZIEL_MODULA_KENNUNG = 92,
+            EVD_URSPRUNG_MODULADRESSE = 93,
+            EVD_URSPRUNG_MODULA_KENNUNG = 94,
+            VEK_STATUS = 95,
+            VEKADRESSE = 96,
+            UWD_NUMMER = 97,
+            AABAA_LFDNR = 98,
+            AABA_NUMMER = 99,
+            ZWEIG_LFDNR = 100,
+            UWD_ERSTENUMMER = 101,
+            UWD_LETZTENUMMER = 102,
+            UWD_RELATIVPOSITIONERSTENUMMER = 103,
+            UWD_RELATIVPOSITIONLETZTENUMMER = 104,
+            ZAMC_NUMMER = 105,
+            BUS_TEILSYSTEM = 106,
+            LETZTE_ZAMC_KOMMUNIKATION = 107,
+            ZWISCHENSPEICHER = 108,
+            ZWEITMELDER = 109,
+            INTERN_EXTERN_ZWEITMELDER = 110,
+            ZWEITEREIGNISMELDERSTATUS = 111,
+            VARIABLE_NACHRICHTENUEBERTRAGUNG = 112,
+            Buffer = 113,
+            DateTime = 114,
+            DateTimeTime = 115,
+            xyCounter = 116,
+            SequenceCounter = 117,
         }
         /// <summary>
         /// Returns the label so a placeholder shows its label directly when listed in a UI control.
@@ -105,6 +206,24 @@ namespace System4000.UPC4000.Support.Placeholder
         {
             return this.GetLabelText();
         }
+
+        /// <summary>
+        /// How the placeholder stands in a text rule ("[O]", "[X:2]").
+        /// </summary>
+        public string TypeDescription
+        {
+            get { return GetTextRule(); }
+        }
+
+        /// <summary>
+        /// The value the placeholder is replaced by.
+        /// </summary>
+        public string Value { get; set; }
+
+        /// <summary>
+        /// An example of the text the placeholder stands for.
+        /// </summary>
+        public string Example { get; set; }
 
     }
 }
