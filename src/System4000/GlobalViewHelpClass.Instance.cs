@@ -10,11 +10,8 @@ namespace System4000
         private static GlobalViewHelpClass instance;
 
         /// <summary>
-        /// Raised when a device connects or disconnects; the open windows refresh their device
-        /// state.
+        /// Raises CheckIfDeviceConnectEvent for the device behind _routingInfo.
         /// </summary>
-        public static event EventHandler CheckIfDeviceConnectEvent;
-
         public static void ReleaseCheckIfDeviceConnectEvent(RoutingInfo _routingInfo)
         {
             CheckIfDeviceConnectEvent?.Invoke(_routingInfo, EventArgs.Empty);

@@ -23,39 +23,6 @@ namespace System4000.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
-        public int WaitAfterSwitchVoltage {
-            get {
-                return ((int)(this["WaitAfterSwitchVoltage"]));
-            }
-            set {
-                this["WaitAfterSwitchVoltage"] = value;
-            }
-        }
-        
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("False")]
-        public bool TopologieScanResume {
-            get {
-                return ((bool)(this["TopologieScanResume"]));
-            }
-            set {
-                this["TopologieScanResume"] = value;
-            }
-        }
-        
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
-        public int SetAddressAction {
-            get {
-                return ((int)(this["SetAddressAction"]));
-            }
-            set {
-                this["SetAddressAction"] = value;
-            }
-        }
-        
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int Default_Element_Monitor_OnlyVisibleNodes {
             get {
                 return ((int)(this["Default_Element_Monitor_OnlyVisibleNodes"]));
