@@ -400,12 +400,6 @@ namespace System4000
 
         static public string LastFolder;
 
-        /// <summary>
-        /// The program's texts by number (the string pool), as the WELVIREL import reads its
-        /// column captions.
-        /// </summary>
-        internal static readonly Singletons.ObjTextPool s_objtext = new Singletons.ObjTextPool();
-
         #endregion
 
 
