@@ -21,8 +21,11 @@ namespace System4000.Properties {
             }
         }
         
+        /// <summary>
+        /// Milliseconds; the default is WAIT_AFTER_SWITCH_VOLTAGE (2 s 5 ms).
+        /// </summary>
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("2005")]
         public int WaitAfterSwitchVoltage {
             get {
                 return ((int)(this["WaitAfterSwitchVoltage"]));
