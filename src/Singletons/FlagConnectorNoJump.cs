@@ -3,6 +3,6 @@ namespace Singletons {
     
     internal sealed class FlagConnectorNoJump {
         
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Input7 = input; }
+        internal static void Invoke(Controls.LogicElement element, object input) { element.Param7 = input; }
     }
 }

@@ -3,6 +3,6 @@ namespace Singletons {
     
     internal sealed class Gauges {
         
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Input5 = input; }
+        internal static void Invoke(Controls.LogicElement element, object input) { element.Param5 = input; }
     }
 }

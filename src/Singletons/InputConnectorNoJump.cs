@@ -3,6 +3,6 @@ namespace Singletons {
     
     internal sealed class InputConnectorNoJump {
         
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Input1 = input; }
+        internal static void Invoke(Controls.LogicElement element, object input) { element.Param1 = input; }
     }
 }

@@ -3,6 +3,6 @@ namespace Singletons {
     
     internal sealed class InstanceHolder07913 {
         
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Input8 = input; }
+        internal static void Invoke(Controls.LogicElement element, object input) { element.Param8 = input; }
     }
 }

@@ -3,6 +3,6 @@ namespace Singletons {
     
     internal sealed class StaticHolder0193 {
         
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Input4 = input; }
+        internal static void Invoke(Controls.LogicElement element, object input) { element.Param4 = input; }
     }
 }

@@ -57,8 +57,7 @@ namespace Singletons
     internal sealed class RecordListAdder
     {
         protected internal static readonly RecordListAdder Default;
-
-        internal static void Add(System.Collections.Generic.List<SOLRETEC.SOLRETEC_Record> list, SOLRETEC.SOLRETEC_Record record) { list.Add(record); }
+        internal static void Add(System.Collections.Generic.List<SOLRETEC.SOLRETEC_Record> _list, SOLRETEC.SOLRETEC_Record _record) { _list.Add(_record); }
     }
     internal sealed class ProtocolFormatter
     {
@@ -72,7 +71,7 @@ namespace Singletons
         protected internal static readonly InputConnectorTwoNoJump Default;
         internal static readonly InputConnectorTwoNoJump Instance;
 
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Input2 = input; }
+        internal static void Invoke(Controls.LogicElement element, object value) { element.Param2 = value; }
     }
     internal sealed class WindowInitializer
     {

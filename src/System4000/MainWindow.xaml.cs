@@ -116,7 +116,7 @@ namespace System4000
 
             // While the global view updates the detail data, the detail expander is disabled.
             // Otherwise it is enabled again and opened.
-            if (globalView.m_updateDetailView)
+            if (globalView.m_updateDetailView != GlobalView.UpdateDetailView.Normal)
             {
                 detailViewExpander.IsEnabled = false;
                 SetDetailViewUB(globalView);
@@ -231,7 +231,7 @@ namespace System4000
         private void MyGlobalView_Loaded(object sender, RoutedEventArgs e)
         {
             // Load Dialogbox languages
-            foreach (GviBoxItem gviLanguageboxItem in GlobalViewHelpClass.GetInstance().GviBoxItems)
+            foreach (GviBoxItem gviLanguageboxItem in GviBoxItemClass.getInstance().gviBoxItemList)
             {
                 ControlsLibrary_UPC.SetEnumValues(gviLanguageboxItem);
             }
@@ -401,7 +401,7 @@ namespace System4000
 
         private void wMain_Closing(object sender, CancelEventArgs e)
         {
-            e.Cancel = GlobalView.AskForCloseProjekt();
+            e.Cancel = !AskForCloseProjekt();
             if (e.Cancel == false)
             {
                 // The setup is written before shutdown. Environment.Exit then ends the process
@@ -424,12 +424,12 @@ namespace System4000
 
             if (globalView.FileChange)
             {
-                MessageBoxSystem4000 question = MessageBoxSystem4000.GetInstance();
-                question.IsYesButtonVisible = true;
-                question.IsNoButtonVisible = true;
-                question.IsCancelButtonVisible = true;
-                question.MessageBoxText_Body = Level4Window.PGChanges;
-                question.MessageBoxTitle = Level4Window.SaveChangesTitle;
+                MessageBoxSystem4000 question = new MessageBoxSystem4000();
+                question.ShowYesButton = true;
+                question.ShowNoButton = true;
+                question.ShowCancelButton = true;
+                question.InfoText = Level4Window.PGChanges;
+                question.WindowText = Level4Window.SaveChangesTitle;
 
                 MessageBoxSystem4000 quest = question;
 
@@ -670,11 +670,11 @@ namespace System4000
 
         private void ClearReport_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            MessageBoxSystem4000 question = MessageBoxSystem4000.GetInstance();
-            question.ShowYesNoButtons = true;
-            question.IsCancelButtonVisible = false;
-            question.MessageBoxText_Body = Level4Window.ClearReportHint;
-            question.MessageBoxTitle = Level4Window.MsgBoxTitle;
+            MessageBoxSystem4000 question = new MessageBoxSystem4000();
+            question.ShowYesButton = question.ShowNoButton = true;
+            question.ShowCancelButton = false;
+            question.InfoText = Level4Window.ClearReportHint;
+            question.WindowText = Level4Window.MsgBoxTitle;
             question.Owner = Window.GetWindow(this);
 
             MessageBoxSystem4000 quest = question;
@@ -722,6 +722,11 @@ namespace System4000
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        private void NotifyPropertyChanged(string _propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(_propertyName));
+        }
+
         private void Hyperlink_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
             // The link opens in the shell's default handler. Handled stops WPF from trying to
@@ -736,7 +741,7 @@ namespace System4000
             // ignored.
             if ((uint)e.AddedItems.Count > (uint)0)
             {
-                LanguageCodeEnum selectedLng = LanguageCodeEnum.LANG_NONE;
+                LanguageCodeEnum selectedLng = LanguageCodeEnum.LanguageCodeEnum_MaxValue;
                 string progressbarLng = "";
 
                 // The display text is matched against the displayer keys to find the enum name. If
@@ -756,11 +761,11 @@ namespace System4000
                 if (selectedLng == App.ProgLanguage)
                     return;
 
-                MessageBoxSystem4000 question = MessageBoxSystem4000.GetInstance();
-                question.IsYesButtonVisible = true;
-                question.IsNoButtonVisible = true;
-                question.MessageBoxText_Body = string.Format(Level4Window.ChangeLngQuestion, e.AddedItems[0].ToString());
-                question.MessageBoxTitle = Level4Window.MsgBoxTitle;
+                MessageBoxSystem4000 question = new MessageBoxSystem4000();
+                question.ShowYesButton = true;
+                question.ShowNoButton = true;
+                question.InfoText = string.Format(Level4Window.ChangeLngQuestion, e.AddedItems[0].ToString());
+                question.WindowText = Level4Window.MsgBoxTitle;
                 question.Owner = Window.GetWindow(this);
 
                 MessageBoxSystem4000 quest = question;
@@ -769,7 +774,7 @@ namespace System4000
 
                 if (quest.ResultValue == MessageBoxSystem4000.ResultValue_Enum.YES)
                 {
-                    if (GlobalView.AskForCloseProjekt() == false)
+                    if (AskForCloseProjekt())
                     {
 
                         string msg = "";

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using SYLELIA.HID_Usb;
 using System4000.Properties;
+using Singletons;
 
 namespace System4000
 {
@@ -152,9 +153,64 @@ namespace System4000
         {
             if (!IsSylelia_Known(_productId, _vendorId) || !HID_Stream.IsAttached(new HID_DeviceID(_productId, _vendorId)))
             {
+                CloseMaster(_productId, _vendorId);
                 return DeviceTyp.NONE;
             }
+            OpenMaster(new HID_DeviceID(_productId, _vendorId));
             return GetDeviceType(_productId, _vendorId);
+        }
+
+        /// <summary>
+        /// The ids of the first known device plugged in; empty ids when there is none.
+        /// </summary>
+        public static HID_DeviceID FindAttachedDevice()
+        {
+            DeviceRecord found = Devices.FirstOrDefault((DeviceRecord device) => device.ProductId != "" && device.VendorId != "" && HID_Stream.IsAttached(new HID_DeviceID(device.ProductId, device.VendorId)));
+            return found == null ? new HID_DeviceID("", "") : new HID_DeviceID(found.ProductId, found.VendorId);
+        }
+
+        private static bool IsHeldDevice(string _productId, string _vendorId)
+        {
+            HID_Stream stream = HidStreamHolder.HidStream;
+            return stream != null && stream.DeviceId.AdapterTyp == _productId && stream.DeviceId.DevID == _vendorId;
+        }
+
+        /// <summary>
+        /// The device found gets the program's master on its HID stream (held in MasterHost and
+        /// HidStreamHolder) and is the connected device; the one already held stays.
+        /// </summary>
+        private static void OpenMaster(HID_DeviceID _deviceId)
+        {
+            if (IsHeldDevice(_deviceId.AdapterTyp, _deviceId.DevID) && MasterHost.Master != null)
+            {
+                return;
+            }
+            CloseMaster(null, null);
+            HID_Stream stream = HID_Stream.Open(_deviceId);
+            HidStreamHolder.HidStream = stream;
+            if (stream != null)
+            {
+                MasterHost.Master = new SOLRETEC.SOLRETEC_Master(stream, null);
+                global::System4000.Devices.ConnectedDevice.Instance.SetConnectedDevice(new Connected_Device_Info { IsConnect = true, ElementTyp = GetElementType(_deviceId.AdapterTyp, _deviceId.DevID) });
+            }
+        }
+
+        /// <summary>
+        /// The master and stream of the device held go when it is gone (ids null: whatever is held).
+        /// </summary>
+        private static void CloseMaster(string _productId, string _vendorId)
+        {
+            if (HidStreamHolder.HidStream == null || (_productId != null && !IsHeldDevice(_productId, _vendorId)))
+            {
+                return;
+            }
+            if (MasterHost.Master != null)
+            {
+                MasterHost.Master.Dispose();
+            }
+            HidStreamHolder.HidStream.Dispose();
+            HidStreamHolder.HidStream = null;
+            global::System4000.Devices.ConnectedDevice.Instance.SetConnectedDevice(new Connected_Device_Info { IsConnect = false });
         }
 
         /// <summary>
@@ -329,7 +385,7 @@ namespace System4000
         }
 
         /// <summary>
-        /// Returns null when no record has the type, or when GviBoxItem.Instances holds no box with
+        /// Returns null when no record has the type, or when the box list holds no box with
         /// the record's view type. For DeviceTyp.NONE the view type comes from index 3.
         /// </summary>
         public static GviBoxItem GetViewTyp(DeviceTyp _DEVICETYPE)
@@ -337,7 +393,7 @@ namespace System4000
             DeviceRecord found = Devices.FirstOrDefault((DeviceRecord device) => device.DeviceType == _DEVICETYPE);
             if (found != null)
             {
-                return GviBoxItem.Instances.FirstOrDefault((GviBoxItem box) => box.ElementType == found.ViewTyp);
+                return GviBoxItemClass.getInstance().gviBoxItemList.FirstOrDefault((GviBoxItem box) => box.GetGlobalViewItemTyp() == found.ViewTyp);
             }
             return null;
         }

@@ -11,8 +11,8 @@ namespace System4000.ServiceCommands {
     public partial class DeviceCommunication {
 
         public static void GenerateLink(LinkTyp _linkTyp, GlobalViewItem _item, out string _info) {
-            GlobalViewItem item1 = GlobalViewItem.defaultit;
-            GlobalViewItem item2 = GlobalViewItem.defaultit;
+            GlobalViewItem item1 = null;
+            GlobalViewItem item2 = null;
             _info = "";
 
             switch (_linkTyp) {
@@ -20,51 +20,51 @@ namespace System4000.ServiceCommands {
                     // Takes the item MaxBusInputNumber places before the end of the list, so the
                     // list must hold at least that many entries or the index is negative. Example:
                     // with 40 entries and a value of 8, index 32 is linked to index 39.
-                    item1 = System.Zentrale.CommandStructures.GviList[System.Zentrale.CommandStructures.GviList.Count - (int)SC_Help.EE_BMK_Input_EEPROM_Object.MaxBusInputNumber].ViewItem;
-                    item2 = System.Zentrale.CommandStructures.GviList.Last().ViewItem;
+                    item1 = SC_Help.In().GviList[SC_Help.In().GviList.Count - (int)SC_Help.EE_BMK_Input_EEPROM_Object.MaxBusInputNumber].ViewItem;
+                    item2 = SC_Help.In().GviList.Last().ViewItem;
                     
                     break;
                 case LinkTyp.CLOSE_RING:
-                    if (System.Zentrale.CommandStructures.aufbauÜberSio2) {
-                        item1 = System.Zentrale.CommandStructures.GviList.Last().ViewItem;
+                    if (SC_Help.In().aufbauÜberSio2) {
+                        item1 = SC_Help.In().GviList.Last().ViewItem;
                         // When the loop is built over the second serial output, the ring closes
                         // back to the last item of the first side rather than to the list's first
                         // item.
-                        item2 = System.Zentrale.CommandStructures.GviList[System.Zentrale.CommandStructures.lastFirstSideGVI_IDX].ViewItem;
+                        item2 = SC_Help.In().GviList[SC_Help.In().lastFirstSideGVI_IDX].ViewItem;
                     } else {
-                        item1 = System.Zentrale.CommandStructures.GviList.Last().ViewItem;
-                        item2 = System.Zentrale.CommandStructures.GviList.First().ViewItem;
+                        item1 = SC_Help.In().GviList.Last().ViewItem;
+                        item2 = SC_Help.In().GviList.First().ViewItem;
                     }
                     break;
                 case LinkTyp.FBF:
                     // actGVI_IDX must point into GviList; the fire-brigade panel passed in becomes
                     // the second end.
-                    item1 = System.Zentrale.CommandStructures.GviList[System.Zentrale.CommandStructures.actGVI_IDX].ViewItem;
+                    item1 = SC_Help.In().GviList[SC_Help.In().actGVI_IDX].ViewItem;
                     item2 = _item;
                     break;
                 case LinkTyp.NORMAL_SIO2:
                     // nur für Sio2 Weggang
-                    if (System.Zentrale.CommandStructures.topologieScanOtherSide_Start) {
+                    if (SC_Help.In().topologieScanOtherSide_Start) {
                         // The first item is marked with the close value of the serial output error
                         // before it is used as a link end.
-                        System.Zentrale.CommandStructures.setGviCurrentInfo_SioOutError(System.Zentrale.CommandStructures.GviList.First().ViewItem, Id_Defines.const_SioOutError_Close);
-                        System.Zentrale.CommandStructures.topologieScanOtherSide_Start = false;
-                        item1 = System.Zentrale.CommandStructures.GviList.First().ViewItem;
-                        item2 = System.Zentrale.CommandStructures.GviList.Last().ViewItem;
+                        System.Zentrale.CommandStructures.setGviCurrentInfo_SioOutError(SC_Help.In().GviList.First().ViewItem, Id_Defines.const_SioOutError_Close);
+                        SC_Help.In().topologieScanOtherSide_Start = false;
+                        item1 = SC_Help.In().GviList.First().ViewItem;
+                        item2 = SC_Help.In().GviList.Last().ViewItem;
                     } else {
-                        item1 = System.Zentrale.CommandStructures.GviList[System.Zentrale.CommandStructures.GviList.Count - (int)SC_Help.EE_BMK_Input_EEPROM_Object.MaxBusInputNumber].ViewItem;
-                        item2 = System.Zentrale.CommandStructures.GviList.Last().ViewItem;
+                        item1 = SC_Help.In().GviList[SC_Help.In().GviList.Count - (int)SC_Help.EE_BMK_Input_EEPROM_Object.MaxBusInputNumber].ViewItem;
+                        item2 = SC_Help.In().GviList.Last().ViewItem;
                     }
                     break;
             }
-            Link link = Link.defaultit;
+            Link link = null;
             // Linking an item to itself is refused and reported with a text from the language list
             // instead of a link.
             if (item1 != item2) {
                 List<Linker> liste1, liste2;
                 // Which linker type is used on each end depends on the element types of both
                 // items; pairs not listed in either switch draw nothing.
-                switch (System.Zentrale.CommandStructures.GetElementType(item1)) {
+                switch (item1.TypeIDExtern) {
                 case GlobalViewItem.ElementType.DG_LRM_BMK:
                 case GlobalViewItem.ElementType.DG_LDM_BMK:
                 case GlobalViewItem.ElementType.DG_QUADANOR_SPK:
@@ -73,7 +73,7 @@ namespace System4000.ServiceCommands {
                 case GlobalViewItem.ElementType.Unknown:
                 case GlobalViewItem.ElementType.TP_2E:
                 case GlobalViewItem.ElementType.KTM_2E:
-                    switch (System.Zentrale.CommandStructures.GetElementType(item2)) {
+                    switch (item2.TypeIDExtern) {
                     case GlobalViewItem.ElementType.DG_LRM_BMK:
                     case GlobalViewItem.ElementType.DG_LDM_BMK:
                     case GlobalViewItem.ElementType.DG_QUADANOR_SPK:
@@ -240,7 +240,7 @@ namespace System4000.ServiceCommands {
                 case GlobalViewItem.ElementType.KTMS_1E:
                 case GlobalViewItem.ElementType.MERU:
                 case GlobalViewItem.ElementType.DG_VBU_1E:
-                    switch (System.Zentrale.CommandStructures.GetElementType(item2)) {
+                    switch (item2.TypeIDExtern) {
                     case GlobalViewItem.ElementType.DG_LRM_BMK:
                     case GlobalViewItem.ElementType.DG_LDM_BMK:
                     case GlobalViewItem.ElementType.DG_QUADANOR_SPK:
@@ -278,18 +278,18 @@ namespace System4000.ServiceCommands {
 
 
             } else {
-                _info = System.Zentrale.CommandStructures.Language.ItemList[142646];
+                _info = Singletons.ResourceStrings.Get(142646);
             }
             // Only a link that was actually drawn produces component text and a mimic redraw; an
             // early return above skips both.
-            if (link != Link.defaultit) {
+            if (link != null) {
                 // The result text names the components on the source and sink sides of the new
                 // link, joined by "<->".
-                _info = System.Zentrale.CommandStructures.GetkompNrZeitFromGVI(System.Zentrale.CommandStructures.GetGVIFromLinker(link.SourceLinker)) + "<->" +
+                _info = System.Zentrale.CommandStructures.GetkompNrZeitFromGVI(System.Zentrale.CommandStructures.GetGVIFromLinker(link.Begin)) + "<->" +
 
-                                 System.Zentrale.CommandStructures.GetkompNrZeitFromGVI(System.Zentrale.CommandStructures.GetGVIFromLinker(link.SinkLinker));
+                                 System.Zentrale.CommandStructures.GetkompNrZeitFromGVI(System.Zentrale.CommandStructures.GetGVIFromLinker(link.End));
                 // Only the source side's item is handed to the mimic redraw.
-                System.Zentrale.CommandStructures.coordinationWithMimicsRedraw(System.Zentrale.CommandStructures.GetGVIFromLinker(link.SourceLinker));
+                System.Zentrale.CommandStructures.coordinationWithMimicsRedraw(System.Zentrale.CommandStructures.GetGVIFromLinker(link.Begin));
             }
         }
 
@@ -299,7 +299,7 @@ namespace System4000.ServiceCommands {
         /// </summary>
         private static List<Linker> FilterLinkers(GlobalViewItem _gvi, LinkerTypEnum linkertyp) {
 
-            return _gvi.Linkers.Where(linker => linker.Linkertype == linkertyp).ToList();
+            return _gvi.LinkerList.Where(linker => linker.LinkerTyp == linkertyp).ToList();
         }
 
 
@@ -309,7 +309,7 @@ namespace System4000.ServiceCommands {
         /// </summary>
         private static List<Linker> FilterLinkersByRange(GlobalViewItem _gvi, LinkerTypEnum linkertyp, LinkerTypEnum linkertyp2) {
 
-            return _gvi.Linkers.Where(linker => linker.Linkertype == linkertyp || linker.Linkertype == linkertyp2).ToList();
+            return _gvi.LinkerList.Where(linker => linker.LinkerTyp == linkertyp || linker.LinkerTyp == linkertyp2).ToList();
         }
 
 

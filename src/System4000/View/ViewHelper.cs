@@ -30,22 +30,22 @@ namespace System4000.View
 
 		public ViewHelper()
 		{
-			ActView = new Node<ViewElement>(new ViewElement(ViewElement.ViewTyp.SystemConfiguration));
+			ActView = new Node<ViewElement>(new ViewElement(ViewElement.ViewTyp.ROOT));
 		}
 
 		public static ViewElement.ViewTyp GetActViewTyp
 		{
-			get { return GlobalView.GetActGlobalView.ViewHelper.ActView.Data.ViewElementTyp; }
+			get { return GlobalView.GetInstance().m_ViewHelper.ActView.Data.ViewElementTyp; }
 		}
 
 		public static bool IsActViewRoot
 		{
-			get { return GlobalView.GetActGlobalView.ViewHelper.ActView.IsRoot; }
+			get { return GlobalView.GetInstance().m_ViewHelper.ActView.IsRoot; }
 		}
 
 		public static Node<ViewElement> GetActView
 		{
-			get { return GlobalView.GetActGlobalView.ViewHelper.ActView; }
+			get { return GlobalView.GetInstance().m_ViewHelper.ActView; }
 		}
 
 		public Node<ViewElement> ActView
@@ -54,9 +54,9 @@ namespace System4000.View
 			set
 			{
 				_actView = value;
-				GlobalView.GetActGlobalView.ViewControlEnabled =
+				GlobalView.GetInstance().ViewControlEnabled =
 					_actView.Data.ViewElementTyp == ViewElement.ViewTyp.BusView;
-				GlobalView.GetActGlobalView.EnableToolBar(_actView.Data.ViewElementTyp == ViewElement.ViewTyp.BusView || _actView.Data.ViewElementTyp == ViewElement.ViewTyp.SystemConfiguration);
+				GlobalView.GetInstance().EnableToolBar(_actView.Data.ViewElementTyp == ViewElement.ViewTyp.BusView || _actView.Data.ViewElementTyp == ViewElement.ViewTyp.ROOT);
 				PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ActView"));
 			}
 		}
@@ -98,9 +98,9 @@ namespace System4000.View
 					// InitializeGlobalViewItem to run, then taken off again; the new view shows
 					// them later when it becomes the active view.
 					var item = GlobalView.DeserializeViewElement(v, new Guid(v.Attribute("Id").Value), 0, 0, GlobalView.DeserializeTyp_Enum.View);
-					GlobalView.GetActGlobalView.canvasBack.Children.Add(item);
-					GlobalView.GetActGlobalView.InitializeGlobalViewItem(item);
-					GlobalView.GetActGlobalView.canvasBack.Children.Remove(item);
+					GlobalView.GetInstance().Children.Add(item);
+					GlobalView.GetInstance().InitializeGlobalViewItem(item);
+					GlobalView.GetInstance().Children.Remove(item);
 					fAllViewItems.Add(item);
 					// fAllViewItems and vAllViewItems stay index-aligned so
 					// PostDeserializeViewElement later gets each item together with its own XML.
@@ -123,7 +123,7 @@ namespace System4000.View
 				var fConnections = fViewElements.First().Elements("AllConnections").Elements("Connection");
 				foreach (var con in fConnections)
 				{
-					if (GlobalView.GetActGlobalView.DeserializeConnection(con, false, out var link))
+					if (GlobalView.GetInstance().DeserializeConnection(con, false, out var link))
 					{
 						newView.Connections.Add(link);
 					}
@@ -149,16 +149,16 @@ namespace System4000.View
 			_asyncWindow = true;
 			if (ActView.IsRoot == false)
 			{
-				InfoContainer.InfoEvent(GlobalView.GetActGlobalView, EventArgs.Empty);
+				InfoContainer.InfoEvent(GlobalView.GetInstance(), EventArgs.Empty);
 				// The info items shown are stored in the view being left before the canvas is
 				// cleared, and ShowHiddenElements later loads those of the new view.
 				OnViewReturn();
 				// A view with items on the canvas is saved and kept in the tree; an empty view is
 				// removed from the tree once the parent is active.
-				if (GlobalView.GetActGlobalView.canvasBack.Children.Count > 0)
+				if (GlobalView.GetInstance().Children.Count > 0)
 				{
 					RememberViewItems();
-					GlobalView.GetActGlobalView.ClearView(true, true, true);
+					GlobalView.GetInstance().ClearView(true, true, true);
 					ActView = ActView.GetParent();
 				}
 				else
@@ -171,9 +171,9 @@ namespace System4000.View
 					PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ActView"));
 					RememberViewItems();
 				}
-				ActView.Data.GlobalViewItems.ToList().ForEach(d => GlobalView.GetActGlobalView.canvasBack.Children.Add(d));
-				ActView.Data.Connections.ToList().ForEach(d => GlobalView.GetActGlobalView.canvasBack.Children.Add(d));
-				var globalViewItem = GlobalView.GetActGlobalView.globalViewHelpClass.GlobalViewItem;
+				ActView.Data.GlobalViewItems.ToList().ForEach(d => GlobalView.GetInstance().Children.Add(d));
+				ActView.Data.Connections.ToList().ForEach(d => GlobalView.GetInstance().Children.Add(d));
+				var globalViewItem = GlobalView.GetInstance().globalViewHelpClass.GlobalViewItem;
 				ToolBarKnotenShowView();
 				// UpdateViewItems runs only when the new view has a parent, so returning to the
 				// root skips it.
@@ -182,8 +182,8 @@ namespace System4000.View
 			}
 
 			ShowHiddenElements();
-			GlobalView.GetActGlobalView.RefreshView();
-			InfoContainer.InfoEvent(GlobalView.GetActGlobalView, EventArgs.Empty);
+			GlobalView.GetInstance().RefreshView();
+			InfoContainer.InfoEvent(GlobalView.GetInstance(), EventArgs.Empty);
 
 			_asyncWindow = false;
 			return ActView.GetNodeLevel();
@@ -191,25 +191,25 @@ namespace System4000.View
 
 		private void ShowHiddenElements()
 		{
-			GlobalView.GetActGlobalView.ShowInfoItemOnView.Items.Clear();
+			GlobalView.GetInstance().ShowInfoItemOnView.Items.Clear();
 			foreach (var infoItem in ActView.Data.InformationItemList)
 			{
-				GlobalView.GetActGlobalView.ShowInfoItemOnView.AddInfoItem(infoItem);
+				GlobalView.GetInstance().ShowInfoItemOnView.AddInfoItem(infoItem);
 			}
 		}
 
 		private void OnViewReturn()
 		{
 			ActView.Data.InformationItemList.Clear();
-			ActView.Data.InformationItemList.AddRange(GlobalView.GetActGlobalView.ShowInfoItemOnView.Items.ToList());
+			ActView.Data.InformationItemList.AddRange(GlobalView.GetInstance().ShowInfoItemOnView.Items.ToList());
 		}
 
 		public void RememberViewItems()
 		{
 			if (_asyncWindow)
 			{
-				ActView.Data.GlobalViewItems = new ObservableCollection<GlobalViewItem>(GlobalView.GetActGlobalView.canvasBack.Children.OfType<GlobalViewItem>().ToList());
-				ActView.Data.Connections = new ObservableCollection<Link>(GlobalView.GetActGlobalView.canvasBack.Children.OfType<Link>().ToList());
+				ActView.Data.GlobalViewItems = new ObservableCollection<GlobalViewItem>(GlobalView.GetInstance().Children.OfType<GlobalViewItem>().ToList());
+				ActView.Data.Connections = new ObservableCollection<Link>(GlobalView.GetInstance().Children.OfType<Link>().ToList());
 			}
 		}
 
@@ -230,7 +230,7 @@ namespace System4000.View
 				// sepSlaveDevicesList, and so its slot in SepSlaveDevices, follows the reversed
 				// canvas order.
 				var reversedTabConnected = ActView.Data.GlobalViewItems
-					.Where(item => item.Typ == GlobalViewItem.ElementType.TAB_CONNECTED).Reverse();
+					.Where(item => item.TypeIDExtern == GlobalViewItem.ElementType.TAB_CONNECTED).Reverse();
 				var sepSlaveDevicesList = new ObservableCollection<GlobalViewItem>();
 				foreach (var connectedTab in reversedTabConnected)
 				{
@@ -263,7 +263,7 @@ namespace System4000.View
 							var device = new SEPSlaveDevice_t();
 							// wObjectID holds the type count from GetElementTypeCount, not a
 							// running number.
-							device.wObjectID = (ushort) GetElementTypeCount(vSlaveObject.Typ);
+							device.wObjectID = (ushort) GetElementTypeCount(vSlaveObject.TypeIDExtern);
 							var msSlave = new MemoryStream(allComponents.First().ViewElementData.AppKonfigList.First().ConfigData);
 							uint allSize = (uint) msSlave.Length;
 							var allConfigs = new KonfigData_SEP();
@@ -295,17 +295,17 @@ namespace System4000.View
 		/// </summary>
 		public static void UpdateWELVIRELView()
 		{
-			if (ViewHelper.GetActViewTyp == ViewElement.ViewTyp.WELVIRELConfig)
+			if (ViewHelper.GetActViewTyp == ViewElement.ViewTyp.Welvirel)
 			{
 				var actViewNode = ViewHelper.GetActView;
 				if (actViewNode.GetParent() != null)
 				{
 					var welvirelElements = actViewNode.GetParent().Data.GlobalViewItems
 						.Where(d => d.ID == actViewNode.Data.ParentID).ToList();
-					var welvirelInViews = GlobalView.GetActGlobalView.canvasBack.Children.OfType<GlobalViewItem>()
-						.Where(d => d.Typ == GlobalViewItem.ElementType.WELVIREL_IN);
-					var welvirelOutViews = GlobalView.GetActGlobalView.canvasBack.Children.OfType<GlobalViewItem>()
-						.Where(d => d.Typ == GlobalViewItem.ElementType.WELVIREL_OUT);
+					var welvirelInViews = GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
+						.Where(d => d.TypeIDExtern == GlobalViewItem.ElementType.WELVIREL_IN);
+					var welvirelOutViews = GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
+						.Where(d => d.TypeIDExtern == GlobalViewItem.ElementType.WELVIREL_OUT);
 					foreach (var welvirelOut in welvirelOutViews)
 					{
 						// Every WELVIREL_OUT target is reset first, so an output that no WELVIREL_IN reaches
@@ -389,7 +389,7 @@ namespace System4000.View
 			Application.Current.Dispatcher.Invoke(() =>
 			{
 				Console.Out.WriteLine(string.Empty);
-				if (_gvi.Typ == GlobalViewItem.ElementType.DCPROJEKT)
+				if (_gvi.TypeIDExtern == GlobalViewItem.ElementType.DCPROJEKT)
 				{
 					Console.Out.WriteLine(string.Format(Properties.Resources.ExportAutoCodeStart));
 					// The connect entries are read before generation and written back after it, so
@@ -405,7 +405,7 @@ namespace System4000.View
 
 		public static void ImportAutoCode(GlobalViewItem _gvi)
 		{
-			if (_gvi.Typ == GlobalViewItem.ElementType.DCPROJEKT)
+			if (_gvi.TypeIDExtern == GlobalViewItem.ElementType.DCPROJEKT)
 			{
 				AutoCodeGeneratorHelper.ImportJsonCode(_gvi.PathToDCProject);
 				_gvi.DrawItem(_gvi.DrawingObject.Drawing);
@@ -637,14 +637,14 @@ namespace System4000.View
 					// Starting with the second element, the PROC before it is joined to the
 					// PROC_DEF at index i, so the canvas must already hold PROC_DEF elements at
 					// those indexes.
-					var procIn = GlobalView.GetActGlobalView.canvasBack.Children.OfType<GlobalViewItem>()
-						.Where(d => d.Typ == GlobalViewItem.ElementType.PROC)
+					var procIn = GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
+						.Where(d => d.TypeIDExtern == GlobalViewItem.ElementType.PROC)
 						.ToList()[i - 1];
-					var procOut = GlobalView.GetActGlobalView.canvasBack.Children.OfType<GlobalViewItem>()
-						.Where(d => d.Typ == GlobalViewItem.ElementType.PROC_DEF)
+					var procOut = GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
+						.Where(d => d.TypeIDExtern == GlobalViewItem.ElementType.PROC_DEF)
 						.ToList()[i];
 
-					GlobalView.GetActGlobalView.CreateConnection(procIn, procOut,
+					GlobalView.GetInstance().CreateConnection(procIn, procOut,
 						LinkerTypEnum.Start,
 						LinkerTypEnum.End, Link.c_DefaultLinkColor);
 				}
