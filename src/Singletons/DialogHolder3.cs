@@ -1,8 +1,0 @@
-namespace Singletons {
-    
-    
-    internal sealed class DialogHolder3 {
-        
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Param3 = input; }
-    }
-}

@@ -1,8 +1,0 @@
-namespace Singletons {
-    
-    
-    internal sealed class FlagConnectorNoJump {
-        
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Param7 = input; }
-    }
-}

@@ -1,8 +1,0 @@
-namespace Singletons {
-    
-    
-    internal sealed class Gauges {
-        
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Param5 = input; }
-    }
-}

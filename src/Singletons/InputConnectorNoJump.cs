@@ -1,8 +1,0 @@
-namespace Singletons {
-    
-    
-    internal sealed class InputConnectorNoJump {
-        
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Param1 = input; }
-    }
-}

@@ -1,8 +1,0 @@
-namespace Singletons {
-    
-    
-    internal sealed class InstanceHolder04613 {
-        
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Param6 = input; }
-    }
-}

@@ -1,8 +1,0 @@
-namespace Singletons {
-    
-    
-    internal sealed class InstanceHolder07913 {
-        
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Param8 = input; }
-    }
-}

@@ -1,9 +1,0 @@
-namespace Singletons {
-    using System.Xml.Linq;
-    
-    
-    internal sealed class PaymentGateway {
-        
-        internal static string GetValue(XName name) { return name.LocalName; }
-    }
-}

@@ -1,8 +1,0 @@
-namespace Singletons {
-    
-    
-    internal sealed class StaticHolder0193 {
-        
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Param4 = input; }
-    }
-}
