@@ -62,7 +62,7 @@ namespace Singletons
         protected internal static readonly InputConnectorTwoNoJump Default;
         internal static readonly InputConnectorTwoNoJump Instance;
 
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Input2 = input; }
+        internal static void Invoke(Controls.LogicElement element, object value) { element.Param2 = value; }
     }
     internal sealed class WindowInitializer
     {
