@@ -256,8 +256,8 @@ namespace System4000
                         bytestoSend.Add((byte)Constants.IMTIO_VALUES.value0);
                     }
 
-                    // Sent to port 158 using the client's default remote host.
-                    int s = ConfigUdpClient.Send(bytestoSend.ToArray(), 158);
+                    // Sent whole to the client's default remote host.
+                    int s = ConfigUdpClient.Send(bytestoSend.ToArray(), bytestoSend.Count);
                 }
             }
             else
@@ -277,7 +277,7 @@ namespace System4000
                         (byte)Constants.IMTIO_VALUES.stop
                     };
 
-                    int s = ConfigUdpClient.Send(bytes.ToArray(), 158);
+                    int s = ConfigUdpClient.Send(bytes.ToArray(), bytes.Length);
                 }
             }
         }
