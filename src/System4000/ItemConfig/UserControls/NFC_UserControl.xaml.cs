@@ -405,6 +405,16 @@ namespace System4000.ItemConfig.UserControls
                     return;
                 }
 
+                // The answer holds the table; it replaces the one cleared above.
+                NfcInfoResultClass tableResult = ParseNfcTableBytes(((ServiceCommandInvoker)s).m_byRXparams);
+                if (tableResult.IsSuccess == false)
+                {
+                    Dispatcher.Invoke(() => AddEthr3ReportLine("The NFC table could not be read: " + tableResult.Detail, false));
+                    callback?.Invoke(false); // Failure
+                    return;
+                }
+                Dispatcher.Invoke(() => ApplyNfcTable(tableResult));
+
                 callback?.Invoke(true); // Success
             };
 

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Media;
+using cc3b98fdf9eff60b4716043695ae438c3 = Singletons.ResourceStrings;
+using c19ebae321342b8023c2d91b93739080c = Singletons.IntConstants;
 
 namespace System4000.ItemConfig.UserControls
 {
@@ -98,6 +100,33 @@ namespace System4000.ItemConfig.UserControls
 				}
 				return string.Join(", ", (IEnumerable<int>)groups);
 			}
+		}
+
+		/// <summary>
+		/// The tag's serial as the control's device requests name it.
+		/// </summary>
+		public string Serial
+		{
+			get { return NfcSerial; }
+			set { NfcSerial = value; }
+		}
+
+		/// <summary>
+		/// The group bits of the tag (bit 0 = group 1), as the control's device requests name them.
+		/// </summary>
+		public uint GroupFlags
+		{
+			get { return Flags; }
+			set { Flags = value; }
+		}
+
+		/// <summary>
+		/// The text assigned to the tag, as the table view shows and edits it.
+		/// </summary>
+		public string AssignedName
+		{
+			get { return Text; }
+			set { Text = value; }
 		}
 
 		public string NfcSerial
@@ -197,6 +226,22 @@ namespace System4000.ItemConfig.UserControls
 			}
 		}
 
+		/// <summary>
+		/// A ticked or cleared checkbox sets or clears its group bit (list position i is bit i, as
+		/// SyncGroupCheckboxItems maps them).
+		/// </summary>
+		private void GroupCheckboxItem_PropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			GroupCheckboxItem item = sender as GroupCheckboxItem;
+			int bit = GroupCheckboxItems.IndexOf(item);
+			if (item == null || bit < 0)
+			{
+				return;
+			}
+			uint mask = 1u << bit;
+			Flags = item.IsChecked ? (flags | mask) : (flags & ~mask);
+		}
+
 		public void ResetToOriginalFlags()
 		{
 			Flags = OriginalFlags;
@@ -246,6 +291,27 @@ namespace System4000.ItemConfig.UserControls
 
 		public string NfcTagString { get; set; }
 
+		/// <summary>
+		/// True when the device answer could be read.
+		/// </summary>
+		public bool IsSuccess
+		{
+			get { return !IsCriticalError; }
+		}
+
+		public string Detail
+		{
+			get { return ErrorMessage; }
+		}
+
+		/// <summary>
+		/// Serial of the tag found by a poll, in the form the remove and text requests take ("04-A1-B2-C3").
+		/// </summary>
+		public string TagSerial
+		{
+			get { return NfcTagBytes; }
+		}
+
 		public List<NfcTableEntry> NfcTable
 		{
 			get
@@ -261,6 +327,47 @@ namespace System4000.ItemConfig.UserControls
 
 		public event PropertyChangedEventHandler PropertyChanged;
 
+		/// <summary>
+		/// Bytes of one table entry in a device answer: the serial (4 bytes, in the order the set-text
+		/// and remove requests send it), the group bits (4 bytes, little-endian as the add and remove
+		/// requests send them) and the text (32 ASCII bytes, NUL-padded as the set-text request sends it).
+		/// </summary>
+		public const int NfcTableEntryLength = 40;
+
+		/// <summary>
+		/// Reads a device answer of whole table entries. The first entry's serial is the tag a poll
+		/// found. An answer that is not made of whole entries is a critical error.
+		/// </summary>
+		public static NfcInfoResultClass FromTableBytes(byte[] _data)
+		{
+			NfcInfoResultClass result = new NfcInfoResultClass();
+			if (_data == null || _data.Length % NfcTableEntryLength != 0)
+			{
+				result.IsCriticalError = true;
+				result.ErrorMessage = string.Format("Invalid NFC answer length: {0}", _data == null ? 0 : _data.Length);
+				return result;
+			}
+			List<NfcTableEntry> table = new List<NfcTableEntry>();
+			for (int offset = 0; offset < _data.Length; offset += NfcTableEntryLength)
+			{
+				string text = System.Text.Encoding.ASCII.GetString(_data, offset + 8, 32).TrimEnd('\0');
+				NfcTableEntry entry = new NfcTableEntry();
+				entry.NfcSerial = System.BitConverter.ToString(_data, offset, 4);
+				entry.Flags = System.BitConverter.ToUInt32(_data, offset + 4);
+				entry.Text = text;
+				entry.OriginalText = text;
+				entry.OriginalFlags = entry.Flags;
+				table.Add(entry);
+			}
+			result.NfcTable = table;
+			if (table.Count > 0)
+			{
+				result.NfcTagBytes = table[0].NfcSerial;
+				result.NfcTagString = table[0].Text;
+			}
+			return result;
+		}
+
 		protected virtual void OnPropertyChanged(string propertyName)
 		{
 			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
@@ -271,6 +378,8 @@ namespace System4000.ItemConfig.UserControls
 		public string Text { get; set; }
 
 		public Brush Foreground { get; set; }
+
+		public Brush BackgroundColor { get; set; }
 	}
 	/// <summary>
 	/// One checkbox for a single group bit of its ParentEntry.
