@@ -157,6 +157,37 @@ namespace System4000
             output2,
             output3
         }
+
+        #region NFC
+        /// <summary>
+        /// Connection of the program to a device, as the NFC page enables its commands by it.
+        /// </summary>
+        public enum ConnectionStateEnum
+        {
+            NotConnected,
+            ConnectionFinished
+        }
+
+        /// <summary>
+        /// The device the window's NFC requests go to: the edited item.
+        /// </summary>
+        public GlobalViewItem MasterGVI
+        {
+            get { return GlobalItem; }
+        }
+
+        /// <summary>
+        /// Finished while a device is connected to the program.
+        /// </summary>
+        public ConnectionStateEnum ConnectionState
+        {
+            get
+            {
+                Devices.ConnectedDevice.ConnectedDeviceInfo device = Devices.ConnectedDevice.Instance.ActConnectedDevice;
+                return device != null && device.IsConnect ? ConnectionStateEnum.ConnectionFinished : ConnectionStateEnum.NotConnected;
+            }
+        }
+        #endregion //NFC
     }
 
     /// <summary>

@@ -9,6 +9,8 @@ namespace System4000
         public byte[] CommandResult { get; private set; }
         public byte[] CmdAnswer { get { return CommandResult; } }
         public byte[] Response { get { return CommandResult; } }
+        public byte[] m_byRXparams { get { return CommandResult; } }
+        public SOLRETEC.SOLRETEC_MasterOperationResult DispatchResults { get { return LastError; } }
         public ServiceCommands.ServiceCommand Command { get; private set; }
         public byte[] Data { get; private set; }
         public byte DevAdr { get; private set; }

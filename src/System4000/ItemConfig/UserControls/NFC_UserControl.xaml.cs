@@ -73,7 +73,7 @@ namespace System4000.ItemConfig.UserControls
         /// This is null when there is no owner window or no master device. The Save methods then
         /// skip storing, so nothing is kept for an unknown device.
         /// </summary>
-        private string DeviceKey => OwnerWindow?.MasterGVI?.SN.ToString();
+        private string DeviceKey => OwnerWindow?.MasterGVI?.SerialNumber;
 
         /// <summary>
         /// NOTE: XAML bindings like GVI.NfcInfoResult refer to this property.
@@ -366,7 +366,7 @@ namespace System4000.ItemConfig.UserControls
             };
 
             const e_SCMD NFC_POLL_TAGS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_POLL_TAGS;
-            var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Poll Tags", NFC_POLL_TAGS_EVENT, null, false);
+            var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, deviceCallback, "NFC Poll Tags", NFC_POLL_TAGS_EVENT, null, false);
             _solreTecTaskManager.AddTask(serviceCmd);
         }
 
@@ -419,7 +419,7 @@ namespace System4000.ItemConfig.UserControls
             };
 
             const e_SCMD NFC_TABLE_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_TABLE;
-            var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Read Table", NFC_TABLE_EVENT, null, false);
+            var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, deviceCallback, "NFC Read Table", NFC_TABLE_EVENT, null, false);
             OwnerWindow.m_manager.AddTask(serviceCmd);
         }
 
@@ -524,7 +524,7 @@ namespace System4000.ItemConfig.UserControls
             };
 
             const e_SCMD NFC_SET_TEXT_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_SET_NFC_TEXT;
-            var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Set Text", NFC_SET_TEXT_EVENT, txBuffer, false);
+            var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, deviceCallback, "NFC Set Text", NFC_SET_TEXT_EVENT, txBuffer, false);
             OwnerWindow.m_manager.AddTask(serviceCmd);
         }
         #endregion // Set Nfc Text Method
@@ -675,7 +675,7 @@ namespace System4000.ItemConfig.UserControls
             };
 
             const e_SCMD REMOVE_NFC_TAGS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
-            var serviceCmdRemove = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Remove Tag", REMOVE_NFC_TAGS_EVENT, txBuffer.ToArray(), false);
+            var serviceCmdRemove = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, deviceCallback, "NFC Remove Tag", REMOVE_NFC_TAGS_EVENT, txBuffer.ToArray(), false);
             OwnerWindow.m_manager.AddTask(serviceCmdRemove);
         }
 
@@ -832,7 +832,7 @@ namespace System4000.ItemConfig.UserControls
                     byte[] addBuffer = new byte[8];
                     Array.Copy(BitConverter.GetBytes(addedFlags), 0, addBuffer, 0, 4);
                     Array.Copy(serialBytes, 0, addBuffer, 4, 4);
-                    var addCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, addCallback, "NFC Add Tag Groups", ADD_NFC_GROUPS_EVENT, addBuffer, false);
+                    var addCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, addCallback, "NFC Add Tag Groups", ADD_NFC_GROUPS_EVENT, addBuffer, false);
                     OwnerWindow.m_manager.AddTask(addCmd);
                 }
                 else
@@ -847,7 +847,7 @@ namespace System4000.ItemConfig.UserControls
                 byte[] removeBuffer = new byte[8];
                 Array.Copy(BitConverter.GetBytes(removedFlags), 0, removeBuffer, 0, 4);
                 Array.Copy(serialBytes, 0, removeBuffer, 4, 4);
-                var removeCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, removeCallback, "NFC Remove Tag Groups", REMOVE_NFC_GROUPS_EVENT, removeBuffer, false);
+                var removeCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, removeCallback, "NFC Remove Tag Groups", REMOVE_NFC_GROUPS_EVENT, removeBuffer, false);
                 OwnerWindow.m_manager.AddTask(removeCmd);
             }
             else if (addedFlags > 0)
@@ -855,7 +855,7 @@ namespace System4000.ItemConfig.UserControls
                 byte[] addBuffer = new byte[8];
                 Array.Copy(BitConverter.GetBytes(addedFlags), 0, addBuffer, 0, 4);
                 Array.Copy(serialBytes, 0, addBuffer, 4, 4);
-                var addCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, addCallback, "NFC Add Tag Groups", ADD_NFC_GROUPS_EVENT, addBuffer, false);
+                var addCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, addCallback, "NFC Add Tag Groups", ADD_NFC_GROUPS_EVENT, addBuffer, false);
                 OwnerWindow.m_manager.AddTask(addCmd);
             }
         }
