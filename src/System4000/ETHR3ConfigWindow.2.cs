@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Input;
 
@@ -47,10 +48,29 @@ namespace System4000 {
         }
 
         /// <summary>
+        /// The firmware file begins with its version header (CALROVAN_VersionsInfo). A file shorter
+        /// than the header, or whose header names no identification, is no ETHR3 firmware.
+        /// </summary>
+        private static bool TryReadVersionsInfo(byte[] _data, out CALROVAN_VersionsInfo _versionsInfo) {
+            _versionsInfo = default(CALROVAN_VersionsInfo);
+            int _size = Marshal.SizeOf(typeof(CALROVAN_VersionsInfo));
+            if (_data == null || _data.Length < _size) {
+                return false;
+            }
+            GCHandle _handle = GCHandle.Alloc(_data, GCHandleType.Pinned);
+            try {
+                _versionsInfo = (CALROVAN_VersionsInfo)Marshal.PtrToStructure(_handle.AddrOfPinnedObject(), typeof(CALROVAN_VersionsInfo));
+            } finally {
+                _handle.Free();
+            }
+            return !string.IsNullOrWhiteSpace(_versionsInfo.identification);
+        }
+
+        /// <summary>
         /// The device list keeps its subscribers, so the window leaves it when it closes.
         /// </summary>
         private void ETHR3ConfigWindow_Closing(object sender, CancelEventArgs e) {
-            DeviceList.CheckIfDeviceConnectEvent -= GlobalViewHelpClass_CheckIfDeviceConnectEvent;
+            GlobalViewHelpClass.CheckIfDeviceConnectEvent -= GlobalViewHelpClass_CheckIfDeviceConnectEvent;
         }
     }
 }

@@ -16,6 +16,7 @@ using Microsoft.Win32;
 using System4000.Devices;
 using static System4000.Devices.ConnectedDevice;
 using System4000.ServiceCommands;
+using QUAVIDEXString = CALROVAN.QUAVIDEXString;
 
 namespace System4000 {
     public partial class ETHR3ConfigWindow : Window, System.ComponentModel.INotifyPropertyChanged {
@@ -122,7 +123,7 @@ namespace System4000 {
             // Progress from every task on this manager goes to the progress bar.
             idManager.m_SOLRETECManagerProgress += SOLRETECManagerProgressHandler;
 
-            DeviceList.CheckIfDeviceConnectEvent += GlobalViewHelpClass_CheckIfDeviceConnectEvent;
+            GlobalViewHelpClass.CheckIfDeviceConnectEvent += GlobalViewHelpClass_CheckIfDeviceConnectEvent;
 
             CreateCommandBindings();
 
@@ -171,7 +172,7 @@ namespace System4000 {
         /// </summary>
         private async void GlobalViewHelpClass_CheckIfDeviceConnectEvent(object sender, EventArgs e) {
             if (e is ConnectedDeviceInfo _info) {
-                if (_info.IsConnected) { // = Device wurde (wieder) angeschlossen
+                if (_info.IsConnect) { // = Device wurde (wieder) angeschlossen
                     isReloading = true;
                     CommandManager.InvalidateRequerySuggested();
                     // There is a short pause before the info read starts again after the device
@@ -715,7 +716,7 @@ namespace System4000 {
                 : QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum.SENSOR_SERIAL_REMOTE;
             // The first Sio with the chosen protocol type is used. The constructor flag chooses
             // between the QUADANOR sensor type and the serial remote sensor type.
-            m_Sio = m_GlobalViewItem.DeviceData.SioList.FirstOrDefault(_sio => _sio.ProtType == _protType);
+            m_Sio = m_GlobalViewItem.KDFContent.QUAVIDEXSioList.FirstOrDefault(_sio => _sio.ProtType == _protType);
 
             if (m_Sio == null) {
                 string _reportMessage = Lang.resString("KdfApp_M1-ErrorSioSelection");

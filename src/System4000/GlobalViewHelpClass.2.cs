@@ -16,5 +16,15 @@ namespace System4000
             // value; positions past the last member throw ArgumentOutOfRangeException.
             return allVarianten.ElementAt(_variante);
         }
+
+        /// <summary>
+        /// Raised when a device is connected to the program or leaves it (sender: ConnectedDevice,
+        /// e: its ConnectedDeviceInfo).
+        /// </summary>
+        public static event EventHandler CheckIfDeviceConnectEvent
+        {
+            add { Devices.ConnectedDevice.ConnectedDeviceEvent += new EventHandler<Devices.ConnectedDevice.ConnectedDeviceInfo>(value); }
+            remove { Devices.ConnectedDevice.ConnectedDeviceEvent -= new EventHandler<Devices.ConnectedDevice.ConnectedDeviceInfo>(value); }
+        }
     }
 }
