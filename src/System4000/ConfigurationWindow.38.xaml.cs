@@ -19,16 +19,16 @@ namespace System4000
         /// internal Name.
         /// </summary>
         private bool MatchesProviderFilter(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry)
-            => entry.Key.DisplayName == DeviceNinthComboBox.SelectedItem.ToString();
+            => entry.Key.ViewName == DeviceNinthComboBox.SelectedItem.ToString();
 
         private bool MatchesVarianteFilter(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry)
-            => entry.Key.DisplayName == GeneralSecondComboBox.SelectedItem.ToString();
+            => entry.Key.ViewName == GeneralSecondComboBox.SelectedItem.ToString();
 
         /// <summary>
         /// Matches on the internal Name stored in ControlData, not on the display text.
         /// </summary>
         private bool MatchesVariante(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry)
-            => entry.Key.Name == ControlData.VarianteName;
+            => entry.Key.ModelName == ControlData.VarianteName;
 
         /// <summary>
         /// Keeps only the protocols whose display name equals the text chosen in the protocol combo
@@ -38,22 +38,22 @@ namespace System4000
             => entry.Value.Where(MatchesProtocolFilter);
 
         private bool MatchesProtocolFilter(ProtocolProvider protocol)
-            => protocol.DisplayName == DeviceEighteenthComboBox.SelectedValue.ToString();
+            => protocol.ToString() == DeviceEighteenthComboBox.SelectedValue.ToString();
 
         private bool IsVarianteVisible(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry)
-            => entry.Key.Name == ControlData.VarianteName;
+            => entry.Key.ModelName == ControlData.VarianteName;
 
         private bool IsVarianteAllowed(VarianteProvider variante)
-            => variante.Name == ControlData.VarianteName;
+            => variante.ModelName == ControlData.VarianteName;
 
         private bool IsEntryVisible(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry)
-            => entry.Key.Name == ControlData.VarianteName;
+            => entry.Key.ModelName == ControlData.VarianteName;
 
         private bool IsProtocolVisible(ProtocolProvider protocol)
-            => protocol.Name == ControlData.ProtocolName;
+            => protocol.ToString() == ControlData.ProtocolName;
 
         private bool IsGroupVisible(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry)
-            => entry.Key.Name == ControlData.VarianteName;
+            => entry.Key.ModelName == ControlData.VarianteName;
 
         /// <summary>
         /// Keeps only the protocols whose internal Name equals the one stored in ControlData.
@@ -62,7 +62,7 @@ namespace System4000
             => entry.Value.Where(IsProtocolAllowed);
 
         private bool IsProtocolAllowed(ProtocolProvider protocol)
-            => protocol.Name == ControlData.ProtocolName;
+            => protocol.ToString() == ControlData.ProtocolName;
 
         public partial class IntervallAdapter : INotifyPropertyChanged, IDataErrorInfo
         {
