@@ -1,0 +1,12 @@
+namespace Singletons {
+    using System4000;
+    
+    
+    internal sealed class SharedInstanceHolder60 {
+        
+        /// <summary>
+        /// Shows the message box modal.
+        /// </summary>
+        internal static bool? Invoke(MessageBoxSystem4000 box) { return box.ShowDialog(); }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Singletons {
+    using System4000;
+    
+    
+    internal sealed class SingletonHolder0505 {
+        
+        /// <summary>
+        /// A new message box.
+        /// </summary>
+        internal static MessageBoxSystem4000 Call() { return new MessageBoxSystem4000(); }
+    }
+}
