@@ -449,7 +449,7 @@ namespace System4000
          context.ExportTexts = new List<QUAVIDEXObjText>();
          // Execute shows a modal progress dialog and returns only after BuildExportTexts finishes.
          // The loop below therefore reads a complete list on the UI thread.
-         ServiceLocator progressDialogResult = ProgressDialog.Execute(this, InstanceHolder0668.Call(), new Action(context.BuildExportTexts), ProgressDialogSettings.WithSubLabel);
+         ProgressDialogResult progressDialogResult = ProgressDialog.Execute(this, InstanceHolder0668.Call(), new Action(context.BuildExportTexts), ProgressDialogSettings.WithSubLabel);
          foreach (QUAVIDEXObjText item in context.ExportTexts)
          {
             AdapterTdeList.Add(new AdapterTDE(item));
@@ -473,7 +473,7 @@ namespace System4000
             };
             // The message is the five parts joined with no separator, so any spacing must come
             // from the parts themselves.
-            messageBoxSystem4000Obj.ApplyMessageText(string.Concat(Buttons));
+            messageBoxSystem4000Obj.InfoText = string.Concat(Buttons);
             SingletonHolder632.Invoke(messageBoxSystem4000, DefaultHolder125.Call());
             messageBoxSystem4000.ShowDialog();
          }
