@@ -138,4 +138,18 @@ public partial class ConfigurationWindow : Window, System.ComponentModel.INotify
         }
         textBox_Kommentar.Text = stringBuilder.ToString();
     }
+
+    /// <summary>
+    /// The comment records (info table) of the edited item's image, as the comment field reads and
+    /// writes them.
+    /// </summary>
+    private sealed class QUAVIDEXInfoTable
+    {
+        public System.Collections.ObjectModel.ObservableCollection<QUAVIDEXInfo> Keys;
+    }
+
+    private QUAVIDEXInfoTable m_QUAVIDEXInfoRAMDic
+    {
+        get { return new QUAVIDEXInfoTable { Keys = GlobalItem.KDFContent.QUAVIDEXInfoList }; }
+    }
 }
