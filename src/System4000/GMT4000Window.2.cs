@@ -680,6 +680,7 @@ namespace System4000
         {
             Operation = 0,
             ControlCondition = 1,
+            CONTROL_STELLUNG = ControlCondition,
         }
         public enum e_FUNCTIONTYP
         {

@@ -47,6 +47,14 @@ namespace System4000
         /// conflicts.
         /// </summary>
         public ObservableCollection<DataSet> DataSetList;
+        /// <summary>
+        /// The edited entry when the window closed with it still marked for the list; null when the
+        /// closing check found a conflict or nothing was marked.
+        /// </summary>
+        public DataSet ResultDataSet
+        {
+            get { return this.DataSetItem_Forwad != null && this.DataSetItem_Forwad.ElementToList ? this.DataSetItem_Forwad : null; }
+        }
         #endregion
         #region Events
 
