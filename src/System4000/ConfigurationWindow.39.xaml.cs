@@ -25,7 +25,7 @@ namespace System4000
             public partial class RangeComparer_Steuergruppe : IEqualityComparer<IntervallAdapter>
             {
                 /// <summary>
-                /// Start is passed to Convert.ToInt32 on both sides, so a value that cannot be
+                /// The start of the range (VonStGruppe) is passed to Convert.ToInt32 on both sides, so a value that cannot be
                 /// converted throws here rather than comparing as unequal.
                 /// </summary>
                 public bool Equals(IntervallAdapter x, IntervallAdapter y)
@@ -35,7 +35,7 @@ namespace System4000
                     // against 0. Other fields such as the end of the range or its type play no
                     // part, so a range starting at 10 equals another starting at 10 whatever their
                     // lengths.
-                    return (Convert.ToInt32(x.Start) > Convert.ToInt32(y.Start) ? 1 : (Convert.ToInt32(x.Start) < Convert.ToInt32(y.Start) ? -1 : 0)) == 0;
+                    return (Convert.ToInt32(x.VonStGruppe) > Convert.ToInt32(y.VonStGruppe) ? 1 : (Convert.ToInt32(x.VonStGruppe) < Convert.ToInt32(y.VonStGruppe) ? -1 : 0)) == 0;
                 }
 
                 public int GetHashCode(IntervallAdapter obj)
