@@ -88,7 +88,7 @@ namespace System4000
             {
                 // Created empty here and filled elsewhere.
                 adresseItems = new ObservableCollection<byte>();
-                FillGruppenList(GruppenList);
+                IntervallDeviceIdList(GruppenList);
                 if (_intervall is QUAVIDEXGruppenintervall gI)
                 {
                     m_gruppenIntervall = gI;
