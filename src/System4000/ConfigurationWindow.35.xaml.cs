@@ -20,31 +20,31 @@ namespace System4000
             if (CobDatenbitsExtern.SelectedItem.ToString() == "OFF")
             {
                 Dictionary<SioParitaet, string> SioParitaetDictCOM1Extern = CobParitaetExtern.ItemsSource as Dictionary<SioParitaet, string>;
-                if (SioParitaetDictCOM1Extern.ContainsKey(SioParitaet.NONE))
+                if (SioParitaetDictCOM1Extern.ContainsKey(SioParitaet.SIOPARITY_NONE))
                 {
                     // A fresh copy is built each time so removing NONE does not alter the
                     // dictionary returned by the converter.
                     Dictionary<SioParitaet, string> AvailablePCCOM1Extern = new Dictionary<SioParitaet, string>(DataConverter.GetSioParitaetEnumTranslated());
-                    Boolean MarkWarning = AvailablePCCOM1Extern.Remove(SioParitaet.NONE);
+                    Boolean MarkWarning = AvailablePCCOM1Extern.Remove(SioParitaet.SIOPARITY_NONE);
                     // Clearing ItemsSource first makes the box drop its old items before the new
                     // dictionary is bound.
                     CobParitaetExtern.ItemsSource = null;
                     CobParitaetExtern.ItemsSource = AvailablePCCOM1Extern;
                     // The stored parity is looked up in the trimmed list; if it is NONE it is
                     // absent, IndexOf gives -1 and the box is left with no selection.
-                    int selectedIndex = AvailablePCCOM1Extern.Keys.ToList().IndexOf((SioParitaet)SelectedDeviceExtern.Com1Paritaet);
+                    int selectedIndex = AvailablePCCOM1Extern.Keys.ToList().IndexOf((SioParitaet)SioConfig.Com1Paritaet);
                     CobParitaetExtern.SelectedIndex = selectedIndex;
                 }
             }
             else
             {
                 Dictionary<SioParitaet, string> SioParitaetDictExtern = CobParitaetExtern.ItemsSource as Dictionary<SioParitaet, string>;
-                if (!SioParitaetDictExtern.ContainsKey(SioParitaet.NONE))
+                if (!SioParitaetDictExtern.ContainsKey(SioParitaet.SIOPARITY_NONE))
                 {
                     Dictionary<SioParitaet, string> AvailablePCExtern = new Dictionary<SioParitaet, string>(DataConverter.GetSioParitaetEnumTranslated());
                     CobParitaetExtern.ItemsSource = null;
                     CobParitaetExtern.ItemsSource = AvailablePCExtern;
-                    int selectedIndex = AvailablePCExtern.Keys.ToList().IndexOf((SioParitaet)SelectedDeviceExtern.Com1Paritaet);
+                    int selectedIndex = AvailablePCExtern.Keys.ToList().IndexOf((SioParitaet)SioConfig.Com1Paritaet);
                     CobParitaetExtern.SelectedIndex = selectedIndex;
                 }
             }
@@ -55,7 +55,7 @@ namespace System4000
             // this cast throws if nothing is selected.
             var actualParitaet = (KeyValuePair<SioParitaet, string>)QuadanorParityBox.SelectedItem;
             // "OFF" is offered as data bits only while a parity other than NONE is chosen.
-            if (actualParitaet.Key == SioParitaet.NONE)
+            if (actualParitaet.Key == SioParitaet.SIOPARITY_NONE)
             {
                 if (QuadanorDataBitsBox.Items.Contains("OFF"))
                 {
@@ -74,10 +74,10 @@ namespace System4000
             if (QuadanorDataBitsBox.SelectedItem.ToString() == "OFF")
             {
                 Dictionary<SioParitaet, string> SioParitaetDictCOM1 = QuadanorParityBox.ItemsSource as Dictionary<SioParitaet, string>;
-                if (SioParitaetDictCOM1.ContainsKey(SioParitaet.NONE))
+                if (SioParitaetDictCOM1.ContainsKey(SioParitaet.SIOPARITY_NONE))
                 {
                     Dictionary<SioParitaet, string> AvailablePCCOM1 = new Dictionary<SioParitaet, string>(DataConverter.GetSioParitaetEnumTranslated());
-                    Boolean MarkWarning = AvailablePCCOM1.Remove(SioParitaet.NONE);
+                    Boolean MarkWarning = AvailablePCCOM1.Remove(SioParitaet.SIOPARITY_NONE);
                     QuadanorParityBox.ItemsSource = null;
                     QuadanorParityBox.ItemsSource = AvailablePCCOM1;
                     // The index comes from the device's stored parity, not the previous selection,
@@ -90,7 +90,7 @@ namespace System4000
             else
             {
                 Dictionary<SioParitaet, string> SioParitaetDict = QuadanorParityBox.ItemsSource as Dictionary<SioParitaet, string>;
-                if (!SioParitaetDict.ContainsKey(SioParitaet.NONE))
+                if (!SioParitaetDict.ContainsKey(SioParitaet.SIOPARITY_NONE))
                 {
                     Dictionary<SioParitaet, string> AvailablePC = new Dictionary<SioParitaet, string>(DataConverter.GetSioParitaetEnumTranslated());
                     QuadanorParityBox.ItemsSource = null;
