@@ -7,7 +7,7 @@ namespace Singletons {
         /// <summary>
         /// The message box's title.
         /// </summary>
-        internal static void Invoke(MessageBoxSystem4000 box, string title) { box.Title = title; }
+        internal static void Invoke(MessageBoxSystem4000 box, string title) { box.WindowText = title; }
         
         internal static void Apply(MessageBoxSystem4000 box, string title) { Invoke(box, title); }
         

@@ -337,8 +337,8 @@ namespace System4000
         {
             MessageBoxSystem4000 messageBox = new MessageBoxSystem4000();
             messageBox.ShowCancelButton = false;
-            messageBox.Caption = Properties.Resources.MessageBoxTitle_Error;
-            messageBox.MessageText = message;
+            messageBox.WindowText = Properties.Resources.MessageBoxTitle_Error;
+            messageBox.InfoText = message;
             bool? result = messageBox.ShowDialog();
         }
     }
