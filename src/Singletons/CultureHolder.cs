@@ -5,10 +5,10 @@ namespace Singletons {
     internal sealed class CultureHolder {
         
         /// <summary>
-        /// A line break.
+        /// The line break the program's message texts are joined with.
         /// </summary>
-        internal static string Invoke() { return Environment.NewLine; }
+        internal static string Call() { return Environment.NewLine; }
         
-        internal static string Call() { return Invoke(); }
+        internal static string Invoke() { return Environment.NewLine; }
     }
 }

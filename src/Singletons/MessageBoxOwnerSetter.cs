@@ -5,12 +5,12 @@ namespace Singletons {
     internal sealed class MessageBoxOwnerSetter {
         
         /// <summary>
-        /// Shows or hides the cancel button.
+        /// A question box: its Yes button.
         /// </summary>
-        internal static void Invoke(MessageBoxSystem4000 box, bool show) { box.ShowCancelButton = show; }
+        internal static void Apply(MessageBoxSystem4000 box, bool show) { box.ShowYesButton = show; }
         
-        internal static void Apply(MessageBoxSystem4000 box, bool show) { Invoke(box, show); }
+        internal static void Invoke(MessageBoxSystem4000 box, bool show) { box.ShowYesButton = show; }
         
-        internal static void SetFlag(MessageBoxSystem4000 box, bool show) { Invoke(box, show); }
+        internal static void SetFlag(MessageBoxSystem4000 box, bool show) { box.ShowYesButton = show; }
     }
 }

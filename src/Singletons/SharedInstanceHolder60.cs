@@ -4,9 +4,6 @@ namespace Singletons {
     
     internal sealed class SharedInstanceHolder60 {
         
-        /// <summary>
-        /// Shows the message box modal.
-        /// </summary>
         internal static bool? Invoke(MessageBoxSystem4000 box) { return box.ShowDialog(); }
     }
 }

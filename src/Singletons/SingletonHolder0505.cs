@@ -4,9 +4,6 @@ namespace Singletons {
     
     internal sealed class SingletonHolder0505 {
         
-        /// <summary>
-        /// A new message box.
-        /// </summary>
         internal static MessageBoxSystem4000 Call() { return new MessageBoxSystem4000(); }
     }
 }

@@ -4,13 +4,10 @@ namespace Singletons {
     
     internal sealed class SingletonHolder632 {
         
-        /// <summary>
-        /// The message box's title.
-        /// </summary>
-        internal static void Invoke(MessageBoxSystem4000 box, string title) { box.WindowText = title; }
+        internal static void Apply(MessageBoxSystem4000 box, string caption) { box.WindowText = caption; }
         
-        internal static void Apply(MessageBoxSystem4000 box, string title) { Invoke(box, title); }
+        internal static void Invoke(MessageBoxSystem4000 box, string caption) { box.WindowText = caption; }
         
-        internal static void SetMessage(MessageBoxSystem4000 box, string title) { Invoke(box, title); }
+        internal static void SetMessage(MessageBoxSystem4000 box, string caption) { box.WindowText = caption; }
     }
 }

@@ -14,6 +14,7 @@ using SYLELIA.System4000;
 using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Threading;
+using System4000.Properties;
 #endregion
 
 namespace System4000
@@ -122,7 +123,7 @@ namespace System4000
 
         #region Constructor
 
-        public static LanguageCodeEnum ProgLanguage;
+        public static SYLELIA.System4000.LanguageCodeEnum ProgLanguage;
         public const string c_CONFIG_FILENAME = "\\Config4000.xml";
         public const string c_COMPANY_NAME = "\\SYLELIA GmbH";
 
@@ -316,27 +317,23 @@ namespace System4000
             string languageLink = (byte)languageCode == 0 ?
                 "Impressum_EN.pdf" : "Impressum_DE.pdf";
 
-            // Languages without an entry fall back to the German help file name. That name is only
-            // logged, not stored.
+            // Languages without an entry fall back to the German help file name.
             string fileName =
                 languageTranslations.ContainsKey(languageCode) ?
                 languageTranslations[languageCode].Item1 : "HelpFile_DE.pdf";
 
-            // Appends to the current HelpFileFileName, so each call adds another "\Documents\"
-            // segment. It expects the field to hold only the base folder beforehand; when it is
-            // null, Concat treats it as empty.
-            HelpFileFileName = string.Concat(
-                HelpFileFileName, "\\Documents\\", languageLink, "");
+            // The help window opens this file from the program folder.
+            HelpFileFileName = fileName;
 
-            ProgLanguage = languageCode;
+            Enum.TryParse("LANG_" + Languages.GetISOLanguageCode(languageGlobalization).ToUpper(), out ProgLanguage);
 
             Languages.SetLanguageCode(
                 Languages.GetISOLanguageCode(languageGlobalization.ToString()));
 
             // create log message
-            LogClass.Instance.Add_Log(
+            Logging.Log.getInstance().UpdateLog(
                 "Help file: " + fileName + ".",
-                LogClass.Instance.allLogItems);
+                Logging.Log.getInstance().allLogItems);
         }
 
 
@@ -402,6 +399,12 @@ namespace System4000
         #region App Variables
 
         static public string LastFolder;
+
+        /// <summary>
+        /// The program's texts by number (the string pool), as the WELVIREL import reads its
+        /// column captions.
+        /// </summary>
+        internal static readonly Singletons.ObjTextPool s_objtext = new Singletons.ObjTextPool();
 
         #endregion
 

@@ -23,7 +23,7 @@ namespace System4000
             // Only UNIT200 items whose unit count is in 7, 11, 15, …, 51 open the dialog. These
             // are the values 4k + 3 for k = 1 to 12; any other count, or an item that can't be
             // resolved, does nothing.
-            if (GetMbItemFromObject(e, out _VmBItems) && _VmBItems.m_UnitType == GlobalViewItem.UnitType.UNIT200 && (_VmBItems.m_UnitCount == 7 || _VmBItems.m_UnitCount == 11 || _VmBItems.m_UnitCount == 15 || _VmBItems.m_UnitCount == 19 || _VmBItems.m_UnitCount == 23 || _VmBItems.m_UnitCount == 27 || _VmBItems.m_UnitCount == 31 || _VmBItems.m_UnitCount == 35 || _VmBItems.m_UnitCount == 39 || _VmBItems.m_UnitCount == 43 || _VmBItems.m_UnitCount == 47 || _VmBItems.m_UnitCount == 51))
+            if (ExecutedRoutedEventArgsToGlobalViewItem(e, out _VmBItems) && _VmBItems.m_UnitType == GlobalViewItem.UnitType.UNIT200 && (_VmBItems.m_UnitCount == 7 || _VmBItems.m_UnitCount == 11 || _VmBItems.m_UnitCount == 15 || _VmBItems.m_UnitCount == 19 || _VmBItems.m_UnitCount == 23 || _VmBItems.m_UnitCount == 27 || _VmBItems.m_UnitCount == 31 || _VmBItems.m_UnitCount == 35 || _VmBItems.m_UnitCount == 39 || _VmBItems.m_UnitCount == 43 || _VmBItems.m_UnitCount == 47 || _VmBItems.m_UnitCount == 51))
             {
                 EventMemoryWindow _EventMemoryWindow = new(_VmBItems) { Owner = GetParentWindow() };
                 _ = _EventMemoryWindow.ShowDialog();
@@ -41,12 +41,12 @@ namespace System4000
                     // This uses the same count set as the execute handler. For a count outside the
                     // set, Enabled is never called here, so the command keeps whatever state it
                     // had before this handler ran.
-                    if (GetMbItemFromObject(e, out GlobalViewItem _VmB) && (_VmB.m_UnitCount == 7 || _VmB.m_UnitCount == 11 || _VmB.m_UnitCount == 15 || _VmB.m_UnitCount == 19 || _VmB.m_UnitCount == 23 || _VmB.m_UnitCount == 27 || _VmB.m_UnitCount == 31 || _VmB.m_UnitCount == 35 
+                    if (ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem _VmB) && (_VmB.m_UnitCount == 7 || _VmB.m_UnitCount == 11 || _VmB.m_UnitCount == 15 || _VmB.m_UnitCount == 19 || _VmB.m_UnitCount == 23 || _VmB.m_UnitCount == 27 || _VmB.m_UnitCount == 31 || _VmB.m_UnitCount == 35 
                         || _VmB.m_UnitCount == 39 || _VmB.m_UnitCount == 43 || _VmB.m_UnitCount == 47 || _VmB.m_UnitCount == 51))
                     {
                         // The unit type is checked only after the count matches. A matching count
                         // on a non-UNIT200 item explicitly disables the command.
-                        e.Enabled(_VmB.m_UnitType == GlobalViewItem.UnitType.UNIT200);
+                        e.CanExecute = _VmB.m_UnitType == GlobalViewItem.UnitType.UNIT200;
                     }
                 }
             }
@@ -56,7 +56,7 @@ namespace System4000
                 {
                     // When the status is not VISIBLE, a selected unit and a CheckState result of 0
                     // decide the state. The count and type rules do not apply on this path.
-                    e.Enabled(Keyboard.Modifiers.CheckState(ModifierKeys.Control, true) == 0);
+                    e.CanExecute = Keyboard.Modifiers.CheckState(ModifierKeys.Control, true) == 0;
                 }
             }
         }
@@ -93,7 +93,7 @@ namespace System4000
                     _CanCheckLoopResistance = _ContainsNotRunningTasks == false;
                 }
             }
-            e.Enabled(_CanCheckLoopResistance);
+            e.CanExecute = _CanCheckLoopResistance;
         }
         public void CheckLoopResistance(bool _IsShowLoopResistance, bool _LoopResistanceToKDF)
         {
@@ -133,8 +133,16 @@ namespace System4000
                     _Checked = true;
                 }
             }
-            e.Enabled(_Checked);
+            e.CanExecute = _Checked;
         }
         #endregion
+
+        /// <summary>
+        /// An item's image logo (display bits) as a bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap ConvertGrafiklogoMode(byte[] grafiklogo)
+        {
+            return LogoFunction.BytesToBitmap(grafiklogo);
+        }
     }
 }

@@ -405,6 +405,10 @@ namespace System4000
         #region Konstruktor
         public GlobalView()
         {
+            instance = this;
+            globalViewHelpClass = GlobalViewHelpClass.GetInstance();
+            m_ViewHelper = new View.ViewHelper();
+
             // A dummy item stands in for the ring LED indicator display. It is configured before
             // the scale is read and before the proxy setup runs.
             GlobalViewItem dummyItem = new GlobalViewItem();
