@@ -183,7 +183,7 @@ namespace System4000
         {
             get
             {
-                Devices.ConnectedDevice.ConnectedDeviceInfo device = Devices.ConnectedDevice.Instance.ActConnectedDevice;
+                Connected_Device_Info device = Devices.ConnectedDevice.Instance.ActConnectedDevice;
                 return device != null && device.IsConnect ? ConnectionStateEnum.ConnectionFinished : ConnectionStateEnum.NotConnected;
             }
         }
