@@ -309,7 +309,7 @@ namespace System4000 {
             };
 
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
-                m_GlobalViewItem.ProductionNr, _handler, "CALROVAN - Get_DigiInfo() =>",
+                m_GlobalViewItem.DevAdr, _handler, "CALROVAN - Get_DigiInfo() =>",
                 System4000.ServiceCommands.ServiceCommand.SCMD_GET_ETHR_INFO, new byte[] { _sioNr }, true);
             _solreTecTaskManager.AddTask(_sci);
         }
@@ -327,7 +327,7 @@ namespace System4000 {
             };
             System.Diagnostics.Debug.WriteLine("CALROVAN SOLRETEC_START -> ");
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
-                m_GlobalViewItem.ProductionNr, _handler, "CALROVAN - InitCom() =>",
+                m_GlobalViewItem.DevAdr, _handler, "CALROVAN - InitCom() =>",
                 System4000.ServiceCommands.ServiceCommand.SCMD_IBPSTARTCOMM, new byte[] { _sioNr }, true);
             _solreTecTaskManager.AddTask(_sci);
         }
@@ -345,7 +345,7 @@ namespace System4000 {
             };
             System.Diagnostics.Debug.WriteLine("CALROVAN SOLRETEC_STOPP -> ");
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
-                m_GlobalViewItem.ProductionNr, _handler, "CALROVAN - StopCom() =>",
+                m_GlobalViewItem.DevAdr, _handler, "CALROVAN - StopCom() =>",
                 System4000.ServiceCommands.ServiceCommand.SCMD_IBPSTOPPCOMM, new byte[] { _sioNr }, true);
             _solreTecTaskManager.AddTask(_sci);
         }
@@ -363,7 +363,7 @@ namespace System4000 {
                 if (_reader?.PointerList != null && DigiInfoResult != null) DigiInfoResult.PointerList = _reader.PointerList;
                 _callback?.Invoke(DigiInfoResult?.PointerList != null);
             };
-            PointerListReader _plr = new PointerListReader(m_GlobalViewItem.ProductionNr, _handler, true, 13, false, "CALROVAN - Read_SOLRETEC_Record() =>");
+            PointerListReader _plr = new PointerListReader(m_GlobalViewItem.DevAdr, _handler, true, 13, false, "CALROVAN - Read_SOLRETEC_Record() =>");
 
             _solreTecTaskManager.AddTask(_plr);
         }
@@ -385,7 +385,7 @@ namespace System4000 {
             // address. The end address is start plus file length, so a file of 0x20000 bytes at
             // 0x180 ends at 0x20180.
             List<SOLRETEC.SOLRETEC_Record> __l = Ethr3Help.FillAndCreateSOLRETEC_RecordList(firmwareData, 0x8101, 0, 0,
-                        pointerList.Adr100_Start, pointerList.Adr100_Group, m_GlobalViewItem.ProductionNr,
+                        pointerList.Adr100_Start, pointerList.Adr100_Group, m_GlobalViewItem.DevAdr,
                         0,
                         (uint)(pointerList.Adr100_Start + firmwareData.Length),
                         toogleFirmwareABwhencueentIsB: true, clampAddressBetween0x180and0x4000: true, bootDownload1: true,
@@ -393,7 +393,7 @@ namespace System4000 {
 
             // The total byte count passed here is the firmware length. It sizes the progress
             // reported through GUIProgress.
-            SOLRETECDataSender _ibpds = new SOLRETECDataSender(m_GlobalViewItem.ProductionNr, Convert.ToInt32(firmwareData.Count()),
+            SOLRETECDataSender _ibpds = new SOLRETECDataSender(m_GlobalViewItem.DevAdr, Convert.ToInt32(firmwareData.Count()),
                 _handler, "CALROVAN - Write_Firmware() =>", __l, SOLRETECTask.OperationMode.Release, false, false, 0, false);
             List<SOLRETECTask> _tasks = new List<SOLRETECTask>();
             _tasks.Add(_ibpds);
@@ -423,7 +423,7 @@ namespace System4000 {
 
                 SOLRETEC.SOLRETEC_Record _headerRecord = new SOLRETEC.SOLRETEC_Record();
                 _headerRecord.DeviceId = SubDeviceID;
-                _headerRecord.ProductionNr = m_GlobalViewItem.ProductionNr;
+                _headerRecord.ProductionNr = m_GlobalViewItem.DevAdr;
                 _headerRecord.Address = DigiInfoResult.PointerList.Adr101_Start;
                 _headerRecord.GroupPointer = DigiInfoResult.PointerList.Adr101_Group;
                 _headerRecord.RecordType = SOLRETEC.SOLRETEC_RecordType.Read;
@@ -452,7 +452,7 @@ namespace System4000 {
                             // the stored data is fetched and not just the fixed area.
                             SOLRETEC.SOLRETEC_Record _dataRecord = new SOLRETEC.SOLRETEC_Record();
                             _dataRecord.DeviceId = SubDeviceID;
-                            _dataRecord.ProductionNr = m_GlobalViewItem.ProductionNr;
+                            _dataRecord.ProductionNr = m_GlobalViewItem.DevAdr;
                             _dataRecord.Address = DigiInfoResult.PointerList.Adr101_Start;
                             _dataRecord.GroupPointer = DigiInfoResult.PointerList.Adr101_Group;
                             _dataRecord.RecordType = SOLRETEC.SOLRETEC_RecordType.Read;
@@ -469,7 +469,7 @@ namespace System4000 {
 
                             List<SOLRETEC.SOLRETEC_Record> _dataRecords = new List<SOLRETEC.SOLRETEC_Record>();
                             _dataRecords.Add(_dataRecord);
-                            _solreTecTaskManager.AddTask(new SOLRETECDataSender(m_GlobalViewItem.ProductionNr, 6, _dataHandler,
+                            _solreTecTaskManager.AddTask(new SOLRETECDataSender(m_GlobalViewItem.DevAdr, 6, _dataHandler,
                                 "CALROVAN - Read_CustomerData() =>", _dataRecords, SOLRETECTask.OperationMode.Release, false, false, 0, false));
                         }
                     }
@@ -477,7 +477,7 @@ namespace System4000 {
 
                 List<SOLRETEC.SOLRETEC_Record> _headerRecords = new List<SOLRETEC.SOLRETEC_Record>();
                 _headerRecords.Add(_headerRecord);
-                _solreTecTaskManager.AddTask(new SOLRETECDataSender(m_GlobalViewItem.ProductionNr, 6, _headerHandler,
+                _solreTecTaskManager.AddTask(new SOLRETECDataSender(m_GlobalViewItem.DevAdr, 6, _headerHandler,
                     "CALROVAN - Read_CustomerDataHeader() =>", _headerRecords, SOLRETECTask.OperationMode.Release, false, false, 0, false));
             }
         }
@@ -502,13 +502,13 @@ namespace System4000 {
 
             // Erstellt die SOLRETEC_Records für die Kundendaten
             List<SOLRETEC.SOLRETEC_Record> _customerIBPrecordList = Ethr3Help.FillAndCreateSOLRETEC_RecordList(_customerData, 0x8080, _Checksum,
-                        0, _pointerList.Adr101_Start, _pointerList.Adr101_Group, m_GlobalViewItem.ProductionNr,
+                        0, _pointerList.Adr101_Start, _pointerList.Adr101_Group, m_GlobalViewItem.DevAdr,
                         0,
                         (uint)(_pointerList.Adr101_Start + _customerData.Length),
                         toogleFirmwareABwhencueentIsB: false, clampAddressBetween0x180and0x4000: false, bootDownload1: false,
                         0, ethr3reboot: false, bootDownload2: false);
 
-            SOLRETECDataSender _ibpds = new SOLRETECDataSender(m_GlobalViewItem.ProductionNr, Convert.ToInt32(_customerData.Count()),
+            SOLRETECDataSender _ibpds = new SOLRETECDataSender(m_GlobalViewItem.DevAdr, Convert.ToInt32(_customerData.Count()),
                 _handler, "CALROVAN - Write_SOLRETEC_Record() =>", _customerIBPrecordList, SOLRETECTask.OperationMode.Release, false, false, 0, false);
             List<SOLRETECTask> _tasks = new List<SOLRETECTask>();
             _tasks.Add(_ibpds);
