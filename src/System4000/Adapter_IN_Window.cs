@@ -348,7 +348,7 @@ namespace System4000
 				{
 					// Through a gateway, service tasks go to the gateway's address; otherwise to
 					// the stored device address. A device that is not a CPU always gets 255.
-					return routingInfo.IsRouted ? routingInfo.Gateway.Address : actSendDevAdr;
+					return routingInfo.IsActive ? routingInfo.TargetItem.DevAdr : actSendDevAdr;
 				}
 				return 255;
 			}
@@ -395,7 +395,7 @@ namespace System4000
 			array[0] = 32;
 			// ActSendDevAdr picks the target, while the raw actSendDevAdr field is passed as well,
 			// so a routed task carries both the gateway and the end device address.
-			taskManager.AddTask(new ServiceCommandInvoker(devAdr, null, stCommand, command, array, false, actSendDevAdr, routingInfo.IsRouted));
+			taskManager.AddTask(new ServiceCommandInvoker(devAdr, null, stCommand, command, array, false, actSendDevAdr, routingInfo.IsActive));
 		}
 
 		private void FillDynamicList()
