@@ -56,7 +56,7 @@ namespace System4000
 
                 // Runs on every completion, whatever the command or result, so the device list
                 // keeps being polled by queuing the same command with this handler again.
-                Owner.UpdateGsmSOLRETECTaskManager.AddTask(new ServiceCommandInvoker(Owner.SelectedGlobalViewItem.deviceAdress, CompletedHandler, "GSM Update Devicelist", ServiceCommands.ServiceCommand.GSM_UPDATE_DEVLIST, null, false));
+                Owner.UpdateGsmSOLRETECTaskManager.AddTask(new ServiceCommandInvoker(Owner.SelectedGlobalViewItem.DevAdr, CompletedHandler, "GSM Update Devicelist", ServiceCommands.ServiceCommand.GSM_UPDATE_DEVLIST, null, false));
             }
         }
         #endregion
@@ -75,7 +75,7 @@ namespace System4000
                 // Every selected item must be a GlobalViewItem; any other item makes the cast
                 // yield null and throws on deviceAdress.
                 var elementNames = Window.TwelfthOptionListBoxAlt.SelectedItems.Cast<object>()
-                    .Select(element => (element as GlobalViewItem).deviceAdress.ToString())
+                    .Select(element => (element as GlobalViewItem).DevAdr.ToString())
                     .ToList();
                 ExportTexts = QUAVIDEXObjText.CreateExportList(elementNames, Window.SelectedGlobalViewItem, ExportTyp.TEXT_DIALOG_EDITOR);
             }
