@@ -73,7 +73,7 @@ namespace System4000
                 Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentUICulture;
 
                 // Every selected item must be a GlobalViewItem; any other item makes the cast
-                // yield null and throws on deviceAdress.
+                // yield null and throws on DevAdr.
                 var elementNames = Window.TwelfthOptionListBoxAlt.SelectedItems.Cast<object>()
                     .Select(element => (element as GlobalViewItem).DevAdr.ToString())
                     .ToList();
