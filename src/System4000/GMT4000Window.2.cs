@@ -48,7 +48,7 @@ namespace System4000
                     { Util.GetResource_String("IDS_PINCODE"), (int)e_OERATIONRELEASE.PINCODE },
                     { Util.GetResource_String("IDS_NFC"), (int)e_OERATIONRELEASE.NFC }
                 };
-                if (GviType == GlobalViewItem.ElementType.GMT)
+                if (GviType == GlobalViewItem.ElementType.GMT4000)
                 {
                     OperationReleaseDictionary.Add(Util.GetResource_String("IDS_NONE"), (int)e_OERATIONRELEASE.None);
                     OperationReleaseDictionary.Add(Util.GetResource_String("IDS_PINCODE") + Util.GetResource_String("IDS_AND") + Util.GetResource_String("IDS_NFC"), (int)e_OERATIONRELEASE.PINCODE_NFC);
@@ -62,7 +62,7 @@ namespace System4000
                     { Util.GetResource_String("IDS_NFC"), (int)e_OERATIONRELEASE.NFC },
                     { Util.GetResource_String("IDS_PINCODE"), (int)e_OERATIONRELEASE.PINCODE }
                 };
-                if (GviType == GlobalViewItem.ElementType.GMT)
+                if (GviType == GlobalViewItem.ElementType.GMT4000)
                 {
                     TastaturfreigabeDictionary.Add(Util.GetResource_String("IDS_PINCODE") + Util.GetResource_String("IDS_AND") + Util.GetResource_String("IDS_NFC"), (int)e_OERATIONRELEASE.PINCODE_NFC);
                 }
@@ -88,7 +88,7 @@ namespace System4000
                     IsKeyFunction = functionTyp == e_FUNCTIONTYP.KEY;
                     // For GMT this overwrites ShowNFCGroup, which OperationRelease also sets.
                     // Whichever of the two was set last decides the value.
-                    if (this.GviType == GlobalViewItem.ElementType.GMT) this.ShowNFCGroup = functionTyp == e_FUNCTIONTYP.NFC;
+                    if (this.GviType == GlobalViewItem.ElementType.GMT4000) this.ShowNFCGroup = functionTyp == e_FUNCTIONTYP.NFC;
 
                     OnPropertyChanged(System4000.Properties.Resources.FunctionTyp);
                 }
