@@ -632,6 +632,28 @@ namespace System4000
             }
             #endregion
 
+            #region ShowBase
+            /// <summary>
+            /// The controls a control condition, an operation and an NF operation show (and the
+            /// values that go with them) are set by the configuration window's SetControlCondition,
+            /// SetOperation and SetOperation_NF.
+            /// </summary>
+            private void ShowBaseControlCondition()
+            {
+                ConfigurationWindow.SetControlCondition(this);
+            }
+
+            private void ShowBaseOperation()
+            {
+                ConfigurationWindow.SetOperation(this);
+            }
+
+            private void ShowBaseOperation_NF()
+            {
+                ConfigurationWindow.SetOperation_NF(this);
+            }
+            #endregion
+
             #region FremdID
             /// <summary>
             /// Stores the control condition matched from an object class and control mode.
