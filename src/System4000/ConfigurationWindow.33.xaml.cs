@@ -93,11 +93,11 @@ namespace System4000
                 } else if (ABT4000_KEY_DataSet_SETTING == null) {
                     GMT4000Window.DataSet dataSet2 = new GMT4000Window.DataSet(CurrentViewItem.ElementTypeToDisplay) {
                         ID = IntConstants.Get(123692),
-                        DataSetType = (GMT4000Window.e_DATASETTYP)IntConstants.Get(123696),
+                        DataSetTyp = (GMT4000Window.e_DATASETTYP)IntConstants.Get(123696),
                         DataSetFunction = (GMT4000Window.e_DATASETFUNCTION)IntConstants.Get(123700),
                         Value = (byte)IntConstants.Get(123704),
-                        Function = (GMT4000Window.e_FUNCTIONTYP)IntConstants.Get(123708),
-                        IsFBFFunctionKey = (FbfFunctionKeyEnum)(byte)IntConstants.Get(123712),
+                        FunctionTyp = (GMT4000Window.e_FUNCTIONTYP)IntConstants.Get(123708),
+                        DataSetKeyFbfFunction = (FbfFunctionKeyEnum)(byte)IntConstants.Get(123712),
                         IsReadOnly = IntConstants.Get(123716) != 0,
                     };
                     ABT4000_KEY_DataSet_SETTING = dataSet2;

@@ -370,6 +370,16 @@ namespace System4000
             }
             #endregion
 
+            #region ID / Value / IsReadOnly
+            /// <summary>
+            /// Number of the data set, its value byte, and whether the view lets it be edited (the
+            /// fixed key setting of the ABT keyboard is shown read-only).
+            /// </summary>
+            public int ID { get; set; }
+            public byte Value { get; set; }
+            public bool IsReadOnly { get; set; }
+            #endregion
+
             #region FBFFunction
             public FbfFunctionLedEnum DataSetLedFbfFunction { get; set; }
             public FbfFunctionKeyEnum DataSetKeyFbfFunction { get; set; }
