@@ -21,7 +21,7 @@ public partial class DualConfigWindow : Window
 		InitializeWindow();
 		DataContext = this;
 		// The encoder-units box binds to the main window, not to this dialog.
-		FirstNumericBox.DataContext = MainWindow.____MainWindow;
+		FirstNumericBox.DataContext = GlobalView.GetInstance();
 		rInfo = GlobalViewHelpClass.GetRoutingInfo(m_GlobalViewItem);
 	}
 
@@ -47,11 +47,11 @@ public partial class DualConfigWindow : Window
 	{
 		// The bulk path runs only when this window's item is the tree selection. Otherwise only
 		// this item is saved, even if the box is checked.
-		if (AllDevicesCheckBox.IsChecked == true && MainWindow.____MainWindow.globalViewHelpClass.SelectedItem == m_GlobalViewItem)
+		if (AllDevicesCheckBox.IsChecked == true && GlobalView.GetInstance().globalViewHelpClass.SelectedItem == m_GlobalViewItem)
 		{
 			// Every device of these hoist-like types receives the same values from this dialog,
 			// not just devices of this item's own type.
-			foreach (GlobalViewItem item3 in from item in MainWindow.____MainWindow.ObjsDevTree.OfType<GlobalViewItem>()
+			foreach (GlobalViewItem item3 in from item in GlobalView.GetInstance().ObjsDevTree.OfType<GlobalViewItem>()
 				where item.ViewKind == GlobalViewKind.Device
 				where item.DeviceType == DeviceType.Hoist
 					|| item.DeviceType == DeviceType.HoistDual
@@ -160,7 +160,7 @@ public partial class DualConfigWindow : Window
 
 	private void cbDataForAllDevices_Checked(object sender, RoutedEventArgs e)
 	{
-		if (m_GlobalViewItem == MainWindow.____MainWindow.globalViewHelpClass.SelectedItem)
+		if (m_GlobalViewItem == GlobalView.GetInstance().globalViewHelpClass.SelectedItem)
 		{
 			CalculateDataForAllDevices();
 			AllDevicesPanel.IsEnabled = true;
@@ -178,6 +178,6 @@ public partial class DualConfigWindow : Window
 	private void wDualConfig_Closed(object sender, EventArgs e)
 	{
 		m_GlobalViewItem.IsConfigOpen = false;
-		MainWindow.____MainWindow.DotNetBrowserShowState();
+		GlobalView.GetInstance().DotNetBrowserShowState();
 	}
 }
