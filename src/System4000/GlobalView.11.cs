@@ -18,7 +18,7 @@ namespace System4000
         /// </summary>
         void KDFConfig_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            if (TryCast(e, out GlobalViewItem item))
+            if (ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem item))
             {
                 if (InstanceHolder12217.GetCommandName(FrameBuffer.GetCommand(e)) == ResourceStrings.GetString(78533))
                 {
@@ -103,7 +103,7 @@ namespace System4000
                 {
                     // This branch needs at least one item in the list and an item behind the
                     // event, plus the same ten-kind rule used when executing.
-                    if (items.Any() && TryCast(e, out GlobalViewItem item))
+                    if (items.Any() && ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem item))
                     {
                         bool match;
                         int kind = (int)SingletonHolder962.GetKind(item);
@@ -138,7 +138,7 @@ namespace System4000
                 {
                     // Loop-resistance configuration also needs the view to report support. It
                     // reuses the same kind rule.
-                    if (LoopResistanceSupport.IsSupported(this) && TryCast(e, out GlobalViewItem item))
+                    if (LoopResistanceSupport.IsSupported(this) && ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem item))
                     {
                         bool match;
                         int kind = (int)SingletonHolder962.GetKind(item);

@@ -26,12 +26,15 @@ namespace System4000
         }
 
         /// <summary>
-        /// The item a command works on: the item given as command parameter, else the first
-        /// selected item of the view. False when there is none.
+        /// The item a command works on (executed or asked whether it can execute): the item given
+        /// as command parameter, else the first selected item of the view. False when there is
+        /// none.
         /// </summary>
-        private bool ExecutedRoutedEventArgsToGlobalViewItem(ExecutedRoutedEventArgs e, out GlobalViewItem _globalViewItem)
+        private bool ExecutedRoutedEventArgsToGlobalViewItem(System.Windows.RoutedEventArgs e, out GlobalViewItem _globalViewItem)
         {
-            _globalViewItem = (e == null ? null : e.Parameter as GlobalViewItem)
+            object parameter = e is ExecutedRoutedEventArgs ? ((ExecutedRoutedEventArgs)e).Parameter
+                : e is CanExecuteRoutedEventArgs ? ((CanExecuteRoutedEventArgs)e).Parameter : null;
+            _globalViewItem = parameter as GlobalViewItem
                 ?? Children.OfType<GlobalViewItem>().FirstOrDefault(item => item.IsSelect);
             return _globalViewItem != null;
         }
