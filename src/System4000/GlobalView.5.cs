@@ -146,7 +146,7 @@ namespace System4000
         /// </summary>
         private void ChangeDevAdr_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            if (!TryGetSelectedItem(e, out var gvItem))
+            if (!ExecutedRoutedEventArgsToGlobalViewItem(e, out var gvItem))
                 return;
             List<byte> devAdrList = Children.OfType<GlobalViewItem>().Where(item => item != gvItem).Select(item => item.DevAdr).ToList();
             var wnd = new ChangeDevAdrWindow(gvItem, devAdrList) { Owner = DeviceCollection };
@@ -171,7 +171,7 @@ namespace System4000
         /// </summary>
         private void ConfigFeature_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            if (TryGetSelectedItem(e, out var gvItem))
+            if (ExecutedRoutedEventArgsToGlobalViewItem(e, out var gvItem))
                 new FeatureWindow(gvItem.DevAdr) { Owner = DeviceCollection }.ShowDialog();
         }
         #endregion
