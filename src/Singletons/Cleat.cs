@@ -4,12 +4,12 @@ namespace Singletons {
     internal sealed class Cleat {
         
         /// <summary>
-        /// Whether the bit is set in the byte.
+        /// Whether a settings byte has any of the mask's bits.
         /// </summary>
-        internal static bool Call(byte value, int bit) { return (value & (1 << bit)) != 0; }
+        internal static bool Call(byte value, int mask) { return (value & mask) != 0; }
         
-internal static bool Check(byte value, int bit) { return Call(value, bit); }
+        internal static bool Check(byte value, int mask) { return (value & mask) != 0; }
         
-internal static bool Test(byte value, int bit) { return Call(value, bit); }
+        internal static bool Test(byte value, int mask) { return (value & mask) != 0; }
     }
 }

@@ -4,9 +4,6 @@ namespace Singletons {
     
     internal sealed class CommentRoot {
         
-        /// <summary>
-        /// Releases the enumerator.
-        /// </summary>
-        internal static void Invoke(IDisposable enumerator) { enumerator.Dispose(); }
+        internal static void Invoke(IDisposable disposable) { disposable.Dispose(); }
     }
 }

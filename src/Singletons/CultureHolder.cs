@@ -1,12 +1,14 @@
 namespace Singletons {
-    using System.Globalization;
+    using System;
     
     
     internal sealed class CultureHolder {
         
         /// <summary>
-        /// The culture texts are formatted in.
+        /// The line break the program's message texts are joined with.
         /// </summary>
-        internal static CultureInfo Invoke() { return CultureInfo.CurrentCulture; }
+        internal static string Call() { return Environment.NewLine; }
+        
+        internal static string Invoke() { return Environment.NewLine; }
     }
 }

@@ -4,9 +4,6 @@ namespace Singletons {
     
     internal sealed class InstanceHolder0373 {
         
-        /// <summary>
-        /// The sorted data sets.
-        /// </summary>
         internal static IEnumerable<T> Call<T>(List<T> list) { return list; }
     }
 }

@@ -1,12 +1,11 @@
 namespace Singletons {
-    using System;
     
     
     internal sealed class InstanceHolder0631 {
         
         /// <summary>
-        /// A text with a value filled in.
+        /// A text, its value and the closing line break joined.
         /// </summary>
-        internal static string Invoke(string format, string value, IFormatProvider culture) { return string.Format(culture, format, value); }
+        internal static string Invoke(string text, string value, string end) { return string.Concat(text, value, end); }
     }
 }

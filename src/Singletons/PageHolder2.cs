@@ -4,9 +4,6 @@ namespace Singletons {
     
     internal sealed class PageHolder2 {
         
-        /// <summary>
-        /// The data sets' enumerator.
-        /// </summary>
         internal static IEnumerator<T> Invoke<T>(IEnumerable<T> items) { return items.GetEnumerator(); }
     }
 }

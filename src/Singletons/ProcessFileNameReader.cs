@@ -4,9 +4,6 @@ namespace Singletons {
     
     internal sealed class ProcessFileNameReader {
         
-        /// <summary>
-        /// A process's name.
-        /// </summary>
-        internal static string Get(Process process) { return process.ProcessName; }
+        internal static string Get(Process process) { return process.MainModule.ModuleName; }
     }
 }

@@ -4,12 +4,12 @@ namespace Singletons {
     internal sealed class RestoreCache {
         
         /// <summary>
-        /// The byte with the bit set.
+        /// Sets the mask's bits in a settings byte.
         /// </summary>
-        internal static byte Call(byte value, int bit) { return (byte)(value | (1 << bit)); }
+        internal static byte Apply(byte value, int mask) { return (byte)(value | mask); }
         
-internal static byte Apply(byte value, int bit) { return Call(value, bit); }
+        internal static byte Call(byte value, int mask) { return (byte)(value | mask); }
         
-internal static byte Combine(byte value, int bit) { return Call(value, bit); }
+        internal static byte Combine(byte value, int mask) { return (byte)(value | mask); }
     }
 }

@@ -4,9 +4,6 @@ namespace Singletons {
     
     internal sealed class SharedHolder1035 {
         
-        /// <summary>
-        /// Moves the enumerator to the next data set.
-        /// </summary>
         internal static bool Invoke(IEnumerator enumerator) { return enumerator.MoveNext(); }
     }
 }

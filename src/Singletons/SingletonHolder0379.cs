@@ -5,9 +5,6 @@ namespace Singletons {
     
     internal sealed class SingletonHolder0379 {
         
-        /// <summary>
-        /// Sets a data set's device type.
-        /// </summary>
-        internal static void Set(GMT4000Window.DataSet dataSet, DeviceType deviceType) { dataSet.DeviceTyp = deviceType; }
+        internal static void Set(GMT4000Window.DataSet dataSet, DeviceType type) { dataSet.DeviceTyp = type; }
     }
 }

@@ -4,9 +4,6 @@ namespace Singletons {
     
     internal sealed class SingletonHolder0756 {
         
-        /// <summary>
-        /// Sets a check box's state.
-        /// </summary>
-        internal static void Invoke(ToggleButton checkBox, bool? isChecked) { checkBox.IsChecked = isChecked; }
+        internal static void Invoke(ToggleButton button, bool? isChecked) { button.IsChecked = isChecked; }
     }
 }

@@ -5,9 +5,6 @@ namespace Singletons {
     
     internal sealed class SingletonHolder1167 {
         
-        /// <summary>
-        /// A data set's operation.
-        /// </summary>
         internal static OperationEnum Get(GMT4000Window.DataSet dataSet) { return dataSet.Operation; }
     }
 }

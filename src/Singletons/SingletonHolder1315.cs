@@ -4,11 +4,8 @@ namespace Singletons {
     
     internal sealed class SingletonHolder1315 {
         
-        /// <summary>
-        /// A manufacturer's (protocol variant's) name.
-        /// </summary>
         internal static string Call(VarianteProvider variante) { return variante.ModelName; }
         
-        internal static string Invoke(VarianteProvider variante) { return Call(variante); }
+        internal static string Invoke(VarianteProvider variante) { return variante.ModelName; }
     }
 }

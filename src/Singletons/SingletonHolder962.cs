@@ -4,13 +4,12 @@ namespace Singletons {
     
     internal sealed class SingletonHolder962 {
         
-        /// <summary>
-        /// The item's element type.
-        /// </summary>
         internal static GlobalViewItem.ElementType Call(GlobalViewItem item) { return item.TypeIDExtern; }
         
-internal static GlobalViewItem.ElementType Invoke(GlobalViewItem item) { return Call(item); }
+        internal static GlobalViewItem.ElementType Get(GlobalViewItem item) { return item.TypeIDExtern; }
         
-internal static GlobalViewItem.ElementType Get(GlobalViewItem item) { return Call(item); }
+        internal static GlobalViewItem.ElementType GetKind(GlobalViewItem item) { return item.TypeIDExtern; }
+        
+        internal static GlobalViewItem.ElementType Invoke(GlobalViewItem item) { return item.TypeIDExtern; }
     }
 }

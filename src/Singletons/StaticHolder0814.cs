@@ -4,9 +4,6 @@ namespace Singletons {
     
     internal sealed class StaticHolder0814 {
         
-        /// <summary>
-        /// The enumerator's current data set.
-        /// </summary>
         internal static T Invoke<T>(IEnumerator<T> enumerator) { return enumerator.Current; }
     }
 }

@@ -5,9 +5,6 @@ namespace Singletons {
     
     internal sealed class Token054 {
         
-        /// <summary>
-        /// Sets a data set's operation (NF).
-        /// </summary>
         internal static void Invoke(GMT4000Window.DataSet dataSet, OperationEnum_NF operation) { dataSet.Operation_NF = operation; }
     }
 }

@@ -38,12 +38,12 @@ namespace System4000
                 mb.ShowYesNoQuestion(String.Format(Language._("Proceed ?")));
                 if (mb.DialogResult == true)
                 {
-                    _deviceCommunication.ReadTopology(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
+                    _deviceCommunication.Start(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
                 }
             }
             else
             {
-                _deviceCommunication.ReadTopology(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
+                _deviceCommunication.Start(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
             }
         }
 
@@ -62,7 +62,7 @@ namespace System4000
 
             // The analysis window can change the device list, so the count is announced again
             // after it closes.
-            NotifyPropertyChanged("AnzahlGeraete");
+            OnPropertyChanged("AnzahlGeraete");
         }
 
         #region private void WartungsmodeCommand_Executed(object sender, ExecutedRoutedEventArgs e)
@@ -89,7 +89,7 @@ namespace System4000
                     // Without a routing the request goes straight to the device's own address; the
                     // two flags after the payload record whether the target address differs from
                     // the device and whether a routing was found.
-                    byte devAddress = routingInfo != null ? routingInfo.Routing : globalViewItem.DeviceAddress;
+                    byte devAddress = routingInfo != null ? routingInfo.Routing : globalViewItem.DevAdr;
 
                     // The payload follows the current SystemMode: 1 when it is set, 0 when it is
                     // not. The flag is then written back with the same value, so this handler
@@ -97,14 +97,14 @@ namespace System4000
                     if (globalViewItem.SystemMode)
                     {
                         addTasks.Add(DeviceTask.NewReadWrite(devAddress, globalViewItem, ServiceCommands.ServiceCommand.SwitchMaintenanceMode, new[] { (byte)1 }, true,
-                            globalViewItem.DeviceAddress != devAddress, routingInfo != null));
+                            globalViewItem.DevAdr != devAddress, routingInfo != null));
 
                         globalViewItem.SystemMode = true;
                     }
                     else
                     {
                         addTasks.Add(DeviceTask.NewReadWrite(devAddress, globalViewItem, ServiceCommands.ServiceCommand.SwitchMaintenanceMode, new[] { (byte)0 }, false,
-                            globalViewItem.DeviceAddress != devAddress, routingInfo != null));
+                            globalViewItem.DevAdr != devAddress, routingInfo != null));
 
                         globalViewItem.SystemMode = false;
                     }
@@ -138,13 +138,49 @@ namespace System4000
             e.CanExecute = true;
         }
         #endregion
+
+        /// <summary>
+        /// The new address of the selected device (the addresses of the other devices are taken)
+        /// goes to the device (SCMD_SETDEVADR: new address, dual mode) and, once the device has
+        /// taken it, to the item.
+        /// </summary>
+        private void ChangeDevAdr_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            if (!ExecutedRoutedEventArgsToGlobalViewItem(e, out var gvItem))
+                return;
+            List<byte> devAdrList = Children.OfType<GlobalViewItem>().Where(item => item != gvItem).Select(item => item.DevAdr).ToList();
+            var wnd = new ChangeDevAdrWindow(gvItem, devAdrList) { Owner = DeviceCollection };
+            if (wnd.ShowDialog() != true)
+                return;
+            byte newDevAdr = wnd.NewDevAdr;
+            byte[] data = { newDevAdr, (byte)(gvItem.IsInDualMode ? ServiceCommands.e_SetDevAdrParam.DUAL_AKTIV : ServiceCommands.e_SetDevAdrParam.NOT_DUAL_AKTIV) };
+            EventHandler finished = (s, args) =>
+            {
+                if (((SOLRETECTask)s).Result != SOLRETEC.SOLRETEC_NakType.SOLRETECError_OK)
+                    return;
+                if (gvItem.m_ProcType == ProcType.LocalMaster)
+                    gvItem.m_LocalMasterAdr = newDevAdr;
+                else
+                    gvItem.m_norm_id.m_adr = newDevAdr;
+            };
+            m_TaskManager.AddTask(new ServiceCommandInvoker(gvItem.DevAdr, finished, "ChangeDevAdr", ServiceCommands.ServiceCommand.SCMD_SETDEVADR, data, false));
+        }
+
+        /// <summary>
+        /// The features of the selected device.
+        /// </summary>
+        private void ConfigFeature_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            if (ExecutedRoutedEventArgsToGlobalViewItem(e, out var gvItem))
+                new FeatureWindow(gvItem.DevAdr) { Owner = DeviceCollection }.ShowDialog();
+        }
         #endregion
         #region DualConfig
         public void DualConfig_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             // The window opens only for a selected dual item of one of the six listed models; any
             // other selection does nothing.
-            if (TryGetSelectedItem(e, out var gvItem)
+            if (ExecutedRoutedEventArgsToGlobalViewItem(e, out var gvItem)
                 && gvItem.ProductNr == e_DIC.DUAL_Q && (gvItem.ProductSubNr == (byte)e_MODEL.IQ_BASIC
                                                     || gvItem.ProductSubNr == (byte)e_MODEL.IQ_EASY
                                                     || gvItem.ProductSubNr == (byte)e_MODEL.IQ_STANDARD
@@ -168,7 +204,7 @@ namespace System4000
             {
                 if (selectedItems.Any())
                 {
-                    if (TryGetSelectedItem(e, out var gvItem))
+                    if (ExecutedRoutedEventArgsToGlobalViewItem(e, out var gvItem))
                     {
                         if (gvItem.ProductNr == e_DIC.DUAL_Q && (gvItem.ProductSubNr == (byte)e_MODEL.IQ_BASIC
                                                                                 || gvItem.ProductSubNr == (byte)e_MODEL.IQ_EASY

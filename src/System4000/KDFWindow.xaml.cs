@@ -57,7 +57,7 @@ namespace System4000
 			this.m_popUpTimer = dispatcherTimer;
 			this.m_popUpTimer.Tick += this.m_popUpTimer_Tick;
 			this.m_GlobalViewItem = _globalViewItem;
-			this.m_GlobalViewHelpClass = GlobalView.getInstance().globalViewHelpClass;
+			this.m_GlobalViewHelpClass = GlobalView.GetInstance().globalViewHelpClass;
 			GlobalViewHelpClass.CheckIfDeviceConnectEvent += this.GlobalViewHelpClass_CheckIfDeviceConnectEvent;
 			this.DataContext = this;
 			this.m_loadAutomatic = _loadAutomatic;
@@ -88,7 +88,7 @@ namespace System4000
 				{
 					// With active routing, requests go to the routing target's bus address instead
 					// of this device's own address.
-					return this.m_routingInfo.IsActive ? this.m_routingInfo.TargetItem.ActBusadr : this.m_actDevAdr;
+					return this.m_routingInfo.IsActive ? this.m_routingInfo.TargetItem.DevAdr : this.m_actDevAdr;
 				}
 				// 0 is returned whenever the device is not connected, and tasks created then are
 				// addressed to 0.
@@ -120,7 +120,7 @@ namespace System4000
 			if (this.m_isKDFDownload)
 			{
 				this.m_isKDFDownload = false;
-				GlobalView view = GlobalView.getInstance();
+				GlobalView view = GlobalView.GetInstance();
 				view.globalViewHelpClass.StopDataAfterLogin(this.m_GlobalViewItem);
 				List<GlobalViewItem> items = view.GetDevices(false).Where((GlobalViewItem t) => t.IsSelected).ToList<GlobalViewItem>();
 				if (items.Any<GlobalViewItem>())
@@ -149,8 +149,8 @@ namespace System4000
 									this.m_GlobalViewHelpClass.ResetSlaveAddresses();
 									view.CloseAllConnection(false, false);
 								}
-								List<GlobalViewItem> smdMasters = GlobalView.getInstance().Children.OfType<GlobalViewItem>().Where((GlobalViewItem t) => t.IsSMDEasyDriveMaster).ToList<GlobalViewItem>();
-								List<GlobalViewItem> smdDevices = GlobalView.getInstance().Children.OfType<GlobalViewItem>().Where((GlobalViewItem t) => t.ExProtocoll == GlobalViewItem.EXTPROT_ENUM.SMD).Reverse<GlobalViewItem>().ToList<GlobalViewItem>();
+								List<GlobalViewItem> smdMasters = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where((GlobalViewItem t) => t.IsSMDEasyDriveMaster).ToList<GlobalViewItem>();
+								List<GlobalViewItem> smdDevices = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where((GlobalViewItem t) => t.ExProtocoll == GlobalViewItem.EXTPROT_ENUM.SMD).Reverse<GlobalViewItem>().ToList<GlobalViewItem>();
 								if (smdMasters.Any<GlobalViewItem>())
 								{
 									foreach (GlobalViewItem smdMaster in smdMasters)
@@ -161,7 +161,7 @@ namespace System4000
 										// item in Children order the first candidate.
 										foreach (GlobalViewItem smdSlave in smdDevices.Where((GlobalViewItem t) => !t.IsLinked))
 										{
-											GlobalView.getInstance().LinkDevices(smdSlave, smdMaster, LinkerTypEnum.Busmaster, LinkerTypEnum.None, Link.c_DefaultLinkColor);
+											GlobalView.GetInstance().LinkDevices(smdSlave, smdMaster, LinkerTypEnum.Busmaster, LinkerTypEnum.NONE, Link.c_DefaultLinkColor);
 											break;
 										}
 									}
@@ -184,7 +184,7 @@ namespace System4000
 			string title;
 			if (!this.m_routingInfo.IsActive)
 			{
-				title = string.Format(Strings.Window_KDF + " - " + Strings.Master_Caption, this.m_GlobalViewItem.ActBusadr);
+				title = string.Format(Strings.Window_KDF + " - " + Strings.Master_Caption, this.m_GlobalViewItem.DevAdr);
 			}
 			else
 			{
@@ -196,7 +196,7 @@ namespace System4000
 				parts[4] = Strings.Slave_Caption;
 				// The routed title takes the target's bus address as the first placeholder and
 				// this device's address as the second.
-				title = string.Format(string.Concat(parts), this.m_routingInfo.TargetItem.ActBusadr, this.m_GlobalViewItem.ActBusadr);
+				title = string.Format(string.Concat(parts), this.m_routingInfo.TargetItem.DevAdr, this.m_GlobalViewItem.DevAdr);
 			}
 			this.Title = title;
 			this.m_GlobalViewItem.KdfWindowOpen = true;
@@ -262,14 +262,14 @@ namespace System4000
 			this.m_isKDFUpload = true;
 			List<GlobalViewItem> listMasterItems = GlobalViewHelpClass.ListMasterItems;
 			listMasterItems.Remove(this.m_GlobalViewItem);
-			GlobalView view = GlobalView.getInstance();
+			GlobalView view = GlobalView.GetInstance();
 			// When this device is part of a multi-selection, the window closes and the upload is
 			// handed to the iterative upload over all selected items.
-			bool flag = view.SelectedItems.Contains(this.m_GlobalViewItem) && view.SelectedItems.Count > 1;
+			bool flag = GlobalView.GetSelectedItems(view, false).Contains(this.m_GlobalViewItem) && GlobalView.GetSelectedItems(view, false).Count > 1;
 			if (flag)
 			{
 				this.Close();
-				GlobalView.getInstance().UploadDataIterative();
+				GlobalView.GetInstance().UploadDataIterative();
 			}
 			else
 			{
@@ -294,7 +294,7 @@ namespace System4000
 					byte[] bufferData = new byte[fileStream.Length];
 					int count = fileStream.Read(bufferData, 0, bufferData.Length);
 					fileStream.Close();
-					byte deviceBusAdr = this.m_GlobalViewItem.ActBusadr;
+					byte deviceBusAdr = this.m_GlobalViewItem.DevAdr;
 					EndianBinaryReader reader = new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(bufferData, false), false);
 					// The registry is cleared first so that it holds only the header being
 					// imported.
@@ -314,20 +314,20 @@ namespace System4000
 							fileBusAdr = Convert.ToInt32(fixHeaderClass.QUAVIDEXDualList.First<QUAVIDEXDual>().BusAdr);
 							fixHeaderClass.QUAVIDEXDualList.First<QUAVIDEXDual>().BusAdr = deviceBusAdr.ToString();
 						}
-						this.m_GlobalViewItem.SetFixHeader(fixHeaderClass);
+						this.m_GlobalViewItem.KDFContent = fixHeaderClass;
 						if (this.m_GlobalViewItem.ExProtocoll == GlobalViewItem.EXTPROT_ENUM.SMD)
 						{
-							if (this.m_GlobalViewItem.ActBusadr != fileBusAdr)
+							if (this.m_GlobalViewItem.DevAdr != fileBusAdr)
 							{
-								this.m_GlobalViewItem.DeviceList.SetBusAdr(this.m_GlobalViewItem.ActBusadr);
+								this.m_GlobalViewItem.DeviceList.SetBusAdr(this.m_GlobalViewItem.DevAdr);
 							}
 						}
 						this.ImportPopup.IsOpen = true;
 						this.m_popUpTimer.Start();
 						KDFWindow.UpdateAfterImportKDF(this.m_GlobalViewItem);
-						CommonClass.StoreFixHeader(this.m_GlobalViewItem.FixHeader);
+						CommonClass.StoreFixHeader(this.m_GlobalViewItem.KDFContent);
 						CommonClass.UpdateDevice_DType_DIV_DIMT_TIMEH_DayHoliday_From_GV(this.m_GlobalViewItem);
-						KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(139425), this.m_GlobalViewItem.ActBusadr));
+						KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(139425), this.m_GlobalViewItem.DevAdr));
 					}
 					else
 					{
@@ -418,8 +418,8 @@ namespace System4000
 		{
 			// The stored KDF data is regenerated from the header before the header is marked
 			// unmodified. Object tags are cleared after that.
-			_device.KdfData = Settings2.GetInstance().Serialize(_device.FixHeader, EndianBitConverter.Little);
-			_device.FixHeader.IsModified = false;
+			_device.KdfData = Settings2.GetInstance().Serialize(_device.KDFContent, EndianBitConverter.Little);
+			_device.KDFContent.IsModified = false;
 			// An automatic write closes the window instead of showing the upload popup.
 			if (this.m_loadAutomatic == KDFWindow.LoadAutomaticState.Write_KDF)
 			{
@@ -430,12 +430,12 @@ namespace System4000
 				this.UploadPopup.IsOpen = true;
 				this.m_popUpTimer.Start();
 			}
-			for (int i = 0; i < this.m_GlobalViewItem.FixHeader.QUAVIDEXObjTextList.Count; i++)
+			for (int i = 0; i < this.m_GlobalViewItem.KDFContent.QUAVIDEXObjTextList.Count; i++)
 			{
-				this.m_GlobalViewItem.FixHeader.QUAVIDEXObjTextList[i].Tag = false;
+				this.m_GlobalViewItem.KDFContent.QUAVIDEXObjTextList[i].Tag = false;
 			}
 			GlobalViewHelpClass.RefreshAllItems();
-			KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(140029), this.m_GlobalViewItem.ActBusadr));
+			KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(140029), this.m_GlobalViewItem.DevAdr));
 		}
 
 		private void EnableButtons(bool download, bool upload, bool import, bool export)
@@ -468,7 +468,7 @@ namespace System4000
 		{
 			// The first SIO entry decides the device type, so the fix header must contain at least
 			// one entry. With none, the list indexer throws.
-			KDFWindow.ResetMasterAndAllSlaveExtSpecialFlag(_globalViewItem.FixHeader.QUAVIDEXSioList[0].DeviceType, _globalViewItem);
+			KDFWindow.ResetMasterAndAllSlaveExtSpecialFlag(_globalViewItem.KDFContent.QUAVIDEXSioList[0].DeviceType, _globalViewItem);
 			CommonClass.SetActBusAdrForSubDevices(_globalViewItem);
 			GlobalViewHelpClass.ShowTextboxForUserInputValues = false;
 			GlobalViewHelpClass.IsUploadRunning = false;
@@ -480,7 +480,7 @@ namespace System4000
 			GlobalViewHelpClass.CreateDataset_Uplaod(_globalViewItem, false, false);
 			GlobalViewHelpClass.ClearLinerAndFilterList(_globalViewItem);
 			GlobalViewHelpClass.CloseAllConnectionWithClearBuffer(_globalViewItem);
-			GlobalView.getInstance().ViewModel.UpdateLinkColor(_globalViewItem);
+			GlobalView.GetInstance().ViewModel.UpdateLinkColor(_globalViewItem);
 		}
 
 		/// <summary>
@@ -529,7 +529,7 @@ namespace System4000
 
 		private static void CreateLogEntry(string message)
 		{
-			Log.GetInstance().AddLogEntry(message, Log.LogItems.LOG_KDF);
+			Log.getInstance().UpdateLog(message, Log.LogItems.KDF);
 		}
 
 		private void SOLRETECManagerStop(bool enableTransfer = false)
@@ -647,15 +647,15 @@ namespace System4000
 						// still run.
 						if (fixHeaderClass.HeaderText.Contains(ResourceStrings.Get(236197)))
 						{
-							this.Context.SelectedItem.SetFixHeader(fixHeaderClass);
+							this.Context.SelectedItem.KDFContent = fixHeaderClass;
 							if (owner.m_GlobalViewItem.ExProtocoll == GlobalViewItem.EXTPROT_ENUM.SMD)
 							{
-								owner.m_GlobalViewItem.DeviceList.SetBusAdr(owner.m_GlobalViewItem.ActBusadr);
+								owner.m_GlobalViewItem.DeviceList.SetBusAdr(owner.m_GlobalViewItem.DevAdr);
 							}
-							KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(236214), this.Context.SelectedItem.ActBusadr));
+							KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(236214), this.Context.SelectedItem.DevAdr));
 							CommonClass.StoreFixHeader(fixHeaderClass);
 							CommonClass.UpdateDevice_DType_DIV_DIMT_TIMEH_DayHoliday_From_GV(owner.m_GlobalViewItem);
-							this.Context.SelectedItem.KdfData = Settings2.GetInstance().Serialize(this.Context.SelectedItem.FixHeader, EndianBitConverter.Little);
+							this.Context.SelectedItem.KdfData = Settings2.GetInstance().Serialize(this.Context.SelectedItem.KDFContent, EndianBitConverter.Little);
 						}
 						else
 						{
@@ -671,11 +671,11 @@ namespace System4000
 					CommonClass.RefreshDevice(owner.m_GlobalViewItem);
 					GlobalViewHelpClass.CreateDataset_Uplaod(owner.m_GlobalViewItem, false, false);
 					GlobalViewHelpClass.RefreshAllItems();
-					GlobalView.getInstance().UpdateLayout();
+					GlobalView.GetInstance().UpdateLayout();
 					GlobalViewHelpClass.ClearLinerAndFilterList(owner.m_GlobalViewItem);
 					CommonClass.SetActBusAdrForSubDevices(owner.m_GlobalViewItem);
 					GlobalViewHelpClass.CloseAllConnectionWithClearBuffer(owner.m_GlobalViewItem);
-					GlobalView.getInstance().ViewModel.UpdateLinkColor(owner.m_GlobalViewItem);
+					GlobalView.GetInstance().ViewModel.UpdateLinkColor(owner.m_GlobalViewItem);
 					this.Context.SelectedItem.UpdateToolTip();
 					// An automatic read closes the window right away. A manual read shows the
 					// popup, and the timer closes it later.

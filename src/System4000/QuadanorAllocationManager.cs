@@ -128,13 +128,13 @@ namespace System4000
         {
             try
             {
-                GlobalView view = GlobalView.Instance;
+                GlobalView view = GlobalView.GetInstance();
 
                 if (view == null) return;
 
                 // Only value columns take part. With none there is nothing to merge, so no refresh
                 // happens either.
-                List<GlobalViewItem> viewItems = view.Items.OfType<GlobalViewItem>().Where(GlobalView.IsValueColumn).ToList();
+                List<GlobalViewItem> viewItems = view.Children.OfType<GlobalViewItem>().Where(GlobalView.IsValueColumn).ToList();
 
                 if ( ! viewItems.Any() ) return;
 

@@ -73,7 +73,7 @@ namespace System4000.ItemConfig.UserControls
         /// This is null when there is no owner window or no master device. The Save methods then
         /// skip storing, so nothing is kept for an unknown device.
         /// </summary>
-        private string DeviceKey => OwnerWindow?.MasterGVI?.SN.ToString();
+        private string DeviceKey => OwnerWindow?.MasterGVI?.SerialNumber;
 
         /// <summary>
         /// NOTE: XAML bindings like GVI.NfcInfoResult refer to this property.
@@ -353,20 +353,20 @@ namespace System4000.ItemConfig.UserControls
                 var sci = s as ServiceCommandInvoker;
                 // The received bytes are parsed only when the device accepted the command.
                 // Otherwise the caller receives null.
-                bool deviceAcceptedCommand = sci != null && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
+                bool deviceAcceptedCommand = sci != null && sci.LastError == SOLRETEC_MasterOperationResult.Success;
 
                 // Only parse the received array if the device accepted the command as valid.
                 if (deviceAcceptedCommand)
                 {
                     // Copy the byte array that was received.
-                    byte[] nfcTableRawData = sci.m_byRXparams.ToArray();
+                    byte[] nfcTableRawData = sci.CmdAnswer.ToArray();
                     tagResult = ParseNfcTableBytes(nfcTableRawData);
                 }
                 _callback?.Invoke(tagResult);
             };
 
-            const e_SCMD NFC_POLL_TAGS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_POLL_TAGS;
-            var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Poll Tags", NFC_POLL_TAGS_EVENT, null, false);
+            const ServiceCommand NFC_POLL_TAGS_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_POLL_TAGS;
+            var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, deviceCallback, "NFC Poll Tags", NFC_POLL_TAGS_EVENT, null, false);
             _solreTecTaskManager.AddTask(serviceCmd);
         }
 
@@ -396,20 +396,30 @@ namespace System4000.ItemConfig.UserControls
             EventHandler deviceCallback = (s, e) =>
             {
                 // Ensure that the SOLRETEC request was accepted by the device.
-                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
+                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.LastError == SOLRETEC_MasterOperationResult.Success;
 
                 if (!deviceAcceptedCommand)
                 {
-                    AddEthr3ReportLine($"Device did not accept the NFC read tags request: {(s as ServiceCommandInvoker)?.DispatchResults}", false);
+                    AddEthr3ReportLine($"Device did not accept the NFC read tags request: {(s as ServiceCommandInvoker)?.LastError}", false);
                     callback?.Invoke(false); // Failure
                     return;
                 }
 
+                // The answer holds the table; it replaces the one cleared above.
+                NfcInfoResultClass tableResult = ParseNfcTableBytes(((ServiceCommandInvoker)s).CmdAnswer);
+                if (tableResult.IsSuccess == false)
+                {
+                    Dispatcher.Invoke(() => AddEthr3ReportLine("The NFC table could not be read: " + tableResult.Detail, false));
+                    callback?.Invoke(false); // Failure
+                    return;
+                }
+                Dispatcher.Invoke(() => ApplyNfcTable(tableResult));
+
                 callback?.Invoke(true); // Success
             };
 
-            const e_SCMD NFC_TABLE_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_TABLE;
-            var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Read Table", NFC_TABLE_EVENT, null, false);
+            const ServiceCommand NFC_TABLE_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_TABLE;
+            var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, deviceCallback, "NFC Read Table", NFC_TABLE_EVENT, null, false);
             OwnerWindow.m_manager.AddTask(serviceCmd);
         }
 
@@ -482,7 +492,7 @@ namespace System4000.ItemConfig.UserControls
             EventHandler deviceCallback = (s, e) =>
             {
                 // Ensure that the SOLRETEC request was accepted by the device.
-                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
+                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.LastError == SOLRETEC_MasterOperationResult.Success;
                 bool actionSuccessful = deviceAcceptedCommand;
 
                 if (actionSuccessful)
@@ -513,8 +523,8 @@ namespace System4000.ItemConfig.UserControls
                 callback?.Invoke(actionSuccessful);
             };
 
-            const e_SCMD NFC_SET_TEXT_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_SET_NFC_TEXT;
-            var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Set Text", NFC_SET_TEXT_EVENT, txBuffer, false);
+            const ServiceCommand NFC_SET_TEXT_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_SET_NFC_TEXT;
+            var serviceCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, deviceCallback, "NFC Set Text", NFC_SET_TEXT_EVENT, txBuffer, false);
             OwnerWindow.m_manager.AddTask(serviceCmd);
         }
         #endregion // Set Nfc Text Method
@@ -638,7 +648,7 @@ namespace System4000.ItemConfig.UserControls
             EventHandler deviceCallback = (s, e) =>
             {
                 // Ensure that the SOLRETEC request was accepted by the device.
-                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
+                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.LastError == SOLRETEC_MasterOperationResult.Success;
                 bool actionSuccessful = deviceAcceptedCommand;
 
                 if (actionSuccessful)
@@ -664,8 +674,8 @@ namespace System4000.ItemConfig.UserControls
                 callback?.Invoke(actionSuccessful);
             };
 
-            const e_SCMD REMOVE_NFC_TAGS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
-            var serviceCmdRemove = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, deviceCallback, "NFC Remove Tag", REMOVE_NFC_TAGS_EVENT, txBuffer.ToArray(), false);
+            const ServiceCommand REMOVE_NFC_TAGS_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
+            var serviceCmdRemove = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, deviceCallback, "NFC Remove Tag", REMOVE_NFC_TAGS_EVENT, txBuffer.ToArray(), false);
             OwnerWindow.m_manager.AddTask(serviceCmdRemove);
         }
 
@@ -786,31 +796,31 @@ namespace System4000.ItemConfig.UserControls
             EventHandler addCallback = (s, e) =>
             {
                 var sci = s as ServiceCommandInvoker;
-                if (sci != null && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success)
+                if (sci != null && sci.LastError == SOLRETEC_MasterOperationResult.Success)
                 {
                     AddEthr3ReportLine("Added to groups: " + string.Join(", ", addedGroups), true);
                 }
                 else
                 {
-                    AddEthr3ReportLine(string.Format("Device did not accept adding the groups: {0}", sci?.DispatchResults), false);
+                    AddEthr3ReportLine(string.Format("Device did not accept adding the groups: {0}", sci?.LastError), false);
                     actionSuccessful = false;
                 }
                 finish();
             };
 
-            const e_SCMD ADD_NFC_GROUPS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_ADD_NFC_TAG;
-            const e_SCMD REMOVE_NFC_GROUPS_EVENT = e_SCMD.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
+            const ServiceCommand ADD_NFC_GROUPS_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_ADD_NFC_TAG;
+            const ServiceCommand REMOVE_NFC_GROUPS_EVENT = ServiceCommand.SOLRETEC_EVENT_RF_NFC_REMOVE_NFC_TAG;
 
             EventHandler removeCallback = (s, e) =>
             {
                 var sci = s as ServiceCommandInvoker;
-                if (sci != null && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success)
+                if (sci != null && sci.LastError == SOLRETEC_MasterOperationResult.Success)
                 {
                     AddEthr3ReportLine("Removed from groups: " + string.Join(", ", removedGroups), true);
                 }
                 else
                 {
-                    AddEthr3ReportLine(string.Format("Device did not accept removing the groups: {0}", sci?.DispatchResults), false);
+                    AddEthr3ReportLine(string.Format("Device did not accept removing the groups: {0}", sci?.LastError), false);
                     actionSuccessful = false;
                 }
 
@@ -822,7 +832,7 @@ namespace System4000.ItemConfig.UserControls
                     byte[] addBuffer = new byte[8];
                     Array.Copy(BitConverter.GetBytes(addedFlags), 0, addBuffer, 0, 4);
                     Array.Copy(serialBytes, 0, addBuffer, 4, 4);
-                    var addCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, addCallback, "NFC Add Tag Groups", ADD_NFC_GROUPS_EVENT, addBuffer, false);
+                    var addCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, addCallback, "NFC Add Tag Groups", ADD_NFC_GROUPS_EVENT, addBuffer, false);
                     OwnerWindow.m_manager.AddTask(addCmd);
                 }
                 else
@@ -837,7 +847,7 @@ namespace System4000.ItemConfig.UserControls
                 byte[] removeBuffer = new byte[8];
                 Array.Copy(BitConverter.GetBytes(removedFlags), 0, removeBuffer, 0, 4);
                 Array.Copy(serialBytes, 0, removeBuffer, 4, 4);
-                var removeCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, removeCallback, "NFC Remove Tag Groups", REMOVE_NFC_GROUPS_EVENT, removeBuffer, false);
+                var removeCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, removeCallback, "NFC Remove Tag Groups", REMOVE_NFC_GROUPS_EVENT, removeBuffer, false);
                 OwnerWindow.m_manager.AddTask(removeCmd);
             }
             else if (addedFlags > 0)
@@ -845,7 +855,7 @@ namespace System4000.ItemConfig.UserControls
                 byte[] addBuffer = new byte[8];
                 Array.Copy(BitConverter.GetBytes(addedFlags), 0, addBuffer, 0, 4);
                 Array.Copy(serialBytes, 0, addBuffer, 4, 4);
-                var addCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.StuId, addCallback, "NFC Add Tag Groups", ADD_NFC_GROUPS_EVENT, addBuffer, false);
+                var addCmd = new ServiceCommandInvoker(OwnerWindow.MasterGVI.DevAdr, addCallback, "NFC Add Tag Groups", ADD_NFC_GROUPS_EVENT, addBuffer, false);
                 OwnerWindow.m_manager.AddTask(addCmd);
             }
         }
