@@ -16,14 +16,14 @@ namespace System4000 {
     public partial class ConfigurationWindow : System.Windows.Window, System.ComponentModel.INotifyPropertyChanged, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector {
 
         private void AddWELVIRELLegend_Command_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e) {
-            System.Collections.ObjectModel.ObservableCollection<SYLELIA.System4000.TKDIMTLegend> itemsSource = m_globalViewItem.kdf.LegendData;
+            System.Collections.ObjectModel.ObservableCollection<SYLELIA.System4000.TKDIMTLegend> itemsSource = m_globalViewItem.KDFContent.TKDIMTLegendList;
             System.Collections.Generic.IEnumerable<int> lefOperands = from it in itemsSource
-                                                                      select GetLegendId(it);
+                                                                      select DelegateCache.Instance.GetLegendId(it);
             // Picks the lowest legend id from 0 to 31 that no legend uses yet. If all 32 are
             // taken, First throws InvalidOperationException. Duplicate ids in the list do no harm
             // because Except removes them.
             int stBiSt = System.Linq.Enumerable.First(System.Linq.Enumerable.Except(Enumerable.Range(0, 32), lefOperands));
-            System.Collections.ObjectModel.ObservableCollection<SYLELIA.System4000.TKDIMTLegend> itemsSource1 = m_globalViewItem.kdf.LegendData;
+            System.Collections.ObjectModel.ObservableCollection<SYLELIA.System4000.TKDIMTLegend> itemsSource1 = m_globalViewItem.KDFContent.TKDIMTLegendList;
             SYLELIA.System4000.TKDIMTLegend newItem = new SYLELIA.System4000.TKDIMTLegend();
             newItem.szLegendId = stBiSt.ToString();
    // The count is read before the new item is added, so the suffix is the number of legends that
@@ -49,17 +49,17 @@ namespace System4000 {
 
             // Both input views wrap the same InputDatas collection, but each has its own filter.
             // Editing InputDatas updates both grids.
-            WelvirelInputView = new ListCollectionView(m_globalViewItem.kdf.InputDatas) { Filter = HasInterruptType };
+            WelvirelInputView = new ListCollectionView(m_globalViewItem.KDFContent.TKDIMTInterruptList) { Filter = DelegateCache.Instance.HasInterruptType };
             DeviceTwentiethDataGrid.ItemsSource = WelvirelInputView;
-            WelvirelInputKindView = new ListCollectionView(m_globalViewItem.kdf.InputDatas) { Filter = GetInterruptKind };
+            WelvirelInputKindView = new ListCollectionView(m_globalViewItem.KDFContent.TKDIMTInterruptList) { Filter = DelegateCache.Instance.GetInterruptKind };
             DeviceTwentyFirstDataGrid.ItemsSource = WelvirelInputKindView;
-            WelvirelAliasView = new ListCollectionView(m_globalViewItem.kdf.AliasData) { Filter = HasFuncAliasType };
-            WelvirelAliasKindView = new ListCollectionView(m_globalViewItem.kdf.AliasData) { Filter = GetFuncAliasKind };
+            WelvirelAliasView = new ListCollectionView(m_globalViewItem.KDFContent.TKDIMTFuncAliasList) { Filter = DelegateCache.Instance.HasFuncAliasType };
+            WelvirelAliasKindView = new ListCollectionView(m_globalViewItem.KDFContent.TKDIMTFuncAliasList) { Filter = DelegateCache.Instance.GetFuncAliasKind };
 
             // The template column is shown only for PLC objects.
             DeviceTemplateColumn.Visibility = (m_globalViewItem.eObjectType == SYLELIA.System4000.eObjectType.PLC) ? Visibility.Visible : Visibility.Collapsed;
             CollectionViewSource collectionViewSourceWELVIREL = new CollectionViewSource();
-            collectionViewSourceWELVIREL.Source = m_globalViewItem.kdf.LegendData;
+            collectionViewSourceWELVIREL.Source = m_globalViewItem.KDFContent.TKDIMTLegendList;
             WelvirelLegendView = collectionViewSourceWELVIREL.View;
             WelvirelLegendView.Filter = LegendFilter;
         }
@@ -75,8 +75,8 @@ namespace System4000 {
             {
                 // ToList takes a snapshot, so the Move calls below do not disturb this loop.
                 // Orderby is stable, so entries with equal keys keep their current relative order.
-                List<SYLELIA.System4000.TKDIMTIn> orderedList = (from _dgLine in _globalViewItem.kdf.welvirelItemsIn
-                                  orderby _dgLine.deviceType, _dgLine.iDeviceIndex, _dgLine.iDB, _dgLine.stBiSt,
+                List<SYLELIA.System4000.TKDIMTIn> orderedList = (from _dgLine in _globalViewItem.KDFContent.TKDIMTInList
+                                  orderby _dgLine.devicetype, _dgLine.iDeviceIndex, _dgLine.iDB, _dgLine.stBiSt,
                                   _dgLine.eType
 
                                   select _dgLine).ToList();
@@ -86,7 +86,7 @@ namespace System4000 {
                     
                     // IndexOf matches the first equal entry, so the same instance listed twice
                     // would resolve to its first position.
-                    int ndx = _globalViewItem.kdf.welvirelItemsIn.IndexOf(_dgLine);
+                    int ndx = _globalViewItem.KDFContent.TKDIMTInList.IndexOf(_dgLine);
                     int newNdx = orderedList.IndexOf(_dgLine);
                     if (ndx != newNdx)
                     {
@@ -103,7 +103,7 @@ namespace System4000 {
                             direction = -1;
                             QUAVIDEXConfigurationWindow.ChangeQUAVIDEXMapping(_globalViewItem.quavidex, newNdx, direction, SYLELIA.System4000.eObjectType.QUAVIDEX, ndx);
                         }
-                        _globalViewItem.kdf.welvirelItemsIn.Move(ndx, newNdx);
+                        _globalViewItem.KDFContent.TKDIMTInList.Move(ndx, newNdx);
                     }
                 }
             }

@@ -126,6 +126,51 @@ namespace System4000
             return (dataSet.m_DataSet == 0) ? false : !dataSet.m_Nfc;
         }
 
+        #region WELVIREL views
+
+        public ICollectionView WelvirelInputView
+        {
+            get { return FirstListView; }
+            set { FirstListView = value; }
+        }
+
+        public ICollectionView WelvirelInputKindView
+        {
+            get { return SecondListView; }
+            set { SecondListView = value; }
+        }
+
+        public ICollectionView WelvirelAliasView
+        {
+            get { return ThirdListView; }
+            set { ThirdListView = value; }
+        }
+
+        public ICollectionView WelvirelAliasKindView
+        {
+            get { return FourthListView; }
+            set { FourthListView = value; }
+        }
+
+        public ICollectionView WelvirelLegendView
+        {
+            get { return FifthListView; }
+            set { FifthListView = value; }
+        }
+
+        /// <summary>
+        /// The rows selected in the WELVIREL input, output, legend and alias grids.
+        /// </summary>
+        public ObservableCollection<object> SelectedInputs { get; set; }
+
+        public ObservableCollection<object> SelectedOutputs { get; set; }
+
+        public ObservableCollection<object> SelectedLegends { get; set; }
+
+        public ObservableCollection<object> SelectedAliases { get; set; }
+
+        #endregion
+
         public ObservableCollection<MessageFilterAdapter> MessageFilterList
         {
             get { return MessageFilterAdapters; }

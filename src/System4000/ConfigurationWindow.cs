@@ -214,6 +214,7 @@ namespace System4000 {
             RefreshLogoList();
             RefreshGrafikList();
             RegisterCommandBindings2();
+            Init_WELVIREL();
             // First() throws if S has no element. The two checkboxes mirror options 47 and 48 of
             // the first S entry only.
             DeviceFortySeventhOptionCheckBox.IsChecked = CurrentItem.TKDSAllgemein.S.First().Option47;
