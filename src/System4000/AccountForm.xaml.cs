@@ -23,7 +23,7 @@ namespace System4000
 					break;
 
 				case HerstellerSettingType.UPDATE_VALUES:
-					byte[] data = Project.Settings.QuavidexAllgemeinList.First().Data;
+					byte[] data = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data;
 					// IsChecked is a nullable bool; an indeterminate (null) state counts as
 					// unchecked and writes ID_STANDARD.
 					data[QuavidexAllgemeinListEintrag.Hersteller] = (QuadanorEnabledBox.IsChecked == true) && (QuadanorEnabledBox.IsChecked is true)
@@ -32,7 +32,7 @@ namespace System4000
 					break;
 
 				case HerstellerSettingType.INIT_QUADANOR:
-					QuadanorEnabledBox.IsChecked = Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] == QuavidexAllgemeinListEintrag.ID_TALNODOR;
+					QuadanorEnabledBox.IsChecked = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] == QuavidexAllgemeinListEintrag.ID_TALNODOR;
 					break;
 			}
 		}
@@ -47,18 +47,18 @@ namespace System4000
 					break;
 
 				case HerstellerSettingType.UPDATE_VALUES:
-					byte[] data = Project.Settings.QuavidexAllgemeinList.First().Data;
+					byte[] data = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data;
 					// Only the Alt bit changes here; the other bits of the manufacturer byte keep
 					// their current value.
 					data[QuavidexAllgemeinListEintrag.Hersteller] = (AltCheckBox.IsChecked == true) && (AltCheckBox.IsChecked is true)
-																	? NokiaLaby.SetBit(Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Alt)
-																	: NokiaLaby.ClearBit(Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Alt);
+																	? NokiaLaby.SetBit(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Alt)
+																	: NokiaLaby.ClearBit(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Alt);
 					break;
 
 				case HerstellerSettingType.INIT_QUADANOR:
 					// Reads back the same Alt bit that UPDATE_VALUES writes, so the checkbox
 					// reflects the stored byte.
-					AltCheckBox.IsChecked = NokiaLaby.IsNac(Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Alt);
+					AltCheckBox.IsChecked = NokiaLaby.IsNac(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Alt);
 					break;
 			}
 		}
@@ -101,7 +101,7 @@ namespace System4000
 				case HerstellerSettingType.UPDATE_VALUES:
 					// Byte 0 of the first general-configuration entry holds both the manufacturer
 					// ID and the option bits; the list must be non-empty or First() throws.
-					byte[] data = Project.Settings.QuavidexAllgemeinList.First().Data;
+					byte[] data = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data;
 					// This assignment overwrites the whole manufacturer byte, so it must run
 					// before the bit updates below, which build on the value it leaves.
 					data[QuavidexAllgemeinListEintrag.Hersteller] = (QuadanorEnabledBox.IsChecked == true) && (QuadanorEnabledBox.IsChecked is true)
@@ -111,28 +111,28 @@ namespace System4000
 					// the ID chosen above plus any bit set in the previous step.
 					if ((DeviceThirtiethOptionCheckBox.IsChecked == true) && (DeviceThirtiethOptionCheckBox.IsChecked is true))
 					{
-						Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] = NokiaLaby.SetBit(Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.DeactivateBaseline);
+						GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] = NokiaLaby.SetBit(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.DeactivateBaseline);
 					}
 					else
 					{
-						Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] = NokiaLaby.ClearBit(Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.DeactivateBaseline);
+						GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] = NokiaLaby.ClearBit(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.DeactivateBaseline);
 					}
 					if ((DeviceThirtyFirstOptionCheckBox.IsChecked is true) && (DeviceThirtyFirstOptionCheckBox.IsChecked == true))
 					{
-						Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] = NokiaLaby.SetBit(Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Developmentmode);
+						GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] = NokiaLaby.SetBit(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Developmentmode);
 					}
 					else
 					{
-						Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] = NokiaLaby.ClearBit(Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Developmentmode);
+						GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] = NokiaLaby.ClearBit(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Developmentmode);
 					}
 					break;
 
 				case HerstellerSettingType.INIT_QUADANOR:
 					// QuadanorEnabledBox is only checked when the byte equals ID_TALNODOR exactly, so
 					// any set option bit makes this comparison false.
-					QuadanorEnabledBox.IsChecked = Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] == QuavidexAllgemeinListEintrag.ID_TALNODOR;
-					DeviceThirtiethOptionCheckBox.IsChecked = NokiaLaby.IsNac(Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.DeactivateBaseline);
-					DeviceThirtyFirstOptionCheckBox.IsChecked = NokiaLaby.IsNac(Project.Settings.QuavidexAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Developmentmode);
+					QuadanorEnabledBox.IsChecked = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] == QuavidexAllgemeinListEintrag.ID_TALNODOR;
+					DeviceThirtiethOptionCheckBox.IsChecked = NokiaLaby.IsNac(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.DeactivateBaseline);
+					DeviceThirtyFirstOptionCheckBox.IsChecked = NokiaLaby.IsNac(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Developmentmode);
 					break;
 			}
 		}

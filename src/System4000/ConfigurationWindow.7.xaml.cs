@@ -31,7 +31,7 @@ namespace System4000
                     ValueGrid.Visibility = Visibility.Visible;
                     // The VISIBILITY pass also loads the numeric value, so the control is filled
                     // whenever the panel is shown, not only during INIT_QUADANOR.
-                    ValueNumericUpDown.Value = ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.LogEvacAnzeigeframecounter];
+                    ValueNumericUpDown.Value = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvacAnzeigeframecounter];
                     if (FirstCheckBox.IsChecked == true)
                     {
                         ConditionGrid.Visibility = Visibility.Visible;
@@ -44,33 +44,33 @@ namespace System4000
                 case HerstellerSettingType.UPDATE_VALUES:
                     // Convert.ToByte rounds the control's value and throws an OverflowException
                     // outside 0 to 255, so the control's range must stay within a byte.
-                    ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.LogEvacAnzeigeframecounter] = Convert.ToByte(ValueNumericUpDown.Value);
+                    GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvacAnzeigeframecounter] = Convert.ToByte(ValueNumericUpDown.Value);
                     if (FirstCheckBox.IsChecked == true)
                     {
                         // SetBit and ClearBit return the changed byte rather than changing it in
                         // place, so each result is stored back into the same table slot.
-                        ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.LogEvac] = ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.LogEvac].SetBit(HerstellerDatenBit.LogEvac);
+                        GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvac] = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvac].SetBit(HerstellerDatenBit.LogEvac);
                     }
                     else
                     {
-                        ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.LogEvac] = ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.LogEvac].ClearBit(HerstellerDatenBit.LogEvac);
+                        GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvac] = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvac].ClearBit(HerstellerDatenBit.LogEvac);
                     }
                     // LogEvac and LogEvacInverse are read from their own indexes, so each flag
                     // round-trips independently even if both indexes name the same byte.
                     if (SecondCheckBox.IsChecked == true)
                     {
-                        ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.LogEvacInverse] = ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.LogEvacInverse].SetBit(HerstellerDatenBit.LogEvacInverse);
+                        GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvacInverse] = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvacInverse].SetBit(HerstellerDatenBit.LogEvacInverse);
                     }
                     else
                     {
-                        ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.LogEvacInverse] = ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.LogEvacInverse].ClearBit(HerstellerDatenBit.LogEvacInverse);
+                        GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvacInverse] = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvacInverse].ClearBit(HerstellerDatenBit.LogEvacInverse);
                     }
                     break;
                 case HerstellerSettingType.INIT_QUADANOR:
                     // These reads mirror the writes in UPDATE_VALUES; an index or bit changed in
                     // one place has to change in the other, or a saved option reloads wrong.
-                    FirstCheckBox.IsChecked = ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.LogEvac].IsBitSet(HerstellerDatenBit.LogEvac);
-                    SecondCheckBox.IsChecked = ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.LogEvacInverse].IsBitSet(HerstellerDatenBit.LogEvacInverse);
+                    FirstCheckBox.IsChecked = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvac].IsBitSet(HerstellerDatenBit.LogEvac);
+                    SecondCheckBox.IsChecked = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvacInverse].IsBitSet(HerstellerDatenBit.LogEvacInverse);
                     break;
                 default:
                     break;
@@ -118,15 +118,15 @@ namespace System4000
                     // indeterminate, and the other bits in that byte are kept.
                     if (DeviceTwentySixthOptionCheckBox.IsChecked == true)
                     {
-                        ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.ZusatzOption] = ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.ZusatzOption].SetBit(HerstellerDatenBit.ZusatzOption);
+                        GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.ZusatzOption] = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.ZusatzOption].SetBit(HerstellerDatenBit.ZusatzOption);
                     }
                     else
                     {
-                        ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.ZusatzOption] = ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.ZusatzOption].ClearBit(HerstellerDatenBit.ZusatzOption);
+                        GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.ZusatzOption] = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.ZusatzOption].ClearBit(HerstellerDatenBit.ZusatzOption);
                     }
                     break;
                 case HerstellerSettingType.INIT_QUADANOR:
-                    DeviceTwentySixthOptionCheckBox.IsChecked = ProjektDaten.ProjektInfo.Compilations.QUAVIDEXAllgemein.First().HerstellerDaten[HerstellerDatenIndex.ZusatzOption].IsBitSet(HerstellerDatenBit.ZusatzOption);
+                    DeviceTwentySixthOptionCheckBox.IsChecked = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.ZusatzOption].IsBitSet(HerstellerDatenBit.ZusatzOption);
                     break;
                 default:
                     break;

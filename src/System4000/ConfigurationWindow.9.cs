@@ -104,7 +104,7 @@ namespace System4000
                 // Only element [1] of the bitmap pair is shown. Any failure while decoding the
                 // bytes lands in the catch, which shows the format error and keeps the info text
                 // visible.
-                DeviceImage.Source = TypeConversion.ByteArrayToBitmapSource(LogoFunction.BuildBitmapPair(LogoFunction.BytesToBitmap(_logoData))[1]);
+                DeviceImage.Source = LogoFunction.BitmapToImageSource(LogoFunction.BuildBitmapPair(LogoFunction.BytesToBitmap(_logoData))[1]);
                 DeviceEighthInfoTextAlt.Visibility = Visibility.Hidden;
                 if (Program.UPCConfig.CurrentProject.isProjectLodaded)
                 {
