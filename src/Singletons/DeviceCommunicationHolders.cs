@@ -24,7 +24,7 @@ namespace Singletons
     internal static class NoticeLastRecCastHelper { internal static NoticeLastRec CastToNoticeLastRec(object _value) { return (NoticeLastRec)_value; } }
     internal static class SingletonHolder0597 { internal static string Format(string _format, object _arg0, object _arg1, object _arg2) { return string.Format(_format, _arg0, _arg1, _arg2); } }
     internal static class Mortise { internal static string GetName(Type _enumType, object _value) { return Enum.GetName(_enumType, _value); } }
-    internal static class SharedHolder002 { internal static Type GetTypeFromHandle(RuntimeTypeHandle _handle) { return Type.GetTypeFromHandle(_handle); } }
+    internal static class SharedHolder002 { internal static Type GetTypeFromHandle(RuntimeTypeHandle _handle) { return Type.GetTypeFromHandle(_handle); } internal static Type Invoke(RuntimeTypeHandle _handle) { return GetTypeFromHandle(_handle); } }
     internal static class SetAddressActionTypeHandle { internal static RuntimeTypeHandle GetTypeHandle() { return typeof(e_SET_ADDRESS_ACTION).TypeHandle; } }
     internal static class ExportPool { internal static ScanTopologieInfoWindow Call(DeviceCommunication _deviceCommunication) { return new ScanTopologieInfoWindow(_deviceCommunication); } }
     internal static class SingletonHolder1162 { internal static void Invoke(ScanTopologieInfoWindow _window) { _window.Show(); } }
