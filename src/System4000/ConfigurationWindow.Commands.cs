@@ -277,6 +277,26 @@ namespace System4000
 
         #endregion
 
+        #region WELVIREL legends
+
+        private void DeleteWELVIRELLegend_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = DeviceNineteenthDataGrid.SelectedItems.OfType<TKDIMTLegend>().Any();
+        }
+
+        /// <summary>
+        /// Removes the selected legends from the item's legend table (AddWELVIRELLegend adds them).
+        /// </summary>
+        private void DeleteWELVIRELLegend_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (TKDIMTLegend legend in DeviceNineteenthDataGrid.SelectedItems.OfType<TKDIMTLegend>().ToList())
+            {
+                GlobalItem.KDFContent.TKDIMTLegendList.Remove(legend);
+            }
+        }
+
+        #endregion
+
         #region Notifier mapping
 
         /// <summary>
