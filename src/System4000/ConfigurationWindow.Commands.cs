@@ -277,6 +277,33 @@ namespace System4000
 
         #endregion
 
+        #region GSM
+
+        private void UpdateGsmProperty_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = !UpdateGsmSOLRETECTaskManager.TaskExists(IsGsmUpdateTask);
+        }
+
+        /// <summary>
+        /// Starts polling the GSM device list of the item; each completion reports the GSM error and
+        /// queues the next poll (CommandCompletionContext.OnCommandCompleted).
+        /// </summary>
+        private void UpdateGsmProperty_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            CommandCompletionContext context = new CommandCompletionContext();
+            context.Owner = this;
+            context.CompletedHandler = context.OnCommandCompleted;
+            UpdateGsmSOLRETECTaskManager.AddTask(new ServiceCommandInvoker(SelectedGlobalViewItem.DevAdr, context.CompletedHandler, "GSM Update Devicelist", ServiceCommands.ServiceCommand.GSM_UPDATE_DEVLIST, null, false));
+        }
+
+        private static bool IsGsmUpdateTask(SOLRETECTask task)
+        {
+            ServiceCommandInvoker invoker = task as ServiceCommandInvoker;
+            return invoker != null && invoker.Command == ServiceCommands.ServiceCommand.GSM_UPDATE_DEVLIST;
+        }
+
+        #endregion
+
         #region WELVIREL legends
 
         private void DeleteWELVIRELLegend_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
