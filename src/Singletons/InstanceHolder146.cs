@@ -1,0 +1,12 @@
+namespace Singletons {
+    using SYLELIA.System4000;
+    
+    
+    internal sealed class InstanceHolder146 {
+        
+        /// <summary>
+        /// A legend's id (AddWELVIRELLegend gives it).
+        /// </summary>
+        internal static string Get(TKDIMTLegend legend) { return legend.szLegendId; }
+    }
+}
