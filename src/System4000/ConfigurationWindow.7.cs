@@ -40,12 +40,12 @@ namespace System4000
                 DeviceSixthGroupBox.Visibility = Visibility.Visible;
                 selectedDevice = sios.First();
                 AdapterQUAVIDEXSio sio = new AdapterQUAVIDEXSio(selectedDevice);
-                var parit = sio.µSIO_Parität;
-                // With even or odd parity the speed is forced to 9600 bps through the adapter
-                // before any controls are bound to it.
-                if (parit == SioParitaet.Even || parit == SioParitaet.Odd)
+                var parit = selectedDevice.Com1Paritaet;
+                // With even or odd parity the speed is forced to 9600 bps before any controls are
+                // bound to the interface.
+                if (parit == SioParitaet.SIOPARITY_EVEN || parit == SioParitaet.SIOPARITY_ODD)
                 {
-                    sio.µGeschwindigkeitBps = 9600;
+                    selectedDevice.SioConfig_Baudrate = "9600";
                 }
                 // First() throws if AllQUAVIDEXAllgemein is empty, so at least one entry is required
                 // whenever a serial interface exists.
@@ -112,7 +112,7 @@ namespace System4000
                 // one of them, IndexOf returns -1 and the box shows no selection.
                 var depre = Enum.GetValues(typeof(SioParitaet)).Cast<SioParitaet>().Where(t => !((int)t == 5 || (int)t == 6)).ToList();
                 QuadanorParityBox.ItemsSource = depre;
-                QuadanorParityBox.SelectedIndex = depre.IndexOf(sio.µSIO_Parität);
+                QuadanorParityBox.SelectedIndex = depre.IndexOf(selectedDevice.Com1Paritaet);
             }
             else
             {

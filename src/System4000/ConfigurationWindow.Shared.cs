@@ -171,6 +171,14 @@ namespace System4000
 
         #endregion
 
+        /// <summary>
+        /// The element type of the edited item, which decides the driver panels LoadDevices shows.
+        /// </summary>
+        private GlobalViewItem.ElementType PanelTypeID
+        {
+            get { return GlobalItem.TypeIDExtern; }
+        }
+
         public ObservableCollection<MessageFilterAdapter> MessageFilterList
         {
             get { return MessageFilterAdapters; }
