@@ -189,11 +189,14 @@ namespace System4000
         /// </summary>
         private void ReInitialCTERow_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
+            // status marks the rows as loaded rather than edited, as in InitializeDataSetViews.
+            status = Singletons.IntConstants.Get(123664) != 0;
             m_adapterCTElist.Clear();
             foreach (QUAVIDEXCode code in GlobalItem.KDFContent.QUAVIDEXCodeList)
             {
                 m_adapterCTElist.Add(new AdapterCTE(code, this));
             }
+            status = Singletons.IntConstants.Get(123668) != 0;
             RefreshCteStates();
         }
 
