@@ -138,7 +138,7 @@ namespace System4000
                 System.Windows.MessageBoxResult msgSendConfigResult = System.Windows.MessageBoxResult.None;
                 // German UI gets a graphic-format message, every other language a generic
                 // logo-state message. The result is discarded.
-                _ = (LocalizationClass.CurrentLanguage == LanguageEnum.Deutsch) ? System.Windows.MessageBox.Show("Fehlerhaftes Grafik-Format", "Fehler", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK) : System.Windows.MessageBox.Show("Error Reading Logo State", "Error", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK);
+                _ = (App.ProgLanguage == SYLELIA.System4000.LanguageCodeEnum.LANG_DE) ? System.Windows.MessageBox.Show("Fehlerhaftes Grafik-Format", "Fehler", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK) : System.Windows.MessageBox.Show("Error Reading Logo State", "Error", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK);
                 DeviceEighthInfoTextAlt.Visibility = Visibility.Visible;
             }
         }
