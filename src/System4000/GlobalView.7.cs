@@ -152,8 +152,8 @@ namespace System4000
 
         public void QuadanorAllocationConfig_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
-            UPC.Presentation.HistoryDialogs.HistoryWindow w = new UPC.Presentation.HistoryDialogs.HistoryWindow();
-            // Setting the owner keeps the modal history dialog tied to the window that holds this
+            QuadanorAllocationWindow w = QuadanorAllocationWindow.getInstance();
+            // Setting the owner keeps the modal QUADANOR allocation dialog tied to the window that holds this
             // canvas.
             w.Owner = Window.GetWindow(this);
 
