@@ -4,7 +4,7 @@ using System.Windows;
 namespace System4000
 {
     /// <summary>
-    /// The event filter records of the devices on the global view that have an FBF connected:
+    /// The FBF filter records of the devices on the global view that have an FBF connected:
     /// the records of the chosen device's configuration (KDF) are edited in place.
     /// </summary>
     public partial class FilterWindow : Window
