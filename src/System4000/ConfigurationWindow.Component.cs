@@ -1,9 +1,7 @@
-using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using System.Windows;
 using System.Windows.Markup;
 
 namespace System4000
@@ -19,23 +17,8 @@ namespace System4000
 		}
 
 		/// <summary>
-		/// Loads ConfigurationWindow.xaml once; IsLayoutLocked is the loaded flag that Connect also sets.
-		/// </summary>
-		[DebuggerNonUserCode]
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		public void InitializeComponent()
-		{
-			if (IsLayoutLocked)
-			{
-				return;
-			}
-			IsLayoutLocked = true;
-			Uri resourceLocater = new Uri("/Prog4000;component/system4000/configurationwindow.xaml", UriKind.Relative);
-			Application.LoadComponent(this, resourceLocater);
-		}
-
-		/// <summary>
-		/// Event setters inside styles and templates of ConfigurationWindow.xaml; the markup has none.
+		/// Event setters inside styles and templates of ConfigurationWindow.xaml; the markup has none, so the
+		/// markup compiler writes no IStyleConnector part for the pieces that declare the interface.
 		/// </summary>
 		[DebuggerNonUserCode]
 		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
