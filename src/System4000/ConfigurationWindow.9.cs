@@ -203,6 +203,7 @@ namespace System4000
             // Resources.Add throws if the key already exists, so this must run only once per
             // window.
             this.Resources.Add("MyModbusDeviceType_EmumDisplayer", MyModbusDeviceType_EmumDisplayer);
+            InitializeComponent();
         }
 
         private void RegisterCommandBindings2()

@@ -2,6 +2,7 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
+using System.Windows.Controls;
 using System.Windows.Markup;
 
 namespace System4000
@@ -15,6 +16,17 @@ namespace System4000
 		{
 			PropertyChangedHandler?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 		}
+
+		// Names some pieces use for elements of ConfigurationWindow.xaml that carry other names there.
+		private ComboBox cobHerstellerQUADANOR => DeviceNinthComboBox;
+
+		private Button btNotifierMappingMDBFile => TenthButton;
+
+		private Button btNotifierMappingXMLFile => TwelfthButton;
+
+		private DataGrid dgINTIn => DeviceEighteenthDataGrid;
+
+		private ListBox ListBox_CheckResult => ThirteenthOptionListBoxAlt;
 
 		/// <summary>
 		/// Event setters inside styles and templates of ConfigurationWindow.xaml; the markup has none, so the
