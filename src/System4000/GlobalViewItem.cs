@@ -14,7 +14,7 @@ namespace System4000
 	using System.Windows.Media;
 
 	[Serializable]
-	[TemplatePart(Name = "Drag", Type = typeof(Drag))]
+	[TemplatePart(Name = "Drag", Type = typeof(ResizeThumb))]
 	[TemplatePart(Name = "Resize", Type = typeof(Control))]
 	[TemplatePart(Name = "Content", Type = typeof(ContentPresenter))]
 	[TemplatePart(Name = "LinkerDecorator", Type = typeof(Control))]
