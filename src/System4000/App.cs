@@ -329,6 +329,8 @@ namespace System4000
 
             Languages.SetLanguageCode(
                 Languages.GetISOLanguageCode(languageGlobalization.ToString()));
+            // The enum display texts follow the language just set.
+            SYLELIA.System4000.DataClasses_Help.InitialGetResString();
 
             // create log message
             Logging.Log.getInstance().UpdateLog(
