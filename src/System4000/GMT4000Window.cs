@@ -80,15 +80,15 @@ namespace System4000
             // Two ways to fill the list. If the view holds any CBT, ABT or FBF element, several
             // addresses may be offered. Otherwise at most one CBT or GMT address is offered.
             if (globalViewItemList.Any(p => p.TypeIDExtern == GlobalViewItem.ElementType.CBT
-                || p.TypeIDExtern == GlobalViewItem.ElementType.ABT
-                || p.TypeIDExtern == GlobalViewItem.ElementType.FBF))
+                || p.TypeIDExtern == GlobalViewItem.ElementType.ABT4000
+                || p.TypeIDExtern == GlobalViewItem.ElementType.FBF4000))
             {
                 // GMT and KeyDepot elements count here only outside ABT mode. They count toward
                 // the slot limit only when at least one CBT, ABT or FBF element exists.
                 IEnumerable<GlobalViewItem> globalViewItemCBTEnumberable = globalViewItemList.Where(p => p.TypeIDExtern == GlobalViewItem.ElementType.CBT
-                    || p.TypeIDExtern == GlobalViewItem.ElementType.ABT
-                    || p.TypeIDExtern == GlobalViewItem.ElementType.FBF
-                    || (!MainWindow.IsAbtMode && p.TypeIDExtern == GlobalViewItem.ElementType.GMT)
+                    || p.TypeIDExtern == GlobalViewItem.ElementType.ABT4000
+                    || p.TypeIDExtern == GlobalViewItem.ElementType.FBF4000
+                    || (!MainWindow.IsAbtMode && p.TypeIDExtern == GlobalViewItem.ElementType.GMT4000)
                     || (!MainWindow.IsAbtMode && p.TypeIDExtern == GlobalViewItem.ElementType.KeyDepot));
                 // This query is deferred, so Count, foreach and First each re-run it against the
                 // live GlobalViewItems. The collection must not change while this method runs.
@@ -119,7 +119,7 @@ namespace System4000
             else
             {
                 IEnumerable<GlobalViewItem> globalViewItemCBTEnumberable = globalViewItemList.Where(p => p.TypeIDExtern == GlobalViewItem.ElementType.CBT
-                    || (p.TypeIDExtern == GlobalViewItem.ElementType.GMT && !MainWindow.IsAbtMode));
+                    || (p.TypeIDExtern == GlobalViewItem.ElementType.GMT4000 && !MainWindow.IsAbtMode));
                 // If nothing matches, AdresseList and Adresse stay untouched.
                 if (globalViewItemCBTEnumberable.Any())
                 {

@@ -8,7 +8,7 @@ namespace System4000
         /// <summary>
         /// Tells whether loaded data arrives by pasting or by opening.
         /// </summary>
-        public enum DeserializeTyp_Enum { PASTE, OPEN }
+        public enum DeserializeTyp_Enum { PASTE, OPEN, View, None }
         #endregion PublicVariables
 
         #region GUNDMember

@@ -103,7 +103,7 @@ namespace System4000
                 // Detectors and inputs take their address from the installation device tag. A
                 // missing or different tag gives address 0. Every other type converts the stored
                 // devAdr field.
-                if (((this.TypeIDExtern == GlobalViewItem.ElementType.Detektor) || (this.TypeIDExtern == GlobalViewItem.ElementType.Eingang)))
+                if (((this.TypeIDExtern == GlobalViewItem.ElementType.MELDER) || (this.TypeIDExtern == GlobalViewItem.ElementType.Eingang)))
                 {
                     if (this.Tag == null || !(this.Tag.GetType() == typeof(SOLRETEC.SOLRETEC_Element_InstallationDevice)))
                     {

@@ -14,7 +14,7 @@ namespace System4000
 	using System.Windows.Media;
 
 	[Serializable]
-	[TemplatePart(Name = "Drag", Type = typeof(Drag))]
+	[TemplatePart(Name = "Drag", Type = typeof(ResizeThumb))]
 	[TemplatePart(Name = "Resize", Type = typeof(Control))]
 	[TemplatePart(Name = "Content", Type = typeof(ContentPresenter))]
 	[TemplatePart(Name = "LinkerDecorator", Type = typeof(Control))]
@@ -204,7 +204,7 @@ namespace System4000
 				   elementType == ElementType.ExtProtTransducerBMK || elementType == ElementType.ExtProtProtocolAdapter_ESPA ||
 				   elementType == ElementType.ExtProtProcessInterface || elementType == ElementType.ExtProtModbusRTU ||
 				   elementType == ElementType.ExtProtProtocolAdapter_MODBUS || elementType == ElementType.ExtProtProtocolAdapter_Siemens_S7 ||
-				   elementType == ElementType.IMTPROCInterface;
+				   elementType == ElementType.IMTPROC_INTERFACE;
 		}
 
 		#endregion

@@ -29,7 +29,7 @@ namespace System4000
         /// <summary>
         /// NONE is 0, so a default-initialised LinkErrors value means no error.
         /// </summary>
-        public enum LinkErrors { NONE = 0, SHORT_CIRCUIT_UB, OPEN_CIRCUIT_UB, OPEN_SHORT_CIRCUIT_SIO, UNKNOWN }
+        public enum LinkErrors { NONE = 0, SHORT_CIRCUIT_UB, OPEN_CIRCUIT_UB, OPEN_SHORT_CIRCUIT_SIO, UNKNOWN, e_Error_Ring }
 
         private List<LinkErrors> linkErrors = new List<LinkErrors>();
 

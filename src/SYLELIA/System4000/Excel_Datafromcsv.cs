@@ -1179,6 +1179,23 @@ namespace SYLELIA.System4000
         Device_2000 = 25,
         [DisplayStringAttribute("Output_Devices")]
         Output_Devices = 26,
+        
+        // Used by the code but lost from this list: their values follow the ones above.
+        DT_COMPONENT,
+        DT_INT_IN,
+        DT_INT_COMPLEX,
+        DT_INT_OUT,
+        DT_WELVIREL_PROC,
+        DT_WELVIREL_PROCDEF,
+        DT_LED,
+        DT_ASCII,
+        DT_TASTEN,
+        DT_MVBWIND,
+        DT_CPU,
+        DT_WELVIREL_HW_CONF_PROC,
+        DT_WELVIREL_HW_CONF_IO_L,
+        DT_WELVIREL_HW_CONF_IO_S,
+        IC20,
     }
     
     /// <summary>

@@ -15,7 +15,9 @@ namespace System4000.View
 			ROOT = 0, 
 			Separator = 1,
 			Welvirel = 2,
-			PROC = 3
+			PROC = 3,
+			BusView,
+			deviceView
 		}
 
 		public ViewTyp ViewElementTyp;
