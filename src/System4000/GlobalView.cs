@@ -405,6 +405,7 @@ namespace System4000
         #region Konstruktor
         public GlobalView()
         {
+            InitializeComponent();
             instance = this;
             globalViewHelpClass = GlobalViewHelpClass.GetInstance();
             m_ViewHelper = new View.ViewHelper();
@@ -456,6 +457,8 @@ namespace System4000
             // Work that needs the visual tree is deferred to Loaded, because the canvas has no
             // parent or size during construction.
             this.Loaded += new RoutedEventHandler(GlobalView_Loaded);
+
+            BindCommands();
         }
         #endregion
     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
+using System.Windows.Input;
 using System.Windows.Controls;
 using SYLELIA.System4000;
 
@@ -29,6 +30,21 @@ namespace System4000
             if (args.Length > 1)
                 openFile = args[1];
             Loaded += MainWindow_Loaded;
+
+            var table = new (ICommand, ExecutedRoutedEventHandler, CanExecuteRoutedEventHandler)[]
+            {
+                (PrintDetailView, PrintDetailView_Executed, null),
+                (StartStopReport, StartStopReport_Executed, null),
+                (StartSaveReport, StartSaveReport_Executed, null),
+                (BreakSaveReport, BreakSaveReport_Executed, BreakSaveReport_Enabled),
+                (StopSaveReport, StopSaveReport_Executed, null),
+                (ClearReport, ClearReport_Executed, ClearReport_Enabled),
+                (MarkAllReport, MarkAllReport_Executed, MarkAllReport_Enabled),
+                (CopyReport, CopyReport_Executed, CopyReport_Enabled),
+                (CalculateCableValues, CalculateCableValues_Executed, CalculateCableValues_Enabled),
+            };
+            foreach (var (command, executed, canExecute) in table)
+                CommandBindings.Add(new CommandBinding(command, executed, canExecute));
         }
 
         public static MainWindow GetMainWindow()
