@@ -52,11 +52,11 @@ namespace System4000 {
             GlobalViewEdit.CreateParentHash();
 
             //set linker
-            foreach (GlobalViewItem copiedElement in selects.Cast<GlobalViewItem>().Where( x => x.ElementIDOriginGroup != Guid.Empty )) {
-                copiedElement.ElementIDOriginGroup = idtable[copiedElement.ElementIDOriginGroup];
+            foreach (GlobalViewItem copiedElement in selects.Cast<GlobalViewItem>().Where( x => x.GroupID != Guid.Empty )) {
+                copiedElement.GroupID = idtable[copiedElement.GroupID];
             }
 
-            foreach (GlobalViewItem copiedElement in selects.Cast<GlobalViewItem>().Where( x => x.ElementIDOriginGroup != Guid.Empty )) {
+            foreach (GlobalViewItem copiedElement in selects.Cast<GlobalViewItem>().Where( x => x.GroupID != Guid.Empty )) {
                 GlobalViewEdit.SetParent( copiedElement );
             }
             
@@ -130,6 +130,27 @@ namespace System4000 {
             GlobalView.GroupGlobalViewItems(selectedElements, _globalView);
         }
 
+        /// <summary>
+        /// Puts the items into a new group item that covers them: each item takes the group's ID as
+        /// its GroupID, and Ungroup takes the group away again.
+        /// </summary>
+        public static void GroupGlobalViewItems( List<GlobalViewItem> _groupElements, GlobalView _globalView ) {
+            double left = _groupElements.Min(item => Canvas.GetLeft(item));
+            double top = _groupElements.Min(item => Canvas.GetTop(item));
+            GlobalViewItem group = new GlobalViewItem();
+            group.TypeIDIntern = GlobalViewItem.ElementGroupType.GroupElement;
+            group.IsGroup = true;
+            group.Width = _groupElements.Max(item => Canvas.GetLeft(item) + item.ActualWidth) - left;
+            group.Height = _groupElements.Max(item => Canvas.GetTop(item) + item.ActualHeight) - top;
+            Canvas.SetLeft(group, left);
+            Canvas.SetTop(group, top);
+            foreach (GlobalViewItem item in _groupElements) {
+                item.GroupID = group.ID;
+                item.GroupElementTyp = GlobalViewItem.ElementGroupType.Child;
+            }
+            _globalView.Children.Add(group);
+        }
+
         private void Group_Enabled( object sender, CanExecuteRoutedEventArgs e ) {
             int selectedElements =
                 this.Children
@@ -145,15 +166,15 @@ namespace System4000 {
             GlobalViewItem[] gl =
                         this.Children
                             .OfType<GlobalViewItem>()
-                            .Where(Item => (Item.Visibility == Visibility.Visible)).ToArray();
+                            .Where(Item => (Item.Visibility == Visibility.Visible) && Item.IsGroup).ToArray();
             foreach (var iControl in gl) {
                 foreach (GlobalViewItem iControlEl in
                         this.Children
                             .OfType<GlobalViewItem>()
                             .Where(Item => (Item.Visibility == Visibility.Visible))) {
                     // Children that point at this item lose their group link before it is removed.
-                    if (iControlEl.ElementIDOriginGroup == iControl.ID) {
-                        iControlEl.ElementIDOriginGroup = Guid.Empty;
+                    if (iControlEl.GroupID == iControl.ID) {
+                        iControlEl.GroupID = Guid.Empty;
                         iControlEl.GroupElementTyp = iControlEl.GroupElementTyp == GlobalViewItem.ElementGroupType.Child ? GlobalViewItem.ElementGroupType.None : GlobalViewItem.ElementGroupType.None;
                     }
                 }

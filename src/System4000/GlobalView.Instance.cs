@@ -28,6 +28,14 @@ namespace System4000
         }
 
         /// <summary>
+        /// A device was found connected or lost: the commands ask again whether they can run.
+        /// </summary>
+        private void GlobalViewHelpClass_CheckIfDeviceConnectEvent(object sender, System.EventArgs e)
+        {
+            System.Windows.Input.CommandManager.InvalidateRequerySuggested();
+        }
+
+        /// <summary>
         /// The window that holds the global view; dialogs opened from it take it as owner.
         /// </summary>
         public Window ParentWindow()

@@ -167,6 +167,11 @@ namespace System4000
             }
         }
 
+        /// <summary>
+        /// Raised when the program has checked whether PC and device are connected.
+        /// </summary>
+        public static event EventHandler CheckIfDeviceConnectEvent;
+
         #region GenerateQUAVIDEX
 
         /// <summary>

@@ -557,5 +557,31 @@ namespace System4000
             /// </summary>
             internal bool MatchesInExternal(Controls.ConnectEntry entry) => Enumerable.First<object>(Singletons.ServiceHolder012.Invoke(entry)) == (object)Singletons.SingletonHolder0096.Invoke(propertyArgs._mWelvirelInExt);
         }
+
+        /// <summary>
+        /// Role of the item in a group: Child while it belongs to a group item.
+        /// </summary>
+        public ElementGroupType GroupElementTyp { get; set; }
+
+        /// <summary>
+        /// Product family of the item; the PDF report is made for the families listed in e_BPT.
+        /// </summary>
+        public e_BPT e_BPT { get; set; }
+    }
+
+    public enum e_BPT
+    {
+        KRYPTON,
+        KRYPTON_PRODELEM_MAIN,
+        KRYPTON_PRODELEM,
+        KRYPTON_USER_SPEC,
+        NEON,
+        NEON_PRODELEM_MAIN,
+        NEON_PRODELEM,
+        NEON_USER_SPEC,
+        XENON,
+        XENON_PRODELEM_MAIN,
+        XENON_PRODELEM,
+        XENON_USER_SPEC
     }
 }
