@@ -14,7 +14,7 @@ namespace System4000 {
 
         //copy paste
         private void Paste_Executed( object sender, ExecutedRoutedEventArgs e ) {
-            XElement data = this.ReadClipboardXaml();		//read clipboard
+            XElement data = ReadClipboardXaml();		//read clipboard
             // Nothing readable on the clipboard makes paste a no-op.
             if (data == default(XElement)) {
                 return;

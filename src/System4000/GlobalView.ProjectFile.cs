@@ -1,0 +1,67 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Controls;
+using System.Xml.Linq;
+
+namespace System4000
+{
+    public partial class GlobalView
+    {
+        /// <summary>
+        /// One item of a project file: its ID, types, serial number, group and its place and size
+        /// on the canvas.
+        /// </summary>
+        private static XElement ItemToXml(GlobalViewItem _item)
+        {
+            return new XElement("GlobalViewItem",
+                new XAttribute("ID", _item.ID),
+                new XAttribute("TypeIDExtern", _item.TypeIDExtern),
+                new XAttribute("TypeIDIntern", _item.TypeIDIntern),
+                new XAttribute("SerialNumber", _item.SerialNumber ?? string.Empty),
+                new XAttribute("GroupID", _item.GroupID),
+                new XAttribute("IsGroup", _item.IsGroup),
+                new XAttribute("X", Canvas.GetLeft(_item).ToString(CultureInfo.InvariantCulture)),
+                new XAttribute("Y", Canvas.GetTop(_item).ToString(CultureInfo.InvariantCulture)),
+                new XAttribute("Width", _item.Width.ToString(CultureInfo.InvariantCulture)),
+                new XAttribute("Height", _item.Height.ToString(CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>
+        /// Reads a project file as TryExportView writes it (SaveCanvas with GlobalViewItems, Links
+        /// and Info) and puts its items on the view in place of the present ones.
+        /// </summary>
+        private static bool LoadFromFile(GlobalView _globalView, string _fileName)
+        {
+            XElement saveCanvas = XDocument.Load(_fileName).Root;
+            XElement items = saveCanvas?.Element("GlobalViewItems");
+            if (items == null)
+                return false;
+
+            _globalView.m_LoadingProject = true;
+            try
+            {
+                GlobalViewHelpClass.ClearQuavidexObjects(_globalView.Children);
+                foreach (XElement x in items.Elements("GlobalViewItem"))
+                {
+                    GlobalViewItem item = new GlobalViewItem(Guid.Parse(x.Attribute("ID").Value));
+                    item.TypeIDExtern = (GlobalViewItem.ElementType)Enum.Parse(typeof(GlobalViewItem.ElementType), x.Attribute("TypeIDExtern").Value);
+                    item.TypeIDIntern = (GlobalViewItem.ElementGroupType)Enum.Parse(typeof(GlobalViewItem.ElementGroupType), x.Attribute("TypeIDIntern").Value);
+                    item.SerialNumber = x.Attribute("SerialNumber").Value;
+                    item.GroupID = Guid.Parse(x.Attribute("GroupID").Value);
+                    item.IsGroup = bool.Parse(x.Attribute("IsGroup").Value);
+                    item.Width = double.Parse(x.Attribute("Width").Value, CultureInfo.InvariantCulture);
+                    item.Height = double.Parse(x.Attribute("Height").Value, CultureInfo.InvariantCulture);
+                    Canvas.SetLeft(item, double.Parse(x.Attribute("X").Value, CultureInfo.InvariantCulture));
+                    Canvas.SetTop(item, double.Parse(x.Attribute("Y").Value, CultureInfo.InvariantCulture));
+                    _globalView.Children.Add(item);
+                }
+            }
+            finally
+            {
+                _globalView.m_LoadingProject = false;
+            }
+            return true;
+        }
+    }
+}
