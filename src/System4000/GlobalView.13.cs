@@ -258,7 +258,7 @@ namespace System4000
 		{
 			// The selection is taken once before the mode check, but the IDE branch reads it
 			// again.
-			List<GlobalViewItem> selectedProducts = this.SubItemsSelectedGet(true);
+			List<GlobalViewItem> selectedProducts = GetSelectedItems(this, true);
 
 			if ((U.IsInIDEMode == false))
 			{
@@ -299,7 +299,7 @@ namespace System4000
 			{
 				// In IDE mode the command needs more than one selected item and is checked only on
 				// the application's dispatcher thread.
-				if (this.SubItemsSelectedGet(true).Count() > 1)
+				if (GetSelectedItems(this, true).Count() > 1)
 				{
 					e.CanExecute = true;
 				}

@@ -567,6 +567,13 @@ namespace System4000
         /// Product family of the item; the PDF report is made for the families listed in e_BPT.
         /// </summary>
         public e_BPT e_BPT { get; set; }
+
+        public bool IsElementType_WELVIREL4000 => TypeIDExtern == ElementType.WELVIREL4000;
+
+        /// <summary>
+        /// The outside protocol the item speaks (one of the WELVIREL4000_* element types).
+        /// </summary>
+        public ElementType ExternalProtocol { get; set; }
     }
 
     public enum e_BPT
