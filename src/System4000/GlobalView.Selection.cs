@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
@@ -47,6 +48,14 @@ namespace System4000
         /// With it set, a selection of links only cannot be deleted.
         /// </summary>
         public bool RestrictToItems { get; set; }
+
+        /// <summary>
+        /// The items on the view, in a new collection on each read.
+        /// </summary>
+        public ObservableCollection<GlobalViewItem> GlobalViewItems
+        {
+            get { return new ObservableCollection<GlobalViewItem>(Children.OfType<GlobalViewItem>()); }
+        }
 
         /// <summary>
         /// The items on the view; with _onlyVisible only those shown.

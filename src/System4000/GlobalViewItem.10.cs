@@ -571,6 +571,14 @@ namespace System4000
         public bool IsElementType_WELVIREL4000 => TypeIDExtern == ElementType.WELVIREL4000;
 
         /// <summary>
+        /// Shows the LED test state on the item.
+        /// </summary>
+        public static void SetLEDTestState(GlobalViewItem _item, LEDTestState _state)
+        {
+            _item.IsLEDTesting = _state;
+        }
+
+        /// <summary>
         /// The outside protocol the item speaks (one of the WELVIREL4000_* element types).
         /// </summary>
         public ElementType ExternalProtocol { get; set; }
