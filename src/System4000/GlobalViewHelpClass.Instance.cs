@@ -10,12 +10,6 @@ namespace System4000
         private static GlobalViewHelpClass instance;
 
         /// <summary>
-        /// Raised for a device whose connection the open windows should check again (sender: its
-        /// RoutingInfo).
-        /// </summary>
-        public static event EventHandler CheckIfDeviceConnectEvent;
-
-        /// <summary>
         /// Raises CheckIfDeviceConnectEvent for the device behind _routingInfo.
         /// </summary>
         public static void ReleaseCheckIfDeviceConnectEvent(RoutingInfo _routingInfo)
