@@ -389,7 +389,26 @@ namespace System4000
             FEAT_NOT_DAITEM = 0x8000,
             FEAT_NOT_LST = 0x10000,
             FEAT_NOT_ABI = 0x20000,
-            FEAT_NOT_MODBUS = 0x40000
+            FEAT_NOT_MODBUS = 0x40000,
+            // Used by the code but lost from this list: their values follow the ones above.
+            Variante_Ford_X9,
+            Variante_GM_Alien,
+            Variante_GM_T1XX,
+            Variante_GM_V21_30_6t70_v2,
+            Variante_GM_VX,
+            Variante_GM_VX6,
+            Variante_GM_VX8,
+            Variante_GM_XTNT,
+            Variante_MB_113CL_OM_924,
+            Variante_MB_195PP_OM_626_EDC16CP34,
+            Variante_MB_18K_Diesel,
+            Variante_MB_18K_OTTO_M271,
+            Variante_MB_19_SPRINTER,
+            Variante_MB_2_2CDI_OM651,
+            Variante_MB_3_0CDI_OM642,
+            Variante_MB_A_SL_WIDEBANDLAMBDA,
+            Variante_MB_W202,
+            nicht_an_uploadgehaengt
         }
 
         internal sealed partial class CachedFilters
