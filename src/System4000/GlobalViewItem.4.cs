@@ -134,7 +134,7 @@ namespace System4000
                 // In the device view, the shown address is ProcDevAdr for a PC loop and WelvirelDevAdr
                 // for everything else, whatever DevAdr holds. Other views show DevAdr, and show an
                 // empty string for 0.
-                if (GlobalViewHelpClass.ViewTyp == System4000.View.ViewElement.ViewTyp.deviceView)
+                if (System4000.View.ViewHelper.GetActViewTyp == System4000.View.ViewElement.ViewTyp.deviceView)
                 {
                     if (this.TypeIDExtern == GlobalViewItem.ElementType.PCLoop)
                     {
