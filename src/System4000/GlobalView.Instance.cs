@@ -28,6 +28,19 @@ namespace System4000
         }
 
         /// <summary>
+        /// The zoom of the view: its content is drawn scaled by this factor.
+        /// </summary>
+        public double GlobalViewScale
+        {
+            get { return globalViewScale; }
+            set
+            {
+                globalViewScale = value;
+                LayoutTransform = new System.Windows.Media.ScaleTransform(value, value);
+            }
+        }
+
+        /// <summary>
         /// A device was found connected or lost: the commands ask again whether they can run.
         /// </summary>
         private void GlobalViewHelpClass_CheckIfDeviceConnectEvent(object sender, System.EventArgs e)
