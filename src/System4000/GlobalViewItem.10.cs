@@ -587,6 +587,16 @@ namespace System4000
         /// </summary>
         public e_BPT e_BPT { get; set; }
 
+        /// <summary>
+        /// Set while the item's KDF window is open.
+        /// </summary>
+        public bool KdfWindowOpen { get; set; }
+
+        /// <summary>
+        /// Set while the item's configuration window is open.
+        /// </summary>
+        public bool IsConfigOpen { get; set; }
+
         public bool IsElementType_WELVIREL4000 => TypeIDExtern == ElementType.WELVIREL4000;
 
         /// <summary>
