@@ -234,7 +234,7 @@ namespace System4000
         /// </summary>
         static public GlobalViewItem GetGlobalItem(byte _devAdr)
         {
-            List<GlobalViewItem> globalViewItems = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where(item => item.DevAddress.Equals(_devAdr)).ToList<GlobalViewItem>();
+            List<GlobalViewItem> globalViewItems = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where(item => item.DevAdr.Equals(_devAdr)).ToList<GlobalViewItem>();
 
             // Returns null both when no item has this address and when several share it.
             return ((globalViewItems.Count == 1) == true) ? globalViewItems.First<GlobalViewItem>() : null;
