@@ -21,5 +21,8 @@ namespace SYLELIA.System4000
         tableglobvar                        = 3,
         [DisplayString("tablecustom")]
         Custom                              = 4,
+        // Used by the code but lost from this list: their values follow the ones above.
+        MacroPresent,
+        MacroNotPresent,
     }
 }
