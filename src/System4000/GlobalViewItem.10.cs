@@ -588,6 +588,23 @@ namespace System4000
         public e_BPT e_BPT { get; set; }
 
         /// <summary>
+        /// Once the item stands in the view, its linkers have their places: the links are drawn
+        /// anew.
+        /// </summary>
+        private void DesignerItem_Loaded(object sender, RoutedEventArgs e)
+        {
+            GlobalView.GetInstance()?.Redraw_LinkPositions();
+        }
+
+        /// <summary>
+        /// Entries added to or taken from the information list refresh what is bound to it.
+        /// </summary>
+        private void InformationItemList_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            OnPropertyChanged(nameof(InformationItemList));
+        }
+
+        /// <summary>
         /// Set while the item's KDF window is open.
         /// </summary>
         public bool KdfWindowOpen { get; set; }

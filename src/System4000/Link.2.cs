@@ -71,6 +71,14 @@ namespace System4000
             Begin.PropertyChanged -= OnLinkerPositionChanged;
             End.PropertyChanged -= OnLinkerPositionChanged;
         }
+
+        /// <summary>
+        /// Entries added to or taken from the information list refresh what is bound to it.
+        /// </summary>
+        private void InformationItemList_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            Upd("InformationItemList");
+        }
     }
 
     /// <summary>
