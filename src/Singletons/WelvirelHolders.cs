@@ -601,4 +601,16 @@ namespace Singletons {
         
         internal static List<TKDIMTIn> Invoke(WELVIRELImportExport importExport) { return importExport.WELVIRELExportInputsToCSV(); }
     }
+    
+    /// <summary>
+    /// The global view of the main window.
+    /// </summary>
+    internal sealed class SingletonHolder1253 {
+        
+        internal static System4000.GlobalView Call() { return System4000.GlobalView.GetInstance(); }
+        
+        internal static System4000.GlobalView Invoke() { return Call(); }
+        
+        internal static System4000.GlobalView GetView() { return Call(); }
+    }
 }
