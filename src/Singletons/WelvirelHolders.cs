@@ -577,14 +577,6 @@ namespace Singletons {
     }
     
     /// <summary>
-    /// The string pool read through an object: each text by its number.
-    /// </summary>
-    internal sealed class ObjTextPool {
-        
-        internal string Langstr(int id) { return ResourceStrings.Get(id); }
-    }
-    
-    /// <summary>
     /// The WELVIREL import/export steps the configuration window runs on the item's importer.
     /// </summary>
     internal sealed class InstanceHolder0117 {
