@@ -126,7 +126,7 @@ namespace System4000
             balanceLock = new object();
             // The first argument is the initial count and the second is the maximum. The initial
             // count must not exceed the maximum, or the constructor throws.
-            semaphore = new Semaphore(IntConstants.GetInt(137108), IntConstants.GetInt(137112));
+            semaphore = new SemaphoreSlim(IntConstants.GetInt(137108), IntConstants.GetInt(137112));
         }
 
         /// <summary>

@@ -512,7 +512,7 @@ namespace System4000
             // executable.
             if (IsDeviceConnect)
             {
-                if (!m_TaskManager.Any(p => p.Task==SOLRETECTask.e_Task.LoadProject) && !KMMeasureCommandInvoker.is_UB1_KM_Running) 
+                if (!m_TaskManager.Tasks.Any(p => p.Task==SOLRETECTask.e_Task.LoadProject) && !KMMeasureCommandInvoker.is_UB1_KM_Running) 
                 { 
                     GlobalViewItem.ElementType connectedDevice_Info = this.globalViewHelpClass.m_Connected_Device_Info;
                    

@@ -76,7 +76,7 @@ namespace System4000 {
                     //set link points
                     int p1 = int.Parse( element.Element( "GlobalViewItem_Link_Start_ConnectPoint_Index" ).Value );
                     int p2 = int.Parse( element.Element( "GlobalViewItem_Link_End_ConnectPoint_Index" ).Value );
-                    Link v = Link.Create( s1, s2, this, p1, p2 );	//create link
+                    Link v = new Link( s1, s2, this, p1, p2 );	//create link
                     v.Colored(element.Element("GlobalViewItem_Link_Color").Value.Convert_1_5_0_Color());
 
                     //set attributes
