@@ -8,6 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Xml.Linq;
 using System4000;
+using UPC_Config;
 
 namespace System4000 {
     public partial class GlobalView : System.Windows.Controls.Canvas, System.ComponentModel.INotifyPropertyChanged {
