@@ -8,13 +8,14 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Xml.Linq;
 using System4000;
+using UPC_Config;
 
 namespace System4000 {
     public partial class GlobalView : System.Windows.Controls.Canvas, System.ComponentModel.INotifyPropertyChanged {
 
         //copy paste
         private void Paste_Executed( object sender, ExecutedRoutedEventArgs e ) {
-            XElement data = this.ReadClipboardXaml();		//read clipboard
+            XElement data = ReadClipboardXaml();		//read clipboard
             // Nothing readable on the clipboard makes paste a no-op.
             if (data == default(XElement)) {
                 return;
@@ -52,11 +53,11 @@ namespace System4000 {
             GlobalViewEdit.CreateParentHash();
 
             //set linker
-            foreach (GlobalViewItem copiedElement in selects.Cast<GlobalViewItem>().Where( x => x.ElementIDOriginGroup != Guid.Empty )) {
-                copiedElement.ElementIDOriginGroup = idtable[copiedElement.ElementIDOriginGroup];
+            foreach (GlobalViewItem copiedElement in selects.Cast<GlobalViewItem>().Where( x => x.GroupID != Guid.Empty )) {
+                copiedElement.GroupID = idtable[copiedElement.GroupID];
             }
 
-            foreach (GlobalViewItem copiedElement in selects.Cast<GlobalViewItem>().Where( x => x.ElementIDOriginGroup != Guid.Empty )) {
+            foreach (GlobalViewItem copiedElement in selects.Cast<GlobalViewItem>().Where( x => x.GroupID != Guid.Empty )) {
                 GlobalViewEdit.SetParent( copiedElement );
             }
             
@@ -76,7 +77,7 @@ namespace System4000 {
                     //set link points
                     int p1 = int.Parse( element.Element( "GlobalViewItem_Link_Start_ConnectPoint_Index" ).Value );
                     int p2 = int.Parse( element.Element( "GlobalViewItem_Link_End_ConnectPoint_Index" ).Value );
-                    Link v = Link.Create( s1, s2, this, p1, p2 );	//create link
+                    Link v = new Link( s1, s2, this, p1, p2 );	//create link
                     v.Colored(element.Element("GlobalViewItem_Link_Color").Value.Convert_1_5_0_Color());
 
                     //set attributes
@@ -130,6 +131,27 @@ namespace System4000 {
             GlobalView.GroupGlobalViewItems(selectedElements, _globalView);
         }
 
+        /// <summary>
+        /// Puts the items into a new group item that covers them: each item takes the group's ID as
+        /// its GroupID, and Ungroup takes the group away again.
+        /// </summary>
+        public static void GroupGlobalViewItems( List<GlobalViewItem> _groupElements, GlobalView _globalView ) {
+            double left = _groupElements.Min(item => Canvas.GetLeft(item));
+            double top = _groupElements.Min(item => Canvas.GetTop(item));
+            GlobalViewItem group = new GlobalViewItem();
+            group.TypeIDIntern = GlobalViewItem.ElementGroupType.GroupElement;
+            group.IsGroup = true;
+            group.Width = _groupElements.Max(item => Canvas.GetLeft(item) + item.ActualWidth) - left;
+            group.Height = _groupElements.Max(item => Canvas.GetTop(item) + item.ActualHeight) - top;
+            Canvas.SetLeft(group, left);
+            Canvas.SetTop(group, top);
+            foreach (GlobalViewItem item in _groupElements) {
+                item.GroupID = group.ID;
+                item.GroupElementTyp = GlobalViewItem.ElementGroupType.Child;
+            }
+            _globalView.Children.Add(group);
+        }
+
         private void Group_Enabled( object sender, CanExecuteRoutedEventArgs e ) {
             int selectedElements =
                 this.Children
@@ -145,15 +167,15 @@ namespace System4000 {
             GlobalViewItem[] gl =
                         this.Children
                             .OfType<GlobalViewItem>()
-                            .Where(Item => (Item.Visibility == Visibility.Visible)).ToArray();
+                            .Where(Item => (Item.Visibility == Visibility.Visible) && Item.IsGroup).ToArray();
             foreach (var iControl in gl) {
                 foreach (GlobalViewItem iControlEl in
                         this.Children
                             .OfType<GlobalViewItem>()
                             .Where(Item => (Item.Visibility == Visibility.Visible))) {
                     // Children that point at this item lose their group link before it is removed.
-                    if (iControlEl.ElementIDOriginGroup == iControl.ID) {
-                        iControlEl.ElementIDOriginGroup = Guid.Empty;
+                    if (iControlEl.GroupID == iControl.ID) {
+                        iControlEl.GroupID = Guid.Empty;
                         iControlEl.GroupElementTyp = iControlEl.GroupElementTyp == GlobalViewItem.ElementGroupType.Child ? GlobalViewItem.ElementGroupType.None : GlobalViewItem.ElementGroupType.None;
                     }
                 }

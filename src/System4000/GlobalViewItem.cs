@@ -204,7 +204,7 @@ namespace System4000
 				   elementType == ElementType.ExtProtTransducerBMK || elementType == ElementType.ExtProtProtocolAdapter_ESPA ||
 				   elementType == ElementType.ExtProtProcessInterface || elementType == ElementType.ExtProtModbusRTU ||
 				   elementType == ElementType.ExtProtProtocolAdapter_MODBUS || elementType == ElementType.ExtProtProtocolAdapter_Siemens_S7 ||
-				   elementType == ElementType.IMTPROCInterface;
+				   elementType == ElementType.IMTPROC_INTERFACE;
 		}
 
 		#endregion
