@@ -138,6 +138,12 @@ namespace System4000
                         new Adapter_OUT_Window(gvi as Adapter_OUT_Window4000, Adapter_OUT_Window.WindowStatus.Adapter_Ausgang) { Owner = ParentWindow() }.ShowDialog();
                     }
                 }
+                else if (gvi.GetType() == typeof(GlobalViewItem))
+                {
+                    // A device item of the view is set up in the configuration window, which reads
+                    // its routing/pointer list and opens on the first tab.
+                    new ConfigurationWindow(gvi, true, 0) { Owner = ParentWindow() }.ShowDialog();
+                }
                 else
                 {
                     // Any selected type without a settings dialog is reported as an error.

@@ -188,6 +188,13 @@ namespace System4000
 			bool ue = true;
             e.CanExecute = ue;
         }
+		private void SimulationWELVIREL4000_Executed(object sender, ExecutedRoutedEventArgs e)
+		{
+			GlobalViewItem globalViewItem;
+
+			if (!ExecutedRoutedEventArgsToGlobalViewItem(e, out globalViewItem)) return;
+			new Welvirel4000SimulationWindow(globalViewItem) { Owner = ParentWindow() }.ShowDialog();
+		}
 		private void DeleteInterconnectionsWELVIREL4000_Enabled(object sender, CanExecuteRoutedEventArgs e)
 		{
 			bool ue = true;

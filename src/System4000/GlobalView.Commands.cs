@@ -76,6 +76,7 @@ namespace System4000
                 (GetSetTime, GetSetTime_Executed, null),
                 (ViewReturnCommand, ViewReturnCommand_Executed, ViewReturnCommand_Enabled),
                 (SelectWELVIREL4000, SelectWELVIREL4000_Executed, SelectWELVIREL4000_Enabled),
+                (SimulationWELVIREL4000, SimulationWELVIREL4000_Executed, SimulationWELVIREL4000_Enabled),
                 (CpuInWELVIREL4000, CpuInWELVIREL4000_Executed, null),
                 (CpuOutWELVIREL4000, CpuOutWELVIREL4000_Executed, null),
                 (DetectorWELVIREL4000, DetectorWELVIREL4000_Executed, DetectorWELVIREL4000_Enabled),
