@@ -167,11 +167,6 @@ namespace System4000
             }
         }
 
-        /// <summary>
-        /// Raised when the program has checked whether PC and device are connected.
-        /// </summary>
-        public static event EventHandler CheckIfDeviceConnectEvent;
-
         #region GenerateQUAVIDEX
 
         /// <summary>

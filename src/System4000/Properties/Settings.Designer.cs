@@ -15,30 +15,5 @@ namespace System4000.Properties {
                 return defaultInstance;
             }
         }
-
-        // The topology scan's settings (DeviceCommunication).
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("False")]
-        public bool TopologieScanResume {
-            get { return ((bool)(this["TopologieScanResume"])); }
-            set { this["TopologieScanResume"] = value; }
-        }
-
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
-        public int SetAddressAction {
-            get { return ((int)(this["SetAddressAction"])); }
-            set { this["SetAddressAction"] = value; }
-        }
-
-        /// <summary>
-        /// Milliseconds; the default is WAIT_AFTER_SWITCH_VOLTAGE (2 s 5 ms).
-        /// </summary>
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("2005")]
-        public int WaitAfterSwitchVoltage {
-            get { return ((int)(this["WaitAfterSwitchVoltage"])); }
-            set { this["WaitAfterSwitchVoltage"] = value; }
-        }
     }
 }

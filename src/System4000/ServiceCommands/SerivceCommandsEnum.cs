@@ -109,7 +109,6 @@ namespace System4000.ServiceCommands
         SERVICE_CHECK_RING_CABLE_LENGTH,
         RelPruefen_32,
         EXECUTE_EXCEL_EXPORT,
-        GLOBALVIEW_REPORT,
         CommandError,
         B3SW_B2232F,
         SCMD_GET_ETHR_INFO,
