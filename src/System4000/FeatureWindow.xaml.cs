@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
+using SYLELIA.DotNetExtension;
 using System4000.Logging;
 using System4000.ServiceCommands;
 

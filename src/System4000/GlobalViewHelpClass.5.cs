@@ -155,6 +155,11 @@ namespace System4000
         public SyleliaDevices.DeviceTyp ActHIDDevice => SyleliaDevices.IsConnected(hidDeviceId.AdapterTyp, hidDeviceId.DevID);
 
         /// <summary>
+        /// True while a known device is plugged in.
+        /// </summary>
+        public bool PcAndDeviceAreConnect => ActHIDDevice != SyleliaDevices.DeviceTyp.NONE;
+
+        /// <summary>
         /// The USB device the program talks to: the one held, else the first known one plugged in.
         /// </summary>
         private static HID_DeviceID hidDeviceId
