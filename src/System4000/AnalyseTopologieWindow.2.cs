@@ -32,7 +32,7 @@ public partial class AnalyseTopologieWindow
 	/// </summary>
 	private void GetDualAlveTroeHandler(object sender, EventArgs e)
 	{
-		List<GlobalViewItem> list = MainWindow.Instance.Items.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.DevAdr == 1).ToList();
+		List<GlobalViewItem> list = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.DevAdr == 1).ToList();
 		if (list.Count != 1)
 		{
 			UpdateAnalyseLog(MyResources.GetString("strAnalyseGewechselt"));
@@ -104,7 +104,7 @@ public partial class AnalyseTopologieWindow
 		m_RingIstOpen = FunctionLibrary.IsSet(state, DualAlveTroe_Enum.DSB_RING_OPEN);
 		if (_dualAlveTroe.ucConflictAdr != 0)
 		{
-			foreach (GlobalViewItem item in MainWindow.Instance.Items.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.DevAdr == _dualAlveTroe.ucConflictAdr))
+			foreach (GlobalViewItem item in GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.DevAdr == _dualAlveTroe.ucConflictAdr))
 			{
 				item.Conflict_Error = true;
 			}
@@ -170,7 +170,7 @@ public partial class AnalyseTopologieWindow
 
 	private void EvaluateDeviceState(byte[] _answer, byte _device)
 	{
-		GlobalViewItem item = MainWindow.Instance.Items.OfType<GlobalViewItem>().FirstOrDefault((GlobalViewItem _item) => _item.DevAdr == _device);
+		GlobalViewItem item = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().FirstOrDefault((GlobalViewItem _item) => _item.DevAdr == _device);
 		if (item == null)
 		{
 			UpdateAnalyseLog(MyResources.GetString("strAnalyseGewechselt"));
@@ -200,7 +200,7 @@ public partial class AnalyseTopologieWindow
 			return;
 		}
 		DeviceCommunication.T_SCMD_MEASURE_VOLTAGE voltage = FunctionLibrary.buffer_to_struct<DeviceCommunication.T_SCMD_MEASURE_VOLTAGE>(answer);
-		GlobalViewItem item = MainWindow.Instance.Items.OfType<GlobalViewItem>().FirstOrDefault((GlobalViewItem _item) => _item.DevAdr == device);
+		GlobalViewItem item = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().FirstOrDefault((GlobalViewItem _item) => _item.DevAdr == device);
 		if (item != null)
 		{
 			item.SetVoltage(Math.Round(voltage.Voltage1 / 10.0, 1), Math.Round(voltage.Voltage2 / 10.0, 1), Math.Round(voltage.Voltage3 / 10.0, 1));

@@ -372,7 +372,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 
 	public static void UpdateOpacity()
 	{
-		foreach (Link current in MainWindow.Instance.Items.OfType<Link>().ToList())
+		foreach (Link current in GlobalView.GetInstance().Children.OfType<Link>().ToList())
 		{
 			// Assigning each property to itself re-runs its setter, which refreshes the link's
 			// drawing after opacity changes.
@@ -380,7 +380,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			current.IsHighlighted = current.IsHighlighted;
 			current.IsHoveredOver = current.IsHoveredOver;
 		}
-		foreach (GlobalViewItem current2 in MainWindow.Instance.Items.OfType<GlobalViewItem>().ToList())
+		foreach (GlobalViewItem current2 in GlobalView.GetInstance().Children.OfType<GlobalViewItem>().ToList())
 		{
 			// Same refresh trick for devices: the setter reapplies the current opacity.
 			current2.Opacity = current2.Opacity;
@@ -417,7 +417,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		cancelButton.Visibility = Visibility.Hidden;
 		progressBar.IsIndeterminate = false;
 		// Clears the global running flag so the main window accepts a new analysis.
-		MainWindow.Instance.IsAnalyseRunning = false;
+		GlobalView.GetInstance().IsAnalyseRunning = false;
 		if (_closeWindow)
 		{
 			Close();
@@ -454,7 +454,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_UB_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				MainWindow.Instance.RootItem.InformationItemList.Add(new InfoItem(logText + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				GlobalView.GetInstance().RootItem.InformationItemList.Add(new InfoItem(logText + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -478,7 +478,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText2 = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				MainWindow.Instance.RootItem.InformationItemList.Add(new InfoItem(logText2 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				GlobalView.GetInstance().RootItem.InformationItemList.Add(new InfoItem(logText2 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -547,7 +547,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_DIGIME_ERR))
 			{
 				string digiText = string.Format(MyResources.GetString("strSystemErr_Feature_Digi"), _item.DevAdr, _item.Name);
-				MainWindow.Instance.RootItem.InformationItemList.Add(new InfoItem(digiText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				GlobalView.GetInstance().RootItem.InformationItemList.Add(new InfoItem(digiText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -578,7 +578,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_DUAL))
 			{
 				string dualText = string.Format(MyResources.GetString("strInfo_DualNutzung_Detail"), _item.DevAdr, _item.Name);
-				GlobalViewItem rootItem = MainWindow.Instance.RootItem;
+				GlobalViewItem rootItem = GlobalView.GetInstance().RootItem;
 				// The dual use notice is tagged with the device address, so the root log entry can
 				// be traced back to this panel.
 				InfoItem infoItem = new InfoItem(dualText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_DUAL);
@@ -599,7 +599,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_WARTUNG));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText3 = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				MainWindow.Instance.RootItem.InformationItemList.Add(new InfoItem(logText3 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				GlobalView.GetInstance().RootItem.InformationItemList.Add(new InfoItem(logText3 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -762,7 +762,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		UB_Status.IsUBInProgress = true;
 		// Earlier analysis results are cleared and all links and devices are reset to their plain
 		// look before new errors are drawn.
-		MainWindow.Instance.RootItem.InformationItemList.Clear();
+		GlobalView.GetInstance().RootItem.InformationItemList.Clear();
 		Items.SetLines();
 		Link.SetAllStrokeDashed(Link.c_DASHED_LINE, false);
 		Link.SetAllStrokeThickness(Link.c_StrokeThickness_S, false);
@@ -916,7 +916,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		}
 		// The analysis relies on exactly one item with Id 0 in the view. If there is none or more
 		// than one, the configuration is treated as changed and the analysis stops.
-		List<GlobalViewItem> list = MainWindow.Instance.Items.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.DevAdr == 0).ToList();
+		List<GlobalViewItem> list = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where((GlobalViewItem _item) => _item.DevAdr == 0).ToList();
 		if (list.Count == 1)
 		{
 			m_SecondGeraet = list.First();
