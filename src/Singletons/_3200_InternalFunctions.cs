@@ -17,15 +17,6 @@ namespace Singletons
     {
         internal static readonly PasswordDeriverFactory Instance;
     }
-    internal sealed class LongErrorSource
-    {
-        internal static readonly LongErrorSource Instance;
-
-        /// <summary>
-        /// The message for a value outside its unsigned range: the general error text.
-        /// </summary>
-        internal static string Invoke() { return System4000.Properties.Resources.GeneralError; }
-    }
     internal sealed class ErrorHolder2
     {
         /// <summary>
@@ -71,7 +62,7 @@ namespace Singletons
         protected internal static readonly InputConnectorTwoNoJump Default;
         internal static readonly InputConnectorTwoNoJump Instance;
 
-        internal static void Invoke(Controls.LogicElement element, object input) { element.Input2 = input; }
+        internal static void Invoke(Controls.LogicElement element, object value) { element.Param2 = value; }
     }
     internal sealed class WindowInitializer
     {
