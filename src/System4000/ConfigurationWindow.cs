@@ -42,12 +42,12 @@ namespace System4000 {
             CodesEnumDisplayer = new EnumDisplayer(typeof(codesEnum));
             EbeneDisplayer = new EnumDisplayer(typeof(Ebene));
             // _UNKNOWN is removed so it never appears as a choice in the bound lists.
-            CodesEnumDisplayer.Exclude(codesEnum._UNKNOWN);
+            CodesEnumDisplayer.Exclude(codesEnum.codesEnum_MaxValue);
             // Both displayers are added to the window resources before LoadXamlComponent, so XAML
             // lookups by these keys can find them when the markup is loaded. Resources.Add throws
             // if a key is already present.
             Resources.Add(ResourceStrings.Get(75158), CodesEnumDisplayer);
-            EbeneDisplayer.Exclude(Ebene._UNKNOWN);
+            EbeneDisplayer.Exclude(Ebene.Ebene_MaxValue);
             Resources.Add(ResourceStrings.Get(75211), EbeneDisplayer);
             LoadXamlComponent();
             InitializeTreeViewModel();
@@ -160,8 +160,8 @@ namespace System4000 {
 
             // An empty header is created so that the Obj and S accesses below have an object to
             // read.
-            if (CurrentItem.TKDSAllgemein == null) {
-                CurrentItem.TKDSAllgemein = new FixHeaderClass();
+            if (CurrentItem.KDFContent == null) {
+                CurrentItem.KDFContent = new FixHeaderClass();
             }
             AdapterTdeList = new ObservableCollection<AdapterTDE>();
             // Only entries whose first F element prints as "0" become adapter rows. F[0] must
@@ -189,7 +189,7 @@ namespace System4000 {
             collView.LiveGroupingProperties.Add("MessageTimeType");
             collView.LiveGroupingProperties.Add("MessageCosTimeCycle");
             collView.LiveGroupingProperties.Add("MessageThreshold");
-            collView.IsLiveGroupingRequested = (true);
+            collView.IsLiveGrouping = (true);
             DeviceFirstDataGrid.ItemsSource = TKDKRulerGroup;
             // With more than 4096 adapter rows, both grids select their last row.
             if (AdapterTdeList.Count > 4096) {
@@ -198,6 +198,7 @@ namespace System4000 {
             }
             // NotifyTDEArray must exist before RefreshTDEStates runs.
             NotifyTDEArray = new ObservableCollection<QUAVIDEXDriverNtfConvTable>();
+            driver_Quadanor_table = new ObservableCollection<QUAVIDEXDriverQuadanorTable>();
             // The refresh and load steps below depend on the lists and views built above, so they
             // must stay after them.
             RefreshTDEStates();
@@ -213,6 +214,7 @@ namespace System4000 {
             RefreshLogoList();
             RefreshGrafikList();
             RegisterCommandBindings2();
+            Init_WELVIREL();
             // First() throws if S has no element. The two checkboxes mirror options 47 and 48 of
             // the first S entry only.
             DeviceFortySeventhOptionCheckBox.IsChecked = CurrentItem.TKDSAllgemein.S.First().Option47;
@@ -226,13 +228,13 @@ namespace System4000 {
             {
                 GeneralOptionsGrid.Visibility = Visibility.Hidden;
 
-                foreach (VarianteProvider ifi in ProtocolProvider.IFIList.Keys)
+                foreach (VarianteProvider ifi in GlobalViewHelpClass.GetHerstellerList().Keys)
                 {
                     GeneralSecondComboBox.Items.Add(ifi.ToString());
                 }
                 // The preselected entry is the first variant accepted by IsVarianteAllowed. First
                 // throws if no variant is allowed.
-                GeneralSecondComboBox.SelectedItem = ProtocolProvider.IFIList.Keys.First(IsVarianteAllowed).ToString();
+                GeneralSecondComboBox.SelectedItem = GlobalViewHelpClass.GetHerstellerList().Keys.First(IsVarianteAllowed).ToString();
 
                 // At Zentrale level the variant is shown but cannot be changed.
                 if (CurrentItem.Ebene == Ebene.Zentrale)
@@ -279,6 +281,8 @@ namespace System4000 {
             {
                 DeviceBorder.Visibility = Visibility.Collapsed;
             }
+            // Loading is done: the manufacturer and communication combo handlers may run now.
+            IsAustrianDevice = false;
         }
     }
 }
