@@ -1,9 +1,8 @@
-using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Markup;
 
 namespace System4000
@@ -18,24 +17,20 @@ namespace System4000
 			PropertyChangedHandler?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 		}
 
-		/// <summary>
-		/// Loads ConfigurationWindow.xaml once; IsLayoutLocked is the loaded flag that Connect also sets.
-		/// </summary>
-		[DebuggerNonUserCode]
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		public void InitializeComponent()
-		{
-			if (IsLayoutLocked)
-			{
-				return;
-			}
-			IsLayoutLocked = true;
-			Uri resourceLocater = new Uri("/Prog4000;component/system4000/configurationwindow.xaml", UriKind.Relative);
-			Application.LoadComponent(this, resourceLocater);
-		}
+		// Names some pieces use for elements of ConfigurationWindow.xaml that carry other names there.
+		private ComboBox cobHerstellerQUADANOR => DeviceNinthComboBox;
+
+		private Button btNotifierMappingMDBFile => TenthButton;
+
+		private Button btNotifierMappingXMLFile => TwelfthButton;
+
+		private DataGrid dgINTIn => DeviceEighteenthDataGrid;
+
+		private ListBox ListBox_CheckResult => ThirteenthOptionListBoxAlt;
 
 		/// <summary>
-		/// Event setters inside styles and templates of ConfigurationWindow.xaml; the markup has none.
+		/// Event setters inside styles and templates of ConfigurationWindow.xaml; the markup has none, so the
+		/// markup compiler writes no IStyleConnector part for the pieces that declare the interface.
 		/// </summary>
 		[DebuggerNonUserCode]
 		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
