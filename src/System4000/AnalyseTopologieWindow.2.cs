@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Resources;
 using System.Runtime.InteropServices;
-using System4000.Properties;
 using System4000.ServiceCommands;
 using SOLRETEC;
 using FunctionLibrary = SYLELIA.SyleliaUtils.Utils;
@@ -18,7 +17,7 @@ public partial class AnalyseTopologieWindow
 	/// </summary>
 	private static ResourceManager MyResources
 	{
-		get { return Resources.ResourceManager; }
+		get { return Properties.Resources.ResourceManager; }
 	}
 
 	private void OnPropertyChanged(string _propertyName)
