@@ -15,6 +15,5 @@ namespace System4000.Properties {
                 return defaultInstance;
             }
         }
-
     }
 }
