@@ -6,7 +6,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using UPC_CNC.Core.GeometryEngine;
 
 namespace System4000
 {
