@@ -130,7 +130,7 @@ namespace System4000
                 // Each pass looks at a 200-wide address window starting at 100, 300, 500 and so
                 // on. Both ends are inclusive, so an entry at addr + 200 also counts for the next
                 // window.
-                var quer = ((List<TKDIMT>)(m_eloptsTKDIMT))[0].tkdimtin.Where(x => x.address >= addr && x.address <= addr + 200).ToList();
+                var quer = GlobalItem.KDFContent.TKDIMTInList.Where(x => x.address >= addr && x.address <= addr + 200).ToList();
                 // This takes the lowest ObjectNo from 250 to 65534 that is not used in the window.
                 // FirstOrDefault gives 0 only when every number is taken, and then the next window
                 // is tried.
@@ -142,11 +142,11 @@ namespace System4000
             // so they stay paired.
             tki.address = n;
             tkin.ObjectNo = ioNO;
-            ((List<TKDIMT>)(m_eloptsTKDIMT))[0].tkdimtinterrupt.Add(tkin);
+            GlobalItem.KDFContent.TKDIMTInterruptList.Add(tkin);
             TKDIMTIn welvirelIn = new TKDIMTIn();
             welvirelIn.ObjectNo = ioNO;
             welvirelIn.address = n;
-            ((List<TKDIMT>)(m_eloptsTKDIMT))[0].tkdimtin.Add(welvirelIn);
+            GlobalItem.KDFContent.TKDIMTInList.Add(welvirelIn);
         }
 
         private void AddSystemInterrupt_Command_Executed(object sender, ExecutedRoutedEventArgs e)
@@ -158,17 +158,64 @@ namespace System4000
             TKDIMTInterrupt tkin = tki;
             for (int addr = 100; addr < ushort.MaxValue; addr += 200)
             {
-                var quer = ((List<TKDIMT>)(m_eloptsTKDIMT))[0].tkdimtin.Where(x => x.address >= addr && x.address <= addr + 200).ToList();
+                var quer = GlobalItem.KDFContent.TKDIMTInList.Where(x => x.address >= addr && x.address <= addr + 200).ToList();
                 ioNO = Enumerable.Range(250, ushort.MaxValue - 250).Except(quer.Select(x => (int)x.ObjectNo).ToList()).FirstOrDefault();
                 if (ioNO != 0) { n = addr; break; }
             }
             tki.address = n;
             tkin.ObjectNo = ioNO;
-            ((List<TKDIMT>)(m_eloptsTKDIMT))[0].tkdimtinterrupt.Add(tkin);
+            GlobalItem.KDFContent.TKDIMTInterruptList.Add(tkin);
             TKDIMTIn welvirelIn = new TKDIMTIn();
             welvirelIn.ObjectNo = ioNO;
             welvirelIn.address = n;
-            ((List<TKDIMT>)(m_eloptsTKDIMT))[0].tkdimtin.Add(welvirelIn);
+            GlobalItem.KDFContent.TKDIMTInList.Add(welvirelIn);
+        }
+
+        private void AddTimeInterrupt_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = true;
+        }
+
+        private void AddSystemInterrupt_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = true;
+        }
+
+        private void RemoveTimeInterrupt_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = DeviceTwentiethDataGrid.SelectedItems.OfType<TKDIMTInterrupt>().Any();
+        }
+
+        private void RemoveTimeInterrupt_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            RemoveInterrupts(DeviceTwentiethDataGrid.SelectedItems);
+        }
+
+        private void RemoveSystemInterrupt_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = DeviceTwentyFirstDataGrid.SelectedItems.OfType<TKDIMTInterrupt>().Any();
+        }
+
+        private void RemoveSystemInterrupt_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            RemoveInterrupts(DeviceTwentyFirstDataGrid.SelectedItems);
+        }
+
+        /// <summary>
+        /// Removes the selected interrupts from the item's interrupt table together with the input
+        /// entry that was added with each of them (same address and ObjectNo).
+        /// </summary>
+        private void RemoveInterrupts(System.Collections.IList selectedRows)
+        {
+            foreach (TKDIMTInterrupt interrupt in selectedRows.OfType<TKDIMTInterrupt>().ToList())
+            {
+                TKDIMTIn pairedIn = GlobalItem.KDFContent.TKDIMTInList.FirstOrDefault(x => x.address == interrupt.address && x.ObjectNo == interrupt.ObjectNo);
+                if (pairedIn != null)
+                {
+                    GlobalItem.KDFContent.TKDIMTInList.Remove(pairedIn);
+                }
+                GlobalItem.KDFContent.TKDIMTInterruptList.Remove(interrupt);
+            }
         }
 
         private void AddProgrammedFunctions_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
@@ -206,7 +253,7 @@ namespace System4000
                 int index = DeviceSixteenthDataGrid.SelectedIndex;
                 TKDIMTFuncAlias madjustment = newFuncAliasWindow1.MakroAdjustments;
 
-                ((List<TKDIMTFuncAlias>)(m_eloptsSTAlias)).Add(madjustment);
+                GlobalItem.KDFContent.TKDIMTFuncAliasList.Add(madjustment);
                 // This puts back the selection index read before the add, so the grid keeps the
                 // same row selected.
                 DeviceSixteenthDataGrid.SelectedIndex = index;

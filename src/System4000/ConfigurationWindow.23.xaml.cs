@@ -180,7 +180,7 @@ namespace System4000
         }
         private void EndWELVIRELSimulation_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = TaldavoMain.IsDebugEnabled(this);
+            e.CanExecute = IsSimulationRun;
         }
         private void EndWELVIRELSimulation_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -210,6 +210,33 @@ namespace System4000
         private void DeleteDebugResults_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             TaldavoMain.CheckFunctions(this.ListBox_CheckResult);
+        }
+        /// <summary>
+        /// Step, breakpoint and pause go to the running simulation, as End does.
+        /// </summary>
+        private void NextLineStep_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = IsSimulationRun;
+        }
+        private void NextLineBreakpoint_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = IsSimulationRun;
+        }
+        private void NextLinePause_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = IsSimulationRun;
+        }
+        private void SendWELVIRELSimulationRecord_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = IsSimulationRun;
+        }
+        private void DeleteWELVIRELSimulationRecord_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = DeviceFifteenthDataGrid.SelectedItems.Count > 0;
+        }
+        private void DeleteDebugResults_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = ThirteenthOptionListBoxAlt.Items.Count > 0;
         }
         private void AddKDFIMTIn_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {

@@ -159,6 +159,33 @@ namespace System4000
         {
             Singletons.StaticHolder1155.Invoke(e, Singletons.IntConstants.Value(116812) != 0);
         }
+        /// <summary>
+        /// Adds the input files the user picks to the file list that Import all reads.
+        /// </summary>
+        private void OpenWELVIRELInFile_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            Microsoft.Win32.OpenFileDialog ofd = new Microsoft.Win32.OpenFileDialog();
+            ofd.Filter = LanguageHelper.GetTranslation(LanguageHelper.TranslationToken.AllFilesFileMaskFileDescription) + "|*.*";
+            ofd.Multiselect = true;
+            ofd.CheckFileExists = true;
+            if (ofd.ShowDialog() == true)
+            {
+                foreach (string fileName in ofd.FileNames)
+                {
+                    FileListBox.Items.Add(fileName);
+                }
+            }
+        }
+        /// <summary>
+        /// Takes the selected files off the file list.
+        /// </summary>
+        private void DeleteWELVIRELInFile_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (object fileName in FileListBox.SelectedItems.Cast<object>().ToList())
+            {
+                FileListBox.Items.Remove(fileName);
+            }
+        }
         private void ImportAllWELVIRELInFiles_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
             // Import-all is enabled only while the file list holds more items than the threshold.

@@ -296,6 +296,11 @@ namespace System4000
             }
         }
 
+        private void RemoveBoschOffsettableRow_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = true;
+        }
+
         private void ImportBoschOffsettable_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
             e.CanExecute = true;
