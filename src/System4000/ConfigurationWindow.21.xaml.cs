@@ -243,9 +243,9 @@ namespace System4000
         /// <param name="_zentralenIntervall">Liste für Zentralenintervalle</param>
         private static void AddIntervalAdapters(GlobalViewItem _gvi, ObservableCollection<IntervallAdapter> _gruppenIntervall, ObservableCollection<IntervallAdapter> _steuerGruppenIntervall, ObservableCollection<IntervallAdapter> _zentralenIntervall)
         {
-            // Element types other than iOFAM keys leave all three lists untouched, including any
-            // previous contents.
-            if (_gvi.myElementType == GlobalViewItem.ElementType.Taste_IOFAM)
+            // Element types other than GMT4000 panels leave all three lists untouched, including
+            // any previous contents. The intervals are the tables of the panel's KDF.
+            if (_gvi.TypeIDExtern == GlobalViewItem.ElementType.GMT4000)
             {
                 #region Gruppenintervalle setzen
                 // All three lists are cleared before any are filled, so they always reflect only
@@ -254,20 +254,20 @@ namespace System4000
                 _steuerGruppenIntervall.Clear();
                 _zentralenIntervall.Clear();
 
-                foreach (var gruppenintervall in _gvi.quavidexTaste.mylGruppenintervall)
+                foreach (var gruppenintervall in _gvi.KDFContent.QUAVIDEXGruppenintervallList)
                 {
                     // Each adapter receives the collection it is added to, so it is tied to that
                     // list.
                     _gruppenIntervall.Add(new IntervallAdapter(_gruppenIntervall, gruppenintervall, IntervallAdapter.IntervallTyp.GRUPPEN));
                 }
 
-                foreach (var steuergruppenintervall in _gvi.quavidexTaste.mylSteuergruppenintervall)
+                foreach (var steuergruppenintervall in _gvi.KDFContent.QUAVIDEXSteuergruppenintervallList)
                 {
                     // Same pattern for control groups, with the Steuergroup type.
                     _steuerGruppenIntervall.Add(new IntervallAdapter(_steuerGruppenIntervall, steuergruppenintervall, IntervallAdapter.IntervallTyp.STEUERGRUPPEN));
                 }
 
-                foreach (var zentralenintervall in _gvi.quavidexTaste.mylZentralenintervall)
+                foreach (var zentralenintervall in _gvi.KDFContent.QUAVIDEXZentralenintervallList)
                 {
                     // Same pattern for central units, with the Zentrale type.
                     _zentralenIntervall.Add(new IntervallAdapter(_zentralenIntervall, zentralenintervall, IntervallAdapter.IntervallTyp.ZENTRALE));

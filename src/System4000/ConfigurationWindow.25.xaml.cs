@@ -346,5 +346,13 @@ namespace System4000
             messageBox.InfoText = message;
             bool? result = messageBox.ShowDialog();
         }
+
+        /// <summary>
+        /// Shows a message of a finished device task (GSM update) on the window's thread.
+        /// </summary>
+        private void SetMessageBox(string message)
+        {
+            Dispatcher.BeginInvoke(new Action(() => ShowErrorMessage(message)));
+        }
     }
 }
