@@ -387,6 +387,28 @@ namespace System4000
             }
         }
 
+        private void EditOriginalTextRule_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = DeviceTreeView.SelectedItem is Regel;
+        }
+
+        /// <summary>
+        /// Edits the text rule of the rule chosen in the tree, as the rule window's text rule
+        /// editor does; the rule takes the text only when the editor is confirmed.
+        /// </summary>
+        private void EditOriginalTextRule_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            Regel regel = (Regel)DeviceTreeView.SelectedItem;
+            Welrerix.UPC4000.Support.TextRuleHelper helper = new Welrerix.UPC4000.Support.TextRuleHelper { TextRule = regel.TextRule };
+            Welrerix.UPC4000.Windows.EditTextRuleWindow editTextRuleWindow = new Welrerix.UPC4000.Windows.EditTextRuleWindow(helper, Enum.GetValues(typeof(UPC4000.Support.Placeholder.Placeholder.Type)).Cast<UPC4000.Support.Placeholder.Placeholder.Type>().ToList());
+            editTextRuleWindow.Owner = this;
+            if (editTextRuleWindow.ShowDialog() == true)
+            {
+                helper.SyncNeuRuleMitTextRuleHelper(regel);
+                regel.uiAktualisieren();
+            }
+        }
+
         /// <summary>
         /// A new recipient with the default name, edited in NewEmpfängerWindow.
         /// </summary>
