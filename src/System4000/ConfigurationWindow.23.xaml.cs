@@ -73,6 +73,15 @@ namespace System4000
 
 
 
+        /// <summary>
+        /// The function chosen in the programmed functions grid is the one export and the logic
+        /// record commands work on.
+        /// </summary>
+        private void DgProgrammedFunctions_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            SelectedFuncAlias = DeviceSixteenthDataGrid.SelectedItem as TKDIMTFuncAlias;
+        }
+
         private void AddLogicRecord_Up_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
             // FirstOrDefault returns null when no Program entry exists, so reading .value then

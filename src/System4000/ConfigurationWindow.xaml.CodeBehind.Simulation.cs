@@ -295,6 +295,14 @@ namespace System4000
             }
         }
 
+        /// <summary>
+        /// The record chosen in the combo box is the one the simulation sends.
+        /// </summary>
+        private void CbSimuationRecord_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            this.m_ActSimulationRecord = this.DeviceNineteenthComboBox.SelectedItem as SOLLIST_ENTRY_TYPE;
+        }
+
         private void cbSimuationRecord_DropDownOpened(object sender, EventArgs e)
         {
             if (this.canvasUC.ViewType == GlobalViewType.Simulation)
