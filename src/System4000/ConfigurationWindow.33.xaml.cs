@@ -46,7 +46,7 @@ namespace System4000
             // Adapter entries are first gathered in a separate collection, so that the handler
             // attached below sees each one as an Add on m_adapterCTElist.
             ObservableCollection<AdapterCTE> observableCollection = new ObservableCollection<AdapterCTE>();
-            foreach (QUAVIDEXCode current in CurrentViewItem.QUAVIDEX4000.QUAVIDEXCodes) {
+            foreach (QUAVIDEXCode current in CurrentViewItem.KDFContent.QUAVIDEXCodeList) {
                 observableCollection.Add(new AdapterCTE(current, this));
             }
             ((INotifyCollectionChanged)m_adapterCTElist).CollectionChanged += new NotifyCollectionChangedEventHandler(m_adapterCTElist_CollectionChanged);
@@ -79,7 +79,7 @@ namespace System4000
             DataSetCollectionView_KEY = CollectionViewSource.GetDefaultView(KeyDataSets);
             FifthDataGrid.ItemsSource = DataSetCollectionView_KEY;
             SixthDataGrid.ItemsSource = DataSetCollectionView_KEY;
-            if ((int)CurrentViewItem.ElementTypeToDisplay == IntConstants.Get(123680)) {
+            if ((int)CurrentViewItem.TypeIDExtern == IntConstants.Get(123680)) {
                 // Takes the first key data set that the cached predicate accepts. Any further
                 // matches are left as they are.
                 GMT4000Window.DataSet dataSet = ((IEnumerable<GMT4000Window.DataSet>)KeyDataSets).FirstOrDefault(DelegateCache.Instance.IsDataSetOfKind);
@@ -91,7 +91,7 @@ namespace System4000
                     ABT4000_KEY_DataSet_SETTING = dataSet;
                     SeventhOptionCheckBox.IsChecked = IntConstants.Get(123688) != 0;
                 } else if (ABT4000_KEY_DataSet_SETTING == null) {
-                    GMT4000Window.DataSet dataSet2 = new GMT4000Window.DataSet(CurrentViewItem.ElementTypeToDisplay) {
+                    GMT4000Window.DataSet dataSet2 = new GMT4000Window.DataSet(CurrentViewItem.TypeIDExtern) {
                         ID = IntConstants.Get(123692),
                         DataSetTyp = (GMT4000Window.e_DATASETTYP)IntConstants.Get(123696),
                         DataSetFunction = (GMT4000Window.e_DATASETFUNCTION)IntConstants.Get(123700),
@@ -108,7 +108,7 @@ namespace System4000
                 DataSetCollectionView_KEY.Filter = new Predicate<object>(FilterABT4000_Key_DataSet);
             }
             if (Globals.IsExtendedMode) {
-                int elementKind = (int)CurrentViewItem.ElementTypeToDisplay;
+                int elementKind = (int)CurrentViewItem.TypeIDExtern;
                 bool showDeviceGroups = false;
                 bool showFourthGroup = false;
                 if (elementKind <= IntConstants.Get(123724)) {
@@ -144,7 +144,7 @@ namespace System4000
                     DeviceFourthGroupBox.Visibility = (Visibility)IntConstants.Get(123788);
                 }
             } else {
-                int elementKind = (int)CurrentViewItem.ElementTypeToDisplay;
+                int elementKind = (int)CurrentViewItem.TypeIDExtern;
                 bool showFourthGroup;
                 if (elementKind <= IntConstants.Get(123792)) {
                     if (elementKind <= IntConstants.Get(123796)) {
@@ -176,7 +176,7 @@ namespace System4000
             const int BasicOptions = 3;
             const int DeviceOptions = 4;
             const int WelvirelOptions = 5;
-            GlobalViewItem.ElementType viewType = CurrentViewItem.ElementTypeToDisplay;
+            GlobalViewItem.ElementType viewType = CurrentViewItem.TypeIDExtern;
             int typeValue = (int)viewType;
             // Zero means no options section, and no case of the switch below handles it. Element
             // types that map to nothing leave all tab and group visibility as set in XAML.
@@ -337,8 +337,8 @@ namespace System4000
                 FifteenthTabItem.Visibility = (Visibility)IntConstants.Get(124328);
                 // The check box state is taken from the first WELVIREL configuration entry only. If
                 // there is none, IsChecked stays as it was.
-                if (CurrentViewItem.QUAVIDEX4000.GetTKDIMTConf().Any()) {
-                    byte welvirelType = Convert.ToByte(CurrentViewItem.QUAVIDEX4000.GetTKDIMTConf().First().Type);
+                if (CurrentViewItem.KDFContent.TKDIMTConfList.Any()) {
+                    byte welvirelType = Convert.ToByte(CurrentViewItem.KDFContent.TKDIMTConfList.First().Type);
                     // The same unsigned range check as above. An WELVIREL type inside the range takes
                     // one state and any other type takes the other.
                     if ((uint)(welvirelType - IntConstants.Get(124332)) > (uint)IntConstants.Get(124336)) {
@@ -352,10 +352,28 @@ namespace System4000
 
             // The column span of the two adapter grids changes only when the adapter count goes
             // over the threshold. Otherwise they keep their XAML spans.
-            if (CurrentViewItem.QUAVIDEX4000.Adapters.Count > IntConstants.Get(124348)) {
+            if (AdapterTdeList.Count > IntConstants.Get(124348)) {
                 Grid.SetColumnSpan(adapterGrid, IntConstants.Get(124352));
                 Grid.SetColumnSpan(DeviceFirstDataGrid, IntConstants.Get(124356));
             }
         }
+
+        private GMT4000Window.DataSet abt4000KeyDataSetSetting;
+
+        /// <summary>
+        /// The setting data set of an ABT4000's keys, shown in its own panel.
+        /// </summary>
+        public GMT4000Window.DataSet ABT4000_KEY_DataSet_SETTING {
+            get { return abt4000KeyDataSetSetting; }
+            set {
+                abt4000KeyDataSetSetting = value;
+                OnPropertyChanged();
+            }
+        }
+
+        /// <summary>
+        /// Set by InitializeDataSetViews: the element type shows an options section.
+        /// </summary>
+        private bool displaying_elements;
     }
 }
