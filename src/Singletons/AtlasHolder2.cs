@@ -1,15 +1,15 @@
 namespace Singletons {
     using System.Collections;
-    using System.Windows.Controls;
+    using System.Windows.Controls.Primitives;
     
     
     internal sealed class AtlasHolder2 {
         
         /// <summary>
-        /// The collection the control shows.
+        /// The rows selected in the grid.
         /// </summary>
-        internal static IEnumerable Invoke(ItemsControl control) { return control.ItemsSource; }
+        internal static IEnumerable Invoke(MultiSelector control) { return control.SelectedItems; }
         
-        internal static IEnumerable Get(ItemsControl control) { return Invoke(control); }
+        internal static IEnumerable Get(MultiSelector control) { return Invoke(control); }
     }
 }
