@@ -56,7 +56,16 @@ namespace System4000
              TextElement = 1,
              GroupElement = 2,
              AllGroupElement = 3,
-             SpezialElement = 4
+             SpezialElement = 4,
+             Child,
+             None,
+             GlobalView,
+             GviSupport,
+             Table_Compare,
+             Ind,
+             LampenConfigDevice,
+             KDF_Parameters,
+             IO_Module
 		}
 
         /// <summary>
@@ -128,7 +137,172 @@ namespace System4000
              Analog = 60,
              GlobalVariablen = 61,
              InterruptElement = 62,
-             OutputElement = 63
+             OutputElement = 63,
+             // Used by the code but lost from this list: their values follow the ones above.
+             TBF,
+             TFP,
+             TFU,
+             TFK,
+             TMR,
+             TEB,
+             TOM,
+             TSIM,
+             MIMIC,
+             ExtProtTransducerBA_RP,
+             ExtProtBACS_RP1Adapter,
+             ExtProtRS232_Printer,
+             ExtProtBACS_DeviceInterface,
+             ExtProtTransducerBSK_Low,
+             ExtProtTransducerBSK_High,
+             ExtProtTransducerBCA,
+             ExtProtTransducerIO1_6Bit,
+             ExtProtTransducerBMK,
+             ExtProtProtocolAdapter_ESPA,
+             ExtProtProcessInterface,
+             ExtProtModbusRTU,
+             ExtProtProtocolAdapter_MODBUS,
+             ExtProtProtocolAdapter_Siemens_S7,
+             WELVIREL4000_AddOn,
+             WELVIREL4000_Volumenstrom,
+             WELVIREL7000_I9,
+             Module_Relay,
+             WELVIREL4000_Set,
+             Module_Limiter,
+             WELVIREL7000_I3,
+             WELVIREL7000_I5,
+             UPC_QUADANOR,
+             WELVIREL7000_US,
+             Device_Modbus,
+             WELVIREL7000_PT,
+             WELVIREL7000_I6,
+             UPC_Knoten,
+             Link_USB,
+             Link_WLAN,
+             Link_1S,
+             Link_1A,
+             Link_1E,
+             Link_PowerCom,
+             Device_NSK4000,
+             Device_NAK4000,
+             Device_NAK6000_Elektroheizung,
+             Device_NAK6000_Kaeltemaschine,
+             Device_NAK6000_ZentraleWWS,
+             Device_NAK6000_Kaeltemaschine_Boiler,
+             Device_ModulBetrieb,
+             Device_GLT,
+             WELVIREL4000_USV,
+             WELVIREL7000_Adapter7,
+             WELVIREL7000_Adapter2,
+             WELVIREL7000_Adapter3,
+             WELVIREL7000_Adapter4,
+             WELVIREL7000_Adapter1,
+             WELVIREL7000_Adapter5,
+             WELVIREL7000_Adapter6,
+             WELVIREL7000_Adapter8,
+             WELVIREL7000_Adapter9,
+             WELVIREL7000_Adapter10,
+             WELVIREL7000_Adapter11,
+             WELVIREL7000_Adapter12,
+             WELVIREL7000_Adapter13,
+             WELVIREL7000_Adapter14,
+             WELVIREL7000_Adapter15,
+             WELVIREL7000_Adapter16,
+             WELVIREL4000_Atmos,
+             WELVIREL4000_R789,
+             WELVIREL4000_Deltatherm,
+             WELVIREL4000_CSX100C5X,
+             WELVIREL4000_CSX200CB,
+             WELVIREL4000_CSX200CW,
+             WELVIREL4000_MTQ65,
+             WELVIREL4000_MTK90,
+             WELVIREL4000_MTK120,
+             WELVIREL4000_PDMII,
+             WELVIREL4000_PDMIII,
+             WELVIREL4000_BCNF500,
+             Eingang,
+             PCLoop,
+             BackHome,
+             BackPres,
+             BackFreeRing,
+             BackFreeRingProNo,
+             Earthing,
+             UndGatter,
+             Lader,
+             LineTargetDualBusSection,
+             TAB_CONNECTED,
+             WELVIREL_IN,
+             WELVIREL_OUT,
+             DCPROJEKT,
+             LED_TAB_1,
+             LED_TAB_2,
+             PROC,
+             PROC_DEF,
+             HW_CONF_IO_L,
+             HW_CONF_IO_S,
+             HW_CONF_PROC,
+             TAB_VIEW_1,
+             WIND,
+             WIND_CONF,
+             CPU,
+             CPU2,
+             COMPONENT,
+             IO_IF_IN,
+             IO_IF_OUT,
+             TAB_VIEW_2,
+             SHOW_INFO,
+             SC,
+             ApplicationNode,
+             Read_Source_Fell_Back,
+             PRIRORIO4000LMS,
+             context,
+             CBT,
+             KeyDepot,
+             PbCommand,
+             Terminal,
+             Terminal6040,
+             Terminal6080,
+             Terminal6120,
+             Terminal6160,
+             PbCommand6080,
+             EventSourceGatewayTransparent,
+             EventSourceGatewayFire,
+             EventSourceGatewayWork,
+             EventSourceComGate,
+             EventSourceGatewayCarmenRS,
+             EventSourceGatewayASTRARS,
+             Taste_Push,
+             Taste_IOFAM,
+             FdrahtZweigFest,
+             FdrahtZweigBeweglich,
+             Start,
+             ZweigStartGbz,
+             ZweigStartFbz,
+             Gbz,
+             Fbz,
+             Eol,
+             ZweigEndStromEnde,
+             ZweigEndeSpannungsende,
+             DG_LRM_BMK,
+             DG_LDM_BMK,
+             DG_QUADANOR_SPK,
+             DG_VBU_2E_BMK,
+             DG_LTM,
+             Unknown,
+             TP_2E,
+             KTM_2E,
+             KEY,
+             DG_VBU_4E,
+             DIA,
+             SP_1E,
+             TP_1E,
+             PI10_1,
+             BRM_BMK,
+             KTM_1E,
+             KTMS_1E,
+             MERU,
+             SP_2E,
+             DG_VBU_1E,
+             RCU
         }
 
         /// <summary>
@@ -150,7 +324,10 @@ namespace System4000
              T2 = 3,
              IO = 4,
              PROC = 5,
-             eKN_maxKNOTEN = 6
+             eKN_maxKNOTEN = 6,
+             TAB_WELVIREL,
+             TAB_IO,
+             PROC_DEF
 		}
 
         /// <summary>
@@ -172,7 +349,11 @@ namespace System4000
             FBA4000A = 0x4,
             FBF_BC = 0x5,
             FDA4000 = 0x6,
-            FSB4000 = 0x7
+            FSB4000 = 0x7,
+            ledSet,
+            ledSetBackHome,
+            ledSetBackPres,
+            ledSetFastMeasure
         }
 
         public enum States : int
@@ -208,7 +389,26 @@ namespace System4000
             FEAT_NOT_DAITEM = 0x8000,
             FEAT_NOT_LST = 0x10000,
             FEAT_NOT_ABI = 0x20000,
-            FEAT_NOT_MODBUS = 0x40000
+            FEAT_NOT_MODBUS = 0x40000,
+            // Used by the code but lost from this list: their values follow the ones above.
+            Variante_Ford_X9,
+            Variante_GM_Alien,
+            Variante_GM_T1XX,
+            Variante_GM_V21_30_6t70_v2,
+            Variante_GM_VX,
+            Variante_GM_VX6,
+            Variante_GM_VX8,
+            Variante_GM_XTNT,
+            Variante_MB_113CL_OM_924,
+            Variante_MB_195PP_OM_626_EDC16CP34,
+            Variante_MB_18K_Diesel,
+            Variante_MB_18K_OTTO_M271,
+            Variante_MB_19_SPRINTER,
+            Variante_MB_2_2CDI_OM651,
+            Variante_MB_3_0CDI_OM642,
+            Variante_MB_A_SL_WIDEBANDLAMBDA,
+            Variante_MB_W202,
+            nicht_an_uploadgehaengt
         }
 
         internal sealed partial class CachedFilters
@@ -376,5 +576,73 @@ namespace System4000
             /// </summary>
             internal bool MatchesInExternal(Controls.ConnectEntry entry) => Enumerable.First<object>(Singletons.ServiceHolder012.Invoke(entry)) == (object)Singletons.SingletonHolder0096.Invoke(propertyArgs._mWelvirelInExt);
         }
+
+        /// <summary>
+        /// Role of the item in a group: Child while it belongs to a group item.
+        /// </summary>
+        public ElementGroupType GroupElementTyp { get; set; }
+
+        /// <summary>
+        /// Product family of the item; the PDF report is made for the families listed in e_BPT.
+        /// </summary>
+        public e_BPT e_BPT { get; set; }
+
+        /// <summary>
+        /// Once the item stands in the view, its linkers have their places: the links are drawn
+        /// anew.
+        /// </summary>
+        private void DesignerItem_Loaded(object sender, RoutedEventArgs e)
+        {
+            GlobalView.GetInstance()?.Redraw_LinkPositions();
+        }
+
+        /// <summary>
+        /// Entries added to or taken from the information list refresh what is bound to it.
+        /// </summary>
+        private void InformationItemList_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            OnPropertyChanged(nameof(InformationItemList));
+        }
+
+        /// <summary>
+        /// Set while the item's KDF window is open.
+        /// </summary>
+        public bool KdfWindowOpen { get; set; }
+
+        /// <summary>
+        /// Set while the item's configuration window is open.
+        /// </summary>
+        public bool IsConfigOpen { get; set; }
+
+        public bool IsElementType_WELVIREL4000 => TypeIDExtern == ElementType.WELVIREL4000;
+
+        /// <summary>
+        /// Shows the LED test state on the item.
+        /// </summary>
+        public static void SetLEDTestState(GlobalViewItem _item, LEDTestState _state)
+        {
+            _item.IsLEDTesting = _state;
+        }
+
+        /// <summary>
+        /// The outside protocol the item speaks (one of the WELVIREL4000_* element types).
+        /// </summary>
+        public ElementType ExternalProtocol { get; set; }
+    }
+
+    public enum e_BPT
+    {
+        KRYPTON,
+        KRYPTON_PRODELEM_MAIN,
+        KRYPTON_PRODELEM,
+        KRYPTON_USER_SPEC,
+        NEON,
+        NEON_PRODELEM_MAIN,
+        NEON_PRODELEM,
+        NEON_USER_SPEC,
+        XENON,
+        XENON_PRODELEM_MAIN,
+        XENON_PRODELEM,
+        XENON_USER_SPEC
     }
 }
