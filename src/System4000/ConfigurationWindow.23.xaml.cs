@@ -73,6 +73,15 @@ namespace System4000
 
 
 
+        /// <summary>
+        /// The function chosen in the programmed functions grid is the one export and the logic
+        /// record commands work on.
+        /// </summary>
+        private void DgProgrammedFunctions_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            SelectedFuncAlias = DeviceSixteenthDataGrid.SelectedItem as TKDIMTFuncAlias;
+        }
+
         private void AddLogicRecord_Up_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
             // FirstOrDefault returns null when no Program entry exists, so reading .value then
@@ -180,7 +189,7 @@ namespace System4000
         }
         private void EndWELVIRELSimulation_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = TaldavoMain.IsDebugEnabled(this);
+            e.CanExecute = IsSimulationRun;
         }
         private void EndWELVIRELSimulation_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -210,6 +219,33 @@ namespace System4000
         private void DeleteDebugResults_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             TaldavoMain.CheckFunctions(this.ListBox_CheckResult);
+        }
+        /// <summary>
+        /// Step, breakpoint and pause go to the running simulation, as End does.
+        /// </summary>
+        private void NextLineStep_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = IsSimulationRun;
+        }
+        private void NextLineBreakpoint_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = IsSimulationRun;
+        }
+        private void NextLinePause_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = IsSimulationRun;
+        }
+        private void SendWELVIRELSimulationRecord_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = IsSimulationRun;
+        }
+        private void DeleteWELVIRELSimulationRecord_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = DeviceFifteenthDataGrid.SelectedItems.Count > 0;
+        }
+        private void DeleteDebugResults_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = ThirteenthOptionListBoxAlt.Items.Count > 0;
         }
         private void AddKDFIMTIn_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
