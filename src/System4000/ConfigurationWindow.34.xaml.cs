@@ -130,9 +130,9 @@ public partial class ConfigurationWindow : Window, System.ComponentModel.INotify
         StringBuilder stringBuilder = new StringBuilder("");
 
         // Alle Kommentare von allen Geräten im Arbietsspeicher durchgehen und hinzufügen.
-        for (int i = 0; i < m_QUAVIDEXInfoRAMDic.Keys.Count; i += 10)
+        for (int i = 0; i < m_QUAVIDEXInfoRAMDic.Keys.Count; i++)
         {
-            // Reads every tenth entry, starting with the first.
+            // Each entry holds one 9-character piece, as OnCommentChanged writes them.
             QUAVIDEXInfo quaviDexInfo = m_QUAVIDEXInfoRAMDic.Keys.ElementAt(i);
             _ = stringBuilder.Append(quaviDexInfo.m_Comment);
         }
