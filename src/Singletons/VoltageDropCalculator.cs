@@ -193,10 +193,10 @@ namespace Singletons
             if (!(from item in dgram.Children.OfType<GlobalViewItem>() select item).Any())
                 return;
             dgram.AllowNormalNodeControl = allowNormalNodeControl;
-            GlobalView.GetInstance().TitleText = ResourceStrings.GetString(61102);
-            GlobalView.GetInstance().SubtitleText = ResourceStrings.GetString(61117);
-            GlobalView.GetInstance().TitleColor = GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
-            GlobalView.GetInstance().SubtitleColor = GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
+            GlobalView.GetInstance().CheckCableLength_InfoText_UB1 = ResourceStrings.GetString(61102);
+            GlobalView.GetInstance().CheckCableLength_InfoText_UB2 = ResourceStrings.GetString(61117);
+            GlobalView.GetInstance().CheckCableLength_InfoColor_UB1 = GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
+            GlobalView.GetInstance().CheckCableLength_InfoColor_UB2 = GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
             List<Cable> cableList = new List<Cable>();
             List<CableType> deviceList3 = new List<CableType>();
             List<GlobalViewItem> deviceList = new List<GlobalViewItem>();

@@ -79,5 +79,10 @@ namespace System4000 {
 		{
 			propertyChangedHandler?.Invoke(this, new PropertyChangedEventArgs(_propertyName));
 		}
+
+		/// <summary>
+		/// Indicator index a movable branch element takes over from its topology scan entry.
+		/// </summary>
+		public int connectedFSBIndikatorIndex;
 	}
 }
