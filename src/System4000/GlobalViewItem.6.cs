@@ -84,5 +84,10 @@ namespace System4000 {
 		/// Indicator index a movable branch element takes over from its topology scan entry.
 		/// </summary>
 		public int connectedFSBIndikatorIndex;
+
+		/// <summary>
+		/// Marks the item while the cable calculation highlights the items of one kind.
+		/// </summary>
+		public bool IsCheckTube { get; set; }
 	}
 }
