@@ -296,6 +296,11 @@ namespace System4000
             }
         }
 
+        private void RemoveBoschOffsettableRow_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = true;
+        }
+
         private void ImportBoschOffsettable_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
             e.CanExecute = true;
@@ -340,6 +345,14 @@ namespace System4000
             messageBox.WindowText = Properties.Resources.MessageBoxTitle_Error;
             messageBox.InfoText = message;
             bool? result = messageBox.ShowDialog();
+        }
+
+        /// <summary>
+        /// Shows a message of a finished device task (GSM update) on the window's thread.
+        /// </summary>
+        private void SetMessageBox(string message)
+        {
+            Dispatcher.BeginInvoke(new Action(() => ShowErrorMessage(message)));
         }
     }
 }
