@@ -56,13 +56,13 @@ namespace System4000
 
         private void UploadFeatureFile_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            // Upload is enabled only when MainWindow.Instance exists, no task in m_manager is
-            // unfinished and PC and device are connected. If MainWindow.Instance is null, the
+            // Upload is enabled only when GlobalView.GetInstance() exists, no task in m_manager is
+            // unfinished and PC and device are connected. If GlobalView.GetInstance() is null, the
             // condition is true, so "== false" fails and the command stays disabled. CanExecute
             // defaults to false, so every other path also leaves it disabled.
-            if ((MainWindow.Instance.IsNotNull() ? this.m_manager.Tasks.Any(x => x.TaskDone == false) : true) == false)
+            if ((GlobalView.GetInstance().IsNotNull() ? this.m_manager.Tasks.Any(x => x.TaskDone == false) : true) == false)
             {
-                if (MainWindow.Instance.globalViewHelpClass.PcAndDeviceAreConnect)
+                if (GlobalView.GetInstance().globalViewHelpClass.PcAndDeviceAreConnect)
                 {
                     e.CanExecute = true;
                 }
@@ -86,7 +86,7 @@ namespace System4000
                 if (Nullable.Equals(result, true))
                 {
                     EventHandler TaskFinishedEvent = this.TaskFinished;
-                    this.m_manager.AddTask(new BeginnCommand_Command_VersandTask_Task((byte)units.LEONARDO, TaskFinishedEvent, "Feature Upload", ServiceCommand.Upload_SCMD, null, false, (byte)StreckenTarif.RouteNumbers.Route_201, true));
+                    this.m_manager.AddTask(new ServiceCommandInvoker((byte)units.LEONARDO, TaskFinishedEvent, "Feature Upload", ServiceCommand.Upload_SCMD, System.IO.File.ReadAllBytes(ofd.FileName), false, (byte)StreckenTarif.RouteNumbers.Route_201, true));
                 }
             }
             catch (System.Exception ex)
@@ -102,9 +102,9 @@ namespace System4000
         {
             // Same rule as for upload. Both commands become available only together, when the
             // device is idle and connected.
-            if ((MainWindow.Instance.IsNotNull() ? this.m_manager.Tasks.Any(x=>x.TaskDone == false) : true ) == false)
+            if ((GlobalView.GetInstance().IsNotNull() ? this.m_manager.Tasks.Any(x=>x.TaskDone == false) : true ) == false)
             {
-                if (MainWindow.Instance.globalViewHelpClass.PcAndDeviceAreConnect)
+                if (GlobalView.GetInstance().globalViewHelpClass.PcAndDeviceAreConnect)
                 {
                     e.CanExecute = true;
                 }
@@ -121,6 +121,8 @@ namespace System4000
             System.Windows.Forms.DialogResult result = folderBrowserDialog.ShowDialog();
             if (result == System.Windows.Forms.DialogResult.OK)
             {
+                this.m_DownloadFolder = folderBrowserDialog.SelectedPath;
+                this.m_FeatureHeader = null;
                 EventHandler TaskFinishedEvent = this.TaskFinished;
                 List<SOLRETEC.SOLRETEC_Record> records = new List<SOLRETEC.SOLRETEC_Record>();
                 // The download starts with a header request to device c_SendDeviceID. Records sent
@@ -138,7 +140,7 @@ namespace System4000
         {
             Log.f(new Log.LogDataIDs($"DeleteProgData():setComputerAndReaderWidht:{this.c_devAdr}", c_devAdr), Log.LogItems.eLogProgMessages);
             EventHandler TaskFinishedEvent = (sender, e) => { };
-            this.m_manager.AddTask(new BeginnCommand_Command_VersandTask_Task((byte)units.LEONARDO, TaskFinishedEvent, false, "Feature Info"));
+            this.m_manager.AddTask(new PointerListReader((byte)units.LEONARDO, TaskFinishedEvent, false, "Feature Info"));
             this.Info = string.Format(Globals.FeatureInfoText, this.c_devAdr);
         }
 

@@ -81,7 +81,7 @@ namespace System4000
             // Start is blocked while IMTT_EMODE tasks on this window's own task manager are
             // neither Ready nor Stop, so a pending mode change cannot be started twice. It also
             // requires the communication menu to be online.
-            e.CanExecute = ((!IsSimulationRun) && (Root_Module.m_Comm_im_Menu.s_Online) && (!this.m_manager.TaskExists((task) => { return ((task.m_Command == ServiceCommand.IMTT_EMODE) && (task.m_myState != ePTSID.Ready) && (task.m_myState != ePTSID.Stop)); })));
+            e.CanExecute = ((!IsSimulationRun) && (Root_Module.m_Comm_im_Menu.s_Online) && (!this.m_manager.TaskExists((task) => { return ((task is ServiceCommandInvoker invoker) && (invoker.Command == ServiceCommand.IMTT_EMODE) && (task.TaskDone == false)); })));
 
 
         }
@@ -91,14 +91,15 @@ namespace System4000
             MessageBoxSystem4000 messageBox = new MessageBoxSystem4000();
             // The command can fire with no record selected, and then m_ActSimulationRecord is null
             // and this line throws.
-            messageBox.m_Message = $"Simulation '{this.m_ActSimulationRecord.rCfg_Header.cst_Name}' starten";
+            messageBox.InfoText = $"Simulation '{this.m_ActSimulationRecord.rCfg_Header.cst_Name}' starten";
             messageBox.m_ShowOption = true;
             messageBox.m_Option_Message = "Live PSG-Daten verwerfen?";
-            messageBox.m_Buttons.Add(System.Windows.Forms.DialogResult.OK);
-            messageBox.m_Buttons.Add(System.Windows.Forms.DialogResult.Cancel);
+            messageBox.ShowOKButton = true;
+            messageBox.ShowCancelButton = true;
 
             // IsSimulationRun is only set on OK. The option answer is not read here.
-            if (messageBox.m_Start() == System.Windows.Forms.DialogResult.OK)
+            messageBox.ShowDialog();
+            if (messageBox.ResultValue == MessageBoxSystem4000.ResultValue_Enum.OK)
             {
                 IsSimulationRun = true;
             }
@@ -128,9 +129,9 @@ namespace System4000
             // exists, Send is enabled only while the simulation runs and a trigger task is still
             // pending, meaning neither Ready nor Stop.
             bool result = false;
-            if (this.m_SimulationAdapterList.Any((sim) => { return (sim.m_SimulationRecord.rCfg_Header.cst_ID == this.m_ActSimulationRecord.rCfg_Header.cst_ID); }))
+            if (this.m_SimulationAdapterList.Any((sim) => { return (sim.WelvirelIn.rCfg_Header.cst_ID == this.m_ActSimulationRecord.rCfg_Header.cst_ID); }))
             {
-                if (IsSimulationRun && (this.m_manager.TaskExists((task) => { return ((task.m_Command == ServiceCommand.IMTT_MSIMU_TRIGGER) && (task.m_myState != ePTSID.Ready) && (task.m_myState != ePTSID.Stop)); })))
+                if (IsSimulationRun && (this.m_manager.TaskExists((task) => { return ((task is ServiceCommandInvoker invoker) && (invoker.Command == ServiceCommand.IMTT_MSIMU_TRIGGER) && (task.TaskDone == false)); })))
                     result = true;
                 else
                     result = false;
@@ -163,13 +164,33 @@ namespace System4000
             {
                 // A Finish trigger is queued for each removed record, matching the Start trigger
                 // queued when the record was sent.
-                SendTriggerTO_WELVIREL(adapter.m_SimulationRecord.GetTriggerData(eTriggerEvent.gehend));
+                SendTriggerTO_WELVIREL(adapter.WelvirelIn.GetTriggerData(eTriggerEvent.gehend));
                 bool result = this.m_SimulationAdapterList.Remove(adapter);
             }
 
         }
 
 
+        private void DeleteWELVIRELSimulationRecord_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = this.simulationGrid.SelectedItems.Count > 0;
+        }
+
+        /// <summary>
+        /// Ends the simulation: a Finish trigger is queued for every record still listed, as
+        /// deleting each of them would.
+        /// </summary>
+        private void StopSimulation()
+        {
+            if (!IsSimulationRun)
+                return;
+            foreach (var adapter in this.m_SimulationAdapterList.ToList())
+            {
+                SendTriggerTO_WELVIREL(adapter.WelvirelIn.GetTriggerData(eTriggerEvent.gehend));
+                this.m_SimulationAdapterList.Remove(adapter);
+            }
+            IsSimulationRun = false;
+        }
     
         #endregion 
 
@@ -188,14 +209,22 @@ namespace System4000
         {
 
             var adapter = new SimulationAdapter();
-            adapter.m_SimulationRecord = _simRecord;
-            adapter.m_TriggerEvent = _triggerEvent;
+            adapter.WelvirelIn = _simRecord;
+            adapter.TriggerEvent = _triggerEvent;
             this.m_SimulationAdapterList.Add(adapter);
 
         }
         
 
         #region Eventhandler / Methoden
+
+        /// <summary>
+        /// The record chosen in the combo box is the one Start and Send work on.
+        /// </summary>
+        private void CbSimuationRecord_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            this.m_ActSimulationRecord = this.simulationRecordCombo.SelectedItem as TKDIMTIn;
+        }
 
 
         /// <summary>
@@ -216,6 +245,11 @@ namespace System4000
 
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        private void OnPropertyChanged(string _propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(_propertyName));
+        }
 
     }
 

@@ -1,0 +1,38 @@
+using System.Windows;
+
+namespace System4000
+{
+    public partial class GlobalView
+    {
+        /// <summary>
+        /// The global view of the main window, set when it is created.
+        /// </summary>
+        private static GlobalView instance;
+
+        internal sealed partial class DelegateCache
+        {
+            /// <summary>
+            /// The one cache of predicates the view's queries share.
+            /// </summary>
+            internal static readonly DelegateCache Instance = new DelegateCache();
+        }
+
+        public static GlobalView GetInstance()
+        {
+            return instance;
+        }
+
+        private void GlobalView_Loaded(object sender, RoutedEventArgs e)
+        {
+            AppWindow = Window.GetWindow(this) as MainWindow;
+        }
+
+        /// <summary>
+        /// The window that holds the global view; dialogs opened from it take it as owner.
+        /// </summary>
+        public Window ParentWindow()
+        {
+            return Window.GetWindow(this);
+        }
+    }
+}
