@@ -28,7 +28,7 @@ namespace System4000
 			saveFileDialog.Filter = Strings.KDFFileFilter + ResourceStrings.Get(139396);
 			if (saveFileDialog.ShowDialog().GetValueOrDefault())
 			{
-				File.WriteAllBytes(saveFileDialog.FileName, Settings2.GetInstance().Serialize(this.m_GlobalViewItem.FixHeader, EndianBitConverter.Little));
+				File.WriteAllBytes(saveFileDialog.FileName, Settings2.GetInstance().Serialize(this.m_GlobalViewItem.KDFContent, EndianBitConverter.Little));
 				this.ExportPopup.IsOpen = true;
 				this.m_popUpTimer.Start();
 				KDFWindow.CreateLogEntry(saveFileDialog.FileName);
@@ -43,7 +43,7 @@ namespace System4000
 		/// </summary>
 		private void RefreshView()
 		{
-			this.m_actDevAdr = this.m_GlobalViewItem.ActBusadr;
+			this.m_actDevAdr = this.m_GlobalViewItem.DevAdr;
 			if (this.m_loadAutomatic == KDFWindow.LoadAutomaticState.READ_KDF)
 			{
 				if (!this.m_isKDFDownload)
