@@ -56,7 +56,7 @@ namespace System4000
 
                 // Runs on every completion, whatever the command or result, so the device list
                 // keeps being polled by queuing the same command with this handler again.
-                Owner.UpdateGsmSOLRETECTaskManager.AddTask(new ServiceCommandInvoker(Owner.SelectedGlobalViewItem.deviceAdress, CompletedHandler, "GSM Update Devicelist", ServiceCommands.ServiceCommand.GSM_UPDATE_DEVLIST, null, false));
+                Owner.UpdateGsmSOLRETECTaskManager.AddTask(new ServiceCommandInvoker(Owner.SelectedGlobalViewItem.DevAdr, CompletedHandler, "GSM Update Devicelist", ServiceCommands.ServiceCommand.GSM_UPDATE_DEVLIST, null, false));
             }
         }
         #endregion
@@ -73,9 +73,9 @@ namespace System4000
                 Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentUICulture;
 
                 // Every selected item must be a GlobalViewItem; any other item makes the cast
-                // yield null and throws on deviceAdress.
+                // yield null and throws on DevAdr.
                 var elementNames = Window.TwelfthOptionListBoxAlt.SelectedItems.Cast<object>()
-                    .Select(element => (element as GlobalViewItem).deviceAdress.ToString())
+                    .Select(element => (element as GlobalViewItem).DevAdr.ToString())
                     .ToList();
                 ExportTexts = QUAVIDEXObjText.CreateExportList(elementNames, Window.SelectedGlobalViewItem, ExportTyp.TEXT_DIALOG_EDITOR);
             }
@@ -157,6 +157,37 @@ namespace System4000
             output2,
             output3
         }
+
+        #region NFC
+        /// <summary>
+        /// Connection of the program to a device, as the NFC page enables its commands by it.
+        /// </summary>
+        public enum ConnectionStateEnum
+        {
+            NotConnected,
+            ConnectionFinished
+        }
+
+        /// <summary>
+        /// The device the window's NFC requests go to: the edited item.
+        /// </summary>
+        public GlobalViewItem MasterGVI
+        {
+            get { return GlobalItem; }
+        }
+
+        /// <summary>
+        /// Finished while a device is connected to the program.
+        /// </summary>
+        public ConnectionStateEnum ConnectionState
+        {
+            get
+            {
+                Connected_Device_Info device = Devices.ConnectedDevice.Instance.ActConnectedDevice;
+                return device != null && device.IsConnect ? ConnectionStateEnum.ConnectionFinished : ConnectionStateEnum.NotConnected;
+            }
+        }
+        #endregion //NFC
     }
 
     /// <summary>

@@ -48,7 +48,7 @@ namespace System4000
                     { Util.GetResource_String("IDS_PINCODE"), (int)e_OERATIONRELEASE.PINCODE },
                     { Util.GetResource_String("IDS_NFC"), (int)e_OERATIONRELEASE.NFC }
                 };
-                if (GviType == GlobalViewItem.ElementType.GMT)
+                if (GviType == GlobalViewItem.ElementType.GMT4000)
                 {
                     OperationReleaseDictionary.Add(Util.GetResource_String("IDS_NONE"), (int)e_OERATIONRELEASE.None);
                     OperationReleaseDictionary.Add(Util.GetResource_String("IDS_PINCODE") + Util.GetResource_String("IDS_AND") + Util.GetResource_String("IDS_NFC"), (int)e_OERATIONRELEASE.PINCODE_NFC);
@@ -62,7 +62,7 @@ namespace System4000
                     { Util.GetResource_String("IDS_NFC"), (int)e_OERATIONRELEASE.NFC },
                     { Util.GetResource_String("IDS_PINCODE"), (int)e_OERATIONRELEASE.PINCODE }
                 };
-                if (GviType == GlobalViewItem.ElementType.GMT)
+                if (GviType == GlobalViewItem.ElementType.GMT4000)
                 {
                     TastaturfreigabeDictionary.Add(Util.GetResource_String("IDS_PINCODE") + Util.GetResource_String("IDS_AND") + Util.GetResource_String("IDS_NFC"), (int)e_OERATIONRELEASE.PINCODE_NFC);
                 }
@@ -88,7 +88,7 @@ namespace System4000
                     IsKeyFunction = functionTyp == e_FUNCTIONTYP.KEY;
                     // For GMT this overwrites ShowNFCGroup, which OperationRelease also sets.
                     // Whichever of the two was set last decides the value.
-                    if (this.GviType == GlobalViewItem.ElementType.GMT) this.ShowNFCGroup = functionTyp == e_FUNCTIONTYP.NFC;
+                    if (this.GviType == GlobalViewItem.ElementType.GMT4000) this.ShowNFCGroup = functionTyp == e_FUNCTIONTYP.NFC;
 
                     OnPropertyChanged(System4000.Properties.Resources.FunctionTyp);
                 }
@@ -370,6 +370,16 @@ namespace System4000
             }
             #endregion
 
+            #region ID / Value / IsReadOnly
+            /// <summary>
+            /// Number of the data set, its value byte, and whether the view lets it be edited (the
+            /// fixed key setting of the ABT keyboard is shown read-only).
+            /// </summary>
+            public int ID { get; set; }
+            public byte Value { get; set; }
+            public bool IsReadOnly { get; set; }
+            #endregion
+
             #region FBFFunction
             public FbfFunctionLedEnum DataSetLedFbfFunction { get; set; }
             public FbfFunctionKeyEnum DataSetKeyFbfFunction { get; set; }
@@ -632,6 +642,28 @@ namespace System4000
             }
             #endregion
 
+            #region ShowBase
+            /// <summary>
+            /// The controls a control condition, an operation and an NF operation show (and the
+            /// values that go with them) are set by the configuration window's SetControlCondition,
+            /// SetOperation and SetOperation_NF.
+            /// </summary>
+            private void ShowBaseControlCondition()
+            {
+                ConfigurationWindow.SetControlCondition(this);
+            }
+
+            private void ShowBaseOperation()
+            {
+                ConfigurationWindow.SetOperation(this);
+            }
+
+            private void ShowBaseOperation_NF()
+            {
+                ConfigurationWindow.SetOperation_NF(this);
+            }
+            #endregion
+
             #region FremdID
             /// <summary>
             /// Stores the control condition matched from an object class and control mode.
@@ -680,6 +712,7 @@ namespace System4000
         {
             Operation = 0,
             ControlCondition = 1,
+            CONTROL_STELLUNG = ControlCondition,
         }
         public enum e_FUNCTIONTYP
         {
