@@ -104,7 +104,7 @@ namespace System4000
                 // Only element [1] of the bitmap pair is shown. Any failure while decoding the
                 // bytes lands in the catch, which shows the format error and keeps the info text
                 // visible.
-                DeviceImage.Source = TypeConversion.ByteArrayToBitmapSource(LogoFunction.BuildBitmapPair(LogoFunction.BytesToBitmap(_logoData))[1]);
+                DeviceImage.Source = LogoFunction.BitmapToImageSource(LogoFunction.BuildBitmapPair(LogoFunction.BytesToBitmap(_logoData))[1]);
                 DeviceEighthInfoTextAlt.Visibility = Visibility.Hidden;
                 if (Program.UPCConfig.CurrentProject.isProjectLodaded)
                 {
@@ -138,7 +138,7 @@ namespace System4000
                 System.Windows.MessageBoxResult msgSendConfigResult = System.Windows.MessageBoxResult.None;
                 // German UI gets a graphic-format message, every other language a generic
                 // logo-state message. The result is discarded.
-                _ = (LocalizationClass.CurrentLanguage == LanguageEnum.Deutsch) ? System.Windows.MessageBox.Show("Fehlerhaftes Grafik-Format", "Fehler", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK) : System.Windows.MessageBox.Show("Error Reading Logo State", "Error", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK);
+                _ = (App.ProgLanguage == SYLELIA.System4000.LanguageCodeEnum.LANG_DE) ? System.Windows.MessageBox.Show("Fehlerhaftes Grafik-Format", "Fehler", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK) : System.Windows.MessageBox.Show("Error Reading Logo State", "Error", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK);
                 DeviceEighthInfoTextAlt.Visibility = Visibility.Visible;
             }
         }
