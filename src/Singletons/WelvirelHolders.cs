@@ -577,14 +577,6 @@ namespace Singletons {
     }
     
     /// <summary>
-    /// The string pool read through an object: each text by its number.
-    /// </summary>
-    internal sealed class ObjTextPool {
-        
-        internal string Langstr(int id) { return ResourceStrings.Get(id); }
-    }
-    
-    /// <summary>
     /// The WELVIREL import/export steps the configuration window runs on the item's importer.
     /// </summary>
     internal sealed class InstanceHolder0117 {
@@ -600,5 +592,17 @@ namespace Singletons {
     internal sealed class SingletonHolder1287 {
         
         internal static List<TKDIMTIn> Invoke(WELVIRELImportExport importExport) { return importExport.WELVIRELExportInputsToCSV(); }
+    }
+    
+    /// <summary>
+    /// The global view of the main window.
+    /// </summary>
+    internal sealed class SingletonHolder1253 {
+        
+        internal static System4000.GlobalView Call() { return System4000.GlobalView.GetInstance(); }
+        
+        internal static System4000.GlobalView Invoke() { return Call(); }
+        
+        internal static System4000.GlobalView GetView() { return Call(); }
     }
 }

@@ -103,7 +103,7 @@ namespace System4000
                 // Detectors and inputs take their address from the installation device tag. A
                 // missing or different tag gives address 0. Every other type converts the stored
                 // devAdr field.
-                if (((this.TypeIDExtern == GlobalViewItem.ElementType.Detektor) || (this.TypeIDExtern == GlobalViewItem.ElementType.Eingang)))
+                if (((this.TypeIDExtern == GlobalViewItem.ElementType.MELDER) || (this.TypeIDExtern == GlobalViewItem.ElementType.Eingang)))
                 {
                     if (this.Tag == null || !(this.Tag.GetType() == typeof(SOLRETEC.SOLRETEC_Element_InstallationDevice)))
                     {
@@ -134,7 +134,7 @@ namespace System4000
                 // In the device view, the shown address is ProcDevAdr for a PC loop and WelvirelDevAdr
                 // for everything else, whatever DevAdr holds. Other views show DevAdr, and show an
                 // empty string for 0.
-                if (GlobalViewHelpClass.ViewTyp == System4000.View.ViewElement.ViewTyp.deviceView)
+                if (System4000.View.ViewHelper.GetActViewTyp == System4000.View.ViewElement.ViewTyp.deviceView)
                 {
                     if (this.TypeIDExtern == GlobalViewItem.ElementType.PCLoop)
                     {
