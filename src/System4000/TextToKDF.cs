@@ -470,7 +470,7 @@ namespace System4000
 
         public static void ImportWELVIRELLegenden(GlobalViewItem _gvi)
         {
-            if (_gvi.ElementType == GlobalViewItem.ElementType.WELVIREL4000)
+            if (_gvi.TypeIDExtern == GlobalViewItem.ElementType.WELVIREL4000)
             {
 
                 // Legends are filled only when the element has none, so user-edited legends are
