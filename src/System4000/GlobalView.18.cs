@@ -22,7 +22,7 @@ namespace System4000
             {
                 // The result is exactly what the shared task delegate returns. Nothing is added or
                 // negated here.
-                return SingletonHolder0492.Invoke(task);
+                return SingletonHolder0492.Get(task);
             }
 
             /// <summary>
@@ -154,7 +154,7 @@ namespace System4000
 
             internal bool IsTaskRunnable(SOLRETECTask task)
             {
-                return SingletonHolder0492.Invoke(task);
+                return SingletonHolder0492.Get(task);
             }
 
             /// <summary>
@@ -227,7 +227,7 @@ namespace System4000
 
             internal bool IsTaskPending(SOLRETECTask task)
             {
-                return SingletonHolder0492.Invoke(task);
+                return SingletonHolder0492.Get(task);
             }
 
             internal void ProcessViewElementNode(Node<ViewElement> node)
