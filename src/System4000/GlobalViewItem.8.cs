@@ -24,10 +24,10 @@ namespace System4000 {
 				return;
 			}
 			foreach (GlobalViewItem item in globalView.Children.OfType<GlobalViewItem>()) {
-				item.opacity = _value;
+				item.GlobalViewItemOpacityAct = _value;
 				// Analyse opacity changes only when requested; the plain opacity always does.
 				if (_analyse) {
-					item.SetAnalyseOpacity(_value);
+					item.GlobalViewItemOpacityAnalyse = _value;
 				}
 			}
 		}
