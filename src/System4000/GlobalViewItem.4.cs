@@ -670,7 +670,7 @@ namespace System4000
         /// <summary>
         /// The logo the item's configuration carries: an image, a text logo or none.
         /// </summary>
-        public LogoModeEnum Logo => KDFContent != null && KDFContent.QUAVIDEXLogoImageList.Count > 0 ? LogoModeEnum.GRAFIKLOGO : LogoFunction.GetTextLogo(this) != null ? LogoModeEnum.TEXTLOGO : LogoModeEnum.KEINLOGO;
+        public LogoModeEnum Logo => KDFContent != null && KDFContent.QUAVIDEXLogoImageList.Count > 0 ? LogoModeEnum.GRAFIKLOGO : LogoFunction.GetTextlogo(this) != null ? LogoModeEnum.TEXTLOGO : LogoModeEnum.KEINLOGO;
 
         /// <summary>
         /// The display bits of the item's image logo.
