@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 
 namespace System4000
@@ -15,6 +16,12 @@ namespace System4000
             /// The one cache of predicates the view's queries share.
             /// </summary>
             internal static readonly DelegateCache Instance = new DelegateCache();
+
+            /// <summary>
+            /// The provider filters GetProvidersForVariant and GetFilteredProviders build once.
+            /// </summary>
+            internal static Func<ProtocolProvider, bool> ProviderFilter01;
+            internal static Func<ProtocolProvider, bool> ProviderFilter;
         }
 
         public static GlobalView GetInstance()

@@ -48,6 +48,8 @@ namespace System4000
             }
         }
 
+        private int sysTextLength;
+
         public int SysTextLenght
         {
             get
