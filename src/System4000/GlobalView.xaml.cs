@@ -186,7 +186,7 @@ namespace System4000
         private void IndikatorLower_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             GlobalViewItem gvi;
-            if (getSelectedFunctionGlobalViewTag(e, out gvi))
+            if (ExecutedRoutedEventArgsToGlobalViewItem(e, out gvi))
             {
                 // The level is lowered only while it stays above the configured floor, so repeated
                 // commands stop at the floor instead of going below it.
@@ -209,7 +209,7 @@ namespace System4000
         private void IndikatorHigher_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             GlobalViewItem gvi;
-            if (getSelectedFunctionGlobalViewTag(e, out gvi))
+            if (ExecutedRoutedEventArgsToGlobalViewItem(e, out gvi))
             {
                 // The level comparison is matched against a configured flag rather than used
                 // directly, so whether raising is allowed above or at or below the bound depends
@@ -253,7 +253,7 @@ namespace System4000
             GlobalViewItem globalViewItem;
             // Returns when the selection lookup result equals the configured flag, so the meaning
             // of the early exit depends on that flag, not on the lookup alone.
-            if (getSelectedFunctionGlobalViewTag(e, out globalViewItem) == (IntConstants.Get(130448) != 0))
+            if (ExecutedRoutedEventArgsToGlobalViewItem(e, out globalViewItem) == (IntConstants.Get(130448) != 0))
             {
                 return;
             }
