@@ -262,7 +262,7 @@ namespace System4000
                         // Integer division truncates before the multiplication, so the delay grows
                         // in whole steps. The delay is derived from the first item only, and First
                         // throws if Items is empty.
-                        int seconds = Holder075.Call(TabOrder.Get(Token071.Get(InstanceHolder0609.Get(State.Items.First())).First()))
+                        int seconds = Holder075.Invoke(TabOrder.Get(Token071.Get(InstanceHolder0609.Get(State.Items.First())).First()))
                             / IntConstants.GetInt(188656) * IntConstants.GetInt(188660) + IntConstants.GetInt(188664);
                         // The interval is changed before the timer is started on the next line, so
                         // the new period applies from this run on.
