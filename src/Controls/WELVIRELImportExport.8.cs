@@ -47,7 +47,7 @@ namespace Controls
                             outputFunktion = ConnectEntry.OutputFunction_e.CEE_INPUT;
 
                         liste_n.Add(new ConnectEntry(
-                            m_globalviewitem.m_LogicTable,
+                            m_globalviewitem.LogicTableControl,
                             welvirel_param_out,
                             new List<SYLELIA.System4000.TKDIMTIn>() { new TKDIMTIn(ie.m_Id, ie.i_Ausgang.iDInformation) },
                             null,
@@ -141,7 +141,7 @@ namespace Controls
                         // The 0/1 flag ints are converted to the bool parameters of ConnectEntry,
                         // so any value other than zero means true.
                         liste_n.Add(new ConnectEntry(
-                            m_globalviewitem.m_LogicTable,
+                            m_globalviewitem.LogicTableControl,
                             welvirel_param_out,
                             new List<SYLELIA.System4000.TKDIMTIn>() { param },
                             null,

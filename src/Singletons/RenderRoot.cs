@@ -10,5 +10,7 @@ namespace Singletons {
         internal static void Apply(ToggleButton checkBox, bool isChecked) { checkBox.IsChecked = isChecked; }
         
 internal static void ApplyChecked(ToggleButton checkBox, bool isChecked) { Apply(checkBox, isChecked); }
+        
+        internal static void ccbe6c0b6b3ad96a9f5a30d2c58368207(ToggleButton checkBox, bool isChecked) { Apply(checkBox, isChecked); }
     }
 }
