@@ -84,7 +84,7 @@ namespace Controls
                 SYLELIA.System4000.eDeviceTyp[] forErrorDevs = { SYLELIA.System4000.eDeviceTyp.Mainboard, SYLELIA.System4000.eDeviceTyp.Safety_Mainboard,  SYLELIA.System4000.eDeviceTyp.EasyAccess, SYLELIA.System4000.eDeviceTyp.EasyAccess_Safety,
                      SYLELIA.System4000.eDeviceTyp.eDriveController, SYLELIA.System4000.eDeviceTyp.Device_2000 };
                 int l = m_tmpSequence.m_logicelement[i].mi_funcidx;
-                for (int f = 0; f < m_devdes.ListOfFunctions[l].InputType.Length; f++)
+                for (int f = 0; f < m_devdes.ListOfFunctions[l].InputType.Count; f++)
                 {
                     // Inputs of these device types are skipped and never passed to the error
                     // check.
