@@ -82,7 +82,7 @@ public partial class LogicTable : UserControl
 
 	public void userDeleteFunction(TKDIMTFuncAlias _funcalias)
 	{
-		var _Rungs = lE_Rungs.getRungsByFuncAlias(this, _funcalias, _funcalias.TableIndex);
+		var _Rungs = SelectFunctionFuncAlias(_funcalias, _funcalias.TableIndex);
 
 		foreach (LogicElement _ele in _Rungs)
 		{
@@ -93,7 +93,7 @@ public partial class LogicTable : UserControl
 			userDeleteRow(_ele, _funcalias.TableIndex);
 
 			// Reloads the rung list after each deletion so it matches the table.
-			_Rungs = (from a in lE_Rungs.getRungsByFuncAlias(this, (int)_funcalias.FunctionAliasNumber, _funcalias.TableIndex, out bool _retcom) select a).ToList();
+			_Rungs = (from a in SelectFunctionFuncAlias(_funcalias, _funcalias.TableIndex) select a).ToList();
 
 			ChangeFuncAliasCount(_updatereqalias, -1);
 		}
