@@ -61,4 +61,14 @@ namespace Singletons {
         
         internal static void ccbe6c0b6b3ad96a9f5a30d2c58368207(TKDIMTInterrupt interrupt, string value) { Invoke(interrupt, value); }
     }
+    
+    /// <summary>
+    /// The first detector code of the interrupt's range (CreateInterruptMessage puts the first name of its range there).
+    /// </summary>
+    internal sealed class SharedHolder0172 {
+        
+        internal static void Invoke(TKDIMTInterrupt interrupt, string code) { interrupt.TimerProcessingTime = code; }
+        
+        internal static void ccbe6c0b6b3ad96a9f5a30d2c58368207(TKDIMTInterrupt interrupt, string code) { Invoke(interrupt, code); }
+    }
 }
