@@ -152,4 +152,27 @@ public partial class ConfigurationWindow : Window, System.ComponentModel.INotify
     {
         get { return new QUAVIDEXInfoTable { Keys = GlobalItem.KDFContent.QUAVIDEXInfoList }; }
     }
+
+    /// <summary>
+    /// The comment field: the window's Comment text, shown without writing the chunks back.
+    /// </summary>
+    private sealed class CommentField
+    {
+        public ConfigurationWindow Window;
+
+        public string Text
+        {
+            get { return Window.TextWaitValue; }
+            set
+            {
+                Window.TextWaitValue = value;
+                Window.OnPropertyChanged(Singletons.ResourceStrings.Get(56232));
+            }
+        }
+    }
+
+    private CommentField textBox_Kommentar
+    {
+        get { return new CommentField { Window = this }; }
+    }
 }

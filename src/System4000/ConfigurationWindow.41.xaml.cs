@@ -72,10 +72,9 @@ namespace System4000
                 // texts are built.
                 Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentUICulture;
 
-                // Every selected item must be a GlobalViewItem; any other item makes the cast
-                // yield null and throws on DevAdr.
-                var elementNames = Window.TwelfthOptionListBoxAlt.SelectedItems.Cast<object>()
-                    .Select(element => (element as GlobalViewItem).DevAdr.ToString())
+                // The list holds the paths of the text files to import (btNewTextFile_Click).
+                var elementNames = Window.TwelfthOptionListBoxAlt.Items.Cast<object>()
+                    .Select(element => element.ToString())
                     .ToList();
                 ExportTexts = QUAVIDEXObjText.CreateExportList(elementNames, Window.SelectedGlobalViewItem, ExportTyp.TEXT_DIALOG_EDITOR);
             }

@@ -1,0 +1,84 @@
+namespace Singletons {
+    using System;
+    using System.Collections.Generic;
+    using System.Globalization;
+    using System.IO;
+    using System.Linq;
+    using SYLELIA.System4000;
+    using System4000;
+    
+    
+    /// <summary>
+    /// The label of an input record.
+    /// </summary>
+    internal sealed class StaticHolder0704 {
+        
+        internal static string Invoke(TKDIMTIn input) { return input.Name; }
+    }
+    
+    /// <summary>
+    /// The state of the item's logic is saved before a file import changes it.
+    /// </summary>
+    internal sealed class InstanceHolder11515 {
+        
+        internal static void Call(GlobalViewItem item) { Controls.WELVIRELIndex.WELVIRELSave(item); }
+    }
+    
+    /// <summary>
+    /// Title of an error message box.
+    /// </summary>
+    internal sealed class TitleHolder {
+        
+        internal static string Call() { return System4000.Properties.Resources.MessageBoxTitle_Error; }
+    }
+    
+    /// <summary>
+    /// Message (format with the file name) for a listed file that does not exist.
+    /// </summary>
+    internal sealed class ConverterHolder {
+        
+        internal static string Call() { return System4000.Properties.Language.Datei_X_nicht_vorhanden; }
+    }
+    
+    /// <summary>
+    /// Writes input records to a CSV file the user picks, one row per input in the column order
+    /// the input import reads (Controls.eColumn).
+    /// </summary>
+    internal sealed class InstanceHolder06510 {
+        
+        internal static void Call(List<TKDIMTIn> inputs) {
+            Microsoft.Win32.SaveFileDialog dialog = new Microsoft.Win32.SaveFileDialog();
+            dialog.Filter = System4000.Properties.Language.CSV_Datei + "|*.csv";
+            if (dialog.ShowDialog() != true) {
+                return;
+            }
+            List<string> lines = new List<string>();
+            foreach (TKDIMTIn input in inputs) {
+                string[] row = new string[(int)Controls.eColumn.empty + 1];
+                row[(int)Controls.eColumn.idnumber] = input.idnumber;
+                row[(int)Controls.eColumn.text] = input.text;
+                row[(int)Controls.eColumn.checklink] = input.cyclelink.ToString(CultureInfo.CurrentCulture);
+                row[(int)Controls.eColumn.cycletime] = input.cycletime.ToString(CultureInfo.CurrentCulture);
+                row[(int)Controls.eColumn.toleranceup] = input.toleranceup.ToString(CultureInfo.CurrentCulture);
+                row[(int)Controls.eColumn.tolerancedown] = input.tolerancedown.ToString(CultureInfo.CurrentCulture);
+                row[(int)Controls.eColumn.delay] = input.delay.ToString(CultureInfo.CurrentCulture);
+                row[(int)Controls.eColumn.pin] = input.pin.ToString(CultureInfo.CurrentCulture);
+                row[(int)Controls.eColumn.distancemin] = input.distancemin.ToString(CultureInfo.CurrentCulture);
+                row[(int)Controls.eColumn.distancemax] = input.distancemax.ToString(CultureInfo.CurrentCulture);
+                row[(int)Controls.eColumn.targetdistance] = input.targetdistance.ToString(CultureInfo.CurrentCulture);
+                row[(int)Controls.eColumn.cleansing] = input.cleansing;
+                row[(int)Controls.eColumn.devicetype] = input.devicetype.ToString();
+                lines.Add(string.Join(";", row.Select(value => value ?? "")));
+            }
+            File.WriteAllLines(dialog.FileName, lines);
+        }
+    }
+    
+    /// <summary>
+    /// Reads the listed files into one row each (QUAVIDEXObjText.CreateExportList).
+    /// </summary>
+    internal sealed class InstanceHolder366 {
+        
+        internal static List<QUAVIDEXObjText> Call(List<string> fileNames, GlobalViewItem item, ConfigurationWindow.ExportTyp typ) { return QUAVIDEXObjText.CreateExportList(fileNames, item, typ); }
+    }
+}
