@@ -82,3 +82,42 @@ namespace Singletons {
         internal static List<QUAVIDEXObjText> Call(List<string> fileNames, GlobalViewItem item, ConfigurationWindow.ExportTyp typ) { return QUAVIDEXObjText.CreateExportList(fileNames, item, typ); }
     }
 }
+
+namespace Singletons {
+    using Controls;
+    using Parago.Windows;
+    using SYLELIA.System4000;
+    
+    
+    /// <summary>
+    /// The progress dialog of the operation that runs now.
+    /// </summary>
+    internal sealed class CurrentSession {
+        
+        internal static ProgressDialogContext Call() { return ProgressDialog.Current; }
+    }
+    
+    /// <summary>
+    /// Shows a text in the progress dialog.
+    /// </summary>
+    internal sealed class LindenHolder {
+        
+        internal static void Invoke(ProgressDialogContext context, string text) { context.Report(text); }
+    }
+    
+    /// <summary>
+    /// The id of a logic element.
+    /// </summary>
+    internal sealed class SingletonHolder0514 {
+        
+        internal static ushort Invoke(LogicElement element) { return (ushort)element.ID; }
+    }
+    
+    /// <summary>
+    /// The bit address of an input, which its legend (szLegendId) describes.
+    /// </summary>
+    internal sealed class SharedHolder91 {
+        
+        internal static string Invoke(TKDIMTIn input) { return input.BitAddress; }
+    }
+}

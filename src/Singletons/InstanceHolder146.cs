@@ -8,5 +8,7 @@ namespace Singletons {
         /// A legend's id (AddWELVIRELLegend gives it).
         /// </summary>
         internal static string Get(TKDIMTLegend legend) { return legend.szLegendId; }
+        
+        internal static string Invoke(TKDIMTLegend legend) { return Get(legend); }
     }
 }

@@ -199,9 +199,8 @@ namespace System4000
             // keys exist, it stays empty.
             _deviceIdList.Clear(); //zu berücksichtigende DeviceIDs löschen
 
-            // The 'as' cast yields null if the application's main window is not a MainWindow, and
-            // the member access that follows then throws.
-            var localGviList = (App.Current.MainWindow as MainWindow).mainPage.mainFrame.GlobalViewItemsList.OfType<GlobalViewItem>();           //GVI Liste holen
+            // The items of the global view of the main window.
+            var localGviList = GlobalView.GetInstance().Children.OfType<GlobalViewItem>();           //GVI Liste holen
             var gcviList = localGviList.Where(_gvi => _gvi.myElementType == GlobalViewItem.ElementType.Taste_IOFAM);            //Tasten IOFAM holen
 
             if (gcviList.Any())

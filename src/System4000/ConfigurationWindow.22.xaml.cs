@@ -34,13 +34,10 @@ namespace System4000
         
         private void cbSimuationRecord_Loaded(object sender, RoutedEventArgs e)
         {
-            // This is a flag test, so it matches any device type mask that includes the VDK
-            // install bit.
-            if ((App.Collector.m_System.deviceType & DeviceTypes.No36_KDF4W_VDK_install) == DeviceTypes.No36_KDF4W_VDK_install)
+            // The record the simulation sends is shown as the chosen one.
+            if (m_ActSimulationRecord != null)
             {
-                // AntiRepeat is used directly as the item index, so it has to lie within the combo
-                // box's item range.
-                DeviceNineteenthComboBox.SelectedIndex = App.Collector.m_General.AntiRepeat;
+                DeviceNineteenthComboBox.SelectedItem = m_ActSimulationRecord;
             }
         }
         private void SystemEventTyp_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -108,7 +105,7 @@ namespace System4000
             var act = DateTime.Now;
             int n = 1, ioNO = 250;
             TKDIMTInterrupt tki = new TKDIMTInterrupt();
-            tki.station = (byte)RectStations.Antirepeat;
+            tki.station = GlobalItem.WelvirelDevAdr;
             tki.time = act.ToString("DHHmmss");
 
             TKDIMTInterrupt tkI = tki;
@@ -153,7 +150,7 @@ namespace System4000
         {
             int n = 1, ioNO = 250;
             TKDIMTInterrupt tki = new TKDIMTInterrupt();
-            tki.station = (byte)RectStations.Antirepeat;
+            tki.station = GlobalItem.WelvirelDevAdr;
             tki.DateTimeValid = true;
             TKDIMTInterrupt tkin = tki;
             for (int addr = 100; addr < ushort.MaxValue; addr += 200)
@@ -220,24 +217,24 @@ namespace System4000
 
         private void AddProgrammedFunctions_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            // The command is enabled only for device types at or after KDF4W3 in enum order.
-            e.CanExecute = m_CurEloptsType >= eKDF4WIM.KDF4W3;
+            // The command is enabled once the item has its configuration image.
+            e.CanExecute = GlobalItem != null && GlobalItem.KDFContent != null;
         }
         private void AddProgrammedFunctions_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             TKDIMTFuncAlias tkimfnc = new TKDIMTFuncAlias();
 
-            tkimfnc.ValueFunctionType = (byte)eMakroValueType.Direkt2Byte;
-            tkimfnc.ByLink = (byte)eMakroValueType.NoLink;
-            tkimfnc.MakroOP1 = (byte)eMakroValueType.NoLink;
-            tkimfnc.MakroOP2 = (byte)eMakroValueType.NoLink;
-            tkimfnc.MakroOP3 = (byte)eMakroValueType.NoLink;
-            tkimfnc.AliasY = (byte)eMakroValueType.NoLink;
-            tkimfnc.MakroTesterG = (byte)eMakroValueType.NoLink;
-            tkimfnc.MakroTesterNextStep = (byte)eMakroValueType.NoLink;
-            tkimfnc.MakroTesterSwitchOff = (byte)eMakroValueType.NoLink;
-            tkimfnc.MakroOP4 = (byte)eMakroValueType.NoLink;
-            tkimfnc.Undefine = (byte)eMakroValueType.NoLink;
+            tkimfnc.ValueFunctionType = (byte)eMakroValueType.Logic;
+            tkimfnc.ByLink = (byte)eMakroValueType.eMakroValueType_MaxValue;
+            tkimfnc.MakroOP1 = (byte)eMakroValueType.eMakroValueType_MaxValue;
+            tkimfnc.MakroOP2 = (byte)eMakroValueType.eMakroValueType_MaxValue;
+            tkimfnc.MakroOP3 = (byte)eMakroValueType.eMakroValueType_MaxValue;
+            tkimfnc.AliasY = (byte)eMakroValueType.eMakroValueType_MaxValue;
+            tkimfnc.MakroTesterG = (byte)eMakroValueType.eMakroValueType_MaxValue;
+            tkimfnc.MakroTesterNextStep = (byte)eMakroValueType.eMakroValueType_MaxValue;
+            tkimfnc.MakroTesterSwitchOff = (byte)eMakroValueType.eMakroValueType_MaxValue;
+            tkimfnc.MakroOP4 = (byte)eMakroValueType.eMakroValueType_MaxValue;
+            tkimfnc.Undefine = (byte)eMakroValueType.eMakroValueType_MaxValue;
 
 
             TKDIMTFuncAlias tKDIMTFuncAlias = tkimfnc;
@@ -259,6 +256,24 @@ namespace System4000
                 DeviceSixteenthDataGrid.SelectedIndex = index;
             }
 
+        }
+
+        /// <summary>
+        /// Attaches the change handler of the item's input table once: it is detached first, so a
+        /// repeated call never attaches it twice.
+        /// </summary>
+        private void SetEvents()
+        {
+            GlobalItem.KDFContent.TKDIMTInList.CollectionChanged -= GlobalItem.KDFContent.TKDIMTInList_CollectionChanged;
+            GlobalItem.KDFContent.TKDIMTInList.CollectionChanged += GlobalItem.KDFContent.TKDIMTInList_CollectionChanged;
+        }
+
+        /// <summary>
+        /// Position of the current column in the input grid's columns.
+        /// </summary>
+        private int getCurrentColumnIndex()
+        {
+            return dgINTIn.Columns.IndexOf(dgINTIn.CurrentColumn);
         }
     }
 }

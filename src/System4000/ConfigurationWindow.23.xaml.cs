@@ -22,18 +22,16 @@ namespace System4000
         {
             var items = this.DeviceSixteenthDataGrid.SelectedItems.Cast<TKDIMTFuncAlias>().ToList();
 
-            // Enabled when one to 1160 rows are selected; the comparison with rootFuncAlias is a
-            // reference test on the freshly built list, so it holds only if rootFuncAlias is that
-            // same list object.
-            if (items.Count != 0 && items.Count <= 1160 || items == rootFuncAlias)
+            // Enabled when one to 1160 rows are selected.
+            if (items.Count != 0 && items.Count <= 1160)
             {
                 e.CanExecute = true;
             }
             else
             {
                 // With no usable selection, the command is enabled only when a row past index 0 is
-                // selected and an WELVIREL entry in devdes has a source equal to that row index.
-                e.CanExecute = DeviceSixteenthDataGrid.SelectedIndex > 0 && TaldavoMain.devdes.ListOfWELVIREL.FirstOrDefault(im => im.source == DeviceSixteenthDataGrid.SelectedIndex) != null;
+                // selected and a function of the item has a source equal to that row index.
+                e.CanExecute = DeviceSixteenthDataGrid.SelectedIndex > 0 && GlobalItem.KDFContent.TKDIMTFuncAliasList.FirstOrDefault(im => im.source == DeviceSixteenthDataGrid.SelectedIndex) != null;
             }
         }
 
@@ -49,7 +47,7 @@ namespace System4000
                 verticalGridCount = 3,
                 iconState = false,
                 timerEnabled = false,
-                IconImage = Icons.Icons.questionIcon,
+                IconImage = System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(System.Drawing.SystemIcons.Question.Handle, Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions()),
                 message = "Вы уверены, что хотите удалить?",
                 messageType = MessageBoxSystem4000.MessageStateColor.Attention,
                 menuAlignment = MessageBoxSystem4000.MenuAlignment.bottomToRight,
@@ -60,13 +58,8 @@ namespace System4000
             {
                 foreach (TKDIMTFuncAlias item in items)
                 {
-                    // A Description alias removes its linked record first, then the alias itself;
-                    // other types remove only the alias.
-                    if (item.conf_type == eFAType.Description)
-                    {
-                        LogicTable.m_devdes.ListOfConfiguration.Remove(item.record);
-                    }
-                    LogicTable.m_devdes.ListOfConfiguration.Remove(item);
+                    // The logic rows of the function go first, then the function itself.
+                    GlobalItem.LogicTableControl.userDeleteFunction(item);
                 }
             }
         }
@@ -84,20 +77,19 @@ namespace System4000
 
         private void AddLogicRecord_Up_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            // FirstOrDefault returns null when no Program entry exists, so reading .value then
-            // throws; this needs at least one Program record in the configuration.
-            e.CanExecute = LogicTable.m_devdes.ListOfConfiguration.Count > 1257 && !TaldavoMain.CanChangeLogicTableState(this) && SelectedFuncAlias.index != 0 && LogicTable.m_devdes.ListOfConfiguration.IndexOf(SelectedFuncAlias.record) > LogicTable.m_devdes.ListOfConfiguration.Where(x => x.conf_type == eFAType.Program).FirstOrDefault().value && LogicTable.m_devdes.ListOfConfiguration.IndexOf(SelectedFuncAlias.record) > 3;
+            // The selected function moves up within the item's functions; not while the
+            // simulation has the table in its debug state.
+            e.CanExecute = LogicTable.m_devdes != null && !TaldavoMain.CanChangeLogicTableState(this) && SelectedFuncAlias != null && GlobalItem.KDFContent.TKDIMTFuncAliasList.IndexOf(SelectedFuncAlias) > 0;
         }
 
         private void AddLogicRecord_Down_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            // Moving down needs the record above the last position and more than one slot past the
-            // Program entry's value, so the record can never move up to the Program boundary.
-            e.CanExecute = LogicTable.m_devdes.ListOfConfiguration.Count > 1257 && !TaldavoMain.CanChangeLogicTableState(this) && SelectedFuncAlias.index != 0 && LogicTable.m_devdes.ListOfConfiguration.IndexOf(SelectedFuncAlias.record) < LogicTable.m_devdes.ListOfConfiguration.Count - 1 && LogicTable.m_devdes.ListOfConfiguration.IndexOf(SelectedFuncAlias.record) > LogicTable.m_devdes.ListOfConfiguration.Where(x => x.conf_type == eFAType.Program).FirstOrDefault().value + 1;
+            // Moving down needs a function above the last position.
+            e.CanExecute = LogicTable.m_devdes != null && !TaldavoMain.CanChangeLogicTableState(this) && SelectedFuncAlias != null && GlobalItem.KDFContent.TKDIMTFuncAliasList.IndexOf(SelectedFuncAlias) >= 0 && GlobalItem.KDFContent.TKDIMTFuncAliasList.IndexOf(SelectedFuncAlias) < GlobalItem.KDFContent.TKDIMTFuncAliasList.Count - 1;
         }
         private void RemoveLogicRecord_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = LogicTable.m_devdes.ListOfConfiguration.Count > 1257 && !TaldavoMain.CanChangeLogicTableState(this) && SelectedFuncAlias.source == 1;
+            e.CanExecute = LogicTable.m_devdes != null && !TaldavoMain.CanChangeLogicTableState(this) && SelectedFuncAlias != null && SelectedFuncAlias.source == 1;
         }
         private void CheckLogicRecords_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
@@ -124,7 +116,7 @@ namespace System4000
         {
             // The breakpoint at the initially selected row is removed before stepping, so the
             // device does not stop on it again.
-            RemoveBPAction(TaldavoMain.m_devCurSelected, _dataGrid_InitialSelectedIndex);
+            RemoveBPAction(GlobalItem.LogicTableControl, DeviceSixteenthDataGrid.SelectedIndex);
             // Debug packets are 10 bytes: dispatch code in byte 0, debug command in byte 1, and
             // the rest zero by array default.
             byte[] msg = new byte[10];
@@ -136,7 +128,7 @@ namespace System4000
         }
         private void NextLineBreakpoint_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            RemoveBPAction(TaldavoMain.m_devCurSelected, _dataGrid_InitialSelectedIndex);
+            RemoveBPAction(GlobalItem.LogicTableControl, DeviceSixteenthDataGrid.SelectedIndex);
             byte[] msg = new byte[10];
 
             msg[0] = (byte)eUDPDispatchCodes.Debug;
@@ -193,15 +185,15 @@ namespace System4000
         }
         private void EndWELVIRELSimulation_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            StopDebugging_Handler();
+            CloseSimulation();
         }
         private void SendWELVIRELSimulationRecord_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            // The trigger events built from m_dId0 are sent first, and then the simulation record
-            // with R1.
-            SendTraggeredEvents(TaldavoMain.ChechBoxStateToETriggereEvent(this.m_dId0, eTriggerEvent.Id0));
+            // The telegram of the chosen record is sent first, and then the simulation record
+            // as coming.
+            SendTraggeredEvents(TaldavoMain.ChechBoxStateToETriggereEvent(this.m_ActSimulationRecord, eTriggerEvent.TriggerEventExternal));
 
-            SendSimulation(this.m_dId0, eTriggerEvent.R1);
+            SendSimulation(this.m_ActSimulationRecord, eTriggerEvent.kommend);
         }
         private void DeleteWELVIRELSimulationRecord_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -209,11 +201,11 @@ namespace System4000
 
             foreach (SimulationAdapter value in items)
             {
-                // The Delete event goes to the device before the adapter leaves m_TestingData, so
-                // the record is still readable when it is sent.
-                SendTraggeredEvents(TaldavoMain.ChechBoxStateToETriggereEvent(value.records, eTriggerEvent.Delete));
+                // The going event goes to the device before the adapter leaves the simulation list,
+                // so the record is still readable when it is sent.
+                SendTraggeredEvents(TaldavoMain.ChechBoxStateToETriggereEvent(value.WelvirelIn, eTriggerEvent.gehend));
 
-                this.m_TestingData.Remove(value);
+                this.m_SimulationAdapterList.Remove(value);
             }
         }
         private void DeleteDebugResults_Command_Executed(object sender, ExecutedRoutedEventArgs e)
@@ -249,11 +241,33 @@ namespace System4000
         }
         private void AddKDFIMTIn_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            // The same count threshold of 1257 gates the up, down and remove logic commands.
-            e.CanExecute = LogicTable.m_devdes.ListOfConfiguration.Count > 1257;
+            // Inputs can be added once the device description of the logic is loaded, as for the
+            // up, down and remove logic commands.
+            e.CanExecute = LogicTable.m_devdes != null;
         }
 
 
+
+        /// <summary>
+        /// Sends a simulation telegram to the device.
+        /// </summary>
+        private void SendTraggeredEvents(byte[] telegram)
+        {
+            UDPSendHelper.SendMessage(ConfigUdpClient, telegram, 0);
+        }
+
+        /// <summary>
+        /// Takes the breakpoint off the breakpoint row at the index, so the device does not stop
+        /// there again.
+        /// </summary>
+        private static void RemoveBPAction(LogicTable table, int index)
+        {
+            List<LogicElement> breakpoints = table.getBreakpointList();
+            if (index >= 0 && index < breakpoints.Count)
+            {
+                breakpoints[index].IsDebugging = false;
+            }
+        }
     }
 
 

@@ -8,6 +8,7 @@ using Microsoft.Win32;
 using System.Xml.Serialization;
 using System.ComponentModel.Design;
 using System.Windows.Threading;
+using ExtProtEnum = EspaProgWin.Settings.ExtProtEnum;
 
 namespace System4000
 {

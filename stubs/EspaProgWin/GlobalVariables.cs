@@ -1,8 +1,6 @@
 // Stands in for EspaProgWin.Settings.GlobalVariables of the ESPA configuration program (outside
 // code): the settings the ESPA view is created with. ConfigurationTypeName plus "View" names the
 // view class in EspaProgWin.UserControls; the stand-in has only MainView.
-using SYLELIA.System4000;
-
 namespace EspaProgWin.Settings
 {
     public static class GlobalVariables

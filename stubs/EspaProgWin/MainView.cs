@@ -2,7 +2,7 @@
 // the Windows Forms view that ConfigurationWindow hosts for an ESPA protocol. It shows which
 // protocol its hardware objects were built for.
 using System.Windows.Forms;
-using SYLELIA.System4000;
+using EspaProgWin.Settings;
 
 namespace EspaProgWin.UserControls
 {

@@ -34,6 +34,11 @@ namespace Parago.Windows
     public static class ProgressDialog
     {
         /// <summary>
+        /// The dialog of the operation that runs now (null outside Execute): its sub-label takes the reports.
+        /// </summary>
+        public static ProgressDialogContext Current { get; private set; }
+
+        /// <summary>
         /// Runs the operation on a worker thread while a modal dialog shows the label; returns when it has ended.
         /// With the cancel button, cancelling closes the dialog at once and marks the result as cancelled.
         /// </summary>
@@ -43,6 +48,9 @@ namespace Parago.Windows
             StackPanel panel = new StackPanel { Margin = new Thickness(12) };
             panel.Children.Add(new TextBlock { Text = label, Margin = new Thickness(0, 0, 0, 8) });
             panel.Children.Add(new ProgressBar { IsIndeterminate = true, Height = 16 });
+            TextBlock subLabel = new TextBlock { Margin = new Thickness(0, 8, 0, 0) };
+            if (settings != null && settings.ShowSubLabel)
+                panel.Children.Add(subLabel);
             Window dialog = new Window
             {
                 Title = label,
@@ -61,8 +69,10 @@ namespace Parago.Windows
             }
             dialog.Loaded += (sender, e) =>
             {
+                Current = new ProgressDialogContext(subLabel);
                 Task.Run(operation).ContinueWith(task =>
                 {
+                    Current = null;
                     if (task.Exception != null)
                         result.Error = task.Exception.InnerException;
                     dialog.Dispatcher.Invoke(() => { if (dialog.IsVisible) dialog.Close(); });
@@ -70,6 +80,27 @@ namespace Parago.Windows
             };
             dialog.ShowDialog();
             return result;
+        }
+    }
+
+    /// <summary>
+    /// Reports of a running operation to its progress dialog.
+    /// </summary>
+    public class ProgressDialogContext
+    {
+        private readonly TextBlock m_SubLabel;
+
+        internal ProgressDialogContext(TextBlock subLabel)
+        {
+            m_SubLabel = subLabel;
+        }
+
+        /// <summary>
+        /// Shows the text in the dialog's sub-label.
+        /// </summary>
+        public void Report(string message)
+        {
+            m_SubLabel.Dispatcher.Invoke(() => m_SubLabel.Text = message);
         }
     }
 }
