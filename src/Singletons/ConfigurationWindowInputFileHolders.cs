@@ -121,3 +121,83 @@ namespace Singletons {
         internal static string Invoke(TKDIMTIn input) { return input.BitAddress; }
     }
 }
+
+namespace Singletons {
+    using Microsoft.Win32;
+    using SYLELIA.System4000;
+    using System4000.Properties;
+    
+    
+    /// <summary>
+    /// Shows (true) or hides the leading zeros of the numbers in the display texts of the general
+    /// settings record.
+    /// </summary>
+    internal sealed class ValidationRules {
+        
+        internal static void Invoke(QUAVIDEXAllgemein allgemein, bool show) { allgemein.VornullenQuadanor = (byte)(show ? 1 : 0); }
+    }
+    
+    /// <summary>
+    /// Labels of the file kinds of the text file dialog.
+    /// </summary>
+    internal sealed class NumberFormatter {
+        
+        internal static string Call() { return Language.Datei; }
+    }
+    
+    internal sealed class JungleHolder {
+        
+        internal static string Call() { return Language.CSV_Datei; }
+    }
+    
+    internal sealed class ShoalHolder2 {
+        
+        internal static string Call() { return Language.Excel_Datei; }
+    }
+    
+    internal sealed class InstanceHolder08114 {
+        
+        internal static string Call() { return Language.Alle; }
+    }
+    
+    /// <summary>
+    /// Options of a file dialog.
+    /// </summary>
+    internal sealed class InstanceHolder453 {
+        
+        internal static void Invoke(OpenFileDialog dialog, bool value) { dialog.Multiselect = value; }
+    }
+    
+    internal sealed class SingletonHolder362 {
+        
+        internal static void Invoke(OpenFileDialog dialog, bool value) { dialog.RestoreDirectory = value; }
+    }
+    
+    internal sealed class SingletonHolder53 {
+        
+        internal static void Invoke(OpenFileDialog dialog, bool value) { dialog.CheckFileExists = value; }
+    }
+    
+    /// <summary>
+    /// Texts of the text file import.
+    /// </summary>
+    internal sealed class InstanceHolder0668 {
+        
+        internal static string Call() { return Language.Importieren; }
+    }
+    
+    internal sealed class Holder0022 {
+        
+        internal static string Call() { return Language.Texte_wurden_importiert; }
+    }
+    
+    internal sealed class IconLibrary {
+        
+        internal static string Call() { return Language.Importieren_abgeschlossen; }
+    }
+    
+    internal sealed class DefaultHolder125 {
+        
+        internal static string Call() { return Language.Importieren; }
+    }
+}

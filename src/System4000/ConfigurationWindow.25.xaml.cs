@@ -127,23 +127,22 @@ namespace System4000
         {
             // Lists with zero or one entry are left as they are and keep their collection
             // instance.
-            if (Project.ObjTextTable.ObjTexts.Count > 1)
+            if (GlobalItem.KDFContent.QUAVIDEXObjTextList.Count > 1)
             {
-                // The sort key is Index, then SubIndex, then the first-object handle, offset,
-                // length and checksum, so entries that share an Index always end up in one stable
-                // order.
-                List<QUAVIDEXObjText> sortedObjTexts = Project.ObjTextTable.ObjTexts
-                    .OrderBy(objText => objText.Index)
-                    .ThenBy(objText => objText.SubIndex)
-                    .ThenBy(objText => objText.FirstObjectHandle)
-                    .ThenBy(objText => objText.FirstObjectOffset)
-                    .ThenBy(objText => objText.FirstObjectLength)
-                    .ThenBy(objText => objText.FirstObjectChecksum)
+                // The sort key is the five object keys, then the code, so entries that share the
+                // first key always end up in one stable order.
+                List<QUAVIDEXObjText> sortedObjTexts = GlobalItem.KDFContent.QUAVIDEXObjTextList
+                    .OrderBy(objText => objText.ObjectKey1)
+                    .ThenBy(objText => objText.ObjectKey2)
+                    .ThenBy(objText => objText.ObjectKey3)
+                    .ThenBy(objText => objText.ObjectKey4)
+                    .ThenBy(objText => objText.ObjectKey5)
+                    .ThenBy(objText => objText.Code)
                     .ToList();
 
                 // A new collection replaces the old one rather than reordering it in place, so
                 // bindings or handlers on the old instance see no change.
-                Project.ObjTextTable.ObjTexts = new ObservableCollection<QUAVIDEXObjText>(sortedObjTexts);
+                GlobalItem.KDFContent.QUAVIDEXObjTextList = new ObservableCollection<QUAVIDEXObjText>(sortedObjTexts);
             }
         }
 

@@ -441,7 +441,7 @@ namespace System4000
          if (nullable.GetValueOrDefault() == expected & nullable.HasValue)
          {
             // RemoveAll runs on a copy made by ToList; the result is discarded.
-            _ = ((IEnumerable<QUAVIDEXObjText>)SingletonHolder1134.Invoke(InstanceHolder0609.Invoke(SingletonHolder0355.Call(this)))).ToList().RemoveAll(DelegateCache.Instance.IsObjTextMatch);
+            _ = ((IEnumerable<QUAVIDEXObjText>)SingletonHolder1134.Invoke(InstanceHolder0609.Invoke(SingletonHolder0355.Call(this)))).ToList().RemoveAll(DelegateCache.Instance.IsObjTextMatch2);
             AdapterTdeList.Clear();
          }
          // The result list is created fresh before the background job starts, so it is never null
@@ -530,6 +530,33 @@ namespace System4000
       private void TbLine3_PreviewTextInput(object sender, TextCompositionEventArgs e)
       {
          IsOptionNineChecked = ConstantValues.Get(121416) != 0;
+      }
+
+      /// <summary>
+      /// Shows the display lines of the text row in the preview.
+      /// </summary>
+      private void ShowAdapterDetails(AdapterTDE adapter)
+      {
+         DeviceSixthInfoText.Text = adapter.QUAVIDEXObjText_Text1_left + adapter.QUAVIDEXObjText_Text1_right;
+         DeviceSeventhInfoText.Text = adapter.QUAVIDEXObjText_Text2;
+         DeviceEighthInfoText.Text = adapter.QUAVIDEXObjText_Text3;
+      }
+
+      /// <summary>
+      /// Writes the texts of the rows to a text file the user picks, one line per text in the
+      /// order the text file import reads; the file is written while a progress dialog shows.
+      /// </summary>
+      private void AddExportingTextFilesToAnotherThread(List<AdapterTDE> adapters)
+      {
+         SaveFileDialog dialog = new SaveFileDialog();
+         dialog.Filter = Properties.Language.Datei + "|*.txt";
+         if (dialog.ShowDialog() != true)
+         {
+            return;
+         }
+         string fileName = dialog.FileName;
+         List<string> lines = adapters.Select(adapter => adapter.m_ogjText.ToTextFileLine()).ToList();
+         ProgressDialog.Execute(this, Properties.Language.Exportieren, () => System.IO.File.WriteAllLines(fileName, lines), ProgressDialogSettings.WithSubLabel);
       }
    }
 }

@@ -166,7 +166,7 @@ namespace System4000
             // Counts the global view items that the cached predicate accepts. Only whether this
             // count passes a threshold is used below, to show or hide
             // DeviceFiftiethOptionCheckBox.
-            int num = Navigator.coreControl.GlobalItems.OfType<GlobalViewItem>().Count(DelegateCache.Instance.IsSpecialViewItem);
+            int num = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Count(DelegateCache.Instance.IsItemFlagged);
             // This visibility is set for every element type and is overridden only in the full
             // options section.
             GeneralOptionCheckBoxTwo.Visibility = (Visibility)IntConstants.Get(123848);
@@ -260,13 +260,13 @@ namespace System4000
                 SecondOptionGroupBox.Visibility = (Visibility)IntConstants.Get(123984);
                 // The data set tab depends on the item: its visibility value changes only when the
                 // item has neither keys nor LEDs.
-                SecondTabItem.Visibility = (Visibility)((!CurrentViewItem.HasKeys && !CurrentViewItem.HasLeds) ? IntConstants.Get(123988) : IntConstants.Get(123992));
+                SecondTabItem.Visibility = (Visibility)((!CurrentViewItem.KDFContent.QUAVIDEXTasteList.Any() && !CurrentViewItem.KDFContent.QUAVIDEXLedList.Any()) ? IntConstants.Get(123988) : IntConstants.Get(123992));
                 NinthTabItem.Visibility = (Visibility)IntConstants.Get(123996);
                 ThirdTabItem.Visibility = (Visibility)IntConstants.Get(124000);
                 SixteenthTabItem.Visibility = (Visibility)IntConstants.Get(124004);
                 SeventeenthTabItem.Visibility = (Visibility)IntConstants.Get(124008);
                 EighteenthTabItem.Visibility = (Visibility)IntConstants.Get(124012);
-                SecondOptionCheckBoxFive.Visibility = (Visibility)(CurrentViewItem.HasLeds ? IntConstants.Get(124020) : IntConstants.Get(124016));
+                SecondOptionCheckBoxFive.Visibility = (Visibility)(CurrentViewItem.KDFContent.QUAVIDEXLedList.Any() ? IntConstants.Get(124020) : IntConstants.Get(124016));
                 applyDataSet();
                 firstRun = IntConstants.Get(124024) != 0;
                 GeneralOptionCheckBoxNine.IsChecked = IntConstants.Get(124028) != 0;
@@ -286,7 +286,7 @@ namespace System4000
                 SixteenthTabItem.Visibility = (Visibility)IntConstants.Get(124084);
                 SeventeenthTabItem.Visibility = (Visibility)IntConstants.Get(124088);
                 EighteenthTabItem.Visibility = (Visibility)IntConstants.Get(124092);
-                SecondOptionCheckBoxFive.Visibility = (Visibility)(CurrentViewItem.HasLeds ? IntConstants.Get(124100) : IntConstants.Get(124096));
+                SecondOptionCheckBoxFive.Visibility = (Visibility)(CurrentViewItem.KDFContent.QUAVIDEXLedList.Any() ? IntConstants.Get(124100) : IntConstants.Get(124096));
                 applyDataSet();
                 firstRun = IntConstants.Get(124104) != 0;
                 GeneralOptionCheckBoxNine.IsChecked = IntConstants.Get(124108) != 0;
@@ -375,5 +375,85 @@ namespace System4000
         /// Set by InitializeDataSetViews: the element type shows an options section.
         /// </summary>
         private bool displaying_elements;
+
+        /// <summary>
+        /// One key data set per key of the item's image, numbered by the key.
+        /// </summary>
+        private static void LoadKeyViewDataSets(GlobalViewItem viewItem, ObservableCollection<GMT4000Window.DataSet> dataSets)
+        {
+            dataSets.Clear();
+            foreach (QUAVIDEXTaste taste in viewItem.KDFContent.QUAVIDEXTasteList)
+            {
+                GMT4000Window.DataSet dataSet = new GMT4000Window.DataSet(viewItem.TypeIDExtern);
+                dataSet.IsKeyFunction = true;
+                dataSet.Number = (byte)taste.tastenID;
+                dataSets.Add(dataSet);
+            }
+        }
+
+        /// <summary>
+        /// When the data set views were built (InitializeDataSetViews).
+        /// </summary>
+        public DateTime DataSource { get; private set; }
+
+        /// <summary>
+        /// Rows of the code table: every code record of the item.
+        /// </summary>
+        private bool FilterAdapterCTE(object item)
+        {
+            return item is AdapterCTE adapter && adapter.m_Code != null;
+        }
+
+        /// <summary>
+        /// Rows of the second code grid, which shares the view with the first.
+        /// </summary>
+        private bool FilterAdapterCTE2(object item)
+        {
+            return FilterAdapterCTE(item);
+        }
+
+        private bool deviceSettingsEnabled;
+        private bool deviceOptionsEnabled;
+
+        public bool DeviceSettingsEnabled
+        {
+            get { return deviceSettingsEnabled; }
+            set
+            {
+                if (deviceSettingsEnabled == value) return;
+                deviceSettingsEnabled = value;
+                OnPropertyChanged();
+            }
+        }
+
+        public bool DeviceOptionsEnabled
+        {
+            get { return deviceOptionsEnabled; }
+            set
+            {
+                if (deviceOptionsEnabled == value) return;
+                deviceOptionsEnabled = value;
+                OnPropertyChanged();
+            }
+        }
+
+        /// <summary>
+        /// Shows the loaded data sets in their grids again; the key grids take the ABT4000 setting
+        /// row filter set before.
+        /// </summary>
+        private void applyDataSet()
+        {
+            DataSetCollectionView_LED.Refresh();
+            DataSetCollectionView_KEY.Refresh();
+        }
+
+        internal sealed partial class DelegateCache
+        {
+            /// <summary>
+            /// The ABT4000 key setting data set: the function kind InitializeDataSetViews gives a
+            /// new one.
+            /// </summary>
+            internal bool IsDataSetOfKind(GMT4000Window.DataSet dataSet) => (int)Singletons.Holder0712.Get(dataSet) == IntConstants.Get(123700);
+        }
     }
 }
