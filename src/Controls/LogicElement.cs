@@ -52,11 +52,25 @@ namespace Controls
             Name = _logic.Label;
             Label = _logic.Label;
             int.TryParse(_logic.Func, out FunctionCodeNumber);
+            // Address, type and LED bits as GenerateNewKDFStrukture writes them back.
+            int.TryParse(_logic.Label, out Addr);
+            Type = (byte)FunctionCodeNumber;
+            LEDbox = _logic.Packed | _logic.MirrorOn1 | _logic.MirrorSW1 | _logic.MirrorOut1 | _logic.MirrorOn2 | _logic.MirrorSW2
+                | _logic.MirrorOut2 | _logic.MirrorOn3 | _logic.MirrorSW3 | _logic.MirrorOut3 | _logic.MirrorOn4 | _logic.MirrorSW4
+                | _logic.MirrorOut4 | _logic.MirrorTest | _logic.Mirror24V | _logic.MirrorWarning | _logic.MirrorHardware
+                | _logic.MirrorTCPModul | _logic.MirrorAbb | _logic.MirrorSW5 | _logic.MirrorSW6 | _logic.MirrorSW7 | _logic.MirrorSW8
+                | _logic.MirrorFilesystem | _logic.MirrorExternalPower;
         }
 
         public LogicElement(TKDIMTLogicMacro _macro) : this(true)
         {
             Macro = _macro;
+            LEDbox = _macro.Tripping | _macro.MasterCircuitBreakerTripped | _macro.MasterCircuitBreakerOn | _macro.StartingCurrent
+                | _macro.RedCross | _macro.BallValve | _macro.EndStageAB | _macro.EndStageCD | _macro.ReservePowerOff
+                | _macro.ReservePowerWarning | _macro.ReservePowerHardware | _macro.ReservePowerTCPModul | _macro.ReservePowerAbb
+                | _macro.StateHotSpare1 | _macro.StateHotSpare2 | _macro.StateChargerHotSpare1 | _macro.StateChargerHotSpare2
+                | _macro.StateChargerStation | _macro.StateBuffered | _macro.StateAmbientTemperature | _macro.StateFileSystem
+                | _macro.StateExternalPower | _macro.StateBufferChargerModul;
         }
 
         #region Parameter

@@ -15,21 +15,21 @@ namespace Controls
         /// </summary>
         public void GenerateNewKDFStrukture()
         {
-            fixHeader.WriteBytes(0);
+            fixHeader.TKDIMTLogicList.Clear();
+            fixHeader.TKDIMTLogicMacroList.Clear();
 
             foreach (LogicElement logEle in m_table)
             {
                 TKDIMTLogic logic = new TKDIMTLogic();
 
                 int lEleAddr = logEle.Addr;
-                // The element address is narrowed to ushort before base conversion, so any address
-                // above 65535 wraps instead of failing.
-                logic.Addr = (SYLELIA.System4000.nodeAddr)SPI_Airpump_Device_Class.ConvAdrrToBase((ushort)lEleAddr);
+                // The element address is narrowed to ushort, the size of the record's label, so any
+                // address above 65535 wraps instead of failing.
+                logic.Label = ((ushort)lEleAddr).ToString();
 
                 byte lEleType = logEle.Type;
-                // The byte type is cast straight to the enum with no range check; a value with no
-                // named member still passes through unchanged.
-                logic.DeviceType = (UPC_WELVIREL_Type)(lEleType);
+                // The byte type is written as the row's function code with no range check.
+                logic.Func = lEleType.ToString();
 
                 // Each flag is the LEDbox value masked with one enum bit, so the field holds
                 // either 0 or that bit's own value, never a plain 1. A test against the field must
@@ -65,17 +65,13 @@ namespace Controls
 
             // Flushed after the logic records and before any macro record is written, so the logic
             // list is complete before the macro section starts.
-            fixHeader.LogicList.Flush();
+            fixHeader.UpdateAllFieldNums();
 
             foreach (LogicElement logEle in m_tableMacro)
             {
                 TKDIMTLogicMacro lmacro = new TKDIMTLogicMacro();
 
-                int lEleAddr = logEle.Addr;
-                lmacro.Addr = (SYLELIA.System4000.nodeAddr)SPI_Airpump_Device_Class.ConvAdrrToBase((ushort)lEleAddr);
-
-                byte lEleType = logEle.Type;
-                lmacro.DeviceType = (SYLELIA.System4000.macroEnumWELVIREL)(lEleType);
+                // The macro record has no address or type field: only the LED flags are written.
 
                 // Macro flags use the same masking as logic flags, so the same zero-or-bit-value
                 // rule applies to every field below.

@@ -171,7 +171,7 @@ namespace Singletons
             foreach (var item in dgram.Children.OfType<GlobalViewItem>())
             {
                 int kind = (int)item.TypeIDExtern;
-                if ((kind == IntConstants.GetInt(102652) && item.HV_MV_Power != IntConstants.GetInt(102656))
+                if ((kind == IntConstants.GetInt(102652) && item.DevAdr != IntConstants.GetInt(102656))
                     || kind == IntConstants.GetInt(102660) || kind == IntConstants.GetInt(102664)
                     || kind == IntConstants.GetInt(102668) || kind == IntConstants.GetInt(102672)
                     || kind == IntConstants.GetInt(102676) || kind == IntConstants.GetInt(102680)
@@ -192,7 +192,7 @@ namespace Singletons
                 return;
             if (!(from item in dgram.Children.OfType<GlobalViewItem>() select item).Any())
                 return;
-            dgram.AllowNormalNodeControl = allowNormalNodeControl;
+            dgram.IsShowCheckCableLength = allowNormalNodeControl;
             GlobalView.GetInstance().CheckCableLength_InfoText_UB1 = ResourceStrings.GetString(61102);
             GlobalView.GetInstance().CheckCableLength_InfoText_UB2 = ResourceStrings.GetString(61117);
             GlobalView.GetInstance().CheckCableLength_InfoColor_UB1 = GlobalView.c_BOARDERCOLOR_OF_OK_GVI;
@@ -208,9 +208,9 @@ namespace Singletons
                                                         || (int)item.TypeIDExtern == IntConstants.GetInt(185904) || (int)item.TypeIDExtern == IntConstants.GetInt(185908)
                                                         || (int)item.TypeIDExtern == IntConstants.GetInt(185912) || (int)item.TypeIDExtern == IntConstants.GetInt(185916)
                                                         || (int)item.TypeIDExtern == IntConstants.GetInt(185920) || (int)item.TypeIDExtern == IntConstants.GetInt(185924))
-                                                        orderby item.HV_MV_Power ascending
+                                                        orderby item.DevAdr ascending
                                                         select item).ToList();
-            dgram.HighlightSelectedItems = false;
+            dgram.IsCheckCableLength_UB2 = false;
             // The start voltage is read from the text of the lowest-ordered source item after a
             // character swap, parsed with the invariant culture. Text that will not parse throws
             // here. First() also throws if no item matches the source kinds.
@@ -266,36 +266,36 @@ namespace Singletons
                     value = Math.Round(deviceList3[i].ComputeFactor((Load)IntConstants.GetInt(102840)), IntConstants.GetInt(102844));
                     deviceList[i].CableLengtCurrent_UB2_LAMPTEST = value.ToString();
                 }
-                // Each First() throws if no source item has the required HV_MV_Power value, so
+                // Each First() throws if no source item has the required device address, so
                 // every one of these items must exist in the diagram.
-                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185932)).First().CableLengtVoltage_UB1_QUIESCENT = startVoltage.ToString();
-                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185936)).First().CableLengtVoltage_UB1_FIRE = startVoltage.ToString();
-                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185940)).First().CableLengtVoltage_UB1_LAMPTEST = startVoltage.ToString();
-                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185944)).First().CableLengtVoltage_UB2_QUIESCENT = startVoltage.ToString();
-                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185948)).First().CableLengtVoltage_UB2_FIRE = startVoltage.ToString();
-                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185952)).First().CableLengtVoltage_UB2_LAMPTEST = startVoltage.ToString();
-                GlobalViewItem motorItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185956)).First();
+                firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185932)).First().CableLengtVoltage_UB1_QUIESCENT = startVoltage.ToString();
+                firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185936)).First().CableLengtVoltage_UB1_FIRE = startVoltage.ToString();
+                firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185940)).First().CableLengtVoltage_UB1_LAMPTEST = startVoltage.ToString();
+                firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185944)).First().CableLengtVoltage_UB2_QUIESCENT = startVoltage.ToString();
+                firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185948)).First().CableLengtVoltage_UB2_FIRE = startVoltage.ToString();
+                firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185952)).First().CableLengtVoltage_UB2_LAMPTEST = startVoltage.ToString();
+                GlobalViewItem motorItem = firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185956)).First();
                 value = Math.Round(actLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102852), IntConstants.GetInt(102856), IntConstants.GetInt(102860) != 0), IntConstants.GetInt(102864));
                 motorItem.CableLengtCurrent_UB1_QUIESCENT = value.ToString();
-                GlobalViewItem transformerItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185960)).First();
+                GlobalViewItem transformerItem = firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185960)).First();
                 value = Math.Round(actLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102868), IntConstants.GetInt(102872), IntConstants.GetInt(102876) != 0), IntConstants.GetInt(102880));
                 transformerItem.CableLengtCurrent_UB1_FIRE = value.ToString();
-                GlobalViewItem meterItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185964)).First();
+                GlobalViewItem meterItem = firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185964)).First();
                 value = Math.Round(actLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102884), IntConstants.GetInt(102888), IntConstants.GetInt(102892) != 0), IntConstants.GetInt(102896));
                 meterItem.CableLengtCurrent_UB1_LAMPTEST = value.ToString();
-                GlobalViewItem sensorItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185968)).First();
+                GlobalViewItem sensorItem = firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185968)).First();
                 value = Math.Round(backwardLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102900), IntConstants.GetInt(102904), IntConstants.GetInt(102908) != 0), IntConstants.GetInt(102912));
                 sensorItem.CableLengtCurrent_UB2_QUIESCENT = value.ToString();
-                GlobalViewItem relayItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185972)).First();
+                GlobalViewItem relayItem = firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185972)).First();
                 value = Math.Round(backwardLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102916), IntConstants.GetInt(102920), IntConstants.GetInt(102924) != 0), IntConstants.GetInt(102928));
                 relayItem.CableLengtCurrent_UB2_FIRE = value.ToString();
-                GlobalViewItem breakerItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185976)).First();
+                GlobalViewItem breakerItem = firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185976)).First();
                 value = Math.Round(backwardLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102932), IntConstants.GetInt(102936), IntConstants.GetInt(102940) != 0), IntConstants.GetInt(102944));
                 breakerItem.CableLengtCurrent_UB2_LAMPTEST = value.ToString();
             }
             // Raised once after all texts are written, so the view refreshes with the forward and
             // backward values together.
-            dgram.OnItemsChanged(EventArgs.Empty);
+            dgram.InvalidateVisual();
         }
         /// <summary>
         /// Follows the first link found from each item to the next one, adding each reached item to
