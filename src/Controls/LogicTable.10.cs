@@ -143,44 +143,6 @@ public partial class LogicTable : UserControl
 	}
 
 	#region -> NEW FUNCTION INSERT
-	public int NewFunctionInsert(eTableIndexMacro _tableindex)
-	{
-		int _inputPos;
-		string _funcAliasID = "";
-
-		if (_tableindex == eTableIndexMacro.tablemacro)
-		{
-			// Networks and rungs are offset from the row count by different amounts: 2 and 3.
-			_inputPos = m_tableMacro.Count + 2;
-			_funcAliasID = string.Format(LE_NetworkRung.calc_nmbr_func);
-		}
-		else
-		{
-			_inputPos = m_table.Count + 3;
-			_funcAliasID = string.Format(lE_Rungs.calc_nmbr_func);
-		}
-
-		foreach (var nfunc in m_devdes.ListOfNewFunction)
-		{
-			var funcitem = (from func in m_devdes.ListOfFunctions where func.ID == nfunc.ID select func).FirstOrDefault();
-			if (funcitem != null)
-			{
-				if (funcitem.enumLogFunc == eLogElements.FB)
-				{
-					AddLogicLine(_funcAliasID + _inputPos.ToString(), 0, _tableindex);
-				}
-				else
-				{
-					LogicTable _LT = this;
-					var _element = LE_Elements.getLogicElement(_tableindex == eTableIndexMacro.tablemacro);
-					_element.refID = funcitem.ID;
-					_LT.modify_netrng_element(_element, _tableindex);
-				}
-			}
-		}
-
-		return _inputPos;
-	}
 	#endregion
 
 	#region -> UPDATE INPUT ELEMENT

@@ -10,28 +10,6 @@ namespace Controls
 {
 	public partial class LogicTable : UserControl
 	{
-		public List<InputElement> getInputListFiltered()
-		{
-			List<InputElement> list = new List<InputElement>();
-			// With no header, or a header without inputs, the result is an empty list, not null.
-			if (fixHeader == null)
-			{
-				return list;
-			}
-			if (fixHeader.TKDIMTInList.Count == 0)
-			{
-				return list;
-			}
-			foreach (InputElement item in m_inputelements)
-			{
-				if (item.Element.getID() != eID.MDIn)
-				{
-					list.Add(item);
-				}
-			}
-			return list;
-		}
-
 		public void updateFuncAliasTable(ObservableCollection<TKDIMTFuncAlias> _inTable)
 		{
 			for (int i = 0; i < _inTable.Count; i++)

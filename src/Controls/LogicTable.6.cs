@@ -18,32 +18,6 @@ namespace Controls
     /// </summary>
     public partial class LogicTable : UserControl
     {
-        public List<LogicElement> getBreakpointList()
-        {
-            var breakpoints = m_table.Where(tmp => tmp.Type == SYLELIA.System4000.TKDIMT.FUNC || tmp.Type == SYLELIA.System4000.TKDIMT.GATE).ToList();
-            breakpoints.AddRange(m_tableMacro.Where(tmp => tmp.Type == SYLELIA.System4000.TKDIMT.FUNC || tmp.Type == SYLELIA.System4000.TKDIMT.GATE).ToList());
-            return breakpoints;
-        }
-        /// <summary>
-        /// updates the address of eingaenge
-        /// </summary>
-        public void UpdateDeviceAddress(int _newAddress)
-        {
-            // Address 32 leaves all inputs unchanged.
-            if (_newAddress == 32)                 
-            {
-                return;
-            }
-
-            var iel = _instanceMakroFunctionsLogicElements.Where(tmp => tmp is InputElement).ToList();
-            // Addresses are rewritten only when there are more than 34 input elements.
-            if (iel.Count>34)                 
-                foreach (var element in iel)
-                {
-                    element.Address.Text = _newAddress.ToString();
-                }
-        }
-
         /// <summary>
         /// attention: always use copy!!!
         /// </summary>
@@ -139,11 +113,11 @@ namespace Controls
                     found = false;
                 if (found)
                 {
-                    // Probes only offs+5 and offs+9; with offs 20 an INIT at index 25 gives 26, at
+                    // Probes only offs+5 and offs+9; with offs 20 a macro row at index 25 gives 26, at
                     // 29 gives 30, otherwise 52.
                     for (int n = 0; n < 8; n += 4)
                     {
-                        if (m_table[offs + 5 + n].Type == SYLELIA.System4000.TKDIMT.INIT)
+                        if (m_table[offs + 5 + n].Type == (byte)eLogicFunc.eMACRO)
                         {
                             return offs + 6 + n;
                         }
@@ -173,7 +147,7 @@ namespace Controls
                     // The same index_begin can be added more than once under one key, so the lists
                     // may hold duplicates.
                     _logicList[col_start].Add(index_begin);
-                    var descr = m_devdes.ListOfFunctions.Where(tmp => tmp.isSystemfunction && tmp.InputType.IndexOf(tmp.InputType.Where(tmp2 => tmp2 == col_start / 4).FirstOrDefault()) != -1).FirstOrDefault();
+                    var descr = m_devdes.ListOfFunctions.Where(tmp => tmp.isSystemfunction && tmp.InputType.IndexOf(tmp.InputType.Where(tmp2 => tmp2 == (col_start / 4).ToString()).FirstOrDefault()) != -1).FirstOrDefault();
                     // A null descr throws here; when a system function claims this column the scan
                     // for this start stops.
                     if (descr.isSystemfunction)
@@ -259,32 +233,5 @@ namespace Controls
             return eInterface.eInterface_MaxValue;
         }
 
-        public InterruptElement checkInterruptandAddifNeccessary(InterruptElement _interrupt)
-        {
-            var la = new List<InterruptElement>();
-            // Without an interrupt list nothing is registered and null is returned.
-            if (m_interruptelements == null)
-            {
-                return null;
-            }
-            // An interrupt is matched on both its line and its number.
-            la = m_interruptelements.Where(tmp => tmp.Location.Line == _interrupt.Location.Line && tmp.getInterruptNumber() == _interrupt.getInterruptNumber()).ToList();
-            if (la.Count == 0)
-            {
-                // A new number is recorded in the header list as well, and a fresh element is
-                // returned rather than the one passed in.
-                fixHeader.InterruptList.Add(_interrupt.getInterruptNumber());
-                m_interruptelements.Add(new InterruptElement(_interrupt.getInterruptNumber()));
-                return m_interruptelements[m_interruptelements.Count - 1];
-            }
-            else if (la.Count == 1)
-            {
-                return la[0];
-            }
-            else
-            {
-                return la[0];
-            }
-        }
     }
 }

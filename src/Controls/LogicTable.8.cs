@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using SYLELIA.System4000;
+using System4000;
 
 namespace Controls
 {

@@ -180,5 +180,49 @@ namespace Controls
             Console.WriteLine(s);
             return input;
         }
-    }
+    
+        // moved from WELVIRELImportExport.13.cs: ExportConnectEntrys above is its only caller
+        public ConnectEntry CopySingleEntry(ConnectEntry _Input, bool convert = true)
+        {
+            // The settings are copied; the inputs and outputs are handled one by one below.
+            ConnectEntry _Output = new ConnectEntry();
+            _Output.Table = _Input.Table;
+            _Output.LogicConnect = _Input.LogicConnect;
+            _Output.OutputFunction = _Input.OutputFunction;
+            _Output.SelectionType = _Input.SelectionType;
+            _Output.InterruptInfo = _Input.InterruptInfo;
+            _Output.Code = _Input.Code;
+            _Output.Typnummer = _Input.Typnummer;
+            _Output.Edge = _Input.Edge;
+            _Output.disableIfInterrupt = _Input.disableIfInterrupt;
+            _Output.isInNeg = _Input.isInNeg;
+            _Output.IsDisabled = _Input.IsDisabled;
+            _Output.IsLocked = _Input.IsLocked;
+
+            foreach (var elem in _Input.Inputs) { 
+
+               // Each input entry is cast to TKDIMTIn.
+               SYLELIA.System4000.TKDIMTIn inp = (SYLELIA.System4000.TKDIMTIn)elem;
+                // With convert set, the entry is rebuilt through the current view's data;
+                // otherwise the same object is added, so both entries share it.
+                if (convert) 
+                        _Output.Inputs.Add(m_globalviewitem.m_data.GetInputFromStringIn(inp,"",true));
+                else
+                    _Output.Inputs.Add(inp);
+            };
+
+            foreach (var elem in _Input.Outputs) 
+            {
+                // Each entry is cast to TKDIMTOut; another element type throws
+                // InvalidCastException.
+                SYLELIA.System4000.TKDIMTOut _out = (SYLELIA.System4000.TKDIMTOut)elem;
+                if(convert)
+                    _Output.Outputs.Add(m_globalviewitem.m_data.GetInputFromStringOut(_out,true));
+                else
+                    _Output.Outputs.Add(_out);
+            };
+
+            return _Output;
+        }
+}
 }

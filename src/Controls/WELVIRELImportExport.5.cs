@@ -147,44 +147,6 @@ namespace Controls
             }
         }
 
-        private SYLELIA.System4000.TKDIMTOut BuildOutput(int _bit, int _busid, int _board, List<OutputElement> _outputs, int logicid, List<Tuple<int, int, int, int>> _profile, SYLELIA.System4000.eDeviceTyp _type)
-        {
-            SYLELIA.System4000.TKDIMTOut output = new SYLELIA.System4000.TKDIMTOut();
-
-            if ((_bit != 0) || (_busid == 5))
-            {
-                // A nonzero bit or bus id 5 takes the output index straight from the board via the
-                // profile lookup, skipping the tuple search below. The result is used as an index
-                // without a range check, unlike the profile branch.
-                int _outbit = GetIOBitByProfile(_board, _outputs);
-                output = _outputs[_outbit].QUAVIDEX;
-            }
-            else
-            {
-                if (logicid == (int)SYLELIA.System4000.TKDIMTFuncAlias.UPCLANGateway)
-                {
-                    // For the gateway alias the board number is matched against the output bit;
-                    // with no match FirstOrDefault returns null and reading QUAVIDEX throws.
-                    output = _outputs.Where(x => x.Bit == _board).FirstOrDefault().QUAVIDEX;
-                }
-                else
-                {
-                    // FirstOrDefault on a reference tuple yields null when no profile entry
-                    // matches the board, so the next line then throws a NullReferenceException.
-                    Tuple<int, int, int, int> _tuple = _profile.FirstOrDefault(t => t.Item4 == _board);
-                    int _outbit = GetIOBitByProfile(_tuple.Item3, _tuple.Item1, _tuple.Item2, _type, _tuple.Item4);
-                    // Index 0 is the fallback for any profile result outside 1..Count-1, so an
-                    // index of zero and an out-of-range index both resolve to the first output.
-                    if (_outbit >= _outputs.Count || _outbit < 1)
-                    {
-                        output = _outputs[0].QUAVIDEX;
-                    }
-                    else output = _outputs[_outbit].QUAVIDEX;
-                }
-            }
-            return output;
-        }
-
         public int StringInDez(string _in)
         {
             int erg = 0;

@@ -190,5 +190,22 @@ namespace Controls
             // Liste mit den zu prozessierenden Einträgen zurückgeben
             return MergedConnections;
         }
-    }
+    
+        // moved from WELVIRELImportExport.13.cs: nothing calls it
+        private void ValidateInputElements()
+        {
+            // Only inputs flagged as variable are taken from the WELVIREL input list.
+            var lout = m_globalviewitem.m_df.m_welvirel.TKDIMTIn.Where(x => x.m_isVariable).ToList();
+            foreach (SYLELIA.System4000.TKDIMTIn lo in lout)
+            {
+                bool bb = m_globalviewitem.m_df.m_welvirel.TKDIMTIn.Contains(lo);
+            }
+            // Only input elements not flagged as variable are taken from the element list.
+            var laa = m_globalviewitem.m_df.elementList.OfType<InputElement>().Where(x => !x.m_isVariable).ToList();
+            foreach (InputElement la in laa)
+            {
+                bool bb = m_globalviewitem.m_df.elementList.Contains(la);
+            }
+        }
+}
 }

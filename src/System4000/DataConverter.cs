@@ -15,5 +15,14 @@ namespace System4000
         {
             return new EnumDisplayer(typeof(SioParitaet)).ToDictionary<SioParitaet>();
         }
+
+        /// <summary>
+        /// Binds a record to the configuration image it is read from, as the records read from a
+        /// configuration's tables are.
+        /// </summary>
+        public static void ByteArrayToStructure(QuavidexDataBaseClass _record, FixHeaderClass _header)
+        {
+            _record.BasisFixHeaderClass = _header;
+        }
     }
 }

@@ -739,6 +739,7 @@ namespace System4000
                 // Da eine KDF vorhanden ist muss WELVIRELExt 
                 // an dieser stelle einmal sicher eine Referenz haben
                 // bzw sie auf null gesetzt sein.
+                WELVIRELExt = new WELVIRELRootExt(kdfContent);
                 WELVIRELExt.PropertyChanged += WELVIRELExt_PropertyChanged;
 
                 // wenn der Typ IO-Module ist 

@@ -48,9 +48,9 @@ namespace System4000
 
             InitializeComponent();
 
-            // The combo lists the shared simulation configurations of the root module.
-            // DisplayMemberPath shows rCfg_Header.cst_Name.
-            this.simulationRecordCombo.ItemsSource = this.m_GlobalViewItem.m_RootModule.g_Simulation_Cfg;
+            // The combo lists the inputs of the item's configuration. DisplayMemberPath shows
+            // their names.
+            this.simulationRecordCombo.ItemsSource = this.m_GlobalViewItem.KDFContent.TKDIMTInList;
         
             CommandBindings.Add(new CommandBinding(StartWELVIRELSimulation_Command, StartWELVIRELSimulation_Command_Executed, StartWELVIRELSimulation_Command_Enabled));
             CommandBindings.Add(new CommandBinding(EndWELVIRELSimulation_Command, EndWELVIRELSimulation_Command_Executed, EndWELVIRELSimulation_Command_Enabled));
@@ -81,7 +81,7 @@ namespace System4000
             // Start is blocked while IMTT_EMODE tasks on this window's own task manager are
             // neither Ready nor Stop, so a pending mode change cannot be started twice. It also
             // requires the communication menu to be online.
-            e.CanExecute = ((!IsSimulationRun) && (Root_Module.m_Comm_im_Menu.s_Online) && (!this.m_manager.TaskExists((task) => { return ((task is ServiceCommandInvoker invoker) && (invoker.Command == ServiceCommand.IMTT_EMODE) && (task.TaskDone == false)); })));
+            e.CanExecute = ((!IsSimulationRun) && (GlobalView.GetInstance().IsDeviceConnect) && (!this.m_manager.TaskExists((task) => { return ((task is ServiceCommandInvoker invoker) && (invoker.Command == ServiceCommand.IMTT_EMODE) && (task.TaskDone == false)); })));
 
 
         }
@@ -91,7 +91,7 @@ namespace System4000
             MessageBoxSystem4000 messageBox = new MessageBoxSystem4000();
             // The command can fire with no record selected, and then m_ActSimulationRecord is null
             // and this line throws.
-            messageBox.InfoText = $"Simulation '{this.m_ActSimulationRecord.rCfg_Header.cst_Name}' starten";
+            messageBox.InfoText = $"Simulation '{this.m_ActSimulationRecord.Name}' starten";
             messageBox.m_ShowOption = true;
             messageBox.m_Option_Message = "Live PSG-Daten verwerfen?";
             messageBox.ShowOKButton = true;
@@ -125,11 +125,11 @@ namespace System4000
         private void SendWELVIRELSimulationRecord_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
 
-            // Send is enabled when no adapter exists yet for the selected record's cst_ID. If one
+            // Send is enabled when no adapter exists yet for the selected record. If one
             // exists, Send is enabled only while the simulation runs and a trigger task is still
             // pending, meaning neither Ready nor Stop.
             bool result = false;
-            if (this.m_SimulationAdapterList.Any((sim) => { return (sim.WelvirelIn.rCfg_Header.cst_ID == this.m_ActSimulationRecord.rCfg_Header.cst_ID); }))
+            if (this.m_SimulationAdapterList.Any((sim) => { return (sim.WelvirelIn == this.m_ActSimulationRecord); }))
             {
                 if (IsSimulationRun && (this.m_manager.TaskExists((task) => { return ((task is ServiceCommandInvoker invoker) && (invoker.Command == ServiceCommand.IMTT_MSIMU_TRIGGER) && (task.TaskDone == false)); })))
                     result = true;
@@ -200,7 +200,7 @@ namespace System4000
         {
 
             // The final argument is always false for simulation triggers.
-            this.m_manager.AddTask(ServiceCommand.IMTT_MSIMU_TRIGGER, (short)e_DataIndex.SimulationTrigger, _inData, false);
+            this.m_manager.AddTask(new ServiceCommandInvoker(this.m_GlobalViewItem.DevAdr, null, ServiceCommand.IMTT_MSIMU_TRIGGER.ToString(), ServiceCommand.IMTT_MSIMU_TRIGGER, _inData, false));
         }
 
         #endregion
