@@ -38,7 +38,7 @@ namespace Controls
 
                     string exporttext;
                     bool m_isphaseselect = false;
-                    selectedlogics = m_globalviewitem.GetSelectedLogicList(_funcalias.QUAVIDEXFuncAlias.ToString(), _funcalias, out m_isphaseselect);
+                    selectedlogics = m_globalviewitem.LogicTableControl.SelectFunctionFuncAlias(_funcalias, _funcalias.TableIndex);
 
                     // Sorting by m_position fixes the order in which the logic elements are
                     // written at the end of the file.
@@ -48,7 +48,7 @@ namespace Controls
 
                     foreach (LogicElement logic in selectedlogics)
                     {
-                        sources.Add(m_globalviewitem.TKDIMTFuncAliasGetByLogicElement(logic, m_globalviewitem.TKDIMTFuncAliasGetAll(), _funcalias));
+                        sources.Add(m_globalviewitem.LogicTableControl.getFuncAliasForTableLine(logic, m_globalviewitem.KDFContent.TKDIMTFuncAliasList.ToList(), _funcalias.TableIndex));
                     }
 
                     // Several elements can map to the same alias, and Distinct keeps one header
@@ -58,13 +58,13 @@ namespace Controls
                     foreach (SYLELIA.System4000.TKDIMTFuncAlias source in sources)
                     {
                         string _direction = "";
-                        // Only switch and measurement aliases get a direction; any other alias
-                        // writes an empty direction field.
-                        if (_funcalias == SYLELIA.System4000.TKDIMTFuncAlias.FaSchalter)
+                        // Only input (switch) and output (measurement) aliases get a direction; any
+                        // other alias writes an empty direction field.
+                        if (_funcalias.eMakroValueType == SYLELIA.System4000.eMakroValueType.Input)
                         {
                             _direction = "Source";
                         }
-                        else if (_funcalias == SYLELIA.System4000.TKDIMTFuncAlias.FaMesswert)
+                        else if (_funcalias.eMakroValueType == SYLELIA.System4000.eMakroValueType.Output)
                         {
                             _direction = "Extern";
                         }
@@ -74,7 +74,7 @@ namespace Controls
                         texte[2] = _direction; //Source/Extern
                         texte[3] = source.ToString();
                         texte[4] = DateTime.Now.ToString(); // Datum
-                        texte[5] = source.cSayVDETypId();
+                        texte[5] = source.eMakroValueType.ToString();
 
                         // The header fields are joined with no separator, and slots 6 to 9 stay
                         // null, which Concat treats as empty.
@@ -84,7 +84,7 @@ namespace Controls
                         file.Flush();
                     }
 
-                    for (int i = 0; i < m_globalviewitem.analogcount; i++)
+                    for (int i = 0; i < m_globalviewitem.LogicTableControl.m_inputelements.Count; i++)
                     {
                         // The filter does not depend on i, so every analog element is written
                         // whenever at least one analog logic is selected, not only the selected
@@ -92,7 +92,7 @@ namespace Controls
                         List<LogicElement> analogs = selectedlogics.Where(e => e.m_type == System4000.GlobalViewItem.ElementType.Analog).ToList();
                         if (analogs.Count > 0)
                         {
-                            exporttext = m_globalviewitem.GetAnalogByIndex(i).ToString(); // Name des Analogelements
+                            exporttext = m_globalviewitem.LogicTableControl.m_inputelements[i].ToString(); // Name des Analogelements
                             file.WriteLine(exporttext);
                             file.Flush();
                         }

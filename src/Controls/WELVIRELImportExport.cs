@@ -116,12 +116,11 @@ namespace Controls
                     distancemax = Convert.ToInt32(l.m_listtext[(int)eColumn.distancemax]),
                     targetdistance = Convert.ToInt32(l.m_listtext[(int)eColumn.targetdistance]),
                     cleansing = l.m_listtext[(int)eColumn.cleansing] == null ? "" : l.m_listtext[(int)eColumn.cleansing],
-                    interfaceendcheck_alt = (int)Old.Helper.GetEnumValueFromString<eInterfaceAlt>(l.m_listtext[(int)eColumn.interface_ret]),
+                    interfaceendcheck_alt = (int)Old.Helper.GetEnumValueFromString<eInterface>(l.m_listtext[(int)eColumn.interface_ret]),
                     devicetype = (SYLELIA.System4000.DeviceType)Convert.ToUInt16(Old.Helper.GetEnumValueFromString<SYLELIA.System4000.DeviceType>(l.m_listtext[(int)eColumn.devicetype])),
-                    mode = (codesEnumWELVIREL)(int)Old.Helper.GetEnumValueFromString<codesWELVIRELMode>(l.m_listtext[(int)eColumn.mode]),
-                    inFlags = (eInFlags)(l.m_listtext[(int)eColumn.eol] == null ? (ushort)eInFlags.getInputGroupState2 : (ushort)Old.Helper.GetEnumValueFromString<ActionEOL>(l.m_listtext[(int)eColumn.eol])),
-                    interfaceendcheck_alt2 = l.m_listtext[(int)eColumn.interface_ret] == null ? eInterface.eInterface_MaxValue : (eInterface)(int)Old.Helper.GetEnumValueFromString<ActionInterfaceEndcheck>(l.m_listtext[(int)eColumn.interface_ret]),
-                    logicCombination = l.m_listtext[(int)eColumn.bind] == null ? eLogic.and : (eLogic)(int)Old.Helper.GetEnumValueFromString<eLogic>(l.m_listtext[(int)eColumn.bind])
+                    mode = (codesEnumWELVIREL)(int)Old.Helper.GetEnumValueFromString<codesEnumWELVIREL>(l.m_listtext[(int)eColumn.mode]),
+                    inFlags = (eInFlags)(l.m_listtext[(int)eColumn.eol] == null ? (ushort)eInFlags.NONE : (ushort)Old.Helper.GetEnumValueFromString<eInFlags>(l.m_listtext[(int)eColumn.eol])),
+                    interfaceendcheck_alt2 = l.m_listtext[(int)eColumn.interface_ret] == null ? eInterface.eInterface_MaxValue : (eInterface)(int)Old.Helper.GetEnumValueFromString<eInterface>(l.m_listtext[(int)eColumn.interface_ret])
                 };
 
                 // The element is not kept here; the list is rebuilt from the table inputs afterwards,

@@ -83,5 +83,11 @@ namespace System4000
             if (handler != null)
                 handler(this, new PropertyChangedEventArgs(_propertyName));
         }
+
+        /// <summary>
+        /// WELVIREL input files start with their line of column headers (the texts of
+        /// WELVIRELImportExport.GenHeaderDict), which the input import skips.
+        /// </summary>
+        public static bool ImportSkipHeadline = true;
     }
 }
