@@ -14,51 +14,6 @@ namespace System4000
     /// </summary>
     public partial class ConfigurationWindow : Window, INotifyPropertyChanged
     {
-        /// <summary>
-        /// Ermitteln, welche Taste vom Modul gedrückt wurde
-        /// </summary>
-        /// <param name="_dataSet">Datenpaket vom Eingangsmodul</param>
-        /// <returns>KeyID</returns>
-        public static SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum GetTastenID(DataSet _dataSet)
-        {
-            // Incoming key IDs are compared as raw bytes against the enum values cast to byte, so
-            // a key is only recognised when the module sends exactly that enum's numeric value.
-            if (_dataSet.Module == (byte)SYLELIA.Modultype.Touch)
-            {
-                switch (_dataSet.KeyId)
-                {
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T5: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T5;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T6: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T6;
-                    default: break;
-                }
-            }
-            else if (_dataSet.Module == (byte)SYLELIA.Modultype.iOFAM)
-            {
-                // The iOFAM branch accepts only T1 to T4. Any other byte from this module type
-                // falls through to NotDefined.
-                switch (_dataSet.KeyId)
-                {
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1:
-                        return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2: 
-                        return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3:
-                        return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4: 
-                        return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4;
-
-                    default: break;
-                }
-            }
-
-            // Unknown module types and unmatched key bytes both end here, so callers must treat
-            // NotDefined as "no key recognised" rather than as a real key.
-            return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_NotDefined;
-        }
 
         /// <summary>
         /// Ermitteln, welche Taste vom Modul gedrückt wurde (Bit-Kodierung: 2^0 = T1, 2^1 = T2, 2^2 = T3, 2^3 = T4, 2^4 = T5, 2^5 = T6)
@@ -106,54 +61,6 @@ namespace System4000
         }
 
 
-        /// <summary>
-        /// Ermitteln, welche LED vom Modul durch einen anderen Taster geschaltet werden kann
-        /// </summary>
-        /// <param name="_dataSet">Datenpaket vom Eingangsmodul</param>
-        /// <returns>LedID</returns>
-        public static SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum GetLedID(DataSet _dataSet)
-        {
-            // The LED is taken from the KeyId field of the data set, and the byte must equal the
-            // enum's numeric value to match.
-            switch (_dataSet.KeyId)
-            {
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L1:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L1;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L2:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L2;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L3:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L3;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L4:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L4;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L5:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L5;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L6:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L6;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT1:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT1;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT2:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT2;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT3:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT3;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT4:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT4;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT5:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT5;
-
-                default:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_NotDefined;
-            }
-        }
 
 
         /// <summary>

@@ -309,29 +309,6 @@ namespace System4000
         {
             e.CanExecute = true;
         }
-        bool ValidateInput(string TestFilePath, string testSheetName, string MessageText)
-        {
-            if (string.IsNullOrEmpty(TestFilePath) || System.IO.Path.GetExtension(TestFilePath) != TKDWB2Excel.Ext)
-            {
-                ShowErrorMessage(MessageText);
-                return true;
-            }
-            else if (System.IO.Path.GetFileNameWithoutExtension(TestFilePath).EndsWith(TKDWB2Excel.FileNameEndX) == true)
-            {
-                ShowErrorMessage(Localize.LID4NPTKD("LocalizedStrings_Text_LDExcelNotWritten") + TestFilePath);
-                return true;
-            }
-            else if (TKDWB2Excel.ExcelTestWorksheetExist(TestFilePath, testSheetName) == true)
-            {
-                ShowErrorMessage(Localize.LID4NPTKD("LocalizedStrings_Text_LDExcelNotWritten") + TestFilePath);
-                return true;
-            }
-            else
-            {
-                // False means every check passed and the caller may go on.
-                return false;
-            }
-        }
 
         /// <summary>
         /// Shows a modal dialog with only an OK button; it blocks until closed, and its result is

@@ -17,26 +17,6 @@ namespace System4000
     /// </summary>
     public partial class ConfigurationWindow
     {
-        /// <summary>
-        /// Clears every Dnsm protocol data list held by the given configuration header; the header
-        /// must not be null.
-        /// </summary>
-        public static void DeleteSystem4000EspaLists(FixHeaderClass _kdf)
-        {
-            _kdf.Delete_DnsmLookupTransformerInIdEspaList();
-            _kdf.Delete_DnsmTransformerTypesList();
-            _kdf.Delete_DnsmGroupDataList();
-            _kdf.Delete_DnsmGroupOrdersList();
-            _kdf.Delete_DnsmGroupOrderTimesList();
-            _kdf.Delete_DnsmGroupDataCpList();
-            _kdf.Delete_DnsmGroupDataSsList();
-            _kdf.Delete_DnsmGroupDataDsList();
-            _kdf.Delete_DnsmLoadStepModeList();
-            _kdf.Delete_DnsmLoadStepIndList();
-            _kdf.Delete_DnsmGroupReservedCpIndList();
-            _kdf.Delete_DnsmGroupCpConstraintStatusIndList();
-            _kdf.Delete_DnsmGroupCpCurcStatusIndList();
-        }
         
         private MainView CreateMainView()
         {
