@@ -108,29 +108,28 @@ namespace System4000
 
             // The items of the global view of the main window.
             var localGviList = GlobalView.GetInstance().Children.OfType<GlobalViewItem>();           //GVI Liste holen
-            var gcviList = localGviList.Where(_gvi => _gvi.myElementType == GlobalViewItem.ElementType.Taste_IOFAM);            //Tasten IOFAM holen
+            var gcviList = localGviList.Where(_gvi => _gvi.TypeIDExtern == GlobalViewItem.ElementType.Taste_IOFAM);            //Tasten IOFAM holen
 
             if (gcviList.Any())
             {
-                // A single iOFAM key whose nrDevice is 1 counts as a direct switch. Only its own
-                // nr is added, exactly once.
-                if ((gcviList.Count() == 1) && gcviList.First().nrDevice == 1)
+                // A single iOFAM key counts as a direct switch. Only its own device address is
+                // added, exactly once.
+                if (gcviList.Count() == 1)
                 {
-                    _deviceIdList.Add(gcviList.First().nr);                        //Taste wird direkt geschaltet, DeviceID ermitteln und einmalig einfügen
+                    _deviceIdList.Add(gcviList.First().DevAdr);                        //Taste wird direkt geschaltet, DeviceID ermitteln und einmalig einfügen
                 }
                 else
                 {
                     #region DeviceIDs aller Tasten der Gruppen ermitteln
-                    // Keys without a quavidexTaste are skipped before checkForCyclicInterval is called,
-                    // which avoids dereferencing null. Only keys that pass the check contribute an
-                    // ID.
-                    var selectedGviList = gcviList.Where(_gvi => (_gvi.quavidexTaste != null) && _gvi.quavidexTaste.checkForCyclicInterval(_gvi)); //selektierte Tasten holen, welche betroffen sind (Gruppenschaltung)
+                    // Only keys whose image holds key records take part in the group switching and
+                    // contribute an ID.
+                    var selectedGviList = gcviList.Where(_gvi => (_gvi.KDFContent != null) && _gvi.KDFContent.QUAVIDEXTasteList.Any()); //selektierte Tasten holen, welche betroffen sind (Gruppenschaltung)
 
                     foreach (var item in selectedGviList)
                     {
                         // IDs are added in the order the GVI list yields the keys. Nothing here
                         // removes repeats.
-                        _deviceIdList.Add(item.nr);
+                        _deviceIdList.Add(item.DevAdr);
                     }
                     #endregion //DeviceIDs aller Tasten der Gruppen ermitteln
                 } 

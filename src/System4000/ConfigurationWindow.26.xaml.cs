@@ -63,15 +63,15 @@ namespace System4000
             IsAustrianDevice = true;
             System.Diagnostics.Trace.TraceInformation("cobHerstellerQUADANOR_SelectionChanged Start");
 
-            // The manufacturer paired with model UPC_R4000 decides the branch; First() throws if
-            // gDictProtokollHersteller holds no such entry.
-            var group = gDictProtokollHersteller.Where(x => x.Key.Modell == eModell.UPC_R4000.ToString());
+            // The manufacturer of the item's stored protocol model decides the branch; First()
+            // throws if gDictProtokollHersteller holds no such entry.
+            var group = gDictProtokollHersteller.Where(x => x.Key.Modell == konfigData_ExternInterface.ModellProtokoll);
             var item = group.First();
             var selectedHerstellerModelQUADANOR = item.Key.Hersteller;
 
             if (selectedHerstellerModelQUADANOR == cobHerstellerQUADANOR.Text)
             {
-                // Choosing the UPC_R4000 manufacturer restores the stored external-interface
+                // Choosing the stored manufacturer again restores the stored external-interface
                 // settings only when the interface status allows it; otherwise the selection is
                 // pushed back.
                 if (clsInterfaceStatusModel.GetInterfaceExtern_Status())
@@ -155,7 +155,7 @@ namespace System4000
 
             String selectedHersteller = GeneralSecondComboBox.Text;
 
-            var group = gDictProtokollHersteller.Where(x => x.Key.Modell == eModell.UPC_R4000.ToString());
+            var group = gDictProtokollHersteller.Where(x => x.Key.Modell == konfigData_ExternInterface.ModellProtokoll);
             var item = group.First();
             var selectedHerstellerModel = item.Key.Hersteller;
 
@@ -289,6 +289,224 @@ namespace System4000
         private void btNotifierMappingXMLFile_Clear_Click(object sender, RoutedEventArgs e)
         {
             DeviceFifthInfoText.Text = String.Empty;
+        }
+        #endregion
+
+        #region External interface (QUADANOR)
+        // The elements of the QUADANOR tab the manufacturer handlers set.
+        private ComboBox cobComPortExtern => DeviceFourteenthComboBox;
+
+        private Grid lbComPortExtern => DeviceFortyFourthGrid;
+
+        private ComboBox cobBaudRateExtern => DeviceEleventhComboBox;
+
+        private CheckBox cbExternInterfaceActive => DeviceSixthOptionCheckBox;
+
+        private GroupBox spExternInterface => DeviceFourthGroupBox;
+
+        /// <summary>
+        /// Position of the chosen baud rate in its list.
+        /// </summary>
+        private int Id_Selected_Baudrate_FromList;
+
+        /// <summary>
+        /// A manufacturer (view name) and the model name of its protocol variant.
+        /// </summary>
+        private sealed class HerstellerModell
+        {
+            public string Modell;
+            public string Hersteller;
+        }
+
+        /// <summary>
+        /// Every manufacturer variant of the program with the names of its protocols.
+        /// </summary>
+        private Dictionary<HerstellerModell, List<string>> gDictProtokollHersteller
+        {
+            get
+            {
+                return GlobalViewHelpClass.GetHerstellerList().ToDictionary(
+                    entry => new HerstellerModell { Modell = entry.Key.ModelName, Hersteller = entry.Key.ViewName },
+                    entry => entry.Value.Select(protocol => protocol.ToString()).ToList());
+            }
+        }
+
+        /// <summary>
+        /// The protocol names of each manufacturer.
+        /// </summary>
+        private Dictionary<string, List<string>> gDictHerstellerProtokoll
+        {
+            get
+            {
+                return GlobalViewHelpClass.GetHerstellerList()
+                    .GroupBy(entry => entry.Key.ViewName)
+                    .ToDictionary(group => group.Key, group => group.SelectMany(entry => entry.Value).Select(protocol => protocol.ToString()).ToList());
+            }
+        }
+
+        /// <summary>
+        /// The stored external interface of the edited item: its manufacturer and QUADANOR
+        /// protocol, and the serial interface record it runs on (m_SioExtern).
+        /// </summary>
+        private sealed class ExternInterfaceKonfig
+        {
+            private readonly ConfigurationWindow window;
+
+            public ExternInterfaceKonfig(ConfigurationWindow _window)
+            {
+                window = _window;
+            }
+
+            private QUAVIDEXSio Sio
+            {
+                get { return window.m_SioExtern; }
+            }
+
+            public string Hersteller
+            {
+                get { return window.GlobalItem.Hersteller; }
+            }
+
+            public string Protokoll
+            {
+                get { return window.GlobalItem.QuadanorProtokoll; }
+            }
+
+            /// <summary>
+            /// The model of the chosen protocol; it becomes the item's QUADANOR protocol.
+            /// </summary>
+            public string ModellProtokoll
+            {
+                get { return window.GlobalItem.QuadanorProtokoll; }
+                set { window.GlobalItem.QuadanorProtokoll = value; }
+            }
+
+            /// <summary>
+            /// The serial interface runs the external protocol.
+            /// </summary>
+            public bool ExternInterfaceActive
+            {
+                get { return Sio != null && Sio.ProtType == QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum.PROT_EXTERN; }
+            }
+
+            /// <summary>
+            /// The serial interface runs the QUADANOR protocol (the standard external interface).
+            /// </summary>
+            public bool DefaultInterfaceExtern
+            {
+                get { return Sio != null && Sio.ProtType == QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum.PROT_QUADANOR; }
+            }
+
+            /// <summary>
+            /// The manufacturer can be changed while an interface record is there.
+            /// </summary>
+            public bool chkEnableTestFunction
+            {
+                get { return Sio != null; }
+            }
+
+            public string ComPort
+            {
+                get { return Sio == null ? "" : Sio.SioNr.ToString(); }
+            }
+
+            public string Baudrate
+            {
+                get { return Sio == null ? "" : Sio.SioConfig_Baudrate; }
+            }
+        }
+
+        private ExternInterfaceKonfig konfigData_ExternInterface
+        {
+            get { return new ExternInterfaceKonfig(this); }
+        }
+
+        /// <summary>
+        /// Whether the edited item has an external interface whose settings can be restored.
+        /// </summary>
+        private sealed class InterfaceStatusModel
+        {
+            private readonly ConfigurationWindow window;
+
+            public InterfaceStatusModel(ConfigurationWindow _window)
+            {
+                window = _window;
+            }
+
+            public bool GetInterfaceExtern_Status()
+            {
+                return window.m_SioExtern != null;
+            }
+        }
+
+        private InterfaceStatusModel clsInterfaceStatusModel
+        {
+            get { return new InterfaceStatusModel(this); }
+        }
+
+        /// <summary>
+        /// Position of the chosen entry of a list.
+        /// </summary>
+        private static class ListSioClass
+        {
+            public static int Id_Selected_FromList(ComboBox comboBox)
+            {
+                return comboBox.SelectedIndex;
+            }
+        }
+
+        /// <summary>
+        /// The serial interface record of the item at the position chosen in the list, or null.
+        /// </summary>
+        private QUAVIDEXSio SerialPortSetSelected(ComboBox comboBox)
+        {
+            return GlobalItem.KDFContent.QUAVIDEXSioList.ElementAtOrDefault(comboBox.SelectedIndex);
+        }
+
+        /// <summary>
+        /// Lists the item's serial interfaces by number.
+        /// </summary>
+        private void PopulateComboBox_ExternInterfaceComPort(ComboBox comboBox)
+        {
+            comboBox.ItemsSource = null;
+            comboBox.ItemsSource = GlobalItem.KDFContent.QUAVIDEXSioList.Select(sio => sio.SioNr.ToString()).ToList();
+        }
+
+        private void SetEnableInterfaceExtern(bool active)
+        {
+            cbExternInterfaceActive.IsChecked = active;
+            spExternInterface.IsEnabled = active;
+        }
+
+        private void SetDefaultExternInterface(bool standard)
+        {
+            cobComPortExtern.IsEnabled = !standard;
+            lbComPortExtern.IsEnabled = !standard;
+        }
+
+        /// <summary>
+        /// The interface settings show while the external interface is switched on.
+        /// </summary>
+        private void LabelStandardExterneSchnittstelleShow()
+        {
+            ShowExternInterface = cbExternInterfaceActive.IsChecked == true;
+        }
+
+        /// <summary>
+        /// The ESPA settings show for an ESPA protocol of the serial interface.
+        /// </summary>
+        private void chkEspaControlGroupBoxGetSelectedProtokoll()
+        {
+            IsIcp2Changed = m_SioExtern != null && (m_SioExtern.__NAME == ExtProtEnum.EXTPROTNR_ESPA.ToString() || m_SioExtern.__NAME == ExtProtEnum.EXTPROTNR_ESPA_X.ToString() || m_SioExtern.__NAME == ExtProtEnum.EXTPROTNR_ESPA_PROF.ToString());
+            OnPropertyChanged(nameof(Show_EspaBasic_GroupBox));
+        }
+
+        /// <summary>
+        /// The BAFF settings are the item's BAFF configuration while the serial interface runs BAFF.
+        /// </summary>
+        private void chkBAFFControlGroupBox()
+        {
+            OnPropertyChanged(nameof(Extern_BAFF));
         }
         #endregion
     }

@@ -15,100 +15,6 @@ namespace System4000
     /// </summary>
     public partial class ConfigurationWindow : Window, INotifyPropertyChanged
     {
-        /// <summary>
-        /// Makes the panels match the external protocol saved for this window instance and clears
-        /// modem options the protocol cannot use. Returns true for every known protocol, and false
-        /// only in the default case, where the device panels are hidden.
-        /// </summary>
-        private bool ApplyProtocolPanels()
-        {
-            ExtProtEnum eProt = g_clCfgData.GetExternalProtNr(ConfigWindowInstance);
-            switch (eProt)
-            {
-                case ExtProtEnum.EXTPROTNR_ESPA:
-                    // ESPA is the only known protocol that also collapses the third group box. The
-                    // other cases leave it as it was.
-                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
-                    DeviceThirdGroupBox.Visibility = Visibility.Collapsed;
-                    g_clCfgData.SetModemSms(ConfigWindowInstance, false);
-                    return true;
-                case ExtProtEnum.EXTPROTNR_ESPA_X:
-                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
-                    g_clCfgData.SetModemSms(ConfigWindowInstance, false);
-                    g_clCfgData.SetModemMeter(ConfigWindowInstance, false);
-                    // The device view is rebuilt and saved only when the optical port was already
-                    // selected. Otherwise the existing port type and host content stay as they
-                    // are.
-                    if ((PortTyp)(this.GetValue(OpticalSelectorProperty)) == PortTyp.OpticalPort)
-                    {
-                        // The new view replaces the hosted Windows Forms child, and
-                        // SaveDeviceConfiguration runs right after it.
-                        DeviceWindowsFormsHost.Child = CreateMainView();
-                        SaveDeviceConfiguration();
-                    }
-                    return true;
-                case ExtProtEnum.EXTPROTNR_ION:
-                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
-                    g_clCfgData.SetModemSms(ConfigWindowInstance, false);
-                    return true;
-                case ExtProtEnum.EXTPROTNR_ESPA_PROF:
-                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
-                    g_clCfgData.SetModemSms(ConfigWindowInstance, false);
-                    g_clCfgData.SetModemMeter(ConfigWindowInstance, false);
-                    if ((PortTyp)(this.GetValue(OpticalSelectorProperty)) == PortTyp.OpticalPort)
-                    {
-                        //Porttyp nur ändern, wenn vorher diese Selektion ausgewählt war
-                        DeviceWindowsFormsHost.Child = CreateMainView();
-                        SaveDeviceConfiguration();
-                    }
-                    return true;
-                case ExtProtEnum.EXTPROTNR_SMS:
-                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
-                    g_clCfgData.SetModemSms(ConfigWindowInstance, false);
-                    g_clCfgData.SetModemMeter(ConfigWindowInstance, false);
-                    if ((PortTyp)(this.GetValue(OpticalSelectorProperty)) == PortTyp.OpticalPort)
-                    {
-                        //Porttyp nur ändern, wenn vorher diese Selektion ausgewählt war
-                        DeviceWindowsFormsHost.Child = CreateMainView();
-                        SaveDeviceConfiguration();
-                    }
-                    return true;
-                case ExtProtEnum.EXTPROTNR_DRUCKER:
-                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
-                    g_clCfgData.SetModemDrucker(ConfigWindowInstance, false);
-                    return true;
-                // ICP2, SEP, PRAENITEO and BAFF each clear only their own modem flag and leave SMS
-                // and meter untouched.
-                case ExtProtEnum.EXTPROTNR_ICP2:
-                    g_clCfgData.SetModemOptPort(ConfigWindowInstance, false);
-                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
-                    return true;
-                case ExtProtEnum.EXTPROTNR_SEP:
-                    g_clCfgData.SetModemSep(ConfigWindowInstance, false);
-                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
-                    return true;
-                case ExtProtEnum.EXTPROTNR_PRAENITEO:
-                    g_clCfgData.SetModemPraeniteo(ConfigWindowInstance, false);
-                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
-                    return true;
-                case ExtProtEnum.EXTPROTNR_BAFF:
-                    g_clCfgData.SetModemBaff(ConfigWindowInstance, false);
-                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
-                    return true;
-                // Unknown protocols clear SMS, meter, printer, optical port and SEP. PRAENITEO and
-                // BAFF are not cleared here.
-                default:
-                    g_clCfgData.SetModemSms(ConfigWindowInstance, false);
-                    g_clCfgData.SetModemMeter(ConfigWindowInstance, false);
-                    g_clCfgData.SetModemDrucker(ConfigWindowInstance, false);
-                    g_clCfgData.SetModemOptPort(ConfigWindowInstance, false);
-                    g_clCfgData.SetModemSep(ConfigWindowInstance, false);
-
-                    DeviceOptionGroupBox.Visibility = Visibility.Collapsed;
-                    DeviceThirdGroupBox.Visibility = Visibility.Collapsed;
-                    return false;
-            }
-        }
 
         /// <summary>
         /// Rebuilds the choice lists, binds them to DeviceSettings and puts in defaults for unset
@@ -168,6 +74,74 @@ namespace System4000
                 // resource 66604.
                 DeviceSettings.DatenbitsExtern = CobDatenbitsExtern.Items[0].ToString();
             }
+        }
+
+        /// <summary>
+        /// Settings of the external serial interface the device tab binds to: the data bits are
+        /// those of the interface record (m_SioExtern); source and option are chosen in the window.
+        /// </summary>
+        private sealed class ExternDeviceSettings : INotifyPropertyChanged
+        {
+            private readonly ConfigurationWindow window;
+            private string source = ResourceStrings.Get(56630);
+            private string option = ResourceStrings.Get(56630);
+
+            public ExternDeviceSettings(ConfigurationWindow _window)
+            {
+                window = _window;
+            }
+
+            public event PropertyChangedEventHandler PropertyChanged;
+
+            private void Changed(string propertyName)
+            {
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            }
+
+            public string Source
+            {
+                get { return source; }
+                set
+                {
+                    if (source == value) return;
+                    source = value;
+                    Changed(nameof(Source));
+                }
+            }
+
+            public string Option
+            {
+                get { return option; }
+                set
+                {
+                    if (option == value) return;
+                    option = value;
+                    Changed(nameof(Option));
+                }
+            }
+
+            public string DatenbitsExtern
+            {
+                get
+                {
+                    QUAVIDEXSio sio = window.m_SioExtern;
+                    return sio == null || string.IsNullOrEmpty(sio.SioConfig_Databits) ? ResourceStrings.Get(56630) : sio.SioConfig_Databits;
+                }
+                set
+                {
+                    QUAVIDEXSio sio = window.m_SioExtern;
+                    if (sio == null || sio.SioConfig_Databits == value) return;
+                    sio.SioConfig_Databits = value;
+                    Changed(nameof(DatenbitsExtern));
+                }
+            }
+        }
+
+        private ExternDeviceSettings deviceSettings;
+
+        private ExternDeviceSettings DeviceSettings
+        {
+            get { return deviceSettings ?? (deviceSettings = new ExternDeviceSettings(this)); }
         }
     }
 }

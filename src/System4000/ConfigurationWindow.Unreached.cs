@@ -7,7 +7,8 @@ namespace System4000
     /// <summary>
     /// Methods of ConfigurationWindow that nothing calls, written against another program's model
     /// (module types and key ids of a data set, an Excel test workbook, Dnsm protocol lists of the
-    /// image), moved here from ConfigurationWindow.21, .25 and .30 to be left out of the build.
+    /// image, modem options per external protocol), moved here from ConfigurationWindow.21, .25, .28
+    /// and .30 to be left out of the build.
     /// </summary>
     public partial class ConfigurationWindow : Window
     {
@@ -149,6 +150,101 @@ namespace System4000
             _kdf.Delete_DnsmGroupReservedCpIndList();
             _kdf.Delete_DnsmGroupCpConstraintStatusIndList();
             _kdf.Delete_DnsmGroupCpCurcStatusIndList();
+        }
+
+        /// <summary>
+        /// Makes the panels match the external protocol saved for this window instance and clears
+        /// modem options the protocol cannot use. Returns true for every known protocol, and false
+        /// only in the default case, where the device panels are hidden.
+        /// </summary>
+        private bool ApplyProtocolPanels()
+        {
+            ExtProtEnum eProt = g_clCfgData.GetExternalProtNr(ConfigWindowInstance);
+            switch (eProt)
+            {
+                case ExtProtEnum.EXTPROTNR_ESPA:
+                    // ESPA is the only known protocol that also collapses the third group box. The
+                    // other cases leave it as it was.
+                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
+                    DeviceThirdGroupBox.Visibility = Visibility.Collapsed;
+                    g_clCfgData.SetModemSms(ConfigWindowInstance, false);
+                    return true;
+                case ExtProtEnum.EXTPROTNR_ESPA_X:
+                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
+                    g_clCfgData.SetModemSms(ConfigWindowInstance, false);
+                    g_clCfgData.SetModemMeter(ConfigWindowInstance, false);
+                    // The device view is rebuilt and saved only when the optical port was already
+                    // selected. Otherwise the existing port type and host content stay as they
+                    // are.
+                    if ((PortTyp)(this.GetValue(OpticalSelectorProperty)) == PortTyp.OpticalPort)
+                    {
+                        // The new view replaces the hosted Windows Forms child, and
+                        // SaveDeviceConfiguration runs right after it.
+                        DeviceWindowsFormsHost.Child = CreateMainView();
+                        SaveDeviceConfiguration();
+                    }
+                    return true;
+                case ExtProtEnum.EXTPROTNR_ION:
+                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
+                    g_clCfgData.SetModemSms(ConfigWindowInstance, false);
+                    return true;
+                case ExtProtEnum.EXTPROTNR_ESPA_PROF:
+                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
+                    g_clCfgData.SetModemSms(ConfigWindowInstance, false);
+                    g_clCfgData.SetModemMeter(ConfigWindowInstance, false);
+                    if ((PortTyp)(this.GetValue(OpticalSelectorProperty)) == PortTyp.OpticalPort)
+                    {
+                        //Porttyp nur ändern, wenn vorher diese Selektion ausgewählt war
+                        DeviceWindowsFormsHost.Child = CreateMainView();
+                        SaveDeviceConfiguration();
+                    }
+                    return true;
+                case ExtProtEnum.EXTPROTNR_SMS:
+                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
+                    g_clCfgData.SetModemSms(ConfigWindowInstance, false);
+                    g_clCfgData.SetModemMeter(ConfigWindowInstance, false);
+                    if ((PortTyp)(this.GetValue(OpticalSelectorProperty)) == PortTyp.OpticalPort)
+                    {
+                        //Porttyp nur ändern, wenn vorher diese Selektion ausgewählt war
+                        DeviceWindowsFormsHost.Child = CreateMainView();
+                        SaveDeviceConfiguration();
+                    }
+                    return true;
+                case ExtProtEnum.EXTPROTNR_DRUCKER:
+                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
+                    g_clCfgData.SetModemDrucker(ConfigWindowInstance, false);
+                    return true;
+                // ICP2, SEP, PRAENITEO and BAFF each clear only their own modem flag and leave SMS
+                // and meter untouched.
+                case ExtProtEnum.EXTPROTNR_ICP2:
+                    g_clCfgData.SetModemOptPort(ConfigWindowInstance, false);
+                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
+                    return true;
+                case ExtProtEnum.EXTPROTNR_SEP:
+                    g_clCfgData.SetModemSep(ConfigWindowInstance, false);
+                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
+                    return true;
+                case ExtProtEnum.EXTPROTNR_PRAENITEO:
+                    g_clCfgData.SetModemPraeniteo(ConfigWindowInstance, false);
+                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
+                    return true;
+                case ExtProtEnum.EXTPROTNR_BAFF:
+                    g_clCfgData.SetModemBaff(ConfigWindowInstance, false);
+                    DeviceOptionGroupBox.Visibility = Visibility.Visible;
+                    return true;
+                // Unknown protocols clear SMS, meter, printer, optical port and SEP. PRAENITEO and
+                // BAFF are not cleared here.
+                default:
+                    g_clCfgData.SetModemSms(ConfigWindowInstance, false);
+                    g_clCfgData.SetModemMeter(ConfigWindowInstance, false);
+                    g_clCfgData.SetModemDrucker(ConfigWindowInstance, false);
+                    g_clCfgData.SetModemOptPort(ConfigWindowInstance, false);
+                    g_clCfgData.SetModemSep(ConfigWindowInstance, false);
+
+                    DeviceOptionGroupBox.Visibility = Visibility.Collapsed;
+                    DeviceThirdGroupBox.Visibility = Visibility.Collapsed;
+                    return false;
+            }
         }
     }
 }
