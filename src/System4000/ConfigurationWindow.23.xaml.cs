@@ -262,7 +262,8 @@ namespace System4000
         /// </summary>
         private static void RemoveBPAction(LogicTable table, int index)
         {
-            List<LogicElement> breakpoints = table.getBreakpointList();
+            // Breakpoints stand on the function and gate rows, those of the logic table first.
+            List<LogicElement> breakpoints = table.m_table.Concat(table.m_tableMacro).Where(row => row.Type == SYLELIA.System4000.TKDIMT.FUNC || row.Type == SYLELIA.System4000.TKDIMT.GATE).ToList();
             if (index >= 0 && index < breakpoints.Count)
             {
                 breakpoints[index].IsDebugging = false;
