@@ -26,9 +26,8 @@ namespace System4000
         // Returns a flag that indicates whether the Browse Back or Browse Forward command can be executed.
         void CanBrowseForward(object sender, CanExecuteRoutedEventArgs e)
         {
-            // Forward is disabled as well as Back, so neither navigation command can be executed
-            // from this page.
-            e.CanExecute = false;
+            // Forward leads on to the next page; Back stays disabled.
+            e.CanExecute = true;
         }
         void CanBrowseBack(object sender, CanExecuteRoutedEventArgs e)
         {

@@ -19,7 +19,7 @@ namespace System4000
 		public DataSet DataSetItem_Forwad { set { _dataSetItem_Forwad = value; } get { return _dataSetItem_Forwad; } }
 		public DataSet DataSetItem_Backwad { set { _dataSetItem_Backwad = value; } get { return _dataSetItem_Backwad; } }
 
-		public static long c_PIN_MAX { get { return 142716; } }
+		public static long c_PIN_MAX { get { return Singletons.IntConstants.Get(142716); } }
 
 		public Page1_2(DataSet _dataSetItem, ObservableCollection<DataSet> _dataSetListKey)
 		{
@@ -33,16 +33,14 @@ namespace System4000
 
 			this.Loaded += NavigationPage_Loaded;
 
-			CommandBindings.Add(new CommandBinding(CustomCommands.Forward, BrowseForward, CanBrowseForward));
-			this.CommandBindings.Add(new CommandBinding(System.Windows.Navigation.NavigationCommands.BrowseBack, BrowseBack, CanBrowseBack));
+			CommandBindings.Add(new CommandBinding(NavigationCommands.BrowseForward, BrowseForward, CanBrowseForward));
+			this.CommandBindings.Add(new CommandBinding(NavigationCommands.BrowseBack, BrowseBack, CanBrowseBack));
 
 
 		}
 
 		private void CanBrowseForward(object sender, CanExecuteRoutedEventArgs e)
 		{
-			// c_PIN_MAX always returns 142716, so this is always true and the command is always
-			// enabled.
 			e.CanExecute = (c_PIN_MAX != 0) ? true : false;
 		}
 
@@ -68,12 +66,12 @@ namespace System4000
 
 		private void cbKeyNr_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
-			if (DataSetItem_Forwad.Type == DataSet.TypeDataSet.KeyComponent)
+			if (DataSetItem_Forwad.FunctionTyp == e_FUNCTIONTYP.KEY)
 			{
 				// The current entry is itself in _dataSetList when it comes from there, so this
-				// match can include the entry itself; any KeyComponent with the same KeyNr makes
+				// match can include the entry itself; any key data set with the same number makes
 				// the test true.
-				if (_dataSetList.Where(p => p.KeyNr == DataSetItem_Forwad.KeyNr).Where(p => p.Type == DataSet.TypeDataSet.KeyComponent).Any())
+				if (_dataSetList.Where(p => p.Number == DataSetItem_Forwad.Number).Where(p => p.FunctionTyp == e_FUNCTIONTYP.KEY).Any())
 				{
 					rbFirst.IsEnabled = (c_PIN_MAX != 0) ? true : false;
 					rbThird.IsEnabled = (c_PIN_MAX != 0) ? true : false;
@@ -91,10 +89,10 @@ namespace System4000
 
 		private void cbNfcNr_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
-			if (DataSetItem_Forwad.Type == DataSet.TypeDataSet.NFC)
+			if (DataSetItem_Forwad.FunctionTyp == e_FUNCTIONTYP.NFC)
 			{
-				// Same rule as the key check, matched on NfcNr for NFC entries only.
-				if (_dataSetList.Where(p => p.NfcNr == DataSetItem_Forwad.NfcNr).Where(p => p.Type == DataSet.TypeDataSet.NFC).Any())
+				// Same rule as the key check, matched on the NFC group for NFC entries only.
+				if (_dataSetList.Where(p => p.NFCGroup == DataSetItem_Forwad.NFCGroup).Where(p => p.FunctionTyp == e_FUNCTIONTYP.NFC).Any())
 				{
 					rbFirst.IsEnabled = (c_PIN_MAX != 0) ? true : false;
 					rbThird.IsEnabled = (c_PIN_MAX != 0) ? true : false;
@@ -112,7 +110,7 @@ namespace System4000
 		{
 			// Convert.ToInt32 turns a null selection into 0, which is then stored as the release
 			// mode.
-			DataSetItem_Forwad.OperationRelease = (UPC_M.TypeOperationRelease)Convert.ToInt32(cobOperationRelease.SelectedItem);
+			DataSetItem_Forwad.OperationRelease = Convert.ToInt32(cobOperationRelease.SelectedItem);
 		}
 	}
 }

@@ -40,19 +40,19 @@ namespace System4000
 
             // Only the first checked key is forwarded; with none checked no key is recorded.
             if (FunctionKeyRadio1.IsChecked == true)
-                DataSetItem_Forwad.ForwardFBFunction(FbfFunctionKeyEnum.Key01);
+                DataSetItem_Forwad.ForwardFBFunction(FbfFunctionKeyEnum.KEY_UEAB);
             else if (FunctionKeyRadio2.IsChecked == true)
-                DataSetItem_Forwad.ForwardFBFunction(FbfFunctionKeyEnum.Key02);
+                DataSetItem_Forwad.ForwardFBFunction(FbfFunctionKeyEnum.KEY_BFSAB);
             else if (FunctionKeyRadio3.IsChecked == true)
-                DataSetItem_Forwad.ForwardFBFunction(FbfFunctionKeyEnum.Key03);
+                DataSetItem_Forwad.ForwardFBFunction(FbfFunctionKeyEnum.KEY_AKUSTIKAB);
             else if (FunctionKeyRadio4.IsChecked == true)
-                DataSetItem_Forwad.ForwardFBFunction(FbfFunctionKeyEnum.Key04);
+                DataSetItem_Forwad.ForwardFBFunction(FbfFunctionKeyEnum.KEY_RUECKSETZEN);
             else if (FunctionKeyRadio5.IsChecked == true)
-                DataSetItem_Forwad.ForwardFBFunction(FbfFunctionKeyEnum.Key05);
+                DataSetItem_Forwad.ForwardFBFunction(FbfFunctionKeyEnum.KEY_UEPRUEFEN);
 
-            // The choice is recorded and the function menu exited before the window closes, so the
-            // item is updated first.
-            DataSetItem_Forwad.ExitFunctionMenu(true);
+            // The choice is recorded and the data set taken into the list before the window
+            // closes, so the item is updated first.
+            DataSetItem_Forwad.ElementToList = true;
             win = Window.GetWindow(this);
             win.Close();
         }
