@@ -172,5 +172,31 @@ namespace System4000
 			// A data set of 0 is always excluded, whatever its Nfc flag.
 			return (dataSet.m_DataSet == 0) ? false : dataSet.m_Nfc;
 		}
+
+		/// <summary>
+		/// Counts the checked boxes of an output: with one or more the output can be inverted,
+		/// with two or more their logic (and/or) is chosen.
+		/// </summary>
+		private void OutputChecked(object sender, bool isChecked, Output_Enum output)
+		{
+			switch (output)
+			{
+				case Output_Enum.output1:
+					Output1_CheckedCheckboxes = (byte)(isChecked ? Output1_CheckedCheckboxes + 1 : Output1_CheckedCheckboxes - 1);
+					Output1_ShowInversControl = Output1_CheckedCheckboxes > 0;
+					Output1_ShowLogicControl = Output1_CheckedCheckboxes > 1;
+					break;
+				case Output_Enum.output2:
+					Output2_CheckedCheckboxes = (byte)(isChecked ? Output2_CheckedCheckboxes + 1 : Output2_CheckedCheckboxes - 1);
+					Output2_ShowInversControl = Output2_CheckedCheckboxes > 0;
+					Output2_ShowLogicControl = Output2_CheckedCheckboxes > 1;
+					break;
+				case Output_Enum.output3:
+					Output3_CheckedCheckboxes = (byte)(isChecked ? Output3_CheckedCheckboxes + 1 : Output3_CheckedCheckboxes - 1);
+					Output3_ShowInversControl = Output3_CheckedCheckboxes > 0;
+					Output3_ShowLogicControl = Output3_CheckedCheckboxes > 1;
+					break;
+			}
+		}
 	}
 }

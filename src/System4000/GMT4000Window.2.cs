@@ -644,13 +644,14 @@ namespace System4000
 
             #region ShowBase
             /// <summary>
-            /// The controls a control condition, an operation and an NF operation show (and the
-            /// values that go with them) are set by the configuration window's SetControlCondition,
-            /// SetOperation and SetOperation_NF.
+            /// The controls an operation shows (and the device type and command that go with it)
+            /// are set by the configuration window's SetOperation. For a control condition and an
+            /// NF operation they follow the name of the chosen value (ShowBaseNumbers).
             /// </summary>
             private void ShowBaseControlCondition()
             {
-                ConfigurationWindow.SetControlCondition(this);
+                ShowBaseNumbers(this.controlCondition != ControlConditionEnum.NONE, this.controlCondition.ToString());
+                this.ShowMelderIgnoreControl = this.ShowMelderControl;
             }
 
             private void ShowBaseOperation()
@@ -660,7 +661,19 @@ namespace System4000
 
             private void ShowBaseOperation_NF()
             {
-                ConfigurationWindow.SetOperation_NF(this);
+                ShowBaseNumbers(this.operation_NF != OperationEnum_NF.NONE, this.operation_NF.ToString());
+            }
+
+            /// <summary>
+            /// A chosen control condition or NF operation is given a central unit number; one that
+            /// names a group or a detector also a group number, one that names a detector also the
+            /// detector number.
+            /// </summary>
+            private void ShowBaseNumbers(bool _isChosen, string _name)
+            {
+                this.ShowZentraleControl = _isChosen;
+                this.ShowGruppeControl = _isChosen && (_name.Contains("Gruppe") || _name.Contains("Melder"));
+                this.ShowMelderControl = _isChosen && _name.Contains("Melder");
             }
             #endregion
 
