@@ -199,4 +199,27 @@ namespace System4000
 			}
 		}
 	}
+
+	/// <summary>
+	/// Window steps the configuration windows share: the routing text and the open mark of the
+	/// configuration window.
+	/// </summary>
+	public static partial class FormOtherFunc
+	{
+		/// <summary>
+		/// The routing of a device as text: the router it is reached through, else empty.
+		/// </summary>
+		public static string GetCombineRoutingString(GlobalViewHelpClass.RoutingInfo routingInfo)
+		{
+			return routingInfo.IsActive ? routingInfo.TargetItem.DevName : string.Empty;
+		}
+
+		/// <summary>
+		/// Marks the configuration window's item as having its configuration open or closed.
+		/// </summary>
+		public static void SetWindowOpen(ConfigurationWindow window, bool open)
+		{
+			window.CurrentItem.IsConfigOpen = open;
+		}
+	}
 }

@@ -94,5 +94,10 @@ namespace System4000
             navService.Navigating -= new NavigatingCancelEventHandler(NavigationService_Navigating);
             navService.Navigating += new NavigatingCancelEventHandler(NavigationService_Navigating);
         }
+
+        private void NavigationService_Navigating(object sender, NavigatingCancelEventArgs e)
+        {
+            GMT4000Window.PageNavigating(this, NavigationService_Navigating, e);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -46,6 +47,33 @@ namespace System4000
             // twice.
             navService.Navigating -= new NavigatingCancelEventHandler(NavigationService_Navigating);
             navService.Navigating += new NavigatingCancelEventHandler(NavigationService_Navigating);
+        }
+
+        /// <summary>
+        /// The choices the page offers for the new control condition.
+        /// </summary>
+        public Array DataSetFunctions { get; } = Enum.GetValues(typeof(e_DATASETFUNCTION));
+        public Array ControlConditions { get; } = Enum.GetValues(typeof(ControlConditionEnum));
+
+        /// <summary>
+        /// An LED with an FBF function goes on to Page1_1_1, any other control condition to its
+        /// central unit, group and detector numbers on Page1_1_3.
+        /// </summary>
+        void BrowseForward(object sender, ExecutedRoutedEventArgs e)
+        {
+            if (DataSetItem_Forwad.DataSetFunction == e_DATASETFUNCTION.FbfFunction)
+            {
+                NavigationService.Navigate(new Page1_1_1(DataSetItem_Forwad));
+            }
+            else
+            {
+                NavigationService.Navigate(new Page1_1_3(DataSetItem_Forwad));
+            }
+        }
+
+        private void NavigationService_Navigating(object sender, NavigatingCancelEventArgs e)
+        {
+            GMT4000Window.PageNavigating(this, NavigationService_Navigating, e);
         }
     }
 }

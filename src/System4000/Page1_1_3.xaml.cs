@@ -194,5 +194,10 @@ namespace System4000
                     break;
             }
         }
+
+        private void NavigationService_Navigating(object sender, NavigatingCancelEventArgs e)
+        {
+            GMT4000Window.PageNavigating(this, NavigationService_Navigating, e);
+        }
     }
 }

@@ -112,5 +112,33 @@ namespace System4000
 			// mode.
 			DataSetItem_Forwad.OperationRelease = Convert.ToInt32(cobOperationRelease.SelectedItem);
 		}
+
+		/// <summary>
+		/// The choices the page offers for the new operation.
+		/// </summary>
+		public Array FunctionTyps { get; } = Enum.GetValues(typeof(e_FUNCTIONTYP));
+		public Array DataSetFunctions { get; } = Enum.GetValues(typeof(e_DATASETFUNCTION));
+		public Array Operations { get; } = Enum.GetValues(typeof(SYLELIA.System4000.OperationEnum));
+
+		/// <summary>
+		/// A key with an FBF function goes on to Page1_2_1, any other operation to Page1_2_3,
+		/// which checks it against the data sets of the same number.
+		/// </summary>
+		private void BrowseForward(object sender, ExecutedRoutedEventArgs e)
+		{
+			if (DataSetItem_Forwad.DataSetFunction == e_DATASETFUNCTION.FbfFunction)
+			{
+				NavigationService.Navigate(new Page1_2_1(DataSetItem_Forwad));
+			}
+			else
+			{
+				NavigationService.Navigate(new Pages.Page1_2_3(DataSetItem_Forwad, _dataSetList));
+			}
+		}
+
+		private void NavigationService_Navigating(object sender, NavigatingCancelEventArgs e)
+		{
+			GMT4000Window.PageNavigating(this, NavigationService_Navigating, e);
+		}
 	}
 }

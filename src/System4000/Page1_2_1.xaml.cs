@@ -77,5 +77,10 @@ namespace System4000
 
 
 
+
+        private void NavigationService_Navigating(object sender, NavigatingCancelEventArgs e)
+        {
+            GMT4000Window.PageNavigating(this, NavigationService_Navigating, e);
+        }
     }
 }

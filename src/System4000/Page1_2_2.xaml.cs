@@ -86,5 +86,20 @@ namespace System4000
             NavigationService.Navigating += new NavigatingCancelEventHandler(this.NavigationService_Navigating);
         }
 
+
+        /// <summary>
+        /// The last page of its branch: the data set is taken into the list and the wizard
+        /// closes.
+        /// </summary>
+        private void BrowseForward(object sender, ExecutedRoutedEventArgs e)
+        {
+            DataSetItem_Forwad.ElementToList = true;
+            System.Windows.Window.GetWindow(this).Close();
+        }
+
+        private void NavigationService_Navigating(object sender, NavigatingCancelEventArgs e)
+        {
+            GMT4000Window.PageNavigating(this, NavigationService_Navigating, e);
+        }
     }
 }

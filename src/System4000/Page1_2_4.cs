@@ -127,5 +127,10 @@ namespace System4000
       NavigationService.GetNavigationService(this).Navigating += NavigationService_Navigating;
     }
     #endregion Event 'NavigationPage_Loaded'
+
+    private void NavigationService_Navigating(object sender, NavigatingCancelEventArgs e)
+    {
+      GMT4000Window.PageNavigating(this, NavigationService_Navigating, e);
+    }
   }
 }

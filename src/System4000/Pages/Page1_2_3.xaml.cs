@@ -132,5 +132,19 @@ namespace System4000.Pages
             ? CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180924)
             : (((Singletons.DataSetFlagReader.ccbe6c0b6b3ad96a9f5a30d2c58368207(dataSet) ? 1 : 0)
                 == CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180920)) ? 1 : 0)) != 0;
+
+		/// <summary>
+		/// Another data set of the same number that is a key function preselects the first
+		/// option.
+		/// </summary>
+		private bool SelectsFirstOption(GMT4000Window.DataSet dataSet)
+		{
+			return dataSet.Number == DataSetItem_Forwad.Number && dataSet.IsKeyFunction;
+		}
+
+		private void NavigationService_Navigating(object sender, System.Windows.Navigation.NavigatingCancelEventArgs e)
+		{
+			GMT4000Window.PageNavigating(this, NavigationService_Navigating, e);
+		}
     }
 }
