@@ -13,6 +13,14 @@ namespace System4000
 	/// </summary>
 	public partial class ConfigurationWindow : Window, INotifyPropertyChanged
 	{
+		/// <summary>
+		/// The routing of the edited item.
+		/// </summary>
+		internal GlobalViewHelpClass.RoutingInfo ItemRoutingInfo
+		{
+			get { return routingInfo; }
+		}
+
 		private void LoadRoutingInfo()
 		{
 			routingInfo = GlobalViewHelpClass.GetRoutingInfo(this);
@@ -63,8 +71,8 @@ namespace System4000
 			}
 			Title = title;
 
-			// This flag marks the routing as in configuration until the Closed handler clears it.
-			GlobalViewHelpClass.GetRoutingInfo(this).ConfigurationActive = true;
+			// This flag marks the item as in configuration until the Closed handler clears it.
+			CurrentItem.IsConfigOpen = true;
 			OptionRadioButton.IsChecked = true;
 
 			UpdateControlAvailability(0);
@@ -96,7 +104,7 @@ namespace System4000
 
 		private void btNameCopy_Click(object sender, RoutedEventArgs e)
 		{
-			string text = GlobalViewHelpClass.GetRoutingInfo(this).UserName + " ";
+			string text = Environment.UserName + " ";
 			// The caret lands after the inserted user name; an empty name still inserts the single
 			// space.
 			int caretIndex = GeneralValueTextBox.CaretIndex + text.Length;
@@ -156,7 +164,7 @@ namespace System4000
 			// Values are saved before the routing flags and device event registrations are
 			// released.
 			SaveInitValues();
-			GlobalViewHelpClass.GetRoutingInfo(this).ConfigurationActive = false;
+			CurrentItem.IsConfigOpen = false;
 			// The handler is detached before the routing's event registration and check values are
 			// released and cleared.
 			GlobalViewHelpClass.CheckIfDeviceConnectEvent -= GlobalViewHelpClass_CheckIfDeviceConnectEvent;
@@ -220,6 +228,18 @@ namespace System4000
 		public static void SetWindowOpen(ConfigurationWindow window, bool open)
 		{
 			window.CurrentItem.IsConfigOpen = open;
+		}
+	}
+
+	public partial class GlobalViewHelpClass
+	{
+		/// <summary>
+		/// The routing of the device the configuration window edits, as its constructor looked
+		/// it up.
+		/// </summary>
+		public static RoutingInfo GetRoutingInfo(ConfigurationWindow _window)
+		{
+			return _window.ItemRoutingInfo;
 		}
 	}
 }
