@@ -60,7 +60,6 @@ namespace System4000
 
         #endregion
 
-
         private void NavigationWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // DialogResult is set before any checks, so the caller always gets true, whichever
