@@ -41,10 +41,6 @@ namespace Singletons
         /// </summary>
         internal static System.Windows.Controls.ScrollViewer Scroller;
     }
-    internal sealed class PageHost
-    {
-        internal static System4000.Page1_2_4 Page;
-    }
     internal sealed class RecordListAdder
     {
         protected internal static readonly RecordListAdder Default;
