@@ -257,16 +257,14 @@ namespace System4000
         }
 
         /// <summary>
-        /// Takes the breakpoint off the breakpoint row at the index, so the device does not stop
-        /// there again.
+        /// Takes the breakpoint off the logic row at the index, so the device does not stop there
+        /// again.
         /// </summary>
         private static void RemoveBPAction(LogicTable table, int index)
         {
-            // Breakpoints stand on the function and gate rows, those of the logic table first.
-            List<LogicElement> breakpoints = table.m_table.Concat(table.m_tableMacro).Where(row => row.Type == SYLELIA.System4000.TKDIMT.FUNC || row.Type == SYLELIA.System4000.TKDIMT.GATE).ToList();
-            if (index >= 0 && index < breakpoints.Count)
+            if (index >= 0 && index < table.m_table.Count)
             {
-                breakpoints[index].IsDebugging = false;
+                table.m_table[index].IsDebugging = false;
             }
         }
     }
