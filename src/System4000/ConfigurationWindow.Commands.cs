@@ -141,6 +141,7 @@ namespace System4000
             {
                 GlobalItem.InitialKDFContent = GlobalItem.KDFContent;
             }
+            GlobalItem.IsConfigOpen = false;
         }
 
         #endregion

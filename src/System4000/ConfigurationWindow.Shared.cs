@@ -49,6 +49,19 @@ namespace System4000
         /// </summary>
         private ICollectionView _DriverMessagesView;
 
+        /// <summary>
+        /// The message kind (the object's m_cMsg) whose driver message rows the view shows.
+        /// </summary>
+        private string MDGList_VisibleControl = "0";
+
+        /// <summary>
+        /// The driver message rows as the second grid shows them, live grouped.
+        /// </summary>
+        private ICollectionView TKDKRulerGroup
+        {
+            get { return _DriverMessagesView; }
+        }
+
         #endregion
 
         #region Driver tables

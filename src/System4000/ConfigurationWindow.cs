@@ -57,11 +57,11 @@ namespace System4000 {
             InitEnumDictionaries();
             m_manager = new SOLRETECTaskManager();
             UpdateGsmSOLRETECTaskManager = new SOLRETECTaskManager();
-            routingInfo = GlobalViewHelpClass.GetSelectedNode(CurrentItem);
+            routingInfo = GlobalViewHelpClass.GetRoutingInfo(CurrentItem);
             // The selected node is logged only when the routing info is valid. Its name is used
             // directly as the format string.
-            if (routingInfo.IsValid) {
-                System4000.Logging.Log.getInstance().UpdateLog(String.Format(routingInfo.Name), System4000.Logging.Log.LogItems.SONSTIGES);
+            if (routingInfo.HasMessage) {
+                System4000.Logging.Log.getInstance().UpdateLog(String.Format(routingInfo.Message), System4000.Logging.Log.LogItems.SONSTIGES);
             }
             // The routing/pointer list is read only when the caller asks for it.
             if (_readPointerList) {
@@ -71,7 +71,7 @@ namespace System4000 {
             // This is a static event, so it keeps a reference to this window for as long as the
             // handler stays attached.
             GlobalViewHelpClass.CheckIfDeviceConnectEvent += GlobalViewHelpClass_CheckIfDeviceConnectEvent;
-            OwnerWindow.Add(this);
+            CurrentItem.IsConfigOpen = true;
             IsOutputChanged = false;
             // Befehle zuweisen
             CommandBindings.Add(new CommandBinding(CloseWindowOK_Command, CloseWindowOK_Command_Executed, CloseWindowOK_Command_Enabled));
@@ -166,8 +166,8 @@ namespace System4000 {
             AdapterTdeList = new ObservableCollection<AdapterTDE>();
             // Only entries whose first F element prints as "0" become adapter rows. F[0] must
             // exist for every entry in Obj.
-            foreach (var extFkt in CurrentItem.TKDSAllgemein.Obj) {
-                var Fkt = extFkt.F[0].ToString();
+            foreach (var extFkt in CurrentItem.KDFContent.QUAVIDEXObjTextList) {
+                var Fkt = extFkt.Objekte[0].Flags.ToString();
                 var atKthResultSnapshot = 0;
                 if (Fkt == atKthResultSnapshot.ToString()) {
                     AdapterTdeList.Add(new AdapterTDE(extFkt));
@@ -179,7 +179,7 @@ namespace System4000 {
             // built or refreshed, so a change to MDGList_VisibleControl takes effect only after a
             // refresh.
             ListCollectionView driverMessagesView = new ListCollectionView((IList)AdapterTdeList);
-            driverMessagesView.Filter = new Predicate<object>((item) => ((AdapterTDE)(item)).MDGMessage == MDGList_VisibleControl);
+            driverMessagesView.Filter = new Predicate<object>((item) => ((AdapterTDE)(item)).m_ogjText.Objekte[0].m_cMsg == MDGList_VisibleControl);
             _DriverMessagesView = driverMessagesView;
             // The default view of TKDKRulerGroup is cast to ICollectionViewLiveShaping. Live
             // grouping then moves a row to a new group when one of the listed properties changes,
