@@ -32,12 +32,12 @@ namespace System4000
             // the new ones, for controller and other hardware alike.
             dataSets.Clear();
 
-            if (viewItem.SelectedHardwareType == e_HARDWARETYPE.QUAVIDEX5 ||
-                viewItem.SelectedHardwareType == e_HARDWARETYPE.QuavidexMulticontroller)
+            if (viewItem.TypeIDExtern == GlobalViewItem.ElementType.GMT4000 ||
+                viewItem.TypeIDExtern == GlobalViewItem.ElementType.ABT4000)
             {
-                ObservableCollection<SYLELIA.System4000.QUAVIDEXLed> leds = viewItem.DerivatStationItem.QuavidexLeds;
+                ObservableCollection<SYLELIA.System4000.QUAVIDEXLed> leds = viewItem.KDFContent.QUAVIDEXLedList;
 
-                ObservableCollection<SYLELIA.System4000.QUAVIDEXAnsteuerbedingung> controlConditions = viewItem.DerivatStationItem.QuavidexControlConditions;
+                ObservableCollection<SYLELIA.System4000.QUAVIDEXAnsteuerbedingung> controlConditions = viewItem.KDFContent.QUAVIDEXAnsteuerbedingungList;
 
                 foreach (SYLELIA.System4000.QUAVIDEXLed led in leds)
                 {
@@ -45,7 +45,7 @@ namespace System4000
                     // never advance through QuavidexControlConditions.
                     if (led.IsFixed)
                     {
-                        DataSet dataSet = new DataSet(viewItem.SelectedHardwareType);
+                        DataSet dataSet = new DataSet(viewItem.TypeIDExtern);
                         dataSet.DataSetType = e_DATASETTYP.NON_FBF_ASSIGN;
                         dataSet.DataSetFunction = e_DATASETFUNCTION.NON_FBF_ASSIGN;
 
@@ -91,7 +91,7 @@ namespace System4000
                         // An odd count rounds up, for example 3 gives rows for 0 and 2.
                         for (int stateIndex = 0; stateIndex < Convert.ToInt32(led.StateCount); stateIndex += 2)
                         {
-                            DataSet ledDataSet = new DataSet(viewItem.SelectedHardwareType);
+                            DataSet ledDataSet = new DataSet(viewItem.TypeIDExtern);
                             ledDataSet.DataSetType = e_DATASETTYP.ASSIGN_1;
                             ledDataSet.DataSetFunction = e_DATASETFUNCTION.LED;
 
@@ -131,8 +131,8 @@ namespace System4000
             {
                 // For any other hardware type the station's LED and condition lists are emptied
                 // too, not only the grid, so switching hardware discards them on the station item.
-                viewItem.DerivatStationItem.QuavidexLeds.Clear();
-                viewItem.DerivatStationItem.QuavidexControlConditions.Clear();
+                viewItem.KDFContent.QUAVIDEXLedList.Clear();
+                viewItem.KDFContent.QUAVIDEXAnsteuerbedingungList.Clear();
             }
 
         }

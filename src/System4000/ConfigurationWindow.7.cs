@@ -31,9 +31,9 @@ namespace System4000
         private void LoadDevices()
         {
             var allSIOs = GlobalItem.KDFContent.QUAVIDEXSioList;
-            // Only serial interfaces whose module is not QUAVIDEX_SIO_Disp count; if none remain the
-            // window switches to standalone mode.
-            List<QUAVIDEXSio> sios = allSIOs.Where(s => s.SC_Module != MOD_000005_Aux.QUAVIDEX_SIO_Disp).ToList();
+            // Only serial interfaces in use (a protocol set) count; if none remain the window
+            // switches to standalone mode.
+            List<QUAVIDEXSio> sios = allSIOs.Where(s => s.ProtType != QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum.PROT_UNUSED).ToList();
             if (sios.Any())
             {
                 DeviceOneHundredThirdGrid.Visibility = Visibility.Visible;
@@ -147,26 +147,6 @@ namespace System4000
             DeviceFourteenthComboBox.Items.Clear();
             DeviceFourteenthComboBox.Items.Add("Option 1");
             DeviceFourteenthComboBox.Items.Add("Option 2");
-        }
-
-        private void InitializeWindowData()
-        {
-            InitializeResources();
-            // Must run after InitializeResources and before the module and driver table steps,
-            // which can depend on the selected device and tables filled here.
-            LoadDevices();
-            InitializeModules();
-            InitializeDriverTables();
-            InitializeDataSetViews();
-            InitializeAdapters();
-            InitializeRecipients();
-            InitializeControlSettings();
-            object context = DataContext;
-            // Clearing and restoring the same DataContext makes every binding in the window
-            // re-evaluate, so bindings read the values filled in by the steps above.
-            DataContext = null;
-            DataContext = context;
-            SelectPage(0);
         }
     }
 }

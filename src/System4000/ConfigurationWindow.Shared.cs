@@ -62,6 +62,19 @@ namespace System4000
             get { return _DriverMessagesView; }
         }
 
+        /// <summary>
+        /// Set when the item has no serial interface in use: only the own interface settings show.
+        /// </summary>
+        private bool IsStandaloneMode;
+
+        /// <summary>
+        /// The speed choice of the QUADANOR interface.
+        /// </summary>
+        private System.Windows.Controls.ComboBox Speed
+        {
+            get { return DeviceEleventhComboBox; }
+        }
+
         #endregion
 
         #region Driver tables

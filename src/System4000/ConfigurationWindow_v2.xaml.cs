@@ -11,69 +11,6 @@ namespace System4000
     public partial class ConfigurationWindow : Window
     {
 
-        public void SwitchDeviceType(GlobalViewItem _gvi)
-        {
-            // Only the two panel kinds fill device lists; any other item leaves the lists
-            // unchanged. Each list is handed to its own EnumDisplayer through Eingabe_2nd.
-            if ((_gvi == Loop.Instance.GlobalViewInit.Zentrale) || (_gvi == Loop.Instance.GlobalViewInit.Teilzentrale))
-            {
-                if (_gvi == Loop.Instance.GlobalViewInit.Zentrale)
-                {
-                    // The first list holds AlpineIns and the AV_6000 language variants, the second
-                    // the devices offered after them.
-                    EnumDisplayer edCmbItems = new EnumDisplayer();
-                    List<object> cmbItems = new List<object>();
-                    cmbItems.Add(ModbusDeviceType.AlpineIns);
-                    cmbItems.Add(ModbusDeviceType.AV_6000_De);
-                    cmbItems.Add(ModbusDeviceType.AV_6000_En);
-                    cmbItems.Add(ModbusDeviceType.AV_6000_Es);
-                    cmbItems.Add(ModbusDeviceType.AV_6000_It);
-                    edCmbItems.Eingabe_2nd(cmbItems);
-                    EnumDisplayer edNach = new EnumDisplayer();
-
-                    List<object> nach = new List<object>();
-                    nach.Add(ModbusDeviceType.SC_1000_1);
-                    nach.Add(ModbusDeviceType.SC_1200_1);
-                    nach.Add(ModbusDeviceType.SC_1200S_1);
-                    nach.Add(ModbusDeviceType.SCenario);
-                    nach.Add(ModbusDeviceType.SC_2000);
-                    nach.Add(ModbusDeviceType.AV6000_FC7);
-                    nach.Add(ModbusDeviceType.GPI32_1);
-                    nach.Add(ModbusDeviceType.MiniPlexToMaster);
-                    edNach.Eingabe_2nd(nach);
-                }
-                else if (_gvi == Loop.Instance.GlobalViewInit.Teilzentrale)
-                {
-                    #region Teilzentrale
-
-                    // Device types a sub-panel may use, followed by the IQ8Control variants in a
-                    // separate list.
-                    EnumDisplayer edTrTyp = new EnumDisplayer();
-                    List<object> trTyp = new List<object>();
-                    trTyp.Add(ModbusDeviceType.MMZ1000_1);
-                    trTyp.Add(ModbusDeviceType.MlPlx_IL_EW);
-                    trTyp.Add(ModbusDeviceType.Safenet_ASP_iL);
-                    trTyp.Add(ModbusDeviceType.MiniPlex_II_1);
-                    trTyp.Add(ModbusDeviceType.KSZ_Kombi);
-                    trTyp.Add(ModbusDeviceType.KSZ_Kombi_neu);
-                    trTyp.Add(ModbusDeviceType.MiniPlexToSalve);
-                    edTrTyp.Eingabe_2nd(trTyp);
-
-                    EnumDisplayer edMgTyp = new EnumDisplayer();
-                    List<object> mgnTyp = new List<object>();
-                    mgnTyp.Add(ModbusDeviceType.IQ8Control);
-                    mgnTyp.Add(ModbusDeviceType.IQ8Control_S);
-                    mgnTyp.Add(ModbusDeviceType.IQ8Control_HS);
-                    mgnTyp.Add(ModbusDeviceType.IQ8Control_PD);
-                    mgnTyp.Add(ModbusDeviceType.IQ8Control_I);
-                    mgnTyp.Add(ModbusDeviceType.IQ8Control_Graphic);
-                    edMgTyp.Eingabe_2nd(mgnTyp);
-                    #endregion
-                }
-            }
-        }
-
-
         #region Properties
         public bool PreviewOtherDevice
         {
@@ -93,13 +30,13 @@ namespace System4000
         #region Helpers
         private void NewTDERow_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            // The add and refresh commands are enabled only when the active view item's level is
-            // not 0.
-            e.CanExecute = Loop.Instance.GlobalViewInit.Getlvl(Loop.Instance.GlobalViewInit.ActiveViewItem) != 0;
+            // The add and refresh commands are enabled while the edited item holds a
+            // configuration image, where the rows go.
+            e.CanExecute = GlobalItem != null && GlobalItem.KDFContent != null;
         }
         private void ChachTDE_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = Loop.Instance.GlobalViewInit.Getlvl(Loop.Instance.GlobalViewInit.ActiveViewItem) != 0;
+            e.CanExecute = GlobalItem != null && GlobalItem.KDFContent != null;
         }
 
 
@@ -116,13 +53,14 @@ namespace System4000
         /// </summary>
         private void AddDefaultAdapter()
         {
-            AdapterTDE _apNew = new AdapterTDE();
-            _apNew.KSNummer = 1;
-            _apNew.Loop = 1;
-            _apNew.ID = 1;
-            _apNew.TextZentrale = ObjectTextZentrale;
-            _apNew.TextGruppe = ObjectTextGruppe;
-            _apNew.TextMelder = ObjectTextMelder;
+            QUAVIDEXObjText objText = new QUAVIDEXObjText();
+            objText.Objekte[0].Zentrale = "1";
+            objText.Objekte[0].Gruppe = "1";
+            objText.Objekte[0].Melder = "1";
+            objText.QUAVIDEXObjText_Text1 = ObjectTextZentrale;
+            objText.QUAVIDEXObjText_Text2 = ObjectTextGruppe;
+            objText.QUAVIDEXObjText_Text3 = ObjectTextMelder;
+            AdapterTDE _apNew = new AdapterTDE(objText);
 
             AddTDE(_apNew);
         }
