@@ -401,8 +401,8 @@ namespace System4000
       System.Collections.ObjectModel.ObservableCollection<QUAVIDEXAllgemein> allgemeinListe = newFixHdr.QUAVIDEXAllgemeinList;
       QUAVIDEXAllgemein allgemein = new QUAVIDEXAllgemein();
       // The general settings also carry exactly one record, whose protocol code is looked up from
-      // the protocol name and variant.
-      allgemein.Protokoll = FindProtocolCode(this.sys4000Config.ProtocolName, this.sys4000Config.ProtocolVariant).ToString();
+      // the item's manufacturer and protocol.
+      allgemein.Protokoll = FindProtocolCode(this.GlobalItem.Hersteller, this.GlobalItem.QuadanorProtokoll).ToString();
       allgemeinListe.Add(allgemein);
       #endregion
 

@@ -24,7 +24,7 @@ namespace System4000
         private void NewGrafikLogoFileSaveAll_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             //Set Logo für betroffene GVI
-            IEnumerable<GlobalViewItem> _availGVIs = from _GVI in Program.UPCConfig.CurrentProject.Select<GlobalViewItem>() where _GVI.isInGroup(1, 0) select _GVI;
+            IEnumerable<GlobalViewItem> _availGVIs = from _GVI in GlobalView.GetGlobalViewItems(GlobalView.GetInstance(), false) where _GVI.TypeIDExtern == GlobalItem.TypeIDExtern select _GVI;
 
             foreach (var _gvi in _availGVIs)
             {
@@ -106,13 +106,12 @@ namespace System4000
                 // visible.
                 DeviceImage.Source = LogoFunction.BitmapToImageSource(LogoFunction.BuildBitmapPair(LogoFunction.BytesToBitmap(_logoData))[1]);
                 DeviceEighthInfoTextAlt.Visibility = Visibility.Hidden;
-                if (Program.UPCConfig.CurrentProject.isProjectLodaded)
+                if (GlobalViewHelpClass.GetHerstellerList().Any())
                 {
-                    // Read-only devices are left out, so their protocol variants never appear in
-                    // the combo box.
-                    var _projectProviderMix = from _prov in Program.UPCConfig.AllMatchingProviders where !_prov.Key.DeviceReadOnly select _prov;
+                    // The protocols of every manufacturer are offered.
+                    var _projectProviderMix = from _prov in GlobalViewHelpClass.GetHerstellerList() select _prov;
                     List<string> _projectAvailableProtocolVariants = new List<string>();
-                    foreach (var _supportMix in _projectProviderMix) _projectAvailableProtocolVariants.AddRange(from _prt in _supportMix.Value select _prt.DisplayName);
+                    foreach (var _supportMix in _projectProviderMix) _projectAvailableProtocolVariants.AddRange(from _prt in _supportMix.Value select _prt.ToString());
 
                     // The same DisplayName can come from several providers, so duplicates are
                     // removed before binding. With at least one entry the first one is selected;
@@ -141,38 +140,6 @@ namespace System4000
                 _ = (App.ProgLanguage == SYLELIA.System4000.LanguageCodeEnum.LANG_DE) ? System.Windows.MessageBox.Show("Fehlerhaftes Grafik-Format", "Fehler", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK) : System.Windows.MessageBox.Show("Error Reading Logo State", "Error", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK);
                 DeviceEighthInfoTextAlt.Visibility = Visibility.Visible;
             }
-        }
-
-        public static LogoModeEnum GetLogoStatus(GlobalViewItem _gvi)
-        {
-            // A biggest 32-bit word above StartFCNAddress always gives SimpleMode, whatever the
-            // text interface holds. Otherwise ProMode needs a non-null QUAVIDEXObjTextIFace.
-            if (_gvi.FrontPanel.ProvidedPortsMem1632.GetBiggestWord_32() >  LogoAddressProvider.StartFCNAddress)
-            {
-                return LogoModeEnum.SimpleMode; //FCN Modus
-            }
-            else return (_gvi.FrontPanel.QUAVIDEXObjTextIFace == null) ? LogoModeEnum.SimpleMode : LogoModeEnum.ProMode;
-        }
-
-        /// <summary>
-        /// Erzeuge QUAVIDEXModbusObj für aktuelle QUAVIDEXModbusRegType zur Adressier- und Steuerbarkeit von Logo
-        /// </summary>
-        private QUAVIDEXModbusObj CreateModbusObject(GlobalViewItem _gvi)
-        {
-            QUAVIDEXModbusObj _tmobj = new QUAVIDEXModbusObj();
-            // The provider named "1" gets write registers; every other provider is set to read
-            // holding registers.
-            _tmobj.RegisterFunctionType = (_gvi.ProviderName != "1") ? ModbusRegType.ReadHoldingRegisters : ModbusRegType.WriteHoldingRegisters;
-            _tmobj.DeviceType = ModbusDeviceType.SLAVE;
-            _tmobj.HoldingRegAddrStart = "1000";
-            _tmobj.Mem1632_SwitchingBit = "1";
-            _tmobj.UnitID_StaticAssignment = "1";
-            _tmobj.Description = "1";
-            // Indexes 0 to 2 must already exist in RegisterMappings, or this throws.
-            _tmobj.RegisterMappings[0].Name = "1";
-            _tmobj.RegisterMappings[1].Value = "1";
-            _tmobj.RegisterMappings[2].Unit = "1";
-            return _tmobj;
         }
 
         public static EnumDisplayer MyModbusDeviceType_EmumDisplayer { get; set; }
@@ -213,30 +180,13 @@ namespace System4000
             CommandBindings.Add(new CommandBinding(ImportDataFile_Command, ImportDataFile_Command_Executed, ImportDataFile_Command_Enabled));
 
             //Update Port Mixer Widget for Startup-State
-            this.DeviceTenthDataGridAlt.ItemsSource = CurrentGlobalViewItem.Adapters;
-        }
-
-        public void ClearModbusData()
-        {
-            //Clear Adapters
-            CurrentGlobalViewItem.Adapters.Clear();
-
-            //Reset all Modbus-Ports and if available assign to GlobalView-Item
-            ResetModbusTabElements(this, CurrentGlobalViewItem);
-        }
-
-
-        public static void SortModbusAdapterList(GlobalViewItem _gvi)
-        {
-            //Sort ModbusAdapterList for Frontend
-            if (_gvi.Adapters.Count > 0)
+            // The rows are the Modbus objects of the item's KDF.
+            CurrentGlobalViewItem.ModbusAdapterList.Clear();
+            foreach (QUAVIDEXModbusObj modbusObj in CurrentGlobalViewItem.KDFContent.QUAVIDEXModbusObjList)
             {
-                // Rebuilds the collection instead of sorting in place, so anything holding the old
-                // Adapters reference (such as a grid's ItemsSource) keeps the unsorted list. Order
-                // is by DeviceType as a byte, then by UnitID_Dynamic; ties keep their existing
-                // order because OrderBy is stable.
-                _gvi.Adapters = new ObservableCollection<AdapterModbus>(_gvi.Adapters.OrderBy(x => (byte)(x.AdapterQUAVIDEXModbusObj.DeviceType)).ThenBy(x => x.AdapterQUAVIDEXModbusObj.UnitID_Dynamic).ToList());
+                CurrentGlobalViewItem.ModbusAdapterList.Add(new AdapterModbus(modbusObj, ModbusProtocolCode()));
             }
+            this.DeviceTenthDataGridAlt.ItemsSource = CurrentGlobalViewItem.ModbusAdapterList;
         }
     }
 

@@ -61,6 +61,58 @@ namespace System4000
             CommandManager.InvalidateRequerySuggested();
         }
 
+        /// <summary>
+        /// The new-row commands add to the interval table or function kind of the shown tab.
+        /// </summary>
+        private void TcIntervalle_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            CommandManager.InvalidateRequerySuggested();
+        }
+
+        private void TcFunctions_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            CommandManager.InvalidateRequerySuggested();
+        }
+
+        #endregion
+
+        #region Options
+
+        /// <summary>
+        /// The SecoNET option decides which QUADANOR grids show: the manufacturer's visibility
+        /// pass runs again. Checked also fires before an item is loaded.
+        /// </summary>
+        private void cbSecoNET_Checked(object sender, RoutedEventArgs e)
+        {
+            if (GlobalItem == null)
+            {
+                return;
+            }
+            HerstellerSettings(HerstellerSettingType.VISIBILITY);
+        }
+
+        #endregion
+
+        #region Programmed functions
+
+        private void EditProgrammedFunctions_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = DeviceSixteenthDataGrid.SelectedItems.Count == 1 && DeviceSixteenthDataGrid.SelectedItem is TKDIMTFuncAlias;
+        }
+
+        /// <summary>
+        /// Opens the chosen programmed function (function alias of the item's KDF) in the
+        /// function window, which edits it in place (AddProgrammedFunctions uses it for new ones).
+        /// </summary>
+        private void EditProgrammedFunctions_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            NewFuncAliasWindow newFuncAliasWindow = new NewFuncAliasWindow((TKDIMTFuncAlias)DeviceSixteenthDataGrid.SelectedItem, this);
+            newFuncAliasWindow.Owner = this;
+            newFuncAliasWindow.Application = true;
+            newFuncAliasWindow.ShowDialog();
+            DeviceSixteenthDataGrid.Items.Refresh();
+        }
+
         #endregion
 
         #region Logo
@@ -130,6 +182,44 @@ namespace System4000
             }
             image.Freeze();
             return image;
+        }
+
+        #endregion
+
+        #region Modbus
+
+        /// <summary>
+        /// The protocol code of the item's general settings, which tells a Modbus row whether the
+        /// device speaks Modbus.
+        /// </summary>
+        private string ModbusProtocolCode()
+        {
+            QUAVIDEXAllgemein allgemein = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.FirstOrDefault();
+            return allgemein != null ? ((byte)allgemein.Protocol).ToString() : "0";
+        }
+
+        /// <summary>
+        /// A new Modbus object goes into the item's KDF and its row into the grid.
+        /// </summary>
+        private void NewModbusRow_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            QUAVIDEXModbusObj modbusObj = new QUAVIDEXModbusObj();
+            GlobalItem.KDFContent.QUAVIDEXModbusObjList.Add(modbusObj);
+            AdapterModbus adapter = new AdapterModbus(modbusObj, ModbusProtocolCode());
+            GlobalItem.ModbusAdapterList.Add(adapter);
+            DeviceTenthDataGridAlt.SelectedItem = adapter;
+        }
+
+        /// <summary>
+        /// The selected rows leave the grid and their Modbus objects the item's KDF.
+        /// </summary>
+        private void RemoveModbusRow_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (AdapterModbus adapter in DeviceTenthDataGridAlt.SelectedItems.OfType<AdapterModbus>().ToList())
+            {
+                GlobalItem.KDFContent.QUAVIDEXModbusObjList.Remove(adapter.modbusObj);
+                GlobalItem.ModbusAdapterList.Remove(adapter);
+            }
         }
 
         #endregion

@@ -63,6 +63,35 @@ namespace System4000
         }
 
         /// <summary>
+        /// The manufacturer (variant) and protocol of the edited item's interface, under the names
+        /// the manufacturer filters read them.
+        /// </summary>
+        private sealed class ItemProtocolData
+        {
+            private readonly GlobalViewItem item;
+
+            public ItemProtocolData(GlobalViewItem _item)
+            {
+                item = _item;
+            }
+
+            public string VarianteName
+            {
+                get { return item.Hersteller; }
+            }
+
+            public string ProtocolName
+            {
+                get { return item.QuadanorProtokoll; }
+            }
+        }
+
+        private ItemProtocolData ControlData
+        {
+            get { return new ItemProtocolData(GlobalItem); }
+        }
+
+        /// <summary>
         /// Set when the item has no serial interface in use: only the own interface settings show.
         /// </summary>
         private bool IsStandaloneMode;
