@@ -62,6 +62,14 @@ namespace System4000
         }
 
         /// <summary>
+        /// A click into the text grid shows the text details again, as a selection change does.
+        /// </summary>
+        private void DgTextDialogEditor_OnMouseUp(object sender, MouseButtonEventArgs e)
+        {
+            dgTextDialogEditor_SelectionChanged(sender, null);
+        }
+
+        /// <summary>
         /// The new-row commands add to the interval table or function kind of the shown tab.
         /// </summary>
         private void TcIntervalle_SelectionChanged(object sender, SelectionChangedEventArgs e)

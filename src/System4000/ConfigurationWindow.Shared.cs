@@ -181,6 +181,14 @@ namespace System4000
             return (dataSet.m_DataSet == 0) ? false : !dataSet.m_Nfc;
         }
 
+        public partial class IntervallAdapter
+        {
+            /// <summary>
+            /// The highest group number of a group interval (VonGruppe refuses numbers above it).
+            /// </summary>
+            private const uint VarEnde = 16;
+        }
+
         #region WELVIREL views
 
         public ICollectionView WelvirelInputView
