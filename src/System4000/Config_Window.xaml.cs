@@ -13,6 +13,14 @@ namespace System4000
 	/// </summary>
 	public partial class ConfigurationWindow : Window, INotifyPropertyChanged
 	{
+		/// <summary>
+		/// The routing of the edited item.
+		/// </summary>
+		internal GlobalViewHelpClass.RoutingInfo ItemRoutingInfo
+		{
+			get { return routingInfo; }
+		}
+
 		private void LoadRoutingInfo()
 		{
 			routingInfo = GlobalViewHelpClass.GetRoutingInfo(this);
@@ -63,8 +71,8 @@ namespace System4000
 			}
 			Title = title;
 
-			// This flag marks the routing as in configuration until the Closed handler clears it.
-			GlobalViewHelpClass.GetRoutingInfo(this).ConfigurationActive = true;
+			// This flag marks the item as in configuration until the Closed handler clears it.
+			CurrentItem.IsConfigOpen = true;
 			OptionRadioButton.IsChecked = true;
 
 			UpdateControlAvailability(0);
@@ -96,7 +104,7 @@ namespace System4000
 
 		private void btNameCopy_Click(object sender, RoutedEventArgs e)
 		{
-			string text = GlobalViewHelpClass.GetRoutingInfo(this).UserName + " ";
+			string text = Environment.UserName + " ";
 			// The caret lands after the inserted user name; an empty name still inserts the single
 			// space.
 			int caretIndex = GeneralValueTextBox.CaretIndex + text.Length;
@@ -156,7 +164,7 @@ namespace System4000
 			// Values are saved before the routing flags and device event registrations are
 			// released.
 			SaveInitValues();
-			GlobalViewHelpClass.GetRoutingInfo(this).ConfigurationActive = false;
+			CurrentItem.IsConfigOpen = false;
 			// The handler is detached before the routing's event registration and check values are
 			// released and cleared.
 			GlobalViewHelpClass.CheckIfDeviceConnectEvent -= GlobalViewHelpClass_CheckIfDeviceConnectEvent;
@@ -171,6 +179,67 @@ namespace System4000
 			GMT4000Window.DataSet dataSet = (GMT4000Window.DataSet)item;
 			// A data set of 0 is always excluded, whatever its Nfc flag.
 			return (dataSet.m_DataSet == 0) ? false : dataSet.m_Nfc;
+		}
+
+		/// <summary>
+		/// Counts the checked boxes of an output: with one or more the output can be inverted,
+		/// with two or more their logic (and/or) is chosen.
+		/// </summary>
+		private void OutputChecked(object sender, bool isChecked, Output_Enum output)
+		{
+			switch (output)
+			{
+				case Output_Enum.output1:
+					Output1_CheckedCheckboxes = (byte)(isChecked ? Output1_CheckedCheckboxes + 1 : Output1_CheckedCheckboxes - 1);
+					Output1_ShowInversControl = Output1_CheckedCheckboxes > 0;
+					Output1_ShowLogicControl = Output1_CheckedCheckboxes > 1;
+					break;
+				case Output_Enum.output2:
+					Output2_CheckedCheckboxes = (byte)(isChecked ? Output2_CheckedCheckboxes + 1 : Output2_CheckedCheckboxes - 1);
+					Output2_ShowInversControl = Output2_CheckedCheckboxes > 0;
+					Output2_ShowLogicControl = Output2_CheckedCheckboxes > 1;
+					break;
+				case Output_Enum.output3:
+					Output3_CheckedCheckboxes = (byte)(isChecked ? Output3_CheckedCheckboxes + 1 : Output3_CheckedCheckboxes - 1);
+					Output3_ShowInversControl = Output3_CheckedCheckboxes > 0;
+					Output3_ShowLogicControl = Output3_CheckedCheckboxes > 1;
+					break;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Window steps the configuration windows share: the routing text and the open mark of the
+	/// configuration window.
+	/// </summary>
+	public static partial class FormOtherFunc
+	{
+		/// <summary>
+		/// The routing of a device as text: the router it is reached through, else empty.
+		/// </summary>
+		public static string GetCombineRoutingString(GlobalViewHelpClass.RoutingInfo routingInfo)
+		{
+			return routingInfo.IsActive ? routingInfo.TargetItem.DevName : string.Empty;
+		}
+
+		/// <summary>
+		/// Marks the configuration window's item as having its configuration open or closed.
+		/// </summary>
+		public static void SetWindowOpen(ConfigurationWindow window, bool open)
+		{
+			window.CurrentItem.IsConfigOpen = open;
+		}
+	}
+
+	public partial class GlobalViewHelpClass
+	{
+		/// <summary>
+		/// The routing of the device the configuration window edits, as its constructor looked
+		/// it up.
+		/// </summary>
+		public static RoutingInfo GetRoutingInfo(ConfigurationWindow _window)
+		{
+			return _window.ItemRoutingInfo;
 		}
 	}
 }

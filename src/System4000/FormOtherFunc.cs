@@ -5,7 +5,7 @@ namespace System4000
     /// <summary>
     /// Window steps the configuration windows share.
     /// </summary>
-    public static class FormOtherFunc
+    public static partial class FormOtherFunc
     {
         /// <summary>
         /// Closes the window; its Closed handler does the rest.
