@@ -33,6 +33,10 @@ namespace Singletons {
         /// The key or NFC number of the data set.
         /// </summary>
         internal static byte ccbe6c0b6b3ad96a9f5a30d2c58368207(GMT4000Window.DataSet dataSet) { return dataSet.Number; }
+        
+        internal static byte Get(GMT4000Window.DataSet dataSet) { return dataSet.Number; }
+        
+        internal static byte Invoke(GMT4000Window.DataSet dataSet) { return dataSet.Number; }
     }
 
     internal sealed class DataSetFlagReader {
@@ -41,5 +45,9 @@ namespace Singletons {
         /// Whether the function of the data set is switched on.
         /// </summary>
         internal static bool ccbe6c0b6b3ad96a9f5a30d2c58368207(GMT4000Window.DataSet dataSet) { return dataSet.IsDataSetFunctionEnable; }
+        
+        internal static bool Get(GMT4000Window.DataSet dataSet) { return dataSet.IsDataSetFunctionEnable; }
+        
+        internal static bool Invoke(GMT4000Window.DataSet dataSet) { return dataSet.IsDataSetFunctionEnable; }
     }
 }
