@@ -14,20 +14,20 @@ namespace System4000
         // Geraete einlesen
         public void GeräteEinlesen_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            MainWindow.ShowTopologie(String.Format(Language._("Start detection of inspectors in Colorado")) + "...");
+            MainWindow.ShowTopologie(String.Format(Properties.Language._("Start detection of inspectors in Colorado")) + "...");
             // A set prog out jumper does not stop the read; the user is warned and may still
             // proceed, and the list is read only on a Yes answer.
             if (ChangeDonglePositionWindow.IsDongleInProgOut(this))
             {
                 string[] infoText = new string[8];
-                infoText[0] = Language._("Can't read inspectors because");
-                infoText[1] = Language._("beyond 1 or more inspectors");
-                infoText[2] = Language._("the prog out jumper ");
-                infoText[3] = Language._("is set.");
-                infoText[4] = Language._("Please remove the jumper ");
-                infoText[5] = Language._("and try again.");
-                infoText[6] = Language._("If it will not work");
-                infoText[7] = Language._(" remove all prog out jumpers.");
+                infoText[0] = Properties.Language._("Can't read inspectors because");
+                infoText[1] = Properties.Language._("beyond 1 or more inspectors");
+                infoText[2] = Properties.Language._("the prog out jumper ");
+                infoText[3] = Properties.Language._("is set.");
+                infoText[4] = Properties.Language._("Please remove the jumper ");
+                infoText[5] = Properties.Language._("and try again.");
+                infoText[6] = Properties.Language._("If it will not work");
+                infoText[7] = Properties.Language._(" remove all prog out jumpers.");
                 // The eight fragments are translated one by one and joined with single spaces, so
                 // fragments 2, 4 and 7 already carry their own edge spaces and yield double spaces
                 // in the text.
@@ -35,7 +35,7 @@ namespace System4000
                 MessageBoxSystem4000 mb = new MessageBoxSystem4000();
                 mb.ShowRestartText = mb.ShowCancelText = true;
                 mb.ShowInfo(info);
-                mb.ShowYesNoQuestion(String.Format(Language._("Proceed ?")));
+                mb.ShowYesNoQuestion(String.Format(Properties.Language._("Proceed ?")));
                 if (mb.DialogResult == true)
                 {
                     _deviceCommunication.Start(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
@@ -251,5 +251,11 @@ namespace System4000
             wnd.ShowDialog();
         }
         #endregion FilterConfig
+
+        /// <summary>
+        /// The window that owns the device windows (scan, analysis, address, features): the one
+        /// that holds the view.
+        /// </summary>
+        private Window DeviceCollection => ParentWindow();
     }
 }

@@ -461,5 +461,14 @@ namespace System4000
             BindCommands();
         }
         #endregion
+
+        /// <summary>
+        /// The online commands ask again whether they can run (whether the update server can be
+        /// reached).
+        /// </summary>
+        private void CheckInternetConnection_Timer_TickAsync(object sender, EventArgs e)
+        {
+            CommandManager.InvalidateRequerySuggested();
+        }
     }
 }

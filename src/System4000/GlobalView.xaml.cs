@@ -278,5 +278,29 @@ namespace System4000
         {
             e.CanExecute = IntConstants.Get(130464) != 0;
         }
+
+        /// <summary>
+        /// The device's answer to the network variant query (its first byte is the variant) is
+        /// shown as status message.
+        /// </summary>
+        private void OnServiceCommand(object sender, EventArgs e)
+        {
+            ServiceCommandInvoker invoker = (ServiceCommandInvoker)sender;
+            string text = invoker.Result == SOLRETEC.SOLRETEC_NakType.SOLRETECError_OK && invoker.CmdAnswer != null && invoker.CmdAnswer.Length > 0
+                ? Properties.Language.Variante + " " + invoker.CmdAnswer[0]
+                : Properties.Language.Variante_des_verbundenen_Gerätes_konnte_nicht_verifiziert_werden;
+            ShowStatusMessage(Properties.Language.Abfrage_Vernetzungsvariante, text, true);
+        }
+
+        internal sealed partial class DelegateCache
+        {
+            /// <summary>
+            /// The items an FDA assignment works on: the FDA4000 devices of the view.
+            /// </summary>
+            internal bool IsAssignableItem(GlobalViewItem item)
+            {
+                return item.TypeIDExtern == GlobalViewItem.ElementType.FDA4000;
+            }
+        }
     }
 }

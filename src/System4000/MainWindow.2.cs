@@ -112,6 +112,14 @@ namespace System4000
             SizeOfGlobalViewContainerChanged?.Invoke(_newSize, e);
         }
 
+        /// <summary>
+        /// Shows how the reading of the devices (topology) goes on in the status line.
+        /// </summary>
+        public static void ShowTopologie(string _text)
+        {
+            GetMainWindow().statusTextBlock.Text = _text;
+        }
+
         private void ShowReport(GlobalViewHelpClass.Report_EventArgs _reportArgs)
         {
             reportTextBox.AppendText(_reportArgs.ReportText + Environment.NewLine);
