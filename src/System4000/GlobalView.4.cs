@@ -137,50 +137,6 @@ namespace System4000
             get { return isShowGlobalViewInfo; }
         }
 
-        public bool IsStatusLEDToogleButtonChecked
-        {
-            set
-            {
-                if (isStatusLEDToogleButtonChecked != value)
-                {
-                    isStatusLEDToogleButtonChecked = value;
-
-                    // Links are collected before branching, but they are only used when the button
-                    // is switched on.
-                    List<Link> linkList = this.Children.OfType<Link>().ToList();
-
-                    if (isStatusLEDToogleButtonChecked == true)
-                    {
-                        foreach (var link in linkList)
-                        {
-                            // Switching on copies each link's status values into its displayed
-                            // values. Switching off does not restore them; it only resets the
-                            // static pen thickness and dash settings of Link.
-                            link.Temperature = link.StatusTemp;
-                            link.ControlFunction = link.StatusOptional;
-                            link.Reason_FAS = link.FAS_Ground_StatusOptional;
-                        }
-                        List<GlobalViewItem> globalViewItems = this.Children.OfType<GlobalViewItem>().ToList();
-                        foreach (GlobalViewItem item in globalViewItems.Where(v => v.IsDevice))
-                        {
-                            // Only device items get their Fault replaced by Status.
-                            item.Fault = item.Status;
-                        }
-                    }
-                    else
-                    {
-                        // These are static members of Link, so switching off affects every link,
-                        // not only those on this canvas.
-                        Link.c_StrokeThickness_S = Link.c_STANDART_STROKE_THICKNESS;
-                        Link.c_DASHED_LINE       = Link.DASHED_LINE_OFF;
-                        Link.SetPen_BringIntoFront(Link.StrokeThicknessMaxOfEachElement,Link.STANDART_STROKE_THICKNESS);
-                        Link.Set_DashedLinePen_BringIntoFront(Link.DASHED_LINE_ON, Link.DASHED_LINE_OFF);
-                    }
-                    OnPropertyChanged("IsStatusLEDToogleButtonChecked");
-                }
-            }
-            get { return isStatusLEDToogleButtonChecked; }
-        }
         /// <summary>
         /// Read-only and static. It is shared by all instances and has no change notification, so
         /// bindings do not update when it changes.
@@ -534,5 +490,21 @@ namespace System4000
         }
 
         #endregion
+
+        /// <summary>
+        /// The links shown on the view, as they are loaded and unloaded.
+        /// </summary>
+        private readonly List<Link> shownLinks = new List<Link>();
+
+        public void AddLink2List(Link _link)
+        {
+            if (!shownLinks.Contains(_link))
+                shownLinks.Add(_link);
+        }
+
+        public void RemoveLinkFormList(Link _link)
+        {
+            shownLinks.Remove(_link);
+        }
     }
 }

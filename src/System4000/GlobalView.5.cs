@@ -78,7 +78,7 @@ namespace System4000
 
             // The routing is taken from the first selected item and used for every task in the
             // loop, so all switched devices share that route when one exists.
-            GlobalViewHelpClass.RoutingInfo routingInfo = GlobalViewHelpClass.FindFirstSelectedRouting(selectedItems.First());
+            GlobalViewHelpClass.RoutingInfo routingInfo = GlobalViewHelpClass.GetRoutingInfo(selectedItems.First());
 
             List<SOLRETECTask> addTasks = new List<SOLRETECTask>();
 
@@ -89,24 +89,24 @@ namespace System4000
                     // Without a routing the request goes straight to the device's own address; the
                     // two flags after the payload record whether the target address differs from
                     // the device and whether a routing was found.
-                    byte devAddress = routingInfo != null ? routingInfo.Routing : globalViewItem.DevAdr;
+                    byte devAddress = routingInfo != null && routingInfo.IsActive ? routingInfo.TargetItem.DevAdr : globalViewItem.DevAdr;
 
                     // The payload follows the current SystemMode: 1 when it is set, 0 when it is
                     // not. The flag is then written back with the same value, so this handler
                     // never flips it itself.
-                    if (globalViewItem.SystemMode)
+                    if (globalViewItem.IsWartungsmode)
                     {
                         addTasks.Add(DeviceTask.NewReadWrite(devAddress, globalViewItem, ServiceCommands.ServiceCommand.SwitchMaintenanceMode, new[] { (byte)1 }, true,
                             globalViewItem.DevAdr != devAddress, routingInfo != null));
 
-                        globalViewItem.SystemMode = true;
+                        globalViewItem.IsWartungsmode = true;
                     }
                     else
                     {
                         addTasks.Add(DeviceTask.NewReadWrite(devAddress, globalViewItem, ServiceCommands.ServiceCommand.SwitchMaintenanceMode, new[] { (byte)0 }, false,
                             globalViewItem.DevAdr != devAddress, routingInfo != null));
 
-                        globalViewItem.SystemMode = false;
+                        globalViewItem.IsWartungsmode = false;
                     }
                 }
             }
@@ -125,7 +125,7 @@ namespace System4000
 
             // Only CQ dual items from the selection reach the window; the list may be empty if
             // none of the selected items is of that type.
-            var DualErrorCQWindow = new DualErrorCountWindow(selectedItems.Where(x => x is _23doubleGlobalViewItem_CQ).ToList()) { Owner = DeviceCollection };
+            var DualErrorCQWindow = new DualErrorCountWindow(selectedItems.Where(x => x.IsInDualMode).ToList()) { Owner = DeviceCollection };
             DualErrorCQWindow.ShowDialog();
         }
         #endregion
@@ -158,10 +158,7 @@ namespace System4000
             {
                 if (((SOLRETECTask)s).Result != SOLRETEC.SOLRETEC_NakType.SOLRETECError_OK)
                     return;
-                if (gvItem.m_ProcType == ProcType.LocalMaster)
-                    gvItem.m_LocalMasterAdr = newDevAdr;
-                else
-                    gvItem.m_norm_id.m_adr = newDevAdr;
+                gvItem.DevAdr = newDevAdr;
             };
             m_TaskManager.AddTask(new ServiceCommandInvoker(gvItem.DevAdr, finished, "ChangeDevAdr", ServiceCommands.ServiceCommand.SCMD_SETDEVADR, data, false));
         }
@@ -257,5 +254,14 @@ namespace System4000
         /// that holds the view.
         /// </summary>
         private Window DeviceCollection => ParentWindow();
+
+        /// <summary>
+        /// Whether the mouse is over the item: a command given from an item's menu works on that
+        /// item.
+        /// </summary>
+        private bool MouseOverItem(GlobalViewItem _item)
+        {
+            return _item.IsMouseOver;
+        }
     }
 }

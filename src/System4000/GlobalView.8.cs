@@ -220,9 +220,9 @@ namespace System4000
                     if (MainWindow.openFile == null)
                     {
                         string InitialDirectory = App.LastFolder;
-                        // The dialog filter depends on the program version: ".gv" below Version_5,
+                        // The dialog filter depends on the program version: ".gv" for SYLELIA,
                         // ".gv5" otherwise.
-                        var ext = App.Prog40000Version < CstVersions.Version_5 ? ".gv" : ".gv5";
+                        var ext = App.Prog40000Version == App.Prog40000VersionEnum.SYLELIA ? ".gv" : ".gv5";
                         OpenFileDialog ofd = new OpenFileDialog();
                         ofd.InitialDirectory = InitialDirectory;
                         ofd.Filter = ext + "|*" + ext;
@@ -248,17 +248,15 @@ namespace System4000
 
                         RecentFileList.GetInstance().AddFile(filename);
 
-                        ThemesController.ITheme activeTheme = ThemesController.CurrentTheme;
-                        activeTheme.SetBreaker_V2_2014_SymbolBrush(this);
-                        ((MainWindow.MainDockPanel)App.Current.MainWindow).SetProg4000Title();
+                        MainWindow.GetMainWindow().SetProg4000Title();
 
-                        ((MainWindow.MainDockPanel)App.Current.MainWindow).GlobalView_UpdateSelectionDependentItems(App.Current.MainWindow.GetType(), false);
-                        ((MainWindow.MainDockPanel)App.Current.MainWindow).GlobalView_UpdateSelectionDependingItems(true);
+                        MainWindow.GetMainWindow().GlobalView_UpdateSelectionDependentItems(App.Current.MainWindow.GetType(), false);
+                        MainWindow.GetMainWindow().GlobalView_UpdateSelectionDependingItems(true);
 
                         // Every loaded item resets its Config and reloads its settings and min/max
                         // values; earthing items are flagged separately in both calls. Tag must be
                         // a Config, or the cast throws and the catch below reports it.
-                        foreach (GlobalViewItem gVI in System4000.UPC.readerwriterlib_bravitix.FindLogicalChildren<GlobalViewItem>(this))
+                        foreach (GlobalViewItem gVI in this.Children.OfType<GlobalViewItem>())
                         {
                             ((GlobalViewItem.Config)gVI.Tag).Reset();
                             gVI.UploadSettingsFromConfig(gVI, true, (gVI.TypeIDExtern == GlobalViewItem.ElementType.Earthing));

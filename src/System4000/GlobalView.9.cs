@@ -28,13 +28,14 @@ namespace System4000
             // complete.
             m_SaveAsCompleted = false;
 
-            string _description = UPCFlashInterface.Read((int)UPCFlashInterface.UPCParameterIndex.XML_NAME);
+            string _description = Properties.Language.Speichern_unter;
             // Filter index 1 is used for KIT systems and 2 for every other system type.
-            int _filterIndex = App.Prog40000Version == UPCFlashInterface.SystemType.KIT ? 1 : 2;
+            int _filterIndex = App.Prog40000Version == App.Prog40000VersionEnum.SYLELIA ? 1 : 2;
 
             SaveFileDialog _dialog = new SaveFileDialog
             {
                 Title = _description,
+                Filter = Properties.Language.System4000_Projektdatei + "|*.gv|" + Properties.Language.System4000_Projektdatei + "|*.gv5",
                 FilterIndex = _filterIndex
             };
 
@@ -95,7 +96,7 @@ namespace System4000
 
             if (_printDialog.ShowDialog() == true)
             {
-                _printDialog.PrintVisual(this, StringLookup.GetLocalizedString("Utilities4000", "GUI_004"));
+                _printDialog.PrintVisual(this, Properties.Language.Ringansicht_drucken);
             }
         }
 
@@ -151,14 +152,14 @@ namespace System4000
                 GlobalViewItem _globalViewItem = _globalViewItems.ElementAt(_index);
                 // The list is copied with ToList so that entries can be removed from InfoItems
                 // while this snapshot is iterated.
-                List<InfoItem> _infoItems = GetInstance().InfoItemLayer.InfoItems.Where(i => i.Parent == _globalViewItem).ToList();
+                List<InfoItem> _infoItems = _globalViewItem.InformationItemList.ToList();
 
                 foreach (InfoItem _item in _infoItems)
                 {
-                    bool _bool = GetInstance().InfoItemLayer.InfoItems.Remove(_item);
+                    bool _bool = _globalViewItem.InformationItemList.Remove(_item);
                 }
 
-                _control = _globalViewItem.ParentWindow.FindControl(_globalViewItem.Name, _globalViewItem) as Control;
+                _control = _globalViewItem;
 
                 List<Linker> _linkers = new List<Linker>();
 
@@ -213,7 +214,7 @@ namespace System4000
             // QUADANOR items are skipped, so their outgoing loop selections are left as they are.
             foreach (var globalViewItem_Select in GetGlobalViewItems(GetInstance(), true))
             {
-                if (globalViewItem_Select.ItemType != GlobalViewItem.Type.QUADANOR)
+                if (globalViewItem_Select.TypeIDExtern != GlobalViewItem.ElementType.QUADANOR)
                 {
                     globalViewItem_Select.OutgoingLoopsSelectsGlobalViewItems(false, false);
                 }
@@ -243,6 +244,76 @@ namespace System4000
         private void Copy_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
             e.CanExecute = false;
+        }
+
+        /// <summary>
+        /// After a project was saved under a new name the view shows that name as its title.
+        /// </summary>
+        private static void SetGlobalViewProperties(GlobalView _globalView, string _fileName)
+        {
+            _globalView.windowTitle = _fileName;
+            _globalView.OnPropertyChanged(null);
+        }
+
+        /// <summary>
+        /// Prints the configuration of the items: one row per item with its address, name, type
+        /// and serial number.
+        /// </summary>
+        private void PrintScreenConfig(List<GlobalViewItem> _globalViewItems)
+        {
+            PrintDialog _printDialog = new PrintDialog();
+            if (_printDialog.ShowDialog() != true)
+                return;
+
+            System.Windows.Documents.Table _table = new System.Windows.Documents.Table();
+            System.Windows.Documents.TableRowGroup _rows = new System.Windows.Documents.TableRowGroup();
+            foreach (GlobalViewItem _item in _globalViewItems)
+            {
+                System.Windows.Documents.TableRow _row = new System.Windows.Documents.TableRow();
+                foreach (string _cell in new[] { _item.DevAdr.ToString(), _item.DevName, _item.TypeIDExtern.ToString(), _item.SerialNumber })
+                    _row.Cells.Add(new System.Windows.Documents.TableCell(new System.Windows.Documents.Paragraph(new System.Windows.Documents.Run(_cell ?? string.Empty))));
+                _rows.Rows.Add(_row);
+            }
+            _table.RowGroups.Add(_rows);
+
+            System.Windows.Documents.FlowDocument _document = new System.Windows.Documents.FlowDocument(_table);
+            _document.PageWidth = _printDialog.PrintableAreaWidth;
+            _document.PageHeight = _printDialog.PrintableAreaHeight;
+            _document.ColumnWidth = _printDialog.PrintableAreaWidth;
+            _printDialog.PrintDocument(((System.Windows.Documents.IDocumentPaginatorSource)_document).DocumentPaginator, Properties.Language.Drucken_Kundendaten);
+        }
+
+        /// <summary>
+        /// The links that end at one of the items go with them: they are added to the links to
+        /// remove.
+        /// </summary>
+        private static void Unlink(List<GlobalViewItem> _globalViewItems, List<Link> _links)
+        {
+            List<Linker> _linkers = _globalViewItems.SelectMany(_item => _item.LinkerList).ToList();
+            foreach (Link _link in GetInstance().Children.OfType<Link>().ToList())
+            {
+                if (!_links.Contains(_link) && (_linkers.Contains(_link.Begin) || _linkers.Contains(_link.End)))
+                    _links.Add(_link);
+            }
+        }
+
+        /// <summary>
+        /// The linkers of the control (an item of the view), whose links go with it.
+        /// </summary>
+        private void TryGetLinkerChain(Control _control, List<Linker> _linkers)
+        {
+            if (_control is GlobalViewItem _globalViewItem)
+                _linkers.AddRange(_globalViewItem.LinkerList);
+        }
+
+        /// <summary>
+        /// After items were removed the information of the links (their error analysis) is out of
+        /// date and is cleared.
+        /// </summary>
+        private static void RemoveLinkInfoItems(GlobalView _globalView)
+        {
+            foreach (Link _link in _globalView.Children.OfType<Link>())
+                _link.InformationItemList.Clear();
         }
     }
 }

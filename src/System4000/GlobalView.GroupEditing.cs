@@ -41,7 +41,7 @@ namespace System4000 {
                 // in the clipboard data makes Add throw.
                 idtable.Add(oldid, id);
 
-                GlobalViewItem v = GlobalViewItem.DeserializeTyp(e_, id,
+                GlobalViewItem v = GlobalView.DeserializeViewElement(e_, id,
                                                        po_x, po_y, GlobalView.DeserializeTyp_Enum.None);
                 int i = this.Children.Add(v);   //add
 
@@ -160,6 +160,24 @@ namespace System4000 {
 
             // Grouping needs at least two visible items.
             e.CanExecute = selectedElements > 1;
+        }
+
+        /// <summary>
+        /// An item from its XML as ItemToXml writes it (types, serial number, group, place and
+        /// size), with the given ID, its place moved by the given offset.
+        /// </summary>
+        public static GlobalViewItem DeserializeViewElement(XElement _element, Guid _id, double _offsetX, double _offsetY, DeserializeTyp_Enum _deserializeTyp) {
+            GlobalViewItem item = new GlobalViewItem(_id);
+            item.TypeIDExtern = (GlobalViewItem.ElementType)Enum.Parse(typeof(GlobalViewItem.ElementType), (string)_element.Attribute("TypeIDExtern"));
+            item.TypeIDIntern = (GlobalViewItem.ElementGroupType)Enum.Parse(typeof(GlobalViewItem.ElementGroupType), (string)_element.Attribute("TypeIDIntern"));
+            item.SerialNumber = (string)_element.Attribute("SerialNumber") ?? string.Empty;
+            item.GroupID = _element.Attribute("GroupID") != null ? Guid.Parse((string)_element.Attribute("GroupID")) : Guid.Empty;
+            item.IsGroup = (bool?)_element.Attribute("IsGroup") ?? false;
+            item.Width = ((string)_element.Attribute("Width")).Convert_1_5_0_Decimal();
+            item.Height = ((string)_element.Attribute("Height")).Convert_1_5_0_Decimal();
+            Canvas.SetLeft(item, ((string)_element.Attribute("X")).Convert_1_5_0_Decimal() + _offsetX);
+            Canvas.SetTop(item, ((string)_element.Attribute("Y")).Convert_1_5_0_Decimal() + _offsetY);
+            return item;
         }
 
         //Ungroup Event

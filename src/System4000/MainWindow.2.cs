@@ -120,6 +120,41 @@ namespace System4000
             GetMainWindow().statusTextBlock.Text = _text;
         }
 
+        /// <summary>
+        /// The title line of the window shows the window's title (the project file's name).
+        /// </summary>
+        public void SetProg4000Title()
+        {
+            titleTextBlock.Text = Title;
+        }
+
+        /// <summary>
+        /// The commands of the ribbon that depend on the selected items ask again whether they
+        /// can run.
+        /// </summary>
+        public void GlobalView_UpdateSelectionDependentItems(Type _sourceType, bool _selectionChanged)
+        {
+            CommandManager.InvalidateRequerySuggested();
+        }
+
+        /// <summary>
+        /// After a project was loaded the detail view shows its items.
+        /// </summary>
+        public void GlobalView_UpdateSelectionDependingItems(bool _loaded)
+        {
+            GlobalView_UpdateDetailViewEvent(globalView, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The main window shows the items as they are now (after items were removed).
+        /// </summary>
+        public static void RefreshGlobalViewItems()
+        {
+            MainWindow mainWindow = GetMainWindow();
+            mainWindow.GlobalView_UpdateDetailViewEvent(mainWindow.globalView, EventArgs.Empty);
+            CommandManager.InvalidateRequerySuggested();
+        }
+
         private void ShowReport(GlobalViewHelpClass.Report_EventArgs _reportArgs)
         {
             reportTextBox.AppendText(_reportArgs.ReportText + Environment.NewLine);

@@ -26,5 +26,16 @@ namespace UPC_Config
         {
             return (Color)ColorConverter.ConvertFromString(_value);
         }
+
+        /// <summary>
+        /// A list of format 1.1.0: its values separated by ';', each written culture-invariant.
+        /// </summary>
+        public static System.Collections.Generic.List<T> Convert_1_1_0_List<T>(this string _value)
+        {
+            System.Collections.Generic.List<T> list = new System.Collections.Generic.List<T>();
+            foreach (string part in _value.Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
+                list.Add((T)System.Convert.ChangeType(part, typeof(T), CultureInfo.InvariantCulture));
+            return list;
+        }
     }
 }

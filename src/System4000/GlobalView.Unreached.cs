@@ -11,9 +11,11 @@ using static System4000.View.ViewElement;
 namespace System4000
 {
     /// <summary>
-    /// The ring layout (StartDesignRingRectangle and its column helpers), moved out of GlobalView.2
-    /// and GlobalView.3: nothing in the program calls it, and it is written against a view model
-    /// (ViewShutter, ViewTab, UserView, VCFBItem) this program does not have.
+    /// Pieces of the view that nothing in the program reaches and that are written against a model
+    /// this program does not have, moved here from the files named below: the ring layout
+    /// (StartDesignRingRectangle and its column helpers, from GlobalView.2 and GlobalView.3; ViewShutter,
+    /// ViewTab, UserView, VCFBItem) and IsStatusLEDToogleButtonChecked (from GlobalView.4; bound by
+    /// nothing; link temperature and FAS values, static link pens).
     /// </summary>
     public partial class GlobalView : Canvas, INotifyPropertyChanged
     {
@@ -435,5 +437,50 @@ namespace System4000
 		{
 			return VCFBItem.MOrBpComponentsAreInTwoColumnsOneSide(viewComponents[compCount]);
 		}
+
+        public bool IsStatusLEDToogleButtonChecked
+        {
+            set
+            {
+                if (isStatusLEDToogleButtonChecked != value)
+                {
+                    isStatusLEDToogleButtonChecked = value;
+
+                    // Links are collected before branching, but they are only used when the button
+                    // is switched on.
+                    List<Link> linkList = this.Children.OfType<Link>().ToList();
+
+                    if (isStatusLEDToogleButtonChecked == true)
+                    {
+                        foreach (var link in linkList)
+                        {
+                            // Switching on copies each link's status values into its displayed
+                            // values. Switching off does not restore them; it only resets the
+                            // static pen thickness and dash settings of Link.
+                            link.Temperature = link.StatusTemp;
+                            link.ControlFunction = link.StatusOptional;
+                            link.Reason_FAS = link.FAS_Ground_StatusOptional;
+                        }
+                        List<GlobalViewItem> globalViewItems = this.Children.OfType<GlobalViewItem>().ToList();
+                        foreach (GlobalViewItem item in globalViewItems.Where(v => v.IsDevice))
+                        {
+                            // Only device items get their Fault replaced by Status.
+                            item.Fault = item.Status;
+                        }
+                    }
+                    else
+                    {
+                        // These are static members of Link, so switching off affects every link,
+                        // not only those on this canvas.
+                        Link.c_StrokeThickness_S = Link.c_STANDART_STROKE_THICKNESS;
+                        Link.c_DASHED_LINE       = Link.DASHED_LINE_OFF;
+                        Link.SetPen_BringIntoFront(Link.StrokeThicknessMaxOfEachElement,Link.STANDART_STROKE_THICKNESS);
+                        Link.Set_DashedLinePen_BringIntoFront(Link.DASHED_LINE_ON, Link.DASHED_LINE_OFF);
+                    }
+                    OnPropertyChanged("IsStatusLEDToogleButtonChecked");
+                }
+            }
+            get { return isStatusLEDToogleButtonChecked; }
+        }
     }
 }
