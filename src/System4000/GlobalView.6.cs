@@ -144,5 +144,21 @@ namespace System4000
         {
             return LogoFunction.BytesToBitmap(grafiklogo);
         }
+
+        /// <summary>
+        /// The window that holds the view: the owner of the dialogs its commands open.
+        /// </summary>
+        private Window GetParentWindow()
+        {
+            return ParentWindow();
+        }
+
+        /// <summary>
+        /// The items of the view the unit commands work on: the selected ones, or all.
+        /// </summary>
+        private List<GlobalViewItem> GetVmBs(bool _onlySelected = false)
+        {
+            return _onlySelected ? GetSelectedItems(this, false) : GetGlobalViewItems(this, false);
+        }
     }
 }

@@ -184,5 +184,12 @@ namespace System4000
 
         #endregion LoopResistanceToKDF Command handlers
 
+        /// <summary>
+        /// An item of the view other than a group item.
+        /// </summary>
+        private static bool IsExcludedGroupItem(GlobalViewItem _item)
+        {
+            return !_item.IsGroup;
+        }
     }
 }

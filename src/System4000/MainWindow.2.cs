@@ -155,6 +155,19 @@ namespace System4000
             CommandManager.InvalidateRequerySuggested();
         }
 
+        /// <summary>
+        /// The detail grids (monitoring, cable length, voltages at UB1 and UB2) show the items of
+        /// the view.
+        /// </summary>
+        private void SetDetailViewUB(GlobalView _globalView)
+        {
+            System.Collections.Generic.List<GlobalViewItem> items = GlobalView.GetGlobalViewItems(_globalView, true);
+            monitoringElementsDataGrid.ItemsSource = items;
+            cableLengthDataGrid.ItemsSource = items;
+            cableLengthUB1DataGrid.ItemsSource = items;
+            cableLengthUB2DataGrid.ItemsSource = items;
+        }
+
         private void ShowReport(GlobalViewHelpClass.Report_EventArgs _reportArgs)
         {
             reportTextBox.AppendText(_reportArgs.ReportText + Environment.NewLine);
