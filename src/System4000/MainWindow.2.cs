@@ -15,6 +15,9 @@ namespace System4000
             InitializeComponent();
 
             m_RecentFileCollection = new ObservableCollection<RecentFileName>();
+            // The application menu's gallery shows the recent files; picking one opens it.
+            ribbonGalleryCategory.ItemsSource = m_RecentFileCollection;
+            ((System.Windows.Controls.Ribbon.RibbonGallery)ribbonGalleryCategory.Parent).Command = OpenLastProject;
             LanguageCodeEnum_EmumDisplayer = DataClasses_Help.LanguageCodeEnumEnumDisplayer;
             SelectedLanguage = App.ProgLanguage;
 
@@ -33,6 +36,7 @@ namespace System4000
 
             var table = new (ICommand, ExecutedRoutedEventHandler, CanExecuteRoutedEventHandler)[]
             {
+                (OpenLastProject, OpenLastProject_Executed, OpenLastProject_CanExecuted),
                 (PrintDetailView, PrintDetailView_Executed, null),
                 (StartStopReport, StartStopReport_Executed, null),
                 (StartSaveReport, StartSaveReport_Executed, null),
@@ -73,6 +77,20 @@ namespace System4000
                     globalView.Open_Executed(null, null);
                 }
             }
+        }
+
+        /// <summary>
+        /// Opens the recent file picked in the application menu (its name is shown, its folder is
+        /// the tooltip) like a file given at start.
+        /// </summary>
+        private void OpenLastProject_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            RecentFileName recentFile = e.Parameter as RecentFileName
+                ?? ((System.Windows.Controls.Ribbon.RibbonGallery)ribbonGalleryCategory.Parent).SelectedItem as RecentFileName;
+            if (recentFile == null)
+                return;
+            openFile = System.IO.Path.Combine((string)recentFile.ToolTip, (string)recentFile.Content);
+            globalView.Open_Executed(null, null);
         }
 
         private void MyRibbon_Loaded(object sender, RoutedEventArgs e)
