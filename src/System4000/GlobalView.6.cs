@@ -20,10 +20,9 @@ namespace System4000
         public void EventMemoryConfig_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             GlobalViewItem _VmBItems;
-            // Only UNIT200 items whose unit count is in 7, 11, 15, …, 51 open the dialog. These
-            // are the values 4k + 3 for k = 1 to 12; any other count, or an item that can't be
-            // resolved, does nothing.
-            if (ExecutedRoutedEventArgsToGlobalViewItem(e, out _VmBItems) && _VmBItems.m_UnitType == GlobalViewItem.UnitType.UNIT200 && (_VmBItems.m_UnitCount == 7 || _VmBItems.m_UnitCount == 11 || _VmBItems.m_UnitCount == 15 || _VmBItems.m_UnitCount == 19 || _VmBItems.m_UnitCount == 23 || _VmBItems.m_UnitCount == 27 || _VmBItems.m_UnitCount == 31 || _VmBItems.m_UnitCount == 35 || _VmBItems.m_UnitCount == 39 || _VmBItems.m_UnitCount == 43 || _VmBItems.m_UnitCount == 47 || _VmBItems.m_UnitCount == 51))
+            // Only items that hold a configuration (KDF, with its event memory) open the dialog;
+            // any other item, or an item that can't be resolved, does nothing.
+            if (ExecutedRoutedEventArgsToGlobalViewItem(e, out _VmBItems) && _VmBItems.IsElementType_CanHaveKDF)
             {
                 EventMemoryWindow _EventMemoryWindow = new(_VmBItems) { Owner = GetParentWindow() };
                 _ = _EventMemoryWindow.ShowDialog();
@@ -34,19 +33,15 @@ namespace System4000
             // This list is used only to test whether any selected unit exists.
             List<GlobalViewItem> _VmBItems = GetVmBs(true);
 
-            if (e.ToEnum<e_Status4000>() == e_Status4000.VISIBLE)
+            if (IsVisible)
             {
                 if (_VmBItems.Any())
                 {
-                    // This uses the same count set as the execute handler. For a count outside the
-                    // set, Enabled is never called here, so the command keeps whatever state it
-                    // had before this handler ran.
-                    if (ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem _VmB) && (_VmB.m_UnitCount == 7 || _VmB.m_UnitCount == 11 || _VmB.m_UnitCount == 15 || _VmB.m_UnitCount == 19 || _VmB.m_UnitCount == 23 || _VmB.m_UnitCount == 27 || _VmB.m_UnitCount == 31 || _VmB.m_UnitCount == 35 
-                        || _VmB.m_UnitCount == 39 || _VmB.m_UnitCount == 43 || _VmB.m_UnitCount == 47 || _VmB.m_UnitCount == 51))
+                    // This uses the same rule as the execute handler: the item must hold a
+                    // configuration.
+                    if (ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem _VmB))
                     {
-                        // The unit type is checked only after the count matches. A matching count
-                        // on a non-UNIT200 item explicitly disables the command.
-                        e.CanExecute = _VmB.m_UnitType == GlobalViewItem.UnitType.UNIT200;
+                        e.CanExecute = _VmB.IsElementType_CanHaveKDF;
                     }
                 }
             }
@@ -54,9 +49,9 @@ namespace System4000
             {
                 if (_VmBItems.Any())
                 {
-                    // When the status is not VISIBLE, a selected unit and a CheckState result of 0
-                    // decide the state. The count and type rules do not apply on this path.
-                    e.CanExecute = Keyboard.Modifiers.CheckState(ModifierKeys.Control, true) == 0;
+                    // When the view is not shown, a selected item and the Control key not held
+                    // decide the state. The configuration rule does not apply on this path.
+                    e.CanExecute = (Keyboard.Modifiers & ModifierKeys.Control) == 0;
                 }
             }
         }
@@ -65,9 +60,9 @@ namespace System4000
         #region CurrentEvents
         private void CurrentEvents_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            // The dialog opens only when globalViewHelpClass compares above zero; otherwise the
-            // command does nothing.
-            if (globalViewHelpClass > 0)
+            // The dialog opens only while a device is connected to the PC; otherwise the command
+            // does nothing.
+            if (globalViewHelpClass.PcAndDeviceAreConnect)
             {
                 var _Current = new CurrentEventsWindow() { Owner = GetParentWindow() };
                 _ = _Current.ShowDialog();
@@ -99,7 +94,7 @@ namespace System4000
         {
             // The display flag is set before any unit is checked, so it changes even when no
             // UNIT200 unit exists and no command is queued.
-            _ = Functions4000.SetShowLoopResistanceInView(this, _IsShowLoopResistance);
+            IsShowLoopResistance = _IsShowLoopResistance;
             var _VmBs = GetVmBs().OfType<GlobalViewItem>().Where(vmb => vmb.m_UnitType == GlobalViewItem.UnitType.UNIT200).ToList();
 
             if (_VmBs.Any())
