@@ -229,13 +229,14 @@ namespace System4000
         #region public void FilterConfig_Enabled(object sender, CanExecuteRoutedEventArgs e)
         public void FilterConfig_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            // Both counts scan the same controls: all FIRE_FIGHTER devices, and those among them
-            // in NORMAL state, so the second count is never larger than the first.
+            // Both counts scan the same controls: all devices with a fire fighter panel (FBF),
+            // and those among them whose configuration is read, so the second count is never
+            // larger than the first.
             var filterCount = this.GetDeviceControlls()
-                .Count(devControll => devControll.ProductNr == e_DIC.FIRE_FIGHTER);
+                .Count(devControll => devControll.IsFBFConnected);
 
             var gefundeneFilterCount = this.GetDeviceControlls()
-                .Count(devControll => devControll.ProductNr == e_DIC.FIRE_FIGHTER && devControll.DeviceState == e_DEVSTATE.NORMAL);
+                .Count(devControll => devControll.IsFBFConnected && devControll.KDFContent != null);
 
             e.CanExecute = enableNewFilterPgm(filterCount, gefundeneFilterCount);
         }
@@ -262,6 +263,23 @@ namespace System4000
         private bool MouseOverItem(GlobalViewItem _item)
         {
             return _item.IsMouseOver;
+        }
+
+        /// <summary>
+        /// The device items of the view.
+        /// </summary>
+        private IEnumerable<GlobalViewItem> GetDeviceControlls()
+        {
+            return Children.OfType<GlobalViewItem>();
+        }
+
+        /// <summary>
+        /// The filter window edits the filter records of the devices with a fire fighter panel
+        /// whose configuration is read: it can open when there is at least one.
+        /// </summary>
+        private static bool enableNewFilterPgm(int _filterCount, int _foundFilterCount)
+        {
+            return _filterCount > 0 && _foundFilterCount > 0;
         }
     }
 }
