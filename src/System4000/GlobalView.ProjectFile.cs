@@ -44,16 +44,7 @@ namespace System4000
                 GlobalViewHelpClass.ClearQuavidexObjects(_globalView.Children);
                 foreach (XElement x in items.Elements("GlobalViewItem"))
                 {
-                    GlobalViewItem item = new GlobalViewItem(Guid.Parse(x.Attribute("ID").Value));
-                    item.TypeIDExtern = (GlobalViewItem.ElementType)Enum.Parse(typeof(GlobalViewItem.ElementType), x.Attribute("TypeIDExtern").Value);
-                    item.TypeIDIntern = (GlobalViewItem.ElementGroupType)Enum.Parse(typeof(GlobalViewItem.ElementGroupType), x.Attribute("TypeIDIntern").Value);
-                    item.SerialNumber = x.Attribute("SerialNumber").Value;
-                    item.GroupID = Guid.Parse(x.Attribute("GroupID").Value);
-                    item.IsGroup = bool.Parse(x.Attribute("IsGroup").Value);
-                    item.Width = double.Parse(x.Attribute("Width").Value, CultureInfo.InvariantCulture);
-                    item.Height = double.Parse(x.Attribute("Height").Value, CultureInfo.InvariantCulture);
-                    Canvas.SetLeft(item, double.Parse(x.Attribute("X").Value, CultureInfo.InvariantCulture));
-                    Canvas.SetTop(item, double.Parse(x.Attribute("Y").Value, CultureInfo.InvariantCulture));
+                    GlobalViewItem item = DeserializeViewElement(x, Guid.Parse(x.Attribute("ID").Value), 0, 0, DeserializeTyp_Enum.OPEN);
                     _globalView.Children.Add(item);
                 }
             }
