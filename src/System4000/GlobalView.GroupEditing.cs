@@ -173,10 +173,10 @@ namespace System4000 {
             item.SerialNumber = (string)_element.Attribute("SerialNumber") ?? string.Empty;
             item.GroupID = _element.Attribute("GroupID") != null ? Guid.Parse((string)_element.Attribute("GroupID")) : Guid.Empty;
             item.IsGroup = (bool?)_element.Attribute("IsGroup") ?? false;
-            item.Width = ((string)_element.Attribute("Width")).Convert_1_5_0_Decimal();
-            item.Height = ((string)_element.Attribute("Height")).Convert_1_5_0_Decimal();
-            Canvas.SetLeft(item, ((string)_element.Attribute("X")).Convert_1_5_0_Decimal() + _offsetX);
-            Canvas.SetTop(item, ((string)_element.Attribute("Y")).Convert_1_5_0_Decimal() + _offsetY);
+            item.Width = double.Parse((string)_element.Attribute("Width"), System.Globalization.CultureInfo.InvariantCulture);
+            item.Height = double.Parse((string)_element.Attribute("Height"), System.Globalization.CultureInfo.InvariantCulture);
+            Canvas.SetLeft(item, double.Parse((string)_element.Attribute("X"), System.Globalization.CultureInfo.InvariantCulture) + _offsetX);
+            Canvas.SetTop(item, double.Parse((string)_element.Attribute("Y"), System.Globalization.CultureInfo.InvariantCulture) + _offsetY);
             return item;
         }
 
