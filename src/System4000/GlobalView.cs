@@ -463,6 +463,14 @@ namespace System4000
         #endregion
 
         /// <summary>
+        /// Whether the view shows its information (IsShowGlobalViewInfo).
+        /// </summary>
+        private void SetShowDesignerInformation(bool _show)
+        {
+            IsShowGlobalViewInfo = _show;
+        }
+
+        /// <summary>
         /// The online commands ask again whether they can run (whether the update server can be
         /// reached).
         /// </summary>
