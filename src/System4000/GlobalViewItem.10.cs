@@ -302,7 +302,11 @@ namespace System4000
              MERU,
              SP_2E,
              DG_VBU_1E,
-             RCU
+             RCU,
+             Device_NAK2000,
+             Device_NSK2000,
+             Device_SHP2000,
+             IRAS
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
+using DragCanvas = System.Windows.Controls.Canvas;
 
 namespace System4000 {
     public partial class GlobalViewItem : ContentControl, ISelect, IGroup, INotifyPropertyChanged {
@@ -264,7 +265,7 @@ namespace System4000 {
             // than the point passed in.
             DragCanvas.SetLeft(this, p.X);
             DragCanvas.SetTop(this, p.Y);
-            this.Position = new Point(DragCanvas.GetLeft(this), DragCanvas.GetTop(this));
+            this.Location = new Point(DragCanvas.GetLeft(this), DragCanvas.GetTop(this));
         }
 
         private void GlobalViewItem_ContextMenuOpening(object sender, ContextMenuEventArgs e) {
@@ -293,7 +294,7 @@ namespace System4000 {
                 if (this.ConfigElements.Any()) {
                     IsGroup = true;
                     // The first collected element becomes the active ConfigElement.
-                    ConfigElement = this.ConfigElements.First();
+                    SelectedConfigUpdateElement = this.ConfigElements.First();
                 }
             }
             else {

@@ -97,7 +97,7 @@ namespace System4000 {
 			IEnumerable<XElement> source2 = source.Descendants();
 			// Help entries are matched on the info code plus one, so code 4 finds the element
 			// whose code is 5.
-			Func<XElement, bool> predicate = (XElement x) => x.CalcElementCode_EG() == _item.infoItem.Code + 1;
+			Func<XElement, bool> predicate = (XElement x) => x.CalcElementCode_EG() == (int?)_item.infoItem.Code + 1;
 			// Only the first matching element is used; with no match the result is an empty
 			// string.
 			foreach (XElement current in source2.Where(predicate)) {

@@ -29,6 +29,11 @@ namespace System4000
                 
             }
 
+            public ConfigElementClass(GlobalViewItem _owner)
+            {
+                owner = _owner;
+            }
+
             public GlobalViewItem GlobalViewItem { get => owner; set => owner = value; }
         }
 

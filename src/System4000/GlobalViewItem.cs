@@ -395,5 +395,283 @@ namespace System4000
 		/// </summary>
 		private static EventHandler selectItemInDetailViewHandlers;
 		#endregion
+
+		#region Members reached under other names
+
+		/// <summary>
+		/// Slot panels take every KDF and QUADANOR table, whatever their other type rules say.
+		/// </summary>
+		public bool IsSlotLayoutElement => TypeIDExtern == ElementType.SLOTPANEL32;
+
+		public bool IsElementType_NAK2000 => TypeIDExtern == ElementType.Device_NAK2000;
+
+		public bool IsElementType_NSK2000 => TypeIDExtern == ElementType.Device_NSK2000;
+
+		public bool IsElementType_SHP2000 => TypeIDExtern == ElementType.Device_SHP2000;
+
+		public static bool IsElementType_IRAS2(ElementType _type) => _type == ElementType.IRAS;
+
+		/// <summary>
+		/// Selection state under the name the KDF window reads.
+		/// </summary>
+		public bool IsSelected
+		{
+			get { return IsSelect; }
+			set { IsSelect = value; }
+		}
+
+		/// <summary>
+		/// The item's KDF under the names the text and dual configuration code read.
+		/// </summary>
+		public FixHeaderClass QUAVIDEXAllTextInput
+		{
+			get { return KDFContent; }
+			set { KDFContent = value; }
+		}
+
+		public FixHeaderClass SYLELIASystemType
+		{
+			get { return KDFContent; }
+			set { KDFContent = value; }
+		}
+
+		/// <summary>
+		/// The serialized KDF bytes of the item (the shadow copy sent to or read from the device).
+		/// </summary>
+		public byte[] KdfData
+		{
+			get { return ShadowKDFContent; }
+			set { ShadowKDFContent = value; }
+		}
+
+		/// <summary>
+		/// The configuration data of the external protocol module (ESPA, SMS, SEP, ...).
+		/// </summary>
+		public object AppModData
+		{
+			get { return EspaKonfigData; }
+			set { EspaKonfigData = value; }
+		}
+
+		/// <summary>
+		/// The device address of the item.
+		/// </summary>
+		public byte Adresse => DevAdr;
+
+		public byte getFirstAdress()
+		{
+			return DevAdr;
+		}
+
+		/// <summary>
+		/// The element named _name in the control template of _item, or null when the item or its
+		/// template does not hold one.
+		/// </summary>
+		public static Control FindUI_ElementChild(GlobalViewItem _item, string _name, FrameworkElement _templatedParent)
+		{
+			if (_item == null || _item.Template == null)
+				return null;
+			_item.ApplyTemplate();
+			return _item.Template.FindName(_name, _templatedParent ?? _item) as Control;
+		}
+
+		#endregion
+		#region Helpers of the property setters
+
+		/// <summary>
+		/// Measurement mask of the item: which of the cable-length supplies and states it is
+		/// measured in.
+		/// </summary>
+		public ConfigElement IsMeasurementMask { get; set; }
+
+		public enum ConfigElement : int
+		{
+			NONE = 0,
+			LAMPTEST,
+			LAMPTESTandUB1,
+			UB1,
+			UB1andQUIESCENT,
+			UB1andFIRE,
+			UB2,
+			UB2andFIRE,
+			UB2andQUIESCENT,
+			UB2andQUIESCENTandFIRE,
+			ALL
+		}
+
+		/// <summary>
+		/// The configuration elements collected for the item (ConfigUpdateElement).
+		/// </summary>
+		public ObservableCollection<ConfigElementClass> ConfigElements => ConfigUpdateElement;
+
+		/// <summary>
+		/// Whether a tile of the global view shows its device address.
+		/// </summary>
+		public bool ShowAddresses { get; set; } = true;
+
+		private static GlobalView GlobalViewGrid => GlobalView.GetInstance();
+
+		private void GlobalViewItem_KeyDown(object sender, KeyEventArgs e)
+		{
+			// Delete on a selected tile runs the view's delete command, as the menu does.
+			if (e.Key == Key.Delete && IsSelect && ApplicationCommands.Delete.CanExecute(null, this))
+			{
+				ApplicationCommands.Delete.Execute(null, this);
+				e.Handled = true;
+			}
+		}
+
+		private void ContentName()
+		{
+			OnPropertyChanged(nameof(IsGroup));
+			OnPropertyChanged(nameof(ItemImage));
+		}
+
+		private static ImageSource ReplacePicture(GlobalViewItem _item)
+		{
+			// The tile pictures lie beside the program as Images/GVI_<element type>.png.
+			string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "GVI_" + _item.TypeIDExtern + ".png");
+			if (!System.IO.File.Exists(path))
+				return null;
+			System.Windows.Media.Imaging.BitmapImage bitmapImage = new System.Windows.Media.Imaging.BitmapImage();
+			bitmapImage.BeginInit();
+			bitmapImage.UriSource = new Uri(path);
+			bitmapImage.CacheOption = System.Windows.Media.Imaging.BitmapCacheOption.OnLoad;
+			bitmapImage.EndInit();
+			return bitmapImage;
+		}
+
+		private void ReplacePicture_Indikator()
+		{
+			OnPropertyChanged(nameof(IsIndikatorShow));
+		}
+
+		/// <summary>
+		/// Text of the feature words: index 0 holds the number of words, word i + 1 the value of
+		/// FEATURES_ENUM i.
+		/// </summary>
+		private static string GetFeaturesInfo(GlobalViewItem _item)
+		{
+			uint[] features = _item.features;
+			if (features == null || features.Length < 2)
+				return string.Empty;
+			List<string> parts = new List<string>();
+			int count = (int)Math.Min(features[0], (uint)(features.Length - 1));
+			for (int i = 0; i < count; i++)
+			{
+				int value = (int)features[i + 1];
+				switch ((FEATURES_ENUM)i)
+				{
+					case FEATURES_ENUM.FEATURE_IDX_VARIANTE:
+						parts.Add(((VARIANTE_ENUM)value).ToString());
+						break;
+					case FEATURES_ENUM.FEATURE_IDX_EXTPROT:
+						parts.Add(((EXTPROT_ENUM)value).ToString());
+						break;
+					case FEATURES_ENUM.FEATURE_IDX_DUAL:
+						parts.Add(((DUAL_ENUM)value).ToString());
+						break;
+					default:
+						parts.Add(value.ToString("X8"));
+						break;
+				}
+			}
+			return string.Join("; ", parts);
+		}
+
+		private bool TryGetKDFContent(out FixHeaderClass _kdf)
+		{
+			_kdf = kdfContent;
+			return _kdf != null;
+		}
+
+		/// <summary>
+		/// The maker is the manufacturer whose protocol list holds the protocol of the M-module.
+		/// </summary>
+		private void SetHersteller(FixHeaderClass _kdf)
+		{
+			string name = string.Empty;
+			foreach (KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry in GlobalViewHelpClass.GetHerstellerList())
+			{
+				if (entry.Value != null && entry.Value.Exists(p => p != null && p.ToString() == quadanorProtokoll))
+				{
+					name = entry.Key.ModelName;
+					break;
+				}
+			}
+			if (hersteller == name)
+				return;
+			hersteller = name;
+			OnPropertyChanged(nameof(Hersteller));
+		}
+
+		private void SetKDFUpdateDefault()
+		{
+			IsDirectKDFTransfer = false;
+		}
+
+		/// <summary>
+		/// MD5 of the KDF as written to the device (little-endian), in hex.
+		/// </summary>
+		private void CreateStartKDF_MD5Hash(FixHeaderClass _kdf)
+		{
+			if (_kdf == null)
+			{
+				StartKDF_MD5Hash = string.Empty;
+				return;
+			}
+			byte[] data = Singletons.Settings2.GetInstance().Serialize(_kdf, SYLELIA.EndianBitConverter.Little);
+			using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+			{
+				StartKDF_MD5Hash = BitConverter.ToString(md5.ComputeHash(data)).Replace("-", "");
+			}
+		}
+
+		/// <summary>
+		/// The items of the global view that is shown.
+		/// </summary>
+		private static class DataTag
+		{
+			public static UIElementCollection CurrentGlobalView => GlobalView.GetInstance()?.Children;
+		}
+
+		public bool IsMasterRow => IsDeviceMaster;
+
+		/// <summary>
+		/// Clears the error flags of the item.
+		/// </summary>
+		public void ClearErrors()
+		{
+			UB_Error = false;
+			Conflict_Error = false;
+			FBF_Error = false;
+			FBAComm_Error = false;
+			VarNetz_Error = false;
+		}
+
+		/// <summary>
+		/// Stores the measured voltages (main supply, UB1, UB2) of _item.
+		/// </summary>
+		private static void CalculatedBox_IsMouseLeftButtonDown(GlobalViewItem _item, double[] _ub)
+		{
+			_item.Voltage = _ub;
+		}
+
+		/// <summary>
+		/// Language folder of the help files (two-letter code of the UI language).
+		/// </summary>
+		private static string language => System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName.ToUpperInvariant();
+
+		/// <summary>
+		/// The newest information entry of the item.
+		/// </summary>
+		public InfoItem infoItem => InformationItemList.Count > 0 ? InformationItemList[InformationItemList.Count - 1] : null;
+
+		private void WELVIRELExt_PropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			OnPropertyChanged(nameof(WELVIRELExt));
+		}
+
+		#endregion
 	}
 }

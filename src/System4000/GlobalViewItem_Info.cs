@@ -86,6 +86,21 @@ namespace System4000
             set => SetProperty(ref bootloaderVersion, value);
         }
 
+        /// <summary>
+        /// Takes the KDF version of the item; the first version set stays as FirstKdfVersion.
+        /// </summary>
+        public void SetGlobalViewItem(GlobalViewItem _item)
+        {
+            SYLELIA.System4000.FixHeaderClass kdf = _item?.KDFContent;
+            if (kdf == null)
+                return;
+            string version = string.Format("{0}.{1}.{2}.{3}", kdf.VersionX, kdf.VersionY, kdf.VersionZ, kdf.VersionR);
+            if (FirstKdfVersion == null)
+                FirstKdfVersion = version;
+            ActKdfVersionString = version;
+            ActKdfVersion = new VersionNumber(version);
+        }
+
         private bool isMaster;
         private string actKdfVersionString;
         private VersionNumber actKdfVersion;
