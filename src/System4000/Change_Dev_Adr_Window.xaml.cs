@@ -14,6 +14,10 @@ namespace System4000
         public GlobalViewItem m_GlobalViewItem { get; set; }
         public List<byte> m_DevAdrList { get; set; }
         byte m_NewDevAdr;
+        /// <summary>
+        /// Shown in place of an address outside the range: no address.
+        /// </summary>
+        private const byte leer = 0;
         public byte NewDevAdr
         {
             get => m_NewDevAdr;

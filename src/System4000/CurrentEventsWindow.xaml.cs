@@ -55,9 +55,9 @@ namespace System4000
 
         private void CurrentEventsReadCommand_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            // Reading is offered only when nothing else is busy and no task of the window is
+            // Reading is offered only while no topology scan runs and no task of the window is
             // still running.
-            e.CanExecute = !GlobalSettings.IsBusy && !IBPTM.Tasks.Any((t) => t.TaskDone == false);
+            e.CanExecute = !ServiceCommands.SC_Help.In().run && !IBPTM.Tasks.Any((t) => t.TaskDone == false);
         }
 
         private void ReadAmem(object sender, EventArgs e)
@@ -151,7 +151,7 @@ namespace System4000
         }
         private void wCurrentEvents_Loaded(object sender, RoutedEventArgs e)
         {
-            this.Icon = FortBusIcon.Icon;
+            this.Icon = Application.Current.MainWindow?.Icon;
             _MaxNumberEvents = 0;
         }
 

@@ -673,5 +673,78 @@ namespace System4000
 		}
 
 		#endregion
+
+		#region Device address
+
+		/// <summary>
+		/// The master of the ring is the local master; every other device is a slave.
+		/// </summary>
+		public ProcType m_ProcType => IsDeviceMaster ? ProcType.LocalMaster : ProcType.Slave;
+
+		/// <summary>
+		/// The device address of a local master.
+		/// </summary>
+		public byte m_LocalMasterAdr
+		{
+			get { return DevAdr; }
+			set { SetDevAdr(value); }
+		}
+
+		/// <summary>
+		/// The address of a ring device (m_norm_id.m_adr).
+		/// </summary>
+		public NormId m_norm_id => new NormId(this);
+
+		/// <summary>
+		/// The lowest address the item may take.
+		/// </summary>
+		public int m_ProcAdrMin => m_ProcType == ProcType.LocalMaster ? FirmwareGlobalClass.c_Firmware_proc_adr_min_local_master : FirmwareGlobalClass.c_Firmware_proc_adr_min_1_5_2;
+
+		public class NormId
+		{
+			private readonly GlobalViewItem owner;
+
+			public NormId(GlobalViewItem _owner)
+			{
+				owner = _owner;
+			}
+
+			public byte m_adr
+			{
+				get { return owner.DevAdr; }
+				set { owner.SetDevAdr(value); }
+			}
+		}
+
+		private void SetDevAdr(byte _devAdr)
+		{
+			if (devAdr == _devAdr.ToString())
+				return;
+			devAdr = _devAdr.ToString();
+			OnPropertyChanged(nameof(DevAdr));
+			OnPropertyChanged(nameof(DevAdrShow));
+		}
+
+		#endregion
+	}
+
+	/// <summary>
+	/// Role of a device on the ring.
+	/// </summary>
+	public enum ProcType
+	{
+		Slave = 0,
+		LocalMaster = 1
+	}
+
+	/// <summary>
+	/// Address range of the devices on the ring: the master holds the first address, the broadcast
+	/// address ends the range.
+	/// </summary>
+	public static class FirmwareGlobalClass
+	{
+		public const byte c_Firmware_proc_adr_min_local_master = ServiceCommands.DeviceCommunication.c_INITIAL_MASTER_DevAdr;
+		public const byte c_Firmware_proc_adr_min_1_5_2 = ServiceCommands.DeviceCommunication.c_INITIAL_MASTER_DevAdr + 1;
+		public const byte c_Firmware_proc_adr_max = ServiceCommands.DeviceCommunication.c_DUAL_BROADCAST_ADR - 1;
 	}
 }

@@ -47,19 +47,19 @@ namespace System4000
             CancelButton.Visibility = Visibility.Visible;
             // Stops any tasks still running on this manager before the new list is started.
             solreTecTaskManager.CancelAll();
-            extendedViewItems = ProgModuleToParameters.GetReadableParameter(Operation.Mode, true);
+            extendedViewItems = GetReadableItems();
             statsCount = extendedViewItems.Count;
             List<SOLRETECTask> taskList = new List<SOLRETECTask>();
             foreach (var viewItem in extendedViewItems)
             {
-                GlobalViewHelpClass.RoutingInfo routingInfo = ProgModuleToParameters.GetRoutingInfo(viewItem);
+                GlobalViewHelpClass.RoutingInfo routingInfo = GetRoutingInfo(viewItem);
                 // A routed item with a pointer is addressed through its knot's CASID; otherwise
                 // the item's own CASID is used.
-                byte casIdKnot = ProgModuleToParameters.GetPointer(routingInfo) ? ProgModuleToParameters.GetCasid(ProgModuleToParameters.GetCASIDKnot(routingInfo)) : ProgModuleToParameters.GetCasid(viewItem);
+                byte casIdKnot = routingInfo.IsActive ? routingInfo.TargetItem.DevAdr : viewItem.DevAdr;
                 // Each item queues two tasks, a parameter read and then a serial-number query, so
                 // the list holds twice as many tasks as there are items.
-                taskList.Add(new PointerListReader(casIdKnot, ReadPointerList, true, ProgModuleToParameters.GetCasid(viewItem), ProgModuleToParameters.GetPointer(routingInfo), Readers.BuildTaskName(7)));
-                taskList.Add(new ServiceCommandInvoker(casIdKnot, new EventHandler(SerialNumberHandler), Readers.BuildTaskName(4), ServiceCommand.SERIALNR, null, true, ProgModuleToParameters.GetCasid(viewItem), ProgModuleToParameters.GetPointer(routingInfo)));
+                taskList.Add(new PointerListReader(casIdKnot, ReadPointerList, true, viewItem.DevAdr, routingInfo.IsActive, BuildTaskName(nameof(ReadPointerList), viewItem)));
+                taskList.Add(new ServiceCommandInvoker(casIdKnot, new EventHandler(SerialNumberHandler), BuildTaskName(nameof(ServiceCommand.SERIALNR), viewItem), ServiceCommand.SERIALNR, null, true, viewItem.DevAdr, routingInfo.IsActive));
             }
             solreTecTaskManager.AddTask(taskList);
         }
@@ -74,8 +74,6 @@ namespace System4000
             FinishButton.Visibility = Visibility.Visible;
             CancelButton.Visibility = Visibility.Hidden;
             AnalyseProgressBar.IsIndeterminate = false;
-            Operation.Mode.UpdateLastInfo(false);
-            Operation.Mode.UpdateStatusPercent();
             if (!_closeWindow)
                 return;
             Close();
@@ -132,7 +130,7 @@ namespace System4000
 
         public static void UpdateAnalyseLog(string _info)
         {
-            Log.UpdateLogWindow(Globals.GetCurrentOperation(), _info, Log.LogItems.BUSCONTROLLE);
+            Log.getInstance().UpdateLog(_info, Log.LogItems.KDF);
         }
     }
 }

@@ -47,9 +47,9 @@ namespace System4000 {
 
 		private void ScanTopology_Cancel_Executed(object sender, ExecutedRoutedEventArgs e) {
 			bCanceled = true;
-			// DialogResult can only be set on a window shown with ShowDialog.
-			DialogResult = false;
-			((Config)MainWindow.getInstance().CfgCollection[Config.KeyConfigCaller]).bBreakRequested = true;
+			// The window is shown modeless (the scan runs on), so it has no DialogResult; the
+			// device is told to stop and the scan ends when the window is closed.
+			m_DeviceCommunication.ServiceModeEndeAndCancel(true, false, true);
 			Close();
 		}
 
@@ -60,7 +60,6 @@ namespace System4000 {
 
 		private void ScanTopology_Complete_Executed(object sender, ExecutedRoutedEventArgs e) {
 			bCanceled = false;
-			DialogResult = false;
 			Close();
 		}
 
