@@ -20,6 +20,76 @@ public partial class AnalyseTopologieWindow
 		get { return Properties.Resources.ResourceManager; }
 	}
 
+	/// <summary>
+	/// The device the analysis reports system-wide findings on: the ring master, else the first
+	/// device of the view.
+	/// </summary>
+	private static GlobalViewItem RootItem
+	{
+		get
+		{
+			List<GlobalViewItem> items = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().ToList();
+			return items.FirstOrDefault(item => item.IsDeviceMaster) ?? items.FirstOrDefault(item => item.DevAdr == DeviceCommunication.c_INITIAL_MASTER_DevAdr) ?? items.First();
+		}
+	}
+
+	/// <summary>
+	/// The links and devices of the global view as the analysis marks them.
+	/// </summary>
+	private static class Items
+	{
+		public static GlobalViewItem Find(Linker _linker)
+		{
+			return _linker?.Item;
+		}
+
+		/// <summary>
+		/// Drops the ring errors and analysis notes of every link, so the lines are drawn plain.
+		/// </summary>
+		public static void SetLines()
+		{
+			foreach (Link link in Links())
+			{
+				link.LinkErrorList.Clear();
+				link.InformationItemList.Clear();
+			}
+		}
+
+		public static void SetAllStrokeDashed(List<double> _dashes, bool _act)
+		{
+			foreach (Link link in Links())
+				link.StrokeDashArray = new System.Windows.Media.DoubleCollection(_dashes);
+		}
+
+		public static void SetAllStrokeThickness(double _thickness, bool _act)
+		{
+			foreach (Link link in Links())
+				link.StrokeThicknessAnalyse = _thickness;
+		}
+
+		public static void SetAllOpacity(double _opacity, bool _act)
+		{
+			foreach (Link link in Links())
+				link.Opacity = _opacity;
+		}
+
+		/// <summary>
+		/// Logs the live list: the addresses of the devices found, then how many places are free.
+		/// </summary>
+		public static void PrintArray(byte[] _liveList, int _devCnt, int _free)
+		{
+			if (_liveList == null)
+				return;
+			string addresses = string.Join(" ", _liveList.Take(Math.Min(_devCnt, _liveList.Length)).Select(adr => adr.ToString()));
+			UpdateAnalyseLog(string.Format("{0}: {1} ({2})", _devCnt, addresses, _free));
+		}
+
+		private static List<Link> Links()
+		{
+			return GlobalView.GetInstance().Children.OfType<Link>().ToList();
+		}
+	}
+
 	private void OnPropertyChanged(string _propertyName)
 	{
 		PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(_propertyName));

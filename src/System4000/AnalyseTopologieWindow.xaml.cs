@@ -342,8 +342,8 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			foreach (Link current2 in list)
 			{
 				GlobalViewItem[] _array = new GlobalViewItem[2];
-				_array[0] = Items.Find(current2.ElementFirst);
-				_array[1] = Items.Find(current2.ElementSecond);
+				_array[0] = Items.Find(current2.Begin);
+				_array[1] = Items.Find(current2.End);
 				// A link is marked when either of its two end items matches the second predicate.
 				if (_array.Any(_elementSecond))
 				{
@@ -377,8 +377,6 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			// Assigning each property to itself re-runs its setter, which refreshes the link's
 			// drawing after opacity changes.
 			current.IsSelect = current.IsSelect;
-			current.IsHighlighted = current.IsHighlighted;
-			current.IsHoveredOver = current.IsHoveredOver;
 		}
 		foreach (GlobalViewItem current2 in GlobalView.GetInstance().Children.OfType<GlobalViewItem>().ToList())
 		{
@@ -454,7 +452,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_UB_ERR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				GlobalView.GetInstance().RootItem.InformationItemList.Add(new InfoItem(logText + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				RootItem.InformationItemList.Add(new InfoItem(logText + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -478,7 +476,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_SYS_CONF_ERROR));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText2 = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				GlobalView.GetInstance().RootItem.InformationItemList.Add(new InfoItem(logText2 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				RootItem.InformationItemList.Add(new InfoItem(logText2 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -547,7 +545,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_SYS_DIGIME_ERR))
 			{
 				string digiText = string.Format(MyResources.GetString("strSystemErr_Feature_Digi"), _item.DevAdr, _item.Name);
-				GlobalView.GetInstance().RootItem.InformationItemList.Add(new InfoItem(digiText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				RootItem.InformationItemList.Add(new InfoItem(digiText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 			}
 			else
@@ -578,7 +576,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_DUAL))
 			{
 				string dualText = string.Format(MyResources.GetString("strInfo_DualNutzung_Detail"), _item.DevAdr, _item.Name);
-				GlobalViewItem rootItem = GlobalView.GetInstance().RootItem;
+				GlobalViewItem rootItem = RootItem;
 				// The dual use notice is tagged with the device address, so the root log entry can
 				// be traced back to this panel.
 				InfoItem infoItem = new InfoItem(dualText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_DUAL);
@@ -599,7 +597,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_WARTUNG));
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				string logText3 = string.Format(MyResources.GetString("strLog"), MyResources.GetString("strQUADANOR"), str, MyResources.GetString("strAdresse"));
-				GlobalView.GetInstance().RootItem.InformationItemList.Add(new InfoItem(logText3 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
+				RootItem.InformationItemList.Add(new InfoItem(logText3 + text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse));
 			}
 			else
 			{
@@ -759,14 +757,13 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		m_SOLRETECTaskManager.CancelAll();
 		m_MaxReadPointerListIndex = 0;
 		m_WaitForLifeListValidTimer.Stop();
-		UB_Status.IsUBInProgress = true;
 		// Earlier analysis results are cleared and all links and devices are reset to their plain
 		// look before new errors are drawn.
-		GlobalView.GetInstance().RootItem.InformationItemList.Clear();
+		RootItem.InformationItemList.Clear();
 		Items.SetLines();
-		Link.SetAllStrokeDashed(Link.c_DASHED_LINE, false);
-		Link.SetAllStrokeThickness(Link.c_StrokeThickness_S, false);
-		Link.SetAllOpacity(1.0, false);
+		Items.SetAllStrokeDashed(Link.c_DASHED_LINE, false);
+		Items.SetAllStrokeThickness(Link.c_StrokeThickness_S, false);
+		Items.SetAllOpacity(1.0, false);
 		GlobalViewItem.OpacityAllGlobalViewItems(1.0, false);
 		EventHandler ev = GetDualAlveTroeHandler;
 		UpdateAnalyseLog(MyResources.GetString("msgBox_Abfragen_Text_05"));
@@ -895,12 +892,12 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 
 	public static void UpdateAnalyseLog(string _info)
 	{
-		Log.AddLogContent(Log.GetLog(Log.LogId.ViewerDiag1), _info, Log.LogItems.NONE);
+		Log.getInstance().UpdateLog(_info, Log.LogItems.TOPOLOGIEANALYSE);
 	}
 
 	public static void UpdateAnalyseLog_Error(string _info)
 	{
-		Log.AddLogContent(Log.GetLog(Log.LogId.ViewerDiag1), _info, Log.LogItems.ERROR);
+		Log.getInstance().UpdateLog(_info, Log.LogItems.TOPOLOGIEANALYSE | Log.LogItems.ERROR);
 	}
 
 	private void LiveListHandler(object sender, EventArgs e)

@@ -77,9 +77,9 @@ namespace System4000
                 SYLELIA.System4000.QUAVIDEXInfo oldQUAVIDEXInfo = SYLELIA.System4000.QUAVIDEXInfo.Create();
                 oldQUAVIDEXInfo.TextDevName = value;
 
-                // The tag's type is looked up as a name in SOLRETEC.MasterElement. A match stores the
-                // text in the master collection, otherwise it goes into the PC loop collection.
-                if (Enum.GetName(typeof(SOLRETEC.MasterElement), this.Tag.GetType()) != null)
+                // The text of the ring master goes into the master collection, any other into the
+                // PC loop collection.
+                if (this.IsDeviceMaster)
                 {
                     // Collection.Add is called with DevAdrShow as the key, so the address must
                     // already be set before a name is assigned.
@@ -354,11 +354,8 @@ namespace System4000
                     return;
                 }
                 this.sysTextLanguage = value;
-                // The language is pushed to the loop device matched by the name built from DevAdr.
-                // If no device matches and null comes back, the next line throws, and by then the
-                // field has already changed.
-                UPC.CONFIG.LoopDevices.LoopDevice loopDevice = UPC.CONFIG.LoopDevices.LoopDevice.GetLoopDeviceByName(GlobalView.item_PrepareStringToShowInListbox(this.DevAdr, false), UPC.CONFIG.UPCConfig.Config.Devices);
-                loopDevice.SetLanguage((int)this.sysTextLanguage);
+                // The language code goes into the device's configuration (KDF).
+                DeviceLanguage.UpdateLanguageCodeInKDF(this, this.sysTextLanguage);
                 this.OnPropertyChanged("SysTextLanguage");
             }
         }
@@ -676,6 +673,66 @@ namespace System4000
         /// The display bits of the item's image logo.
         /// </summary>
         public byte[] Grafiklogo => KDFContent.QUAVIDEXLogoImageList[0].Image;
+    }
+    #endregion
+
+    #region GlobalView: texts and colours of the items
+    public partial class GlobalView
+    {
+        /// <summary>
+        /// The texts of the devices, keyed by the shown address: ring master and PC loop.
+        /// </summary>
+        public static Dictionary<string, SYLELIA.System4000.QUAVIDEXInfo> Config_Master_TextCollection = new Dictionary<string, SYLELIA.System4000.QUAVIDEXInfo>();
+        public static Dictionary<string, SYLELIA.System4000.QUAVIDEXInfo> Config_PCLoop_TextCollection = new Dictionary<string, SYLELIA.System4000.QUAVIDEXInfo>();
+
+        /// <summary>
+        /// Fill of an item's rectangle; PC loops are drawn apart from the devices.
+        /// </summary>
+        public static Brush colorRectangle = Brushes.White;
+        public static Brush colorRectanglePCloop = Brushes.LightGray;
+
+        /// <summary>
+        /// A device text as read from the device (padded with NUL and blanks) in its plain form.
+        /// </summary>
+        public static string item_ChangedStringToDefaultString(string _text, bool _trim)
+        {
+            if (_text == null)
+                return string.Empty;
+            string text = _text.Replace("\0", string.Empty);
+            return _trim ? text.Trim() : text;
+        }
+
+        /// <summary>
+        /// The device address as the lists show it (three digits when asked for).
+        /// </summary>
+        public static string item_PrepareStringToShowInListbox(byte _devAdr, bool _threeDigits)
+        {
+            return _threeDigits ? _devAdr.ToString("D3") : _devAdr.ToString();
+        }
+
+        /// <summary>
+        /// Border colour of an item: red with an error found on it, white once its device
+        /// information was read (checked), else the normal colour.
+        /// </summary>
+        public static Brush GlobalViewItemValidation(GlobalViewItem _item)
+        {
+            if (_item.UB_Error || _item.Conflict_Error || _item.FBF_Error || _item.FBAComm_Error || _item.VarNetz_Error)
+                return c_BOARDERCOLOR_OF_ERROR_GVI;
+            if (_item.IsDeviceInfoSet)
+                return c_BOARDERCOLOR_OF_OK_GVI;
+            return c_BOARDERCOLOR_OF_NORMAL_GVI;
+        }
+
+        /// <summary>
+        /// Draws the border of an item for the cable-length view: its validation colour while the
+        /// cable lengths are shown, else the normal colour.
+        /// </summary>
+        public static Brush DrawRectangleBySetBrush(GlobalViewItem _item, string _voltage, string _current, bool _show)
+        {
+            Brush brush = _show ? GlobalViewItemValidation(_item) : c_BOARDERCOLOR_OF_NORMAL_GVI;
+            _item.RectangleColor = brush;
+            return brush;
+        }
     }
     #endregion
 }

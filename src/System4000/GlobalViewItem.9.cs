@@ -40,38 +40,6 @@ namespace System4000
         #endregion
 
         /// <summary>
-        /// Succeeds only for the Hmi21 type in debug mode and when a map entry is keyed by this
-        /// item's own DataContext reference; otherwise the output stays null and false is returned.
-        /// </summary>
-        public static bool GetInitialKDFContent(GlobalViewItem _item, out FixHeaderClass _fixHeaderClass)
-        {
-            _fixHeaderClass = null;
-
-            if (App.HmiAppyType == SYLELIA.System4000.UniPro.Type.Hmi21)
-            {
-                if (App.IsDebug)
-                {
-                    IEnumerable<KeyValuePair<VarianteProvider, List<ProtocolProvider>>> protocolProvider_1 =
-                        App.IO_ManagerProvider.protocolMap.GetProtMap().Where((entry) => entry.Key == _item.DataContext);
-                    // Protocol lists of all matching entries are flattened, so the first protocol
-                    // of the first such list is the one used.
-                    List<ProtocolProvider> p_1 = protocolProvider_1.SelectMany((entry) => entry.Value).ToList<ProtocolProvider>();
-                    if (p_1.Count > 0)
-                    {
-                        // The as-cast passes null when DataContext is not a QUAVIDEXSio.
-                        _fixHeaderClass = new FixHeaderClass(p_1[0], _item.DataContext as QUAVIDEXSio);
-                        return true;
-                    }
-
-                }
-            }
-
-
-            return false;
-        }
-
-
-        /// <summary>
         /// Handlers are static, so a subscription serves all items and lives until it is removed.
         /// </summary>
         public static event EventHandler SelectItemInDetailViewEvent { add => selectItemInDetailViewHandlers = (EventHandler)Delegate.Combine(selectItemInDetailViewHandlers, value); remove => selectItemInDetailViewHandlers = (EventHandler)Delegate.Remove(selectItemInDetailViewHandlers, value); }
@@ -113,11 +81,6 @@ namespace System4000
         private bool IsVariantSelected(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.ModelName == ((VarianteProvider)this.DataContext).ModelName;
         private bool IsVariantLinked(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.ModelName == ((VarianteProvider)this.DataContext).ModelName;
         private bool IsVariantAvailable(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.ModelName == ((VarianteProvider)this.DataContext).ModelName;
-        /// <summary>
-        /// Content must be a FixHeaderClass, or the cast throws for every protocol checked.
-        /// </summary>
-        private IEnumerable<ProtocolProvider> GetOwnedProtocols(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Value.Where(protocol => protocol.connectorKeyName == ((SYLELIA.System4000.FixHeaderClass)this.Content).ProtocollFixHeader.connectorKeyName);
-        private bool IsProtocolOwned(ProtocolProvider protocol) => protocol.connectorKeyName == ((SYLELIA.System4000.FixHeaderClass)this.Content).ProtocollFixHeader.connectorKeyName;
         private bool IsVariantOwned(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.ModelName == ((VarianteProvider)this.DataContext).ModelName;
         /// <summary>
         /// DataContext and Content are typed object, so this compares references.

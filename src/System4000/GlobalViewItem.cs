@@ -674,6 +674,55 @@ namespace System4000
 
 		#endregion
 
+		/// <summary>
+		/// The IO module configuration of the item is its logic table.
+		/// </summary>
+		private Controls.LogicTable IO_ModulesConfig1 => LogicTableControl;
+
+		/// <summary>
+		/// Items drawn as a corner of a line get a margin around their rectangle.
+		/// </summary>
+		public bool IsCorner
+		{
+			get { return isCorner; }
+			set
+			{
+				if (isCorner == value)
+					return;
+				isCorner = value;
+				OnPropertyChanged(nameof(IsCorner));
+				OnPropertyChanged(nameof(RectangleMargin));
+			}
+		}
+
+		private bool isCorner;
+
+		#region Links
+
+		/// <summary>
+		/// Adds to _links the links of the linkers of type _typ that are free of errors (_bOkay) or
+		/// carry an error (!_bOkay); true when one was found.
+		/// </summary>
+		public static bool IsSetLinkFlag(IEnumerable<Linker> _linkers, LinkerTypEnum _typ, List<Link> _links, bool _bOkay)
+		{
+			bool found = false;
+			foreach (Linker linker in _linkers)
+			{
+				if (linker == null || linker.LinkerTyp != _typ)
+					continue;
+				foreach (Link link in linker.LinkList)
+				{
+					if (link.LinkErrorList.Count == 0 != _bOkay || _links.Contains(link))
+						continue;
+					_links.Add(link);
+					found = true;
+				}
+			}
+			return found;
+		}
+
+		#endregion
+
 		#region Device address
 
 		/// <summary>

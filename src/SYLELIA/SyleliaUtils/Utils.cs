@@ -1356,5 +1356,16 @@ namespace SYLELIA.SyleliaUtils
         {
             return DeepClone<ObservableCollection<T>>(_list);
         }
+
+        /// <summary>
+        /// True when _data holds an answer of _length bytes that is not the empty answer: a
+        /// buffer that starts with the (little-endian) word _emptyMark carries no data.
+        /// </summary>
+        public static bool Compare_Buffer(uint _emptyMark, uint _length, byte[] _data)
+        {
+            if (_data == null || _length == 0 || _data.Length < _length)
+                return false;
+            return _data.Length < 4 || BitConverter.ToUInt32(_data, 0) != _emptyMark;
+        }
     }
 } //namespace
