@@ -38,7 +38,7 @@ namespace Controls
 
                     string exporttext;
                     bool m_isphaseselect = false;
-                    selectedlogics = m_globalviewitem.GetSelectedLogicList(_funcalias.QUAVIDEXFuncAlias.ToString(), _funcalias, out m_isphaseselect);
+                    selectedlogics = m_globalviewitem.LogicTableControl.SelectFunctionFuncAlias(_funcalias, _funcalias.TableIndex);
 
                     // Sorting by m_position fixes the order in which the logic elements are
                     // written at the end of the file.
@@ -48,7 +48,7 @@ namespace Controls
 
                     foreach (LogicElement logic in selectedlogics)
                     {
-                        sources.Add(m_globalviewitem.TKDIMTFuncAliasGetByLogicElement(logic, m_globalviewitem.TKDIMTFuncAliasGetAll(), _funcalias));
+                        sources.Add(m_globalviewitem.LogicTableControl.getFuncAliasForTableLine(logic, m_globalviewitem.KDFContent.TKDIMTFuncAliasList.ToList(), _funcalias.TableIndex));
                     }
 
                     // Several elements can map to the same alias, and Distinct keeps one header
@@ -58,13 +58,13 @@ namespace Controls
                     foreach (SYLELIA.System4000.TKDIMTFuncAlias source in sources)
                     {
                         string _direction = "";
-                        // Only switch and measurement aliases get a direction; any other alias
-                        // writes an empty direction field.
-                        if (_funcalias == SYLELIA.System4000.TKDIMTFuncAlias.FaSchalter)
+                        // Only input (switch) and output (measurement) aliases get a direction; any
+                        // other alias writes an empty direction field.
+                        if (_funcalias.eMakroValueType == SYLELIA.System4000.eMakroValueType.Input)
                         {
                             _direction = "Source";
                         }
-                        else if (_funcalias == SYLELIA.System4000.TKDIMTFuncAlias.FaMesswert)
+                        else if (_funcalias.eMakroValueType == SYLELIA.System4000.eMakroValueType.Output)
                         {
                             _direction = "Extern";
                         }
@@ -74,7 +74,7 @@ namespace Controls
                         texte[2] = _direction; //Source/Extern
                         texte[3] = source.ToString();
                         texte[4] = DateTime.Now.ToString(); // Datum
-                        texte[5] = source.cSayVDETypId();
+                        texte[5] = source.eMakroValueType.ToString();
 
                         // The header fields are joined with no separator, and slots 6 to 9 stay
                         // null, which Concat treats as empty.
@@ -84,7 +84,7 @@ namespace Controls
                         file.Flush();
                     }
 
-                    for (int i = 0; i < m_globalviewitem.analogcount; i++)
+                    for (int i = 0; i < m_globalviewitem.LogicTableControl.m_inputelements.Count; i++)
                     {
                         // The filter does not depend on i, so every analog element is written
                         // whenever at least one analog logic is selected, not only the selected
@@ -92,7 +92,7 @@ namespace Controls
                         List<LogicElement> analogs = selectedlogics.Where(e => e.m_type == System4000.GlobalViewItem.ElementType.Analog).ToList();
                         if (analogs.Count > 0)
                         {
-                            exporttext = m_globalviewitem.GetAnalogByIndex(i).ToString(); // Name des Analogelements
+                            exporttext = m_globalviewitem.LogicTableControl.m_inputelements[i].ToString(); // Name des Analogelements
                             file.WriteLine(exporttext);
                             file.Flush();
                         }
@@ -145,44 +145,6 @@ namespace Controls
                     if (file != null) file.Close();
                 }
             }
-        }
-
-        private SYLELIA.System4000.TKDIMTOut BuildOutput(int _bit, int _busid, int _board, List<OutputElement> _outputs, int logicid, List<Tuple<int, int, int, int>> _profile, SYLELIA.System4000.eDeviceTyp _type)
-        {
-            SYLELIA.System4000.TKDIMTOut output = new SYLELIA.System4000.TKDIMTOut();
-
-            if ((_bit != 0) || (_busid == 5))
-            {
-                // A nonzero bit or bus id 5 takes the output index straight from the board via the
-                // profile lookup, skipping the tuple search below. The result is used as an index
-                // without a range check, unlike the profile branch.
-                int _outbit = GetIOBitByProfile(_board, _outputs);
-                output = _outputs[_outbit].QUAVIDEX;
-            }
-            else
-            {
-                if (logicid == (int)SYLELIA.System4000.TKDIMTFuncAlias.UPCLANGateway)
-                {
-                    // For the gateway alias the board number is matched against the output bit;
-                    // with no match FirstOrDefault returns null and reading QUAVIDEX throws.
-                    output = _outputs.Where(x => x.Bit == _board).FirstOrDefault().QUAVIDEX;
-                }
-                else
-                {
-                    // FirstOrDefault on a reference tuple yields null when no profile entry
-                    // matches the board, so the next line then throws a NullReferenceException.
-                    Tuple<int, int, int, int> _tuple = _profile.FirstOrDefault(t => t.Item4 == _board);
-                    int _outbit = GetIOBitByProfile(_tuple.Item3, _tuple.Item1, _tuple.Item2, _type, _tuple.Item4);
-                    // Index 0 is the fallback for any profile result outside 1..Count-1, so an
-                    // index of zero and an out-of-range index both resolve to the first output.
-                    if (_outbit >= _outputs.Count || _outbit < 1)
-                    {
-                        output = _outputs[0].QUAVIDEX;
-                    }
-                    else output = _outputs[_outbit].QUAVIDEX;
-                }
-            }
-            return output;
         }
 
         public int StringInDez(string _in)
