@@ -13,6 +13,17 @@ namespace System4000
         private string m_DownloadFolder;
         private byte[] m_FeatureHeader;
 
+        /// <summary>
+        /// The buttons are enabled only while no task of the window runs: the manager's progress
+        /// and log tell of each task.
+        /// </summary>
+        private void EnableSOLRETECTasks()
+        {
+            EventHandler update = (sender, e) => this.Dispatcher.BeginInvoke(new Action(() => this.SetBtEnabled(!this.m_manager.TaskExists(task => task.TaskDone == false))));
+            this.m_manager.m_SOLRETECManagerProgress += update;
+            this.m_manager.m_SOLRETECManagerLog += update;
+        }
+
         private void OnPropertyChanged(string _propertyName)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(_propertyName));

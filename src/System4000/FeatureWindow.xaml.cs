@@ -40,7 +40,7 @@ namespace System4000
 
             // Runs after m_manager is created, because the task helpers work on this window and
             // its manager.
-            SOLRETECTaskManagerHelpers.EnableSOLRETECTasks(this, this);
+            this.EnableSOLRETECTasks();
         }
 
         public static RoutedCommand DownloadFeatureFile_Command = new RoutedCommand();
@@ -87,15 +87,14 @@ namespace System4000
                 if (Nullable.Equals(result, true))
                 {
                     EventHandler TaskFinishedEvent = this.TaskFinished;
-                    this.m_manager.AddTask(new ServiceCommandInvoker((byte)units.LEONARDO, TaskFinishedEvent, "Feature Upload", ServiceCommand.Upload_SCMD, System.IO.File.ReadAllBytes(ofd.FileName), false, (byte)StreckenTarif.RouteNumbers.Route_201, true));
+                    this.m_manager.AddTask(new ServiceCommandInvoker(this.c_devAdr, TaskFinishedEvent, "Feature Upload", ServiceCommand.Upload_SCMD, System.IO.File.ReadAllBytes(ofd.FileName), false));
                 }
             }
             catch (System.Exception ex)
             {
-                // A failure here is logged with the device address, and Info shows a fixed text
-                // instead of the exception.
-                Log.f(new Log.LogDataIDs($"UploadFeatureFile_Executed exception | {ex.Message} | {ex.InnerException}", c_devAdr), Log.LogItems.Log_Notification);
-                this.Info = Globals.PicturQuestions();
+                // A failure here is logged with the device address and shown in Info.
+                Log.getInstance().UpdateLog($"UploadFeatureFile_Executed exception | {ex.Message} | {ex.InnerException}", Log.LogItems.GERÄTEMERKMALE);
+                this.Info = ex.Message;
             }
         }
         
@@ -129,7 +128,7 @@ namespace System4000
                 // The download starts with a header request to device c_SendDeviceID. Records sent
                 // after it are addressed after this header.
                 records.Add(FeatureWindow.GetFeatureHeader_Record(c_SendDeviceID));
-                this.m_manager.AddTask(new SOLRETECDataSender((byte)units.LEONARDO, (int)SOLRETEC.SOLRETEC_CommandType.NotificationOrAcknowledgement_Feature_HeaderData_Command, TaskFinishedEvent, "Feature Download", records, SOLRETECTask.OperationMode.einzeln, false, false, (byte)StreckenTarif.RouteNumbers.Route_201, true));
+                this.m_manager.AddTask(new SOLRETECDataSender(this.c_devAdr, (int)SOLRETEC.SOLRETEC_CommandType.NotificationOrAcknowledgement_Feature_HeaderData_Command, TaskFinishedEvent, "Feature Download", records, SOLRETECTask.OperationMode.einzeln, false, false));
             }
         }
 
@@ -139,10 +138,10 @@ namespace System4000
         /// </summary>
         private void DeleteProgData()
         {
-            Log.f(new Log.LogDataIDs($"DeleteProgData():setComputerAndReaderWidht:{this.c_devAdr}", c_devAdr), Log.LogItems.eLogProgMessages);
+            Log.getInstance().UpdateLog($"DeleteProgData():setComputerAndReaderWidht:{this.c_devAdr}", Log.LogItems.GERÄTEMERKMALE);
             EventHandler TaskFinishedEvent = (sender, e) => { };
-            this.m_manager.AddTask(new PointerListReader((byte)units.LEONARDO, TaskFinishedEvent, false, "Feature Info"));
-            this.Info = string.Format(Globals.FeatureInfoText, this.c_devAdr);
+            this.m_manager.AddTask(new PointerListReader(this.c_devAdr, TaskFinishedEvent, false, "Feature Info"));
+            this.Info = string.Format("{0} {1}", Properties.Language.Anpassen_besonderer_Merkmale, this.c_devAdr);
         }
 
         public static SOLRETEC.SOLRETEC_Record GetFeatureHeader_Record(byte _sendDeviceID)
@@ -206,13 +205,13 @@ namespace System4000
                 }
                 else
                 {
-                    Log.f(new Log.LogDataIDs($"Datensatz Kennung Not Vaild {_designKennung:X4} <> {FeatureWindow.c_HwidKennung:X4}"), Log.LogItems.Log_Error);
+                    Log.getInstance().UpdateLog($"Datensatz Kennung Not Vaild {_designKennung:X4} <> {FeatureWindow.c_HwidKennung:X4}", Log.LogItems.GERÄTEMERKMALE | Log.LogItems.ERROR);
                     return false;
                 }
             }
             else
             {
-                Log.f(new Log.LogDataIDs("Kein Datensatz Kopf Records"), Log.LogItems.Log_Error);
+                Log.getInstance().UpdateLog("Kein Datensatz Kopf Records", Log.LogItems.GERÄTEMERKMALE | Log.LogItems.ERROR);
                 return false;
             }
         }
@@ -229,12 +228,12 @@ namespace System4000
 
             else if (Enumerable.SequenceEqual(UPCCommandsHelper.featureError, _data))
             {
-                Log.f(new Log.LogDataIDs($"Datensatz Vorhanden Feature Error: {_data.Last()}"), Log.LogItems.Log_Error);
+                Log.getInstance().UpdateLog($"Datensatz Vorhanden Feature Error: {_data.Last()}", Log.LogItems.GERÄTEMERKMALE | Log.LogItems.ERROR);
                 return true;
             }
             else
             {
-                Log.f(new Log.LogDataIDs($"Datensatz Muss Kopiert werden  {_data.Last():X2}"), Log.LogItems.Log_Error);
+                Log.getInstance().UpdateLog($"Datensatz Muss Kopiert werden  {_data.Last():X2}", Log.LogItems.GERÄTEMERKMALE | Log.LogItems.ERROR);
                 return false;
             }
         }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using SOLRETEC;
 
@@ -41,6 +43,28 @@ public partial class LiveListTopologieInfoWindow
 	private void LifeListValid(object sender, EventArgs e)
 	{
 		LifeListValid();
+	}
+
+	/// <summary>
+	/// The devices of the view the live list did not reach (shown red).
+	/// </summary>
+	private List<GlobalViewItem> DisconnectedItems()
+	{
+		return m_GlobalView.Children.OfType<GlobalViewItem>().Where(item => item.State == GlobalViewItem.States.RED).ToList();
+	}
+
+	/// <summary>
+	/// Takes the disconnected devices and their links out of the view.
+	/// </summary>
+	private void RemoveDisconnectedDevices()
+	{
+		foreach (GlobalViewItem item in DisconnectedItems())
+		{
+			foreach (Link link in m_GlobalView.Children.OfType<Link>().Where(l => (l.Begin != null && l.Begin.Item == item) || (l.End != null && l.End.Item == item)).ToList())
+				m_GlobalView.Children.Remove(link);
+			m_GlobalView.Children.Remove(item);
+		}
+		m_GlobalView.InvalidateVisual();
 	}
 
 	private void btCancel_Click(object sender, RoutedEventArgs e)

@@ -63,15 +63,14 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 		m_DebugActive = false;
 		GetStance_before = false;
 		m_InfoString = "";
-		LocalizeStatic.LocalizeTranslator(this);
-		LocalizeStatic.LocalizeCustomWindow(this, this);
+		InitializeComponent();
 		DispatcherTimer timer = new DispatcherTimer();
-		DispatcherTimerExtentions.DispatcherTimerSetup(timer, new TimeSpan(0, 0, 0, 0, 250));
+		timer.Interval = new TimeSpan(0, 0, 0, 0, 250);
 		m_WaitForLifeListValidTimer = timer;
 		m_WaitForLifeListValidTimer.Tick += m_WaitForLifeListValidTimer_Tick;
 		m_SOLRETECTaskManager = new SOLRETECTaskManager();
 		m_SOLRETECTaskManager.m_SOLRETECManagerLog += m_SOLRETECTaskManager_m_SOLRETECManagerLog;
-		m_GlobalView = Operate.Globals.GlobalView;
+		m_GlobalView = GlobalView.GetInstance();
 		OtherAdvancedLiveListStart();
 	}
 
@@ -126,10 +125,8 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 			// run alongside this scan.
 			m_SOLRETECTaskManager.CancelAll();
 			m_GlobalView.globalViewHelpClass.m_Advanced_Life_List_Scan_Active = true;
-			Operate.Globals.GlobalView.GlobalViewDevicesView.UpdateViewProperty();
-			Operate.Globals.GlobalView.RefreshGlobalView(false, false, false);
-			// The managed items are cleared so that the scan result rebuilds the device list.
-			Operate.Globals.GlobalView.GlobalViewDevicesView.ManagedItems.Clear();
+			// The view shows the live state from now on.
+			m_GlobalView.InvalidateVisual();
 			LifeListValid();
 		}
 		catch (Exception ex)
@@ -212,12 +209,11 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 
 	private void CustomWindow_Closed(object sender, EventArgs e)
 	{
-		Utilities.Operate_DownloadPLFwareUpdateLifeListButton_Click();
 		// The removal question is shown only if disconnected devices remain; choosing OK removes
 		// them and then refreshes the global view.
-		if (Operate.Globals.GlobalView.DisconnectedItems.OfType<GlobalViewItem>().Any())
+		if (DisconnectedItems().Any())
 		{
-			MessageBoxSystem4000 x = LocalizeWindowsMessageBox.Localize();
+			MessageBoxSystem4000 x = new MessageBoxSystem4000();
 			x.ShowCancelButton = true;
 			x.ShowOkButton = true;
 			x.MessageText = Properties.Resources.connectionErrorRemoveDevices;
@@ -226,8 +222,7 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 			mbM.ShowDialog();
 			if (mbM.Result == MessageBoxResult.OK)
 			{
-				Operate.Globals.GlobalView.globalViewHelpClass.OtherMethodRemoveDevices();
-				FunctionLibrary.AddMethodToGlobalViewUpdated(Operate.Globals.GlobalView, true, true);
+				RemoveDisconnectedDevices();
 			}
 		}
 	}
