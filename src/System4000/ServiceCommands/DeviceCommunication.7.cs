@@ -85,12 +85,12 @@ namespace System4000.ServiceCommands {
                             addressAction = e_SET_ADDRESS_ACTION.setAddress;
                             List<byte> list8 = new List<byte>();
                             // The payload is built in this order: SIO_NR + 1 twice, then the root
-                            // GVI's Voltage3 bytes, then a flag that is 1 when userInfo is not
-                            // NormalRun; its length is passed as the byte count.
+                            // GVI's Voltage3 bytes, then a flag that is 1 when an interrupted scan
+                            // is resumed; its length is passed as the byte count.
                             list8.Add((byte)(MyGlobal.mySysPara.SIO_NR + 1));
                             list8.Add((byte)(MyGlobal.mySysPara.SIO_NR + 1));
                             list8.AddRange(BitConverter.GetBytes(SC_Help.In().GviList.ElementAt(SC_Help.In().rootGVI_IDX).voltage.Voltage3));
-                            list8.Add((byte)((userInfo != etUserInfo.NormalRun) ? 1u : 0u));
+                            list8.Add((byte)(m_TopologieScanResume ? 1u : 0u));
                             string retrval = "";
                             // The command is sent through the root GVI (rootGVI_IDX) and targets
                             // the last GVI, the device being addressed.

@@ -19,6 +19,16 @@ namespace System4000.ServiceCommands
         public byte lastSecondSideGVI_IDX;
         public bool aufbauÜberSio2;
 
+        /// <summary>
+        /// The PC is the master of the ring, never a slave of a SIO.
+        /// </summary>
+        public bool SIOisSlave;
+
+        /// <summary>
+        /// The SIO the scan goes out on: the second when the ring is built over SIO 2.
+        /// </summary>
+        public byte SIO_NR => (byte)(aufbauÜberSio2 ? e_DUALSIO_ID.DUAL_SIO2 : e_DUALSIO_ID.DUAL_SIO1);
+
         private static SC_Help instance;
 
         private SC_Help()
