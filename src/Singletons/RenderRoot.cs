@@ -8,6 +8,11 @@ namespace Singletons {
         /// Sets a check box's state.
         /// </summary>
         internal static void Apply(ToggleButton checkBox, bool isChecked) { checkBox.IsChecked = isChecked; }
+
+        /// <summary>
+        /// Locks or frees a window's input.
+        /// </summary>
+        internal static void Invoke(System.Windows.Window window, bool enabled) { window.IsEnabled = enabled; }
         
 internal static void ApplyChecked(ToggleButton checkBox, bool isChecked) { Apply(checkBox, isChecked); }
         

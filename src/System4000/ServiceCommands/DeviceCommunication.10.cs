@@ -40,6 +40,11 @@ namespace System4000.ServiceCommands
             generateViewItemTimer.Stop();
             SC_Help.In().run = false;
             IsBusy = false;
+            // Start locked the view and the main window while the scan ran.
+            if (globalView != null)
+                globalView.IsEnabled = true;
+            if (System.Windows.Application.Current?.MainWindow != null)
+                System.Windows.Application.Current.MainWindow.IsEnabled = true;
             if (_success)
                 ProcessViewItems();
             if (_refreshView && globalView != null)
@@ -63,6 +68,16 @@ namespace System4000.ServiceCommands
         private void InfoControlUpdateTimer5000_Tick(object sender, EventArgs e)
         {
             EndScan(false, false);
+        }
+
+        /// <summary>
+        /// A device the scan placed in the view is shown: the scan log names it.
+        /// </summary>
+        private void OnConnectedItemEvent(object sender, System.Windows.RoutedEventArgs e)
+        {
+            GlobalViewItem item = (GlobalViewItem)sender;
+            item.Loaded -= OnConnectedItemEvent;
+            DeviceCommunication_Message(string.Format("{0} {1}", GlobalViewItem.GetGlobalViewItemStringTyp(item.TypeIDExtern), item.DevAdr), true);
         }
 
         private static void CommandManagerRequery()

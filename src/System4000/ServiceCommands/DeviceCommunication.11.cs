@@ -115,3 +115,18 @@ namespace System4000
         }
     }
 }
+
+namespace System4000
+{
+    public partial class GlobalView
+    {
+        /// <summary>
+        /// The device the scan is connecting is the one whose border runs; every other stops.
+        /// </summary>
+        public void SetConnectingInfo(GlobalViewItem _item)
+        {
+            foreach (GlobalViewItem item in Children.OfType<GlobalViewItem>())
+                item.IsAnimateItemBorder = item == _item;
+        }
+    }
+}
