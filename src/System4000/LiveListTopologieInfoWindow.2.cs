@@ -72,3 +72,11 @@ public partial class LiveListTopologieInfoWindow
 		OtherAdvancedShowLifeList(finished: false);
 	}
 }
+
+public partial class GlobalViewHelpClass
+{
+	/// <summary>
+	/// True while the live list window scans the ring.
+	/// </summary>
+	public bool m_Advanced_Life_List_Scan_Active;
+}
