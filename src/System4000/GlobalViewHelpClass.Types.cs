@@ -29,6 +29,15 @@ namespace System4000
             {
                 get { return !string.IsNullOrEmpty(Message); }
             }
+
+            public bool HasRouter => IsActive;
+
+            public GlobalViewItem RouterItem => TargetItem;
+
+            /// <summary>
+            /// Adresse, an die ein gerouteter Auftrag geht (die des Routers)
+            /// </summary>
+            public byte Routing => TargetItem.DevAdr;
         }
 
         /// <summary>
