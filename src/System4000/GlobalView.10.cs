@@ -14,24 +14,23 @@ namespace System4000
     {
         private void AlignLeft_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            // Life4000 items are excluded, so they neither set the reference nor get moved.
-            var list = Children.OfType<GlobalViewItem>().Where(item => !(item is Life4000));
+            var list = Children.OfType<GlobalViewItem>();
             // With zero or one item there is nothing to align.
             if (list.Count() > 1)
             {
                 // The first item in child order is the reference, not the leftmost one; every
                 // other item is shifted to its X.
-                var firstX = list.First().X; // Assume initial first left X
+                var firstX = Canvas.GetLeft(list.First()); // Assume initial first left X
                 // Update Position with adding offset
                 foreach (var i in list)
                 {
-                    var du = firstX - i.X;
+                    var du = firstX - Canvas.GetLeft(i);
                     // The whole group moves by the same offset so members keep their positions
                     // relative to the group's anchor item. Example: anchor at X 40, reference at
                     // 10, every member shifts by -30.
                     foreach (GlobalViewItem j in GlobalViewHelpClass.Childs_of_Group((IGroup)i))
                     {
-                        j.X = j.X + du;
+                        Canvas.SetLeft(j, Canvas.GetLeft(j) + du);
                     }
                 }
             }
@@ -39,17 +38,17 @@ namespace System4000
 
         private void ViewAtRectangle_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            var inGV = Children.OfType<GlobalViewItem>().Where(item => !(item is Life4000));
+            var inGV = Children.OfType<GlobalViewItem>();
             var inGVList = inGV.ToList();
-            // Needs at least two non-Life4000 items, the same set that alignment works on.
+            // Needs at least two items, the same set that alignment works on.
             e.CanExecute = inGVList.Count < 2 ? false : true; 
         }
 
         private void ViewAtRectangle_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             Canvas.SetTop(this, 0.0);
-            GlobalView view = new GlobalView();
-            Canvas.SetTop(view, Canvas.GetTop(view) + ApplicationMainWindow4000.G4K.HÖHE_DER_MEHRFUNKTIONSLEISTE);
+            GlobalView view = this;
+            Canvas.SetTop(view, Canvas.GetTop(view) + ((MainWindow)Application.Current.MainWindow).ribbon.ActualHeight);
         }
         private void SpezialMenueCommand_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -112,31 +111,15 @@ namespace System4000
         {
             if (ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem gvi))
             {
-                // Exact type checks are used, so subclasses of these types fall through to the
-                // later branches.
-                if (gvi.GetType() == typeof(SirenAlarm4000))
+                // The adapter elements open their adapter window; exact type checks follow, so
+                // subclasses of GlobalViewItem fall through to the error.
+                if (gvi.TypeIDExtern == GlobalViewItem.ElementType.WELVIREL_IN)
                 {
-                    SirenSetup_Executed(null, null);
+                    new Adapter_IN_Window(gvi, Adapter_IN_Window.WindowStatus.Eingang) { Owner = ParentWindow() }.ShowDialog();
                 }
-                else if (gvi.GetType().IsSubclassOf(typeof(VariousPortAdapter4000)))
+                else if (gvi.TypeIDExtern == GlobalViewItem.ElementType.WELVIREL_OUT)
                 {
-                    if ((gvi.GetType() == typeof(Adapter_IN_Window4000)) && (Convert.ToBoolean(gvi is Adapter_IN_Window4000)))
-                    {
-                        new Adapter_IN_Window(gvi as Adapter_IN_Window4000, Adapter_IN_Window.WindowStatus.Eingang) { Owner = ParentWindow() }.ShowDialog();
-                    }
-                    else if ((gvi.GetType() == typeof(Adapter_OUT_Window4000)) && (Convert.ToBoolean(gvi is Adapter_OUT_Window4000)))
-                    {
-                        new Adapter_OUT_Window(gvi as Adapter_OUT_Window4000, Adapter_OUT_Window.WindowStatus.Ausgang) { Owner = ParentWindow() }.ShowDialog();
-                    }
-                }
-                else if (gvi.GetType() == typeof(Life4000))
-                {
-                    // For a Life4000 the dialog opens only when its parent is an output adapter;
-                    // otherwise nothing happens.
-                    if ((gvi as Life4000).XParent is Adapter_OUT_Window4000)
-                    {
-                        new Adapter_OUT_Window(gvi as Adapter_OUT_Window4000, Adapter_OUT_Window.WindowStatus.Adapter_Ausgang) { Owner = ParentWindow() }.ShowDialog();
-                    }
+                    new Adapter_OUT_Window(gvi, Adapter_OUT_Window.WindowStatus.Ausgang) { Owner = ParentWindow() }.ShowDialog();
                 }
                 else if (gvi.GetType() == typeof(GlobalViewItem))
                 {
@@ -178,22 +161,18 @@ namespace System4000
         }
         private void FirmwareUpdate_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            // "ENUS" updates the connected device instead of a selection, using a temporary item
-            // built from its device info.
+            // "ENUS" updates the connected device instead of a selection: the item of the view at
+            // its address.
             if (Convert.ToString(e.Parameter) == "ENUS")
             {
-                var tmp = new GlobalViewItem();
-                tmp.Dev_type = globalViewHelpClass.m_Connected_Device_Info.Gerätetyp.ToString();
-                tmp.DevUpd = true;
-                tmp.Dev_ID = globalViewHelpClass.m_Connected_Device_Info;
-                tmp.Text = "Firmware-Update";
-                new FirmwareWindow(tmp) { Owner = ParentWindow() }.ShowDialog();
+                var tmp = Children.OfType<GlobalViewItem>().FirstOrDefault(item => globalViewHelpClass.m_Connected_Device_Info != null && item.DevAdr == globalViewHelpClass.m_Connected_Device_Info.DevAdr);
+                if (tmp != null)
+                    new FirmwareWindow(tmp) { Owner = ParentWindow() }.ShowDialog();
             }
             else if (ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem gvi))
             {
-                // Items of these types do not reach the firmware dialog; all other selected items
-                // do.
-                if ((gvi.GetType() != typeof(Life4000)) && (gvi.GetType() != typeof(MessageBox4000)) && (gvi.GetType() != typeof(YearEventBox4000)) && (gvi.GetType() != typeof(JahresMonatBox4000)) && (gvi.GetType() != typeof(Hour_MinuteBox4000)) && (gvi.GetType() != typeof(UrlaubsTage4000)) && (gvi.GetType() != typeof(Printer_Info4000)) && (gvi.GetType() != typeof(Printer_Cut4000)) && (gvi.GetType() != typeof(Printer_Forward4000)) && (gvi.GetType() != typeof(EMail_Out4000)) && (gvi.GetType() != typeof(EMail_In4000)) && (gvi.GetType() != typeof(DateTimeParser4000)) && (gvi.GetType() != typeof(Event_Out4000)) && (gvi.GetType() != typeof(Met_Out4000)) && (gvi.GetType() != typeof(YearCollector4000)) && (gvi.GetType() != typeof(Notification4000)))
+                // Only device items reach the firmware dialog (an empty device has no firmware).
+                if (gvi.GetType() == typeof(GlobalViewItem))
                 {
                     new FirmwareWindow(gvi) { Owner = ParentWindow() }.ShowDialog();
                 }

@@ -20,14 +20,14 @@ namespace System4000
         #region View Locking Function
 
         /// <summary>
-        /// Enabled only when a drawing grid exists and its locked stacking group stack is not
-        /// empty. ViewReturnCommand_Executed pops without checking, so it relies on this guard.
+        /// Enabled only when the view helper exists and the view shown is not the root view.
+        /// ViewReturnCommand_Executed steps up without checking, so it relies on this guard.
         /// </summary>
         private void ViewReturnCommand_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            if (this.GetDrawingGrid() != null)
+            if (this.m_ViewHelper != null)
 
-                e.CanExecute = this.GetDrawingGrid().LockedStackingGroupStack.Count() > 0 ? true : false;
+                e.CanExecute = this.m_ViewHelper.ActView.IsRoot == false ? true : false;
 
             else
                 e.CanExecute = false;
@@ -35,9 +35,8 @@ namespace System4000
 
         private void ViewReturnCommand_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            // Removes the most recently locked group, so the view steps back out one level per
-            // execution.
-            this.GetDrawingGrid().LockedStackingGroupStack.Pop();
+            // Leaves the view shown, so the view steps back out one level per execution.
+            this.m_ViewHelper.ViewReturn();
         }
 
         #endregion
@@ -73,12 +72,6 @@ namespace System4000
         {
             bool isEnabled = true;
 
-            if (this.Children.OfType<Link>().Count() == 1)
-            {
-                if (this.Children.OfType<Link>().First().IsEvent == false || this.Children.OfType<Link>().First().LinkMode == Link.PlaybackMode.Auto)
-                    isEnabled = false;
-            }
-
             e.CanExecute = isEnabled;
         }
 
@@ -98,16 +91,6 @@ namespace System4000
         private void LinkInfo_Delete_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
             bool isEnabled = true;
-
-            // Disabled only when the single link is a data link. With zero or several links it
-            // stays enabled.
-            if (this.Children.OfType<Link>().Count() == 1)
-            {
-                if (this.Children.OfType<Link>().First().IsDataLink == true)
-                {
-                    isEnabled = false;
-                }
-            }
 
             e.CanExecute = isEnabled;
         }
@@ -202,32 +185,13 @@ namespace System4000
         {
             bool saveSuccess = true;
 
-            // Numeration is reset before the items are ordered and converted, so the saved numbers
-            // follow the current layout.
-            this.ResetNumerationStamping(this.GetDrawingGrid());
-
             List<GlobalViewItem> items = this.Children.OfType<GlobalViewItem>().ToList();
-
-            List<GlobalViewItem> result = Find_X_Position(items, true, false);
 
             List<Link> links = this.Children.OfType<Link>().ToList();
 
-            // Only the conversion result decides the return value. The XML is still built and
-            // returned when the conversion fails, and errorMessage comes from this call.
-            saveSuccess = ConvertTo_Internal_GlobalView(result, out errorMessage);
+            errorMessage = string.Empty;
 
-            foreach (GlobalViewItem Element in result)
-            {
-                // Link points and coordinates are stored on each item before serialization, so
-                // ItemToXml can read them.
-                GlobalViewItem.SaveLinkPoints(Element);
-                GlobalViewItem.SaveGlobalViewElementCoordinates(Element);
-                // This check runs only in debug builds and expects every item to have saved
-                // coordinates.
-                Debug.Assert(Element.saveCoordinatePoints.Length.ToString() != "0");
-            }
-
-            // Items are serialized in child order, not in the order returned by Find_X_Position.
+            // Items are serialized in child order.
             XElement elementsElem = BuildItemsElement(items);
 
             XElement linksElem = BuildLinksXml(links);
@@ -236,10 +200,10 @@ namespace System4000
             //creating the information element object
             XElement info = new XElement("Info");
 
-            // Local time, formatted with the application's display format.
-            string time = DateTime.Now.ToString(App.DateTimeDisplay);
+            // Local time, formatted with the current culture.
+            string time = DateTime.Now.ToString();
 
-            XElement savedBy = new XElement("SavedBy", App.ElementAnalyzer.LoggedOnEMPNumber);
+            XElement savedBy = new XElement("SavedBy", Environment.UserName);
 
             XElement softwareVersion = new XElement("SoftwareVersion", App.SoftwareVersion);
 
@@ -257,6 +221,12 @@ namespace System4000
             result1.Add(linksElem);
             result1.Add(info);
 
+            // The checksum over the whole file goes into the first item, so a file changed later
+            // fails VerifyingCheckSum.
+            XElement firstItem = elementsElem.Elements("GlobalViewItem").FirstOrDefault();
+            if (firstItem != null)
+                firstItem.Add(new XAttribute("HashCode", ComputeChecksum(result1)));
+
             xmlSave = result1;
 
             return saveSuccess;
@@ -268,7 +238,7 @@ namespace System4000
             IGroup groupOne = GlobalViewHelpClass.GetBaseGroup(x);
             IGroup groupTwo = GlobalViewHelpClass.GetBaseGroup(y);
 
-            return ReferenceEquals(groupOne.Number, groupTwo.Number);
+            return groupOne.ID == groupTwo.ID;
         }
 
         private XElement BuildItemsElement(IEnumerable<GlobalViewItem> globalViewItemsParam) => new XElement("GlobalViewItems", globalViewItemsParam.Select(ItemToXml));

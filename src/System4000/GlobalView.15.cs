@@ -74,7 +74,13 @@ namespace System4000 {
         }
 
         private static XElement BuildLinksXml(IEnumerable<Link> links) {
-            XElement xLinks = new XElement(XNamespace.None.GetName("Links"), links.Select(x => new XElement(XNamespace.None.GetName("Link"), new XAttribute(XNamespace.None.GetName("X"), x.X != null ? x.X.Value : 0), new XAttribute(XNamespace.None.GetName("Y"), x.Y != null ? x.Y.Value : 0))));
+            // Each link is kept as its two ends: the item and the kind of linker at each end.
+            XElement xLinks = new XElement(XNamespace.None.GetName("Links"), links.Select(x => new XElement(XNamespace.None.GetName("Link"),
+                new XAttribute(XNamespace.None.GetName("ID"), x.ID),
+                new XAttribute(XNamespace.None.GetName("Begin"), x.Begin.Item != null ? x.Begin.Item.ID : Guid.Empty),
+                new XAttribute(XNamespace.None.GetName("BeginLinker"), x.Begin.LinkerTyp),
+                new XAttribute(XNamespace.None.GetName("End"), x.End.Item != null ? x.End.Item.ID : Guid.Empty),
+                new XAttribute(XNamespace.None.GetName("EndLinker"), x.End.LinkerTyp))));
             return xLinks;
         }
 
@@ -89,7 +95,7 @@ namespace System4000 {
             if (SavedHashAttrNodeLst.Any()) {
                 string strSavedHash = SavedHashAttrNodeLst.First().Value;
                 Log.getInstance().UpdateLog("hashCode alt berechnet: " + strSavedHash, Log.getInstance().allLogItems);
-                _XDocument.Descendants(XNamespace.None.GetName("HashCode")).Remove();
+                SavedHashAttrNodeLst.Remove();
                 MD5CryptoServiceProvider hashAlgorithm = new MD5CryptoServiceProvider();
                 byte[] ArrBytes = hashAlgorithm.ComputeHash(UnicodeEncoding.Unicode.GetBytes(_XDocument.ToString()));
                 string _strHashNeu = BitConverter.ToString(ArrBytes).Replace("-", String.Empty).ToUpper(System.Globalization.CultureInfo.InvariantCulture);
