@@ -317,5 +317,37 @@ namespace System4000
         void ShowGlobalViewItemClean_Executed(object sender, ExecutedRoutedEventArgs e)
         {
         }
+
+        internal sealed partial class DelegateCache
+        {
+            /// <summary>
+            /// A task of the task manager that is running.
+            /// </summary>
+            internal bool IsTaskValid(SOLRETECTask task)
+            {
+                return task.IsRunning;
+            }
+
+            internal bool IsTaskActive(SOLRETECTask task)
+            {
+                return task.IsRunning;
+            }
+
+            /// <summary>
+            /// An item with a link at one of its dual linkers.
+            /// </summary>
+            internal bool HasFirstDualLink(GlobalViewItem item)
+            {
+                return item.LinkerList.Any(linker => linker.LinkerTyp == LinkerTypEnum.Dual && linker.GetAllLinks().Any());
+            }
+
+            /// <summary>
+            /// An item without a KDF has no texts to check.
+            /// </summary>
+            internal bool IsItemKindExcluded3(GlobalViewItem item)
+            {
+                return item.KDFContent == null;
+            }
+        }
     }
 }

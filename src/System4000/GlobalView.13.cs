@@ -15,64 +15,18 @@ namespace System4000
 	{
 		private void ObdabexVariantReadFeatCommand_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
-			string gvi_OBDABEX_NET_VARIANT_NAME = "";
-			string gvi_OBDABEX_NET_VARIANT_PATH = "";
 			GlobalViewItem globalViewItem;
 
 			if (!ExecutedRoutedEventArgsToGlobalViewItem(e, out globalViewItem)) return;
 
-			this.GLOBA_VIEW_ITEM_INFO(
-				out gvi_OBDABEX_NET_VARIANT_NAME
-				, out gvi_OBDABEX_NET_VARIANT_PATH
-				, out _
-				, out _);
-
-			var ce_bps = BPs.Instance;
-			if (ce_bps == null) return;
-
-			// Returns silently when a task is already pending, so a repeated command invocation is
+			// Returns silently when a read is already pending, so a repeated command invocation is
 			// dropped rather than queued.
-			if (m_TaskManager.HasTask(ce_bps)) return;
+			if (m_TaskManager.Tasks.Any(task => (task is ServiceCommandInvoker invoker) && invoker.Command == ServiceCommand.EXECUTE_READ_FEATURES)) return;
 
-			EventHandler uiHandler = (_, __) =>
-			{
-				// The format number comes from FeatFormat.CE2 inside the variant folder, so the
-				// path must be the folder itself without a trailing separator.
-				string nr = CEInterpreteAPI.readFeatNr(gvi_OBDABEX_NET_VARIANT_PATH + "\\" + "FeatFormat.CE2");
-				
-				// Any format number other than "1", including an empty result, shows the hint
-				// about the detector's current MCC and Traveling settings before the features are
-				// read.
-				if (nr != "1")
-				{
-					Status.ShowBubbleMessage("Hinweis:\n" +
-					"Wichtige Ist-Einstellungen des Detektormats:\n" +
-					"\n" +
-					"MCC-Bit:\n" +
-							  "Prüfmode->MCC->Löscheingang\n" +
-					"\n" +
-					"Traveling-Bit:\n" +
-							  "Prüfmode->Traveling->Start-Stop\n");
-				}
-				
-				CEInterpreteAPI.obdabexVariantReadfeatures(this.m_TaskManager,
-					gvi_OBDABEX_NET_VARIANT_PATH,
-					"DEFAULT");
-				// The format number is read again after the features are read; the result is
-				// discarded.
-				CEInterpreteAPI.readFeatNr(gvi_OBDABEX_NET_VARIANT_PATH + "\\" + "FeatFormat.CE2");
-			};
-
-
-			// The read runs through the BP task queue rather than directly, so the HasTask check
-			// above can keep a second read from starting while one is queued or running for the
-			// same BPs instance.
-			ce_bps.NewTask(new BPTask(m_TaskManager,
-									  BPNames.GetInstance(),
+			// The features are read from the device; the answer arrives through OnServiceCommand.
+			m_TaskManager.AddTask(new ServiceCommandInvoker(globalViewItem.DevAdr,
+									  new EventHandler(OnServiceCommand),
 									  "ObdabexVariantReadFeatCommand_Executed",
-									  uiHandler,
-									  Texts.GetInstance(),
-									  Texts.SO_ClosevariantWindow,
 									  ServiceCommand.EXECUTE_READ_FEATURES,
 									  null,
 									  false));
@@ -87,12 +41,8 @@ namespace System4000
 		private void ObdabexVariantWriteFeatCommand_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
 			GlobalViewItem globalViewItem;
-			string gvi_OBDABEX_NET_VARIANT_NAME;
-			string gvi_OBDABEX_NET_VARIANT_PATH;
 
 			if (!ExecutedRoutedEventArgsToGlobalViewItem(e, out globalViewItem)) return;
-
-			GLOBA_VIEW_ITEM_INFO(out gvi_OBDABEX_NET_VARIANT_NAME, out gvi_OBDABEX_NET_VARIANT_PATH, out _, out _);
 
 			string[] filenames;
 			OpenFileDialog openFileDialog = new OpenFileDialog();
@@ -107,50 +57,34 @@ namespace System4000
 
 			string filename = filenames[0];
 
-			// The loading indicator is shown before the task is queued, so it is visible while the
-			// import waits in the queue.
-			ce_LoadingIndicator($"{ UIElement_MainWindow.G_MDIC.Text }<USERFRIENDLY_DDX_EXCEL_IMPORT/>", false);
+			// The status is shown before the task is queued, so it is visible while the import
+			// waits in the queue.
+			ShowStatusMessage("ObdabexVariantWriteFeatCommand_Executed", filename, false);
 
-			EventHandler uiHandler = (_, __) =>
-			{
-				CEInterpreteAPI.obdabexVariantWriteExcelfeatures(this.m_TaskManager, filename, gvi_OBDABEX_NET_VARIANT_PATH);
-			};
-
-			// Unlike the read command, this queues without a null or HasTask check, so repeated
-			// invocations can queue several imports.
-			BPs.Instance.NewTask(new BPTask(m_TaskManager,
-											BPNames.GetInstance(),
+			// Unlike the read command, this queues without a pending check, so repeated
+			// invocations can queue several imports. The file's content is sent to the device.
+			m_TaskManager.AddTask(new ServiceCommandInvoker(globalViewItem.DevAdr,
+											new EventHandler(OnServiceCommand),
 											"ObdabexVariantWriteFeatCommand_Executed",
-											uiHandler,
-											Texts.GetInstance(),
-											Texts.SO_ClosevariantWindow,
 											ServiceCommand.EXECUTE_EXCEL_EXPORT,
-											null,
+											System.IO.File.ReadAllBytes(filename),
 											false));
 		}
 
 		private void ShowStatusMessage(string messageTitle, string messageText, bool showOnThread)
 		{
-			// The outer dispatch moves the work to the application thread; the inner one targets
-			// the dispatcher of G_MDIC, so the text is built only when that control's thread runs
-			// it, not when this method is called.
+			// The dispatch moves the work to the application thread; the title and the text
+			// go into the status line of the main window.
 			Application.Current.Dispatcher.BeginInvoke(new Action(() =>
 			{
-				UIElement_MainWindow.G_MDIC.Dispatcher.BeginInvoke(new Action(() =>
-				{
-					// The tags are placeholders in the message text; the title goes between the
-					// production-number tags and the text between the size tags.
-					string text = $"{UIElement_MainWindow.G_MDIC.Text}\n" +
-								  $"<USERFRIENDLY_PRODUCTION_NUMBER_PREFIX/>{messageTitle}<USERFRIENDLY_PRODUCTION_NUMBER_SUFFIX/>\n" +
-								  $"<USERFRIENDLY_SIZE_PREFIX/>{messageText}<USERFRIENDLY_SIZE_SUFFIX/>";
+				string text = $"{messageTitle}: {messageText}";
 
-					if (showOnThread == true)
-					{
-						text += $"\n<DDX_EXCEL_IMPORT_SUFFIX/>";
-					}
-					
-					LoadingIndicatorSpinner.ShowLoadingIndicator(text);
-				}));
+				if (showOnThread == true)
+				{
+					text += " ...";
+				}
+
+				MainWindow.GetMainWindow().statusTextBlock.Text = text;
 			}));
             
 		}
@@ -168,7 +102,7 @@ namespace System4000
 			GlobalViewItem globalViewItem;
 
 			if (!ExecutedRoutedEventArgsToGlobalViewItem(e, out globalViewItem)) return;
-			S.Instance.S_GlobalViewSelectItems(this, globalViewItem);
+			ElementSelect_Add(globalViewItem);
 		}
 		
 		private void ExcelImportWELVIREL4000_Enabled(object sender, CanExecuteRoutedEventArgs e)
@@ -203,7 +137,7 @@ namespace System4000
 
 		private void CpuInWELVIREL4000_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
-			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(WindowStatus: Adapter_IN_Window.WindowStatus.CPU);
+			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(globalViewHelpClass.SelectedItem, Adapter_IN_Window.WindowStatus.CPU);
 
 			AdapterWindow_OBJ.Owner = ParentWindow();
 
@@ -211,7 +145,7 @@ namespace System4000
 		}
 		private void CpuOutWELVIREL4000_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
-			Adapter_OUT_Window AdapterWindow_OBJ = new Adapter_OUT_Window(WindowStatus: Adapter_OUT_Window.WindowStatus.CPU);
+			Adapter_OUT_Window AdapterWindow_OBJ = new Adapter_OUT_Window(globalViewHelpClass.SelectedItem, Adapter_OUT_Window.WindowStatus.CPU);
 			AdapterWindow_OBJ.Owner = ParentWindow();
 
 			AdapterWindow_OBJ.ShowDialog();
@@ -222,7 +156,7 @@ namespace System4000
 		}
 		private void DetectorWELVIREL4000_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
-			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(WindowStatus: Adapter_IN_Window.WindowStatus.DETECTOR);
+			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(globalViewHelpClass.SelectedItem, Adapter_IN_Window.WindowStatus.DETECTOR);
 
 			AdapterWindow_OBJ.Owner = ParentWindow();
 
@@ -230,7 +164,7 @@ namespace System4000
 		}
 		private void GmtInWELVIREL4000_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
-			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(WindowStatus: Adapter_IN_Window.WindowStatus.GMT);
+			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(globalViewHelpClass.SelectedItem, Adapter_IN_Window.WindowStatus.GMT);
 
 			AdapterWindow_OBJ.Owner = ParentWindow();
 
@@ -239,26 +173,8 @@ namespace System4000
 
 		private void CompileWELVIREL4000_Enabled(object sender, CanExecuteRoutedEventArgs e)
 		{
-			// While a compiler is running, the command is enabled only when exactly one sub item
-			// is selected; otherwise it stays disabled as long as c_CompilerRunning is set.
-			if (Status.CompilerRunning() || Status.c_CompilerRunning)
-			{
-				var selectedProducts = this.SubItemsGet().Where(x => x.SELECTED);
-
-				if (selectedProducts.Count() == 1)
-				{
-					e.CanExecute = true;
-				}
-			}
-			else
-			{
-				// Reached only when CompilerRunning() is false; c_CompilerRunning is also false
-				// here by the outer condition, so this branch always enables.
-				if (Status.c_CompilerRunning == false)
-				{
-					e.CanExecute = true;
-				}
-			}
+			// No compiler runs beside the view, so the command is always enabled.
+			e.CanExecute = true;
 		}
 
 		private void CreatePdfCommand_Enabled(object sender, CanExecuteRoutedEventArgs e)
@@ -267,7 +183,7 @@ namespace System4000
 			// again.
 			List<GlobalViewItem> selectedProducts = GetSelectedItems(this, true);
 
-			if ((U.IsInIDEMode == false))
+			if ((DesignerProperties.GetIsInDesignMode(this) == false))
 			{
 
 				// With nothing selected, CanExecute keeps its default of false.
@@ -302,7 +218,7 @@ namespace System4000
 					}
 				}
 			}
-			else if ((U.IsInIDEMode == true) && (System.Windows.Application.Current.Dispatcher.CheckAccess() == true))
+			else if ((DesignerProperties.GetIsInDesignMode(this) == true) && (System.Windows.Application.Current.Dispatcher.CheckAccess() == true))
 			{
 				// In IDE mode the command needs more than one selected item and is checked only on
 				// the application's dispatcher thread.

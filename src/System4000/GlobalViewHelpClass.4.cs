@@ -125,7 +125,7 @@ namespace System4000
         static public bool IsConfigurationDual()
         {
             // Only items of the active view are checked, not those of other views.
-            List<GlobalViewItem> globalViewItems = View.ViewHelper.GetActView.Root.Data.GlobalViewItems.Where((item) => (((GlobalViewItem)item).IsConfigDualOk == true)).ToList();
+            List<GlobalViewItem> globalViewItems = View.ViewHelper.GetActView.Root.Data.GlobalViewItems.Where((item) => (((GlobalViewItem)item).IsInDualMode == true)).ToList();
 
             if (globalViewItems.Count > 0)
                  return true;
@@ -149,8 +149,8 @@ namespace System4000
                     {
                         Node<System4000.View.ViewElement> currentNode = nodIt.Current;
 
-                        // Items whose bus type is NotConfigured are never collected from any view.
-                        using (IEnumerator<GlobalViewItem> _gvItems = currentNode.Data.GlobalViewItems.Where(item => (item.BusConfigType != BusType.NotConfigured)).GetEnumerator())
+                        // Items without an element type are never collected from any view.
+                        using (IEnumerator<GlobalViewItem> _gvItems = currentNode.Data.GlobalViewItems.Where(item => (item.TypeIDExtern != GlobalViewItem.ElementType.NONE)).GetEnumerator())
                         {
                             while (_gvItems.MoveNext() == true)
                             {
@@ -190,7 +190,7 @@ namespace System4000
         {
             IEnumerable<GlobalViewItem> gvItems = GlobalView.GetInstance().Children.OfType<GlobalViewItem>();
 
-            List<GlobalViewItem> items = gvItems.Where(item => item.BusConfigType == BusType.FBF).ToList();
+            List<GlobalViewItem> items = gvItems.Where(item => item.TypeIDExtern == GlobalViewItem.ElementType.FBF4000).ToList();
 
             if (items.Count > 0)
                 return true;
@@ -205,7 +205,7 @@ namespace System4000
         {
             IEnumerable<GlobalViewItem> gvItems = GlobalView.GetInstance().Children.OfType<GlobalViewItem>();
 
-            List<GlobalViewItem> items = gvItems.Where(item => item.BusConfigType == BusType.FBA).ToList();
+            List<GlobalViewItem> items = gvItems.Where(item => item.TypeIDExtern == GlobalViewItem.ElementType.FBA4000).ToList();
 
             if (items.Count > 0)
                 return true;
@@ -220,7 +220,7 @@ namespace System4000
         {
             IEnumerable<GlobalViewItem> gvItems = GlobalView.GetInstance().Children.OfType<GlobalViewItem>();
 
-            List<GlobalViewItem> items = gvItems.Where(item => item.BusConfigType == BusType.GMT).ToList();
+            List<GlobalViewItem> items = gvItems.Where(item => item.TypeIDExtern == GlobalViewItem.ElementType.GMT4000).ToList();
 
             if (items.Count > 0)
                 return true;
