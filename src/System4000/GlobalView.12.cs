@@ -262,5 +262,60 @@ namespace System4000
             IsShowCheckCableLength = !IsShowCheckCableLength;
             IsCheckCableLength_UB2 = _ub2;
         }
+
+        private bool viewControlEnabled;
+
+        /// <summary>
+        /// True while the view shown is a bus view (ViewHelper.ActView).
+        /// </summary>
+        public bool ViewControlEnabled
+        {
+            get { return viewControlEnabled; }
+            set
+            {
+                if (viewControlEnabled == value)
+                    return;
+                viewControlEnabled = value;
+                OnPropertyChanged(nameof(ViewControlEnabled));
+            }
+        }
+
+        /// <summary>
+        /// The information items shown on the view.
+        /// </summary>
+        public View.ShowInfoItems ShowInfoItemOnView { get; } = new View.ShowInfoItems();
+
+        /// <summary>
+        /// Lets the toolbox of the main window offer its elements or not; while the main window
+        /// is still being built there is no toolbox yet.
+        /// </summary>
+        public void EnableToolBar(bool _enable)
+        {
+            MainWindow mainWindow = Application.Current?.MainWindow as MainWindow;
+            if (mainWindow != null && mainWindow.toolBoxExpander != null)
+                mainWindow.toolBoxExpander.IsEnabled = _enable;
+        }
+
+        /// <summary>
+        /// Takes the items (_items), the links (_links) and the shown information items
+        /// (_infoItems) off the view.
+        /// </summary>
+        public void ClearView(bool _items, bool _links, bool _infoItems)
+        {
+            foreach (UIElement element in Children.OfType<UIElement>().Where(element => (_items && element is GlobalViewItem) || (_links && element is Link)).ToList())
+                Children.Remove(element);
+            if (_infoItems)
+                ShowInfoItemOnView.Items.Clear();
+        }
+
+        /// <summary>
+        /// Draws the view anew: the links from the present positions of their linkers, then the
+        /// layout.
+        /// </summary>
+        public void RefreshView()
+        {
+            Redraw_LinkPositions();
+            UpdateLayout();
+        }
     }
 }

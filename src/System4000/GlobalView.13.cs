@@ -275,5 +275,17 @@ namespace System4000
 
 			passwordWindow.ShowDialog();
 		}
+
+		/// <summary>
+		/// A service command of the view has been answered: its answer goes into the status line
+		/// and the log.
+		/// </summary>
+		private void OnServiceCommand(object sender, EventArgs e)
+		{
+			ServiceCommandInvoker invoker = (ServiceCommandInvoker)sender;
+			string answer = invoker.Response == null ? invoker.LastError.ToString() : BitConverter.ToString(invoker.Response);
+			ShowStatusMessage(invoker.InvokerDiscription, answer, false);
+			Logging.Log.getInstance().UpdateLog(string.Format("{0} {1}: {2}", invoker.InvokerDiscription, invoker.DevAdr, answer), Logging.Log.LogItems.SONSTIGES);
+		}
 	}
 }

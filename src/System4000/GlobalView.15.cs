@@ -17,53 +17,6 @@ using System4000.Logging;
 namespace System4000 {
     public partial class GlobalView : Canvas, INotifyPropertyChanged {
 
-        private XElement CreateItemXml(GlobalViewItem item) {
-            List<object> objs = new List<object>();
-            objs.Add(new XAttribute(XNamespace.Xml.GetName("space"), "preserve"));
-            objs.Add(XNamespace.Xml.GetName("lang"));
-            objs.Add(XNamespace.None.GetName("name"));
-            objs.Add(XNamespace.None.GetName("isTransparent"));
-            objs.Add(XNamespace.None.GetName("isFillEnabled"));
-            objs.Add(XNamespace.None.GetName("isStrokeEnabled"));
-            objs.Add(XNamespace.None.GetName("isTextEnabled"));
-            objs.Add(XNamespace.None.GetName("isGlowEnabled"));
-            objs.Add(XNamespace.None.GetName("isShowContentsWhenSelected"));
-            objs.Add(XNamespace.None.GetName("isChangeCursor"));
-            objs.Add(XNamespace.None.GetName("isAlwaysShowDescription"));
-            objs.Add(XNamespace.None.GetName("isAllowedToBeHonored"));
-            objs.Add(XNamespace.None.GetName("isCheckedBoardIdField"));
-            objs.Add(XNamespace.None.GetName("iconOffset"));
-            objs.Add(XNamespace.None.GetName("ToolTip"));
-            objs.Add(XNamespace.None.GetName("HotKey"));
-            objs.Add(XNamespace.None.GetName("Text"));
-            objs.Add(XNamespace.None.GetName("TextDirection"));
-            objs.Add(XNamespace.None.GetName("numberOfLines"));
-            objs.Add(XNamespace.None.GetName("alignment"));
-            objs.Add(XNamespace.None.GetName("padding"));
-            objs.Add(XNamespace.None.GetName("margin"));
-            objs.Add(XNamespace.None.GetName("Cursor"));
-            objs.Add(XNamespace.None.GetName("IsDraggable"));
-            objs.Add(XNamespace.None.GetName("BorderType"));
-            objs.Add(XNamespace.None.GetName("Icon"));
-            objs.Add(XNamespace.None.GetName("IconLibraryName"));
-            objs.Add(XNamespace.None.GetName("IconLibraryKeyName"));
-            objs.Add(XNamespace.None.GetName("IconWidth"));
-            objs.Add(XNamespace.None.GetName("IconHeight"));
-            objs.Add(XNamespace.None.GetName("IconFilledColorMember"));
-            objs.Add(XNamespace.None.GetName("IconStrokeColorMember"));
-            objs.Add(XNamespace.None.GetName("AlignImageAndText"));
-            objs.Add(XNamespace.None.GetName("ControlSpecificProperties"));
-            if (item.Icon?.Name == "icon_slideshow") {
-                objs.Add(XNamespace.None.GetName("EmbeddedData"));
-                objs.Add(XNamespace.None.GetName("EmbeddedFileExtension"));
-            }
-            if (item.Icon?.Name == "icon_appfiles") {
-                objs.Add(XNamespace.None.GetName("AppFilesLinks"));
-            }
-            objs.Add(XNamespace.None.GetName("EventInfos"));
-            return XmlHelper.GetXElementByXML(XmlHelper.SerializeObject(item), objs.ToArray());
-        }
-
         private static string SerializeItem(GlobalViewItem item) {
             XmlSerializer serializer = new XmlSerializer(item.GetType());
             using (StringWriter writer = new StringWriter()) {

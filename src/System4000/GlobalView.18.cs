@@ -64,18 +64,6 @@ namespace System4000
                 return InstanceHolder08913.Invoke(item) == IntConstants.Value(187756);
             }
 
-            internal bool IsLinkerValid(Linker linker)
-            {
-                // IsLinkerActive makes the identical call, so both predicates always agree for the
-                // same linker.
-                return StaticHolder1135.Invoke(linker);
-            }
-
-            internal bool IsLinkerActive(Linker linker)
-            {
-                return StaticHolder1135.Invoke(linker);
-            }
-
             /// <summary>
             /// This has the same shape as IsSelectableItem2 but with its own set of codes: nine
             /// listed codes share one constant answer, plus one further code checked separately.
@@ -120,20 +108,6 @@ namespace System4000
             }
 
             /// <summary>
-            /// This runs the same check as IsLinkSourceValid, but on the node reached through
-            /// LinkSource. Both go through ZeroSlot first.
-            /// </summary>
-            internal bool IsLinkTargetValid(Link link)
-            {
-                return ConditionChecker.Invoke(ZeroSlot.Invoke(LinkSource.Invoke(link)));
-            }
-
-            internal bool IsLinkSourceValid(Link link)
-            {
-                return ConditionChecker.Invoke(ZeroSlot.Invoke(InstanceHolder02513.Invoke(link)));
-            }
-
-            /// <summary>
             /// The key is read twice through a ref call. The first read is passed on directly; the
             /// second supplies a value that is reduced by a constant before use. The result is
             /// compared with a string from the resource table.
@@ -155,25 +129,6 @@ namespace System4000
             internal bool IsTaskRunnable(SOLRETECTask task)
             {
                 return SingletonHolder0492.Get(task);
-            }
-
-            /// <summary>
-            /// CanMinimizeWindow and CanMaximizeWindow make the same call, so all three results
-            /// match for a given window.
-            /// </summary>
-            internal bool CanCloseWindow(Window window)
-            {
-                return WindowCheck.Invoke(window);
-            }
-
-            internal bool CanMinimizeWindow(Window window)
-            {
-                return WindowCheck.Invoke(window);
-            }
-
-            internal bool CanMaximizeWindow(Window window)
-            {
-                return WindowCheck.Invoke(window);
             }
 
             /// <summary>
@@ -202,12 +157,6 @@ namespace System4000
                 return code == IntConstants.Value(187884);
             }
 
-            internal bool IsTkdimOutputFlagged(TKDIMTOut output)
-            {
-                // The byte cast keeps only the low 8 bits of the value before it is compared.
-                return (byte)SharedHolder30.Invoke(output) == IntConstants.Value(187904);
-            }
-
             internal bool IsTkdimInputFlagged(TKDIMTIn input)
             {
                 return (ushort)EnumValueProvider.Invoke(input) == IntConstants.Value(187908);
@@ -218,64 +167,11 @@ namespace System4000
                 return (int)SingletonHolder962.Invoke(item) == IntConstants.Value(187912);
             }
 
-            internal bool IsNamedItem(GlobalViewItem item)
-            {
-                return InstanceHolder0969.Call(
-                    SharedHolder072.Invoke(item),
-                    SharedHolder0024.Invoke(InstanceHolder10620.Invoke(Holder068.Call())));
-            }
-
             internal bool IsTaskPending(SOLRETECTask task)
             {
                 return SingletonHolder0492.Get(task);
             }
 
-            internal void ProcessViewElementNode(Node<ViewElement> node)
-            {
-                ConnectionPool.Invoke(node);
-            }
-
-            internal void AddInformationItems(Node<ViewElement> node)
-            {
-                // The information item list is taken from the node's value and handed on whole.
-                Holder095.Invoke(InstanceHolder10620.Invoke(node).InformationItemList);
-            }
-
-            /// <summary>
-            /// This builds one element with twelve attributes. Both link ends contribute the same
-            /// pair of properties, and the rest are read from the link itself. The array size
-            /// constant must cover every slot index used below, or the assignments throw
-            /// IndexOutOfRangeException.
-            /// </summary>
-            internal XElement BuildLinkElement(Link link)
-            {
-                XName elementName = ReminderTimers.Call(ResourceStrings.GetString(59405));
-                object[] attributes = ObjectArrayConversions.NewArrayOfObject(IntConstants.Value(187916));
-                attributes[IntConstants.Value(187920)] = CreateAttribute(78176, SharedHolder072.Invoke(ZeroSlot.Invoke(LinkSource.Invoke(link))));
-                attributes[IntConstants.Value(187924)] = CreateAttribute(78191, SharedHolder072.Invoke(ZeroSlot.Invoke(InstanceHolder02513.Invoke(link))));
-                attributes[IntConstants.Value(187928)] = CreateAttribute(78202, Quirk.Invoke(LinkSource.Invoke(link)));
-                attributes[IntConstants.Value(187932)] = CreateAttribute(78239, Quirk.Invoke(InstanceHolder02513.Invoke(link)));
-                attributes[IntConstants.Value(187936)] = CreateAttribute(78314, InstanceHolder10.Call(link));
-                attributes[IntConstants.Value(187940)] = CreateAttribute(78327, SingletonHolder55.Invoke(link));
-                attributes[IntConstants.Value(187944)] = CreateAttribute(78391, SingletonHolder0513.Invoke(link));
-                attributes[IntConstants.Value(187948)] = CreateAttribute(78360, InstanceHolder01612.Invoke(link));
-                attributes[IntConstants.Value(187952)] = CreateAttribute(78272, SharedDefaultHolder088.Invoke(link));
-                attributes[IntConstants.Value(187956)] = CreateAttribute(78295, LinkValueHolder.Invoke(link));
-                // Both of the last two attributes read from the same object obtained from the
-                // link.
-                attributes[IntConstants.Value(187960)] = CreateAttribute(79886, SingletonHolder1308.Invoke(InstanceHolder06613.Invoke(link)));
-                attributes[IntConstants.Value(187964)] = CreateAttribute(79859, InstanceDefaultHolder02.Invoke(InstanceHolder06613.Invoke(link)));
-                return SingletonHolder0527.Call(elementName, attributes);
-            }
-
-            /// <summary>
-            /// The attribute name is looked up in the resource table on every call, so a changed
-            /// key renames the attribute in the output.
-            /// </summary>
-            private static object CreateAttribute(int nameKey, object value)
-            {
-                return SocketHolder.Call(ReminderTimers.Call(ResourceStrings.GetString(nameKey)), value);
-            }
         }
     }
 }

@@ -70,33 +70,9 @@ namespace System4000
             }
 
             /// <summary>
-            /// When the first value differs from 188264 the result is the fixed constant 188272;
-            /// otherwise it depends on WorkbookHolder matching 188268.
-            /// </summary>
-            internal bool IsVisibleInfo(InfoItem info) => ((int)SingletonHolder13210.Invoke(info) != IntConstants.Get(188264) ? IntConstants.Get(188272) : (int)WorkbookHolder.Invoke(info) == IntConstants.Get(188268) ? 1 : 0) != 0;
-
-            /// <summary>
             /// Returns its argument unchanged so it can serve as an identity selector.
             /// </summary>
             internal Link KeepLink(Link item) => item;
-
-            /// <summary>
-            /// First throws InvalidOperationException when the item has no QUAVIDEXDual entries, so
-            /// callers must only pass items that have at least one.
-            /// </summary>
-            internal void ApplyFirstDual(GlobalViewItem item) => Inlay.Invoke(Enumerable.First<QUAVIDEXDual>(Token071.Invoke(InstanceHolder0609.Invoke(item))), (AlertSounds.Call() ? 1 : 0) == IntConstants.Get(188276));
-
-            /// <summary>
-            /// Applies the first dual entry with a flag taken from constant 188280 instead of the
-            /// runtime check; the same empty-sequence exception applies.
-            /// </summary>
-            internal void ApplyFirstDualValue(GlobalViewItem item) => Inlay.Invoke(Enumerable.First<QUAVIDEXDual>(Token071.Invoke(InstanceHolder0609.Invoke(item))), IntConstants.Get(188280) != 0);
-
-            internal bool IsItemActive(GlobalViewItem item) => ConditionChecker.Invoke(item);
-
-            internal bool IsItemReady(GlobalViewItem item) => ConditionChecker.Invoke(item);
-
-            internal bool IsItemLocked(GlobalViewItem item) => Borders.Invoke(item);
 
             internal bool IsSioType1(QUAVIDEXSio item) => (int)SingletonHolder0763.Invoke(item) == IntConstants.Get(188284);
 
@@ -129,8 +105,6 @@ namespace System4000
                     br = IntConstants.Get(188384);
                 return br != 0;
             }
-
-            internal string GetItemName(GlobalViewItem item) => StaticHolder064.Invoke(item);
 
             internal bool IsSioType2(QUAVIDEXSio item) => (int)SingletonHolder0763.Invoke(item) == IntConstants.Get(188436);
 

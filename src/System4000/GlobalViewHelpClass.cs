@@ -70,12 +70,12 @@ namespace System4000
         }
 
         /// <summary>
-        /// Writes the connected-interface summary from Data.interfaceInfo to the log.
+        /// Writes the connected device (type and address) to the log.
         /// </summary>
         public void ConnectedDeviceStringToLog()
         {
             /* Porteinstellungen Übersicht ins Logfile */
-            PCMTuner.Logger.info(Data.interfaceInfo);
+            PCMTuner.Logger.info(m_Connected_Device_Info == null ? string.Empty : m_Connected_Device_Info.ElementTyp + " " + m_Connected_Device_Info.DevAdr);
         }
 
         /// <summary>

@@ -41,6 +41,23 @@ namespace System4000.View
 		}
 
 		/// <summary>
+		/// The toolbox offers its elements only in the bus view and the root view.
+		/// </summary>
+		private void ToolBarKnotenShowView()
+		{
+			GlobalView.GetInstance().EnableToolBar(ActView.Data.ViewElementTyp == ViewElement.ViewTyp.BusView || ActView.Data.ViewElementTyp == ViewElement.ViewTyp.ROOT);
+		}
+
+		/// <summary>
+		/// Brings the items of the view now shown up to date: their links are drawn anew from the
+		/// present positions of their linkers (_globalViewItem: the item that changed, null for all).
+		/// </summary>
+		private void UpdateViewItems(GlobalViewItem _globalViewItem)
+		{
+			GlobalView.GetInstance().Redraw_LinkPositions();
+		}
+
+		/// <summary>
 		/// The items at the end of the links that begin at one of the item's linkers.
 		/// </summary>
 		private static IEnumerable<GlobalViewItem> GetFollowers(GlobalViewItem _item)
