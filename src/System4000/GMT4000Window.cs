@@ -60,77 +60,6 @@ namespace System4000
 
         #endregion
 
-        #region Methods
-        /// <summary>
-        /// Setzt die Adress-Liste auf einzige Adresse.
-        /// </summary>
-        /// <param name="_adresse">Die einzige Adresse.</param>
-        /// <param name="_overwritingAdress">Overwrite the slot address</param>
-        public static void SetDataSetAdressList(DataSet _dataSet, byte _adresse, bool _overwritingAdress)
-        {
-            // Display text for the requested address. byte.MaxValue is the marker for "no address"
-            // and is shown as the localized empty text.
-            string Adresse = _adresse.ToString();
-            if (_adresse == byte.MaxValue)
-            {
-                Adresse = Util.GetResource_String("STR_EMPTY");
-            }
-            ObservableCollection<GlobalViewItem> globalViewItemList = MainWindow._globalViewGMT4000.GlobalViewItems;
-
-            // Two ways to fill the list. If the view holds any CBT, ABT or FBF element, several
-            // addresses may be offered. Otherwise at most one CBT or GMT address is offered.
-            if (globalViewItemList.Any(p => p.TypeIDExtern == GlobalViewItem.ElementType.CBT
-                || p.TypeIDExtern == GlobalViewItem.ElementType.ABT4000
-                || p.TypeIDExtern == GlobalViewItem.ElementType.FBF4000))
-            {
-                // GMT and KeyDepot elements count here only outside ABT mode. They count toward
-                // the slot limit only when at least one CBT, ABT or FBF element exists.
-                IEnumerable<GlobalViewItem> globalViewItemCBTEnumberable = globalViewItemList.Where(p => p.TypeIDExtern == GlobalViewItem.ElementType.CBT
-                    || p.TypeIDExtern == GlobalViewItem.ElementType.ABT4000
-                    || p.TypeIDExtern == GlobalViewItem.ElementType.FBF4000
-                    || (!MainWindow.IsAbtMode && p.TypeIDExtern == GlobalViewItem.ElementType.GMT4000)
-                    || (!MainWindow.IsAbtMode && p.TypeIDExtern == GlobalViewItem.ElementType.KeyDepot));
-                // This query is deferred, so Count, foreach and First each re-run it against the
-                // live GlobalViewItems. The collection must not change while this method runs.
-                if (globalViewItemCBTEnumberable.Count() < DBConstMap.Max_Slots_Per_CBTGruppe)
-                {
-                    // Below the slot limit, an empty choice comes first, followed by every
-                    // matching address. For example, three matches give four entries: empty, then
-                    // the three addresses.
-                    _dataSet.AdresseList.Add(Util.GetResource_String("STR_EMPTY"));
-
-                    foreach (GlobalViewItem globalViewItemCBT in globalViewItemCBTEnumberable)
-                    {
-                        _dataSet.AdresseList.Add(globalViewItemCBT.Adresse.ToString());
-                        _dataSet.IsInvers = false;
-
-                        // This gives the same result on every pass. It is either the requested
-                        // address or the first match, so the loop only needs to run at least once.
-                        _dataSet.Adresse = _overwritingAdress ? Adresse : globalViewItemCBTEnumberable.First().Adresse.ToString();
-                    }
-                }
-                else
-                {
-                    // At or above the slot limit, only the first matching address is offered.
-                    _dataSet.AdresseList.Add(globalViewItemCBTEnumberable.First().Adresse.ToString());
-                    _dataSet.Adresse = _overwritingAdress ? Adresse : globalViewItemCBTEnumberable.First().Adresse.ToString();
-                }
-            }
-            else
-            {
-                IEnumerable<GlobalViewItem> globalViewItemCBTEnumberable = globalViewItemList.Where(p => p.TypeIDExtern == GlobalViewItem.ElementType.CBT
-                    || (p.TypeIDExtern == GlobalViewItem.ElementType.GMT4000 && !MainWindow.IsAbtMode));
-                // If nothing matches, AdresseList and Adresse stay untouched.
-                if (globalViewItemCBTEnumberable.Any())
-                {
-                    _dataSet.AdresseList.Add(globalViewItemCBTEnumberable.First().Adresse.ToString());
-
-                    _dataSet.Adresse = _overwritingAdress ? _adresse.ToString() : globalViewItemCBTEnumberable.First().Adresse.ToString();
-                }
-            }
-        }
-        #endregion
-
         private void NavigationWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // DialogResult is set before any checks, so the caller always gets true, whichever
@@ -196,6 +125,64 @@ namespace System4000
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// The wizard window open last.
+        /// </summary>
+        public static GMT4000Window Instance { get; private set; }
+
+        /// <summary>
+        /// A new data set of the given kind for the item's element type, edited page by page: a
+        /// control condition starts on Page1_1_2, an operation on Page1_2. The existing data sets
+        /// are the list the closing check looks through; the address is the one the new data set
+        /// is offered first.
+        /// </summary>
+        public GMT4000Window(e_DATASETTYP _dataSetTyp, ObservableCollection<DataSet> _dataSetList, GlobalViewItem.ElementType _elementType, byte _adresse)
+        {
+            InitializeComponent();
+            Instance = this;
+            this.DataSetList = _dataSetList;
+            this.DataSetItem_Forwad = new DataSet(_elementType);
+            this.DataSetItem_Forwad.DataSetTyp = _dataSetTyp;
+            this.DataSetItem_Forwad.Adresse = _adresse.ToString();
+
+            if (_dataSetTyp == e_DATASETTYP.ControlCondition)
+            {
+                this.Navigate(new Page1_1_2(this.DataSetItem_Forwad));
+            }
+            else
+            {
+                this.Navigate(new Page1_2(this.DataSetItem_Forwad, _dataSetList));
+            }
+        }
+
+        /// <summary>
+        /// The pages of the wizard go forward only: a page refuses the way back through the
+        /// journal and takes its Navigating handler off the window's navigation service when it
+        /// is left, so the next page's handler is the only one attached.
+        /// </summary>
+        internal static void PageNavigating(Page _page, NavigatingCancelEventHandler _handler, NavigatingCancelEventArgs e)
+        {
+            if (e.NavigationMode == NavigationMode.Back)
+            {
+                e.Cancel = true;
+                return;
+            }
+            _page.NavigationService.Navigating -= _handler;
+        }
+
+        /// <summary>
+        /// Another data set of the same kind and function on the same number (and, for NFC, the
+        /// same NFC group) is a conflict for the edited one.
+        /// </summary>
+        private static bool IsMatchingDataSet(DataSet _dataSet, DataSet _edited)
+        {
+            return !ReferenceEquals(_dataSet, _edited)
+                && _dataSet.DataSetTyp == _edited.DataSetTyp
+                && _dataSet.FunctionTyp == _edited.FunctionTyp
+                && _dataSet.Number == _edited.Number
+                && (_edited.FunctionTyp != e_FUNCTIONTYP.NFC || _dataSet.NFCGroup == _edited.NFCGroup);
         }
     }
 }
