@@ -32,9 +32,9 @@ namespace System4000
         }
 
         /// <summary>
-        /// Sucht den Weg zum Gerät: hängt es (über Verbindungen rückwärts) hinter einem SEP-Knoten,
-        /// wird jeder Auftrag über diesen Knoten geroutet (IsActive, TargetItem); sonst geht er direkt
-        /// an das Gerät.
+        /// Sucht den Weg zum Gerät: hängt es (über Verbindungen rückwärts) hinter einem SEP (Element
+        /// oder Knoten), wird jeder Auftrag über dieses SEP geroutet (IsActive, TargetItem); sonst
+        /// geht er direkt an das Gerät.
         /// </summary>
         public static RoutingInfo GetRoutingInfo(GlobalViewItem _globalViewItem)
         {
@@ -54,7 +54,7 @@ namespace System4000
                     .Where(item => item != null && !visited.Contains(item))
                     .Distinct()
                     .ToList();
-                GlobalViewItem router = predecessors.FirstOrDefault(item => item.KnotenTyp == GlobalViewItem.KnotenTypEnum.SEP);
+                GlobalViewItem router = predecessors.FirstOrDefault(item => item.TypeIDExtern == GlobalViewItem.ElementType.SEP || item.KnotenTyp == GlobalViewItem.KnotenTypEnum.SEP);
                 if (router != null)
                 {
                     routingInfo.IsActive = true;
