@@ -137,7 +137,7 @@ namespace System4000
 
 		private void CpuInWELVIREL4000_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
-			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(globalViewHelpClass.SelectedItem, Adapter_IN_Window.WindowStatus.CPU);
+			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(WindowStatus: Adapter_IN_Window.WindowStatus.CPU);
 
 			AdapterWindow_OBJ.Owner = ParentWindow();
 
@@ -145,7 +145,7 @@ namespace System4000
 		}
 		private void CpuOutWELVIREL4000_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
-			Adapter_OUT_Window AdapterWindow_OBJ = new Adapter_OUT_Window(globalViewHelpClass.SelectedItem, Adapter_OUT_Window.WindowStatus.CPU);
+			Adapter_OUT_Window AdapterWindow_OBJ = new Adapter_OUT_Window(WindowStatus: Adapter_OUT_Window.WindowStatus.CPU);
 			AdapterWindow_OBJ.Owner = ParentWindow();
 
 			AdapterWindow_OBJ.ShowDialog();
@@ -156,7 +156,7 @@ namespace System4000
 		}
 		private void DetectorWELVIREL4000_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
-			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(globalViewHelpClass.SelectedItem, Adapter_IN_Window.WindowStatus.DETECTOR);
+			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(WindowStatus: Adapter_IN_Window.WindowStatus.DETECTOR);
 
 			AdapterWindow_OBJ.Owner = ParentWindow();
 
@@ -164,7 +164,7 @@ namespace System4000
 		}
 		private void GmtInWELVIREL4000_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
-			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(globalViewHelpClass.SelectedItem, Adapter_IN_Window.WindowStatus.GMT);
+			Adapter_IN_Window AdapterWindow_OBJ = new Adapter_IN_Window(WindowStatus: Adapter_IN_Window.WindowStatus.GMT);
 
 			AdapterWindow_OBJ.Owner = ParentWindow();
 
