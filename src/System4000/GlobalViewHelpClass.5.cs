@@ -25,10 +25,11 @@ namespace System4000
         {
             // With _allViews the list is copied with ToList before filtering, and null entries are
             // skipped; the other branch relies on OfType to drop nulls.
-            List<GlobalViewItem> items = _allViews ? GetAllGlobalViewItems(true, true).Where<GlobalViewItem>(i => i != null && (int)i.Seriennummer[0] == (int)_serial[0] && (int)i.Seriennummer[1] == (int)_serial[1] && (int)i.Seriennummer[2] == (int)_serial[2] && (int)i.Seriennummer[3] == (int)_serial[3]).ToList<GlobalViewItem>() : GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where(i => (int)i.Seriennummer[0] == (int)_serial[0] && (int)i.Seriennummer[1] == (int)_serial[1] && (int)i.Seriennummer[2] == (int)_serial[2] && (int)i.Seriennummer[3] == (int)_serial[3]).ToList<GlobalViewItem>();
-            // Both branches keep a match only when the first four serial bytes agree, so a shorter
-            // serial on either side throws and a longer one is told apart only by those four
-            // bytes.
+            List<GlobalViewItem> items = _allViews ? GetAllGlobalViewItems(true, true).Where<GlobalViewItem>(i => i != null && i.SerialNumber.StartsWith(BitConverter.ToString(_serial, 0, 4))).ToList<GlobalViewItem>() : GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where(i => i.SerialNumber.StartsWith(BitConverter.ToString(_serial, 0, 4))).ToList<GlobalViewItem>();
+            // Both branches keep a match only when the item's serial number (its bytes as
+            // BitConverter writes them, 01-02-03-04) begins with the first four serial bytes, so a
+            // _serial shorter than four bytes throws and a longer one is told apart only by those
+            // four bytes.
             return items.Count == 1 ? items.First<GlobalViewItem>() : (GlobalViewItem)new GlobalEmptyDevice();
         }
 
