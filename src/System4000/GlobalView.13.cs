@@ -23,9 +23,9 @@ namespace System4000
 			// dropped rather than queued.
 			if (m_TaskManager.Tasks.Any(task => (task is ServiceCommandInvoker invoker) && invoker.Command == ServiceCommand.EXECUTE_READ_FEATURES)) return;
 
-			// The features are read from the device; the answer arrives through OnServiceCommand.
+			// The features are read from the device; the answer arrives through OnVariantFeatCommand.
 			m_TaskManager.AddTask(new ServiceCommandInvoker(globalViewItem.DevAdr,
-									  new EventHandler(OnServiceCommand),
+									  new EventHandler(OnVariantFeatCommand),
 									  "ObdabexVariantReadFeatCommand_Executed",
 									  ServiceCommand.EXECUTE_READ_FEATURES,
 									  null,
@@ -64,7 +64,7 @@ namespace System4000
 			// Unlike the read command, this queues without a pending check, so repeated
 			// invocations can queue several imports. The file's content is sent to the device.
 			m_TaskManager.AddTask(new ServiceCommandInvoker(globalViewItem.DevAdr,
-											new EventHandler(OnServiceCommand),
+											new EventHandler(OnVariantFeatCommand),
 											"ObdabexVariantWriteFeatCommand_Executed",
 											ServiceCommand.EXECUTE_EXCEL_EXPORT,
 											System.IO.File.ReadAllBytes(filename),
@@ -277,10 +277,10 @@ namespace System4000
 		}
 
 		/// <summary>
-		/// A service command of the view has been answered: its answer goes into the status line
-		/// and the log.
+		/// A variant feature command has been answered: its answer goes into the status line and
+		/// the log.
 		/// </summary>
-		private void OnServiceCommand(object sender, EventArgs e)
+		private void OnVariantFeatCommand(object sender, EventArgs e)
 		{
 			ServiceCommandInvoker invoker = (ServiceCommandInvoker)sender;
 			string answer = invoker.Response == null ? invoker.LastError.ToString() : BitConverter.ToString(invoker.Response);
