@@ -15,11 +15,6 @@ namespace System4000
         }
 
         /// <summary>
-        /// True, solange die erweiterte Lifelist-Abfrage (LiveListTopologieInfoWindow) läuft
-        /// </summary>
-        public bool m_Advanced_Life_List_Scan_Active;
-
-        /// <summary>
         /// Das erste ausgewählte Element der GlobalView; null, wenn keines ausgewählt ist.
         /// </summary>
         public GlobalViewItem SelectedItem
