@@ -15,6 +15,22 @@ namespace System4000
         }
 
         /// <summary>
+        /// Die eine Instanz (GetInstance)
+        /// </summary>
+        public static GlobalViewHelpClass Instance
+        {
+            get { return GetInstance(); }
+        }
+
+        /// <summary>
+        /// Die Elemente und Verbindungen der GlobalView
+        /// </summary>
+        public System.Windows.Controls.UIElementCollection Items
+        {
+            get { return GlobalView.GetInstance().Children; }
+        }
+
+        /// <summary>
         /// Das erste ausgewählte Element der GlobalView; null, wenn keines ausgewählt ist.
         /// </summary>
         public GlobalViewItem SelectedItem
