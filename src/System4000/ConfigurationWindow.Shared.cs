@@ -49,6 +49,61 @@ namespace System4000
         /// </summary>
         private ICollectionView _DriverMessagesView;
 
+        /// <summary>
+        /// The message kind (the object's m_cMsg) whose driver message rows the view shows.
+        /// </summary>
+        private string MDGList_VisibleControl = "0";
+
+        /// <summary>
+        /// The driver message rows as the second grid shows them, live grouped.
+        /// </summary>
+        private ICollectionView TKDKRulerGroup
+        {
+            get { return _DriverMessagesView; }
+        }
+
+        /// <summary>
+        /// The manufacturer (variant) and protocol of the edited item's interface, under the names
+        /// the manufacturer filters read them.
+        /// </summary>
+        private sealed class ItemProtocolData
+        {
+            private readonly GlobalViewItem item;
+
+            public ItemProtocolData(GlobalViewItem _item)
+            {
+                item = _item;
+            }
+
+            public string VarianteName
+            {
+                get { return item.Hersteller; }
+            }
+
+            public string ProtocolName
+            {
+                get { return item.QuadanorProtokoll; }
+            }
+        }
+
+        private ItemProtocolData ControlData
+        {
+            get { return new ItemProtocolData(GlobalItem); }
+        }
+
+        /// <summary>
+        /// Set when the item has no serial interface in use: only the own interface settings show.
+        /// </summary>
+        private bool IsStandaloneMode;
+
+        /// <summary>
+        /// The speed choice of the QUADANOR interface.
+        /// </summary>
+        private System.Windows.Controls.ComboBox Speed
+        {
+            get { return DeviceEleventhComboBox; }
+        }
+
         #endregion
 
         #region Driver tables
@@ -124,6 +179,14 @@ namespace System4000
         {
             GMT4000Window.DataSet dataSet = (GMT4000Window.DataSet)item;
             return (dataSet.m_DataSet == 0) ? false : !dataSet.m_Nfc;
+        }
+
+        public partial class IntervallAdapter
+        {
+            /// <summary>
+            /// The highest group number of a group interval (VonGruppe refuses numbers above it).
+            /// </summary>
+            private const uint VarEnde = 16;
         }
 
         #region WELVIREL views
