@@ -27,13 +27,16 @@ namespace System4000 {
         }
 
         private static XElement BuildLinksXml(IEnumerable<Link> links) {
-            // Each link is kept as its two ends: the item and the kind of linker at each end.
+            // Each link is kept as its two ends: the item, the name of the linker in the item's
+            // template (GetLinker finds it again) and the margin at each end.
             XElement xLinks = new XElement(XNamespace.None.GetName("Links"), links.Select(x => new XElement(XNamespace.None.GetName("Link"),
                 new XAttribute(XNamespace.None.GetName("ID"), x.ID),
                 new XAttribute(XNamespace.None.GetName("Begin"), x.Begin.Item != null ? x.Begin.Item.ID : Guid.Empty),
-                new XAttribute(XNamespace.None.GetName("BeginLinker"), x.Begin.LinkerTyp),
+                new XAttribute(XNamespace.None.GetName("BeginLinker"), x.Begin.Name),
+                new XAttribute(XNamespace.None.GetName("BeginMargin"), x.Begin_Margin),
                 new XAttribute(XNamespace.None.GetName("End"), x.End.Item != null ? x.End.Item.ID : Guid.Empty),
-                new XAttribute(XNamespace.None.GetName("EndLinker"), x.End.LinkerTyp))));
+                new XAttribute(XNamespace.None.GetName("EndLinker"), x.End.Name),
+                new XAttribute(XNamespace.None.GetName("EndMargin"), x.End_Margin))));
             return xLinks;
         }
 

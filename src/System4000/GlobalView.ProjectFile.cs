@@ -29,11 +29,16 @@ namespace System4000
 
         /// <summary>
         /// Reads a project file as TryExportView writes it (SaveCanvas with GlobalViewItems, Links
-        /// and Info) and puts its items on the view in place of the present ones.
+        /// and Info) and puts its items and links on the view in place of the present ones; a file
+        /// whose checksum fails is not loaded.
         /// </summary>
         private static bool LoadFromFile(GlobalView _globalView, string _fileName)
         {
-            XElement saveCanvas = XDocument.Load(_fileName).Root;
+            XDocument document = XDocument.Load(_fileName);
+            // A file changed after it was saved fails its checksum and is not loaded.
+            if (VerifyingCheckSum(new XDocument(document)) == VerifyingCheckSum_Enum.FALSE_CHECKSUM)
+                return false;
+            XElement saveCanvas = document.Root;
             XElement items = saveCanvas?.Element("GlobalViewItems");
             if (items == null)
                 return false;
@@ -55,6 +60,22 @@ namespace System4000
                     Canvas.SetLeft(item, double.Parse(x.Attribute("X").Value, CultureInfo.InvariantCulture));
                     Canvas.SetTop(item, double.Parse(x.Attribute("Y").Value, CultureInfo.InvariantCulture));
                     _globalView.Children.Add(item);
+                }
+
+                // The links need the linkers in the items' templates, so the items are laid out
+                // first.
+                _globalView.UpdateLayout();
+                XElement links = saveCanvas.Element("Links");
+                if (links != null)
+                {
+                    foreach (XElement x in links.Elements("Link"))
+                    {
+                        Linker begin = _globalView.GetLinker(Guid.Parse(x.Attribute("Begin").Value), x.Attribute("BeginLinker").Value);
+                        Linker end = _globalView.GetLinker(Guid.Parse(x.Attribute("End").Value), x.Attribute("EndLinker").Value);
+                        Link link = new Link(begin, end, _globalView, int.Parse(x.Attribute("BeginMargin").Value), int.Parse(x.Attribute("EndMargin").Value));
+                        link.ID = Guid.Parse(x.Attribute("ID").Value);
+                        _globalView.Children.Add(link);
+                    }
                 }
             }
             finally
