@@ -12,8 +12,9 @@ namespace System4000
     /// <summary>
     /// Predicates and closures of GlobalView that nothing in the program calls or creates, built
     /// on proxies whose targets are lost (link and view-element XML, window checks, dual and
-    /// TKDIM records, the loop resistance reply sequence). Kept here, out of the build, as the
-    /// first commit has them.
+    /// TKDIM records, the loop resistance reply sequence), and CreateItemXml (an item's XML with
+    /// icon and XmlHelper members of another program). Kept here, out of the build, as the first
+    /// commit has them.
     /// </summary>
     public partial class GlobalView
     {
