@@ -17,53 +17,6 @@ using System4000.Logging;
 namespace System4000 {
     public partial class GlobalView : Canvas, INotifyPropertyChanged {
 
-        private XElement CreateItemXml(GlobalViewItem item) {
-            List<object> objs = new List<object>();
-            objs.Add(new XAttribute(XNamespace.Xml.GetName("space"), "preserve"));
-            objs.Add(XNamespace.Xml.GetName("lang"));
-            objs.Add(XNamespace.None.GetName("name"));
-            objs.Add(XNamespace.None.GetName("isTransparent"));
-            objs.Add(XNamespace.None.GetName("isFillEnabled"));
-            objs.Add(XNamespace.None.GetName("isStrokeEnabled"));
-            objs.Add(XNamespace.None.GetName("isTextEnabled"));
-            objs.Add(XNamespace.None.GetName("isGlowEnabled"));
-            objs.Add(XNamespace.None.GetName("isShowContentsWhenSelected"));
-            objs.Add(XNamespace.None.GetName("isChangeCursor"));
-            objs.Add(XNamespace.None.GetName("isAlwaysShowDescription"));
-            objs.Add(XNamespace.None.GetName("isAllowedToBeHonored"));
-            objs.Add(XNamespace.None.GetName("isCheckedBoardIdField"));
-            objs.Add(XNamespace.None.GetName("iconOffset"));
-            objs.Add(XNamespace.None.GetName("ToolTip"));
-            objs.Add(XNamespace.None.GetName("HotKey"));
-            objs.Add(XNamespace.None.GetName("Text"));
-            objs.Add(XNamespace.None.GetName("TextDirection"));
-            objs.Add(XNamespace.None.GetName("numberOfLines"));
-            objs.Add(XNamespace.None.GetName("alignment"));
-            objs.Add(XNamespace.None.GetName("padding"));
-            objs.Add(XNamespace.None.GetName("margin"));
-            objs.Add(XNamespace.None.GetName("Cursor"));
-            objs.Add(XNamespace.None.GetName("IsDraggable"));
-            objs.Add(XNamespace.None.GetName("BorderType"));
-            objs.Add(XNamespace.None.GetName("Icon"));
-            objs.Add(XNamespace.None.GetName("IconLibraryName"));
-            objs.Add(XNamespace.None.GetName("IconLibraryKeyName"));
-            objs.Add(XNamespace.None.GetName("IconWidth"));
-            objs.Add(XNamespace.None.GetName("IconHeight"));
-            objs.Add(XNamespace.None.GetName("IconFilledColorMember"));
-            objs.Add(XNamespace.None.GetName("IconStrokeColorMember"));
-            objs.Add(XNamespace.None.GetName("AlignImageAndText"));
-            objs.Add(XNamespace.None.GetName("ControlSpecificProperties"));
-            if (item.Icon?.Name == "icon_slideshow") {
-                objs.Add(XNamespace.None.GetName("EmbeddedData"));
-                objs.Add(XNamespace.None.GetName("EmbeddedFileExtension"));
-            }
-            if (item.Icon?.Name == "icon_appfiles") {
-                objs.Add(XNamespace.None.GetName("AppFilesLinks"));
-            }
-            objs.Add(XNamespace.None.GetName("EventInfos"));
-            return XmlHelper.GetXElementByXML(XmlHelper.SerializeObject(item), objs.ToArray());
-        }
-
         private static string SerializeItem(GlobalViewItem item) {
             XmlSerializer serializer = new XmlSerializer(item.GetType());
             using (StringWriter writer = new StringWriter()) {
@@ -74,7 +27,16 @@ namespace System4000 {
         }
 
         private static XElement BuildLinksXml(IEnumerable<Link> links) {
-            XElement xLinks = new XElement(XNamespace.None.GetName("Links"), links.Select(x => new XElement(XNamespace.None.GetName("Link"), new XAttribute(XNamespace.None.GetName("X"), x.X != null ? x.X.Value : 0), new XAttribute(XNamespace.None.GetName("Y"), x.Y != null ? x.Y.Value : 0))));
+            // Each link is kept as its two ends: the item, the name of the linker in the item's
+            // template (GetLinker finds it again) and the margin at each end.
+            XElement xLinks = new XElement(XNamespace.None.GetName("Links"), links.Select(x => new XElement(XNamespace.None.GetName("Link"),
+                new XAttribute(XNamespace.None.GetName("ID"), x.ID),
+                new XAttribute(XNamespace.None.GetName("Begin"), x.Begin.Item != null ? x.Begin.Item.ID : Guid.Empty),
+                new XAttribute(XNamespace.None.GetName("BeginLinker"), x.Begin.Name),
+                new XAttribute(XNamespace.None.GetName("BeginMargin"), x.Begin_Margin),
+                new XAttribute(XNamespace.None.GetName("End"), x.End.Item != null ? x.End.Item.ID : Guid.Empty),
+                new XAttribute(XNamespace.None.GetName("EndLinker"), x.End.Name),
+                new XAttribute(XNamespace.None.GetName("EndMargin"), x.End_Margin))));
             return xLinks;
         }
 
@@ -89,7 +51,7 @@ namespace System4000 {
             if (SavedHashAttrNodeLst.Any()) {
                 string strSavedHash = SavedHashAttrNodeLst.First().Value;
                 Log.getInstance().UpdateLog("hashCode alt berechnet: " + strSavedHash, Log.getInstance().allLogItems);
-                _XDocument.Descendants(XNamespace.None.GetName("HashCode")).Remove();
+                SavedHashAttrNodeLst.Remove();
                 MD5CryptoServiceProvider hashAlgorithm = new MD5CryptoServiceProvider();
                 byte[] ArrBytes = hashAlgorithm.ComputeHash(UnicodeEncoding.Unicode.GetBytes(_XDocument.ToString()));
                 string _strHashNeu = BitConverter.ToString(ArrBytes).Replace("-", String.Empty).ToUpper(System.Globalization.CultureInfo.InvariantCulture);
