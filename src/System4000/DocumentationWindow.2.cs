@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -69,6 +70,40 @@ namespace System4000
 				documentsListBox.SelectAll();
 			else
 				documentsListBox.UnselectAll();
+		}
+	}
+
+	/// <summary>
+	/// The languages the support content (the documentation window) is shown in.
+	/// </summary>
+	public enum LANGUAGE
+	{
+		GERMANY
+	}
+
+	public static class GUICommandHandling
+	{
+		/// <summary>
+		/// Builds the documentation window with its texts in the given language; the program's own
+		/// language is set back afterwards. The window starts without a tag filter.
+		/// </summary>
+		public static DocumentationWindow SetUILanguageForSupportContent(LANGUAGE _language)
+		{
+			CultureInfo programCulture = Properties.Language.Culture;
+			switch (_language)
+			{
+				case LANGUAGE.GERMANY:
+					Properties.Language.Culture = CultureInfo.GetCultureInfo("de");
+					break;
+			}
+			try
+			{
+				return new DocumentationWindow(new List<string>());
+			}
+			finally
+			{
+				Properties.Language.Culture = programCulture;
+			}
 		}
 	}
 }
