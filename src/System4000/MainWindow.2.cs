@@ -15,6 +15,9 @@ namespace System4000
             InitializeComponent();
 
             m_RecentFileCollection = new ObservableCollection<RecentFileName>();
+            // The application menu's gallery shows the recent files; picking one opens it.
+            ribbonGalleryCategory.ItemsSource = m_RecentFileCollection;
+            ((System.Windows.Controls.Ribbon.RibbonGallery)ribbonGalleryCategory.Parent).Command = OpenLastProject;
             LanguageCodeEnum_EmumDisplayer = DataClasses_Help.LanguageCodeEnumEnumDisplayer;
             SelectedLanguage = App.ProgLanguage;
 
@@ -33,6 +36,7 @@ namespace System4000
 
             var table = new (ICommand, ExecutedRoutedEventHandler, CanExecuteRoutedEventHandler)[]
             {
+                (OpenLastProject, OpenLastProject_Executed, OpenLastProject_CanExecuted),
                 (PrintDetailView, PrintDetailView_Executed, null),
                 (StartStopReport, StartStopReport_Executed, null),
                 (StartSaveReport, StartSaveReport_Executed, null),
@@ -75,6 +79,20 @@ namespace System4000
             }
         }
 
+        /// <summary>
+        /// Opens the recent file picked in the application menu (its name is shown, its folder is
+        /// the tooltip) like a file given at start.
+        /// </summary>
+        private void OpenLastProject_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            RecentFileName recentFile = e.Parameter as RecentFileName
+                ?? ((System.Windows.Controls.Ribbon.RibbonGallery)ribbonGalleryCategory.Parent).SelectedItem as RecentFileName;
+            if (recentFile == null)
+                return;
+            openFile = System.IO.Path.Combine((string)recentFile.ToolTip, (string)recentFile.Content);
+            globalView.Open_Executed(null, null);
+        }
+
         private void MyRibbon_Loaded(object sender, RoutedEventArgs e)
         {
             GetRibbonElements();
@@ -110,6 +128,62 @@ namespace System4000
         {
             // GlobalView reads the new size from the sender.
             SizeOfGlobalViewContainerChanged?.Invoke(_newSize, e);
+        }
+
+        /// <summary>
+        /// Shows how the reading of the devices (topology) goes on in the status line.
+        /// </summary>
+        public static void ShowTopologie(string _text)
+        {
+            GetMainWindow().statusTextBlock.Text = _text;
+        }
+
+        /// <summary>
+        /// The title line of the window shows the window's title (the project file's name).
+        /// </summary>
+        public void SetProg4000Title()
+        {
+            titleTextBlock.Text = Title;
+        }
+
+        /// <summary>
+        /// The commands of the ribbon that depend on the selected items ask again whether they
+        /// can run.
+        /// </summary>
+        public void GlobalView_UpdateSelectionDependentItems(Type _sourceType, bool _selectionChanged)
+        {
+            CommandManager.InvalidateRequerySuggested();
+        }
+
+        /// <summary>
+        /// After a project was loaded the detail view shows its items.
+        /// </summary>
+        public void GlobalView_UpdateSelectionDependingItems(bool _loaded)
+        {
+            GlobalView_UpdateDetailViewEvent(globalView, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The main window shows the items as they are now (after items were removed).
+        /// </summary>
+        public static void RefreshGlobalViewItems()
+        {
+            MainWindow mainWindow = GetMainWindow();
+            mainWindow.GlobalView_UpdateDetailViewEvent(mainWindow.globalView, EventArgs.Empty);
+            CommandManager.InvalidateRequerySuggested();
+        }
+
+        /// <summary>
+        /// The detail grids (monitoring, cable length, voltages at UB1 and UB2) show the items of
+        /// the view.
+        /// </summary>
+        private void SetDetailViewUB(GlobalView _globalView)
+        {
+            System.Collections.Generic.List<GlobalViewItem> items = GlobalView.GetGlobalViewItems(_globalView, true);
+            monitoringElementsDataGrid.ItemsSource = items;
+            cableLengthDataGrid.ItemsSource = items;
+            cableLengthUB1DataGrid.ItemsSource = items;
+            cableLengthUB2DataGrid.ItemsSource = items;
         }
 
         private void ShowReport(GlobalViewHelpClass.Report_EventArgs _reportArgs)
