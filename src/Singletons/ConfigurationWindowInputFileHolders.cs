@@ -195,9 +195,4 @@ namespace Singletons {
         
         internal static string Call() { return Language.Importieren_abgeschlossen; }
     }
-    
-    internal sealed class DefaultHolder125 {
-        
-        internal static string Call() { return Language.Importieren; }
-    }
 }
