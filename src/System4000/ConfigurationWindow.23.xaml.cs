@@ -267,6 +267,29 @@ namespace System4000
                 table.m_table[index].IsDebugging = false;
             }
         }
+
+        /// <summary>
+        /// Ends the logic simulation: the simulation program is stopped if it still runs, the UDP
+        /// connections are closed (which also ends the status receive loop), the logic rows leave
+        /// their debug state and the window its simulation state. Runs on the window's thread, as
+        /// the process and worker events that call it come from other threads.
+        /// </summary>
+        private void CloseSimulation()
+        {
+            Dispatcher.Invoke(new Action(() =>
+            {
+                if (ExternalProcess != null && !ExternalProcess.HasExited)
+                {
+                    ExternalProcess.Kill();
+                }
+                ConfigUdpClient?.Close();
+                StatusUdpClient?.Close();
+                ApplyDebugStateToLogic(false);
+                IsBreakpointsRun = false;
+                IsBreakpointsWait = false;
+                IsSimulationRun = false;
+            }));
+        }
     }
 
 
