@@ -441,5 +441,27 @@ namespace System4000
                 TreeViewData.EmpfängerGruppeAll_Collection.First().EmpfängerGruppe_Collection.Add(gruppe);
             }
         }
+
+        private void NewExceptionRule_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = DeviceTreeView.SelectedItem is Regel regel && !regel.IstUnterregel;
+        }
+
+        /// <summary>
+        /// An exception of the rule chosen in the tree: a sub-rule with the default name, edited in
+        /// NewRegelWindow under that rule; it joins the rule's sub-rules when the editor is confirmed.
+        /// </summary>
+        private void NewExceptionRule_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            Regel parentRegel = (Regel)DeviceTreeView.SelectedItem;
+            Regel regel = NewDefaultRegel(TreeViewData);
+            regel.IstUnterregel = true;
+            UPC4000.Windows.NewRegelWindow window = new UPC4000.Windows.NewRegelWindow(TreeViewData, regel, parentRegel, true, m_GlobalViewItem);
+            window.Owner = this;
+            if (window.ShowDialog() == true)
+            {
+                parentRegel.UnterRegeln.Add(regel);
+            }
+        }
     }
 }
