@@ -14,20 +14,20 @@ namespace System4000
         // Geraete einlesen
         public void GeräteEinlesen_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            MainWindow.ShowTopologie(String.Format(Language._("Start detection of inspectors in Colorado")) + "...");
+            MainWindow.ShowTopologie(String.Format(Properties.Language._("Start detection of inspectors in Colorado")) + "...");
             // A set prog out jumper does not stop the read; the user is warned and may still
             // proceed, and the list is read only on a Yes answer.
             if (ChangeDonglePositionWindow.IsDongleInProgOut(this))
             {
                 string[] infoText = new string[8];
-                infoText[0] = Language._("Can't read inspectors because");
-                infoText[1] = Language._("beyond 1 or more inspectors");
-                infoText[2] = Language._("the prog out jumper ");
-                infoText[3] = Language._("is set.");
-                infoText[4] = Language._("Please remove the jumper ");
-                infoText[5] = Language._("and try again.");
-                infoText[6] = Language._("If it will not work");
-                infoText[7] = Language._(" remove all prog out jumpers.");
+                infoText[0] = Properties.Language._("Can't read inspectors because");
+                infoText[1] = Properties.Language._("beyond 1 or more inspectors");
+                infoText[2] = Properties.Language._("the prog out jumper ");
+                infoText[3] = Properties.Language._("is set.");
+                infoText[4] = Properties.Language._("Please remove the jumper ");
+                infoText[5] = Properties.Language._("and try again.");
+                infoText[6] = Properties.Language._("If it will not work");
+                infoText[7] = Properties.Language._(" remove all prog out jumpers.");
                 // The eight fragments are translated one by one and joined with single spaces, so
                 // fragments 2, 4 and 7 already carry their own edge spaces and yield double spaces
                 // in the text.
@@ -35,7 +35,7 @@ namespace System4000
                 MessageBoxSystem4000 mb = new MessageBoxSystem4000();
                 mb.ShowRestartText = mb.ShowCancelText = true;
                 mb.ShowInfo(info);
-                mb.ShowYesNoQuestion(String.Format(Language._("Proceed ?")));
+                mb.ShowYesNoQuestion(String.Format(Properties.Language._("Proceed ?")));
                 if (mb.DialogResult == true)
                 {
                     _deviceCommunication.Start(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
@@ -78,7 +78,7 @@ namespace System4000
 
             // The routing is taken from the first selected item and used for every task in the
             // loop, so all switched devices share that route when one exists.
-            GlobalViewHelpClass.RoutingInfo routingInfo = GlobalViewHelpClass.FindFirstSelectedRouting(selectedItems.First());
+            GlobalViewHelpClass.RoutingInfo routingInfo = GlobalViewHelpClass.GetRoutingInfo(selectedItems.First());
 
             List<SOLRETECTask> addTasks = new List<SOLRETECTask>();
 
@@ -89,24 +89,24 @@ namespace System4000
                     // Without a routing the request goes straight to the device's own address; the
                     // two flags after the payload record whether the target address differs from
                     // the device and whether a routing was found.
-                    byte devAddress = routingInfo != null ? routingInfo.Routing : globalViewItem.DevAdr;
+                    byte devAddress = routingInfo != null && routingInfo.IsActive ? routingInfo.TargetItem.DevAdr : globalViewItem.DevAdr;
 
                     // The payload follows the current SystemMode: 1 when it is set, 0 when it is
                     // not. The flag is then written back with the same value, so this handler
                     // never flips it itself.
-                    if (globalViewItem.SystemMode)
+                    if (globalViewItem.IsWartungsmode)
                     {
                         addTasks.Add(DeviceTask.NewReadWrite(devAddress, globalViewItem, ServiceCommands.ServiceCommand.SwitchMaintenanceMode, new[] { (byte)1 }, true,
                             globalViewItem.DevAdr != devAddress, routingInfo != null));
 
-                        globalViewItem.SystemMode = true;
+                        globalViewItem.IsWartungsmode = true;
                     }
                     else
                     {
                         addTasks.Add(DeviceTask.NewReadWrite(devAddress, globalViewItem, ServiceCommands.ServiceCommand.SwitchMaintenanceMode, new[] { (byte)0 }, false,
                             globalViewItem.DevAdr != devAddress, routingInfo != null));
 
-                        globalViewItem.SystemMode = false;
+                        globalViewItem.IsWartungsmode = false;
                     }
                 }
             }
@@ -125,7 +125,7 @@ namespace System4000
 
             // Only CQ dual items from the selection reach the window; the list may be empty if
             // none of the selected items is of that type.
-            var DualErrorCQWindow = new DualErrorCountWindow(selectedItems.Where(x => x is _23doubleGlobalViewItem_CQ).ToList()) { Owner = DeviceCollection };
+            var DualErrorCQWindow = new DualErrorCountWindow(selectedItems.Where(x => x.IsInDualMode).ToList()) { Owner = DeviceCollection };
             DualErrorCQWindow.ShowDialog();
         }
         #endregion
@@ -158,10 +158,7 @@ namespace System4000
             {
                 if (((SOLRETECTask)s).Result != SOLRETEC.SOLRETEC_NakType.SOLRETECError_OK)
                     return;
-                if (gvItem.m_ProcType == ProcType.LocalMaster)
-                    gvItem.m_LocalMasterAdr = newDevAdr;
-                else
-                    gvItem.m_norm_id.m_adr = newDevAdr;
+                gvItem.DevAdr = newDevAdr;
             };
             m_TaskManager.AddTask(new ServiceCommandInvoker(gvItem.DevAdr, finished, "ChangeDevAdr", ServiceCommands.ServiceCommand.SCMD_SETDEVADR, data, false));
         }
@@ -232,13 +229,14 @@ namespace System4000
         #region public void FilterConfig_Enabled(object sender, CanExecuteRoutedEventArgs e)
         public void FilterConfig_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            // Both counts scan the same controls: all FIRE_FIGHTER devices, and those among them
-            // in NORMAL state, so the second count is never larger than the first.
+            // Both counts scan the same controls: all devices with a fire fighter panel (FBF),
+            // and those among them whose configuration is read, so the second count is never
+            // larger than the first.
             var filterCount = this.GetDeviceControlls()
-                .Count(devControll => devControll.ProductNr == e_DIC.FIRE_FIGHTER);
+                .Count(devControll => devControll.IsFBFConnected);
 
             var gefundeneFilterCount = this.GetDeviceControlls()
-                .Count(devControll => devControll.ProductNr == e_DIC.FIRE_FIGHTER && devControll.DeviceState == e_DEVSTATE.NORMAL);
+                .Count(devControll => devControll.IsFBFConnected && devControll.KDFContent != null);
 
             e.CanExecute = enableNewFilterPgm(filterCount, gefundeneFilterCount);
         }
@@ -251,5 +249,37 @@ namespace System4000
             wnd.ShowDialog();
         }
         #endregion FilterConfig
+
+        /// <summary>
+        /// The window that owns the device windows (scan, analysis, address, features): the one
+        /// that holds the view.
+        /// </summary>
+        private Window DeviceCollection => ParentWindow();
+
+        /// <summary>
+        /// Whether the mouse is over the item: a command given from an item's menu works on that
+        /// item.
+        /// </summary>
+        private bool MouseOverItem(GlobalViewItem _item)
+        {
+            return _item.IsMouseOver;
+        }
+
+        /// <summary>
+        /// The device items of the view.
+        /// </summary>
+        private IEnumerable<GlobalViewItem> GetDeviceControlls()
+        {
+            return Children.OfType<GlobalViewItem>();
+        }
+
+        /// <summary>
+        /// The filter window edits the filter records of the devices with a fire fighter panel
+        /// whose configuration is read: it can open when there is at least one.
+        /// </summary>
+        private static bool enableNewFilterPgm(int _filterCount, int _foundFilterCount)
+        {
+            return _filterCount > 0 && _foundFilterCount > 0;
+        }
     }
 }

@@ -461,5 +461,22 @@ namespace System4000
             BindCommands();
         }
         #endregion
+
+        /// <summary>
+        /// Whether the view shows its information (IsShowGlobalViewInfo).
+        /// </summary>
+        private void SetShowDesignerInformation(bool _show)
+        {
+            IsShowGlobalViewInfo = _show;
+        }
+
+        /// <summary>
+        /// The online commands ask again whether they can run (whether the update server can be
+        /// reached).
+        /// </summary>
+        private void CheckInternetConnection_Timer_TickAsync(object sender, EventArgs e)
+        {
+            CommandManager.InvalidateRequerySuggested();
+        }
     }
 }
