@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System4000;
 
 namespace SYLELIA.System4000
 {
@@ -15,16 +14,8 @@ namespace SYLELIA.System4000
 
         /// <summary>
         /// Reads the rows of the listed text files, one record per line in file order. Every record
-        /// keeps its fields in m_listtext; for the text dialog editor the fields also fill the object
-        /// text (see ToTextFileLine for the order).
-        /// </summary>
-        public static List<QUAVIDEXObjText> CreateExportList(List<string> fileNames, GlobalViewItem item, ConfigurationWindow.ExportTyp typ)
-        {
-            return ReadTextFiles(fileNames, typ == ConfigurationWindow.ExportTyp.TEXT_DIALOG_EDITOR);
-        }
-
-        /// <summary>
-        /// The reading of CreateExportList; objectTexts fills the object text fields of each row.
+        /// keeps its fields in m_listtext; with objectTexts the fields also fill the object text (see
+        /// ToTextFileLine for the order), and lines with fewer fields are skipped.
         /// </summary>
         public static List<QUAVIDEXObjText> ReadTextFiles(List<string> fileNames, bool objectTexts)
         {
