@@ -349,6 +349,7 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, _reserveByte_1);
             DataClasses_Help.WriteValue(binaryWriter, _masterPinCode);
             DataClasses_Help.WriteValue(binaryWriter, _reserveByte_2);
+            ExportHerstellerDaten(binaryWriter);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
@@ -393,6 +394,7 @@ namespace SYLELIA.System4000
             _reserveByte_1 = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _masterPinCode = DataClasses_Help.ReadValue<UInt32>(br, ref lenght);
             _reserveByte_2 = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            ImportHerstellerDaten(br, ref lenght);
         }
     }
 }

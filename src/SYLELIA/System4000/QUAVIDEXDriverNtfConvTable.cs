@@ -72,6 +72,17 @@ namespace SYLELIA.System4000
             set { SetValue(ref _deviceType, value, "DeviceType"); }
         }
 
+        /// <summary>
+        /// The two conversion type words of the entry: the channel conversion register and the
+        /// device type word (0x4100 marks a priority entry).
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        [System.ComponentModel.Browsable(false)]
+        public UInt16[] µNtf_conv_typ
+        {
+            get { return new UInt16[] { _chanConvReg, (UInt16)_deviceType }; }
+        }
+
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, _panel);
