@@ -22,5 +22,14 @@ namespace SYLELIA.System4000
             get { return _activationDescription; }
             set { SetText(ref _activationDescription, value, "ActivationDescription"); }
         }
+
+        /// <summary>
+        /// The objects that trigger the condition and the objects it drives.
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public ObjektInfo_t[] SourceObjects { get; set; } = new ObjektInfo_t[] { new ObjektInfo_t() };
+
+        [System.ComponentModel.Browsable(false)]
+        public ObjektInfo_t[] TargetObjects { get; set; } = new ObjektInfo_t[] { new ObjektInfo_t() };
     }
 }

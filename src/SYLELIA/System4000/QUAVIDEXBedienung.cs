@@ -8,5 +8,13 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXBedienung : QuavidexDataBaseClass
     {
+        /// <summary>
+        /// The objects an operation acts from and the objects it acts on.
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public ObjektInfo_t[] SourceObjects { get; set; } = new ObjektInfo_t[] { new ObjektInfo_t() };
+
+        [System.ComponentModel.Browsable(false)]
+        public ObjektInfo_t[] TargetObjects { get; set; } = new ObjektInfo_t[] { new ObjektInfo_t() };
     }
 }

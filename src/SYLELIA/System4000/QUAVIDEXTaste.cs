@@ -41,6 +41,12 @@ namespace SYLELIA.System4000
             set { SetValue(ref m_tastenID, value, "tastenID"); }
         }
 
+        /// <summary>
+        /// Whether the key vibrates when pressed (set by the keyboard data set conversion).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public bool Vibrate { get; set; }
+
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, (Byte)m_tastenID);
