@@ -46,3 +46,30 @@ namespace Singletons {
         internal static UInt16 Invoke(ObjektInfo_t info) { return Convert.ToUInt16(info.ObjectType); }
     }
 }
+
+namespace Singletons {
+    using SYLELIA.System4000;
+
+    /// <summary>
+    /// The key and NFC tag fields the keyboard data set conversion sets.
+    /// </summary>
+    internal sealed class SingletonHolder0086 {
+
+        internal static void Invoke(QUAVIDEXTaste taste, QUAVIDEXTaste.QUAVIDEXTaste_FbfFunctionEnum function) { taste.FbfFunctionType = function; }
+    }
+
+    internal sealed class ServiceHolder123 {
+
+        internal static void Invoke(QUAVIDEXTaste taste, string derivatStation) { taste.DerivatStation = derivatStation; }
+    }
+
+    internal sealed class StaticHolder78 {
+
+        internal static void Invoke(QUAVIDEXTaste taste, string stateCount) { taste.StateCount = stateCount; }
+    }
+
+    internal sealed class ClientRegistry {
+
+        internal static void Invoke(QUAVIDEXNfcTag tag, QUAVIDEXNfcTag.QUAVIDEXNfcTag_FbfFunctionEnum function) { tag.FbfFunctionType = function; }
+    }
+}

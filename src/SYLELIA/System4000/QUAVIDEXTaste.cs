@@ -41,6 +41,38 @@ namespace SYLELIA.System4000
             set { SetValue(ref m_tastenID, value, "tastenID"); }
         }
 
+        private QUAVIDEXTaste_FbfFunctionEnum _fbfFunctionType;
+        private Byte _derivatStation;
+        private Byte _stateCount;
+
+        /// <summary>
+        /// As for an LED: the function the key starts, the 1-based position of its first
+        /// operation in the operation table and the number of its operations (set by the
+        /// keyboard data set conversion).
+        /// </summary>
+        // The enum declares no names, so the value stays out of the XML serialization.
+        [System.ComponentModel.Browsable(false)]
+        [System.Xml.Serialization.XmlIgnore]
+        public QUAVIDEXTaste_FbfFunctionEnum FbfFunctionType
+        {
+            get { return _fbfFunctionType; }
+            set { SetValue(ref _fbfFunctionType, value, "FbfFunctionType"); }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public string DerivatStation
+        {
+            get { return _derivatStation.ToString(); }
+            set { SetValue(ref _derivatStation, Convert.ToByte(value), "DerivatStation"); }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public string StateCount
+        {
+            get { return _stateCount.ToString(); }
+            set { SetValue(ref _stateCount, Convert.ToByte(value), "StateCount"); }
+        }
+
         /// <summary>
         /// Whether the key vibrates when pressed (set by the keyboard data set conversion).
         /// </summary>
