@@ -58,6 +58,11 @@ namespace Singletons {
         internal static void Invoke(QUAVIDEXTaste taste, QUAVIDEXTaste.QUAVIDEXTaste_FbfFunctionEnum function) { taste.FbfFunctionType = function; }
     }
 
+    internal sealed class InstanceHolder0492 {
+
+        internal static void Invoke(QUAVIDEXTaste taste, QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum tastenID) { taste.tastenID = tastenID; }
+    }
+
     internal sealed class ServiceHolder123 {
 
         internal static void Invoke(QUAVIDEXTaste taste, string derivatStation) { taste.DerivatStation = derivatStation; }
@@ -71,5 +76,22 @@ namespace Singletons {
     internal sealed class ClientRegistry {
 
         internal static void Invoke(QUAVIDEXNfcTag tag, QUAVIDEXNfcTag.QUAVIDEXNfcTag_FbfFunctionEnum function) { tag.FbfFunctionType = function; }
+    }
+}
+
+namespace Singletons {
+    using SYLELIA.System4000;
+
+    /// <summary>
+    /// The device kind of an operation.
+    /// </summary>
+    internal sealed class DeviceKindProvider {
+
+        internal static DeviceType Invoke(QUAVIDEXBedienung operation) { return operation.DeviceType; }
+    }
+
+    internal sealed class Token097 {
+
+        internal static void Invoke(QUAVIDEXBedienung operation, DeviceType deviceType) { operation.DeviceType = deviceType; }
     }
 }

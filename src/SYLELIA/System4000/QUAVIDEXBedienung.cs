@@ -8,6 +8,18 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXBedienung : QuavidexDataBaseClass
     {
+        private DeviceType _deviceType;
+
+        /// <summary>
+        /// The kind of device the operation belongs to (set from the keyboard data set).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public DeviceType DeviceType
+        {
+            get { return Declared(_deviceType); }
+            set { SetValue(ref _deviceType, value, "DeviceType"); }
+        }
+
         /// <summary>
         /// The objects an operation acts from and the objects it acts on.
         /// </summary>
