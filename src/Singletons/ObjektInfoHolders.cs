@@ -95,3 +95,35 @@ namespace Singletons {
         internal static void Invoke(QUAVIDEXBedienung operation, DeviceType deviceType) { operation.DeviceType = deviceType; }
     }
 }
+
+namespace Singletons {
+    using SYLELIA.System4000;
+
+    /// <summary>
+    /// The NFC tag fields the keyboard data set conversion sets and compares.
+    /// </summary>
+    internal sealed class SingletonHolder1359 {
+
+        internal static QUAVIDEXNfcTag Call() { return new QUAVIDEXNfcTag(); }
+    }
+
+    internal sealed class RavenRegistry {
+
+        internal static void Invoke(QUAVIDEXNfcTag tag, string tagId) { tag.TagId = tagId; }
+    }
+
+    internal sealed class InstanceHolder1206 {
+
+        internal static string Invoke(QUAVIDEXNfcTag tag) { return tag.TagId; }
+    }
+
+    internal sealed class NfcTagRegistrar {
+
+        internal static void Invoke(QUAVIDEXNfcTag tag, string derivatStation) { tag.DerivatStation = derivatStation; }
+    }
+
+    internal sealed class SharedHolder70 {
+
+        internal static void Invoke(QUAVIDEXNfcTag tag, string stateCount) { tag.StateCount = stateCount; }
+    }
+}

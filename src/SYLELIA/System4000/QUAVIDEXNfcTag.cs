@@ -16,6 +16,36 @@ namespace SYLELIA.System4000
         }
 
         private QUAVIDEXNfcTag_FbfFunctionEnum _fbfFunctionType;
+        private string _tagId = "";
+        private Byte _derivatStation;
+        private Byte _stateCount;
+
+        /// <summary>
+        /// As for a key: the tag's id (the data set number as text), the 1-based position of its
+        /// first operation in the operation table and the number of its operations (set by the
+        /// keyboard data set conversion).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public string TagId
+        {
+            get { return _tagId; }
+            set { SetValue(ref _tagId, value, "TagId"); }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public string DerivatStation
+        {
+            get { return _derivatStation.ToString(); }
+            set { SetValue(ref _derivatStation, Convert.ToByte(value), "DerivatStation"); }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public string StateCount
+        {
+            get { return _stateCount.ToString(); }
+            set { SetValue(ref _stateCount, Convert.ToByte(value), "StateCount"); }
+        }
+
 
         /// <summary>
         /// The function the tag starts (set by the keyboard data set conversion).
