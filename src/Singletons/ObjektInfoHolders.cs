@@ -127,3 +127,12 @@ namespace Singletons {
         internal static void Invoke(QUAVIDEXNfcTag tag, string stateCount) { tag.StateCount = stateCount; }
     }
 }
+
+namespace Singletons {
+    using SYLELIA.System4000;
+
+    internal sealed class ExportProfile2 {
+
+        internal static void Invoke(QUAVIDEXBedienung operation, string text) { operation.Text = text; }
+    }
+}

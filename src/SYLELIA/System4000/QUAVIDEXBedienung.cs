@@ -9,6 +9,16 @@ namespace SYLELIA.System4000
     public partial class QUAVIDEXBedienung : QuavidexDataBaseClass
     {
         private DeviceType _deviceType;
+        private string _text = "";
+
+        /// <summary>
+        /// As for an LED: the operation's text (set from the keyboard data set).
+        /// </summary>
+        public string Text
+        {
+            get { return _text; }
+            set { SetText(ref _text, value, "Text"); }
+        }
 
         /// <summary>
         /// The kind of device the operation belongs to (set from the keyboard data set).
