@@ -369,5 +369,20 @@ namespace SOLRETEC
                 return sb.ToString();
             }
         }
-    }
+    
+
+        /// <summary>
+        /// The application (firmware) area under the names the ETHR3 window uses: start address and memory.
+        /// </summary>
+        public UInt32 Adr100_Start { get { return ApplicationWriteAddress; } }
+        public byte Adr100_Group { get { return MemorySelectorApplicationWrite; } }
+
+        /// <summary>
+        /// The KDF (customer data) area under the names the ETHR3 window uses: start address, memory
+        /// and the length of its header.
+        /// </summary>
+        public UInt32 Adr101_Start { get { return KdfWriteAddress; } }
+        public byte Adr101_Group { get { return MemorySelectorKdfWrite; } }
+        public ushort Adr101_Length { get { return HeaderLength; } }
+}
 }

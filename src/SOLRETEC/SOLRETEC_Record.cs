@@ -46,6 +46,7 @@ namespace SOLRETEC
         public byte _DestinationAddress { get { return DeviceAddress; } set { DeviceAddress = value; } }
         public byte DestinationDevice { get { return DeviceAddress; } set { DeviceAddress = value; } }
         public byte ProductionNr { get { return DeviceAddress; } set { DeviceAddress = value; } }
+        public byte DeviceId { get { return DeviceAddress; } set { DeviceAddress = value; } }
 
         /// <summary>
         /// Address of the sender; the PC unless set otherwise.

@@ -16,6 +16,7 @@ public class AdapterModbus: AdapterBase
     private string modbusObj_Text2;
     private string modbusObj_Text3;
     private bool isRegistertypEnabled;
+    private bool isModbus;
 
     public AdapterModbus(QUAVIDEXModbusObj _QUAVIDEXModbusObj, string _protokoll)
     {

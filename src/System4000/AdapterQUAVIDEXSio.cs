@@ -32,6 +32,14 @@ namespace System4000
             }
         }
 
+        /// <summary>
+        /// The number of the module the Sio sits on.
+        /// </summary>
+        private int ModulID
+        {
+            get { return Convert.ToInt32(sio.Module); }
+        }
+
         public QUAVIDEXSio_ModulEnum_VDS SioID
         {
             get

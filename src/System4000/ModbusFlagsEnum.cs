@@ -10,6 +10,9 @@ namespace System4000
     {
         [DisplayString(nameof(LSB))]         LSB = 1,
         [DisplayString(nameof(MSB))]        MSB = 2,
+        // Where the register values of a Modbus object start (AdapterModbus.ModbusObj_Flags).
+        [DisplayString(nameof(RegisterValuesReferStartByZero))] RegisterValuesReferStartByZero,
+        [DisplayString(nameof(RegisterValuesReferStartByOne))]  RegisterValuesReferStartByOne,
 
     }
 }

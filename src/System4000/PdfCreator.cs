@@ -177,7 +177,7 @@ namespace System4000
                         break;
                     case LogoModeEnum.TEXTLOGO:
 
-                        QUAVIDEXObjText textlogo = LogoFunction.GetTextLogo(_gvi);
+                        QUAVIDEXObjText textlogo = LogoFunction.GetTextlogo(_gvi);
 
                         Text ttextlogo1 = paragraph0.AddText(LogoFunction.VersionHeader + "    " + LogoFunction.Logo_und_Hinweis + "    " + LogoFunction.Konfigurator_Version + " " + LogoFunction.Konfigurator_Datum);
                         paragraph0.AddLineBreak();

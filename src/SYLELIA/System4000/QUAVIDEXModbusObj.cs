@@ -39,6 +39,14 @@ namespace SYLELIA.System4000
         }
 
         /// <summary>
+        /// Whether the primary object's flag (start by one) is set.
+        /// </summary>
+        public bool IsPrimaerModbusObject()
+        {
+            return (Flags & ClrStartByOnePrimary) != 0;
+        }
+
+        /// <summary>
         /// The objects the Modbus object refers to.
         /// </summary>
         public List<TObjekt> getListOfQUAVIDEXObjekts()
