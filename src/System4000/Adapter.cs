@@ -20,3 +20,17 @@ namespace System4000
 		}
 	}
 }
+
+namespace Singletons
+{
+	internal static class ServiceHolder0482
+	{
+		/// <summary>
+		/// The adapter wraps the given item.
+		/// </summary>
+		internal static void InitializeAdapter(System4000.Adapter _adapter, System4000.GlobalViewItem _item)
+		{
+			_adapter.m_GlobalViewItem = _item;
+		}
+	}
+}
