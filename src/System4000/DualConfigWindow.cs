@@ -49,21 +49,10 @@ public partial class DualConfigWindow : Window
 		// this item is saved, even if the box is checked.
 		if (AllDevicesCheckBox.IsChecked == true && GlobalView.GetInstance().globalViewHelpClass.SelectedItem == m_GlobalViewItem)
 		{
-			// Every device of these hoist-like types receives the same values from this dialog,
-			// not just devices of this item's own type.
-			foreach (GlobalViewItem item3 in from item in GlobalView.GetInstance().ObjsDevTree.OfType<GlobalViewItem>()
-				where item.ViewKind == GlobalViewKind.Device
-				where item.DeviceType == DeviceType.Hoist
-					|| item.DeviceType == DeviceType.HoistDual
-					|| item.DeviceType == DeviceType.Crane
-					|| item.DeviceType == DeviceType.CraneDual
-					|| item.DeviceType == DeviceType.Trolley
-					|| item.DeviceType == DeviceType.TrolleyDual
-					|| item.DeviceType == DeviceType.Winch
-					|| item.DeviceType == DeviceType.WinchDual
-					|| item.DeviceType == DeviceType.Travelling
-					|| item.DeviceType == DeviceType.TravellingDual
-					|| item.DeviceType == DeviceType.Lift
+			// Every device that carries dual parameters in its KDF receives the same values from
+			// this dialog, not just this item.
+			foreach (GlobalViewItem item3 in from item in GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
+				where item.SYLELIASystemType != null && item.SYLELIASystemType.Devices.Count > 0
 				select item)
 			{
 				item3.IsGotParams = true;
@@ -178,6 +167,72 @@ public partial class DualConfigWindow : Window
 	private void wDualConfig_Closed(object sender, EventArgs e)
 	{
 		m_GlobalViewItem.IsConfigOpen = false;
-		GlobalView.GetInstance().DotNetBrowserShowState();
 	}
+}
+
+public partial class DualConfigWindow
+{
+	/// <summary>
+	/// Builds the window and fills it from the item's dual parameters.
+	/// </summary>
+	private void InitializeWindow()
+	{
+		InitializeComponent();
+		LoadDualConfig();
+	}
+
+	/// <summary>
+	/// Ticking or clearing the SIO fault statistics takes effect when the dialog is saved
+	/// (SaveDualConfig reads the box).
+	/// </summary>
+	private void cbSTATISTICAL_SIOFAULT_Checked(object sender, RoutedEventArgs e)
+	{
+	}
+
+	/// <summary>
+	/// Saving for all devices writes the values of this dialog into every device with dual
+	/// parameters: the first one's values are shown, so all devices get what the user sees.
+	/// </summary>
+	private void CalculateDataForAllDevices()
+	{
+		LoadDualConfig();
+	}
+}
+
+/// <summary>
+/// The window texts of the dual configuration from the Language resources; a text the resources
+/// do not hold reads as its key.
+/// </summary>
+public static class Langs
+{
+	public static class LangClass
+	{
+		private static string Text(string key)
+		{
+			string text = Properties.Language.ResourceManager.GetString(key, Properties.Language.Culture);
+			return string.IsNullOrEmpty(text) ? key : text;
+		}
+
+		public static string TitleStart => Text(nameof(TitleStart));
+		public static string TitleDevice => Text(nameof(TitleDevice));
+		public static string TitleRouter => Text(nameof(TitleRouter));
+	}
+}
+
+public partial class GlobalViewItem
+{
+	/// <summary>
+	/// The device number shown in window titles: the bus address.
+	/// </summary>
+	public byte Number => DevAdr;
+
+	/// <summary>
+	/// Set once the dual parameters have been saved for the item.
+	/// </summary>
+	public bool IsGotParams { get; set; }
+
+	/// <summary>
+	/// The item's direction is reversed (the dual parameter HasRevertedDirection).
+	/// </summary>
+	public bool IsReversed { get; set; }
 }

@@ -68,12 +68,84 @@ namespace System4000
             // One entry per list item in list order; duplicate addresses give duplicate entries.
             foreach (GlobalViewItem _Item in _GlobalViewItemList)
             {
-                _DevAdrItems.Add(new DevAdrItem(_Item.m_norm_id.m_adr));
+                _DevAdrItems.Add(new DevAdrItem(_Item.DevAdr));
             }
 
             // With no item given, the first list entry's address is selected; First() throws if
             // the list is empty.
-            SelectDevAdrItem = _GlobalViewItem != null ? _GlobalViewItem.m_norm_id.m_adr : _GlobalViewItemList.First().m_norm_id.m_adr;
+            SelectDevAdrItem = _GlobalViewItem != null ? _GlobalViewItem.DevAdr : _GlobalViewItemList.First().DevAdr;
+        }
+    }
+}
+
+namespace System4000
+{
+    public partial class QuadanorAllocationAdapter
+    {
+        private readonly QuadanorAllocationWindow.NrEnum _NrEnum = QuadanorAllocationWindow.NrEnum.INNUMMER;
+
+        /// <summary>
+        /// A new row of the allocation window: no device given, so the first device's address is
+        /// selected; _NrEnum names the number of the record the row is keyed by (QuadanorNr).
+        /// </summary>
+        public QuadanorAllocationAdapter(QUAVIDEXQuadanorTable _QUAVIDEXQuadanorTable, List<GlobalViewItem> _GlobalViewItemList, QuadanorAllocationWindow.NrEnum _NrEnum)
+            : this(_QUAVIDEXQuadanorTable, _GlobalViewItemList, (GlobalViewItem)null)
+        {
+            this._NrEnum = _NrEnum;
+        }
+
+        /// <summary>
+        /// The record the row edits.
+        /// </summary>
+        public QUAVIDEXQuadanorTable QUAVIDEXQuadanorTable
+        {
+            get => m_QUAVIDEXQuadanorTable;
+        }
+
+        /// <summary>
+        /// The device the row belongs to: its bus address.
+        /// </summary>
+        public byte Innummer
+        {
+            get => SelectDevAdrItem;
+        }
+
+        /// <summary>
+        /// The QUADANOR number of the row: the record number the row is keyed by (InNummer or
+        /// DispNummer).
+        /// </summary>
+        public ushort QuadanorNr
+        {
+            get => _NrEnum == QuadanorAllocationWindow.NrEnum.INNUMMER ? InNummer : DispNummer;
+            set
+            {
+                if (_NrEnum == QuadanorAllocationWindow.NrEnum.INNUMMER)
+                    InNummer = value;
+                else
+                    DispNummer = value;
+                RaisePropertyChanged("QuadanorNr");
+            }
+        }
+
+        /// <summary>
+        /// The position of the row in the QUADANOR output: the other record number.
+        /// </summary>
+        public ushort Reihenfolge
+        {
+            get => _NrEnum == QuadanorAllocationWindow.NrEnum.INNUMMER ? DispNummer : InNummer;
+            set
+            {
+                if (_NrEnum == QuadanorAllocationWindow.NrEnum.INNUMMER)
+                    DispNummer = value;
+                else
+                    InNummer = value;
+                RaisePropertyChanged("Reihenfolge");
+            }
+        }
+
+        private void RaisePropertyChanged(string _propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(_propertyName));
         }
     }
 }

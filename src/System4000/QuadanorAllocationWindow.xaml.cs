@@ -147,7 +147,7 @@ namespace System4000 {
             // The collection and the global data are rebuilt on every load, so the grid shows the
             // current model and no stale rows.
             adapterCollection = new ObservableCollection<QuadanorAllocationAdapter>();
-            globalViewItems   = GlobalViewItem.Create();
+            globalViewItems   = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where(itm => itm.KDFContent != null).ToList();
             allocationGrid.ItemsSource = adapterCollection;
 
             ReloadFromModel();
@@ -158,21 +158,21 @@ namespace System4000 {
             foreach (var item in globalViewItems) {
                 // Every device's table list is emptied first, so rows deleted in the grid do not
                 // stay in the model.
-                item.Model.QUAVIDEXQuadanorTables.Clear();
+                item.KDFContent.QUAVIDEXQuadanorTableList.Clear();
             }
             // Only with the checkbox ticked are the grid rows written back, each attached to every
             // device whose Innummer matches; a row with no matching device is dropped.
             if (devAddressCheckBox.IsChecked == true) {
                 foreach (var bma in adapterCollection) {
-                    foreach (var item in globalViewItems.Where(itm => itm.Innummer == bma.Innummer)) {
-                        item.Model.QUAVIDEXQuadanorTables.Add(bma.QUAVIDEXQuadanorTable); // Zuordnung übernehmen
+                    foreach (var item in globalViewItems.Where(itm => itm.DevAdr == bma.Innummer)) {
+                        item.KDFContent.QUAVIDEXQuadanorTableList.Add(bma.QUAVIDEXQuadanorTable); // Zuordnung übernehmen
                     }
                 }
             } else {
                 // With the checkbox not ticked, each device gets one fresh table with
                 // AlwaysDevAdrQUADANORNr false, and the grid rows are not stored.
                 foreach (var item in globalViewItems) {
-                    var quavidexQuadanorTables = item.Model.QUAVIDEXQuadanorTables;
+                    var quavidexQuadanorTables = item.KDFContent.QUAVIDEXQuadanorTableList;
                     var quavidexQuadanorTable  = QUAVIDEXQuadanorTable.Create();
                     quavidexQuadanorTable.AlwaysDevAdrQUADANORNr = false;
                     quavidexQuadanorTables.Add(quavidexQuadanorTable);
@@ -186,9 +186,47 @@ namespace System4000 {
 
         private void wQuadanorAllocation_Closing(object sender, CancelEventArgs e) {
             // Closing also runs when the window is closed without the button, so the instance is
-            // cleared here too and the HMI manager is told the window is gone.
+            // cleared here too.
             instance = null; // angelegte Window-Instanz freigeben
-            HmiManager.getInstance().LeaveLastWindow();
+        }
+    }
+}
+
+namespace System4000
+{
+    public partial class QuadanorAllocationWindow
+    {
+        /// <summary>
+        /// One row per QUADANOR record of every device, the row set to the device that holds it;
+        /// the check box is ticked when a record says the device address is always the QUADANOR
+        /// number.
+        /// </summary>
+        private void ReloadFromModel()
+        {
+            adapterCollection.Clear();
+            foreach (GlobalViewItem item in globalViewItems)
+            {
+                foreach (QUAVIDEXQuadanorTable table in item.KDFContent.QUAVIDEXQuadanorTableList)
+                {
+                    adapterCollection.Add(new QuadanorAllocationAdapter(table, globalViewItems, item));
+                }
+            }
+            devAddressCheckBox.IsChecked = adapterCollection.Any(bma => bma.QUAVIDEXQuadanorTable.AlwaysDevAdrQUADANORNr);
+        }
+
+        /// <summary>
+        /// The check box state goes into every row's record.
+        /// </summary>
+        private void cbAlwaysDevAdrQUADANORNr_OnChecked(object sender, RoutedEventArgs e)
+        {
+            if (adapterCollection == null)
+            {
+                return;
+            }
+            foreach (QuadanorAllocationAdapter bma in adapterCollection)
+            {
+                bma.QUAVIDEXQuadanorTable.AlwaysDevAdrQUADANORNr = devAddressCheckBox.IsChecked == true;
+            }
         }
     }
 }
