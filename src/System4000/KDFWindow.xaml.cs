@@ -120,6 +120,7 @@ namespace System4000
 			if (this.m_isKDFDownload)
 			{
 				this.m_isKDFDownload = false;
+#if SMD_FBF_MODEL // the relinking of SMD masters and slaves after a read belongs to another program's device model (view model, COM ports, SMD EasyDrive); this program has none of it
 				GlobalView view = GlobalView.GetInstance();
 				view.globalViewHelpClass.StopDataAfterLogin(this.m_GlobalViewItem);
 				List<GlobalViewItem> items = view.GetDevices(false).Where((GlobalViewItem t) => t.IsSelected).ToList<GlobalViewItem>();
@@ -171,6 +172,7 @@ namespace System4000
 						}
 					}
 				}
+#endif
 			}
 			else if (this.m_isKDFUpload)
 			{
@@ -260,8 +262,10 @@ namespace System4000
 		{
 			this.OpationsNumber = 0;
 			this.m_isKDFUpload = true;
+#if SMD_FBF_MODEL // master list of another program; the list was not used further
 			List<GlobalViewItem> listMasterItems = GlobalViewHelpClass.ListMasterItems;
 			listMasterItems.Remove(this.m_GlobalViewItem);
+#endif
 			GlobalView view = GlobalView.GetInstance();
 			// When this device is part of a multi-selection, the window closes and the upload is
 			// handed to the iterative upload over all selected items.
@@ -315,6 +319,7 @@ namespace System4000
 							fixHeaderClass.QUAVIDEXDualList.First<QUAVIDEXDual>().BusAdr = deviceBusAdr.ToString();
 						}
 						this.m_GlobalViewItem.KDFContent = fixHeaderClass;
+#if SMD_FBF_MODEL // SMD sub-devices exist only in another program
 						if (this.m_GlobalViewItem.ExProtocoll == GlobalViewItem.EXTPROT_ENUM.SMD)
 						{
 							if (this.m_GlobalViewItem.DevAdr != fileBusAdr)
@@ -322,11 +327,14 @@ namespace System4000
 								this.m_GlobalViewItem.DeviceList.SetBusAdr(this.m_GlobalViewItem.DevAdr);
 							}
 						}
+#endif
 						this.ImportPopup.IsOpen = true;
 						this.m_popUpTimer.Start();
 						KDFWindow.UpdateAfterImportKDF(this.m_GlobalViewItem);
 						CommonClass.StoreFixHeader(this.m_GlobalViewItem.KDFContent);
+#if SMD_FBF_MODEL // device type, DIV, DIMT, TIMEH and holidays of another program's items
 						CommonClass.UpdateDevice_DType_DIV_DIMT_TIMEH_DayHoliday_From_GV(this.m_GlobalViewItem);
+#endif
 						KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(139425), this.m_GlobalViewItem.DevAdr));
 					}
 					else
@@ -360,6 +368,7 @@ namespace System4000
 		{
 			switch (_deviceType)
 			{
+#if SMD_FBF_MODEL // TROXY, SES, SE_Smart, MDV and SMD are device types of another program
 			case FBFDevice_t.TROXY:
 				KDFWindow.ResetMasterAndAllSlaveExtSpecialFlag((byte)GlobalViewItem.EXTPROT_ENUM.TROXY, _device);
 				break;
@@ -375,6 +384,7 @@ namespace System4000
 			case FBFDevice_t.SMD:
 				KDFWindow.ResetMasterAndAllSlaveExtSpecialFlag((byte)GlobalViewItem.EXTPROT_ENUM.SMD, _device);
 				break;
+#endif
 			}
 		}
 
@@ -469,6 +479,7 @@ namespace System4000
 			// The first SIO entry decides the device type, so the fix header must contain at least
 			// one entry. With none, the list indexer throws.
 			KDFWindow.ResetMasterAndAllSlaveExtSpecialFlag(_globalViewItem.KDFContent.QUAVIDEXSioList[0].DeviceType, _globalViewItem);
+#if SMD_FBF_MODEL // the connection, FCT and data-set steps of another program after an import
 			CommonClass.SetActBusAdrForSubDevices(_globalViewItem);
 			GlobalViewHelpClass.ShowTextboxForUserInputValues = false;
 			GlobalViewHelpClass.IsUploadRunning = false;
@@ -481,14 +492,17 @@ namespace System4000
 			GlobalViewHelpClass.ClearLinerAndFilterList(_globalViewItem);
 			GlobalViewHelpClass.CloseAllConnectionWithClearBuffer(_globalViewItem);
 			GlobalView.GetInstance().ViewModel.UpdateLinkColor(_globalViewItem);
+#endif
 		}
 
 		/// <summary>
-		/// Returns false, with the slave-mode description in errorText, when the slave-mode check
-		/// on the remaining master items reports a problem. FCT commands are set only on success.
+		/// The checks before an export. Those of the first version (FBF bus address, slave mode of
+		/// the other masters, FCT commands) belong to another program's devices: this program's
+		/// items export without a check.
 		/// </summary>
 		public static bool ExportKdfToHDD(GlobalViewItem _globalViewItem, out string errorText)
 		{
+#if SMD_FBF_MODEL // bus address, slave mode and FCT checks of another program's FBF devices
 			bool flag = _globalViewItem.IsFBFDevice();
 			if (flag)
 			{
@@ -506,6 +520,7 @@ namespace System4000
 				return false;
 			}
 			CommonClass.SetFctCommands(_globalViewItem);
+#endif
 			errorText = "";
 			return true;
 		}
@@ -648,13 +663,17 @@ namespace System4000
 						if (fixHeaderClass.HeaderText.Contains(ResourceStrings.Get(236197)))
 						{
 							this.Context.SelectedItem.KDFContent = fixHeaderClass;
+#if SMD_FBF_MODEL // SMD sub-devices exist only in another program
 							if (owner.m_GlobalViewItem.ExProtocoll == GlobalViewItem.EXTPROT_ENUM.SMD)
 							{
 								owner.m_GlobalViewItem.DeviceList.SetBusAdr(owner.m_GlobalViewItem.DevAdr);
 							}
+#endif
 							KDFWindow.CreateLogEntry(string.Format(ResourceStrings.Get(236214), this.Context.SelectedItem.DevAdr));
 							CommonClass.StoreFixHeader(fixHeaderClass);
+#if SMD_FBF_MODEL
 							CommonClass.UpdateDevice_DType_DIV_DIMT_TIMEH_DayHoliday_From_GV(owner.m_GlobalViewItem);
+#endif
 							this.Context.SelectedItem.KdfData = Settings2.GetInstance().Serialize(this.Context.SelectedItem.KDFContent, EndianBitConverter.Little);
 						}
 						else
@@ -662,6 +681,7 @@ namespace System4000
 							owner.ShowMessageAndOutput(Strings.KDFData_TextWrongHeader, Brushes.Red, true, false);
 						}
 					}
+#if SMD_FBF_MODEL // the connection, FCT and data-set steps of another program after a read
 					GlobalViewHelpClass.ShowTextboxForUserInputValues = false;
 					GlobalViewHelpClass.IsUploadRunning = false;
 					GlobalViewHelpClass.IsDownloadRunning = false;
@@ -671,12 +691,15 @@ namespace System4000
 					CommonClass.RefreshDevice(owner.m_GlobalViewItem);
 					GlobalViewHelpClass.CreateDataset_Uplaod(owner.m_GlobalViewItem, false, false);
 					GlobalViewHelpClass.RefreshAllItems();
+#endif
 					GlobalView.GetInstance().UpdateLayout();
+#if SMD_FBF_MODEL
 					GlobalViewHelpClass.ClearLinerAndFilterList(owner.m_GlobalViewItem);
 					CommonClass.SetActBusAdrForSubDevices(owner.m_GlobalViewItem);
 					GlobalViewHelpClass.CloseAllConnectionWithClearBuffer(owner.m_GlobalViewItem);
 					GlobalView.GetInstance().ViewModel.UpdateLinkColor(owner.m_GlobalViewItem);
 					this.Context.SelectedItem.UpdateToolTip();
+#endif
 					// An automatic read closes the window right away. A manual read shows the
 					// popup, and the timer closes it later.
 					if (owner.m_loadAutomatic == KDFWindow.LoadAutomaticState.READ_KDF)
@@ -715,10 +738,12 @@ namespace System4000
 					return;
 				}
 				KDFWindow owner = this.Context.Owner;
+#if SMD_FBF_MODEL // FBF masters of another program
 				if (this.Context.SelectedItem.IsFBFMaster())
 				{
 					owner.ProgressBar.pgr_KdfProgress.Value = 0.0;
 				}
+#endif
 				// Bytes 4 and 5 of the six-byte response give the block size. BitConverter uses
 				// the machine byte order, which is little-endian on the .NET Framework on Windows,
 				// so 0x00 0x02 reads as 512.
@@ -726,8 +751,10 @@ namespace System4000
 				SOLRETEC_Record solreTec_Record = new SOLRETEC_Record();
 				solreTec_Record.Address = 0;
 				solreTec_Record.DeviceAddress = owner.ActSendDevAdr;
+#if SMD_FBF_MODEL // the device description of another program's items
 				solreTec_Record.startCommandRuntimeText = this.Context.SelectedItem.DeviceDescKDF.Text;
 				solreTec_Record.IsUserVisible = this.Context.SelectedItem.DeviceDescKDF.IsUserVisible;
+#endif
 				if (owner.m_routingInfo.IsActive)
 				{
 					solreTec_Record.solretec_recordtype = SOLRETEC_RecordType.ROUTING;
