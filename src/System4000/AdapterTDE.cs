@@ -35,17 +35,17 @@ namespace System4000
             QUAVIDEXObjText_Bereich = Conversions.ToUInteger(First(m_ogjText).Bereich);
             // Text1 is split into a left part of at most three characters and a right part; the
             // Code read here may already have been reset to the default.
-            if (QUAVIDEXObjText_Code == SYLELIA.System4000.codesEnum.Reserveschleife)
+            if (QUAVIDEXObjText_Code == SYLELIA.System4000.codesEnum.reserv)
             {
                 _QUAVIDEXObjText_Text1_left = "";
                 _QUAVIDEXObjText_Text1_right = "";
             }
-            else if (QUAVIDEXObjText_Code == SYLELIA.System4000.codesEnum.Bereich_Gruppe && Strings.Len(m_ogjText.QUAVIDEXObjText_Text1) < 4)
+            else if (QUAVIDEXObjText_Code == SYLELIA.System4000.codesEnum.grp && Strings.Len(m_ogjText.QUAVIDEXObjText_Text1) < 4)
             {
                 _QUAVIDEXObjText_Text1_left = m_ogjText.QUAVIDEXObjText_Text1;
                 _QUAVIDEXObjText_Text1_right = "";
             }
-            else if (QUAVIDEXObjText_Code == SYLELIA.System4000.codesEnum.Bereich_Melderzeile)
+            else if (QUAVIDEXObjText_Code == SYLELIA.System4000.codesEnum.meld)
             {
                 _QUAVIDEXObjText_Text1_left = "";
                 _QUAVIDEXObjText_Text1_right = m_ogjText.QUAVIDEXObjText_Text1;
@@ -116,10 +116,10 @@ namespace System4000
                     }
                 }
 
-                // An unreadable type is repaired in place to Text_Locale before it is returned.
+                // An unreadable type is set in place to "no type chosen" before it is returned.
                 SYLELIA.System4000.TObjekt tObjekt = First(m_ogjText);
-                tObjekt.Typ = ((int)QUAVIDEXObjText_TypEnum.Text_Locale).ToString();
-                return QUAVIDEXObjText_TypEnum.Text_Locale;
+                tObjekt.Typ = ((int)QUAVIDEXObjText_TypEnum.QUAVIDEXObjText_Typ_UNKNOWN).ToString();
+                return QUAVIDEXObjText_TypEnum.QUAVIDEXObjText_Typ_UNKNOWN;
             }
 
             set

@@ -54,36 +54,39 @@ namespace System4000
                                 ChanConvReg = point.number_in_zone
                             };
 
-                            // All five detector kinds map to Detector. Any type not listed,
-                            // including an unknown one, is treated as a monitor module.
+                            // The Inspire point types as this program's device types: the five
+                            // detector kinds are detectors (DEV_MELD), a zone dependency is a zone
+                            // (DEV_GRP), a monitor module an input (DEV_IN), a control module an
+                            // output (DEV_OUT). Any type not listed, including an unknown one, is
+                            // treated as a monitor module.
                             switch (point.type)
                             {
                                 case "photoelectric":
-                                    tempNCT.DeviceType = DeviceType.Detector;
+                                    tempNCT.DeviceType = DeviceType.DEV_MELD;
                                     break;
                                 case "smoke_detector":
-                                    tempNCT.DeviceType = DeviceType.Detector;
+                                    tempNCT.DeviceType = DeviceType.DEV_MELD;
                                     break;
                                 case "heat_detector":
-                                    tempNCT.DeviceType = DeviceType.Detector;
+                                    tempNCT.DeviceType = DeviceType.DEV_MELD;
                                     break;
                                 case "hwdd_detector":
-                                    tempNCT.DeviceType = DeviceType.Detector;
+                                    tempNCT.DeviceType = DeviceType.DEV_MELD;
                                     break;
                                 case "photo_beam_detector":
-                                    tempNCT.DeviceType = DeviceType.Detector;
+                                    tempNCT.DeviceType = DeviceType.DEV_MELD;
                                     break;
                                 case "zone_dependency":
-                                    tempNCT.DeviceType = DeviceType.ZoneDependency;
+                                    tempNCT.DeviceType = DeviceType.DEV_GRP;
                                     break;
                                 case "monitor_module":
-                                    tempNCT.DeviceType = DeviceType.MonitorModule;
+                                    tempNCT.DeviceType = DeviceType.DEV_IN;
                                     break;
                                 case "control_module":
-                                    tempNCT.DeviceType = DeviceType.ControlModule;
+                                    tempNCT.DeviceType = DeviceType.DEV_OUT;
                                     break;
                                 default:
-                                    tempNCT.DeviceType = DeviceType.MonitorModule;
+                                    tempNCT.DeviceType = DeviceType.DEV_IN;
                                     break;
                             }
 
