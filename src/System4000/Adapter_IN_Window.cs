@@ -308,7 +308,7 @@ namespace System4000
 
 		public ObservableCollection<InputAdapter> m_InputAdapterList = new ObservableCollection<InputAdapter>();
 
-		public dynamic dynamicList = new List<object>();
+		public dynamic dynamicList = new AdapterPairList();
 
 		private int unsavedWELVIRELIn = 0;
 
@@ -502,6 +502,7 @@ namespace System4000
 
 		private void AddWelvirelIn_Command_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
+#if IOI_LAMPTEST_MODEL // the slot scan and the input types (IOI_532, ISD_081, WELVIREL_IN, ifInput, NOTUSED) and the ConnectEntry of another program's device model
 			// Group and index found by the scan below; if all eight groups are full, the loop ends
 			// with freeIndex 0 and group 0.
 			int group = 0;
@@ -553,6 +554,7 @@ namespace System4000
 			// The input is registered with the parent's ConnectEntry after both local lists are
 			// updated, so the window already shows it when the entry changes.
 			m_ParentItem.ConnectEntry.AddInput(newWelvirelIn.GetWelvirelInExt(), "", false);
+#endif
 		}
 
 		private void DeleteWelvirelOut_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
@@ -579,6 +581,7 @@ namespace System4000
 
 		private void LampTest_Command_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
+#if IOI_LAMPTEST_MODEL // the lamp test window, test types and OutTestConfig store of another program
 			InputAdapter inputAdapter = inDataGrid.SelectedItem as InputAdapter;
 			if (inputAdapter == null)
 			{
@@ -632,13 +635,14 @@ namespace System4000
 					}
 				}
 			}
+#endif
 		}
 
 		private void LedTest_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
 		{
 			// Disabled when offline or while any task in the task manager's list reports
 			// IsTerminated.
-			e.CanExecute = GlobalViewHelpClass.Connection.IsConnected && !m_TaskManager.Tasks.Any((SOLRETECTask x) => x.TaskDone);
+			e.CanExecute = m_GlobalViewItem.IsConnected() && !m_TaskManager.Tasks.Any((SOLRETECTask x) => x.TaskDone);
 		}
 	}
 }
