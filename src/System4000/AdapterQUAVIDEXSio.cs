@@ -91,6 +91,7 @@ namespace System4000
             }
         }
 
+#if SYLELIA_ADAPTER_MODEL // the threshold in ampere needs another program's ADC conversion (SYLELIAAdapterBase.KonvertStromADC2A); nothing binds TreshUB
         public decimal TreshUB
         {
             get
@@ -98,6 +99,7 @@ namespace System4000
                 return System4000.SYLELIAAdapter4000.UB.Round(System4000.SYLELIAAdapterBase.KonvertStromADC2A(SIO.GetGrenzwertStrom(sio)), 1);
             }
         }
+#endif
 
         public bool? UbCheck
         {
