@@ -58,9 +58,13 @@ namespace System4000
 			}
 			else if (this.m_loadAutomatic == KDFWindow.LoadAutomaticState.Write_KDF)
 			{
+				// The automatic write goes to this device alone: the button's hand-over to the
+				// upload over all selected devices would open this window again for each of them.
 				if (!this.m_isKDFUpload)
 				{
-					this.btUploadKDF_Click(this, null);
+					this.OpationsNumber = 0;
+					this.m_isKDFUpload = true;
+					this.UploadDeviceKDF(this.m_GlobalViewItem);
 				}
 			}
 			else
