@@ -1,6 +1,5 @@
 #pragma warning disable CA1416, CS8600
 #region Using Directives
-using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using SYLELIA.System4000;
@@ -23,28 +22,6 @@ public enum WindowStatus
     Ausgang = ADAPTER_OUT,
     Adapter_Ausgang = ADAPTER_OUT,
     CPU = CPU_OUT
-}
-
-public WindowStatus m_WindowStatus { get; set; }
-
-public GlobalViewItem m_GlobalViewItem { get; private set; }
-
-/// <summary>
-/// The output view of an item (GlobalView's settings command).
-/// </summary>
-public Adapter_OUT_Window(GlobalViewItem _globalViewItem, WindowStatus _windowStatus)
-{
-    m_GlobalViewItem = _globalViewItem;
-    m_WindowStatus = _windowStatus;
-    InitializeComponent();
-}
-
-/// <summary>
-/// The CPU output view (GlobalView's WELVIREL4000 command) of the item selected in the view.
-/// </summary>
-public Adapter_OUT_Window(WindowStatus WindowStatus)
-    : this(GlobalView.GetSelectedItems(GlobalView.GetInstance(), false).FirstOrDefault(), WindowStatus)
-{
 }
 }
 }
