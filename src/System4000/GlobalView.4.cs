@@ -391,18 +391,18 @@ namespace System4000
             // One-shot tick. The timer is stopped first, so only one cable length check is queued
             // per start. The timer must be started again elsewhere for another check.
             RingResistanceUpdate_Timer.Stop();
-            var globalViewItems = Prog4000Final.Get_Prog4000(this).OfType<GlobalViewItem>();
-            List<GlobalViewItem> globalViewItems2 = globalViewItems.Where(CheckGlobalViewItem.IsCheckGlobalViewItems).ToList();           
-            // With no item passing CheckGlobalViewItem.IsCheckGlobalViewItems, no service task is
+            var globalViewItems = this.Children.OfType<GlobalViewItem>();
+            List<GlobalViewItem> globalViewItems2 = globalViewItems.Where(item => item.IsInDualMode).ToList();           
+            // With no item on the dual ring, no service task is
             // created. The timer stays stopped.
             if (globalViewItems2.Any())
             {
                 // Only the device connected to the first matching item receives the check. The
                 // other matches are not used here.
                 var serviceCommandInvoker  = new ServiceCommandInvoker(
-                                                            globalViewItems2.First().GetMyConnectedDevice(),
+                                                            globalViewItems2.First().DevAdr,
                                                              null,
-                                                            string_rm,
+                                                            "RingCableLength",
                                                              ServiceCommand.SERVICE_CHECK_RING_CABLE_LENGTH, 
                                                              null, true);
                 // The check runs as a queued service task, not inside the timer tick on the UI
@@ -416,13 +416,6 @@ namespace System4000
         // Scrolling im Prog
         private void GlobalView_MouseWheel(object sender, MouseWheelEventArgs e)
         {           
-            // KM84 läuft noch, dann nicht scrollen
-            if ((((byte)Prog4000Final.KM.e_APState.KM84_Running) == ((byte)OwnerOfColorMeasurement.AP_State)))
-            {
-                // Das soll verhindert werden, dass eine Messung läuft im Canvas und dann gescrollt wird
-                return;
-            }
-
            // Each wheel notch moves the canvas 10 units by its Top value, regardless of how large
            // Delta is. A Delta of 240 still moves it only 10. Positive Delta moves the canvas
            // down. If Top is unset, GetTop returns NaN and the position stays NaN.
@@ -459,18 +452,17 @@ namespace System4000
         public void GeräteEinlesen_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
             // Starts as executable. It is set to false only when a device is connected, no
-            // LoadProject task is queued, no UB1 KM measurement runs, the device type passes
-            // IsTypeOfXLS_Prog4000, and the parameter is the read-in button text or the device is
-            // e_CU2021.
+            // task is queued, the device type passes IsTypeOfXLS_Prog4000, and the parameter is
+            // the read-in button text.
             e.CanExecute = true;
 
             // When no device is connected, none of the checks below run and the command stays
             // executable.
             if (IsDeviceConnect)
             {
-                if (!m_TaskManager.Tasks.Any(p => p.Task==SOLRETECTask.e_Task.LoadProject) && !KMMeasureCommandInvoker.is_UB1_KM_Running) 
+                if (!m_TaskManager.Tasks.Any()) 
                 { 
-                    GlobalViewItem.ElementType connectedDevice_Info = this.globalViewHelpClass.m_Connected_Device_Info;
+                    GlobalViewItem.ElementType connectedDevice_Info = this.globalViewHelpClass.m_Connected_Device_Info.ElementTyp;
                    
                     if (GlobalViewItem.IsTypeOfXLS_Prog4000(connectedDevice_Info) == false)
                     {
@@ -481,7 +473,7 @@ namespace System4000
                     // The parameter is compared with the localized button text in
                     // m_TaskManager.Language. If that language differs from the one used for the
                     // button label, this part of the check does not match.
-                    if ((e.Parameter as string) == Functions.GetStringResource("InterfaceProg4000.button_Einlesen")  || this.globalViewHelpClass.m_Connected_Device_Info == e_CU_Info.e_CU2021)
+                    if ((e.Parameter as string) == Functions.GetStringResource("InterfaceProg4000.button_Einlesen"))
                     {
                         e.CanExecute = false;
                     }

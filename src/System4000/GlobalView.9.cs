@@ -17,7 +17,7 @@ namespace System4000
         {
             // Open is available only once a system type has been chosen, meaning the version is
             // not default.
-            e.CanExecute = App.Prog40000Version != default;
+            e.CanExecute = Enum.IsDefined(App.Prog40000Version);
         }
 
         private void Save_Enabled(object sender, CanExecuteRoutedEventArgs e) => e.CanExecute = !string.IsNullOrEmpty(m_SavePath) == true;
@@ -74,12 +74,12 @@ namespace System4000
 
         private static void SaveAs_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = App.Prog40000Version != default;
+            e.CanExecute = Enum.IsDefined(App.Prog40000Version);
         }
 
         private void SaveKeyBinding_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = App.Prog40000Version != default;
+            e.CanExecute = Enum.IsDefined(App.Prog40000Version);
         }
 
         private void SaveKeyBinding_Command_Executed(object sender, ExecutedRoutedEventArgs e)
@@ -114,7 +114,7 @@ namespace System4000
         {
             if (GetGlobalViewItems(this, true).Count > default(int))
             {
-                e.CanExecute = App.Prog40000Version != default;
+                e.CanExecute = Enum.IsDefined(App.Prog40000Version);
             }
         }
 
@@ -195,30 +195,10 @@ namespace System4000
                 _globalViewItem.Reset();
             }
 
-            // When the flag is false, channel QUADANOR, MOD and TIM settings keep their earlier values
-            // even though items were removed.
-            if (_updateQUADANORAndMOD)
-            {
-                MainWindow.SetAllQUADANORSettings_ForChannel(true);
-                MainWindow.SetAllMODSettings_ForChannel(true);
-                MainWindow.SetAllTIMSettings_ForChannel(true);
-            }
-
             // The selection is cleared first, so the loop updates below do not act on items that
             // were just deleted.
             _globalView.Selection.ClearSelection();
-            OutgoingLoopsGlobalViewItems();
-            IncomingLoopsRSelectsGlobalViewItems();
             GlobalViewItem _checkedItem = GetInstance().globalViewHelpClass.Check_InfoItems();
-
-            // QUADANOR items are skipped, so their outgoing loop selections are left as they are.
-            foreach (var globalViewItem_Select in GetGlobalViewItems(GetInstance(), true))
-            {
-                if (globalViewItem_Select.TypeIDExtern != GlobalViewItem.ElementType.QUADANOR)
-                {
-                    globalViewItem_Select.OutgoingLoopsSelectsGlobalViewItems(false, false);
-                }
-            }
 
             MainWindow.RefreshGlobalViewItems();
             RemoveLinkInfoItems(GetInstance());

@@ -82,8 +82,6 @@ namespace System4000 {
 
                     //set attributes
                     v.Attributes.Add( element.Element( "GlobalViewItem_Link_Attributes" ).Value.Convert_1_1_0_List<string>() );
-                    v.ChangeValue(PropertyEdit.NameLength, element.Element("GlobalViewItem_Link_Attributes_NameLength").Value.Convert_1_5_0_Integer());
-                    v.ChangeValue(PropertyEdit.NameOffsetY, element.Element("GlobalViewItem_Link_Attributes_NameOffsetY").Value.Convert_1_5_0_Decimal());
                     this.Children.Add( v );   //add
                     GlobalViewEdit.SetParent( v );
                 }
@@ -100,8 +98,6 @@ namespace System4000 {
             new_x = po_y + GlobalViewItem.ORIGIN_RENDER_OFFSET;
             xAttr.Value = new_x.ToStringUPC_1_5_0_Decimal();
 
-            // Serialize only after all items and links exist, so coordinates are final.
-            this.SerializeElement();	//serialize after paste (set correct coords)
             // The clipboard keeps the old ids but gets the shifted origin; each paste still
             // generates new ids.
             Clipboard.SetData( DataFormats.Xaml, data );	//data deserialized new guid

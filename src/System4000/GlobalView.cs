@@ -411,13 +411,11 @@ namespace System4000
             m_ViewHelper = new View.ViewHelper();
 
             // A dummy item stands in for the ring LED indicator display. It is configured before
-            // the scale is read and before the proxy setup runs.
+            // the scale is read.
             GlobalViewItem dummyItem = new GlobalViewItem();
             Singletons.SingletonHolder0659.Apply(dummyItem, CoreHelpers.ConstantValues.GetValue(137060) != 0);
             ringAmpelDummyItem = dummyItem;
             globalViewScale = Singletons.ServiceHolder075.Invoke();
-
-            Singletons.ProxyHolder.Invoke(this, Singletons.InstanceHolder12710.Invoke());
 
             // Only the command requery timer starts in the constructor. The resistance, level 4
             // and internet timers are wired up here but left stopped; the resistance and level 4

@@ -416,8 +416,6 @@ namespace System4000
 
             this.LinkCheckCableLengthVisibilityUpdate();
 
-            // The global view is passed to the error analysis each time a link loads.
-            this.globalView.internLinkErrorAnalysisClass.AddGlobalView(this.globalView);
             #endregion
         }
 

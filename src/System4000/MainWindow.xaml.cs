@@ -120,7 +120,6 @@ namespace System4000
             {
                 detailViewExpander.IsEnabled = false;
                 SetDetailViewUB(globalView);
-                SwitchIcon();
             }
             else
             {
@@ -230,11 +229,8 @@ namespace System4000
 
         private void MyGlobalView_Loaded(object sender, RoutedEventArgs e)
         {
-            // Load Dialogbox languages
-            foreach (GviBoxItem gviLanguageboxItem in GviBoxItemClass.getInstance().gviBoxItemList)
-            {
-                ControlsLibrary_UPC.SetEnumValues(gviLanguageboxItem);
-            }
+            // Load Dialogbox languages: the toolbox items take their texts from the language
+            // resources themselves.
         }
 
         private void gView_SizeChanged(object sender, SizeChangedEventArgs e)
