@@ -15,36 +15,7 @@ namespace System4000
         public void GeräteEinlesen_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             MainWindow.ShowTopologie(String.Format(Properties.Language._("Start detection of inspectors in Colorado")) + "...");
-            // A set prog out jumper does not stop the read; the user is warned and may still
-            // proceed, and the list is read only on a Yes answer.
-            if (ChangeDonglePositionWindow.IsDongleInProgOut(this))
-            {
-                string[] infoText = new string[8];
-                infoText[0] = Properties.Language._("Can't read inspectors because");
-                infoText[1] = Properties.Language._("beyond 1 or more inspectors");
-                infoText[2] = Properties.Language._("the prog out jumper ");
-                infoText[3] = Properties.Language._("is set.");
-                infoText[4] = Properties.Language._("Please remove the jumper ");
-                infoText[5] = Properties.Language._("and try again.");
-                infoText[6] = Properties.Language._("If it will not work");
-                infoText[7] = Properties.Language._(" remove all prog out jumpers.");
-                // The eight fragments are translated one by one and joined with single spaces, so
-                // fragments 2, 4 and 7 already carry their own edge spaces and yield double spaces
-                // in the text.
-                String info = String.Join(" ", infoText);
-                MessageBoxSystem4000 mb = new MessageBoxSystem4000();
-                mb.ShowRestartText = mb.ShowCancelText = true;
-                mb.ShowInfo(info);
-                mb.ShowYesNoQuestion(String.Format(Properties.Language._("Proceed ?")));
-                if (mb.DialogResult == true)
-                {
-                    _deviceCommunication.Start(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
-                }
-            }
-            else
-            {
-                _deviceCommunication.Start(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
-            }
+            _deviceCommunication.Start(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
         }
 
         // Auto Config
@@ -175,15 +146,10 @@ namespace System4000
         #region DualConfig
         public void DualConfig_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            // The window opens only for a selected dual item of one of the six listed models; any
-            // other selection does nothing.
+            // The window opens only for a selected item in dual mode; any other selection does
+            // nothing.
             if (ExecutedRoutedEventArgsToGlobalViewItem(e, out var gvItem)
-                && gvItem.ProductNr == e_DIC.DUAL_Q && (gvItem.ProductSubNr == (byte)e_MODEL.IQ_BASIC
-                                                    || gvItem.ProductSubNr == (byte)e_MODEL.IQ_EASY
-                                                    || gvItem.ProductSubNr == (byte)e_MODEL.IQ_STANDARD
-                                                    || gvItem.ProductSubNr == (byte)e_MODEL.IQ_BASIC_PLUS
-                                                    || gvItem.ProductSubNr == (byte)e_MODEL.IQ_STANDARD_PLUS
-                                                    || gvItem.ProductSubNr == (byte)e_MODEL.IQ_COMFORT))
+                && gvItem.IsInDualMode)
             {
 
                 var wnd = new DualConfigWindow(gvItem) { Owner = DeviceCollection };
@@ -194,21 +160,16 @@ namespace System4000
         {
             List<GlobalViewItem> selectedItems = GetSelectedItems(this, false);
 
-            // "Mehrfach" needs a selection whose selected item is one of the supported dual
-            // models, while "Serie" is enabled only when nothing is selected. Any other parameter
-            // leaves CanExecute at its default false.
+            // "Mehrfach" needs a selection whose selected item is in dual mode, while "Serie" is
+            // enabled only when nothing is selected. Any other parameter leaves CanExecute at its
+            // default false.
             if (e.Parameter?.ToString() == "Mehrfach")
             {
                 if (selectedItems.Any())
                 {
                     if (ExecutedRoutedEventArgsToGlobalViewItem(e, out var gvItem))
                     {
-                        if (gvItem.ProductNr == e_DIC.DUAL_Q && (gvItem.ProductSubNr == (byte)e_MODEL.IQ_BASIC
-                                                                                || gvItem.ProductSubNr == (byte)e_MODEL.IQ_EASY
-                                                                                || gvItem.ProductSubNr == (byte)e_MODEL.IQ_STANDARD
-                                                                                || gvItem.ProductSubNr == (byte)e_MODEL.IQ_BASIC_PLUS
-                                                                                || gvItem.ProductSubNr == (byte)e_MODEL.IQ_STANDARD_PLUS
-                                                                                || gvItem.ProductSubNr == (byte)e_MODEL.IQ_COMFORT))
+                        if (gvItem.IsInDualMode)
                         {
                             e.CanExecute = true;
                         }

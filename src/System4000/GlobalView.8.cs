@@ -40,47 +40,19 @@ namespace System4000
                 var GVIs_G1RMB = new List<GlobalViewItem>();
                 var GVIs_G2RMB = new List<GlobalViewItem>();
 
-                // A linked-device list is filled only when the tested item itself has that flag,
-                // so an unflagged item never marks linked devices even if they share its EquipRef
-                // and SSO.
-                if (testGVI.MI_QUAVIDEXItem.ServerZSM_LMB)
-                {
-                    // The filter does not exclude testGVI, so a flagged item can find itself here;
-                    // in the NE8_4 branch its ledSet state is then replaced by ledSetBackHome or
-                    // ledSetBackPres.
-                    GVIs_LMB = GlobalViewItems.OfType<GlobalViewItem>().Where(x => x.MI_QUAVIDEXItem.EquipRef == testGVI.MI_QUAVIDEXItem.EquipRef
-                    && x.MI_QUAVIDEXItem.SSO == testGVI.MI_QUAVIDEXItem.SSO
-                    && x.MI_QUAVIDEXItem.ServerZSM_LMB == true).ToList();
-                }
-                if (testGVI.MI_QUAVIDEXItem.ServerZSM_GROUP1_RMB)
-                {
-                    GVIs_G1RMB = GlobalViewItems.OfType<GlobalViewItem>().Where(x => x.MI_QUAVIDEXItem.EquipRef == testGVI.MI_QUAVIDEXItem.EquipRef
-                    && x.MI_QUAVIDEXItem.SSO == testGVI.MI_QUAVIDEXItem.SSO
-                    && x.MI_QUAVIDEXItem.ServerZSM_GROUP1_RMB == true).ToList();
-                }
-                if (testGVI.MI_QUAVIDEXItem.ServerZSM_GROUP2_RMB)
-                {
-                    GVIs_G2RMB = GlobalViewItems.OfType<GlobalViewItem>().Where(x => x.MI_QUAVIDEXItem.EquipRef == testGVI.MI_QUAVIDEXItem.EquipRef
-                    && x.MI_QUAVIDEXItem.SSO == testGVI.MI_QUAVIDEXItem.SSO
-                    && x.MI_QUAVIDEXItem.ServerZSM_GROUP2_RMB == true).ToList();
-                }
-
-                GlobalViewHelpClass.RoutingInfo ri = GlobalViewHelpClass.GetRoutingInfo(testGVI.MI_QUAVIDEXItem);
+                GlobalViewHelpClass.RoutingInfo ri = GlobalViewHelpClass.GetRoutingInfo(testGVI);
 
 
-                // Without routing info the item's own NetworkID is truncated to a byte; with
-                // routing info the ZSM address is used, and Convert.ToByte throws
-                // OverflowException above 255, which this handler does not catch.
-                byte nAdr = ri == null ? (byte)(testGVI.NetworkID) : Convert.ToByte(ri.ZSMAddress);
+                // Without routing info the command goes to the item's own address; with routing
+                // info it goes to the router, which passes it on to the item's address.
+                byte nAdr = ri == null ? testGVI.DevAdr : ri.Routing;
 
-                // Relies on the ordering of ConfigTypes: NE8_4 and every value declared after it
-                // take this path, and all earlier values take the subnet payload below.
-                if (testGVI.ElementConfig >= GlobalViewTypes.ConfigTypes.NE8_4)
+                // The lamp test gets the four-byte Int32 of 10 * 50 = 500 as its data.
                 {
                     var SCMD = new ServiceCommandInvoker(nAdr, null, Singletons.ResourceStrings.GetString(77759)
-                        , (ServiceCommand)SCMD_CMD.cLED1
+                        , ServiceCommand.SCMD_LAMPENTEST
                         , BitConverter.GetBytes(10 * 50), 0 != 0
-                        , ri != null, ri != null && ri.Locality == RoutingLocationType.Local);
+                        , testGVI.DevAdr, ri != null);
                     m_TaskManager.AddTask(SCMD);
 
                     GlobalViewItem.SetLEDTestState(testGVI, GlobalViewItem.LEDTestState.ledSet);
@@ -100,58 +72,6 @@ namespace System4000
                         GlobalViewItem.SetLEDTestState(GVIs_G2RMB.First(), GlobalViewItem.LEDTestState.ledSetBackPres);
                     }
 
-                }
-                else
-                {
-                    List<byte> lAdr = new List<byte>();
-                    lAdr.Add((byte)GlobalParams.GP_SUBNET);
-                    // Only the low byte of 10 * 50 = 500 (0x01F4) is kept, so this byte is 0xF4;
-                    // the NE8_4 branch sends the full four-byte Int32 of 500 instead.
-                    lAdr.Add(BitConverter.GetBytes(10 * 50)[0]);
-                    List<byte> ldLst = lAdr;
-
-                    // The two bytes are read back as a UInt16 in machine byte order and written
-                    // out again in the same order, so the payload stays [subnet, 0xF4] on either
-                    // endianness.
-                    var SCMD = new ServiceCommandInvoker(nAdr, null, Singletons.ResourceStrings.GetString(77759)
-                         , (ServiceCommand)SCMD_CMD.cLED1
-                         , BitConverter.GetBytes(BitConverter.ToUInt16(ldLst.ToArray(), 0))
-                         , 0 != 0
-                         , ri != null, ri != null && ri.Locality == RoutingLocationType.Local);
-                    m_TaskManager.AddTask(SCMD);
-
-
-                    // The state set here only affects the display; the same cLED1 command was
-                    // queued above for every element type.
-                    switch (testGVI.TypeIDExtern)
-                    {
-                        case GlobalViewItem.ElementType.BackHome:
-                            GlobalViewItem.SetLEDTestState(testGVI, GlobalViewItem.LEDTestState.ledSetBackHome);
-                            break;
-                        case GlobalViewItem.ElementType.BackPres:
-                        case GlobalViewItem.ElementType.BackFreeRing:
-                            GlobalViewItem.SetLEDTestState(testGVI, GlobalViewItem.LEDTestState.ledSetBackPres);
-                            break;
-                        case GlobalViewItem.ElementType.BackFreeRingProNo:
-                            GlobalViewItem.SetLEDTestState(testGVI, GlobalViewItem.LEDTestState.ledSetFastMeasure);
-                            break;
-                        default:
-                            GlobalViewItem.SetLEDTestState(testGVI, GlobalViewItem.LEDTestState.ledSet);
-                            break;
-                    }
-
-                    if (GVIs_LMB.Count > 0)
-                    {
-                        GlobalViewItem.SetLEDTestState(GVIs_LMB.First(), GlobalViewItem.LEDTestState.ledSetBackHome);
-                    }
-                    if (GVIs_G1RMB.Count > 0)
-                    {
-                        GlobalViewItem.SetLEDTestState(GVIs_G1RMB.First(), GlobalViewItem.LEDTestState.ledSetBackPres);
-                    }
-                    if (GVIs_G2RMB.Count > 0)
-                    {
-                        GlobalViewItem.SetLEDTestState(GVIs_G2RMB.First(), GlobalViewItem.LEDTestState.ledSetBackPres);
-                    }
                 }
             }
         }

@@ -482,5 +482,134 @@ namespace System4000
             }
             get { return isStatusLEDToogleButtonChecked; }
         }
+
+        /// <summary>
+        /// The parts of LEDTesting_Executed (GlobalView.8) written against another model: the
+        /// linked devices (EquipRef, SSO, ServerZSM flags) and the subnet payload of the older
+        /// configuration types.
+        /// </summary>
+        private void LEDTesting_OtherModel(GlobalViewItem testGVI, byte nAdr, GlobalViewHelpClass.RoutingInfo ri)
+        {
+            {
+                var GVIs_LMB = new List<GlobalViewItem>();
+                var GVIs_G1RMB = new List<GlobalViewItem>();
+                var GVIs_G2RMB = new List<GlobalViewItem>();
+
+                // A linked-device list is filled only when the tested item itself has that flag,
+                // so an unflagged item never marks linked devices even if they share its EquipRef
+                // and SSO.
+                if (testGVI.MI_QUAVIDEXItem.ServerZSM_LMB)
+                {
+                    // The filter does not exclude testGVI, so a flagged item can find itself here;
+                    // in the NE8_4 branch its ledSet state is then replaced by ledSetBackHome or
+                    // ledSetBackPres.
+                    GVIs_LMB = GlobalViewItems.OfType<GlobalViewItem>().Where(x => x.MI_QUAVIDEXItem.EquipRef == testGVI.MI_QUAVIDEXItem.EquipRef
+                    && x.MI_QUAVIDEXItem.SSO == testGVI.MI_QUAVIDEXItem.SSO
+                    && x.MI_QUAVIDEXItem.ServerZSM_LMB == true).ToList();
+                }
+                if (testGVI.MI_QUAVIDEXItem.ServerZSM_GROUP1_RMB)
+                {
+                    GVIs_G1RMB = GlobalViewItems.OfType<GlobalViewItem>().Where(x => x.MI_QUAVIDEXItem.EquipRef == testGVI.MI_QUAVIDEXItem.EquipRef
+                    && x.MI_QUAVIDEXItem.SSO == testGVI.MI_QUAVIDEXItem.SSO
+                    && x.MI_QUAVIDEXItem.ServerZSM_GROUP1_RMB == true).ToList();
+                }
+                if (testGVI.MI_QUAVIDEXItem.ServerZSM_GROUP2_RMB)
+                {
+                    GVIs_G2RMB = GlobalViewItems.OfType<GlobalViewItem>().Where(x => x.MI_QUAVIDEXItem.EquipRef == testGVI.MI_QUAVIDEXItem.EquipRef
+                    && x.MI_QUAVIDEXItem.SSO == testGVI.MI_QUAVIDEXItem.SSO
+                    && x.MI_QUAVIDEXItem.ServerZSM_GROUP2_RMB == true).ToList();
+                }
+
+                if (testGVI.ElementConfig >= GlobalViewTypes.ConfigTypes.NE8_4)
+                {
+                }
+                else
+                {
+                    List<byte> lAdr = new List<byte>();
+                    lAdr.Add((byte)GlobalParams.GP_SUBNET);
+                    // Only the low byte of 10 * 50 = 500 (0x01F4) is kept, so this byte is 0xF4;
+                    // the NE8_4 branch sends the full four-byte Int32 of 500 instead.
+                    lAdr.Add(BitConverter.GetBytes(10 * 50)[0]);
+                    List<byte> ldLst = lAdr;
+
+                    // The two bytes are read back as a UInt16 in machine byte order and written
+                    // out again in the same order, so the payload stays [subnet, 0xF4] on either
+                    // endianness.
+                    var SCMD = new ServiceCommandInvoker(nAdr, null, Singletons.ResourceStrings.GetString(77759)
+                         , (ServiceCommand)SCMD_CMD.cLED1
+                         , BitConverter.GetBytes(BitConverter.ToUInt16(ldLst.ToArray(), 0))
+                         , 0 != 0
+                         , ri != null, ri != null && ri.Locality == RoutingLocationType.Local);
+                    m_TaskManager.AddTask(SCMD);
+
+
+                    // The state set here only affects the display; the same cLED1 command was
+                    // queued above for every element type.
+                    switch (testGVI.TypeIDExtern)
+                    {
+                        case GlobalViewItem.ElementType.BackHome:
+                            GlobalViewItem.SetLEDTestState(testGVI, GlobalViewItem.LEDTestState.ledSetBackHome);
+                            break;
+                        case GlobalViewItem.ElementType.BackPres:
+                        case GlobalViewItem.ElementType.BackFreeRing:
+                            GlobalViewItem.SetLEDTestState(testGVI, GlobalViewItem.LEDTestState.ledSetBackPres);
+                            break;
+                        case GlobalViewItem.ElementType.BackFreeRingProNo:
+                            GlobalViewItem.SetLEDTestState(testGVI, GlobalViewItem.LEDTestState.ledSetFastMeasure);
+                            break;
+                        default:
+                            GlobalViewItem.SetLEDTestState(testGVI, GlobalViewItem.LEDTestState.ledSet);
+                            break;
+                    }
+
+                    if (GVIs_LMB.Count > 0)
+                    {
+                        GlobalViewItem.SetLEDTestState(GVIs_LMB.First(), GlobalViewItem.LEDTestState.ledSetBackHome);
+                    }
+                    if (GVIs_G1RMB.Count > 0)
+                    {
+                        GlobalViewItem.SetLEDTestState(GVIs_G1RMB.First(), GlobalViewItem.LEDTestState.ledSetBackPres);
+                    }
+                    if (GVIs_G2RMB.Count > 0)
+                    {
+                        GlobalViewItem.SetLEDTestState(GVIs_G2RMB.First(), GlobalViewItem.LEDTestState.ledSetBackPres);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The prog out jumper warning of GeräteEinlesen_Executed (GlobalView.5): the jumper check
+        /// (ChangeDonglePositionWindow.IsDongleInProgOut) exists nowhere in this program.
+        /// </summary>
+        private void GeräteEinlesen_ProgOutJumper()
+        {
+            // A set prog out jumper does not stop the read; the user is warned and may still
+            // proceed, and the list is read only on a Yes answer.
+            if (ChangeDonglePositionWindow.IsDongleInProgOut(this))
+            {
+                string[] infoText = new string[8];
+                infoText[0] = Properties.Language._("Can't read inspectors because");
+                infoText[1] = Properties.Language._("beyond 1 or more inspectors");
+                infoText[2] = Properties.Language._("the prog out jumper ");
+                infoText[3] = Properties.Language._("is set.");
+                infoText[4] = Properties.Language._("Please remove the jumper ");
+                infoText[5] = Properties.Language._("and try again.");
+                infoText[6] = Properties.Language._("If it will not work");
+                infoText[7] = Properties.Language._(" remove all prog out jumpers.");
+                // The eight fragments are translated one by one and joined with single spaces, so
+                // fragments 2, 4 and 7 already carry their own edge spaces and yield double spaces
+                // in the text.
+                String info = String.Join(" ", infoText);
+                MessageBoxSystem4000 mb = new MessageBoxSystem4000();
+                mb.ShowRestartText = mb.ShowCancelText = true;
+                mb.ShowInfo(info);
+                mb.ShowYesNoQuestion(String.Format(Properties.Language._("Proceed ?")));
+                if (mb.DialogResult == true)
+                {
+                    _deviceCommunication.Start(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
+                }
+            }
+        }
     }
 }
