@@ -74,14 +74,14 @@ namespace System4000
         public void CheckLoopResistanceCommand_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
             bool _CanCheckLoopResistance = false;
-            if (Functions4000.IsSc200VisibleUnits(this) && (globalViewHelpClass != GlobalViewHelpClass.Template))
+            if (Singletons.LoopResistanceSupport.IsSupported(this))
             {
-                bool _ContainsNotRunningTasks = GetVmBs(true).OfType<GlobalViewItem>().Any(globalViewItem => !globalViewItem.m_ContainsRunningTasks);
+                bool _ContainsNotRunningTasks = GetVmBs(true).OfType<GlobalViewItem>().Any(globalViewItem => !m_TaskManager.TaskExists(solreTecTask => solreTecTask.m_DevAdr == globalViewItem.DevAdr));
 
-                int _VmBsNotSelectedCount = GetVmBs(false).OfType<GlobalViewItem>().Count(globalViewItem => globalViewItem.m_Selected == false && globalViewItem.m_UnitType == GlobalViewItem.UnitType.UNIT200);
-                // At least one UNIT200 unit must be unselected, and no queued or running task may
-                // be a job or a test. Otherwise the check stays disabled.
-                if (_VmBsNotSelectedCount > 0 && (!m_TaskManager.TaskExists(static solreTecTask => ((e_UnitTaskType)solreTecTask.Properties.CustomTaskType).IsJob() || ((e_UnitTaskType)solreTecTask.Properties.CustomTaskType).IsTest())))
+                int _VmBsNotSelectedCount = GetVmBs(false).OfType<GlobalViewItem>().Count(globalViewItem => globalViewItem.IsSelect == false && globalViewItem.IsInDualMode);
+                // At least one device on the dual ring must be unselected, and no queued or running
+                // task may be a service command. Otherwise the check stays disabled.
+                if (_VmBsNotSelectedCount > 0 && (!m_TaskManager.TaskExists(static solreTecTask => solreTecTask is ServiceCommandInvoker)))
                 {
                     // Every selected item must contain running tasks. If nothing is selected, Any
                     // returns false, so this yields true.
@@ -93,36 +93,36 @@ namespace System4000
         public void CheckLoopResistance(bool _IsShowLoopResistance, bool _LoopResistanceToKDF)
         {
             // The display flag is set before any unit is checked, so it changes even when no
-            // UNIT200 unit exists and no command is queued.
+            // device is on the dual ring and no command is queued.
             IsShowLoopResistance = _IsShowLoopResistance;
-            var _VmBs = GetVmBs().OfType<GlobalViewItem>().Where(vmb => vmb.m_UnitType == GlobalViewItem.UnitType.UNIT200).ToList();
+            var _VmBs = GetVmBs().OfType<GlobalViewItem>().Where(vmb => vmb.IsInDualMode).ToList();
 
             if (_VmBs.Any())
             {
-                // The handler captures the list and calls First again when the task completes. It
-                // removes only the RelPruefen_32 task sent by that first unit.
-                EventHandler _CompletedEventHandler = (s, e) => m_TaskManager.RemoveTaskIf(solreTecTask => solreTecTask.Properties.CustomTaskType is ServiceCommandInvoker i && i.ServiceCommand.CommandByte == (byte)ServiceCommand.RelPruefen_32 && i.Message.IsSender(_VmBs.First().GetDownload4000()));
-                // The command goes only to the first UNIT200 unit. Further units in the list get
-                // no command from this call.
-                ServiceCommandInvoker _SerivceCommand = new(_VmBs.First().GetDownload4000(), _CompletedEventHandler, e_TN4000.Send_ServiceCommand, ServiceCommand.RelPruefen_32, transmissionMessage: false);
+                // The task manager drops the task itself once it has completed.
+                EventHandler _CompletedEventHandler = null;
+                // The ring resistance is measured by the first device on the dual ring. Further
+                // devices in the list get no command from this call.
+                ServiceCommandInvoker _SerivceCommand = new(_VmBs.First().DevAdr, _CompletedEventHandler, nameof(ServiceCommand.SCMD_MEASURE_RINGRESISTANCE), ServiceCommand.SCMD_MEASURE_RINGRESISTANCE, null, false);
 
                 m_TaskManager.AddTask(_SerivceCommand);
             }
             else
             {
-                // This runs when the view holds no UNIT200 unit. The user gets a message instead
-                // of a queued command.
-                _ = CSVLog.GetCSVLogFromResourceKey(nameof(Resources.str5607)).NotifyMessage(nameof(Resources.str5629));
+                // This runs when the view holds no device on the dual ring. The user gets a message
+                // instead of a queued command.
+                _ = MessageBox.Show(Properties.Language.Keine_Messung_und_Überwachung_des_Ringwiderstandes, Properties.Language.Prüfen_des_Ringwiderstandes);
             }
         }
         public void LoopResistanceToKDFCommand_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
             bool _Checked = false;
-            if (Functions4000.IsSc200VisibleUnits(this) && (globalViewHelpClass == GlobalViewHelpClass.Template))
+            if (Singletons.LoopResistanceSupport.IsSupported(this))
             {
-                int _VmBsCount = GetVmBs().OfType<GlobalViewItem>().Count(globalViewItem => globalViewItem.m_UnitType == GlobalViewItem.UnitType.UNIT200);
-                // (n - 1) * 50 > 50 holds only for n >= 3 UNIT200 units. With two units, (2 - 1) *
-                // 50 = 50, which is not greater than 50, so the command stays disabled.
+                int _VmBsCount = GetVmBs().OfType<GlobalViewItem>().Count(globalViewItem => globalViewItem.IsInDualMode);
+                // (n - 1) * 50 > 50 holds only for n >= 3 devices on the dual ring. With two
+                // devices, (2 - 1) * 50 = 50, which is not greater than 50, so the command stays
+                // disabled.
                 if (_VmBsCount > 0 && ((_VmBsCount - 1) * 50) > 50)
                 {
                     _Checked = true;

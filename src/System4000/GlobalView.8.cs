@@ -104,7 +104,6 @@ namespace System4000
                 // The canvas is cleared only after ProceedToScan agrees; otherwise the current
                 // project stays unchanged.
                 GlobalViewHelpClass.ClearQuavidexObjects(Children);
-                this.SYLELIA_ProofSpecification(false, false, false);
 
                 // An empty save path marks the new project as not yet saved.
                 m_SavePath = "";
@@ -172,16 +171,6 @@ namespace System4000
 
                         MainWindow.GetMainWindow().GlobalView_UpdateSelectionDependentItems(App.Current.MainWindow.GetType(), false);
                         MainWindow.GetMainWindow().GlobalView_UpdateSelectionDependingItems(true);
-
-                        // Every loaded item resets its Config and reloads its settings and min/max
-                        // values; earthing items are flagged separately in both calls. Tag must be
-                        // a Config, or the cast throws and the catch below reports it.
-                        foreach (GlobalViewItem gVI in this.Children.OfType<GlobalViewItem>())
-                        {
-                            ((GlobalViewItem.Config)gVI.Tag).Reset();
-                            gVI.UploadSettingsFromConfig(gVI, true, (gVI.TypeIDExtern == GlobalViewItem.ElementType.Earthing));
-                            gVI.ComputeMinMaxValues((gVI.TypeIDExtern == GlobalViewItem.ElementType.Earthing), true);
-                        }
 
                         // The layout is updated before the full property-change notification so
                         // that listeners see the new items already arranged.

@@ -611,5 +611,22 @@ namespace System4000
                 }
             }
         }
+
+        /// <summary>
+        /// The per-item reload of Open_Executed (GlobalView.8) written against another model: the
+        /// items of this program carry no Config in their Tag and no settings or min/max values.
+        /// </summary>
+        private void Open_ReloadItemConfigs()
+        {
+                        // Every loaded item resets its Config and reloads its settings and min/max
+                        // values; earthing items are flagged separately in both calls. Tag must be
+                        // a Config, or the cast throws and the catch below reports it.
+                        foreach (GlobalViewItem gVI in this.Children.OfType<GlobalViewItem>())
+                        {
+                            ((GlobalViewItem.Config)gVI.Tag).Reset();
+                            gVI.UploadSettingsFromConfig(gVI, true, (gVI.TypeIDExtern == GlobalViewItem.ElementType.Earthing));
+                            gVI.ComputeMinMaxValues((gVI.TypeIDExtern == GlobalViewItem.ElementType.Earthing), true);
+                        }
+        }
     }
 }
