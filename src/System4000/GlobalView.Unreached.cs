@@ -15,7 +15,10 @@ namespace System4000
     /// this program does not have, moved here from the files named below: the ring layout
     /// (StartDesignRingRectangle and its column helpers, from GlobalView.2 and GlobalView.3; ViewShutter,
     /// ViewTab, UserView, VCFBItem) and IsStatusLEDToogleButtonChecked (from GlobalView.4; bound by
-    /// nothing; link temperature and FAS values, static link pens).
+    /// nothing; link temperature and FAS values, static link pens); and the parts of reached
+    /// handlers written against another model: the LED test's linked devices and subnet payload
+    /// (GlobalView.8), the prog out jumper warning of the device read-in (GlobalView.5) and the
+    /// per-item config reload after Open (GlobalView.8).
     /// </summary>
     public partial class GlobalView : Canvas, INotifyPropertyChanged
     {
