@@ -195,10 +195,9 @@ namespace System4000
                 _globalViewItem.Reset();
             }
 
-            // The selection is cleared first, so the loop updates below do not act on items that
-            // were just deleted.
+            // The selection is cleared first, so the updates below do not act on items that were
+            // just deleted.
             _globalView.Selection.ClearSelection();
-            GlobalViewItem _checkedItem = GetInstance().globalViewHelpClass.Check_InfoItems();
 
             MainWindow.RefreshGlobalViewItems();
             RemoveLinkInfoItems(GetInstance());
