@@ -58,6 +58,11 @@ namespace Singletons {
         internal static void Invoke(QUAVIDEXTaste taste, QUAVIDEXTaste.QUAVIDEXTaste_FbfFunctionEnum function) { taste.FbfFunctionType = function; }
     }
 
+    internal sealed class InstanceHolder0492 {
+
+        internal static void Invoke(QUAVIDEXTaste taste, QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum tastenID) { taste.tastenID = tastenID; }
+    }
+
     internal sealed class ServiceHolder123 {
 
         internal static void Invoke(QUAVIDEXTaste taste, string derivatStation) { taste.DerivatStation = derivatStation; }
@@ -71,5 +76,63 @@ namespace Singletons {
     internal sealed class ClientRegistry {
 
         internal static void Invoke(QUAVIDEXNfcTag tag, QUAVIDEXNfcTag.QUAVIDEXNfcTag_FbfFunctionEnum function) { tag.FbfFunctionType = function; }
+    }
+}
+
+namespace Singletons {
+    using SYLELIA.System4000;
+
+    /// <summary>
+    /// The device kind of an operation.
+    /// </summary>
+    internal sealed class DeviceKindProvider {
+
+        internal static DeviceType Invoke(QUAVIDEXBedienung operation) { return operation.DeviceType; }
+    }
+
+    internal sealed class Token097 {
+
+        internal static void Invoke(QUAVIDEXBedienung operation, DeviceType deviceType) { operation.DeviceType = deviceType; }
+    }
+}
+
+namespace Singletons {
+    using SYLELIA.System4000;
+
+    /// <summary>
+    /// The NFC tag fields the keyboard data set conversion sets and compares.
+    /// </summary>
+    internal sealed class SingletonHolder1359 {
+
+        internal static QUAVIDEXNfcTag Call() { return new QUAVIDEXNfcTag(); }
+    }
+
+    internal sealed class RavenRegistry {
+
+        internal static void Invoke(QUAVIDEXNfcTag tag, string tagId) { tag.TagId = tagId; }
+    }
+
+    internal sealed class InstanceHolder1206 {
+
+        internal static string Invoke(QUAVIDEXNfcTag tag) { return tag.TagId; }
+    }
+
+    internal sealed class NfcTagRegistrar {
+
+        internal static void Invoke(QUAVIDEXNfcTag tag, string derivatStation) { tag.DerivatStation = derivatStation; }
+    }
+
+    internal sealed class SharedHolder70 {
+
+        internal static void Invoke(QUAVIDEXNfcTag tag, string stateCount) { tag.StateCount = stateCount; }
+    }
+}
+
+namespace Singletons {
+    using SYLELIA.System4000;
+
+    internal sealed class ExportProfile2 {
+
+        internal static void Invoke(QUAVIDEXBedienung operation, string text) { operation.Text = text; }
     }
 }
