@@ -43,6 +43,27 @@ namespace System4000
                 // not a fixed false.
                 return IntConstants.Value(187004) != 0;
             }
+
+            /// <summary>
+            /// The switched-on data sets of the same key and kind as Data: a key's operations
+            /// while its function is switched on.
+            /// </summary>
+            internal bool IsSnapshotUnchanged(GMT4000Window.DataSet dataSet)
+            {
+                return StaticHolder1045.Invoke(dataSet) == StaticHolder1045.Invoke(Data)
+                    && DataSetFlagReader.Invoke(dataSet)
+                    && Holder0712.Invoke(dataSet) == Holder0712.Invoke(Data);
+            }
+
+            /// <summary>
+            /// The switched-off data sets of the same key and kind as Data.
+            /// </summary>
+            internal bool IsSnapshotActive(GMT4000Window.DataSet dataSet)
+            {
+                return StaticHolder1045.Invoke(dataSet) == StaticHolder1045.Invoke(Data)
+                    && !DataSetFlagReader.Invoke(dataSet)
+                    && Holder0712.Invoke(dataSet) == Holder0712.Invoke(Data);
+            }
         }
 
         private sealed class KeyDispatch
