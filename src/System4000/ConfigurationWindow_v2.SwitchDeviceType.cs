@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using Singletons;
 using SYLELIA.System4000;
 
 namespace System4000
@@ -64,6 +68,80 @@ namespace System4000
                     edMgTyp.Eingabe_2nd(mgnTyp);
                     #endregion
                 }
+            }
+        }
+
+        /// <summary>
+        /// The end of the constructor as handed over: panel options 47/48, the variant list of a
+        /// primary PZ and the file list by tree level. It reads a panel model this program does
+        /// not have (TKDSAllgemein, IsPrimaryPZ, Ebene levels, tree paths), so it stands here,
+        /// out of the build and uncalled.
+        /// </summary>
+        private void ApplyPanelLevelView()
+        {
+            // First() throws if S has no element. The two checkboxes mirror options 47 and 48 of
+            // the first S entry only.
+            DeviceFortySeventhOptionCheckBox.IsChecked = CurrentItem.TKDSAllgemein.S.First().Option47;
+            DeviceFortyEighthOptionCheckBox.IsChecked = CurrentItem.TKDSAllgemein.S.First().Option48;
+
+            // For a primary PZ the general options are hidden, and the second combo box lists
+            // every protocol variant by its string form.
+            if (IsPrimaryPZ)
+            {
+                GeneralOptionsGrid.Visibility = Visibility.Hidden;
+
+                foreach (VarianteProvider ifi in GlobalViewHelpClass.GetHerstellerList().Keys)
+                {
+                    GeneralSecondComboBox.Items.Add(ifi.ToString());
+                }
+                // The preselected entry is the first variant accepted by IsVarianteAllowed. First
+                // throws if no variant is allowed.
+                GeneralSecondComboBox.SelectedItem = GlobalViewHelpClass.GetHerstellerList().Keys.First(IsVarianteAllowed).ToString();
+
+                // At Zentrale level the variant is shown but cannot be changed.
+                if (CurrentItem.Ebene == Ebene.Zentrale)
+                {
+                    GeneralSecondComboBox.IsEnabled = false;
+                }
+            }
+            else
+            {
+                GeneralOptionsGrid.Visibility = Visibility.Visible;
+            }
+
+
+            // File selection is offered only for the Zentrale, Gruppe and Melder levels. Every
+            // other level collapses the device border.
+            if (CurrentItem.Ebene == Ebene.Zentrale || CurrentItem.Ebene == Ebene.Gruppe || CurrentItem.Ebene == Ebene.Melder)
+            {
+                // Only level-1 items named "Prog4000" are collected.
+                List<GlobalViewItem> globalViewItems = GlobalViewHelpClass.Instance.Items.OfType<GlobalViewItem>().Where(i => i.Name == "Prog4000" && i.Level == 1).OrderBy(i => i.Level).ToList();
+                // Without such an item there is nothing to choose from, so the border is
+                // collapsed.
+                if (globalViewItems.Any())
+                {
+                    DeviceBorder.Visibility = Visibility.Visible;
+                    // The dictionary keys are item levels and the values are tree paths built from
+                    // each level's node and the PZ path key. The combo box shows these pairs.
+                    Dictionary<byte, String> fileList = new Dictionary<byte, String>();
+                    // The current item's own entry is added first. Dictionary.Add throws
+                    // ArgumentException if a level occurs twice. For example, a current item at
+                    // level 1 collides with any collected level-1 item.
+                    fileList.Add(CurrentItem.Level, Helpers.GetTreeData(Helpers.GetNode(CurrentItem.Ebene), ResourceStrings.Get(7548), String.Format(GMT4000_KeyConstants.KEY_PZ_PATH, CurrentItem.Level)));
+                    foreach (GlobalViewItem globalViewItem in globalViewItems)
+                    {
+                        fileList.Add(globalViewItem.Level, Helpers.GetTreeData(Helpers.GetNode(globalViewItem.Ebene), ResourceStrings.Get(7548), String.Format(GMT4000_KeyConstants.KEY_PZ_PATH, globalViewItem.Level)));
+                    }
+                    DeviceSeventeenthComboBox.ItemsSource = fileList;
+                }
+                else
+                {
+                    DeviceBorder.Visibility = Visibility.Collapsed;
+                }
+            }
+            else
+            {
+                DeviceBorder.Visibility = Visibility.Collapsed;
             }
         }
     }
