@@ -2,9 +2,12 @@ using Microsoft.Win32;
 using SYLELIA.System4000;
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -251,6 +254,190 @@ namespace System4000
             {
                 File.WriteAllLines(sfd.FileName, ThirteenthOptionListBoxAlt.Items.Cast<object>().Select(item => Convert.ToString(item)));
             }
+        }
+
+        #endregion
+
+        #region Driver tables
+
+        /// <summary>
+        /// Reads the rows of a driver table file: one row a line, its fields separated by ';',
+        /// ',' or a tab in the order of the grid's columns; empty lines are skipped.
+        /// </summary>
+        private static List<string[]> ReadDriverTableFile(string _filter)
+        {
+            List<string[]> rows = new List<string[]>();
+            OpenFileDialog fd = new OpenFileDialog();
+            fd.Filter = _filter;
+            fd.CheckFileExists = true;
+            if (fd.ShowDialog() == true)
+            {
+                foreach (string line in File.ReadAllLines(fd.FileName))
+                {
+                    if (line.Trim().Length > 0)
+                    {
+                        rows.Add(line.Split(';', ',', '\t').Select(field => field.Trim()).ToArray());
+                    }
+                }
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// Adds the QUADANOR numbers of a Miderel ISP file (number and type a line) to the table,
+        /// as NewMiderelIspRow adds one.
+        /// </summary>
+        private void ImportMiderelIspFile_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (string[] fields in ReadDriverTableFile("ISP (*.txt;*.csv)|*.txt;*.csv|*.*|*.*"))
+            {
+                QUAVIDEXDriverQuadanorTable driver = new QUAVIDEXDriverQuadanorTable();
+                driver.QuadanorNr = fields[0];
+                if (fields.Length > 1)
+                {
+                    driver.Typ = byte.Parse(fields[1]);
+                }
+                DriverQuadanorTableList.Add(driver);
+            }
+        }
+
+        /// <summary>
+        /// Adds the zone offsets of a Bosch offset file (zone begin, master address in hex and
+        /// ident flag a line) to the table, as NewBoschOffsettableRow adds one.
+        /// </summary>
+        private void ImportBoschOffsettable_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (string[] fields in ReadDriverTableFile("Offset (*.txt;*.csv)|*.txt;*.csv|*.*|*.*"))
+            {
+                QUAVIDEXDriverZoneRange driverZoneRange = new QUAVIDEXDriverZoneRange();
+                driverZoneRange.ZoneBegin = ushort.Parse(fields[0]);
+                driverZoneRange.DeviceAddrMasterHex = fields.Length > 1 ? Convert.ToUInt16(fields[1], 16) : (ushort)0x0108;
+                driverZoneRange.IsIdent = fields.Length > 2 && (fields[2] == "1" || bool.TryParse(fields[2], out bool ident) && ident);
+                DriverZoneTableList.Add(driverZoneRange);
+            }
+        }
+
+        /// <summary>
+        /// Adds the Modbus objects of a data file (start address, unit id, 16/32 bit switch and
+        /// description a line) to the item's KDF and the grid, as NewModbusRow adds one.
+        /// </summary>
+        private void ImportDataFile_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            foreach (string[] fields in ReadDriverTableFile("Modbus (*.txt;*.csv)|*.txt;*.csv|*.*|*.*"))
+            {
+                QUAVIDEXModbusObj modbusObj = new QUAVIDEXModbusObj();
+                modbusObj.HoldingRegAddrStart = fields[0];
+                if (fields.Length > 1)
+                {
+                    modbusObj.UnitID_StaticAssignment = fields[1];
+                }
+                if (fields.Length > 2)
+                {
+                    modbusObj.Mem1632_SwitchingBit = fields[2];
+                }
+                if (fields.Length > 3)
+                {
+                    modbusObj.Description = fields[3];
+                }
+                GlobalItem.KDFContent.QUAVIDEXModbusObjList.Add(modbusObj);
+                GlobalItem.ModbusAdapterList.Add(new AdapterModbus(modbusObj, ModbusProtocolCode()));
+            }
+        }
+
+        #endregion
+
+        #region WELVIREL logic records
+
+        /// <summary>
+        /// Moves the selected programmed function one place up in the item's function table.
+        /// </summary>
+        private void AddLogicRecord_Up_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            MoveFuncAlias(-1);
+        }
+
+        /// <summary>
+        /// Moves the selected programmed function one place down in the item's function table.
+        /// </summary>
+        private void AddLogicRecord_Down_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            MoveFuncAlias(1);
+        }
+
+        private void MoveFuncAlias(int _step)
+        {
+            ObservableCollection<TKDIMTFuncAlias> functions = GlobalItem.KDFContent.TKDIMTFuncAliasList;
+            int index = functions.IndexOf(SelectedFuncAlias);
+            if (index >= 0 && index + _step >= 0 && index + _step < functions.Count)
+            {
+                functions.Move(index, index + _step);
+                DeviceSixteenthDataGrid.SelectedItem = SelectedFuncAlias;
+            }
+        }
+
+        /// <summary>
+        /// Removes the selected programmed function from the item's function table.
+        /// </summary>
+        private void RemoveLogicRecord_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            GlobalItem.KDFContent.TKDIMTFuncAliasList.Remove(SelectedFuncAlias);
+        }
+
+        #endregion
+
+        #region WELVIREL simulation
+
+        /// <summary>
+        /// The port the simulated logic takes its commands on; its status comes back on 8384.
+        /// </summary>
+        private const int SimulationConfigPort = 158;
+
+        private void StartWELVIRELSimulation_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = !IsSimulationRun;
+        }
+
+        /// <summary>
+        /// Starts the simulation: the command client goes to the simulation port, and the status
+        /// loop (m_SimulationDebugWorker_DoWork) listens on 8384 until CloseSimulation.
+        /// </summary>
+        private void StartWELVIRELSimulation_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            ConfigUdpClient = new UdpClient();
+            ConfigUdpClient.Connect(IPAddress.Loopback, SimulationConfigPort);
+            StatusUdpClient = new UdpClient(8384);
+            PrimaryWorker = new BackgroundWorker();
+            PrimaryWorker.DoWork += m_SimulationDebugWorker_DoWork;
+            PrimaryWorker.RunWorkerCompleted += m_SimulationDebugWorker_RunWorkerCompleted;
+            IsSimulationRun = true;
+            PrimaryWorker.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Ends the simulation: closing the status client ends the receive loop, and the command
+        /// client is closed.
+        /// </summary>
+        private void CloseSimulation()
+        {
+            if (StatusUdpClient != null)
+            {
+                StatusUdpClient.Close();
+                StatusUdpClient = null;
+            }
+            if (ConfigUdpClient != null)
+            {
+                ConfigUdpClient.Close();
+                ConfigUdpClient = null;
+            }
+            IsSimulationRun = false;
+        }
+
+        /// <summary>
+        /// A result the simulated logic reports goes into the debug result list.
+        /// </summary>
+        private void UpdateSimulationVariablenAdapter(string _debugResult)
+        {
+            m_DebugResults.Add(_debugResult);
         }
 
         #endregion
