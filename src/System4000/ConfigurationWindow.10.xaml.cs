@@ -102,7 +102,7 @@ namespace System4000
 
             Empfänger newEmpfänger = new Empfänger();
 
-            string strDefaultText = Properties.Resources.Resources.c2e76cb1574eced354883f57467828e93535908374607;
+            string strDefaultText = Properties.Resources.c2e76cb1574eced354883f57467828e93535908374607;
             // The suffix is the current row count plus one, so with 3 rows the new name ends in 4;
             // after a deletion a number can repeat, because the count drops.
             int i = mainLevel.EmpfängerAll_Collection.First().Empfänger_Collection.Count + 1;
@@ -116,7 +116,7 @@ namespace System4000
 
             EmpfängerGruppe newEmpfängerGruppe = new EmpfängerGruppe();
 
-            string strDefaultText = Properties.Resources.Resources.ce9acd87106552264bd00c248e168de83535902477060;
+            string strDefaultText = Properties.Resources.ce9acd87106552264bd00c248e168de83535902477060;
             // Same numbering as for recipients: row count of the first group collection plus one,
             // so an empty list gives the suffix 1.
             int i = mainLevel.EmpfängerGruppeAll_Collection.First().EmpfängerGruppe_Collection.Count + 1;
@@ -130,7 +130,7 @@ namespace System4000
 
             Regel neueRegel = new Regel();
 
-            string strDefaultText = Properties.Resources.Resources.c226f79cc929d829ccc29a86aaacce5b6115417498231;
+            string strDefaultText = Properties.Resources.c226f79cc929d829ccc29a86aaacce5b6115417498231;
             // Row count plus one again; the name is built before the rule is added, so the number
             // is only unique while no row has been removed.
             int i = mainLevel.RegelAll_Collection.First().Regel_Collection.Count + 1;
@@ -172,9 +172,9 @@ namespace System4000
                 // Every monitor type other than the 4000 gets the second tab text, including the
                 // GMT variant.
                 if (this.MonitorTypSelected == StaticMonitorDef.DefMonitor4000)
-                    return System4000.Properties.Resources.Resources.c46fe5b44d5223d3074e752848a67cf57066125508810;
+                    return System4000.Properties.Resources.c46fe5b44d5223d3074e752848a67cf57066125508810;
                 else
-                    return System4000.Properties.Resources.Resources.c8ad18ddd8756f9f92e1cbc636cd487d05065339473870;
+                    return System4000.Properties.Resources.c8ad18ddd8756f9f92e1cbc636cd487d05065339473870;
             }
         }
 

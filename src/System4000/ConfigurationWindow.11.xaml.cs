@@ -268,7 +268,7 @@ namespace System4000
 
         private void CobTastaturfreigabeTyp_SelectionChanged(object sender, SelectionChangedEventArgs e)
 	    {
-		    HandleControl(SeventhOptionComboBox.SelectedIndex);
+		    HandleFunctionType(SeventhOptionComboBox.SelectedIndex);
 	    }
         #endregion
     }

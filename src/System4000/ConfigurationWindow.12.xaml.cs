@@ -67,24 +67,5 @@ namespace System4000
         {
             ZentralenIntervallAdapterCountText = string.Concat(ResourceStrings.Get(56680), ZentralenIntervallAdapterList.Count().ToString(), ResourceStrings.Get(52821));
         }
-        /// <summary>
-        /// Every adapter in the group list gets the entered interval, not just one, whenever this
-        /// field loses focus.
-        /// </summary>
-        private void NudIntervallGruppe_LostFocus(object sender, RoutedEventArgs e)
-        {
-            foreach (IntervallAdapter intervallAdapter in GruppenIntervallAdapterList)
-            {
-                intervallAdapter.SetIntervallOnLostFocus();
-            }
-        }
-
-        private void NudIntervallStGruppe_LostFocus(object sender, RoutedEventArgs e)
-        {
-            foreach (IntervallAdapter intervallAdapter in SteuergruppenIntervallAdapterList)
-            {
-                intervallAdapter.SetIntervallOnLostFocus();
-            }
-        }
     }
 }

@@ -44,7 +44,7 @@ namespace System4000 {
             SelectedInputs = new ObservableCollection<object>();
             SelectedOutputs = new ObservableCollection<object>();
             SelectedLegends = new ObservableCollection<object>();
-            DeviceSeventeenthDataGrid.ItemsSource = m_globalViewItem.quavidex.Welvirel;
+            DeviceSeventeenthDataGrid.ItemsSource = m_globalViewItem.KDFContent.TKDIMTLogicList;
             SelectedAliases = new ObservableCollection<object>();
 
             // Both input views wrap the same InputDatas collection, but each has its own filter.
@@ -57,58 +57,13 @@ namespace System4000 {
             WelvirelAliasKindView = new ListCollectionView(m_globalViewItem.KDFContent.TKDIMTFuncAliasList) { Filter = DelegateCache.Instance.GetFuncAliasKind };
 
             // The template column is shown only for PLC objects.
-            DeviceTemplateColumn.Visibility = (m_globalViewItem.eObjectType == SYLELIA.System4000.eObjectType.PLC) ? Visibility.Visible : Visibility.Collapsed;
+            DeviceTemplateColumn.Visibility = (m_globalViewItem.IsElementType_WELVIREL4000) ? Visibility.Visible : Visibility.Collapsed;
             CollectionViewSource collectionViewSourceWELVIREL = new CollectionViewSource();
             collectionViewSourceWELVIREL.Source = m_globalViewItem.KDFContent.TKDIMTLegendList;
             WelvirelLegendView = collectionViewSourceWELVIREL.View;
             WelvirelLegendView.Filter = LegendFilter;
         }
         
-        /// <summary>
-        /// Sorts the WELVIREL input table of a QUAVIDEX object by device type, device index and bit position
-        /// and moves the mappings of the entries that change their position
-        /// </summary>
-        /// <param name="_globalViewItem"></param>
-        public static void SortWELVIRELInList(GlobalViewItem _globalViewItem)
-        {
-            if (_globalViewItem.eObjectType == SYLELIA.System4000.eObjectType.QUAVIDEX)
-            {
-                // ToList takes a snapshot, so the Move calls below do not disturb this loop.
-                // Orderby is stable, so entries with equal keys keep their current relative order.
-                List<SYLELIA.System4000.TKDIMTIn> orderedList = (from _dgLine in _globalViewItem.KDFContent.TKDIMTInList
-                                  orderby _dgLine.devicetype, _dgLine.iDeviceIndex, _dgLine.iDB, _dgLine.stBiSt,
-                                  _dgLine.eType
-
-                                  select _dgLine).ToList();
-                
-                foreach (var _dgLine in orderedList)
-                {
-                    
-                    // IndexOf matches the first equal entry, so the same instance listed twice
-                    // would resolve to its first position.
-                    int ndx = _globalViewItem.KDFContent.TKDIMTInList.IndexOf(_dgLine);
-                    int newNdx = orderedList.IndexOf(_dgLine);
-                    if (ndx != newNdx)
-                    {
-                        int direction = 0;
-                        if (newNdx > ndx)
-                        {
-                            direction = 1;
-                            // The mappings are updated before the Move, while ndx is still the
-                            // entry's old position.
-                            QUAVIDEXConfigurationWindow.ChangeQUAVIDEXMapping(_globalViewItem.quavidex, newNdx, direction, SYLELIA.System4000.eObjectType.QUAVIDEX, ndx);
-                        }
-                        else
-                        {
-                            direction = -1;
-                            QUAVIDEXConfigurationWindow.ChangeQUAVIDEXMapping(_globalViewItem.quavidex, newNdx, direction, SYLELIA.System4000.eObjectType.QUAVIDEX, ndx);
-                        }
-                        _globalViewItem.KDFContent.TKDIMTInList.Move(ndx, newNdx);
-                    }
-                }
-            }
-        }
-
         /// <summary>
         /// Transform a TKDIMTIn object into a list of bytes
         /// </summary>
@@ -118,7 +73,7 @@ namespace System4000 {
         public static byte[] GetWELVIRELSimulationRecord(SYLELIA.System4000.TKDIMTIn _simulationRecord, SYLELIA.System4000.eTriggerEvent _triggerEvent)
         {
             List<byte> bsrec = new List<byte>();
-            uint objType = ((_triggerEvent == SYLELIA.System4000.eTriggerEvent.WELVIRELEvent) ? (uint)300 : (uint)80);
+            uint objType = ((_triggerEvent == SYLELIA.System4000.eTriggerEvent.TriggerEventExternal) ? (uint)300 : (uint)80);
 
 
             // Reverse turns the little-endian output of BitConverter into big-endian. For example,
@@ -149,9 +104,12 @@ namespace System4000 {
                                            SYLELIA.System4000.eTriggerEvent triggerEvent)
         {
             SimulationAdapter _nSimulationObject= new SimulationAdapter();
-            _nSimulationObject.xMap = _simulationRecord;
-            _nSimulationObject.eTriggerEvent = triggerEvent;
-            m_quavidexCommonWindow.setSimulationRecord(_nSimulationObject);
+            _nSimulationObject.WelvirelIn = _simulationRecord;
+            _nSimulationObject.TriggerEvent = triggerEvent;
+            // The record is listed and sent to the simulated logic as its 17 bytes.
+            m_SimulationAdapterList.Add(_nSimulationObject);
+            byte[] record = GetWELVIRELSimulationRecord(_simulationRecord, triggerEvent);
+            ConfigUdpClient.Send(record, record.Length);
         }
         
         public static void UpdateStateOfCollectionChangedWELVIREL(SYLELIA.System4000.FixHeaderClass _kdf, bool _state)

@@ -345,5 +345,69 @@ namespace System4000
         }
 
         #endregion
+
+        #region UPC exception rules
+
+        private void NewExceptionRule_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = DeviceTreeView.SelectedItem is Regel;
+        }
+
+        /// <summary>
+        /// A new sub-rule (exception) of the rule chosen in the tree, with the default name, edited
+        /// in NewRegelWindow as NewRule does; it joins the rule's sub-rules when the editor is
+        /// confirmed.
+        /// </summary>
+        private void NewExceptionRule_Command_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            Regel parentRegel = (Regel)DeviceTreeView.SelectedItem;
+            Regel regel = NewDefaultRegel(TreeViewData);
+            regel.IstUnterregel = true;
+            UPC4000.Windows.NewRegelWindow window = new UPC4000.Windows.NewRegelWindow(TreeViewData, regel, parentRegel, true, m_GlobalViewItem);
+            window.Owner = this;
+            if (window.ShowDialog() == true)
+            {
+                parentRegel.UnterRegeln.Add(regel);
+            }
+        }
+
+        #endregion
+
+        #region GMT4000 monitor
+
+        /// <summary>
+        /// The monitor kinds the operation and control condition lists tell apart: the ABT4000 and
+        /// the GMT4000 keyboard.
+        /// </summary>
+        public static class StaticMonitorDef
+        {
+            public const GlobalViewItem.ElementType DefMonitor4000 = GlobalViewItem.ElementType.ABT4000;
+
+            public const GlobalViewItem.ElementType DefMonitor4000_GMT = GlobalViewItem.ElementType.GMT4000;
+        }
+
+        /// <summary>
+        /// The monitor kind of the edited item.
+        /// </summary>
+        public GlobalViewItem.ElementType MonitorTypSelected
+        {
+            get { return CurrentViewItem.TypeIDExtern; }
+        }
+
+        /// <summary>
+        /// The operation lists of the keyboard data sets.
+        /// </summary>
+        private static class GenericMethod
+        {
+            /// <summary>
+            /// Removes the operation row from the data set list; true when it stood there.
+            /// </summary>
+            internal static bool RemoveZuordListeRowFromAllDataSet(ObservableCollection<GMT4000Window.DataSet> _dataSets, GMT4000Window.DataSet _row)
+            {
+                return _dataSets.Remove(_row);
+            }
+        }
+
+        #endregion
     }
 }

@@ -349,38 +349,43 @@ namespace System4000
         #region WELVIREL logic records
 
         /// <summary>
-        /// Moves the selected programmed function one place up in the item's function table.
+        /// Adds an empty logic record above the selected row of the item's WELVIREL logic table.
         /// </summary>
         private void AddLogicRecord_Up_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            MoveFuncAlias(-1);
+            InsertLogicRecord(0);
         }
 
         /// <summary>
-        /// Moves the selected programmed function one place down in the item's function table.
+        /// Adds an empty logic record below the selected row of the item's WELVIREL logic table.
         /// </summary>
         private void AddLogicRecord_Down_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            MoveFuncAlias(1);
-        }
-
-        private void MoveFuncAlias(int _step)
-        {
-            ObservableCollection<TKDIMTFuncAlias> functions = GlobalItem.KDFContent.TKDIMTFuncAliasList;
-            int index = functions.IndexOf(SelectedFuncAlias);
-            if (index >= 0 && index + _step >= 0 && index + _step < functions.Count)
-            {
-                functions.Move(index, index + _step);
-                DeviceSixteenthDataGrid.SelectedItem = SelectedFuncAlias;
-            }
+            InsertLogicRecord(1);
         }
 
         /// <summary>
-        /// Removes the selected programmed function from the item's function table.
+        /// Inserts a new logic record at the selected row plus the offset (at the end when no row
+        /// is selected) and selects it.
+        /// </summary>
+        private void InsertLogicRecord(int _offset)
+        {
+            ObservableCollection<TKDIMTLogic> logic = GlobalItem.KDFContent.TKDIMTLogicList;
+            int index = DeviceSeventeenthDataGrid.SelectedItem is TKDIMTLogic selected ? logic.IndexOf(selected) + _offset : logic.Count;
+            TKDIMTLogic record = new TKDIMTLogic();
+            logic.Insert(Math.Max(0, Math.Min(index, logic.Count)), record);
+            DeviceSeventeenthDataGrid.SelectedItem = record;
+        }
+
+        /// <summary>
+        /// Removes the selected records from the item's WELVIREL logic table.
         /// </summary>
         private void RemoveLogicRecord_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            GlobalItem.KDFContent.TKDIMTFuncAliasList.Remove(SelectedFuncAlias);
+            foreach (TKDIMTLogic record in DeviceSeventeenthDataGrid.SelectedItems.OfType<TKDIMTLogic>().ToList())
+            {
+                GlobalItem.KDFContent.TKDIMTLogicList.Remove(record);
+            }
         }
 
         #endregion
@@ -406,6 +411,7 @@ namespace System4000
             ConfigUdpClient = new UdpClient();
             ConfigUdpClient.Connect(IPAddress.Loopback, SimulationConfigPort);
             StatusUdpClient = new UdpClient(8384);
+            SimulationAdapters = new ObservableCollection<SimulationAdapter>();
             PrimaryWorker = new BackgroundWorker();
             PrimaryWorker.DoWork += m_SimulationDebugWorker_DoWork;
             PrimaryWorker.RunWorkerCompleted += m_SimulationDebugWorker_RunWorkerCompleted;

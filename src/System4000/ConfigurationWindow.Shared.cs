@@ -187,9 +187,25 @@ namespace System4000
             /// The highest group number of a group interval (VonGruppe refuses numbers above it).
             /// </summary>
             private const uint VarEnde = 16;
+
+            /// <summary>
+            /// The highest control group number of a control group interval: its record keeps Von
+            /// and Bis in one byte each.
+            /// </summary>
+            private const uint VarEndeStGruppe = byte.MaxValue;
         }
 
         #region WELVIREL views
+
+        /// <summary>
+        /// The legend view shows the legends of the 32 input bits (ids 0 to 31, the range
+        /// AddWELVIRELLegend hands out).
+        /// </summary>
+        private bool LegendFilter(object _item)
+        {
+            TKDIMTLegend legend = _item as TKDIMTLegend;
+            return legend != null && DelegateCache.Instance.GetLegendId(legend) >= 0 && DelegateCache.Instance.GetLegendId(legend) < 32;
+        }
 
         public ICollectionView WelvirelInputView
         {

@@ -280,5 +280,101 @@ namespace System4000
                 element.IsDebugging = debug;
             }
         }
+
+        // Uncalled members of the delegate cache (System4000.ConfigurationWindow.cs) that read
+        // interval, logic container and message filter fields this program's types do not have.
+        internal sealed partial class DelegateCache
+        {
+            internal uint ToUIntInterval(IntervallAdapter adapter) => UIntTransform.Invoke(DefaultKey.Get(adapter));
+
+            internal uint ToUIntIntervalAlt(IntervallAdapter adapter) => UIntTransform.Invoke(InstanceHolder995.Get(adapter));
+
+            internal byte GetAdapterByte(IntervallAdapter adapter) => FormRegistry.Get(adapter);
+
+            /// <summary>
+            /// The three container lookups differ only in the usage value passed to the shared
+            /// lookup.
+            /// </summary>
+            internal Controls.LogicElementContainer GetLogicContainerA(Controls.LogicElement element) => SingletonHolder1297.Invoke(element, (Controls.LogicElementContainer.ElementUsage)IntConstants.Value(186496));
+
+            internal Controls.LogicElementContainer GetLogicContainerB(Controls.LogicElement element) => SingletonHolder1297.Invoke(element, (Controls.LogicElementContainer.ElementUsage)IntConstants.Value(186500));
+
+            internal Controls.LogicElementContainer GetLogicContainerC(Controls.LogicElement element) => SingletonHolder1297.Invoke(element, (Controls.LogicElementContainer.ElementUsage)IntConstants.Value(186504));
+
+            /// <summary>
+            /// Both sides are compared as unsigned, so a value that is negative as int counts as
+            /// above the limit.
+            /// </summary>
+            internal bool IsMessageFilterAboveMax(MessageFilterAdapter filter) => (uint)SingletonHolder0111.Get(filter) > (uint)IntConstants.Value(186588);
+        }
+
+        // Stood in ConfigurationWindow.6.cs: nothing calls it, and it reads a QUAVIDEX object model
+        // (quavidex, eObjectType, stBiSt, QUAVIDEXConfigurationWindow) this program does not have.
+        /// <summary>
+        /// Sorts the WELVIREL input table of a QUAVIDEX object by device type, device index and bit position
+        /// and moves the mappings of the entries that change their position
+        /// </summary>
+        /// <param name="_globalViewItem"></param>
+        public static void SortWELVIRELInList(GlobalViewItem _globalViewItem)
+        {
+            if (_globalViewItem.eObjectType == SYLELIA.System4000.eObjectType.QUAVIDEX)
+            {
+                // ToList takes a snapshot, so the Move calls below do not disturb this loop.
+                // Orderby is stable, so entries with equal keys keep their current relative order.
+                List<SYLELIA.System4000.TKDIMTIn> orderedList = (from _dgLine in _globalViewItem.KDFContent.TKDIMTInList
+                                  orderby _dgLine.devicetype, _dgLine.iDeviceIndex, _dgLine.iDB, _dgLine.stBiSt,
+                                  _dgLine.eType
+
+                                  select _dgLine).ToList();
+                
+                foreach (var _dgLine in orderedList)
+                {
+                    
+                    // IndexOf matches the first equal entry, so the same instance listed twice
+                    // would resolve to its first position.
+                    int ndx = _globalViewItem.KDFContent.TKDIMTInList.IndexOf(_dgLine);
+                    int newNdx = orderedList.IndexOf(_dgLine);
+                    if (ndx != newNdx)
+                    {
+                        int direction = 0;
+                        if (newNdx > ndx)
+                        {
+                            direction = 1;
+                            // The mappings are updated before the Move, while ndx is still the
+                            // entry's old position.
+                            QUAVIDEXConfigurationWindow.ChangeQUAVIDEXMapping(_globalViewItem.quavidex, newNdx, direction, SYLELIA.System4000.eObjectType.QUAVIDEX, ndx);
+                        }
+                        else
+                        {
+                            direction = -1;
+                            QUAVIDEXConfigurationWindow.ChangeQUAVIDEXMapping(_globalViewItem.quavidex, newNdx, direction, SYLELIA.System4000.eObjectType.QUAVIDEX, ndx);
+                        }
+                        _globalViewItem.KDFContent.TKDIMTInList.Move(ndx, newNdx);
+                    }
+                }
+            }
+        }
+
+        // Stood in ConfigurationWindow.12.xaml.cs: no element of the window attaches them, and the
+        // interval adapter has no SetIntervallOnLostFocus.
+        /// <summary>
+        /// Every adapter in the group list gets the entered interval, not just one, whenever this
+        /// field loses focus.
+        /// </summary>
+        private void NudIntervallGruppe_LostFocus(object sender, RoutedEventArgs e)
+        {
+            foreach (IntervallAdapter intervallAdapter in GruppenIntervallAdapterList)
+            {
+                intervallAdapter.SetIntervallOnLostFocus();
+            }
+        }
+
+        private void NudIntervallStGruppe_LostFocus(object sender, RoutedEventArgs e)
+        {
+            foreach (IntervallAdapter intervallAdapter in SteuergruppenIntervallAdapterList)
+            {
+                intervallAdapter.SetIntervallOnLostFocus();
+            }
+        }
     }
 }

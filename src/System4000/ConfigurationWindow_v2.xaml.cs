@@ -168,7 +168,7 @@ namespace System4000
             {
                 // This value is changed before the first row is added again, so the row is added
                 // after the new value is in place.
-                DeviceNineteenthNumericAlt.ChangeValue("15");
+                DeviceNineteenthNumericAlt.Value = "15";
                 AddTDE(at1.First());
             }
             else

@@ -67,12 +67,6 @@ namespace System4000
 			/// </summary>
 			internal bool IsItemFlagged(GlobalViewItem item) => ((int)SingletonHolder962.Get(item) == IntConstants.Value(186472) ? 1 : 0) == IntConstants.Value(186476);
 
-			internal uint ToUIntInterval(IntervallAdapter adapter) => UIntTransform.Invoke(DefaultKey.Get(adapter));
-
-			internal uint ToUIntIntervalAlt(IntervallAdapter adapter) => UIntTransform.Invoke(InstanceHolder995.Get(adapter));
-
-			internal byte GetAdapterByte(IntervallAdapter adapter) => FormRegistry.Get(adapter);
-
 			/// <summary>
 			/// The code is read from the element's inner object and widened through uint before the
 			/// comparison; the result is then tested against a fixed constant in the same way as
@@ -87,16 +81,6 @@ namespace System4000
 			internal bool IsFuncAliasFlagSet(TKDIMTFuncAlias alias) => (byte)StaticHolder0423.Get(alias) == IntConstants.Value(186492);
 
 			internal Controls.MacroKonfig GetMacroConfig(TKDIMTFuncAlias alias) => InstanceHolder0012.Invoke(alias);
-
-			/// <summary>
-			/// The three container lookups differ only in the usage value passed to the shared
-			/// lookup.
-			/// </summary>
-			internal Controls.LogicElementContainer GetLogicContainerA(Controls.LogicElement element) => SingletonHolder1297.Invoke(element, (Controls.LogicElementContainer.ElementUsage)IntConstants.Value(186496));
-
-			internal Controls.LogicElementContainer GetLogicContainerB(Controls.LogicElement element) => SingletonHolder1297.Invoke(element, (Controls.LogicElementContainer.ElementUsage)IntConstants.Value(186500));
-
-			internal Controls.LogicElementContainer GetLogicContainerC(Controls.LogicElement element) => SingletonHolder1297.Invoke(element, (Controls.LogicElementContainer.ElementUsage)IntConstants.Value(186504));
 
 			internal bool IsFuncAliasMarked(TKDIMTFuncAlias alias) => (byte)StaticHolder0423.Get(alias) == IntConstants.Value(186508);
 
@@ -244,12 +228,6 @@ namespace System4000
 			}
 
 			internal codesEnum GetCodesEnum(AdapterCTE adapter) => SharedHolder142.Get(adapter);
-
-			/// <summary>
-			/// Both sides are compared as unsigned, so a value that is negative as int counts as
-			/// above the limit.
-			/// </summary>
-			internal bool IsMessageFilterAboveMax(MessageFilterAdapter filter) => (uint)SingletonHolder0111.Get(filter) > (uint)IntConstants.Value(186588);
 
 			/// <summary>
 			/// First() throws on an empty object list; callers must only pass texts holding at
