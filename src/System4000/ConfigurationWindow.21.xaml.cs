@@ -14,51 +14,6 @@ namespace System4000
     /// </summary>
     public partial class ConfigurationWindow : Window, INotifyPropertyChanged
     {
-        /// <summary>
-        /// Ermitteln, welche Taste vom Modul gedrückt wurde
-        /// </summary>
-        /// <param name="_dataSet">Datenpaket vom Eingangsmodul</param>
-        /// <returns>KeyID</returns>
-        public static SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum GetTastenID(DataSet _dataSet)
-        {
-            // Incoming key IDs are compared as raw bytes against the enum values cast to byte, so
-            // a key is only recognised when the module sends exactly that enum's numeric value.
-            if (_dataSet.Module == (byte)SYLELIA.Modultype.Touch)
-            {
-                switch (_dataSet.KeyId)
-                {
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T5: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T5;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T6: return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T6;
-                    default: break;
-                }
-            }
-            else if (_dataSet.Module == (byte)SYLELIA.Modultype.iOFAM)
-            {
-                // The iOFAM branch accepts only T1 to T4. Any other byte from this module type
-                // falls through to NotDefined.
-                switch (_dataSet.KeyId)
-                {
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1:
-                        return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T1;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2: 
-                        return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T2;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3:
-                        return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T3;
-                    case (byte)SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4: 
-                        return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_T4;
-
-                    default: break;
-                }
-            }
-
-            // Unknown module types and unmatched key bytes both end here, so callers must treat
-            // NotDefined as "no key recognised" rather than as a real key.
-            return SYLELIA.System4000.QUAVIDEXTaste.QUAVIDEXTaste_TastenIDEnum.QUAVIDEXTaste_TastenIDEnum_NotDefined;
-        }
 
         /// <summary>
         /// Ermitteln, welche Taste vom Modul gedrückt wurde (Bit-Kodierung: 2^0 = T1, 2^1 = T2, 2^2 = T3, 2^3 = T4, 2^4 = T5, 2^5 = T6)
@@ -106,54 +61,6 @@ namespace System4000
         }
 
 
-        /// <summary>
-        /// Ermitteln, welche LED vom Modul durch einen anderen Taster geschaltet werden kann
-        /// </summary>
-        /// <param name="_dataSet">Datenpaket vom Eingangsmodul</param>
-        /// <returns>LedID</returns>
-        public static SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum GetLedID(DataSet _dataSet)
-        {
-            // The LED is taken from the KeyId field of the data set, and the byte must equal the
-            // enum's numeric value to match.
-            switch (_dataSet.KeyId)
-            {
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L1:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L1;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L2:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L2;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L3:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L3;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L4:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L4;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L5:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L5;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L6:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L6;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT1:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT1;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT2:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT2;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT3:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT3;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT4:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT4;
-
-                case (byte)SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT5:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_LT5;
-
-                default:
-                    return SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_NotDefined;
-            }
-        }
 
 
         /// <summary>
@@ -199,32 +106,30 @@ namespace System4000
             // keys exist, it stays empty.
             _deviceIdList.Clear(); //zu berücksichtigende DeviceIDs löschen
 
-            // The 'as' cast yields null if the application's main window is not a MainWindow, and
-            // the member access that follows then throws.
-            var localGviList = (App.Current.MainWindow as MainWindow).mainPage.mainFrame.GlobalViewItemsList.OfType<GlobalViewItem>();           //GVI Liste holen
-            var gcviList = localGviList.Where(_gvi => _gvi.myElementType == GlobalViewItem.ElementType.Taste_IOFAM);            //Tasten IOFAM holen
+            // The items of the global view of the main window.
+            var localGviList = GlobalView.GetInstance().Children.OfType<GlobalViewItem>();           //GVI Liste holen
+            var gcviList = localGviList.Where(_gvi => _gvi.TypeIDExtern == GlobalViewItem.ElementType.Taste_IOFAM);            //Tasten IOFAM holen
 
             if (gcviList.Any())
             {
-                // A single iOFAM key whose nrDevice is 1 counts as a direct switch. Only its own
-                // nr is added, exactly once.
-                if ((gcviList.Count() == 1) && gcviList.First().nrDevice == 1)
+                // A single iOFAM key counts as a direct switch. Only its own device address is
+                // added, exactly once.
+                if (gcviList.Count() == 1)
                 {
-                    _deviceIdList.Add(gcviList.First().nr);                        //Taste wird direkt geschaltet, DeviceID ermitteln und einmalig einfügen
+                    _deviceIdList.Add(gcviList.First().DevAdr);                        //Taste wird direkt geschaltet, DeviceID ermitteln und einmalig einfügen
                 }
                 else
                 {
                     #region DeviceIDs aller Tasten der Gruppen ermitteln
-                    // Keys without a quavidexTaste are skipped before checkForCyclicInterval is called,
-                    // which avoids dereferencing null. Only keys that pass the check contribute an
-                    // ID.
-                    var selectedGviList = gcviList.Where(_gvi => (_gvi.quavidexTaste != null) && _gvi.quavidexTaste.checkForCyclicInterval(_gvi)); //selektierte Tasten holen, welche betroffen sind (Gruppenschaltung)
+                    // Only keys whose image holds key records take part in the group switching and
+                    // contribute an ID.
+                    var selectedGviList = gcviList.Where(_gvi => (_gvi.KDFContent != null) && _gvi.KDFContent.QUAVIDEXTasteList.Any()); //selektierte Tasten holen, welche betroffen sind (Gruppenschaltung)
 
                     foreach (var item in selectedGviList)
                     {
                         // IDs are added in the order the GVI list yields the keys. Nothing here
                         // removes repeats.
-                        _deviceIdList.Add(item.nr);
+                        _deviceIdList.Add(item.DevAdr);
                     }
                     #endregion //DeviceIDs aller Tasten der Gruppen ermitteln
                 } 
