@@ -346,33 +346,6 @@ namespace System4000
 
         #endregion
 
-        #region UPC exception rules
-
-        private void NewExceptionRule_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
-        {
-            e.CanExecute = DeviceTreeView.SelectedItem is Regel;
-        }
-
-        /// <summary>
-        /// A new sub-rule (exception) of the rule chosen in the tree, with the default name, edited
-        /// in NewRegelWindow as NewRule does; it joins the rule's sub-rules when the editor is
-        /// confirmed.
-        /// </summary>
-        private void NewExceptionRule_Command_Executed(object sender, ExecutedRoutedEventArgs e)
-        {
-            Regel parentRegel = (Regel)DeviceTreeView.SelectedItem;
-            Regel regel = NewDefaultRegel(TreeViewData);
-            regel.IstUnterregel = true;
-            UPC4000.Windows.NewRegelWindow window = new UPC4000.Windows.NewRegelWindow(TreeViewData, regel, parentRegel, true, m_GlobalViewItem);
-            window.Owner = this;
-            if (window.ShowDialog() == true)
-            {
-                parentRegel.UnterRegeln.Add(regel);
-            }
-        }
-
-        #endregion
-
         #region GMT4000 monitor
 
         /// <summary>

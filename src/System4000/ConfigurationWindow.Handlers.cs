@@ -349,43 +349,35 @@ namespace System4000
         #region WELVIREL logic records
 
         /// <summary>
-        /// Adds an empty logic record above the selected row of the item's WELVIREL logic table.
+        /// Moves the selected programmed function one place up in the item's function table.
         /// </summary>
         private void AddLogicRecord_Up_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            InsertLogicRecord(0);
+            MoveFuncAlias(-1);
         }
 
         /// <summary>
-        /// Adds an empty logic record below the selected row of the item's WELVIREL logic table.
+        /// Moves the selected programmed function one place down in the item's function table.
         /// </summary>
         private void AddLogicRecord_Down_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            InsertLogicRecord(1);
+            MoveFuncAlias(1);
         }
 
-        /// <summary>
-        /// Inserts a new logic record at the selected row plus the offset (at the end when no row
-        /// is selected) and selects it.
-        /// </summary>
-        private void InsertLogicRecord(int _offset)
+        private void MoveFuncAlias(int _step)
         {
-            ObservableCollection<TKDIMTLogic> logic = GlobalItem.KDFContent.TKDIMTLogicList;
-            int index = DeviceSeventeenthDataGrid.SelectedItem is TKDIMTLogic selected ? logic.IndexOf(selected) + _offset : logic.Count;
-            TKDIMTLogic record = new TKDIMTLogic();
-            logic.Insert(Math.Max(0, Math.Min(index, logic.Count)), record);
-            DeviceSeventeenthDataGrid.SelectedItem = record;
+            ObservableCollection<TKDIMTFuncAlias> functions = GlobalItem.KDFContent.TKDIMTFuncAliasList;
+            int index = functions.IndexOf(SelectedFuncAlias);
+            functions.Move(index, index + _step);
+            DeviceSixteenthDataGrid.SelectedItem = SelectedFuncAlias;
         }
 
         /// <summary>
-        /// Removes the selected records from the item's WELVIREL logic table.
+        /// Removes the selected programmed function from the item's function table.
         /// </summary>
         private void RemoveLogicRecord_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            foreach (TKDIMTLogic record in DeviceSeventeenthDataGrid.SelectedItems.OfType<TKDIMTLogic>().ToList())
-            {
-                GlobalItem.KDFContent.TKDIMTLogicList.Remove(record);
-            }
+            GlobalItem.KDFContent.TKDIMTFuncAliasList.Remove(SelectedFuncAlias);
         }
 
         #endregion
@@ -417,25 +409,6 @@ namespace System4000
             PrimaryWorker.RunWorkerCompleted += m_SimulationDebugWorker_RunWorkerCompleted;
             IsSimulationRun = true;
             PrimaryWorker.RunWorkerAsync();
-        }
-
-        /// <summary>
-        /// Ends the simulation: closing the status client ends the receive loop, and the command
-        /// client is closed.
-        /// </summary>
-        private void CloseSimulation()
-        {
-            if (StatusUdpClient != null)
-            {
-                StatusUdpClient.Close();
-                StatusUdpClient = null;
-            }
-            if (ConfigUdpClient != null)
-            {
-                ConfigUdpClient.Close();
-                ConfigUdpClient = null;
-            }
-            IsSimulationRun = false;
         }
 
         /// <summary>

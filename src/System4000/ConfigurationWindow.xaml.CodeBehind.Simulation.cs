@@ -164,6 +164,14 @@ namespace System4000
 
         }
 
+        private void ApplyDebugStateToLogic(bool debug)
+        {
+            foreach (LogicElement element in GlobalItem.LogicTableControl.m_table)
+            {
+                element.IsDebugging = debug;
+            }
+        }
+
         /// <summary>
         /// The record chosen in the combo box is the one the simulation sends.
         /// </summary>

@@ -273,14 +273,6 @@ namespace System4000
             }
         }
 
-        private void ApplyDebugStateToLogic(bool debug)
-        {
-            foreach (LogicElement element in this.canvasUC.m_xInputsStackPanel.Children.OfType<LogicElement>())
-            {
-                element.IsDebugging = debug;
-            }
-        }
-
         // Uncalled members of the delegate cache (System4000.ConfigurationWindow.cs) that read
         // interval, logic container and message filter fields this program's types do not have.
         internal sealed partial class DelegateCache
