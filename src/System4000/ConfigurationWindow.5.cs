@@ -12,7 +12,7 @@ namespace System4000
 		{
 			// The condition result becomes 0 or 1 and is compared to a looked-up constant, so
 			// either outcome may trigger.
-			if ((ConditionEvaluator.IsSatisfied(condition) ? 1 : 0) == IntConstants.Get(113276))
+			if ((IsTriggerSatisfied(condition) ? 1 : 0) == IntConstants.Get(113276))
 			{
 				// The flag passed is true for any nonzero constant.
 				InstanceHolder08510.Apply(dataSet, IntConstants.Get(113280) != 0);

@@ -37,9 +37,9 @@ namespace System4000
                         // The table is seeded only when it is empty, so an existing entry is never
                         // replaced or doubled. This must run before the First() call below, which
                         // throws on an empty table.
-                        if ((this.TableContext.Any() ? 1 : 0) == Helpers.IntConstants.Get(108512))
+                        if ((this.DriverQuadanorTableList.Any() ? 1 : 0) == Helpers.IntConstants.Get(108512))
                         {
-                            var c = this.TableContext;
+                            var c = this.DriverQuadanorTableList;
                             // The new entry gets only its Typ set. All other fields keep their
                             // default values until the user edits them through BottomGrid.
                             var entry = new QUAVIDEXDriverQuadanorTable();
@@ -49,7 +49,7 @@ namespace System4000
 
                         // BottomGrid binds to the first table entry. When several entries exist,
                         // only the first is shown and edited.
-                        BottomGrid.DataContext = this.TableContext.First();
+                        BottomGrid.DataContext = this.DriverQuadanorTableList.First();
 
                         QuadanorGrid.Visibility = (Visibility)Helpers.IntConstants.Get(108516);
                         ValueGrid.Visibility = (Visibility)Helpers.IntConstants.Get(108520);

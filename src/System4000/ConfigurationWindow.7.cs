@@ -42,10 +42,11 @@ namespace System4000
                 AdapterQUAVIDEXSio sio = new AdapterQUAVIDEXSio(selectedDevice);
                 var parit = selectedDevice.Com1Paritaet;
                 // With even or odd parity the speed is forced to 9600 bps before any controls are
-                // bound to the interface.
+                // bound to the interface. The serial record keeps only a one-byte code, so the rate
+                // goes into the general record's baud rate (SIObaud, in bps).
                 if (parit == SioParitaet.SIOPARITY_EVEN || parit == SioParitaet.SIOPARITY_ODD)
                 {
-                    selectedDevice.SioConfig_Baudrate = "9600";
+                    GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().SIObaud = 9600;
                 }
                 // First() throws if AllQUAVIDEXAllgemein is empty, so at least one entry is required
                 // whenever a serial interface exists.

@@ -126,9 +126,36 @@ namespace System4000
         {
             HerstellerSettings(HerstellerSettingType.UPDATE_VALUES);
             ProcessDataSets(GlobalItem, KeyDataSets);
+            WriteDriverTables();
             GlobalItem.KDFContent.IsModified = true;
             IsClosedWithOk = true;
             FormOtherFunc.WindowClose(this);
+        }
+
+        /// <summary>
+        /// The driver tables the window edits as copies (QUADANOR numbers, zone offsets, notifier
+        /// mapping) replace the rows of the item's KDF tables; a table the window never loaded
+        /// stays as it is.
+        /// </summary>
+        private void WriteDriverTables()
+        {
+            ReplaceRows(GlobalItem.KDFContent.QUAVIDEXDriverQuadanorTableList, driver_Quadanor_table);
+            ReplaceRows(GlobalItem.KDFContent.QUAVIDEXDriverZoneRangeList, driver_Zone_range_table);
+            ReplaceRows(GlobalItem.KDFContent.QUAVIDEXDriverNtfConvTableList, NotifyTDEArray);
+        }
+
+        private static void ReplaceRows<T>(ObservableCollection<T> table, IEnumerable<T> rows)
+        {
+            if (rows == null || ReferenceEquals(table, rows))
+            {
+                return;
+            }
+            List<T> copy = rows.ToList();
+            table.Clear();
+            foreach (T row in copy)
+            {
+                table.Add(row);
+            }
         }
 
         /// <summary>
