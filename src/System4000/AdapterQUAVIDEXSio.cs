@@ -32,6 +32,14 @@ namespace System4000
             }
         }
 
+        /// <summary>
+        /// The number of the module the Sio sits on.
+        /// </summary>
+        private int ModulID
+        {
+            get { return Convert.ToInt32(sio.Module); }
+        }
+
         public QUAVIDEXSio_ModulEnum_VDS SioID
         {
             get
@@ -83,6 +91,7 @@ namespace System4000
             }
         }
 
+#if SYLELIA_ADAPTER_MODEL // the threshold in ampere needs another program's ADC conversion (SYLELIAAdapterBase.KonvertStromADC2A); nothing binds TreshUB
         public decimal TreshUB
         {
             get
@@ -90,6 +99,7 @@ namespace System4000
                 return System4000.SYLELIAAdapter4000.UB.Round(System4000.SYLELIAAdapterBase.KonvertStromADC2A(SIO.GetGrenzwertStrom(sio)), 1);
             }
         }
+#endif
 
         public bool? UbCheck
         {
@@ -126,5 +136,16 @@ namespace System4000
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// The names the adapters report as changed (AdapterBase.ChangedParam): the adapter
+    /// properties whose values a change touches.
+    /// </summary>
+    public static class AppResources
+    {
+        public static string PropAdapterSioID => nameof(AdapterQUAVIDEXSio.SioID);
+        public static string PropAdapterSioUbCheck => nameof(AdapterQUAVIDEXSio.UbCheck);
+        public static string AdapterSelectedItemUpdate => nameof(AdapterQUAVIDEXSio.Protocol);
     }
 }
