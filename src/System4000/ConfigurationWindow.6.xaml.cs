@@ -178,17 +178,16 @@ namespace System4000
         }
 
         /// <summary>
-        /// Returns the general settings of the first QUAVIDEXAllgemein record. First() throws when that
-        /// sequence is empty. The result is dynamic, so indexing and conversions are checked only
-        /// at run time.
+        /// Returns the manufacturer bytes of the first QUAVIDEXAllgemein record. First() throws when that
+        /// sequence is empty.
         /// </summary>
-        private dynamic GetGeneralValues()
+        private byte[] GetGeneralValues()
         {
             var general = Enumerable.First<QUAVIDEXAllgemein>(
                 Helpers.StaticHolder0785.Resolve(
                     Helpers.InstanceHolder0609.Resolve(
                         Helpers.SingletonHolder0355.Resolve(this))));
-            return Helpers.SingletonHolder0123.Resolve(general);
+            return Helpers.SingletonHolder0123.Invoke(general);
         }
         #endregion Implementation
     }

@@ -177,7 +177,7 @@ namespace System4000
 
         private void cbShowVornullen_Checked(object sender, RoutedEventArgs e)
         {
-            Configuration.Panels[0].ViewOptions.ShowVornullen = true;
+            Singletons.ValidationRules.Invoke(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First(), true);
             IEnumerable<AdapterTDE> at1 = adapterGrid.Items.OfType<AdapterTDE>();
             if (adapterGrid.Items.Count < 2)
             {
