@@ -395,6 +395,14 @@ namespace System4000
         }
 
         /// <summary>
+        /// The keyboard family of the edited item: ABT4000 for an ABT4000, none for any other.
+        /// </summary>
+        private GMT4000Window.e_FUNCTIONTYP CurrentDeviceFamily
+        {
+            get { return MonitorTypSelected == StaticMonitorDef.DefMonitor4000 ? GMT4000Window.e_FUNCTIONTYP.ABT4000 : GMT4000Window.e_FUNCTIONTYP.NONE; }
+        }
+
+        /// <summary>
         /// The operation lists of the keyboard data sets.
         /// </summary>
         private static class GenericMethod

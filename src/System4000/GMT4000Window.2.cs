@@ -767,7 +767,9 @@ namespace System4000
         {
             NONE = 0,
             KEY = 1,
-            NFC = 2
+            NFC = 2,
+            ABT4000 = KEY,
+            KEYPAD10D = NFC
         }
         /// <summary>
         /// These numbers are the values stored in OperationRelease and in both release
