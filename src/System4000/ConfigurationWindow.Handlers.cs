@@ -420,5 +420,68 @@ namespace System4000
         }
 
         #endregion
+
+        #region Markup handlers
+
+        /// <summary>
+        /// The keyboard release of an ABT4000 is its release data set among the key data sets:
+        /// checked adds it, unchecked takes it out (the load shows the box checked when the set is
+        /// there).
+        /// </summary>
+        private void CbTastaturfreigabe_CheckedChange(object sender, RoutedEventArgs e)
+        {
+            GMT4000Window.DataSet releaseDataSet = ABT4000_KEY_DataSet_SETTING;
+            if (releaseDataSet == null)
+            {
+                return;
+            }
+            if (SeventhOptionCheckBox.IsChecked == true)
+            {
+                if (!KeyDataSets.Contains(releaseDataSet))
+                {
+                    KeyDataSets.Add(releaseDataSet);
+                }
+            }
+            else
+            {
+                KeyDataSets.Remove(releaseDataSet);
+            }
+        }
+
+        /// <summary>
+        /// The new-operation command depends on the function tab shown, as on a tab change.
+        /// </summary>
+        private void tcFunctions_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            CommandManager.InvalidateRequerySuggested();
+        }
+
+        /// <summary>
+        /// The chosen QUADANOR protocol's model becomes the item's QUADANOR protocol (as the
+        /// manufacturer choice stores it). Shares the load guard of the manufacturer combo boxes.
+        /// </summary>
+        private void cobProtocolQUADANOR_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (IsAustrianDevice || DeviceTenthComboBox.SelectedItem == null)
+            {
+                return;
+            }
+            string protocol = DeviceTenthComboBox.SelectedItem.ToString();
+            KeyValuePair<HerstellerModell, List<string>> entry = gDictProtokollHersteller.FirstOrDefault(pair => pair.Value.Contains(protocol));
+            if (entry.Key != null)
+            {
+                konfigData_ExternInterface.ModellProtokoll = entry.Key.Modell;
+            }
+        }
+
+        /// <summary>
+        /// The save command of the debug results follows the list.
+        /// </summary>
+        private void LbDebugResults_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            CommandManager.InvalidateRequerySuggested();
+        }
+
+        #endregion
     }
 }
