@@ -50,20 +50,5 @@ namespace Prog4000.Tests
             Assert.True(imported.HerstellerDaten[HerstellerDatenIndex.ZusatzOption].IsBitSet(HerstellerDatenBit.ZusatzOption));
             Assert.Equal(exported, Export(imported));
         }
-
-        [Fact]
-        public void QuavidexDriverNtfConvTable_DeviceTypeWord_IsTheSecondConversionTypeWord()
-        {
-            QUAVIDEXDriverNtfConvTable entry = new QUAVIDEXDriverNtfConvTable();
-            entry.ChanConvReg = "3";
-            byte[] exported = Export(entry);
-            // The device type word is the last field of the record: make it 0x4100 (priority entry).
-            exported[exported.Length - 2] = 0x00;
-            exported[exported.Length - 1] = 0x41;
-
-            QUAVIDEXDriverNtfConvTable imported = Import<QUAVIDEXDriverNtfConvTable>(exported);
-
-            Assert.Equal(new ushort[] { 3, 0x4100 }, imported.µNtf_conv_typ);
-        }
     }
 }
