@@ -8,5 +8,35 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class QUAVIDEXBedienung : QuavidexDataBaseClass
     {
+        private DeviceType _deviceType;
+        private string _text = "";
+
+        /// <summary>
+        /// As for an LED: the operation's text (set from the keyboard data set).
+        /// </summary>
+        public string Text
+        {
+            get { return _text; }
+            set { SetText(ref _text, value, "Text"); }
+        }
+
+        /// <summary>
+        /// The kind of device the operation belongs to (set from the keyboard data set).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public DeviceType DeviceType
+        {
+            get { return Declared(_deviceType); }
+            set { SetValue(ref _deviceType, value, "DeviceType"); }
+        }
+
+        /// <summary>
+        /// The objects an operation acts from and the objects it acts on.
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public ObjektInfo_t[] SourceObjects { get; set; } = new ObjektInfo_t[] { new ObjektInfo_t() };
+
+        [System.ComponentModel.Browsable(false)]
+        public ObjektInfo_t[] TargetObjects { get; set; } = new ObjektInfo_t[] { new ObjektInfo_t() };
     }
 }
