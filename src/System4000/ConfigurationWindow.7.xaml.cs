@@ -31,7 +31,7 @@ namespace System4000
                     ValueGrid.Visibility = Visibility.Visible;
                     // The VISIBILITY pass also loads the numeric value, so the control is filled
                     // whenever the panel is shown, not only during INIT_QUADANOR.
-                    ValueNumericUpDown.Value = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvacAnzeigeframecounter];
+                    ValueNumericUpDown.Value = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().HerstellerDaten[HerstellerDatenIndex.LogEvacAnzeigeframecounter].ToString();
                     if (FirstCheckBox.IsChecked == true)
                     {
                         ConditionGrid.Visibility = Visibility.Visible;
