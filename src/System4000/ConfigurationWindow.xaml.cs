@@ -377,12 +377,12 @@ namespace System4000
 		/// The first object text may be at most 11 characters long, while texts 2 and 3 may be up
 		/// to 20.
 		/// </summary>
-		private const byte c_QUAVIDEXObjText_Text1Lenght_MAX = 11;
+		internal const byte c_QUAVIDEXObjText_Text1Lenght_MAX = 11;
 
 		/// <summary>
 		/// This limit applies to both the second and the third object text.
 		/// </summary>
-		private const byte c_QUAVIDEXObjText_Text2u3Lenght_MAX = 20;
+		internal const byte c_QUAVIDEXObjText_Text2u3Lenght_MAX = 20;
 
 		/// <summary>
 		/// The text wait time is capped at 30. It is a byte, so the lower bound is 0.

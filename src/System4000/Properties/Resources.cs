@@ -81,6 +81,8 @@ namespace System4000.Properties
         public static string b3LifeListInfo => ResourceManager.GetString("b3LifeListInfo", Culture);
         public static string connectionErrorRemoveDevices => ResourceManager.GetString("connectionErrorRemoveDevices", Culture);
         public static string removeDevice => ResourceManager.GetString("removeDevice", Culture);
+        public static string CheckText_FoundText => ResourceManager.GetString("CheckText_FoundText", Culture);
+        public static string CheckText_NoTextFound => ResourceManager.GetString("CheckText_NoTextFound", Culture);
         public static string c2e76cb1574eced354883f57467828e93535908374607 => ResourceManager.GetString("c2e76cb1574eced354883f57467828e93535908374607", Culture);
         public static string ce9acd87106552264bd00c248e168de83535902477060 => ResourceManager.GetString("ce9acd87106552264bd00c248e168de83535902477060", Culture);
         public static string c226f79cc929d829ccc29a86aaacce5b6115417498231 => ResourceManager.GetString("c226f79cc929d829ccc29a86aaacce5b6115417498231", Culture);
