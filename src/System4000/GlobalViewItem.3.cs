@@ -730,11 +730,8 @@ namespace System4000
                     // config. The IO-module tables below are built only for
                     // ElementGroupType.IO_Module.
                     IO_ModulesConfig1.m_globalviewitem = this;
-                    IO_ModulesConfig1.KDFContent = kdfContent;
+                    IO_ModulesConfig1.FixHeader = kdfContent;
                 }
-
-                // Serialnumber ermitteln
-                SerialNumber = SerialNumberHelper.GetSerialNumberAsStringFromKDF(kdfContent);
 
                 // Da eine KDF vorhanden ist muss WELVIRELExt 
                 // an dieser stelle einmal sicher eine Referenz haben
@@ -746,22 +743,11 @@ namespace System4000
                 if (TypeIDIntern == ElementGroupType.IO_Module)
                 {
                     
-                    // WELVIRELExt is passed on before the logic table rows are created, so the rows and
-                    // the external protocol update see the extension that belongs to this KDF.
-                    IO_ModulesConfig1.WELVIRELExt = WELVIRELExt;
+                    // WELVIRELExt is passed on before the logic table rows are rebuilt, so the rows
+                    // see the extension that belongs to this KDF.
+                    IO_ModulesConfig1.SetWelvirelExt(WELVIRELExt);
                     
-                    IO_ModulesConfig1.CreateInputAndOutputLogigTableRows();
-
-                    IO_ModulesConfig1.UpdateExtProtocol();
-
-                    // The calendar is set up before CreateControls, so the created controls can
-                    // use it. InitializeCreatedControls then places the controls that were just
-                    // generated.
-                    logicTableControl.InitializeCalendar();
-                    logicTableControl.CreateControls();
-
-                    // die generierten UIElement Controls und deren Positionierung im Fenster erzeugen
-                    InitializeCreatedControls();
+                    IO_ModulesConfig1.RefreshElements(null);
                 }
 
                 Info.SetGlobalViewItem(this);

@@ -123,6 +123,7 @@ namespace System4000
                 this.DevAdrShow = devAdr.ToString();
                 return devAdr;
             }
+            set { SetDevAdr(value); }
         }
         #endregion
 

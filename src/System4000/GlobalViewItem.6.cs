@@ -89,5 +89,87 @@ namespace System4000 {
 		/// Marks the item while the cable calculation highlights the items of one kind.
 		/// </summary>
 		public bool IsCheckTube { get; set; }
+
+		/// <summary>
+		/// Distance by which a pasted item is moved from the place it was copied from.
+		/// </summary>
+		public const double ORIGIN_RENDER_OFFSET = 10;
+
+		/// <summary>
+		/// A device (an item that holds a KDF) takes the connection state of the view.
+		/// </summary>
+		public bool IsDevice => IsElementType_CanHaveKDF;
+
+		private bool isDeviceConnect;
+		/// <summary>
+		/// True while the PC is connected to the devices (set by GlobalView.IsDeviceConnect).
+		/// </summary>
+		public bool IsDeviceConnect
+		{
+			get { return isDeviceConnect; }
+			set
+			{
+				if (isDeviceConnect == value)
+					return;
+				isDeviceConnect = value;
+				OnPropertyChanged(nameof(IsDeviceConnect));
+			}
+		}
+
+		/// <summary>
+		/// The address the service commands for this item go to.
+		/// </summary>
+		public byte GetMyConnectedDevice()
+		{
+			return DevAdr;
+		}
+
+		/// <summary>
+		/// Takes the links that still hang at the item's linkers out of the view.
+		/// </summary>
+		public void RemoveLinks()
+		{
+			GlobalView view = GlobalView.GetInstance();
+			foreach (Linker linker in LinkerList)
+			{
+				foreach (Link link in linker.LinkList)
+				{
+					link.Detach();
+					view?.Children.Remove(link);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Sets the item's frame and opacities back to the look of a new item.
+		/// </summary>
+		public void PrimitiveDefault()
+		{
+			RectangleColor = GlobalView.c_BOARDERCOLOR_OF_NORMAL_GVI;
+			RectangleStrokeThickness = 1;
+			GlobalViewItemOpacityAct = 1.0;
+			GlobalViewItemOpacityAnalyse = 1.0;
+			GlobalViewItemOpacityCableLengt = 1.0;
+			IsAnimateItemBorder = false;
+		}
+
+		/// <summary>
+		/// Hides the link mark of every linker that no link holds any more.
+		/// </summary>
+		public void UnselectUnSelectedConnectionPoints()
+		{
+			foreach (Linker linker in LinkerList.Where(l => !l.LinkList.Any()))
+				linker.LinkVisibility = Visibility.Hidden;
+		}
+
+		/// <summary>
+		/// Drops the item's selection, errors and state back to those of a new item.
+		/// </summary>
+		public void Reset()
+		{
+			IsSelect = false;
+			ClearErrors();
+			State = States.GREEN;
+		}
 	}
 }

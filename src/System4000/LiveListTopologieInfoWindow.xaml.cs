@@ -146,15 +146,7 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 			// If the ModKenn value does not parse as the enum, no task is queued at all.
 			if (Enum.TryParse<AnalyseTopologieWindow.DEVICEMODKENN>(a.sInfo.ulModKenn.ToString(), out var enumValue))
 			{
-				// A TS_90 device without the BOILER_DIGITAL_IBIS flag gets the live list enabled
-				// directly, with this method as the callback; every other device uses the B3
-				// service command instead.
-				if (!FunctionLibrary.IsSet(enumValue, AnalyseTopologieWindow.DEVICEMODKENN.BOILER_DIGITAL_IBIS) && m_GlobalView.globalViewHelpClass.m_Connected_Device_Info.DeviceType == DEVICETYPE_t.TS_90)
-				{
-					GetStance_before = true;
-					m_SOLRETECTaskManager.AddTask(TasksAdvancedLiveListGet.EnableLifeList(ConvertTyp.ToByte(m_GlobalView.globalViewHelpClass.m_Connected_Device_Info), new EventHandler(LifeListValid), false, ""));
-				}
-				else
+				// The devices of this program enable the live list through the B3 service command.
 				{
 					ServiceCommandInvoker invoker = new ServiceCommandInvoker(3, action, "Bitte warten Sie bis der B3-Befehl ausgeführt wurde.", ServiceCommand.B3SW_B2232F, null, false);
 					UpdateLiveListLog(Properties.Resources.b3LifeListInfo, _toWindow: true);

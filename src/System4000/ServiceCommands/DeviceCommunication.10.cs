@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Windows;
+using System.Runtime.InteropServices;
 using SOLRETEC;
 using SYLELIA.SyleliaUtils;
 
@@ -28,9 +30,8 @@ namespace System4000.ServiceCommands
         }
 
         /// <summary>
-        /// Stops the scan: the timers, the run flag and the busy state. A scan that succeeded
-        /// hands the voltages it measured to the devices found; with _refreshView the view shows
-        /// them.
+        /// Stops the scan: the timers, the run flag and the busy state; with _refreshView the view
+        /// is drawn again.
         /// </summary>
         internal void EndScan(bool _success, bool _refreshView)
         {
@@ -45,8 +46,6 @@ namespace System4000.ServiceCommands
                 globalView.IsEnabled = true;
             if (System.Windows.Application.Current?.MainWindow != null)
                 System.Windows.Application.Current.MainWindow.IsEnabled = true;
-            if (_success)
-                ProcessViewItems();
             if (_refreshView && globalView != null)
                 globalView.InvalidateVisual();
             CommandManagerRequery();
@@ -129,7 +128,7 @@ namespace System4000.ServiceCommands
         /// <summary>
         /// Sends the records through the task manager to the device and starts the retry timer
         /// (which resends them until they are answered);
-        /// the answer goes to HandleMasterResult and a dual-ring answer to ProcessIncomingTelegram
+        /// the answer goes to HandleScanAnswer and a dual-ring answer to ProcessIncomingTelegram
         /// (the task tells its end on the thread that started it, the one of the timers). False when there is nothing to send.
         /// </summary>
         private bool SendRecords(List<SOLRETEC_Record> _records)
@@ -143,21 +142,149 @@ namespace System4000.ServiceCommands
                 retryTimer.Tag = 0;
                 retryTimer.Start();
             }
+            byte address = _records[0].DeviceAddress;
+            ServiceCommand command = sentCommand;
             EventHandler finished = (sender, e) =>
             {
                 SOLRETECDataSender sent = (SOLRETECDataSender)sender;
                 // Without an answer the retry timer resends the records.
-                if ((int)sent.LastError <= SOLRETEC_Master.C_OP_RESULT_OK)
-                    retryTimer.Stop();
+                if ((int)sent.LastError > SOLRETEC_Master.C_OP_RESULT_OK || sent.Response == null)
+                    return;
+                retryTimer.Stop();
                 IsBusy = false;
-                if (sent.Response != null && sent.Response.Length >= System.Runtime.InteropServices.Marshal.SizeOf(typeof(T_DualRingMan_All)))
+                if (sent.Response.Length >= System.Runtime.InteropServices.Marshal.SizeOf(typeof(T_DualRingMan_All)))
                 {
+                    // The dual-ring step is over: the next device is polled for, after the wait
+                    // the voltage switch needs, while the scan runs.
                     ProcessIncomingTelegram(sent.Response.ToList());
+                    if (SC_Help.In().run)
+                        pollTimer.Start();
                 }
-                HandleMasterResult(sent.LastError);
+                else
+                {
+                    HandleScanAnswer(command, address, sent.Response);
+                }
             };
             taskManager.AddTask(new SOLRETECDataSender(_records[0].DeviceAddress, 0, finished, "DeviceCommunication", _records, SOLRETECTask.OperationMode.Egal, false, false));
             return true;
+        }
+            /// <summary>
+        /// Shrinks the view's scale in 0.05 steps until the rendered size fits the viewport.
+        /// The sender must be a boxed Size, or the cast throws.
+        /// </summary>
+        private void OnRefreshTick(object sender, EventArgs e)
+        {
+            GlobalViewSize = (Size)sender;
+
+            // Only adjusts when the view scale is more than 0.01 away from the smallest scale, so
+            // a view already at the smallest scale is left alone.
+            if (Math.Abs(GlobalView.c_GlobalViewMinScale - globalView.GlobalViewScale) > 0.01)
+            {
+                while ((GlobalViewSize.Width * globalView.GlobalViewScale) > globalView.GlobalViewContainerSize.Width
+                    || (GlobalViewSize.Height * globalView.GlobalViewScale) > globalView.GlobalViewContainerSize.Height)
+                {
+                    globalView.GlobalViewScale = globalView.GlobalViewScale - 0.05;
+
+                    // Stops shrinking once the scale comes within 0.01 of the smallest scale,
+                    // even if the view still does not fit.
+                    if (Math.Abs(GlobalView.c_GlobalViewMinScale - globalView.GlobalViewScale) < 0.01)
+                        return;
+                }
+            }
+        }
+
+        private bool IsVisibleItem(GlobalViewItem item) {
+            if (topologyReadType == TopologieReadTyp.SINGLE_DEVICE) {
+                return true;
+            }
+            else {
+                if (item.DevAdr > SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr) {
+                    // The device takes the address one above the root's.
+                    while (item.DevAdr > SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr + 1) {
+                        item.DevAdr = (byte)(SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr + 1);
+                    }
+                    return true;
+                }
+                else {
+                    // The address after the last list entry; the byte cast wraps 255 to 0.
+                    byte nextGvi = (byte)(SC_Help.In().GviList[SC_Help.In().GviList.Count() - 1].ViewItem.DevAdr + 1);
+                    if (item.DevAdr > nextGvi) {
+                        item.DevAdr = nextGvi;
+                    }
+                    else
+                        return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The service command last built by ExecuteCommand (a retry sends it again).
+        /// </summary>
+        private ServiceCommand sentCommand;
+
+        /// <summary>
+        /// The answer of a device to a service command of the scan. A device that tells its type
+        /// and serial number and is not in the scan's list yet becomes an item of the view and of
+        /// the list, at the address it answered on; the view-item timer then measures its voltage.
+        /// A device already in the list means the scan has come round: it ends. The voltages
+        /// measured go to the last device of the list, and the timer takes the address step.
+        /// </summary>
+        private void HandleScanAnswer(ServiceCommand _command, byte _address, byte[] _answer)
+        {
+            switch (_command)
+            {
+                case ServiceCommand.SCMD_GETSERIAL:
+                    {
+                        if (GviHelper.getGviWithSerial(_answer, _address, out serialInfo))
+                        {
+                            DeviceCommunication_Message("Seriennummer gelesen", true);
+                            EndScan(true, true);
+                            return;
+                        }
+                        GlobalViewItem item = new GlobalViewItem();
+                        item.TypeIDExtern = SyleliaDevices.GetElementType(serialInfo.Gerätetyp);
+                        item.DevName = GlobalViewItem.GetGlobalViewItemStringTyp(item.TypeIDExtern);
+                        item.DevAdr = _address;
+                        item.SerialNumber = BitConverter.ToString(serialInfo.Seriennummer);
+                        SC_Help.GlobalViewItemInfo info = new SC_Help.GlobalViewItemInfo();
+                        info.ViewItem = item;
+                        SC_Help.In().GviList.Add(info);
+                        item.Loaded += OnConnectedItemEvent;
+                        globalView.Children.Add(item);
+                        globalView.SetConnectingInfo(item);
+                        addressAction = e_SET_ADDRESS_ACTION.None;
+                        generateViewItemTimer.Tag = item;
+                        generateViewItemTimer.Start();
+                    }
+                    break;
+                case ServiceCommand.SCMD_MEASURE_VOLTAGE:
+                    if (SC_Help.In().GviList.Any() && _answer.Length >= Marshal.SizeOf(typeof(T_SCMD_MEASURE_VOLTAGE)))
+                    {
+                        SC_Help.GlobalViewItemInfo last = SC_Help.In().GviList.Last();
+                        last.voltage = Utils.buffer_to_struct<T_SCMD_MEASURE_VOLTAGE>(_answer);
+                        // The device tells tenths of a volt.
+                        last.ViewItem.SetVoltage(Math.Round(last.voltage.Voltage1 / 10.0, 1), Math.Round(last.voltage.Voltage2 / 10.0, 1), Math.Round(last.voltage.Voltage3 / 10.0, 1));
+                        generateViewItemTimer.Tag = last.ViewItem;
+                        generateViewItemTimer.Start();
+                    }
+                    break;
+                default:
+                    // Any other answer: the next device is polled for while the scan runs.
+                    if (SC_Help.In().run)
+                        pollTimer.Start();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The text the scan log shows for the link a device is reached over: the link type and
+        /// the device (the last device of the scan's list when none is given).
+        /// </summary>
+        private static void GetLinkInfo(LinkTyp _linkTyp, GlobalViewItem _item, out string _info)
+        {
+            GlobalViewItem item = _item ?? (SC_Help.In().GviList.Any() ? SC_Help.In().GviList.Last().ViewItem : null);
+            _info = item == null ? _linkTyp.ToString() : string.Format("{0}: {1} {2}", _linkTyp, item.DevName, item.DevAdr);
         }
     }
 }

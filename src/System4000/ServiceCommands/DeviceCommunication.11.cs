@@ -71,7 +71,7 @@ namespace System4000.ServiceCommands
                 _serialInfo.Gerätetyp = BitConverter.ToUInt16(_data, 0);
                 _serialInfo.Seriennummer = _data.Skip(2).ToArray();
                 GlobalViewItem known = GlobalViewHelpClass.GetGlobalItem(_serialInfo.Seriennummer, false);
-                return known != null || SC_Help.In().GviList.Any(info => info.ViewItem.DevAdr == _devAdr);
+                return !(known is GlobalEmptyDevice) || SC_Help.In().GviList.Any(info => info.ViewItem.DevAdr == _devAdr);
             }
         }
 

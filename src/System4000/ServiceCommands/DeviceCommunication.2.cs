@@ -92,7 +92,7 @@ namespace System4000.ServiceCommands
                         if (SC_Help.In().GviList.Count < 2)
                         {
                             string dc;
-                            GenerateLink(SC_Help.In().aufbauÜberSio2 ? LinkTyp.Sio2 : LinkTyp.Sio1, null, out dc);
+                            GetLinkInfo(SC_Help.In().aufbauÜberSio2 ? LinkTyp.Sio2 : LinkTyp.Sio1, null, out dc);
                             DeviceCommunication_Message(dc, true);
                         }
 
@@ -108,7 +108,7 @@ namespace System4000.ServiceCommands
                     {
                         DeviceCommunication_Message(string.Format("Klassifizierung: {0}", actTopologieTestDevice.DevName), true);
                         string df;
-                        GenerateLink(LinkTyp.Fdraht, actTopologieTestDevice, out df);
+                        GetLinkInfo(LinkTyp.Fdraht, actTopologieTestDevice, out df);
                         DeviceCommunication_Message(df, true);
                     }
                     break;

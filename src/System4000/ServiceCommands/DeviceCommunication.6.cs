@@ -189,6 +189,7 @@ namespace System4000.ServiceCommands
 			// later changes to either list do not affect the other.
 			List<SOLRETEC_Record> lastRec3 = FilterMonitor.CreateList(IntConstants.GetValue(175532));
 			RecordListAdder.Add(lastRec3, result);
+			sentCommand = scmd;
 			bool flag = SendRecords(lastRec3);
 		}
 	}

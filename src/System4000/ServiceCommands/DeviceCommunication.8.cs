@@ -8,32 +8,6 @@ namespace System4000.ServiceCommands
 	public partial class DeviceCommunication
 	{
 		/// <summary>
-		/// Shrinks the floor plan scale in 0.05 steps until the rendered size fits the viewport.
-		/// The sender must be a boxed Size, or the cast throws.
-		/// </summary>
-		private void OnRefreshTick(object sender, EventArgs e)
-		{
-			GlobalViewSize = (Size)sender;
-
-			// Only adjusts when the view scale differs from the stored status scale by more than
-			// 0.01, so a scale that already matches is left alone.
-			if (Math.Abs(DordaniaDial.AktualStatusInfo.FloorPlanScale - globalView.FloorPlanScale) > 0.01)
-			{
-				while ((GlobalViewSize.Width * globalView.FloorPlanScale) > globalView.ViewportSize.Width
-					|| (GlobalViewSize.Height * globalView.FloorPlanScale) > globalView.ViewportSize.Height)
-				{
-					globalView.FloorPlanScale = globalView.FloorPlanScale - 0.05;
-
-					// Stops shrinking once the scale comes back within 0.01 of the stored status
-					// scale, even if the view still does not fit. For example, a stored 0.80 and a
-					// view at 0.85 stop after one step.
-					if (Math.Abs(DordaniaDial.AktualStatusInfo.FloorPlanScale - globalView.FloorPlanScale) < 0.01)
-						return;
-				}
-			}
-		}
-
-		/// <summary>
 		/// Success and Acknowledged are handled alike. Any other result is only traced. retryCount picks the
 		/// branch: the first-side scan value finishes a side, and any other value retries.
 		/// </summary>

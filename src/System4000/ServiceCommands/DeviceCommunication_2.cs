@@ -79,31 +79,6 @@ namespace System4000.ServiceCommands {
             }
         }
 
-        private bool IsVisibleItem(GlobalViewItem item) {
-            if (topologyReadType == TopologieReadTyp.SINGLE_DEVICE) {
-                return true;
-            }
-            else {
-                if (item.DevAdr > SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr) {
-                    // Keeps calling oneDevice until the address is at most one above the root's,
-                    // so the loop ends only if oneDevice lowers item.DevAdr.
-                    while (item.DevAdr > SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr + 1) {
-                        PRES_PRIO.oneDevice(item, (byte)(SC_Help.In().GviList[SC_Help.In().rootGVI_IDX].ViewItem.DevAdr + 1));
-                    }
-                    return true;
-                }
-                else {
-                    // The address after the last list entry; the byte cast wraps 255 to 0.
-                    byte nextGvi = (byte)(SC_Help.In().GviList[SC_Help.In().GviList.Count() - 1].ViewItem.DevAdr + 1);
-                    if (item.DevAdr > nextGvi) {
-                        PRES_PRIO.oneDevice(item, nextGvi);
-                    }
-                    else
-                        return true;
-                }
-            }
-            return false;
-        }
 
     }
 }
