@@ -26,14 +26,13 @@ namespace System4000.ServiceCommands
             if (SC_Help.In().actGVI_IDX < SC_Help.In().GviList.Count)
             {
                 var gvi = SC_Help.In().GviList[SC_Help.In().actGVI_IDX].ViewItem;
-                if(UConfig.GetDeviceParamsOrLRCO(SingletonHolder962.Invoke(gvi)) || UConfig.GVI_ContainsLampControlSettings(SingletonHolder962.Invoke(gvi)))                {   //get device params
+                if(gvi.IsElementType_CanHaveKDF)                {   //get device params
                     DeviceCommunication_Message(ErrorFactory.Call(StaticHolder1402.Call(), InstanceHolder08913.Invoke(gvi)), IntConstants.Get(174180) != 0);
                     ExecuteCommand((ServiceCommand)(byte)IntConstants.Get(174184), InstanceHolder08913.Invoke(gvi), null, ObjectHolder.Value);
                 }
                 else
                 {
-                    // Skip items without device params or lamp control settings and try the next
-                    // index.
+                    // Skip items without device params (no KDF) and try the next index.
                     SC_Help.In().actGVI_IDX++;
                     SendNextItem();
                 }
