@@ -14,5 +14,49 @@ namespace SYLELIA.System4000
         public enum QUAVIDEXNfcTag_FbfFunctionEnum : byte
         {
         }
+
+        private QUAVIDEXNfcTag_FbfFunctionEnum _fbfFunctionType;
+        private string _tagId = "";
+        private Byte _derivatStation;
+        private Byte _stateCount;
+
+        /// <summary>
+        /// As for a key: the tag's id (the data set number as text), the 1-based position of its
+        /// first operation in the operation table and the number of its operations (set by the
+        /// keyboard data set conversion).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public string TagId
+        {
+            get { return _tagId; }
+            set { SetValue(ref _tagId, value, "TagId"); }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public string DerivatStation
+        {
+            get { return _derivatStation.ToString(); }
+            set { SetValue(ref _derivatStation, Convert.ToByte(value), "DerivatStation"); }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public string StateCount
+        {
+            get { return _stateCount.ToString(); }
+            set { SetValue(ref _stateCount, Convert.ToByte(value), "StateCount"); }
+        }
+
+
+        /// <summary>
+        /// The function the tag starts (set by the keyboard data set conversion).
+        /// </summary>
+        // The enum declares no names, so the value stays out of the XML serialization.
+        [System.ComponentModel.Browsable(false)]
+        [System.Xml.Serialization.XmlIgnore]
+        public QUAVIDEXNfcTag_FbfFunctionEnum FbfFunctionType
+        {
+            get { return _fbfFunctionType; }
+            set { SetValue(ref _fbfFunctionType, value, "FbfFunctionType"); }
+        }
     }
 }
