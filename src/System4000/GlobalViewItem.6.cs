@@ -96,9 +96,19 @@ namespace System4000 {
 		public const double ORIGIN_RENDER_OFFSET = 10;
 
 		/// <summary>
-		/// A device (an item that holds a KDF) takes the connection state of the view.
+		/// A device of the program (one SyleliaDevices knows) takes the connection state of the
+		/// view.
 		/// </summary>
-		public bool IsDevice => IsElementType_CanHaveKDF;
+		public bool IsDevice => SyleliaDevices.GetDeviceType(TypeIDExtern) != SyleliaDevices.DeviceTyp.NONE;
+
+		/// <summary>
+		/// True when the type belongs to the device family the program reads in (the
+		/// IsTypeOfPRIRORIO4000 mark of SyleliaDevices).
+		/// </summary>
+		public static bool IsTypeOfXLS_Prog4000(ElementType _type)
+		{
+			return SyleliaDevices.IsDeviceTypPRIRORIO4000(SyleliaDevices.GetDeviceType(_type));
+		}
 
 		private bool isDeviceConnect;
 		/// <summary>

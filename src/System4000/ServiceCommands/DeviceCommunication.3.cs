@@ -26,13 +26,13 @@ namespace System4000.ServiceCommands
             if (SC_Help.In().actGVI_IDX < SC_Help.In().GviList.Count)
             {
                 var gvi = SC_Help.In().GviList[SC_Help.In().actGVI_IDX].ViewItem;
-                if(gvi.IsElementType_CanHaveKDF)                {   //get device params
+                if(gvi.IsDevice)                {   //get device params
                     DeviceCommunication_Message(ErrorFactory.Call(StaticHolder1402.Call(), InstanceHolder08913.Invoke(gvi)), IntConstants.Get(174180) != 0);
                     ExecuteCommand((ServiceCommand)(byte)IntConstants.Get(174184), InstanceHolder08913.Invoke(gvi), null, ObjectHolder.Value);
                 }
                 else
                 {
-                    // Skip items without device params (no KDF) and try the next index.
+                    // Skip items that are no devices (no device params) and try the next index.
                     SC_Help.In().actGVI_IDX++;
                     SendNextItem();
                 }
