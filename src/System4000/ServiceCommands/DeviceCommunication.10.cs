@@ -148,21 +148,25 @@ namespace System4000.ServiceCommands
             {
                 SOLRETECDataSender sent = (SOLRETECDataSender)sender;
                 // Without an answer the retry timer resends the records.
-                if ((int)sent.LastError > SOLRETEC_Master.C_OP_RESULT_OK || sent.Response == null)
+                if ((int)sent.LastError > SOLRETEC_Master.C_OP_RESULT_OK)
                     return;
                 retryTimer.Stop();
                 IsBusy = false;
-                if (sent.Response.Length >= System.Runtime.InteropServices.Marshal.SizeOf(typeof(T_DualRingMan_All)))
+                // Answers that come after the scan has ended change nothing.
+                if (!SC_Help.In().run)
+                    return;
+                byte[] answer = sent.Response ?? new byte[0];
+                if (answer.Length >= Marshal.SizeOf(typeof(T_DualRingMan_All)))
                 {
                     // The dual-ring step is over: the next device is polled for, after the wait
                     // the voltage switch needs, while the scan runs.
-                    ProcessIncomingTelegram(sent.Response.ToList());
+                    ProcessIncomingTelegram(answer.ToList());
                     if (SC_Help.In().run)
                         pollTimer.Start();
                 }
                 else
                 {
-                    HandleScanAnswer(command, address, sent.Response);
+                    HandleScanAnswer(command, address, answer);
                 }
             };
             taskManager.AddTask(new SOLRETECDataSender(_records[0].DeviceAddress, 0, finished, "DeviceCommunication", _records, SOLRETECTask.OperationMode.Egal, false, false));
@@ -270,9 +274,8 @@ namespace System4000.ServiceCommands
                     }
                     break;
                 default:
-                    // Any other answer: the next device is polled for while the scan runs.
-                    if (SC_Help.In().run)
-                        pollTimer.Start();
+                    // Any other answer: the next device is polled for.
+                    pollTimer.Start();
                     break;
             }
         }
