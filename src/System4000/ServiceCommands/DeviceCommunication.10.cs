@@ -240,10 +240,18 @@ namespace System4000.ServiceCommands
             {
                 case ServiceCommand.SCMD_GETSERIAL:
                     {
-                        if (GviHelper.getGviWithSerial(_answer, _address, out serialInfo))
+                        GviHelper.getGviWithSerial(_answer, _address, out serialInfo);
+                        string serial;
+                        if (GetSerialNumber(null, ScanWindow, out serial))
                         {
                             DeviceCommunication_Message("Seriennummer gelesen", true);
                             EndScan(true, true);
+                            return;
+                        }
+                        // An answer too short to hold a type and a serial number: poll again.
+                        if (serialInfo.Seriennummer == null)
+                        {
+                            pollTimer.Start();
                             return;
                         }
                         GlobalViewItem item = new GlobalViewItem();
