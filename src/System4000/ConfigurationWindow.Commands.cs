@@ -126,9 +126,36 @@ namespace System4000
         {
             HerstellerSettings(HerstellerSettingType.UPDATE_VALUES);
             ProcessDataSets(GlobalItem, KeyDataSets);
+            WriteDriverTables();
             GlobalItem.KDFContent.IsModified = true;
             IsClosedWithOk = true;
             FormOtherFunc.WindowClose(this);
+        }
+
+        /// <summary>
+        /// The driver tables the window edits as copies (QUADANOR numbers, zone offsets, notifier
+        /// mapping) replace the rows of the item's KDF tables; a table the window never loaded
+        /// stays as it is.
+        /// </summary>
+        private void WriteDriverTables()
+        {
+            ReplaceRows(GlobalItem.KDFContent.QUAVIDEXDriverQuadanorTableList, driver_Quadanor_table);
+            ReplaceRows(GlobalItem.KDFContent.QUAVIDEXDriverZoneRangeList, driver_Zone_range_table);
+            ReplaceRows(GlobalItem.KDFContent.QUAVIDEXDriverNtfConvTableList, NotifyTDEArray);
+        }
+
+        private static void ReplaceRows<T>(ObservableCollection<T> table, IEnumerable<T> rows)
+        {
+            if (rows == null || ReferenceEquals(table, rows))
+            {
+                return;
+            }
+            List<T> copy = rows.ToList();
+            table.Clear();
+            foreach (T row in copy)
+            {
+                table.Add(row);
+            }
         }
 
         /// <summary>
@@ -342,6 +369,51 @@ namespace System4000
             List<System4000.Inspire.ErrorInfo> errors = new List<System4000.Inspire.ErrorInfo>();
             System4000.Inspire.ControlScope scope = InspireImport2.NF3XImport(DeviceFourthInfoText.Text, new System4000.Inspire.ControlScope(), errors);
             FillNotifierMappingTable(new List<QUAVIDEXDriverNtfConvTable>(), scope);
+        }
+
+        #endregion
+
+        #region GMT4000 monitor
+
+        /// <summary>
+        /// The monitor kinds the operation and control condition lists tell apart: the ABT4000 and
+        /// the GMT4000 keyboard.
+        /// </summary>
+        public static class StaticMonitorDef
+        {
+            public const GlobalViewItem.ElementType DefMonitor4000 = GlobalViewItem.ElementType.ABT4000;
+
+            public const GlobalViewItem.ElementType DefMonitor4000_GMT = GlobalViewItem.ElementType.GMT4000;
+        }
+
+        /// <summary>
+        /// The monitor kind of the edited item.
+        /// </summary>
+        public GlobalViewItem.ElementType MonitorTypSelected
+        {
+            get { return CurrentViewItem.TypeIDExtern; }
+        }
+
+        /// <summary>
+        /// The keyboard family of the edited item: ABT4000 for an ABT4000, none for any other.
+        /// </summary>
+        private GMT4000Window.e_FUNCTIONTYP CurrentDeviceFamily
+        {
+            get { return MonitorTypSelected == StaticMonitorDef.DefMonitor4000 ? GMT4000Window.e_FUNCTIONTYP.ABT4000 : GMT4000Window.e_FUNCTIONTYP.NONE; }
+        }
+
+        /// <summary>
+        /// The operation lists of the keyboard data sets.
+        /// </summary>
+        private static class GenericMethod
+        {
+            /// <summary>
+            /// Removes the operation row from the data set list; true when it stood there.
+            /// </summary>
+            internal static bool RemoveZuordListeRowFromAllDataSet(ObservableCollection<GMT4000Window.DataSet> _dataSets, GMT4000Window.DataSet _row)
+            {
+                return _dataSets.Remove(_row);
+            }
         }
 
         #endregion
