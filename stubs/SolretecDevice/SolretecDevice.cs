@@ -1,7 +1,8 @@
 // Stands in for a System4000 device on the SOLRETEC protocol (a device is not rebuilt): it reads
 // the records the program's master sends over one end of a StreamPair, acknowledges erase, write
 // and jump into a byte image, returns its pointer list, serves memory reads from the image,
-// answers service commands from the state it holds and NAKs what it does not know.
+// answers service commands from the state it holds and NAKs what it does not know. As a router
+// it passes a routed service command on to the device behind it that the record names.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,6 +37,15 @@ namespace Stubs.SolretecDevice
         public byte[] DualAlveTroe { get; set; }
         public byte[] Features { get; set; }
 
+        /// <summary>Data of the last lamp test (its duration), null before one came.</summary>
+        public byte[] LampTest { get; private set; }
+
+        /// <summary>
+        /// The devices behind this one when it is a router, by their bus address: a ROUTING
+        /// record's data start with that address and EGal, then the service command.
+        /// </summary>
+        public Dictionary<byte, SolretecDevice> Routed { get; private set; }
+
         /// <summary>Address of the last JUMP_TO record, null before one came.</summary>
         public uint? JumpedTo { get; private set; }
 
@@ -60,14 +70,23 @@ namespace Stubs.SolretecDevice
             DualAlveTroe = new byte[141];
             Features = new byte[] { 0x01, 0x00, 0x02, 0x00 };
             Received = new List<SOLRETEC_Record>();
+            Routed = new Dictionary<byte, SolretecDevice>();
             m_codec = new SOLRETEC_ChannelCodec(OnFrame);
             m_thread = new Thread(ReadLoop) { IsBackground = true, Name = "SOLRETEC stand-in device" };
-            m_thread.Start();
+            if (m_stream != null)
+                m_thread.Start();
+        }
+
+        /// <summary>A device reached only through a router (no connection of its own).</summary>
+        public SolretecDevice(byte _address, int _imageSize)
+            : this(null, _address, _imageSize)
+        {
         }
 
         public void Dispose()
         {
-            m_stream.Dispose();
+            if (m_stream != null)
+                m_stream.Dispose();
         }
 
         private void ReadLoop()
@@ -182,6 +201,17 @@ namespace Stubs.SolretecDevice
                     if (data.Length == 0)
                         return Answer(_reply, PointerList);
                     return HandleServiceCommand(data, _reply);
+                case SOLRETEC_RecordType.ROUTING:
+                    {
+                        SolretecDevice routed;
+                        if (data.Length < 3 || data[1] != (byte)ServiceCommand.EGal || !Routed.TryGetValue(data[0], out routed))
+                            return SOLRETEC_NakType.UNKNOWN_ADDRESS;
+                        lock (routed.Received)
+                            routed.Received.Add(_request);
+                        byte[] command = new byte[data.Length - 2];
+                        Buffer.BlockCopy(data, 2, command, 0, command.Length);
+                        return routed.HandleServiceCommand(command, _reply);
+                    }
                 default:
                     return SOLRETEC_NakType.NOT_SUPPORTED;
             }
@@ -208,6 +238,10 @@ namespace Stubs.SolretecDevice
                     return Answer(_reply, DualAlveTroe);
                 case System4000.ServiceCommands.ServiceCommand.SCMD_GETFEATURES:
                     return Answer(_reply, Features);
+                case System4000.ServiceCommands.ServiceCommand.SCMD_LAMPENTEST:
+                    LampTest = new byte[_data.Length - 1];
+                    Buffer.BlockCopy(_data, 1, LampTest, 0, LampTest.Length);
+                    return null;
                 default:
                     return SOLRETEC_NakType.NOT_SUPPORTED;
             }

@@ -8,6 +8,9 @@ using SOLRETEC.FileOperations;
 using Stubs.SolretecDevice;
 using System4000;
 using System4000.ServiceCommands;
+using Singletons;
+using SYLELIA;
+using SYLELIA.System4000;
 using Xunit;
 
 namespace Prog4000.Tests
@@ -161,6 +164,51 @@ namespace Prog4000.Tests
             Assert.Equal(2, events.Count);
             Assert.Equal(m_device.Image.Skip((int)(stateMem + 6 * eventSize)).Take((int)eventSize).ToArray(), events[0]);
             Assert.Equal(m_device.Image.Skip((int)(stateMem + 7 * eventSize)).Take((int)eventSize).ToArray(), events[1]);
+        }
+
+        [Fact]
+        public void LedTest_ThroughTheRouter_ReachesTheDeviceBehindIt()
+        {
+            const byte behindAddress = 9;
+            SolretecDevice behind = new SolretecDevice(behindAddress, 16);
+            m_device.Routed.Add(behindAddress, behind);
+
+            // As GlobalView's LEDTesting_Executed queues it for an item behind its router.
+            ServiceCommandInvoker test = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "LED test", ServiceCommand.SCMD_LAMPENTEST, BitConverter.GetBytes(10 * 50), false, behindAddress, true));
+
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, test.Result);
+            Assert.Equal(SOLRETEC_RecordType.ROUTING, behind.Received.Single().Type);
+            Assert.Equal(BitConverter.GetBytes(500), behind.LampTest);
+            Assert.Null(m_device.LampTest);
+        }
+
+        [Fact]
+        public void KdfUpload_LandsAtTheKdfWriteAddress_AndReadsBackAsTheSameTables()
+        {
+            const uint kdfAddress = 0x40;
+            byte[] pointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
+            BitConverter.GetBytes(kdfAddress).CopyTo(pointerList, 12);
+            m_device.PointerList = pointerList;
+            FixHeaderClass kdf = new FixHeaderClass();
+            kdf.KDF = "K";
+            kdf.QUAVIDEXDualList.Add(new QUAVIDEXDual { BusAdr = "5", EncoderUnits = "300" });
+            kdf.QUAVIDEXCodeList.Add(new QUAVIDEXCode { CodeWert = "1234" });
+
+            // KDFWindow's upload: the pointer list names the KDF area, the image goes there in write records.
+            PointerListReader reader = Run(end => new PointerListReader(DeviceAddress, end, false, 0, false, "WriteKdf"));
+            byte[] data = Settings2.GetInstance().Serialize(kdf, EndianBitConverter.Little);
+            List<SOLRETEC_Record> records = SOLRETEC_Commands.RamWriteDataCommand(data, reader.PointerList.KdfWriteAddress, DeviceAddress, reader.PointerList.MemorySelectorKdfWrite, 64);
+            SOLRETECDataSender write = Run(end => new SOLRETECDataSender(DeviceAddress, 0, end, "WriteKdf", records, SOLRETECTask.OperationMode.DeviceCentralModeNormal, true, false, 0, false));
+            SOLRETECDataSender read = Run(end => new SOLRETECDataSender(DeviceAddress, 3000, end, "ReadKdf", SOLRETEC_Commands.ReadCommand(DeviceAddress, 0, (uint)data.Length, kdfAddress), SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false));
+
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, write.Result);
+            Assert.Equal(data, m_device.Image.Skip((int)kdfAddress).Take(data.Length).ToArray());
+            FixHeaderClass back = new FixHeaderClass();
+            foreach (DataFieldClass field in kdf.DataFieldClassList)
+                back.DataFieldClassList.Add(new DataFieldClass { Ident = field.Ident, FieldNum = field.FieldNum, Len = field.Len, Adr = field.Adr });
+            HeaderPatcher.ReadTables(new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(read.Response, false), false), back, 0);
+            Assert.Equal("300", back.QUAVIDEXDualList.Single().EncoderUnits);
+            Assert.Equal("1234", back.QUAVIDEXCodeList.Single().CodeWert);
         }
     }
 }
