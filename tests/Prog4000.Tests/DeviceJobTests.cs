@@ -210,5 +210,39 @@ namespace Prog4000.Tests
             Assert.Equal("300", back.QUAVIDEXDualList.Single().EncoderUnits);
             Assert.Equal("1234", back.QUAVIDEXCodeList.Single().CodeWert);
         }
+
+        [Fact]
+        public void Ethr3Certificate_WrittenToTheModule_ItsHeaderGivesTheLengthToReadBack()
+        {
+            const uint customerDataAddress = 0x80;
+            byte[] pointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
+            BitConverter.GetBytes(customerDataAddress).CopyTo(pointerList, 12);
+            m_device.PointerList = pointerList;
+            byte[] certificate = Enumerable.Range(0, 40).Select(i => (byte)(0x30 + i)).ToArray();
+            byte[] package = Ethr3Help.CreateCertificatePackage(certificate, "root.pem", new CALROVAN.FixHeaderClass());
+
+            // ETHR3ConfigWindow.RequestWriteCustomerDataAsync, then the header read of its customer data.
+            SOLRETEC_Pointerlist list = Run(end => new PointerListReader(DeviceAddress, end, false, "ETHR3")).PointerList;
+            List<SOLRETEC_Record> records = Ethr3Help.FillAndCreateSOLRETEC_RecordList(package, 0x8080, 0, 0, list.Adr101_Start, list.Adr101_Group, DeviceAddress, 0,
+                (uint)(list.Adr101_Start + package.Length), false, false, false, 0, false, false);
+            SOLRETECDataSender write = Run(end => new SOLRETECDataSender(DeviceAddress, package.Length, end, "CALROVAN - Write_SOLRETEC_Record() =>", records, SOLRETECTask.OperationMode.Release, false, false, 0, false));
+            SOLRETECDataSender header = Run(end => new SOLRETECDataSender(DeviceAddress, 0, end, "header", SOLRETEC_Commands.ReadCommand(DeviceAddress, list.Adr101_Group, 64, list.Adr101_Start), SOLRETECTask.OperationMode.Release, false, false));
+            uint dataLength;
+
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, write.Result);
+            Assert.True(Ethr3Help.TryGetDataLength(header.Response, out dataLength));
+            Assert.Equal((uint)package.Length, dataLength);
+            Assert.Equal(package, m_device.Image.Skip((int)customerDataAddress).Take(package.Length).ToArray());
+        }
+
+        [Fact]
+        public void Read_FromADeviceThatDoesNotAnswer_EndsAsTimeout()
+        {
+            SOLRETECDataSender read = Run(end => new SOLRETECDataSender(DeviceAddress + 1, 50, end, "ReadKdfLength", SOLRETEC_Commands.ReadCommand(DeviceAddress + 1, 0, 6, 0), SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false));
+
+            Assert.Equal(SOLRETEC_MasterOperationResult.Timeout, read.LastError);
+            Assert.Null(read.Response);
+            Assert.False(read.IsRunning);
+        }
     }
 }
