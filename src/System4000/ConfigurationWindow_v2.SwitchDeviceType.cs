@@ -1,4 +1,11 @@
+using Constants = SYLELIA.System4000.Constants;
+using Controls;
+using System.Collections.ObjectModel;
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using Singletons;
 using SYLELIA.System4000;
 
 namespace System4000
@@ -64,6 +71,301 @@ namespace System4000
                     edMgTyp.Eingabe_2nd(mgnTyp);
                     #endregion
                 }
+            }
+        }
+
+        /// <summary>
+        /// The end of the constructor as handed over: panel options 47/48, the variant list of a
+        /// primary PZ and the file list by tree level. It reads a panel model this program does
+        /// not have (TKDSAllgemein, IsPrimaryPZ, Ebene levels, tree paths), so it stands here,
+        /// out of the build and uncalled.
+        /// </summary>
+        private void ApplyPanelLevelView()
+        {
+            // First() throws if S has no element. The two checkboxes mirror options 47 and 48 of
+            // the first S entry only.
+            DeviceFortySeventhOptionCheckBox.IsChecked = CurrentItem.TKDSAllgemein.S.First().Option47;
+            DeviceFortyEighthOptionCheckBox.IsChecked = CurrentItem.TKDSAllgemein.S.First().Option48;
+
+            // For a primary PZ the general options are hidden, and the second combo box lists
+            // every protocol variant by its string form.
+            if (IsPrimaryPZ)
+            {
+                GeneralOptionsGrid.Visibility = Visibility.Hidden;
+
+                foreach (VarianteProvider ifi in GlobalViewHelpClass.GetHerstellerList().Keys)
+                {
+                    GeneralSecondComboBox.Items.Add(ifi.ToString());
+                }
+                // The preselected entry is the first variant accepted by IsVarianteAllowed. First
+                // throws if no variant is allowed.
+                GeneralSecondComboBox.SelectedItem = GlobalViewHelpClass.GetHerstellerList().Keys.First(IsVarianteAllowed).ToString();
+
+                // At Zentrale level the variant is shown but cannot be changed.
+                if (CurrentItem.Ebene == Ebene.Zentrale)
+                {
+                    GeneralSecondComboBox.IsEnabled = false;
+                }
+            }
+            else
+            {
+                GeneralOptionsGrid.Visibility = Visibility.Visible;
+            }
+
+
+            // File selection is offered only for the Zentrale, Gruppe and Melder levels. Every
+            // other level collapses the device border.
+            if (CurrentItem.Ebene == Ebene.Zentrale || CurrentItem.Ebene == Ebene.Gruppe || CurrentItem.Ebene == Ebene.Melder)
+            {
+                // Only level-1 items named "Prog4000" are collected.
+                List<GlobalViewItem> globalViewItems = GlobalViewHelpClass.Instance.Items.OfType<GlobalViewItem>().Where(i => i.Name == "Prog4000" && i.Level == 1).OrderBy(i => i.Level).ToList();
+                // Without such an item there is nothing to choose from, so the border is
+                // collapsed.
+                if (globalViewItems.Any())
+                {
+                    DeviceBorder.Visibility = Visibility.Visible;
+                    // The dictionary keys are item levels and the values are tree paths built from
+                    // each level's node and the PZ path key. The combo box shows these pairs.
+                    Dictionary<byte, String> fileList = new Dictionary<byte, String>();
+                    // The current item's own entry is added first. Dictionary.Add throws
+                    // ArgumentException if a level occurs twice. For example, a current item at
+                    // level 1 collides with any collected level-1 item.
+                    fileList.Add(CurrentItem.Level, Helpers.GetTreeData(Helpers.GetNode(CurrentItem.Ebene), ResourceStrings.Get(7548), String.Format(GMT4000_KeyConstants.KEY_PZ_PATH, CurrentItem.Level)));
+                    foreach (GlobalViewItem globalViewItem in globalViewItems)
+                    {
+                        fileList.Add(globalViewItem.Level, Helpers.GetTreeData(Helpers.GetNode(globalViewItem.Ebene), ResourceStrings.Get(7548), String.Format(GMT4000_KeyConstants.KEY_PZ_PATH, globalViewItem.Level)));
+                    }
+                    DeviceSeventeenthComboBox.ItemsSource = fileList;
+                }
+                else
+                {
+                    DeviceBorder.Visibility = Visibility.Collapsed;
+                }
+            }
+            else
+            {
+                DeviceBorder.Visibility = Visibility.Collapsed;
+            }
+        }
+
+        // The simulation members below stood in ConfigurationWindow.xaml.CodeBehind.Simulation.cs.
+        // They draw on a logic canvas (canvasUC, m_SimulationCanvas, GlobalViewType) that this
+        // window does not have, and nothing calls them, so they stand here, out of the build.
+        /// <summary>
+        /// Rebuilds the three interval lists of a simulation view from the collected adapters and
+        /// then empties the source collections, so calling it twice leaves the view lists empty the
+        /// second time. Items of any other view type are left untouched and their inputs are not
+        /// cleared.
+        /// </summary>
+        private static void DistributeIntervals(GlobalViewItem item, ObservableCollection<IntervallAdapter> consistAdrIntervalls, ObservableCollection<IntervallAdapter> optionsSelectionIntervalls, ObservableCollection<IntervallAdapter> interruptIntervalls)
+        {
+            if (item.ViewType == GlobalViewType.Simulation)
+            {
+                // The view lists are cleared first so entries from an earlier distribution are not
+                // kept next to the new ones.
+                item.m_SimulationCanvas.TimeIntervalls.Clear();
+                item.m_SimulationCanvas.OptionIntervalls.Clear();
+                item.m_SimulationCanvas.InterruptIntervalls.Clear();
+
+                var sortedConsistAdrIntervalls = new ObservableCollection<IntervallAdapter>(consistAdrIntervalls.OrderBy(y => y.UInt32Offset).ToList());
+
+                var sortedOptionsSelectionIntervalls = new ObservableCollection<IntervallAdapter>(optionsSelectionIntervalls.OrderBy(y => y.UInt32Offset).ToList());
+
+                // Interrupt intervals are ordered by ShortOffset, while the other two kinds are
+                // ordered by UInt32Offset.
+                var sortedInterruptIntervalls = new ObservableCollection<IntervallAdapter>(interruptIntervalls.OrderBy(y => y.ShortOffset).ToList());
+
+
+                foreach (var temp in sortedConsistAdrIntervalls)
+                {
+                    item.m_SimulationCanvas.TimeIntervalls.Add(temp.TimeIntervall);
+                }
+
+                foreach (var temp in sortedOptionsSelectionIntervalls)
+                {
+                    item.m_SimulationCanvas.OptionIntervalls.Add(temp.OptionIntervall);
+                }
+
+                foreach (var temp in sortedInterruptIntervalls)
+                {
+                    item.m_SimulationCanvas.InterruptIntervalls.Add(temp.InterruptIntervall);
+                }
+
+                // The inputs are emptied only after their contents have been copied into the view.
+                consistAdrIntervalls.Clear();
+                optionsSelectionIntervalls.Clear();
+                interruptIntervalls.Clear();
+            }
+        }
+
+        private List<InputElement> simInputList { get => InputElements; set => InputElements = value; }
+
+        public List<InputElement> SimInputList
+        {
+            get
+            {
+                return this.simInputList;
+            }
+            set
+            {
+                // The assigned value is ignored; the setter always rebuilds the list from the
+                // input panel, keeping only InputElement children that the delegate cache accepts.
+                this.simInputList = (from d in (this.canvasUC.m_xInputsStackPanel.Children).OfType<InputElement>() where DelegateCache.Instance.IsInputElementMatch(d) select d).ToList<InputElement>();
+                this.OnPropertyChanged("SimInputList");
+            }
+        }
+
+        private void SendLogicElements(bool v)
+        {
+            var enteredvalues = (this.canvasUC.m_xInputsStackPanel.Children).OfType<LogicElement>().ToList();
+
+            if(enteredvalues.Any())
+            {
+                // Only every eighth logic element is sent; with 20 elements the indices 0, 8 and
+                // 16 go out.
+                for(int i=0;i< enteredvalues.Count; i= i+8)
+                {
+                    var enteredvalue = enteredvalues[i]; 
+
+                    List<byte> bytestoSend = new List<byte>();
+                    bytestoSend.Add((byte)Constants.IntervallType.consistAdr);
+                    // The index is cast to byte, so it wraps once there are more than 255
+                    // elements.
+                    bytestoSend.Add((byte)i);
+                    // The value is truncated to 16 bits and reversed, so on a little-endian host
+                    // it goes out high byte first.
+                    bytestoSend.AddRange(BitConverter.GetBytes((ushort)enteredvalue.Value).Reverse());
+                              
+                    // The total element count is also sent as one byte and wraps above 255.
+                    bytestoSend.Add((byte)enteredvalues.Count);
+                    if (enteredvalue.IsChecked)
+                    {
+                        bytestoSend.Add((byte)Constants.IMTIO_VALUES.value1);
+                    }
+                    else
+                    {
+                        bytestoSend.Add((byte)Constants.IMTIO_VALUES.value0);
+                    }
+
+                    // Sent whole to the client's default remote host.
+                    int s = ConfigUdpClient.Send(bytestoSend.ToArray(), bytestoSend.Count);
+                }
+            }
+            else
+            {
+                // With no logic elements present, the fixed stop packet is sent only when v is
+                // true; otherwise nothing is sent.
+                if(v)
+                {
+                    byte[] bytes = new byte[]
+                    {
+                         (byte)Constants.IntervallType.consistAdr,
+                        (byte)0,
+                        (byte)0,
+                        (byte)0,
+                        (byte)32,
+                        (byte)22,
+                        (byte)Constants.IMTIO_VALUES.stop
+                    };
+
+                    int s = ConfigUdpClient.Send(bytes.ToArray(), bytes.Length);
+                }
+            }
+        }
+
+        // Uncalled members of the delegate cache (System4000.ConfigurationWindow.cs) that read
+        // interval, logic container and message filter fields this program's types do not have.
+        internal sealed partial class DelegateCache
+        {
+            internal uint ToUIntInterval(IntervallAdapter adapter) => UIntTransform.Invoke(DefaultKey.Get(adapter));
+
+            internal uint ToUIntIntervalAlt(IntervallAdapter adapter) => UIntTransform.Invoke(InstanceHolder995.Get(adapter));
+
+            internal byte GetAdapterByte(IntervallAdapter adapter) => FormRegistry.Get(adapter);
+
+            /// <summary>
+            /// The three container lookups differ only in the usage value passed to the shared
+            /// lookup.
+            /// </summary>
+            internal Controls.LogicElementContainer GetLogicContainerA(Controls.LogicElement element) => SingletonHolder1297.Invoke(element, (Controls.LogicElementContainer.ElementUsage)IntConstants.Value(186496));
+
+            internal Controls.LogicElementContainer GetLogicContainerB(Controls.LogicElement element) => SingletonHolder1297.Invoke(element, (Controls.LogicElementContainer.ElementUsage)IntConstants.Value(186500));
+
+            internal Controls.LogicElementContainer GetLogicContainerC(Controls.LogicElement element) => SingletonHolder1297.Invoke(element, (Controls.LogicElementContainer.ElementUsage)IntConstants.Value(186504));
+
+            /// <summary>
+            /// Both sides are compared as unsigned, so a value that is negative as int counts as
+            /// above the limit.
+            /// </summary>
+            internal bool IsMessageFilterAboveMax(MessageFilterAdapter filter) => (uint)SingletonHolder0111.Get(filter) > (uint)IntConstants.Value(186588);
+        }
+
+        // Stood in ConfigurationWindow.6.cs: nothing calls it, and it reads a QUAVIDEX object model
+        // (quavidex, eObjectType, stBiSt, QUAVIDEXConfigurationWindow) this program does not have.
+        /// <summary>
+        /// Sorts the WELVIREL input table of a QUAVIDEX object by device type, device index and bit position
+        /// and moves the mappings of the entries that change their position
+        /// </summary>
+        /// <param name="_globalViewItem"></param>
+        public static void SortWELVIRELInList(GlobalViewItem _globalViewItem)
+        {
+            if (_globalViewItem.eObjectType == SYLELIA.System4000.eObjectType.QUAVIDEX)
+            {
+                // ToList takes a snapshot, so the Move calls below do not disturb this loop.
+                // Orderby is stable, so entries with equal keys keep their current relative order.
+                List<SYLELIA.System4000.TKDIMTIn> orderedList = (from _dgLine in _globalViewItem.KDFContent.TKDIMTInList
+                                  orderby _dgLine.devicetype, _dgLine.iDeviceIndex, _dgLine.iDB, _dgLine.stBiSt,
+                                  _dgLine.eType
+
+                                  select _dgLine).ToList();
+                
+                foreach (var _dgLine in orderedList)
+                {
+                    
+                    // IndexOf matches the first equal entry, so the same instance listed twice
+                    // would resolve to its first position.
+                    int ndx = _globalViewItem.KDFContent.TKDIMTInList.IndexOf(_dgLine);
+                    int newNdx = orderedList.IndexOf(_dgLine);
+                    if (ndx != newNdx)
+                    {
+                        int direction = 0;
+                        if (newNdx > ndx)
+                        {
+                            direction = 1;
+                            // The mappings are updated before the Move, while ndx is still the
+                            // entry's old position.
+                            QUAVIDEXConfigurationWindow.ChangeQUAVIDEXMapping(_globalViewItem.quavidex, newNdx, direction, SYLELIA.System4000.eObjectType.QUAVIDEX, ndx);
+                        }
+                        else
+                        {
+                            direction = -1;
+                            QUAVIDEXConfigurationWindow.ChangeQUAVIDEXMapping(_globalViewItem.quavidex, newNdx, direction, SYLELIA.System4000.eObjectType.QUAVIDEX, ndx);
+                        }
+                        _globalViewItem.KDFContent.TKDIMTInList.Move(ndx, newNdx);
+                    }
+                }
+            }
+        }
+
+        // Stood in ConfigurationWindow.12.xaml.cs: no element of the window attaches them, and the
+        // interval adapter has no SetIntervallOnLostFocus.
+        /// <summary>
+        /// Every adapter in the group list gets the entered interval, not just one, whenever this
+        /// field loses focus.
+        /// </summary>
+        private void NudIntervallGruppe_LostFocus(object sender, RoutedEventArgs e)
+        {
+            foreach (IntervallAdapter intervallAdapter in GruppenIntervallAdapterList)
+            {
+                intervallAdapter.SetIntervallOnLostFocus();
+            }
+        }
+
+        private void NudIntervallStGruppe_LostFocus(object sender, RoutedEventArgs e)
+        {
+            foreach (IntervallAdapter intervallAdapter in SteuergruppenIntervallAdapterList)
+            {
+                intervallAdapter.SetIntervallOnLostFocus();
             }
         }
     }

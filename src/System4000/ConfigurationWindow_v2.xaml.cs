@@ -168,7 +168,7 @@ namespace System4000
             {
                 // This value is changed before the first row is added again, so the row is added
                 // after the new value is in place.
-                DeviceNineteenthNumericAlt.ChangeValue("15");
+                DeviceNineteenthNumericAlt.Value = "15";
                 AddTDE(at1.First());
             }
             else
@@ -177,7 +177,7 @@ namespace System4000
 
         private void cbShowVornullen_Checked(object sender, RoutedEventArgs e)
         {
-            Configuration.Panels[0].ViewOptions.ShowVornullen = true;
+            Singletons.ValidationRules.Invoke(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First(), true);
             IEnumerable<AdapterTDE> at1 = adapterGrid.Items.OfType<AdapterTDE>();
             if (adapterGrid.Items.Count < 2)
             {
