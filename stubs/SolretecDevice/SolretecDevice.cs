@@ -42,7 +42,8 @@ namespace Stubs.SolretecDevice
 
         /// <summary>
         /// The devices behind this one when it is a router, by their bus address: a ROUTING
-        /// record's data start with that address and EGal, then the service command.
+        /// record's data start with that address and EGal, then the service command (or zeros
+        /// for the pointer list).
         /// </summary>
         public Dictionary<byte, SolretecDevice> Routed { get; private set; }
 
@@ -210,6 +211,9 @@ namespace Stubs.SolretecDevice
                             routed.Received.Add(_request);
                         byte[] command = new byte[data.Length - 2];
                         Buffer.BlockCopy(data, 2, command, 0, command.Length);
+                        // Nothing but zeros behind EGal asks for the routed device's pointer list.
+                        if (Array.TrueForAll(command, b => b == 0))
+                            return Answer(_reply, routed.PointerList);
                         return routed.HandleServiceCommand(command, _reply);
                     }
                 default:

@@ -183,6 +183,21 @@ namespace Prog4000.Tests
         }
 
         [Fact]
+        public void PointerList_OfADeviceBehindTheRouter_IsReadThroughIt()
+        {
+            SolretecDevice behind = new SolretecDevice(9, 16);
+            behind.PointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
+            behind.PointerList[6] = 4;
+            m_device.Routed.Add(9, behind);
+
+            // As KDFWindow's transfers start for an item behind its router.
+            PointerListReader reader = Run(end => new PointerListReader(DeviceAddress, end, false, 9, true, "WriteKdf"));
+
+            Assert.Equal(4, reader.PointerList.SoftwareVersionAA);
+            Assert.Equal(SOLRETEC_RecordType.ROUTING, behind.Received.Single().Type);
+        }
+
+        [Fact]
         public void KdfUpload_LandsAtTheKdfWriteAddress_AndReadsBackAsTheSameTables()
         {
             const uint kdfAddress = 0x40;
