@@ -259,5 +259,28 @@ namespace Prog4000.Tests
             Assert.Null(read.Response);
             Assert.False(read.IsRunning);
         }
+
+        [Fact]
+        public void TaskQueue_CancelAllDropsTheWaitingTasks_AndAFailedTaskDoesNotStopTheNext()
+        {
+            List<string> ended = new List<string>();
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            EventHandler end = (sender, e) => { lock (ended) ended.Add(((SOLRETECTask)sender).m_Description_SOLRETECTask); };
+            SOLRETECDataSender silent = new SOLRETECDataSender(DeviceAddress + 1, 200, end, "silent", SOLRETEC_Commands.ReadCommand(DeviceAddress + 1, 0, 6, 0), SOLRETECTask.OperationMode.Egal, false, false);
+            ServiceCommandInvoker dropped = new ServiceCommandInvoker(DeviceAddress, end, "dropped", ServiceCommand.SCMD_GETDEVADR, null, false);
+            ServiceCommandInvoker refused = new ServiceCommandInvoker(DeviceAddress, end, "refused", ServiceCommand.SCMD_GET_TIME, null, false);
+            ServiceCommandInvoker serial = new ServiceCommandInvoker(DeviceAddress, (sender, e) => { end(sender, e); done.Set(); }, "serial", ServiceCommand.SCMD_GETSERIAL, null, false);
+
+            // As the windows' cancel buttons do while a task runs.
+            m_manager.AddTask(new SOLRETECTask[] { silent, dropped });
+            m_manager.CancelAll();
+            m_manager.AddTask(new SOLRETECTask[] { refused, serial });
+
+            Assert.True(done.Wait(20000), "task did not end");
+            Assert.Equal(new[] { "silent", "refused", "serial" }, ended);
+            Assert.Equal(SOLRETEC_NakType.NOT_SUPPORTED, refused.Result);
+            Assert.Equal(m_device.Serial, serial.CmdAnswer);
+            Assert.DoesNotContain(m_device.Received, r => r.Data != null && r.Data[0] == (byte)ServiceCommand.SCMD_GETDEVADR);
+        }
     }
 }
