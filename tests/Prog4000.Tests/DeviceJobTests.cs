@@ -16,8 +16,8 @@ using Xunit;
 namespace Prog4000.Tests
 {
     /// <summary>
-    /// The device jobs of the windows (scan, analysis, address change, current events) through
-    /// the tasks they queue, against the stand-in device.
+    /// The device jobs of the windows (scan, analysis, address change, current events, LED test,
+    /// KDF and ETHR3 transfers) through the tasks they queue, against the stand-in device.
     /// </summary>
     [Collection("SOLRETEC master")]
     public class DeviceJobTests : IDisposable
