@@ -8,13 +8,16 @@ using SOLRETEC.FileOperations;
 using Stubs.SolretecDevice;
 using System4000;
 using System4000.ServiceCommands;
+using Singletons;
+using SYLELIA;
+using SYLELIA.System4000;
 using Xunit;
 
 namespace Prog4000.Tests
 {
     /// <summary>
-    /// The device jobs of the windows (scan, analysis, address change, current events) through
-    /// the tasks they queue, against the stand-in device.
+    /// The device jobs of the windows (scan, analysis, address change, current events, LED test,
+    /// KDF and ETHR3 transfers) through the tasks they queue, against the stand-in device.
     /// </summary>
     [Collection("SOLRETEC master")]
     public class DeviceJobTests : IDisposable
@@ -161,6 +164,123 @@ namespace Prog4000.Tests
             Assert.Equal(2, events.Count);
             Assert.Equal(m_device.Image.Skip((int)(stateMem + 6 * eventSize)).Take((int)eventSize).ToArray(), events[0]);
             Assert.Equal(m_device.Image.Skip((int)(stateMem + 7 * eventSize)).Take((int)eventSize).ToArray(), events[1]);
+        }
+
+        [Fact]
+        public void LedTest_ThroughTheRouter_ReachesTheDeviceBehindIt()
+        {
+            const byte behindAddress = 9;
+            SolretecDevice behind = new SolretecDevice(behindAddress, 16);
+            m_device.Routed.Add(behindAddress, behind);
+
+            // As GlobalView's LEDTesting_Executed queues it for an item behind its router.
+            ServiceCommandInvoker test = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "LED test", ServiceCommand.SCMD_LAMPENTEST, BitConverter.GetBytes(10 * 50), false, behindAddress, true));
+
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, test.Result);
+            Assert.Equal(SOLRETEC_RecordType.ROUTING, behind.Received.Single().Type);
+            Assert.Equal(BitConverter.GetBytes(500), behind.LampTest);
+            Assert.Null(m_device.LampTest);
+        }
+
+        [Fact]
+        public void PointerList_OfADeviceBehindTheRouter_IsReadThroughIt()
+        {
+            SolretecDevice behind = new SolretecDevice(9, 16);
+            behind.PointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
+            behind.PointerList[6] = 4;
+            m_device.Routed.Add(9, behind);
+
+            // As KDFWindow's transfers start for an item behind its router.
+            PointerListReader reader = Run(end => new PointerListReader(DeviceAddress, end, false, 9, true, "WriteKdf"));
+
+            Assert.Equal(4, reader.PointerList.SoftwareVersionAA);
+            Assert.Equal(SOLRETEC_RecordType.ROUTING, behind.Received.Single().Type);
+        }
+
+        [Fact]
+        public void KdfUpload_LandsAtTheKdfWriteAddress_AndReadsBackAsTheSameTables()
+        {
+            const uint kdfAddress = 0x40;
+            byte[] pointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
+            BitConverter.GetBytes(kdfAddress).CopyTo(pointerList, 12);
+            m_device.PointerList = pointerList;
+            FixHeaderClass kdf = new FixHeaderClass();
+            kdf.KDF = "K";
+            kdf.QUAVIDEXDualList.Add(new QUAVIDEXDual { BusAdr = "5", EncoderUnits = "300" });
+            kdf.QUAVIDEXCodeList.Add(new QUAVIDEXCode { CodeWert = "1234" });
+
+            // KDFWindow's upload: the pointer list names the KDF area, the image goes there in write records.
+            PointerListReader reader = Run(end => new PointerListReader(DeviceAddress, end, false, 0, false, "WriteKdf"));
+            byte[] data = Settings2.GetInstance().Serialize(kdf, EndianBitConverter.Little);
+            List<SOLRETEC_Record> records = SOLRETEC_Commands.RamWriteDataCommand(data, reader.PointerList.KdfWriteAddress, DeviceAddress, reader.PointerList.MemorySelectorKdfWrite, 64);
+            SOLRETECDataSender write = Run(end => new SOLRETECDataSender(DeviceAddress, 0, end, "WriteKdf", records, SOLRETECTask.OperationMode.DeviceCentralModeNormal, true, false, 0, false));
+            SOLRETECDataSender read = Run(end => new SOLRETECDataSender(DeviceAddress, 3000, end, "ReadKdf", SOLRETEC_Commands.ReadCommand(DeviceAddress, 0, (uint)data.Length, kdfAddress), SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false));
+
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, write.Result);
+            Assert.Equal(data, m_device.Image.Skip((int)kdfAddress).Take(data.Length).ToArray());
+            FixHeaderClass back = new FixHeaderClass();
+            foreach (DataFieldClass field in kdf.DataFieldClassList)
+                back.DataFieldClassList.Add(new DataFieldClass { Ident = field.Ident, FieldNum = field.FieldNum, Len = field.Len, Adr = field.Adr });
+            HeaderPatcher.ReadTables(new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(read.Response, false), false), back, 0);
+            Assert.Equal("300", back.QUAVIDEXDualList.Single().EncoderUnits);
+            Assert.Equal("1234", back.QUAVIDEXCodeList.Single().CodeWert);
+        }
+
+        [Fact]
+        public void Ethr3Certificate_WrittenToTheModule_ItsHeaderGivesTheLengthToReadBack()
+        {
+            const uint customerDataAddress = 0x80;
+            byte[] pointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
+            BitConverter.GetBytes(customerDataAddress).CopyTo(pointerList, 12);
+            m_device.PointerList = pointerList;
+            byte[] certificate = Enumerable.Range(0, 40).Select(i => (byte)(0x30 + i)).ToArray();
+            byte[] package = Ethr3Help.CreateCertificatePackage(certificate, "root.pem", new CALROVAN.FixHeaderClass());
+
+            // ETHR3ConfigWindow.RequestWriteCustomerDataAsync, then the header read of its customer data.
+            SOLRETEC_Pointerlist list = Run(end => new PointerListReader(DeviceAddress, end, false, "ETHR3")).PointerList;
+            List<SOLRETEC_Record> records = Ethr3Help.FillAndCreateSOLRETEC_RecordList(package, 0x8080, 0, 0, list.Adr101_Start, list.Adr101_Group, DeviceAddress, 0,
+                (uint)(list.Adr101_Start + package.Length), false, false, false, 0, false, false);
+            SOLRETECDataSender write = Run(end => new SOLRETECDataSender(DeviceAddress, package.Length, end, "CALROVAN - Write_SOLRETEC_Record() =>", records, SOLRETECTask.OperationMode.Release, false, false, 0, false));
+            SOLRETECDataSender header = Run(end => new SOLRETECDataSender(DeviceAddress, 0, end, "header", SOLRETEC_Commands.ReadCommand(DeviceAddress, list.Adr101_Group, 64, list.Adr101_Start), SOLRETECTask.OperationMode.Release, false, false));
+            uint dataLength;
+
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, write.Result);
+            Assert.True(Ethr3Help.TryGetDataLength(header.Response, out dataLength));
+            Assert.Equal((uint)package.Length, dataLength);
+            Assert.Equal(package, m_device.Image.Skip((int)customerDataAddress).Take(package.Length).ToArray());
+        }
+
+        [Fact]
+        public void Read_FromADeviceThatDoesNotAnswer_EndsAsTimeout()
+        {
+            SOLRETECDataSender read = Run(end => new SOLRETECDataSender(DeviceAddress + 1, 50, end, "ReadKdfLength", SOLRETEC_Commands.ReadCommand(DeviceAddress + 1, 0, 6, 0), SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false));
+
+            Assert.Equal(SOLRETEC_MasterOperationResult.Timeout, read.LastError);
+            Assert.Null(read.Response);
+            Assert.False(read.IsRunning);
+        }
+
+        [Fact]
+        public void TaskQueue_CancelAllDropsTheWaitingTasks_AndAFailedTaskDoesNotStopTheNext()
+        {
+            List<string> ended = new List<string>();
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            EventHandler end = (sender, e) => { lock (ended) ended.Add(((SOLRETECTask)sender).m_Description_SOLRETECTask); };
+            SOLRETECDataSender silent = new SOLRETECDataSender(DeviceAddress + 1, 200, end, "silent", SOLRETEC_Commands.ReadCommand(DeviceAddress + 1, 0, 6, 0), SOLRETECTask.OperationMode.Egal, false, false);
+            ServiceCommandInvoker dropped = new ServiceCommandInvoker(DeviceAddress, end, "dropped", ServiceCommand.SCMD_GETDEVADR, null, false);
+            ServiceCommandInvoker refused = new ServiceCommandInvoker(DeviceAddress, end, "refused", ServiceCommand.SCMD_GET_TIME, null, false);
+            ServiceCommandInvoker serial = new ServiceCommandInvoker(DeviceAddress, (sender, e) => { end(sender, e); done.Set(); }, "serial", ServiceCommand.SCMD_GETSERIAL, null, false);
+
+            // As the windows' cancel buttons do while a task runs.
+            m_manager.AddTask(new SOLRETECTask[] { silent, dropped });
+            m_manager.CancelAll();
+            m_manager.AddTask(new SOLRETECTask[] { refused, serial });
+
+            Assert.True(done.Wait(20000), "task did not end");
+            Assert.Equal(new[] { "silent", "refused", "serial" }, ended);
+            Assert.Equal(SOLRETEC_NakType.NOT_SUPPORTED, refused.Result);
+            Assert.Equal(m_device.Serial, serial.CmdAnswer);
+            Assert.DoesNotContain(m_device.Received, r => r.Data != null && r.Data[0] == (byte)ServiceCommand.SCMD_GETDEVADR);
         }
     }
 }
