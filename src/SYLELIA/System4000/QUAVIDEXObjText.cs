@@ -20,16 +20,10 @@ namespace SYLELIA.System4000
         private string _textLine1 = "";
         private string _textLine2 = "";
         private string _textLine3 = "";
-        private string _quavidexObjText_Text1 = "";
-        private string _quavidexObjText_Text2 = "";
         private string _quavidexObjText_Text2_Format = "";
-        private string _quavidexObjText_Text3 = "";
         private string _quavidexObjText_Text3_Format = "";
         private string _col1 = "";
         private string _col2 = "";
-        private string _s_Text = "";
-        private string _datum = "";
-        private string _zeit = "";
         private string _textlogoAngebot = "";
 
         public UInt16 ObjectKey1
@@ -94,14 +88,14 @@ namespace SYLELIA.System4000
 
         public string QUAVIDEXObjText_Text1
         {
-            get { return _quavidexObjText_Text1; }
-            set { SetText(ref _quavidexObjText_Text1, value, "QUAVIDEXObjText_Text1"); }
+            get { return _textLine1; }
+            set { SetText(ref _textLine1, value, "QUAVIDEXObjText_Text1"); }
         }
 
         public string QUAVIDEXObjText_Text2
         {
-            get { return _quavidexObjText_Text2; }
-            set { SetText(ref _quavidexObjText_Text2, value, "QUAVIDEXObjText_Text2"); }
+            get { return _textLine2; }
+            set { SetText(ref _textLine2, value, "QUAVIDEXObjText_Text2"); }
         }
 
         public string QUAVIDEXObjText_Text2_Format
@@ -112,8 +106,8 @@ namespace SYLELIA.System4000
 
         public string QUAVIDEXObjText_Text3
         {
-            get { return _quavidexObjText_Text3; }
-            set { SetText(ref _quavidexObjText_Text3, value, "QUAVIDEXObjText_Text3"); }
+            get { return _textLine3; }
+            set { SetText(ref _textLine3, value, "QUAVIDEXObjText_Text3"); }
         }
 
         public string QUAVIDEXObjText_Text3_Format
@@ -134,23 +128,8 @@ namespace SYLELIA.System4000
             set { SetText(ref _col2, value, "Col2"); }
         }
 
-        public string S_Text
-        {
-            get { return _s_Text; }
-            set { SetText(ref _s_Text, value, "S_Text"); }
-        }
 
-        public string Datum
-        {
-            get { return _datum; }
-            set { SetText(ref _datum, value, "Datum"); }
-        }
 
-        public string Zeit
-        {
-            get { return _zeit; }
-            set { SetText(ref _zeit, value, "Zeit"); }
-        }
 
         public string TextlogoAngebot
         {

@@ -33,9 +33,5 @@ namespace SYLELIA.System4000
         public string Gruppe { get; set; } = "0";
         public string Melder { get; set; } = "0";
         public string Flags { get; set; } = "0";
-        public string Zusatzflags { get; set; } = "0";
-        public string TextTyp { get; set; } = "0";
-        public string Hoehe { get; set; } = "0";
-        public string Tiefe { get; set; } = "0";
     }
 }
