@@ -308,14 +308,14 @@ namespace System4000
             {
                 case StaticMonitorDef.DefMonitor4000:
                     // For the 4000 monitor a control condition needs at least one entry that is
-                    // not an extended command; with none, the command stays disabled.
-                    if (LedDataSets.Count(d => d.IsExtendedCommand == false) == 0)
+                    // not a key function; with none, the command stays disabled.
+                    if (LedDataSets.Count(d => d.IsKeyFunction == false) == 0)
                         IsEnable = false;
                     break;
                 case StaticMonitorDef.DefMonitor4000_GMT:
-                    // For the GMT variant at least one entry must have its control port enabled;
+                    // For the GMT variant at least one entry must have its function enabled;
                     // any other monitor type always leaves the command enabled.
-                    if (LedDataSets.Count(d => d.IsControlPortEnabled == true) == 0)
+                    if (LedDataSets.Count(d => d.IsDataSetFunctionEnable == true) == 0)
                         IsEnable = false;
                     break;
             }

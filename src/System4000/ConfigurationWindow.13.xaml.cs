@@ -46,34 +46,34 @@ namespace System4000
                     if (led.IsFixed)
                     {
                         DataSet dataSet = new DataSet(viewItem.TypeIDExtern);
-                        dataSet.DataSetType = e_DATASETTYP.NON_FBF_ASSIGN;
-                        dataSet.DataSetFunction = e_DATASETFUNCTION.NON_FBF_ASSIGN;
+                        dataSet.DataSetTyp = e_DATASETTYP.ControlCondition;
+                        dataSet.DataSetFunction = e_DATASETFUNCTION.FbfFunction;
 
                         //NOTE: Daten für die QUAVIDEXLed bzw. FBF-Funktion
-                        dataSet.Source = led.Text;
-                        dataSet.FunctionType = e_FUNCTIONTYP.FBF;
+                        dataSet.Adresse = led.Text;
+                        dataSet.FunctionTyp = e_FUNCTIONTYP.NONE;
 
-                        // Maps the LED's own blink enum onto the grid's enum by name. A value with
-                        // no case leaves FbfFunctionLed at whatever the DataSet constructor set.
+                        // Takes the function byte of the LED record as the data set's LED function.
+                        // A value with no case leaves DataSetLedFbfFunction at NONE.
                         switch (led.FbfFunctionType)
                         {
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.On_n:
-                                dataSet.FbfFunctionLed = SYLELIA.System4000.FbfFunctionLedEnum.On_n;
+                                dataSet.DataSetLedFbfFunction = (SYLELIA.System4000.FbfFunctionLedEnum)(byte)led.FbfFunctionType;
                                 break;
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.Flickering:
-                                dataSet.FbfFunctionLed = SYLELIA.System4000.FbfFunctionLedEnum.Flickering;
+                                dataSet.DataSetLedFbfFunction = (SYLELIA.System4000.FbfFunctionLedEnum)(byte)led.FbfFunctionType;
                                 break;
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.Flashing:
-                                dataSet.FbfFunctionLed = SYLELIA.System4000.FbfFunctionLedEnum.Flashing;
+                                dataSet.DataSetLedFbfFunction = (SYLELIA.System4000.FbfFunctionLedEnum)(byte)led.FbfFunctionType;
                                 break;
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.FlashingAndFlickering:
-                                dataSet.FbfFunctionLed = SYLELIA.System4000.FbfFunctionLedEnum.FlashingAndFlickering;
+                                dataSet.DataSetLedFbfFunction = (SYLELIA.System4000.FbfFunctionLedEnum)(byte)led.FbfFunctionType;
                                 break;
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.Prewarning:
-                                dataSet.FbfFunctionLed = SYLELIA.System4000.FbfFunctionLedEnum.Prewarning;
+                                dataSet.DataSetLedFbfFunction = (SYLELIA.System4000.FbfFunctionLedEnum)(byte)led.FbfFunctionType;
                                 break;
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.PrewarningTime:
-                                dataSet.FbfFunctionLed = SYLELIA.System4000.FbfFunctionLedEnum.PrewarningTime;
+                                dataSet.DataSetLedFbfFunction = (SYLELIA.System4000.FbfFunctionLedEnum)(byte)led.FbfFunctionType;
                                 break;
                         }
 
@@ -92,29 +92,24 @@ namespace System4000
                         for (int stateIndex = 0; stateIndex < Convert.ToInt32(led.StateCount); stateIndex += 2)
                         {
                             DataSet ledDataSet = new DataSet(viewItem.TypeIDExtern);
-                            ledDataSet.DataSetType = e_DATASETTYP.ASSIGN_1;
-                            ledDataSet.DataSetFunction = e_DATASETFUNCTION.LED;
+                            ledDataSet.DataSetTyp = e_DATASETTYP.ControlCondition;
+                            ledDataSet.DataSetFunction = e_DATASETFUNCTION.Event;
 
                             //NOTE: Daten für die QUAVIDEXLed bzw. FBF-Funktion
-                            ledDataSet.Source = led.Text;
-                            ledDataSet.FbfDestinationDescription = led.FbfDestinationDescription;
-                            ledDataSet.FbfActivationDescription = led.FbfActivationDescription;
+                            ledDataSet.Adresse = led.Text;
 
                             ApplyControlConditions(controlConditions[conditionIndex], ledDataSet);
-                            ledDataSet.SelectedQuavidexMulticontrollerTuple = controlConditions[conditionIndex].GetSelectedMulticontrollerTuple();
-                            ledDataSet.DestinationDescription = controlConditions[conditionIndex].DestinationDescription;
-                            ledDataSet.ActivationDescription = controlConditions[conditionIndex].ActivationDescription;
                             // First() throws when the condition has no source objects, and the
                             // lines below need at least one target object as well, so every
                             // referenced condition must have both.
-                            ledDataSet.SourceObjectName = controlConditions[conditionIndex].SourceObjects.First().Name;
-                            ledDataSet.IsTriggered = IsTriggerSatisfied(controlConditions[conditionIndex]);
-                            ledDataSet.SourceObjectType = Convert.ToInt32(controlConditions[conditionIndex].SourceObjects.First().ObjectType);
-                            ledDataSet.TargetObjectType = Convert.ToInt32(controlConditions[conditionIndex].TargetObjects.First().ObjectType);
-                            ledDataSet.SourceObjectNumber = Convert.ToInt32(controlConditions[conditionIndex].SourceObjects.First().ObjectNumber);
-                            ledDataSet.TargetObjectNumber = Convert.ToInt32(controlConditions[conditionIndex].TargetObjects.First().ObjectNumber);
-                            ledDataSet.SourceBitNumber = Convert.ToInt32(controlConditions[conditionIndex].SourceObjects.First().BitNumber);
-                            ledDataSet.TargetBitNumber = Convert.ToInt32(controlConditions[conditionIndex].TargetObjects.First().BitNumber);
+                            ledDataSet.ZentaleText = controlConditions[conditionIndex].SourceObjects.First().Name;
+                            ledDataSet.IsSchalter = IsTriggerSatisfied(controlConditions[conditionIndex]);
+                            ledDataSet.ZentraleNr_From = Convert.ToInt32(controlConditions[conditionIndex].SourceObjects.First().ObjectType);
+                            ledDataSet.ZentraleNr_To = Convert.ToInt32(controlConditions[conditionIndex].TargetObjects.First().ObjectType);
+                            ledDataSet.GruppeNr_From = Convert.ToInt32(controlConditions[conditionIndex].SourceObjects.First().ObjectNumber);
+                            ledDataSet.GruppeNr_To = Convert.ToInt32(controlConditions[conditionIndex].TargetObjects.First().ObjectNumber);
+                            ledDataSet.MelderNr_From = Convert.ToInt32(controlConditions[conditionIndex].SourceObjects.First().BitNumber);
+                            ledDataSet.MelderNr_To = Convert.ToInt32(controlConditions[conditionIndex].TargetObjects.First().BitNumber);
                             dataSets.Add(ledDataSet);
 
                             // Each further row of the same LED reads the next condition, so an

@@ -20,7 +20,7 @@ namespace System4000
 			// every condition passed in needs at least one object info entry. Only that first
 			// entry is compared, and its mode is cast to ushort before the test.
 			return (int)condition.getObjektClass() == objectClass
-				&& (ushort)Enumerable.First(condition.liObjektinfo()).AnsteuerungObjektTI == controlObject;
+				&& (ushort)Enumerable.First(condition.liObjektinfo()).value == controlObject;
 		}
 
 		/// <summary>

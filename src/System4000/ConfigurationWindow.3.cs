@@ -20,13 +20,14 @@ namespace System4000
     public partial class ConfigurationWindow : Window, INotifyPropertyChanged
     {
         /// <summary>
-        /// Fills the shared key list for the selected panel variant and binds each entry to a
-        /// screen button by its position in that list. Only GMT4001 and GMT4005 are handled; any
-        /// other variant leaves the list and buttons untouched.
+        /// Fills the shared key list for the item's keyboard and binds each entry to a screen
+        /// button by its position in that list. Only the GMT4000 keyboard (eleven keys) and the
+        /// ABT4000 keyboard (four keys) are handled; any other item leaves the list and buttons
+        /// untouched.
         /// </summary>
         private void BuildControlLists()
         {
-            if (SelectedGlobalViewItem.sBedienteil == eBedienteil.GMT4001)
+            if (SelectedGlobalViewItem.TypeIDExtern == GlobalViewItem.ElementType.GMT4000)
             {
                 // Every Buttons local in this method refers to the same GmtControlDataList object,
                 // not a copy. Each Add appends to that one list, so the order of these blocks sets
@@ -131,7 +132,7 @@ namespace System4000
                 ThirdButtonTen.DataContext = GmtControlDataList.ElementAt(9);
                 ThirdButtonEleven.DataContext = GmtControlDataList.ElementAt(10);
             }
-            else if (SelectedGlobalViewItem.sBedienteil == eBedienteil.GMT4005)
+            else if (SelectedGlobalViewItem.TypeIDExtern == GlobalViewItem.ElementType.ABT4000)
             {
                 // GMT4005 reuses the lamp IDs LED_TASTER1 to LED_TASTER4 from GMT4001 but pairs
                 // them with key codes O, J, K and L. The J, K and L codes belong to the relay

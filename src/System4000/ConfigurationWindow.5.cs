@@ -20,3 +20,16 @@ namespace System4000
 		}
 	}
 }
+
+namespace Singletons
+{
+	using System4000;
+
+	internal sealed class InstanceHolder08510
+	{
+		/// <summary>
+		/// Sets the press flag of a control condition data set whose condition is worked by hand.
+		/// </summary>
+		internal static void Apply(GMT4000Window.DataSet dataSet, bool isPress) { dataSet.IsPress = isPress; }
+	}
+}

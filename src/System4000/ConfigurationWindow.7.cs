@@ -54,8 +54,9 @@ namespace System4000
                 ConfigGroupBox.DataContext = selectedDevice;
                 DeviceSeventyFirstGrid.DataContext = selectedDevice;
                 DeviceSeventyFirstGridAlt.DataContext = selectedDevice;
-                cb_Kommunikationstype(HerstellerType);
-                Uebersetzungstabelle_befuellen(cb_Herstellertyp.SelectedItem);
+                // The protocol (communication type) list follows the chosen manufacturer, as the
+                // manufacturer combo sets it; the translation tables are filled below.
+                cobHersteller_SelectionChanged(GeneralSecondComboBox, null);
                 foreach (QUAVIDEXDriverQuadanorTable quadanorTabel in GlobalItem.KDFContent.QUAVIDEXDriverQuadanorTableList)
                 {
                     driver_Quadanor_table.Add(quadanorTabel);

@@ -87,7 +87,7 @@ namespace System4000
             {
                 case HerstellerSettingType.VISIBILITY:
                     HeaderGrid.Visibility = Visibility.Collapsed;
-                    DeviceThirdInfoText.Text = HerstellerNamen.Undefined.GetDescription();
+                    DeviceThirdInfoText.Text = Singletons.Token022.Call();
                     // Without a current project there is nothing to configure, so the
                     // configuration group is hidden rather than left showing controls.
                     if (CurrentProjekt == null)
@@ -110,7 +110,7 @@ namespace System4000
             {
                 case HerstellerSettingType.VISIBILITY:
                     HeaderGrid.Visibility = Visibility.Collapsed;
-                    DeviceThirdInfoText.Text = HerstellerNamen.Undefined.GetDescription();
+                    DeviceThirdInfoText.Text = Singletons.Token022.Call();
                     DeviceSeventyFifthGrid.Visibility = Visibility.Visible;
                     break;
                 case HerstellerSettingType.UPDATE_VALUES:
@@ -132,6 +132,14 @@ namespace System4000
                     break;
             }
 
+        }
+
+        /// <summary>
+        /// The open project: the global view of the main window, null while none is open.
+        /// </summary>
+        private GlobalView CurrentProjekt
+        {
+            get { return GlobalView.GetInstance(); }
         }
     }
 }
