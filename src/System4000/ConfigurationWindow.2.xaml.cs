@@ -439,5 +439,19 @@ namespace System4000
 			}
 		}
 
+
+		/// <summary>
+		/// The NOTIFIER protocols EN54-77 and EN54-13 show and store the same element settings as
+		/// the other NOTIFIER protocols (ApplyElementSettings).
+		/// </summary>
+		private void ApplyPrimaryElementSettings(HerstellerSettingType _typ, GlobalViewItem.ElementType _gviTyp)
+		{
+			this.ApplyElementSettings(_typ, _gviTyp);
+		}
+
+		private void ApplySecondaryElementSettings(HerstellerSettingType _typ, GlobalViewItem.ElementType _gviTyp)
+		{
+			this.ApplyElementSettings(_typ, _gviTyp);
+		}
 	}
 }

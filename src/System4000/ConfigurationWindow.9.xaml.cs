@@ -189,5 +189,35 @@ namespace System4000 {
 				UpdateAdapterCteState(CoreHelpers.ConstantValues.Get(109796));
 			}
 		}
+
+		/// <summary>
+		/// After an edit of the code rows (not while they are loaded) the grid selects the row at
+		/// the given distance from the end, as InitializeDataSetViews selects the last row.
+		/// </summary>
+		private void UpdateAdapterCteState(int offsetFromEnd) {
+			CteDataGrid.SelectedIndex = CteDataGrid.Items.Count - offsetFromEnd;
+		}
+	}
+}
+
+namespace Singletons {
+	using System.Collections.ObjectModel;
+	using System.Windows.Data;
+	using System4000;
+
+	internal sealed class DualHolder074 {
+
+		/// <summary>
+		/// The code table rows (CTE) of the configuration window.
+		/// </summary>
+		internal static ObservableCollection<AdapterCTE> Get(ConfigurationWindow window) { return window.AdapterCTECollection; }
+	}
+
+	internal sealed class InstanceHolder0545 {
+
+		/// <summary>
+		/// Shows the rows again in the grids that share their default view.
+		/// </summary>
+		internal static void Run(ObservableCollection<AdapterCTE> rows) { CollectionViewSource.GetDefaultView(rows).Refresh(); }
 	}
 }
