@@ -5,8 +5,9 @@ namespace Singletons {
     internal sealed class TasteFlagReader {
         
         /// <summary>
-        /// The flag of a key the keyboard data set conversion sets (TasteVibrateSetter).
+        /// Whether the key's function is switched on: the flag the keyboard data set conversion
+        /// sets from the data set's function check box (InstanceHolder805).
         /// </summary>
-        internal static bool Get(QUAVIDEXTaste taste) { return taste.Vibrate; }
+        internal static bool Get(QUAVIDEXTaste taste) { return taste.IsFunctionEnabled; }
     }
 }

@@ -25,11 +25,6 @@ namespace Singletons {
         internal static void Invoke(QUAVIDEXTaste taste, bool enabled) { taste.IsFunctionEnabled = enabled; }
     }
 
-    internal sealed class TasteFlagReader {
-
-        internal static bool Get(QUAVIDEXTaste taste) { return taste.IsFunctionEnabled; }
-    }
-
     internal sealed class SingletonHolder1347 {
 
         internal static void Invoke(QUAVIDEXTaste taste, bool byPinCode) { taste.ReleaseByPinCode = byPinCode; }
