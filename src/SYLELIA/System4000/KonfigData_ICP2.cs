@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.IO;
-using System.Linq;
 
 namespace SYLELIA.System4000
 {
@@ -12,11 +9,10 @@ namespace SYLELIA.System4000
     /// </summary>
     [Serializable]
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class KonfigData_ICP2 : KDFExport, KDFImport
+    public partial class KonfigData_ICP2 : KonfigDataBlock
     {
         private Byte _icp2Version;
         private Byte _icp2EventSourceInOtherFormat;
-        public List<byte> unknownBytes = new List<byte>();
 
         public string m_ICP2_Version
         {
@@ -30,29 +26,16 @@ namespace SYLELIA.System4000
             set { _icp2EventSourceInOtherFormat = (Byte)(value ? 1 : 0); }
         }
 
-        public void Export(EndianBinaryWriter binaryWriter)
+        protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, _icp2Version);
             DataClasses_Help.WriteValue(binaryWriter, _icp2EventSourceInOtherFormat);
-            if (unknownBytes.Count > 0)
-                binaryWriter.Write(unknownBytes.ToArray());
         }
 
-        public void Import(EndianBinaryReader br, ref uint lenght)
+        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
             _icp2Version = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _icp2EventSourceInOtherFormat = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            unknownBytes.Clear();
-            while (lenght > 0)
-                unknownBytes.Add(DataClasses_Help.ReadValue<Byte>(br, ref lenght));
-        }
-
-        /// <summary>
-        /// Writes the block as it is stored in QUAVIDEXAppKonfig.
-        /// </summary>
-        public void Serialize(EndianBinaryWriter binaryWriter)
-        {
-            Export(binaryWriter);
         }
     }
 }

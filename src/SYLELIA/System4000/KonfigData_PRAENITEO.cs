@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.IO;
-using System.Linq;
 
 namespace SYLELIA.System4000
 {
@@ -12,52 +9,7 @@ namespace SYLELIA.System4000
     /// </summary>
     [Serializable]
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class KonfigData_PRAENITEO : KDFExport, KDFImport
+    public partial class KonfigData_PRAENITEO : KonfigDataBlock
     {
-        public List<byte> unknownBytes = new List<byte>();
-
-        public void Export(EndianBinaryWriter binaryWriter)
-        {
-            if (unknownBytes.Count > 0)
-                binaryWriter.Write(unknownBytes.ToArray());
-        }
-
-        public void Import(EndianBinaryReader br, ref uint lenght)
-        {
-            unknownBytes.Clear();
-            while (lenght > 0)
-                unknownBytes.Add(DataClasses_Help.ReadValue<Byte>(br, ref lenght));
-        }
-
-        /// <summary>
-        /// Writes the block as it is stored in QUAVIDEXAppKonfig.
-        /// </summary>
-        public void Serialize(EndianBinaryWriter binaryWriter)
-        {
-            Export(binaryWriter);
-        }
-
-        /// <summary>
-        /// Takes the stored block out of the stream: lenght bytes, or none when the stream holds
-        /// no block (hasData false).
-        /// </summary>
-        public byte[] GetBytesUnpacked(uint lenght, Stream stream, bool hasData)
-        {
-            if (!hasData)
-                return new byte[0];
-            byte[] data = new byte[lenght];
-            int read = stream.Read(data, 0, data.Length);
-            return data.Take(read).ToArray();
-        }
-
-        /// <summary>
-        /// Reads the block (little-endian, as Serialize writes it); lenght counts down the bytes
-        /// taken.
-        /// </summary>
-        public void Deserialize(byte[] data, ref uint lenght)
-        {
-            lenght = (uint)Math.Min(lenght, data.Length);
-            Import(new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(data)), ref lenght);
-        }
     }
 }

@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.IO;
-using System.Linq;
 
 namespace SYLELIA.System4000
 {
@@ -12,10 +9,9 @@ namespace SYLELIA.System4000
     /// </summary>
     [Serializable]
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class KonfigData_PRINTER : KDFExport, KDFImport
+    public partial class KonfigData_PRINTER : KonfigDataBlock
     {
         private Byte _printers;
-        public List<byte> unknownBytes = new List<byte>();
 
         public string m_Printers
         {
@@ -23,27 +19,14 @@ namespace SYLELIA.System4000
             set { _printers = Convert.ToByte(value); }
         }
 
-        public void Export(EndianBinaryWriter binaryWriter)
+        protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, _printers);
-            if (unknownBytes.Count > 0)
-                binaryWriter.Write(unknownBytes.ToArray());
         }
 
-        public void Import(EndianBinaryReader br, ref uint lenght)
+        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
             _printers = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            unknownBytes.Clear();
-            while (lenght > 0)
-                unknownBytes.Add(DataClasses_Help.ReadValue<Byte>(br, ref lenght));
-        }
-
-        /// <summary>
-        /// Writes the block as it is stored in QUAVIDEXAppKonfig.
-        /// </summary>
-        public void Serialize(EndianBinaryWriter binaryWriter)
-        {
-            Export(binaryWriter);
         }
     }
 }

@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.IO;
-using System.Linq;
 
 namespace SYLELIA.System4000
 {
@@ -12,63 +9,16 @@ namespace SYLELIA.System4000
     /// </summary>
     [Serializable]
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class KonfigData_SMS : KDFExport, KDFImport
+    public partial class KonfigData_SMS : KonfigDataIfaceBlock
     {
         /// <summary>
         /// One entry per interface; entries left null are written as zeros.
         /// </summary>
         public ExtProtIfaceKonfig_t[] m_SMS = new ExtProtIfaceKonfig_t[4];
-        public List<byte> unknownBytes = new List<byte>();
 
-        public void Export(EndianBinaryWriter binaryWriter)
+        protected override ExtProtIfaceKonfig_t[] Interfaces
         {
-            foreach (ExtProtIfaceKonfig_t iface in m_SMS)
-                (iface ?? new ExtProtIfaceKonfig_t()).Export(binaryWriter);
-            if (unknownBytes.Count > 0)
-                binaryWriter.Write(unknownBytes.ToArray());
-        }
-
-        public void Import(EndianBinaryReader br, ref uint lenght)
-        {
-            for (int i = 0; i < m_SMS.Length; i++)
-            {
-                m_SMS[i] = new ExtProtIfaceKonfig_t();
-                m_SMS[i].Import(br, ref lenght);
-            }
-            unknownBytes.Clear();
-            while (lenght > 0)
-                unknownBytes.Add(DataClasses_Help.ReadValue<Byte>(br, ref lenght));
-        }
-
-        /// <summary>
-        /// Writes the block as it is stored in QUAVIDEXAppKonfig.
-        /// </summary>
-        public void Serialize(EndianBinaryWriter binaryWriter)
-        {
-            Export(binaryWriter);
-        }
-
-        /// <summary>
-        /// Takes the stored block out of the stream: lenght bytes, or none when the stream holds
-        /// no block (hasData false).
-        /// </summary>
-        public byte[] GetBytesUnpacked(uint lenght, Stream stream, bool hasData)
-        {
-            if (!hasData)
-                return new byte[0];
-            byte[] data = new byte[lenght];
-            int read = stream.Read(data, 0, data.Length);
-            return data.Take(read).ToArray();
-        }
-
-        /// <summary>
-        /// Reads the block (little-endian, as Serialize writes it); lenght counts down the bytes
-        /// taken.
-        /// </summary>
-        public void Deserialize(byte[] data, ref uint lenght)
-        {
-            lenght = (uint)Math.Min(lenght, data.Length);
-            Import(new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(data)), ref lenght);
+            get { return m_SMS; }
         }
     }
 }
