@@ -209,8 +209,7 @@ public static class Langs
 	{
 		private static string Text(string key)
 		{
-			string text = Properties.Language.ResourceManager.GetString(key, Properties.Language.Culture);
-			return string.IsNullOrEmpty(text) ? key : text;
+			return Properties.Language._(key);
 		}
 
 		public static string TitleStart => Text(nameof(TitleStart));

@@ -82,8 +82,7 @@ namespace System4000
 		{
 			private static string Text(string key)
 			{
-				string text = global::System4000.Properties.Language.ResourceManager.GetString(key, global::System4000.Properties.Language.Culture);
-				return string.IsNullOrEmpty(text) ? key : text;
+				return global::System4000.Properties.Language._(key);
 			}
 
 			public static string KDFImportTitle => Text(nameof(KDFImportTitle));

@@ -8,7 +8,7 @@ namespace System4000
     {
         private static string Get(string _name)
         {
-            return Properties.Language.ResourceManager.GetString(_name, Properties.Language.Culture);
+            return Properties.Language._(_name);
         }
 
         public static string InitMainLevelList_1 => Get(nameof(InitMainLevelList_1));

@@ -13,7 +13,7 @@ namespace System4000
         /// </summary>
         public static string GetResource_String(string key)
         {
-            return Language.ResourceManager.GetString(key, Language.Culture) ?? key;
+            return Language._(key);
         }
     }
 }

@@ -8,7 +8,7 @@ namespace System4000.UPC4000.GUI
     {
         private static string Get(string _name)
         {
-            return System4000.Properties.Language.ResourceManager.GetString(_name, System4000.Properties.Language.Culture);
+            return System4000.Properties.Language._(_name);
         }
 
         public static string Edp_ExternalTableCode => Get(nameof(Edp_ExternalTableCode));
