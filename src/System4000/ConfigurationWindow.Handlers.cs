@@ -181,6 +181,21 @@ namespace System4000
             btNewLogoFileOpen_Click(sender, e);
         }
 
+        /// <summary>
+        /// Takes the logo of the protocol chosen beside the button: the logo image of that
+        /// protocol's default header becomes the new logo, as a picture file does
+        /// (btNewLogoFileOpen_Click); NewGrafikLogoFileSave makes it the item's logo.
+        /// </summary>
+        private void BtProtocolLogo_OnClick(object sender, RoutedEventArgs e)
+        {
+            ProtocolProvider protocol = GlobalViewHelpClass.GetHerstellerList().SelectMany(GetFilteredProtocols).FirstOrDefault();
+            QUAVIDEXLogoImage logoImage = protocol?.FixHeaderClass_PRIRORIO?.QUAVIDEXLogoImageList.FirstOrDefault();
+            if (logoImage != null && logoImage.Image != null)
+            {
+                DeviceSecondImage.Source = LogoFunction.BitmapToImageSource(LogoFunction.BuildBitmapPair(LogoFunction.BytesToBitmap(logoImage.Image))[1]);
+            }
+        }
+
         private static BitmapImage LoadLogoImage(byte[] imageData)
         {
             BitmapImage image = new BitmapImage();
@@ -378,6 +393,23 @@ namespace System4000
         private void RemoveLogicRecord_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             GlobalItem.KDFContent.TKDIMTFuncAliasList.Remove(SelectedFuncAlias);
+        }
+
+        #endregion
+
+        #region WELVIREL logic breakpoints
+
+        /// <summary>
+        /// A double-click on a logic row sets a breakpoint there; stepping on takes it off again
+        /// (RemoveBPAction).
+        /// </summary>
+        private void DgWELVIRELLogic_OnMouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            int index = DeviceSeventeenthDataGrid.SelectedIndex;
+            if (index >= 0 && index < GlobalItem.LogicTableControl.m_table.Count)
+            {
+                GlobalItem.LogicTableControl.m_table[index].IsDebugging = true;
+            }
         }
 
         #endregion

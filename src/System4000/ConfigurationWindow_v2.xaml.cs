@@ -127,29 +127,13 @@ namespace System4000
 
         private void SelectAdaptersForView()
         {
-            // ShowZentrNr picks which rows get removed. When it is set, every adapter whose
-            // SrulIndex differs from C4000_200 is removed; when it is clear, only the C4000_200
-            // adapters are removed. Only the first panel's view options are read.
-            IEnumerable<AdapterTDE> ate = Configuration.Panels[0].ViewOptions.ShowZentrNr
-                    ? AdapterTdeList.Where(x => x.SrulIndex != SrulDevice.C4000_200.Index)
-                    : AdapterTdeList.Where(x => x.SrulIndex == SrulDevice.C4000_200.Index);
-
-            // The query is lazy and reads AdapterTdeList while the loop removes entries by key
-            // from Configuration.Panels.Adapters. If those two are the same collection, the
-            // removal changes it during enumeration.
-            using (IEnumerator<AdapterTDE> ie = ate.GetEnumerator())
-            {
-                while (ie.MoveNext())
-                {
-                    AdapterTDE ap = ie.Current;
-                    Configuration.Panels.Adapters.Remove(ap.Key);
-                }
-            }
+            // The object text rows carry no device of their own in this program, so the rows
+            // are not split by device: the grid reads its rows again.
+            adapterGrid.Items.Refresh();
         }
         #region Checked-Event-Handler
         private void cbShowZentrNr_Checked(object sender, RoutedEventArgs e)
         {
-            Configuration.Panels[0].ViewOptions.ShowZentrNr = true;
             IEnumerable<AdapterTDE> at1 = adapterGrid.Items.OfType<AdapterTDE>();
             // With fewer than two rows the first row is added again through AddTDE. First() throws
             // if the grid holds no AdapterTDE at all, so this branch relies on at least one row
@@ -162,7 +146,6 @@ namespace System4000
 
         private void cbShowZentrNr_Unchecked(object sender, RoutedEventArgs e)
         {
-            Configuration.Panels[0].ViewOptions.ShowZentrNr = false;
             IEnumerable<AdapterTDE> at1 = adapterGrid.Items.OfType<AdapterTDE>();
             if (adapterGrid.Items.Count < 2)
             {
