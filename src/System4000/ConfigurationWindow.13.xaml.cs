@@ -103,7 +103,6 @@ namespace System4000
                             // lines below need at least one target object as well, so every
                             // referenced condition must have both.
                             ledDataSet.ZentaleText = controlConditions[conditionIndex].SourceObjects.First().Name;
-                            ledDataSet.IsSchalter = IsTriggerSatisfied(controlConditions[conditionIndex]);
                             ledDataSet.ZentraleNr_From = Convert.ToInt32(controlConditions[conditionIndex].SourceObjects.First().ObjectType);
                             ledDataSet.ZentraleNr_To = Convert.ToInt32(controlConditions[conditionIndex].TargetObjects.First().ObjectType);
                             ledDataSet.GruppeNr_From = Convert.ToInt32(controlConditions[conditionIndex].SourceObjects.First().ObjectNumber);

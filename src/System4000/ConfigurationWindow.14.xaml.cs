@@ -25,9 +25,8 @@ namespace System4000
 
 		/// <summary>
 		/// Checks one condition against a fixed set of object class and control mode pairs and
-		/// writes the matching control condition with setFremdID. Some pairs also apply the
-		/// condition flag. The checks run in order, so when several pairs match, the last one to
-		/// call setFremdID decides the stored value.
+		/// writes the matching control condition with setFremdID. The checks run in order, so
+		/// when several pairs match, the last one to call setFremdID decides the stored value.
 		/// </summary>
 		private static void ApplyControlConditions(QUAVIDEXAnsteuerbedingung condition, DataSet dataSet)
 		{
@@ -36,19 +35,16 @@ namespace System4000
 			if (MatchesCondition(condition, 0, IntConstants.Get(111576)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111584));
-				ApplyConditionFlag(condition, dataSet);
 			}
 
 			if (MatchesCondition(condition, IntConstants.Get(111588), IntConstants.Get(111592)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111600));
-				ApplyConditionFlag(condition, dataSet);
 			}
 
 			if (MatchesCondition(condition, 0, IntConstants.Get(111604)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111612));
-				ApplyConditionFlag(condition, dataSet);
 			}
 
 			// From here to the chain's end, at most one branch runs. An earlier pair wins over any
@@ -57,28 +53,21 @@ namespace System4000
 			if (MatchesCondition(condition, 0, IntConstants.Get(111616)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111624));
-				ApplyConditionFlag(condition, dataSet);
 			}
 			else if (MatchesCondition(condition, IntConstants.Get(111628), IntConstants.Get(111632)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111640));
-				ApplyConditionFlag(condition, dataSet);
 			}
 			else if (MatchesCondition(condition, IntConstants.Get(111644), IntConstants.Get(111648)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111656));
-				ApplyConditionFlag(condition, dataSet);
 			}
 			else if (MatchesCondition(condition, IntConstants.Get(111660), IntConstants.Get(111664)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111672));
-				ApplyConditionFlag(condition, dataSet);
 			}
 			else if (MatchesCondition(condition, IntConstants.Get(111676), IntConstants.Get(111680)))
 			{
-				// In this chain, only the pair before this one, the pair before it and one pair
-				// further down also call ApplyConditionFlag. The other branches set the control
-				// condition and apply no flag.
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111688));
 			}
 			else if (MatchesCondition(condition, IntConstants.Get(111692), IntConstants.Get(111696)))
@@ -120,7 +109,6 @@ namespace System4000
 			else if (MatchesCondition(condition, IntConstants.Get(111836), IntConstants.Get(111840)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111848));
-				ApplyConditionFlag(condition, dataSet);
 			}
 			else if (MatchesCondition(condition, IntConstants.Get(111852), IntConstants.Get(111856)))
 			{
@@ -168,7 +156,6 @@ namespace System4000
 			if (MatchesCondition(condition, IntConstants.Get(112012), IntConstants.Get(112016)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(112024));
-				ApplyConditionFlag(condition, dataSet);
 			}
 
 			if (MatchesCondition(condition, IntConstants.Get(112028), IntConstants.Get(112032)))
@@ -189,7 +176,6 @@ namespace System4000
 			if (MatchesCondition(condition, IntConstants.Get(112076), IntConstants.Get(112080)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(112088));
-				ApplyConditionFlag(condition, dataSet);
 			}
 		}
 	}

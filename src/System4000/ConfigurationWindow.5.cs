@@ -8,28 +8,5 @@ namespace System4000
 {
 	public partial class ConfigurationWindow : Window, INotifyPropertyChanged, IComponentConnector, IStyleConnector
 	{
-		private static void ApplyConditionFlag(QUAVIDEXAnsteuerbedingung condition, GMT4000Window.DataSet dataSet)
-		{
-			// The condition result becomes 0 or 1 and is compared to a looked-up constant, so
-			// either outcome may trigger.
-			if ((IsTriggerSatisfied(condition) ? 1 : 0) == IntConstants.Get(113276))
-			{
-				// The flag passed is true for any nonzero constant.
-				InstanceHolder08510.Apply(dataSet, IntConstants.Get(113280) != 0);
-			}
-		}
-	}
-}
-
-namespace Singletons
-{
-	using System4000;
-
-	internal sealed class InstanceHolder08510
-	{
-		/// <summary>
-		/// Sets the press flag of a control condition data set whose condition is worked by hand.
-		/// </summary>
-		internal static void Apply(GMT4000Window.DataSet dataSet, bool isPress) { dataSet.IsPress = isPress; }
 	}
 }

@@ -196,14 +196,16 @@ namespace System4000 {
         {
             if (MainWindow.UpdateStrings)
             {
-                Helpers.InstanceHolder02411.Invoke(Helpers.SingletonHolder0355.Invoke(this), CoreHelpers.ConstantValues.Get(125052) != 0, CoreHelpers.ConstantValues.Get(125056) != 0);
+                // The item's IP-bus label is rewritten only by the global view linking code that
+                // is left out of the program, so nothing is relabelled here.
             }
         }
         private void CbUseDigiMe_Unchecked(object sender, global::System.Windows.RoutedEventArgs e)
         {
             if (MainWindow.UpdateStrings)
             {
-                Helpers.InstanceHolder02411.Invoke(Helpers.SingletonHolder0355.Invoke(this), CoreHelpers.ConstantValues.Get(125060) != 0, CoreHelpers.ConstantValues.Get(125064) != 0);
+                // The item's IP-bus label is rewritten only by the global view linking code that
+                // is left out of the program, so nothing is relabelled here.
             }
         }
         

@@ -368,5 +368,177 @@ namespace System4000
                 intervallAdapter.SetIntervallOnLostFocus();
             }
         }
+
+        // The manual-switch test of a control condition and the flag it sets (ConfigurationWindow.15 and .5):
+        // the codes and object classes it compares exist in another program's model only.
+        /// <summary>
+        /// Returns true only when the manual-switch code and the class of the first referenced
+        /// object form one of the six listed pairs; any other code, or a mismatched class, gives
+        /// false, and null gives false. &amp;&amp; binds tighter than ||, so each code test pairs
+        /// with its class test without extra parentheses. The class lookup runs only after a code
+        /// test matches, so First() throws on an empty sequence only in that case. The code is
+        /// fetched again for each pair tested, up to six times.
+        /// </summary>
+        private static bool IsTriggerSatisfied(SYLELIA.System4000.QUAVIDEXAnsteuerbedingung ansteuerbedingung) =>
+            null != ansteuerbedingung
+            &&
+            (
+                SYLELIA.System4000.QUAVIDEXKenner._QUAVIDEX_KENNER_DBHAND_AUS == JobScheduler.Invoke(ansteuerbedingung)
+                &&
+                SYLELIA.System4000.QUAVIDEXKenner._ANSTEUERBEDINGUNG_KLASSE_AUS == InstanceHolder0549.Invoke(InstanceHolder11514.Invoke(ansteuerbedingung).First())
+                ||
+                SYLELIA.System4000.QUAVIDEXKenner._QUAVIDEX_KENNER_DBHAND_EIN == JobScheduler.Invoke(ansteuerbedingung)
+                &&
+                SYLELIA.System4000.QUAVIDEXKenner._ANSTEUERBEDINGUNG_KLASSE_EIN == InstanceHolder0549.Invoke(InstanceHolder11514.Invoke(ansteuerbedingung).First())
+                ||
+                SYLELIA.System4000.QUAVIDEXKenner._QUAVIDEX_KENNER_DBHAND_HAN == JobScheduler.Invoke(ansteuerbedingung)
+                &&
+                SYLELIA.System4000.QUAVIDEXKenner._ANSTEUERBEDINGUNG_KLASSE_HAN == InstanceHolder0549.Invoke(InstanceHolder11514.Invoke(ansteuerbedingung).First())
+                ||
+                SYLELIA.System4000.QUAVIDEXKenner._QUAVIDEX_KENNER_DBHAND_SAB == JobScheduler.Invoke(ansteuerbedingung)
+                &&
+                SYLELIA.System4000.QUAVIDEXKenner._ANSTEUERBEDINGUNG_KLASSE_SAB == InstanceHolder0549.Invoke(InstanceHolder11514.Invoke(ansteuerbedingung).First())
+                ||
+                SYLELIA.System4000.QUAVIDEXKenner._QUAVIDEX_KENNER_DBHAND_STO == JobScheduler.Invoke(ansteuerbedingung)
+                &&
+                SYLELIA.System4000.QUAVIDEXKenner._ANSTEUERBEDINGUNG_KLASSE_STO == InstanceHolder0549.Invoke(InstanceHolder11514.Invoke(ansteuerbedingung).First())
+                ||
+                SYLELIA.System4000.QUAVIDEXKenner._QUAVIDEX_KENNER_DBHAND_ZUS == JobScheduler.Invoke(ansteuerbedingung)
+                &&
+                SYLELIA.System4000.QUAVIDEXKenner._ANSTEUERBEDINGUNG_KLASSE_ZUS == InstanceHolder0549.Invoke(InstanceHolder11514.Invoke(ansteuerbedingung).First())
+            );
+
+        private static void ApplyConditionFlag(QUAVIDEXAnsteuerbedingung condition, GMT4000Window.DataSet dataSet)
+        {
+            // The condition result becomes 0 or 1 and is compared to a looked-up constant, so
+            // either outcome may trigger.
+            if ((IsTriggerSatisfied(condition) ? 1 : 0) == IntConstants.Get(113276))
+            {
+                // The flag passed is true for any nonzero constant.
+                InstanceHolder08510.Apply(dataSet, IntConstants.Get(113280) != 0);
+            }
+        }
+
+        // Default settings of a serial interface by protocol (ConfigurationWindow_054c...): nothing calls it,
+        // and the flag that guards its current limit (InstanceHolder10115) is known nowhere in this program.
+        /// <summary>
+        /// Fills a serial-interface record with default settings chosen by its protocol type and,
+        /// for external connections, by the external protocol. Protocol combinations without a case
+        /// leave the record unchanged.
+        /// </summary>
+        public static void SetQUAVIDEXSioStandardValues(SYLELIA.System4000.QUAVIDEXSio _quavidexSio, SYLELIA.System4000.QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum _protTyp, SYLELIA.System4000.ExtProtEnum _protokoll)
+        {
+            int num2;
+            decimal num;
+            switch (_protTyp)
+            {
+                case SYLELIA.System4000.QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum.PROT_QUADANOR:
+                    // This setting is only written when the flag holds; otherwise the record keeps
+                    // its current value for it.
+                    if (Singletons.InstanceHolder10115.Get())
+                    {
+                        num = new decimal(Singletons.IntConstants.GetNumber(118428));
+                        Singletons.InstanceHolder844.Invoke(_quavidexSio, Singletons.Token091.Get(ref num));
+                    }
+                    // The protocol type is written back from a constant, so the record can end up
+                    // with a type other than the one passed in.
+                    Singletons.ServiceHolder0022.Invoke(_quavidexSio, (SYLELIA.System4000.QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum) Singletons.IntConstants.GetInt(118436));
+                    num2 = Singletons.IntConstants.GetInt(118440);
+                    Singletons.Token125.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                    num2 = Singletons.IntConstants.GetInt(118444);
+                    Singletons.EmptyHolder123.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                    num2 = Singletons.IntConstants.GetInt(118448);
+                    Singletons.SerialSettingHolder.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                    Singletons.SingletonHolder0404.Invoke(_quavidexSio, (SYLELIA.System4000.SioParitaet) (byte) Singletons.IntConstants.GetInt(118452));
+                    break;
+
+                // External connections take their defaults from the external protocol; a protocol
+                // without a case leaves every setting untouched.
+                case SYLELIA.System4000.QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum.PROT_EXTERN:
+                    switch (_protokoll)
+                    {
+                        case SYLELIA.System4000.ExtProtEnum.EXTPROTNR_SEP:
+                            num2 = Singletons.IntConstants.GetInt(118456);
+                            Singletons.Token125.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            Singletons.SingletonHolder0404.Invoke(_quavidexSio, (SYLELIA.System4000.SioParitaet) (byte) Singletons.IntConstants.GetInt(118460));
+                            num2 = Singletons.IntConstants.GetInt(118464);
+                            Singletons.EmptyHolder123.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            num2 = Singletons.IntConstants.GetInt(118468);
+                            Singletons.SerialSettingHolder.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            break;
+
+                        // Both protocols share one set of defaults, so changing a value here
+                        // changes it for both.
+                        case SYLELIA.System4000.ExtProtEnum.EXTPROTNR_SMS:
+                        case SYLELIA.System4000.ExtProtEnum.EXTPROTNR_BAFF:
+                            num2 = Singletons.IntConstants.GetInt(118472);
+                            Singletons.Token125.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            Singletons.SingletonHolder0404.Invoke(_quavidexSio, (SYLELIA.System4000.SioParitaet) (byte) Singletons.IntConstants.GetInt(118476));
+                            num2 = Singletons.IntConstants.GetInt(118480);
+                            Singletons.EmptyHolder123.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            num2 = Singletons.IntConstants.GetInt(118484);
+                            Singletons.SerialSettingHolder.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            break;
+
+                        // These three protocols share identical defaults.
+                        case SYLELIA.System4000.ExtProtEnum.EXTPROTNR_DRUCKER:
+                        case SYLELIA.System4000.ExtProtEnum.EXTPROTNR_ICP2:
+                        case SYLELIA.System4000.ExtProtEnum.EXTPROTNR_PRAENITEO:
+                            num2 = Singletons.IntConstants.GetInt(118488);
+                            Singletons.Token125.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            Singletons.SingletonHolder0404.Invoke(_quavidexSio, (SYLELIA.System4000.SioParitaet) (byte) Singletons.IntConstants.GetInt(118492));
+                            num2 = Singletons.IntConstants.GetInt(118496);
+                            Singletons.EmptyHolder123.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            num2 = Singletons.IntConstants.GetInt(118500);
+                            Singletons.SerialSettingHolder.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            break;
+
+                        // Both ESPA variants share identical defaults.
+                        case SYLELIA.System4000.ExtProtEnum.EXTPROTNR_ESPA:
+                        case SYLELIA.System4000.ExtProtEnum.EXTPROTNR_ESPA_PROF:
+                            num2 = Singletons.IntConstants.GetInt(118504);
+                            Singletons.Token125.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            Singletons.SingletonHolder0404.Invoke(_quavidexSio, (SYLELIA.System4000.SioParitaet) (byte) Singletons.IntConstants.GetInt(118508));
+                            num2 = Singletons.IntConstants.GetInt(118512);
+                            Singletons.EmptyHolder123.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            num2 = Singletons.IntConstants.GetInt(118516);
+                            Singletons.SerialSettingHolder.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            break;
+
+                        // This group is the only one that also sets two boolean options, taken
+                        // from nonzero constants.
+                        case SYLELIA.System4000.ExtProtEnum.EXTPROTNR_ESPA_X:
+                        case SYLELIA.System4000.ExtProtEnum.EXTPROTNR_ION:
+                            num2 = Singletons.IntConstants.GetInt(118520);
+                            Singletons.Token125.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            Singletons.SingletonHolder0404.Invoke(_quavidexSio, (SYLELIA.System4000.SioParitaet) (byte) Singletons.IntConstants.GetInt(118524));
+                            num2 = Singletons.IntConstants.GetInt(118528);
+                            Singletons.EmptyHolder123.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            num2 = Singletons.IntConstants.GetInt(118532);
+                            Singletons.SerialSettingHolder.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                            Singletons.EventBusHolder.Invoke(_quavidexSio, Singletons.IntConstants.GetInt(118536) != 0);
+                            Singletons.SharedHolder19.Invoke(_quavidexSio, Singletons.IntConstants.GetInt(118540) != 0);
+                            break;
+                    }
+                    break;
+
+                // Same fields as the QUADANOR case, but parity is written last here, and there is no
+                // conditional setting.
+                case SYLELIA.System4000.QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum.PROT_IMTPROC:
+                    Singletons.ServiceHolder0022.Invoke(_quavidexSio, (SYLELIA.System4000.QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum) Singletons.IntConstants.GetInt(118544));
+                    num2 = Singletons.IntConstants.GetInt(118548);
+                    Singletons.Token125.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                    num2 = Singletons.IntConstants.GetInt(118552);
+                    Singletons.EmptyHolder123.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                    num2 = Singletons.IntConstants.GetInt(118556);
+                    Singletons.SerialSettingHolder.Invoke(_quavidexSio, Singletons.InstanceHolder1247.Get(ref num2));
+                    Singletons.SingletonHolder0404.Invoke(_quavidexSio, (SYLELIA.System4000.SioParitaet) (byte) Singletons.IntConstants.GetInt(118560));
+                    break;
+
+                // Unused connections keep whatever settings they already have.
+                case SYLELIA.System4000.QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum.PROT_UNUSED:
+                    break;
+            }
+        }
     }
 }
