@@ -54,9 +54,8 @@ namespace System4000
                 ConfigGroupBox.DataContext = selectedDevice;
                 DeviceSeventyFirstGrid.DataContext = selectedDevice;
                 DeviceSeventyFirstGridAlt.DataContext = selectedDevice;
-                // The protocol (communication type) list follows the chosen manufacturer, as the
-                // manufacturer combo sets it; the translation tables are filled below.
-                cobHersteller_SelectionChanged(GeneralSecondComboBox, null);
+                // The protocol (communication type) list follows the manufacturer combo boxes,
+                // whose handlers run once loading is done; the translation tables are filled below.
                 foreach (QUAVIDEXDriverQuadanorTable quadanorTabel in GlobalItem.KDFContent.QUAVIDEXDriverQuadanorTableList)
                 {
                     driver_Quadanor_table.Add(quadanorTabel);
