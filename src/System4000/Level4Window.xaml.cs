@@ -36,7 +36,7 @@ namespace System4000
 
         private static string GetText(string _name)
         {
-            return Properties.Resources.ResourceManager.GetString(_name, Properties.Resources.Culture) ?? _name;
+            return Functions.GetStringResource(_name);
         }
         #endregion
     }

@@ -48,7 +48,7 @@ namespace System4000.ServiceCommands
         {
             public static string loadTextResource(string _key)
             {
-                return Properties.Resources.ResourceManager.GetString(_key) ?? _key;
+                return Functions.GetStringResource(_key);
             }
 
             public static string loadTextResource(LangID4000 _id)
