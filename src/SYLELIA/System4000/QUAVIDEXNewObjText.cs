@@ -6,47 +6,12 @@ namespace SYLELIA.System4000
     /// Record of the table QUAVIDEXNewObjTextList of FixHeaderClass.
     /// </summary>
     [Serializable]
-    public partial class QUAVIDEXNewObjText : QuavidexDataBaseClass
+    public partial class QUAVIDEXNewObjText : QUAVIDEXObjectKeyRecord
     {
-        private UInt16 _objectKey1;
-        private UInt16 _objectKey2;
-        private UInt16 _objectKey3;
-        private UInt16 _objectKey4;
-        private UInt16 _objectKey5;
         private UInt16 _identifierAddOn1;
         private UInt16 _identifierAddOn2;
         private UInt16 _connectionInfo;
         private UInt16 _globalModifiuersStr;
-
-        public UInt16 ObjectKey1
-        {
-            get { return _objectKey1; }
-            set { SetValue(ref _objectKey1, value, "ObjectKey1"); }
-        }
-
-        public UInt16 ObjectKey2
-        {
-            get { return _objectKey2; }
-            set { SetValue(ref _objectKey2, value, "ObjectKey2"); }
-        }
-
-        public UInt16 ObjectKey3
-        {
-            get { return _objectKey3; }
-            set { SetValue(ref _objectKey3, value, "ObjectKey3"); }
-        }
-
-        public UInt16 ObjectKey4
-        {
-            get { return _objectKey4; }
-            set { SetValue(ref _objectKey4, value, "ObjectKey4"); }
-        }
-
-        public UInt16 ObjectKey5
-        {
-            get { return _objectKey5; }
-            set { SetValue(ref _objectKey5, value, "ObjectKey5"); }
-        }
 
         public string IdentifierAddOn1
         {
@@ -74,11 +39,7 @@ namespace SYLELIA.System4000
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
-            DataClasses_Help.WriteValue(binaryWriter, _objectKey1);
-            DataClasses_Help.WriteValue(binaryWriter, _objectKey2);
-            DataClasses_Help.WriteValue(binaryWriter, _objectKey3);
-            DataClasses_Help.WriteValue(binaryWriter, _objectKey4);
-            DataClasses_Help.WriteValue(binaryWriter, _objectKey5);
+            base.ExportFields(binaryWriter);
             DataClasses_Help.WriteValue(binaryWriter, _identifierAddOn1);
             DataClasses_Help.WriteValue(binaryWriter, _identifierAddOn2);
             DataClasses_Help.WriteValue(binaryWriter, _connectionInfo);
@@ -87,11 +48,7 @@ namespace SYLELIA.System4000
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
-            _objectKey1 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _objectKey2 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _objectKey3 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _objectKey4 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _objectKey5 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            base.ImportFields(br, ref lenght);
             _identifierAddOn1 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _identifierAddOn2 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _connectionInfo = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);

@@ -8,13 +8,8 @@ namespace SYLELIA.System4000
     /// Record of the table QUAVIDEXObjTextList of FixHeaderClass.
     /// </summary>
     [Serializable]
-    public partial class QUAVIDEXObjText : QuavidexDataBaseClass
+    public partial class QUAVIDEXObjText : QUAVIDEXObjectKeyRecord
     {
-        private UInt16 _objectKey1;
-        private UInt16 _objectKey2;
-        private UInt16 _objectKey3;
-        private UInt16 _objectKey4;
-        private UInt16 _objectKey5;
         private UInt16 _identifierPart1;
         private UInt16 _code;
         private string _textLine1 = "";
@@ -25,36 +20,6 @@ namespace SYLELIA.System4000
         private string _col1 = "";
         private string _col2 = "";
         private string _textlogoAngebot = "";
-
-        public UInt16 ObjectKey1
-        {
-            get { return _objectKey1; }
-            set { SetValue(ref _objectKey1, value, "ObjectKey1"); }
-        }
-
-        public UInt16 ObjectKey2
-        {
-            get { return _objectKey2; }
-            set { SetValue(ref _objectKey2, value, "ObjectKey2"); }
-        }
-
-        public UInt16 ObjectKey3
-        {
-            get { return _objectKey3; }
-            set { SetValue(ref _objectKey3, value, "ObjectKey3"); }
-        }
-
-        public UInt16 ObjectKey4
-        {
-            get { return _objectKey4; }
-            set { SetValue(ref _objectKey4, value, "ObjectKey4"); }
-        }
-
-        public UInt16 ObjectKey5
-        {
-            get { return _objectKey5; }
-            set { SetValue(ref _objectKey5, value, "ObjectKey5"); }
-        }
 
         public string IdentifierPart1
         {
@@ -149,22 +114,14 @@ namespace SYLELIA.System4000
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
-            DataClasses_Help.WriteValue(binaryWriter, _objectKey1);
-            DataClasses_Help.WriteValue(binaryWriter, _objectKey2);
-            DataClasses_Help.WriteValue(binaryWriter, _objectKey3);
-            DataClasses_Help.WriteValue(binaryWriter, _objectKey4);
-            DataClasses_Help.WriteValue(binaryWriter, _objectKey5);
+            base.ExportFields(binaryWriter);
             DataClasses_Help.WriteValue(binaryWriter, _identifierPart1);
             DataClasses_Help.WriteValue(binaryWriter, _code);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
-            _objectKey1 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _objectKey2 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _objectKey3 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _objectKey4 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _objectKey5 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            base.ImportFields(br, ref lenght);
             _identifierPart1 = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _code = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
         }
