@@ -1,8 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using SYLELIA;
-using DataClasses_Help = SYLELIA.System4000.DataClasses_Help;
 
 namespace MelreTia
 {
@@ -10,24 +6,7 @@ namespace MelreTia
     /// Record of the table QUAVIDEXAllgemeinList of FixHeaderClass. General settings: the protocol code.
     /// </summary>
     [Serializable]
-    public class QUAVIDEXAllgemein : QuavidexDataBaseClass
+    public class QUAVIDEXAllgemein : QUAVIDEXProtocolRecord
     {
-        private Byte _protokoll;
-
-        public string Protokoll
-        {
-            get { return _protokoll.ToString(); }
-            set { SetValue(ref _protokoll, Convert.ToByte(value), "Protokoll"); }
-        }
-
-        protected override void ExportFields(EndianBinaryWriter binaryWriter)
-        {
-            DataClasses_Help.WriteValue(binaryWriter, _protokoll);
-        }
-
-        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
-        {
-            _protokoll = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-        }
     }
 }

@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using SYLELIA;
-using DataClasses_Help = SYLELIA.System4000.DataClasses_Help;
 
 namespace MelreTia
 {
@@ -10,36 +7,9 @@ namespace MelreTia
     /// Record of the table QUAVIDEXEspaRegelList of FixHeaderClass. An ESPA rule with its rule data.
     /// </summary>
     [Serializable]
-    public class QUAVIDEXEspaRegel : QuavidexDataBaseClass
+    public class QUAVIDEXEspaRegel : QUAVIDEXEspaLineRecord
     {
-        private UInt16 _indX;
-        private UInt16 _zeile;
-
-        public string IndX
-        {
-            get { return _indX.ToString(); }
-            set { SetValue(ref _indX, Convert.ToUInt16(value), "IndX"); }
-        }
-
-        public UInt16 Zeile
-        {
-            get { return _zeile; }
-            set { SetValue(ref _zeile, value, "Zeile"); }
-        }
-
         [Browsable(false)]
         public RegelInfo_t[] RegelInfo { get; set; } = new RegelInfo_t[] { new RegelInfo_t() };
-
-        protected override void ExportFields(EndianBinaryWriter binaryWriter)
-        {
-            DataClasses_Help.WriteValue(binaryWriter, _indX);
-            DataClasses_Help.WriteValue(binaryWriter, _zeile);
-        }
-
-        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
-        {
-            _indX = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-            _zeile = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
-        }
     }
 }
