@@ -111,6 +111,9 @@ namespace Controls
                 // The function column offers every value of eLogicFunc, in enum
                 // order.
                 Column2.DataSource = Enum.GetValues(typeof(eLogicFunc));
+
+                // The item's connections are the ones its configuration's connect table holds.
+                m_globalviewitem.WELVIREL4000ConnectEntryList = GenerateConnectEntrysFromKDF();
             }
         }
         #endregion
