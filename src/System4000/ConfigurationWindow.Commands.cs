@@ -367,7 +367,11 @@ namespace System4000
                 InspireImport2 = new System4000.Inspire.InspireImport();
             }
             List<System4000.Inspire.ErrorInfo> errors = new List<System4000.Inspire.ErrorInfo>();
-            System4000.Inspire.ControlScope scope = InspireImport2.NF3XImport(DeviceFourthInfoText.Text, new System4000.Inspire.ControlScope(), errors);
+            // The scope is the panel of the CIE number; a chosen XML file is read by the XML import.
+            System4000.Inspire.ControlScope scope = new System4000.Inspire.ControlScope { panelNr = NotifierMappingCieNumber.ToString() };
+            scope = DeviceFifthInfoText.Text != String.Empty
+                ? InspireImport2.XMLImport(DeviceFifthInfoText.Text, scope, errors)
+                : InspireImport2.NF3XImport(DeviceFourthInfoText.Text, scope, errors);
             FillNotifierMappingTable(new List<QUAVIDEXDriverNtfConvTable>(), scope);
         }
 
