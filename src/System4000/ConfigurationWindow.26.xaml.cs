@@ -499,6 +499,14 @@ namespace System4000
         {
             IsIcp2Changed = m_SioExtern != null && (m_SioExtern.__NAME == ExtProtEnum.EXTPROTNR_ESPA.ToString() || m_SioExtern.__NAME == ExtProtEnum.EXTPROTNR_ESPA_X.ToString() || m_SioExtern.__NAME == ExtProtEnum.EXTPROTNR_ESPA_PROF.ToString());
             OnPropertyChanged(nameof(Show_EspaBasic_GroupBox));
+            // ESPA X and ESPA professional are set up in the ESPA view: it is hosted in the ESPA
+            // settings and the device configuration is written right after it.
+            if (IsIcp2Changed && m_SioExtern.__NAME != ExtProtEnum.EXTPROTNR_ESPA.ToString())
+            {
+                EspaControl = CreateMainView();
+                DeviceWindowsFormsHost.Child = EspaControl;
+                SaveDeviceConfiguration();
+            }
         }
 
         /// <summary>

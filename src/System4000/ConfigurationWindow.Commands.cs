@@ -358,7 +358,7 @@ namespace System4000
         #region Notifier mapping
 
         /// <summary>
-        /// Imports the points of the chosen mapping database into the notifier table.
+        /// Imports the points of the chosen mapping file (XML or database) into the notifier table.
         /// </summary>
         private void ImportNotifierMappingTable_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -367,7 +367,11 @@ namespace System4000
                 InspireImport2 = new System4000.Inspire.InspireImport();
             }
             List<System4000.Inspire.ErrorInfo> errors = new List<System4000.Inspire.ErrorInfo>();
-            System4000.Inspire.ControlScope scope = InspireImport2.NF3XImport(DeviceFourthInfoText.Text, new System4000.Inspire.ControlScope(), errors);
+            // The XML file chosen with the XML button is read by the XML import, the MDB file by the
+            // database import.
+            System4000.Inspire.ControlScope scope = !string.IsNullOrEmpty(DeviceFifthInfoText.Text)
+                ? InspireImport2.XMLImport(DeviceFifthInfoText.Text, new System4000.Inspire.ControlScope(), errors)
+                : InspireImport2.NF3XImport(DeviceFourthInfoText.Text, new System4000.Inspire.ControlScope(), errors);
             FillNotifierMappingTable(new List<QUAVIDEXDriverNtfConvTable>(), scope);
         }
 
