@@ -22,6 +22,12 @@ namespace System4000
         /// </summary>
         private bool IsClosedWithOk;
 
+        /// <summary>
+        /// A copy of the item's KDF as the window found it; closing without OK gives it back, as
+        /// the rows edit the item's records directly.
+        /// </summary>
+        private FixHeaderClass KDFContentAtOpen;
+
         #region Load steps
 
         /// <summary>
@@ -160,13 +166,20 @@ namespace System4000
 
         /// <summary>
         /// Closing keeps the KDF the item had when the window was left with OK as its initial
-        /// content.
+        /// content; closing without OK (Cancel) puts back the KDF the window found, keeping the
+        /// item's start hash, so the item's tables stay as they were.
         /// </summary>
         private void SaveInitValues()
         {
             if (IsClosedWithOk)
             {
                 GlobalItem.InitialKDFContent = GlobalItem.KDFContent;
+            }
+            else if (KDFContentAtOpen != null)
+            {
+                string startHash = GlobalItem.StartKDF_MD5Hash;
+                GlobalItem.KDFContent = KDFContentAtOpen;
+                GlobalItem.StartKDF_MD5Hash = startHash;
             }
             GlobalItem.IsConfigOpen = false;
         }

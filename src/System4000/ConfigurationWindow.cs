@@ -163,6 +163,8 @@ namespace System4000 {
             if (CurrentItem.KDFContent == null) {
                 CurrentItem.KDFContent = new FixHeaderClass();
             }
+            // Cancel gives this copy back (SaveInitValues).
+            KDFContentAtOpen = SYLELIA.SyleliaUtils.Utils.DeepClone(CurrentItem.KDFContent);
             AdapterTdeList = new ObservableCollection<AdapterTDE>();
             // Only entries whose first F element prints as "0" become adapter rows. F[0] must
             // exist for every entry in Obj.
