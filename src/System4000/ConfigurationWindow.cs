@@ -217,6 +217,9 @@ namespace System4000 {
             RefreshGrafikList();
             RegisterCommandBindings2();
             Init_WELVIREL();
+            // The comment field shows the item's comment chunks; an edit writes them back (Comment).
+            OnCommentInit();
+            GeneralValueTextBox.GetBindingExpression(System.Windows.Controls.TextBox.TextProperty).UpdateTarget();
 
             MainTabControl.SelectedIndex = _selectedTabIndex;
 
