@@ -133,6 +133,7 @@ namespace System4000
             HerstellerSettings(HerstellerSettingType.UPDATE_VALUES);
             ProcessDataSets(GlobalItem, KeyDataSets);
             WriteDriverTables();
+            WriteIntervals();
             GlobalItem.KDFContent.IsModified = true;
             IsClosedWithOk = true;
             FormOtherFunc.WindowClose(this);
@@ -148,6 +149,22 @@ namespace System4000
             ReplaceRows(GlobalItem.KDFContent.QUAVIDEXDriverQuadanorTableList, driver_Quadanor_table);
             ReplaceRows(GlobalItem.KDFContent.QUAVIDEXDriverZoneRangeList, driver_Zone_range_table);
             ReplaceRows(GlobalItem.KDFContent.QUAVIDEXDriverNtfConvTableList, NotifyTDEArray);
+        }
+
+        /// <summary>
+        /// The interval rows of a GMT4000 (AddIntervalAdapters loads them, the new/remove commands
+        /// add and take out rows) replace the item's group, control group and central unit
+        /// interval tables.
+        /// </summary>
+        private void WriteIntervals()
+        {
+            if (GlobalItem.TypeIDExtern != GlobalViewItem.ElementType.GMT4000 || GruppenIntervallAdapterList == null)
+            {
+                return;
+            }
+            ReplaceRows(GlobalItem.KDFContent.QUAVIDEXGruppenintervallList, GruppenIntervallAdapterList.Select(adapter => adapter.m_gruppenIntervall));
+            ReplaceRows(GlobalItem.KDFContent.QUAVIDEXSteuergruppenintervallList, SteuergruppenIntervallAdapterList.Select(adapter => adapter.m_steuergruppenIntervall));
+            ReplaceRows(GlobalItem.KDFContent.QUAVIDEXZentralenintervallList, ZentralenIntervallAdapterList.Select(adapter => adapter.m_zentralenIntervall));
         }
 
         private static void ReplaceRows<T>(ObservableCollection<T> table, IEnumerable<T> rows)
