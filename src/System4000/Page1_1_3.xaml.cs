@@ -22,28 +22,6 @@ namespace System4000
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DataSet dataSetItemBackward;
 
-        internal TextBlock ZentraleTextBlock;
-
-        internal Label ZentraleLabel;
-
-        internal Controls.NumericUpDown ZentraleNumericUpDown;
-
-        internal TextBlock GruppeTextBlock;
-
-        internal Label GruppeLabel;
-
-        internal Controls.NumericUpDown GruppeNumericUpDown;
-
-        internal TextBlock MelderTextBlock;
-
-        internal Label MelderLabel;
-
-        internal Controls.NumericUpDown MelderNumericUpDown;
-
-        internal CheckBox OptionCheckBox;
-
-        private bool contentLoaded;
-
         public Page1_1_3(GMT4000Window.DataSet _dataSetItem)
         {
             ComponentInitializer.Invoke(this);
@@ -126,73 +104,6 @@ namespace System4000
         {
             CacheBuffer.Run(SharedHolder51.Invoke(this), new NavigatingCancelEventHandler(NavigationService_Navigating));
             StaticHolder0856.Run(SharedHolder51.Invoke(this), new NavigatingCancelEventHandler(NavigationService_Navigating));
-        }
-
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        [DebuggerNonUserCode]
-        public void InitializeComponent()
-        {
-            if (contentLoaded)
-            {
-                return;
-            }
-
-            this.contentLoaded = IntConstants.Get(142672) != 0;
-            var resourceLocater = CommandHolder.Invoke(ResourceStrings.GetString(106978), (UriKind)IntConstants.Get(142676));
-            SingletonHolder832.Invoke((Page)this, resourceLocater);
-        }
-
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        [DebuggerNonUserCode]
-        internal Delegate CreateDelegate(Type delegateType, string handler)
-        {
-            return SharedHolder1344.Invoke(delegateType, this, handler);
-        }
-
-        [DebuggerNonUserCode]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        void IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId - IntConstants.Get(142680))
-            {
-                case 0:
-                    ZentraleTextBlock = TextBlockCast.CastToTextBlock(target);
-                    break;
-                case 1:
-                    ZentraleLabel = CastToLabel.Cast(target);
-                    break;
-                case 2:
-                    ZentraleNumericUpDown = NumericUpDownCaster.CastToNumericUpDown(target);
-                    break;
-                case 3:
-                    GruppeTextBlock = TextBlockCast.CastToTextBlock(target);
-                    break;
-                case 4:
-                    GruppeLabel = CastToLabel.Cast(target);
-                    break;
-                case 5:
-                    GruppeNumericUpDown = NumericUpDownCaster.CastToNumericUpDown(target);
-                    break;
-                case 6:
-                    MelderTextBlock = TextBlockCast.CastToTextBlock(target);
-                    break;
-                case 7:
-                    MelderLabel = CastToLabel.Cast(target);
-                    break;
-                case 8:
-                    MelderNumericUpDown = NumericUpDownCaster.CastToNumericUpDown(target);
-                    break;
-                case 9:
-                    OptionCheckBox = CastToCheckBox.Cast(target);
-                    break;
-                default:
-                    this.contentLoaded = IntConstants.Get(142684) != 0;
-                    break;
-            }
         }
 
         private void NavigationService_Navigating(object sender, NavigatingCancelEventArgs e)

@@ -9,12 +9,6 @@ namespace System4000.Pages
 
 		private System.Collections.ObjectModel.ObservableCollection<GMT4000Window.DataSet> dataSetListKey; // DataSetList_KEY
 
-		internal System.Windows.Controls.RadioButton FirstRadioButton;
-
-		internal System.Windows.Controls.RadioButton SecondRadioButton;
-
-		private bool _contentLoaded;
-
         public Page1_2_3(GMT4000Window.DataSet _dataSetItem, System.Collections.ObjectModel.ObservableCollection<GMT4000Window.DataSet> _dataSetListKEY)
 		{
             Singletons.StaticHolder0682.c9dc57f1eada42d8ddc24cb384e491d28(this);
@@ -85,47 +79,6 @@ namespace System4000.Pages
             Singletons.CacheBuffer.ccbe6c0b6b3ad96a9f5a30d2c58368207(Singletons.SharedHolder51.c9dc57f1eada42d8ddc24cb384e491d28(this), this.NavigationService_Navigating);
             Singletons.StaticHolder0856.ccbe6c0b6b3ad96a9f5a30d2c58368207(Singletons.SharedHolder51.c9dc57f1eada42d8ddc24cb384e491d28(this), this.NavigationService_Navigating);
         }
-		#region InitializeComponent
-		[System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		public void InitializeComponent()
-        {
-            if (_contentLoaded)
-            {
-                return;
-            }
-            _contentLoaded = CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180896) != 0;
-            System.Uri resourceLocater = Singletons.CommandHolder.c9dc57f1eada42d8ddc24cb384e491d28(Singletons.ResourceStrings.cb8f35fb54e83ab07effebd4d9382ee18(221182), (System.UriKind)CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180900));
-            Singletons.SingletonHolder832.c9dc57f1eada42d8ddc24cb384e491d28(this, resourceLocater);
-        }
-		#endregion InitializeComponent
-
-		[System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		internal System.Delegate CreateDelegate(
-            System.Type delegateType,
-            string handler
-        )
-        => Singletons.SharedHolder1344.c9dc57f1eada42d8ddc24cb384e491d28(delegateType, this, handler);
-
-		[System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-		[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            if (connectionId == CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180904))
-            {
-                this.FirstRadioButton = Singletons.CastToRadioButton.Cast(target);
-                return;
-            }
-            if (connectionId == CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180908))
-            {
-                this.SecondRadioButton = Singletons.CastToRadioButton.Cast(target);
-                return;
-            }
-            this._contentLoaded = CoreHelpers.ConstantValues.cf8e46887a7e6958970ce6eaf52ab5ffa(180912) != 0;
-        }
-		
         private bool SelectsSecondOption(GMT4000Window.DataSet dataSet) 
             => ((Singletons.StaticHolder1045.ccbe6c0b6b3ad96a9f5a30d2c58368207(dataSet)
                 != Singletons.StaticHolder1045.ccbe6c0b6b3ad96a9f5a30d2c58368207(Singletons.SingletonHolder0799.c9dc57f1eada42d8ddc24cb384e491d28(this)))
