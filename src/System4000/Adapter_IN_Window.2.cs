@@ -122,6 +122,7 @@ namespace System4000
 			foreach (AdapterInterfacePair<MainAdapter_In, TKDIMTOut> pair in selectedOutDataGrid.SelectedItems.OfType<AdapterInterfacePair<MainAdapter_In, TKDIMTOut>>().ToList())
 			{
 				pair.Main.WELVIRELOutList.Remove(pair.Interface);
+				RemoveOutputFromConnections(pair.Main.WelvirelIn, pair.Interface);
 			}
 			FillDynamicList();
 		}
@@ -135,8 +136,21 @@ namespace System4000
 			foreach (OutputAdapter output in outDataGrid.SelectedItems.OfType<OutputAdapter>().ToList())
 			{
 				mainAdapter.WELVIRELOutList.Remove(output.WelvirelOut);
+				RemoveOutputFromConnections(mainAdapter.WelvirelIn, output.WelvirelOut);
 			}
 			FillDynamicList();
+		}
+
+		/// <summary>
+		/// The output is taken off the input's connections in the item's logic, the connect
+		/// entries InitializeDeviceBindings read the input's outputs from.
+		/// </summary>
+		private void RemoveOutputFromConnections(TKDIMTIn _welvirelIn, TKDIMTOut _welvirelOut)
+		{
+			foreach (ConnectEntry entry in m_GlobalViewItem.WELVIREL4000ConnectEntryList.Where((ConnectEntry c) => c.Inputs.Contains(_welvirelIn)))
+			{
+				entry.Outputs.Remove(_welvirelOut);
+			}
 		}
 
 		/// <summary>
