@@ -22,6 +22,12 @@ namespace System4000
         /// </summary>
         private bool IsClosedWithOk;
 
+        /// <summary>
+        /// A copy of the item's KDF as the window found it; closing without OK gives it back, as
+        /// the rows edit the item's records directly.
+        /// </summary>
+        private FixHeaderClass KDFContentAtOpen;
+
         #region Load steps
 
         /// <summary>
@@ -127,6 +133,7 @@ namespace System4000
             HerstellerSettings(HerstellerSettingType.UPDATE_VALUES);
             ProcessDataSets(GlobalItem, KeyDataSets);
             WriteDriverTables();
+            WriteIntervals();
             GlobalItem.KDFContent.IsModified = true;
             IsClosedWithOk = true;
             FormOtherFunc.WindowClose(this);
@@ -142,6 +149,22 @@ namespace System4000
             ReplaceRows(GlobalItem.KDFContent.QUAVIDEXDriverQuadanorTableList, driver_Quadanor_table);
             ReplaceRows(GlobalItem.KDFContent.QUAVIDEXDriverZoneRangeList, driver_Zone_range_table);
             ReplaceRows(GlobalItem.KDFContent.QUAVIDEXDriverNtfConvTableList, NotifyTDEArray);
+        }
+
+        /// <summary>
+        /// The interval rows of a GMT4000 (AddIntervalAdapters loads them, the new/remove commands
+        /// add and take out rows) replace the item's group, control group and central unit
+        /// interval tables.
+        /// </summary>
+        private void WriteIntervals()
+        {
+            if (GlobalItem.TypeIDExtern != GlobalViewItem.ElementType.GMT4000 || GruppenIntervallAdapterList == null)
+            {
+                return;
+            }
+            ReplaceRows(GlobalItem.KDFContent.QUAVIDEXGruppenintervallList, GruppenIntervallAdapterList.Select(adapter => adapter.m_gruppenIntervall));
+            ReplaceRows(GlobalItem.KDFContent.QUAVIDEXSteuergruppenintervallList, SteuergruppenIntervallAdapterList.Select(adapter => adapter.m_steuergruppenIntervall));
+            ReplaceRows(GlobalItem.KDFContent.QUAVIDEXZentralenintervallList, ZentralenIntervallAdapterList.Select(adapter => adapter.m_zentralenIntervall));
         }
 
         private static void ReplaceRows<T>(ObservableCollection<T> table, IEnumerable<T> rows)
@@ -160,13 +183,20 @@ namespace System4000
 
         /// <summary>
         /// Closing keeps the KDF the item had when the window was left with OK as its initial
-        /// content.
+        /// content; closing without OK (Cancel) puts back the KDF the window found, keeping the
+        /// item's start hash, so the item's tables stay as they were.
         /// </summary>
         private void SaveInitValues()
         {
             if (IsClosedWithOk)
             {
                 GlobalItem.InitialKDFContent = GlobalItem.KDFContent;
+            }
+            else if (KDFContentAtOpen != null)
+            {
+                string startHash = GlobalItem.StartKDF_MD5Hash;
+                GlobalItem.KDFContent = KDFContentAtOpen;
+                GlobalItem.StartKDF_MD5Hash = startHash;
             }
             GlobalItem.IsConfigOpen = false;
         }
@@ -358,7 +388,7 @@ namespace System4000
         #region Notifier mapping
 
         /// <summary>
-        /// Imports the points of the chosen mapping database into the notifier table.
+        /// Imports the points of the chosen mapping file (XML or database) into the notifier table.
         /// </summary>
         private void ImportNotifierMappingTable_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -367,11 +397,11 @@ namespace System4000
                 InspireImport2 = new System4000.Inspire.InspireImport();
             }
             List<System4000.Inspire.ErrorInfo> errors = new List<System4000.Inspire.ErrorInfo>();
-            // The scope is the panel of the CIE number; a chosen XML file is read by the XML import.
-            System4000.Inspire.ControlScope scope = new System4000.Inspire.ControlScope { panelNr = NotifierMappingCieNumber.ToString() };
-            scope = DeviceFifthInfoText.Text != String.Empty
-                ? InspireImport2.XMLImport(DeviceFifthInfoText.Text, scope, errors)
-                : InspireImport2.NF3XImport(DeviceFourthInfoText.Text, scope, errors);
+            // The XML file chosen with the XML button is read by the XML import, the MDB file by the
+            // database import.
+            System4000.Inspire.ControlScope scope = !string.IsNullOrEmpty(DeviceFifthInfoText.Text)
+                ? InspireImport2.XMLImport(DeviceFifthInfoText.Text, new System4000.Inspire.ControlScope(), errors)
+                : InspireImport2.NF3XImport(DeviceFourthInfoText.Text, new System4000.Inspire.ControlScope(), errors);
             FillNotifierMappingTable(new List<QUAVIDEXDriverNtfConvTable>(), scope);
         }
 
