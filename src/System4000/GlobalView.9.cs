@@ -84,6 +84,11 @@ namespace System4000
 
         private void SaveKeyBinding_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
+            // Ctrl+S: a project that has its file is written there again, a new one asks for it.
+            if (string.IsNullOrEmpty(m_SavePath))
+                SaveAs_Executed(sender, e);
+            else
+                Save_Executed(sender, e);
         }
 
         private void Print_Executed(object sender, ExecutedRoutedEventArgs e)

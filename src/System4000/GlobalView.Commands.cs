@@ -94,6 +94,8 @@ namespace System4000
             };
             foreach (var (command, executed, canExecute) in table)
                 CommandBindings.Add(new CommandBinding(command, executed, canExecute));
+            // The save key binding command is the one Ctrl+S gives.
+            InputBindings.Add(new KeyBinding(SaveKeyBinding_Command, Key.S, ModifierKeys.Control));
         }
 
         /// <summary>

@@ -569,6 +569,8 @@ namespace System4000
                     // report begins from the same state.
                     GlobalView.GetInstance().globalViewHelpClass.m_IsStateCryptic = false;
                     reportWorker.RunWorkerAsync();
+                    // A running report can be saved to a file (StartSaveReport).
+                    CanSaveReport = true;
                 }
             }
             else
@@ -584,7 +586,8 @@ namespace System4000
             // They are sent to the service on every call, whether the report is being started or
             // cancelled.
             byte[] eventBytes = BitConverter.GetBytes(KeyStates);
-            this.taskManager.AddTask(new ServiceCommandInvoker(((System.Byte)ServiceCommand.GLOBALVIEW_REPORT), null, String.Empty, ((ServiceCommand)System.Byte.MinValue), eventBytes, true));
+            // The report mask goes to the connected device (address 0) as the report command.
+            this.taskManager.AddTask(new ServiceCommandInvoker(System.Byte.MinValue, null, String.Empty, ServiceCommand.GLOBALVIEW_REPORT, eventBytes, true));
         }
 
         private void StartSaveReport_Executed(object sender, ExecutedRoutedEventArgs e)
@@ -609,6 +612,7 @@ namespace System4000
                     // Encoding.Default is the system ANSI code page.
                     FCriptic = new StreamWriter(Savedialog.FileNames[0], CanSaveReport, Encoding.Default);
                     CanRunReport = true;
+                    saveProgressBar.Visibility = Visibility.Visible;
                 }
                 else
                 {
