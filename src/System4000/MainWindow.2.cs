@@ -39,6 +39,8 @@ namespace System4000
                 (OpenLastProject, OpenLastProject_Executed, OpenLastProject_CanExecuted),
                 (PrintDetailView, PrintDetailView_Executed, null),
                 (StartStopReport, StartStopReport_Executed, null),
+                // The view's report command is the same job as the report panel's.
+                (GlobalView.StartStopReport, StartStopReport_Executed, null),
                 (StartSaveReport, StartSaveReport_Executed, null),
                 (BreakSaveReport, BreakSaveReport_Executed, BreakSaveReport_Enabled),
                 (StopSaveReport, StopSaveReport_Executed, null),
