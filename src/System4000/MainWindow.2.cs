@@ -20,6 +20,15 @@ namespace System4000
             ((System.Windows.Controls.Ribbon.RibbonGallery)ribbonGalleryCategory.Parent).Command = OpenLastProject;
             LanguageCodeEnum_EmumDisplayer = DataClasses_Help.LanguageCodeEnumEnumDisplayer;
             SelectedLanguage = App.ProgLanguage;
+            // The language box lists the languages by their texts and shows the running one; it
+            // follows SelectedLanguage (set back there when a switch is not made).
+            languageComboBox.ItemsSource = LanguageCodeEnum_EmumDisplayer.ValueStrings;
+            languageComboBox.SelectedItem = LanguageCodeEnum_EmumDisplayer.DisplayValues[SelectedLanguage];
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(SelectedLanguage))
+                    languageComboBox.SelectedItem = LanguageCodeEnum_EmumDisplayer.DisplayValues[SelectedLanguage];
+            };
 
             Link.UpdateDetailViewEvent += GlobalView_UpdateDetailViewEvent;
             GlobalViewHelpClass.UpdateReportEvent += GlobalViewHelpClass_UpdateReportEvent;
