@@ -179,6 +179,26 @@ namespace Singletons
             return true;
         }
 
+        /// <summary>
+        /// The check of an image read from a device (KDFWindow's download): the header as
+        /// ApplyHeaderFix reads it (little-endian, as the download parses it), then the header
+        /// checksum and every record's checksum (ChecksumsValid). False when the image ends early.
+        /// </summary>
+        internal static bool CheckImage(byte[] kdf)
+        {
+            try
+            {
+                EndianBinaryReader myReader = new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(kdf, false), false);
+                FixHeaderClass fxh = new FixHeaderClass();
+                ApplyHeaderFix(myReader, fxh);
+                return ChecksumsValid(myReader, fxh, 0);
+            }
+            catch (EndOfStreamException)
+            {
+                return false;
+            }
+        }
+
         private static int SumOf(Stream stream, long position, long count)
         {
             stream.Position = position;

@@ -167,12 +167,20 @@ namespace System4000
 			}
 
 			/// <summary>
-			/// The image read from the device: whole-file and per-entry checksums
-			/// (GlobalViewHelpClass.CheckKdf).
+			/// The image read from the device, checked as the program writes it (Settings2.Serialize,
+			/// the upload and the export): the header checksum and every record's checksum
+			/// (HeaderPatcher.CheckImage). A check fails with the download's failure text, so the
+			/// read is tried again.
 			/// </summary>
 			public static bool CheckQUAVIDEXHeader(GlobalViewHelpClass.QUAVIDEXHeader _header, byte[] _buffer, out string _errorText)
 			{
-				return GlobalViewHelpClass.CheckKdf(_header, _buffer, out _errorText);
+				if (HeaderPatcher.CheckImage(_buffer))
+				{
+					_errorText = "";
+					return true;
+				}
+				_errorText = Strings.KDFDownloadFailed;
+				return false;
 			}
 		}
 
