@@ -35,6 +35,8 @@ namespace Singletons
                 sb.Append(Convert.ToChar(myReader.ReadByte()));
             }
             fxh.KDF = sb.ToString();
+            // The header's text as read: the download looks for its marker there.
+            fxh.HeaderText = fxh.KDF;
             fxh.VersionX = myReader.ReadByte();
             fxh.VersionY = myReader.ReadByte();
             fxh.VersionZ = myReader.ReadByte();
