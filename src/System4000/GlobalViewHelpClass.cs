@@ -96,7 +96,7 @@ namespace System4000
                 ushort tmpCS = BitConverter.ToUInt16(_kdf, _kdf.Length - 2);
                 // The whole-file checksum is checked before any field. If it fails, no field is
                 // examined and only the CVN message is returned.
-                if (PCMTuner.Checksum.Check_KDF_ChecksumAreaFletcher16(0, (uint)_kdf.Length, _kdf))
+                if (PCMTuner.Checksum.Check_KDF_ChecksumAreaFletcher16(1, tmpCS, _kdf))
                 {
                     for (int i = 0; i < _header.FieldNum; i++)
                     {
@@ -147,7 +147,7 @@ namespace System4000
             if (_kdf.Length >= 8)
             {
                 ushort tmpCS = BitConverter.ToUInt16(_kdf, _kdf.Length - 2);
-                if (!PCMTuner.Checksum.Check_KDF_ChecksumAreaFletcher16(0, (uint)_kdf.Length, _kdf))
+                if (!PCMTuner.Checksum.Check_KDF_ChecksumAreaFletcher16(1, tmpCS, _kdf))
                 {
                     _tempLogInfo.Append(_info);
                     _tempLogInfo.Append(" Checksumming CVN error");
