@@ -121,6 +121,37 @@ namespace Controls
             return new ConnectEntry(_table, _output, _inList, _input, _code, _isOutputbased, _function, _ignoreEmptyResult, _typnummer, _clearFoundStats, _sammelOutput);
         }
 
+        /// <summary>
+        /// The value of the connection's start record in the KDF connect table (the bits
+        /// LogicTable.GenerateConnectEntrysFromKDF reads back).
+        /// </summary>
+        public byte ConnInfo
+        {
+            get
+            {
+                TKDIMTConnectEntry.ConnInfoEnum info = 0;
+                if (LogicConnect == LogicConnect_e.Takt)
+                    info |= TKDIMTConnectEntry.ConnInfoEnum.Takt;
+                else if (LogicConnect == LogicConnect_e.UTakt)
+                    info |= TKDIMTConnectEntry.ConnInfoEnum.UTakt;
+                if (OutputFunction == OutputFunction_e.Alarm)
+                    info |= TKDIMTConnectEntry.ConnInfoEnum.TAlarm;
+                else if (OutputFunction == OutputFunction_e.VorAlarm)
+                    info |= TKDIMTConnectEntry.ConnInfoEnum.TVoralarm;
+                else if (OutputFunction == OutputFunction_e.Störung)
+                    info |= TKDIMTConnectEntry.ConnInfoEnum.TStoerung;
+                if (SelectionType == SelectionType_e.SelectionTK)
+                    info |= TKDIMTConnectEntry.ConnInfoEnum.STk;
+                else if (SelectionType == SelectionType_e.SelectionLB)
+                    info |= TKDIMTConnectEntry.ConnInfoEnum.SLb;
+                if (Edge)
+                    info |= TKDIMTConnectEntry.ConnInfoEnum.New;
+                if (disableIfInterrupt)
+                    info |= TKDIMTConnectEntry.ConnInfoEnum.Einbez_Zentr;
+                return (byte)info;
+            }
+        }
+
         public TKDIMTIn Input
         {
             get { return Inputs.FirstOrDefault(); }

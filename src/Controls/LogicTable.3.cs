@@ -102,6 +102,9 @@ namespace Controls
                 fixHeader.WriteBytes(lmacro);
             }
 
+            // The item's connections go into the connect table with the logic.
+            GenerateKDFEntrysFromConnectEntrys(m_globalviewitem.WELVIREL4000ConnectEntryList);
+
             GeneratePreview();
         }
 

@@ -75,6 +75,9 @@ namespace Controls
                         connectEntries[iCount].disableIfInterrupt = true;
                     }
 
+                    // The writer keeps its pin flags in the object number; 32 is a negated input.
+                    connectEntries[iCount].isInNeg = (connectEntry.ObjectNumber & 32) == 32;
+
                     iLast = connectEntry.iSrc;
                 }
                 if ((connectEntry.LogicConnect == TKDIMTConnectEntry.LogicConnect_e.Logic))

@@ -18,7 +18,18 @@ namespace System4000
 		{
 			m_ServiceModeCyclically_Timer.Stop();
 			GlobalViewHelpClass.CheckIfDeviceConnectEvent -= GlobalViewHelpClass_CheckIfDeviceConnectEvent;
+			// Connections changed here go back into the connect table of the item's KDF.
+			if (m_ConnectionsChanged)
+			{
+				m_GlobalViewItem.LogicTableControl.GenerateKDFEntrysFromConnectEntrys(m_GlobalViewItem.WELVIREL4000ConnectEntryList);
+				m_GlobalViewItem.KDFContent.IsModified = true;
+			}
 		}
+
+		/// <summary>
+		/// An output was taken off a connection of the item since the window opened.
+		/// </summary>
+		private bool m_ConnectionsChanged;
 
 		/// <summary>
 		/// The first click into a text box focuses it and selects its whole text; later clicks
@@ -149,7 +160,10 @@ namespace System4000
 		{
 			foreach (ConnectEntry entry in m_GlobalViewItem.WELVIREL4000ConnectEntryList.Where((ConnectEntry c) => c.Inputs.Contains(_welvirelIn)))
 			{
-				entry.Outputs.Remove(_welvirelOut);
+				if (entry.Outputs.Remove(_welvirelOut))
+				{
+					m_ConnectionsChanged = true;
+				}
 			}
 		}
 

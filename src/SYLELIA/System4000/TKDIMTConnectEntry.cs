@@ -22,15 +22,20 @@ namespace SYLELIA.System4000
             User1
         }
 
+        /// <summary>
+        /// The value (iConnInfo) of a connection's start record. The reader tests each group in
+        /// order and takes the first that matches, so the members of a group exclude each other:
+        /// Takt or UTakt; TAlarm (both bits), TVoralarm or TStoerung; STk or SLb.
+        /// </summary>
         [Flags]
         public enum ConnInfoEnum : byte
         {
-            New = 0x00,
             Takt = 0x01,
             UTakt = 0x02,
-            TAlarm = 0x04,
-            TVoralarm = 0x08,
-            TStoerung = 0x10,
+            TVoralarm = 0x04,
+            TStoerung = 0x08,
+            TAlarm = 0x0C,
+            New = 0x10,
             STk = 0x20,
             SLb = 0x40,
             Einbez_Zentr = 0x80
