@@ -21,6 +21,9 @@ namespace Prog4000.Tests
             TKDIMTIn inConst = new TKDIMTIn { Address = "13", type = eObjectType.Constant };
             TKDIMTOut out1 = new TKDIMTOut { Address = "21" };
             TKDIMTOut out2 = new TKDIMTOut { Address = "22" };
+            // The connected inputs stand behind 300 others: their places do not fit in a byte.
+            for (int i = 0; i < 300; i++)
+                written.TKDIMTInList.Add(new TKDIMTIn { Address = (1000 + i).ToString() });
             foreach (TKDIMTIn input in new[] { in1, in2, inConst })
                 written.TKDIMTInList.Add(input);
             written.TKDIMTOutList.Add(out1);

@@ -10,7 +10,7 @@ namespace SYLELIA.System4000
     {
         private Byte m_iSrc;
         private LogicConnect_e _logicConnect;
-        private Byte m_iConnInfo;
+        private UInt16 m_iConnInfo;
         private eObjectType _objectType;
         private UInt16 _objectNumber;
 
@@ -53,7 +53,11 @@ namespace SYLELIA.System4000
             set { SetValue(ref _logicConnect, value, "LogicConnect"); }
         }
 
-        public Byte iConnInfo
+        /// <summary>
+        /// The start record's ConnInfoEnum bits, or the place of an input/output record's object in
+        /// its table counted from LogicConnect_e.User1 (two bytes, so tables above 252 rows fit).
+        /// </summary>
+        public UInt16 iConnInfo
         {
             get { return m_iConnInfo; }
             set { SetValue(ref m_iConnInfo, value, "iConnInfo"); }
@@ -84,7 +88,7 @@ namespace SYLELIA.System4000
         {
             m_iSrc = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _logicConnect = (LogicConnect_e)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            m_iConnInfo = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_iConnInfo = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _objectType = (eObjectType)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _objectNumber = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
         }

@@ -99,7 +99,7 @@ namespace SYLELIA.System4000
                     }
                     break;
                 default:
-                    iConnInfo = unchecked((byte)Convert.ToInt32(_value));
+                    iConnInfo = unchecked((ushort)Convert.ToInt32(_value));
                     break;
             }
         }
