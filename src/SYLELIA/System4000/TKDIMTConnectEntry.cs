@@ -10,7 +10,7 @@ namespace SYLELIA.System4000
     {
         private Byte m_iSrc;
         private LogicConnect_e _logicConnect;
-        private Byte m_iConnInfo;
+        private UInt16 m_iConnInfo;
         private eObjectType _objectType;
         private UInt16 _objectNumber;
 
@@ -22,15 +22,20 @@ namespace SYLELIA.System4000
             User1
         }
 
+        /// <summary>
+        /// The value (iConnInfo) of a connection's start record. The reader tests each group in
+        /// order and takes the first that matches, so the members of a group exclude each other:
+        /// Takt or UTakt; TAlarm (both bits), TVoralarm or TStoerung; STk or SLb.
+        /// </summary>
         [Flags]
         public enum ConnInfoEnum : byte
         {
-            New = 0x00,
             Takt = 0x01,
             UTakt = 0x02,
-            TAlarm = 0x04,
-            TVoralarm = 0x08,
-            TStoerung = 0x10,
+            TVoralarm = 0x04,
+            TStoerung = 0x08,
+            TAlarm = 0x0C,
+            New = 0x10,
             STk = 0x20,
             SLb = 0x40,
             Einbez_Zentr = 0x80
@@ -48,7 +53,11 @@ namespace SYLELIA.System4000
             set { SetValue(ref _logicConnect, value, "LogicConnect"); }
         }
 
-        public Byte iConnInfo
+        /// <summary>
+        /// The start record's ConnInfoEnum bits, or the place of an input/output record's object in
+        /// its table counted from LogicConnect_e.User1 (two bytes, so tables above 252 rows fit).
+        /// </summary>
+        public UInt16 iConnInfo
         {
             get { return m_iConnInfo; }
             set { SetValue(ref m_iConnInfo, value, "iConnInfo"); }
@@ -79,7 +88,7 @@ namespace SYLELIA.System4000
         {
             m_iSrc = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _logicConnect = (LogicConnect_e)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            m_iConnInfo = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            m_iConnInfo = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
             _objectType = (eObjectType)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _objectNumber = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
         }
