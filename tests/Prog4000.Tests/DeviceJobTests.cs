@@ -13,6 +13,11 @@ using SYLELIA;
 using SYLELIA.System4000;
 using Xunit;
 
+
+// The records keep their member metadata in static tables that each constructor rebuilds (the program builds records
+// on one thread), so the test classes run one after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Prog4000.Tests
 {
     /// <summary>
