@@ -19,9 +19,51 @@ namespace Controls
         public TKDIMTLogicMacro Macro;
         public bool IsMacro;
 
-        public int Addr;
-        public byte Type;
-        public int LEDbox;
+        /// <summary>
+        /// Address, function code and LED bits of the row. A row loaded from a record reads them
+        /// from that record, so the record's edits (the configuration window's logic grid) are
+        /// what GenerateNewKDFStrukture writes back; a new row keeps its own values.
+        /// </summary>
+        public int Addr
+        {
+            get { int addr; return Logic != null && int.TryParse(Logic.Label, out addr) ? addr : m_addr; }
+            set { m_addr = value; if (Logic != null) Logic.Label = value.ToString(); }
+        }
+        private int m_addr;
+
+        public byte Type
+        {
+            get { byte type; return Logic != null && byte.TryParse(Logic.Func, out type) ? type : m_typeCode; }
+            set { m_typeCode = value; if (Logic != null) Logic.Func = value.ToString(); }
+        }
+        private byte m_typeCode;
+
+        public int LEDbox
+        {
+            get
+            {
+                if (Logic != null)
+                {
+                    return Logic.Packed | Logic.MirrorOn1 | Logic.MirrorSW1 | Logic.MirrorOut1 | Logic.MirrorOn2 | Logic.MirrorSW2
+                        | Logic.MirrorOut2 | Logic.MirrorOn3 | Logic.MirrorSW3 | Logic.MirrorOut3 | Logic.MirrorOn4 | Logic.MirrorSW4
+                        | Logic.MirrorOut4 | Logic.MirrorTest | Logic.Mirror24V | Logic.MirrorWarning | Logic.MirrorHardware
+                        | Logic.MirrorTCPModul | Logic.MirrorAbb | Logic.MirrorSW5 | Logic.MirrorSW6 | Logic.MirrorSW7 | Logic.MirrorSW8
+                        | Logic.MirrorFilesystem | Logic.MirrorExternalPower;
+                }
+                if (Macro != null)
+                {
+                    return Macro.Tripping | Macro.MasterCircuitBreakerTripped | Macro.MasterCircuitBreakerOn | Macro.StartingCurrent
+                        | Macro.RedCross | Macro.BallValve | Macro.EndStageAB | Macro.EndStageCD | Macro.ReservePowerOff
+                        | Macro.ReservePowerWarning | Macro.ReservePowerHardware | Macro.ReservePowerTCPModul | Macro.ReservePowerAbb
+                        | Macro.StateHotSpare1 | Macro.StateHotSpare2 | Macro.StateChargerHotSpare1 | Macro.StateChargerHotSpare2
+                        | Macro.StateChargerStation | Macro.StateBuffered | Macro.StateAmbientTemperature | Macro.StateFileSystem
+                        | Macro.StateExternalPower | Macro.StateBufferChargerModul;
+                }
+                return m_ledbox;
+            }
+            set { m_ledbox = value; }
+        }
+        private int m_ledbox;
         public int Index;
         public int LogicTableIndex;
         public int FunctionCodeNumber;
@@ -52,25 +94,12 @@ namespace Controls
             Name = _logic.Label;
             Label = _logic.Label;
             int.TryParse(_logic.Func, out FunctionCodeNumber);
-            // Address, type and LED bits as GenerateNewKDFStrukture writes them back.
-            int.TryParse(_logic.Label, out Addr);
-            Type = (byte)FunctionCodeNumber;
-            LEDbox = _logic.Packed | _logic.MirrorOn1 | _logic.MirrorSW1 | _logic.MirrorOut1 | _logic.MirrorOn2 | _logic.MirrorSW2
-                | _logic.MirrorOut2 | _logic.MirrorOn3 | _logic.MirrorSW3 | _logic.MirrorOut3 | _logic.MirrorOn4 | _logic.MirrorSW4
-                | _logic.MirrorOut4 | _logic.MirrorTest | _logic.Mirror24V | _logic.MirrorWarning | _logic.MirrorHardware
-                | _logic.MirrorTCPModul | _logic.MirrorAbb | _logic.MirrorSW5 | _logic.MirrorSW6 | _logic.MirrorSW7 | _logic.MirrorSW8
-                | _logic.MirrorFilesystem | _logic.MirrorExternalPower;
+            // Address, type and LED bits are read from the record (Addr, Type, LEDbox).
         }
 
         public LogicElement(TKDIMTLogicMacro _macro) : this(true)
         {
             Macro = _macro;
-            LEDbox = _macro.Tripping | _macro.MasterCircuitBreakerTripped | _macro.MasterCircuitBreakerOn | _macro.StartingCurrent
-                | _macro.RedCross | _macro.BallValve | _macro.EndStageAB | _macro.EndStageCD | _macro.ReservePowerOff
-                | _macro.ReservePowerWarning | _macro.ReservePowerHardware | _macro.ReservePowerTCPModul | _macro.ReservePowerAbb
-                | _macro.StateHotSpare1 | _macro.StateHotSpare2 | _macro.StateChargerHotSpare1 | _macro.StateChargerHotSpare2
-                | _macro.StateChargerStation | _macro.StateBuffered | _macro.StateAmbientTemperature | _macro.StateFileSystem
-                | _macro.StateExternalPower | _macro.StateBufferChargerModul;
         }
 
         #region Parameter

@@ -61,6 +61,8 @@ namespace Controls
                 logic.MirrorExternalPower = logEle.LEDbox & (int)Page0_2162_FRONT0.MirrorExternalPower;
 
                 fixHeader.WriteBytes(logic);
+                // The row now stands for the record written, which the logic grid shows.
+                logEle.Logic = logic;
             }
 
             // Flushed after the logic records and before any macro record is written, so the logic
@@ -100,6 +102,7 @@ namespace Controls
                 lmacro.StateBufferChargerModul = logEle.LEDbox & (int)Page0_2162_FRONT0.StateBufferChargerModul;
 
                 fixHeader.WriteBytes(lmacro);
+                logEle.Macro = lmacro;
             }
 
             // The item's connections go into the connect table with the logic.

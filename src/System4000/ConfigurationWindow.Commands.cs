@@ -124,9 +124,9 @@ namespace System4000
         }
 
         /// <summary>
-        /// Writes the option check boxes into the general settings of the KDF and the keyboard
-        /// data sets into its operation, key and NFC tag tables, marks the KDF changed and closes
-        /// the window.
+        /// Writes the option check boxes into the general settings of the KDF, the keyboard
+        /// data sets into its operation, key and NFC tag tables and the logic table into its
+        /// logic tables, marks the KDF changed and closes the window.
         /// </summary>
         private void CloseWindowOK_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -134,6 +134,12 @@ namespace System4000
             ProcessDataSets(GlobalItem, KeyDataSets);
             WriteDriverTables();
             WriteIntervals();
+            // Rows the logic table holds in its own lists (function import, removed functions)
+            // go into the KDF's logic, macro and connect tables, when the table shows this KDF.
+            if (GlobalItem.LogicTableControl.FixHeaderContent == GlobalItem.KDFContent)
+            {
+                Controls.WELVIRELIndex.WELVIRELSave(GlobalItem);
+            }
             GlobalItem.KDFContent.IsModified = true;
             IsClosedWithOk = true;
             FormOtherFunc.WindowClose(this);

@@ -71,6 +71,11 @@ namespace SYLELIA.System4000
         [System.Xml.Serialization.XmlType("TKDIMTIn_Typ_e")]
         public enum Typ_e : byte
         {
+            /// <summary>
+            /// A plain input; new records start as one, so only an input read as Interrupt
+            /// looks for its interrupt record (ConnectEntryKDF.GenerateConnectEntrysFromKDF).
+            /// </summary>
+            Input,
             Interrupt
         }
 
