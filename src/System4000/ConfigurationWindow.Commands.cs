@@ -135,8 +135,9 @@ namespace System4000
             WriteDriverTables();
             WriteIntervals();
             // Rows the logic table holds in its own lists (function import, removed functions)
-            // go into the KDF's logic, macro and connect tables, when the table shows this KDF.
-            if (GlobalItem.LogicTableControl.FixHeaderContent == GlobalItem.KDFContent)
+            // go into the KDF's logic, macro and connect tables, when the table shows this KDF
+            // and has its device description (as the tab's logic commands require).
+            if (Controls.LogicTable.m_devdes != null && GlobalItem.LogicTableControl.FixHeaderContent == GlobalItem.KDFContent)
             {
                 Controls.WELVIRELIndex.WELVIRELSave(GlobalItem);
             }
