@@ -13,7 +13,33 @@ namespace System4000
     public partial class CurrentEventsWindow
     {
         /// <summary>
-        /// Reads the event memory of the connected device: its pointer list gives the address of
+        /// The view item whose event memory is read (EventMemoryWindow); without one the device
+        /// attached to the PC (address 0) is read.
+        /// </summary>
+        private readonly GlobalViewItem m_Item;
+
+        private byte DevAdr => m_Item?.DevAdr ?? 0;
+
+        public CurrentEventsWindow(GlobalViewItem _item) : this()
+        {
+            m_Item = _item;
+            Title = Properties.Language.Einlesen_des_Ereignisspeichers_vom_ausgewähltem_Gerät + " - " + _item.DevName;
+            // Opened to read the item's event memory, so the read starts with the window.
+            Loaded += (sender, e) => CurrentEventsReadCommand.Execute(null, this);
+        }
+
+        /// <summary>
+        /// Once every list is read, their events are handed on to the item, whose event memory
+        /// window shows them.
+        /// </summary>
+        private void HandEventsToItem()
+        {
+            if (m_Item != null)
+                m_Item.EventMemory = AmemListHead.SelectMany(head => head.AmemList).ToList();
+        }
+
+        /// <summary>
+        /// Reads the event memory of the item's device (else the connected device): its pointer list gives the address of
         /// the device info (AMEM_INFO), the list heads follow it, then ReadAmem reads the events
         /// of each list.
         /// </summary>
@@ -23,9 +49,10 @@ namespace System4000
             _actAmemhead = 0;
             _IsFirstRead = true;
             ReadRecord.Type = SOLRETEC_RecordType.READ;
+            ReadRecord.DeviceAddress = DevAdr;
             MainTabs.IsEnabled = false;
             AmemProgress.Visibility = Visibility.Visible;
-            IBPTM.AddTask(new PointerListReader(0, AmemPointerListRead, false, "ReadAmemInfo"));
+            IBPTM.AddTask(new PointerListReader(DevAdr, AmemPointerListRead, false, "ReadAmemInfo"));
         }
 
         private void AmemPointerListRead(object sender, EventArgs e)
@@ -38,7 +65,7 @@ namespace System4000
             }
             DevInfoAdress = pointerList.StateMemAddress;
             ReadRecord.MemorySelector = pointerList.MemorySelectorStateMem;
-            IBPTM.AddTask(new SOLRETECDataSender(0, 0, AmemInfoRead, "ReadAmemInfo", SOLRETEC_Commands.ReadCommand(0, ReadRecord.MemorySelector, (uint)Marshal.SizeOf(typeof(AMEM_INFO)), DevInfoAdress),
+            IBPTM.AddTask(new SOLRETECDataSender(DevAdr, 0, AmemInfoRead, "ReadAmemInfo", SOLRETEC_Commands.ReadCommand(DevAdr, ReadRecord.MemorySelector, (uint)Marshal.SizeOf(typeof(AMEM_INFO)), DevInfoAdress),
                 SOLRETECTask.OperationMode.Synchron, true, false));
         }
 
@@ -61,7 +88,7 @@ namespace System4000
                 this.EndOfReadAMEM(false);
                 return;
             }
-            IBPTM.AddTask(new SOLRETECDataSender(0, 0, AmemHeadsRead, "ReadAmemHeads", SOLRETEC_Commands.ReadCommand(0, ReadRecord.MemorySelector, headsLength, DevInfoAdress + (uint)Marshal.SizeOf(typeof(AMEM_INFO))),
+            IBPTM.AddTask(new SOLRETECDataSender(DevAdr, 0, AmemHeadsRead, "ReadAmemHeads", SOLRETEC_Commands.ReadCommand(DevAdr, ReadRecord.MemorySelector, headsLength, DevInfoAdress + (uint)Marshal.SizeOf(typeof(AMEM_INFO))),
                 SOLRETECTask.OperationMode.Synchron, true, false));
         }
 

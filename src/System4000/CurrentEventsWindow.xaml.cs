@@ -91,7 +91,7 @@ namespace System4000
                 // ReadAmemProz is the callback for this read, so each step is queued only after
                 // the previous one has been set up.
                 EventHandler handler = ReadAmemProz;
-                IBPTM.AddTask(new SOLRETECDataSender(0, 0, handler, "ReadAmemProz", new List<SOLRETEC.SOLRETEC_Record>
+                IBPTM.AddTask(new SOLRETECDataSender(DevAdr, 0, handler, "ReadAmemProz", new List<SOLRETEC.SOLRETEC_Record>
                 {
                     ReadRecord
                 }, SOLRETECTask.OperationMode.Synchron, true, false));
@@ -102,6 +102,7 @@ namespace System4000
                 // and the read is closed as unchanged.
                 if (AmemListHead.Any<AMEM_LISTHEAD_CLASS>())
                     MainTabs.SelectedIndex = 0;
+                HandEventsToItem();
                 this.EndOfReadAMEM(false);
             }
         }

@@ -6,8 +6,8 @@ using MigraDocCore.Rendering;
 namespace System4000
 {
     /// <summary>
-    /// The event memory of a device (its item's EventMemory), saved as a CSV file (CsvCreator) or
-    /// as a PDF (PdfCreator).
+    /// The event memory of a device (its item's EventMemory), read from the device, saved as a CSV
+    /// file (CsvCreator) or as a PDF (PdfCreator).
     /// </summary>
     public partial class EventMemoryWindow : Window
     {
@@ -19,6 +19,15 @@ namespace System4000
             m_Item = _item;
             Title = Properties.Language.Ereignisspeicher + " - " + _item.DevName;
             DataContext = _item;
+        }
+
+        /// <summary>
+        /// Reads the event memory of the item's device (the AMEM lists, CurrentEventsWindow); at the
+        /// end of the read its events stand in the item's EventMemory, which the table shows.
+        /// </summary>
+        private void btRead_Click(object sender, RoutedEventArgs e)
+        {
+            _ = new CurrentEventsWindow(m_Item) { Owner = this }.ShowDialog();
         }
 
         private void btSaveCsv_Click(object sender, RoutedEventArgs e)
