@@ -27,8 +27,10 @@ namespace Controls
 
         /// <summary>
         /// Appends the imported elements to the logic table of the item: outputs, inputs,
-        /// interrupts, global variables, logic rows and macro rows; the aliases go into the KDF
-        /// content of the item. Inputs, outputs and rows are renumbered and the grid is rebuilt.
+        /// interrupts, global variables, logic rows and macro rows; the aliases, inputs, outputs and
+        /// interrupts go into the KDF content of the item too (the logic and macro rows reach it
+        /// through GenerateNewKDFStrukture). Inputs, outputs and rows are renumbered and the grid
+        /// is rebuilt.
         /// </summary>
         private void ApplyImport(List<OutputElement> _outputs, List<InputElement> _inputs, List<InterruptElement> _interrupts, List<GlobVarElement> _globvars, ObservableCollection<LogicElement> _logic, ObservableCollection<LogicElement> _macro, List<TKDIMTFuncAlias> _aliases)
         {
@@ -65,6 +67,14 @@ namespace Controls
             {
                 foreach (TKDIMTFuncAlias alias in _aliases)
                     m_globalviewitem.KDFContent.TKDIMTFuncAliasList.Add(alias);
+                // The imported inputs, outputs and interrupts are records of the item's tables,
+                // as the logic table's own lists are loaded from them (FixHeader).
+                foreach (InputElement input in _inputs)
+                    m_globalviewitem.KDFContent.TKDIMTInList.Add(input.Input);
+                foreach (OutputElement output in _outputs)
+                    m_globalviewitem.KDFContent.TKDIMTOutList.Add(output.Output);
+                foreach (InterruptElement interrupt in _interrupts)
+                    m_globalviewitem.KDFContent.TKDIMTInterruptList.Add(interrupt.Interrupt);
             }
 
             table.updateInTable(table.m_inputelements.ToList());
