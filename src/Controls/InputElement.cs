@@ -58,12 +58,15 @@ namespace Controls
         }
 
         /// <summary>
-        /// Legt den Eingang in der Eingangsliste des Elements der Gesamtansicht an.
+        /// Legt den Eingang in der Eingangsliste des Elements der Gesamtansicht und in seiner
+        /// KDF-Eingangstabelle an.
         /// </summary>
         public InputElement(System4000.GlobalViewItem _globalviewitem, TKDIMTIn _callerin) : this(_callerin)
         {
             m_globalviewitem = _globalviewitem;
             _globalviewitem.LogicTableControl.m_inputelements.Add(this);
+            // The input is a record of the item's input table too (the table's lists load from it).
+            _globalviewitem.KDFContent.TKDIMTInList.Add(Input);
         }
 
         /// <summary>

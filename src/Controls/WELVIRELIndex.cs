@@ -27,7 +27,7 @@ namespace Controls
         }
 
         /// <summary>
-        /// Entfernt alle Eingaenge der Schnittstelle _interface.
+        /// Entfernt alle Eingaenge der Schnittstelle _interface (auch aus der KDF-Eingangstabelle).
         /// </summary>
         public static void WelvirelDeleteIO(System4000.GlobalViewItem _item, eInterface _interface)
         {
@@ -35,6 +35,7 @@ namespace Controls
             foreach (InputElement input in inputs.Where(i => i.Input.Interface == _interface).ToList())
             {
                 inputs.Remove(input);
+                _item.KDFContent.TKDIMTInList.Remove(input.Input);
             }
         }
 
