@@ -20,9 +20,42 @@ namespace System4000
 
         private byte DevAdr => m_Item?.DevAdr ?? 0;
 
+        /// <summary>
+        /// The router the item sits behind (GlobalViewHelpClass.GetRoutingInfo), as KDFWindow
+        /// addresses it: with routing active every task goes to the router's address (SendDevAdr)
+        /// and names the item's address as the routed one.
+        /// </summary>
+        private GlobalViewHelpClass.RoutingInfo m_routingInfo = new GlobalViewHelpClass.RoutingInfo();
+
+        private byte SendDevAdr => m_routingInfo.IsActive ? m_routingInfo.TargetItem.DevAdr : DevAdr;
+
+        /// <summary>
+        /// The reads as they go out: direct, as given; behind a router, each one as KDFWindow's
+        /// OnRecordSent routes a read: a ROUTING record to the router whose data carry the item's
+        /// address and 32 in front of the four size bytes.
+        /// </summary>
+        private List<SOLRETEC_Record> Routed(List<SOLRETEC_Record> _reads)
+        {
+            if (!m_routingInfo.IsActive)
+                return _reads;
+            List<SOLRETEC_Record> routed = new List<SOLRETEC_Record>();
+            foreach (SOLRETEC_Record read in _reads)
+            {
+                SOLRETEC_Record record = new SOLRETEC_Record();
+                record.Address = read.Address;
+                record.MemorySelector = read.MemorySelector;
+                record.DeviceAddress = SendDevAdr;
+                record.Type = SOLRETEC_RecordType.ROUTING;
+                record.Data = new byte[] { DevAdr, 32 }.Concat(read.Data.Take(4)).ToArray();
+                routed.Add(record);
+            }
+            return routed;
+        }
+
         public CurrentEventsWindow(GlobalViewItem _item) : this()
         {
             m_Item = _item;
+            m_routingInfo = GlobalViewHelpClass.GetRoutingInfo(_item);
             Title = Properties.Language.Einlesen_des_Ereignisspeichers_vom_ausgewähltem_Gerät + " - " + _item.DevName;
             // Opened to read the item's event memory, so the read starts with the window.
             Loaded += (sender, e) => CurrentEventsReadCommand.Execute(null, this);
@@ -52,7 +85,7 @@ namespace System4000
             ReadRecord.DeviceAddress = DevAdr;
             MainTabs.IsEnabled = false;
             AmemProgress.Visibility = Visibility.Visible;
-            IBPTM.AddTask(new PointerListReader(DevAdr, AmemPointerListRead, false, "ReadAmemInfo"));
+            IBPTM.AddTask(new PointerListReader(SendDevAdr, AmemPointerListRead, false, DevAdr, m_routingInfo.IsActive, "ReadAmemInfo"));
         }
 
         private void AmemPointerListRead(object sender, EventArgs e)
@@ -65,8 +98,8 @@ namespace System4000
             }
             DevInfoAdress = pointerList.StateMemAddress;
             ReadRecord.MemorySelector = pointerList.MemorySelectorStateMem;
-            IBPTM.AddTask(new SOLRETECDataSender(DevAdr, 0, AmemInfoRead, "ReadAmemInfo", SOLRETEC_Commands.ReadCommand(DevAdr, ReadRecord.MemorySelector, (uint)Marshal.SizeOf(typeof(AMEM_INFO)), DevInfoAdress),
-                SOLRETECTask.OperationMode.Synchron, true, false));
+            IBPTM.AddTask(new SOLRETECDataSender(SendDevAdr, 0, AmemInfoRead, "ReadAmemInfo", Routed(SOLRETEC_Commands.ReadCommand(DevAdr, ReadRecord.MemorySelector, (uint)Marshal.SizeOf(typeof(AMEM_INFO)), DevInfoAdress)),
+                SOLRETECTask.OperationMode.Synchron, true, false, DevAdr, m_routingInfo.IsActive));
         }
 
         /// <summary>
@@ -88,8 +121,8 @@ namespace System4000
                 this.EndOfReadAMEM(false);
                 return;
             }
-            IBPTM.AddTask(new SOLRETECDataSender(DevAdr, 0, AmemHeadsRead, "ReadAmemHeads", SOLRETEC_Commands.ReadCommand(DevAdr, ReadRecord.MemorySelector, headsLength, DevInfoAdress + (uint)Marshal.SizeOf(typeof(AMEM_INFO))),
-                SOLRETECTask.OperationMode.Synchron, true, false));
+            IBPTM.AddTask(new SOLRETECDataSender(SendDevAdr, 0, AmemHeadsRead, "ReadAmemHeads", Routed(SOLRETEC_Commands.ReadCommand(DevAdr, ReadRecord.MemorySelector, headsLength, DevInfoAdress + (uint)Marshal.SizeOf(typeof(AMEM_INFO)))),
+                SOLRETECTask.OperationMode.Synchron, true, false, DevAdr, m_routingInfo.IsActive));
         }
 
         /// <summary>

@@ -91,10 +91,10 @@ namespace System4000
                 // ReadAmemProz is the callback for this read, so each step is queued only after
                 // the previous one has been set up.
                 EventHandler handler = ReadAmemProz;
-                IBPTM.AddTask(new SOLRETECDataSender(DevAdr, 0, handler, "ReadAmemProz", new List<SOLRETEC.SOLRETEC_Record>
+                IBPTM.AddTask(new SOLRETECDataSender(SendDevAdr, 0, handler, "ReadAmemProz", Routed(new List<SOLRETEC.SOLRETEC_Record>
                 {
                     ReadRecord
-                }, SOLRETECTask.OperationMode.Synchron, true, false));
+                }), SOLRETECTask.OperationMode.Synchron, true, false, DevAdr, m_routingInfo.IsActive));
             }
             else
             {

@@ -7,6 +7,34 @@ using System.Windows.Input;
 
 namespace System4000 {
     public partial class ETHR3ConfigWindow {
+        private GlobalViewHelpClass.RoutingInfo m_routingInfo;
+
+        /// <summary>
+        /// The router the module sits behind (GlobalViewHelpClass.GetRoutingInfo), as KDFWindow
+        /// addresses it: with routing active the pointer list, the service commands and the reads
+        /// go to the router's address (ActSendDevAdr) and name the module's address as the routed one.
+        /// </summary>
+        private GlobalViewHelpClass.RoutingInfo RoutingInfo {
+            get { return m_routingInfo ?? (m_routingInfo = GlobalViewHelpClass.GetRoutingInfo(m_GlobalViewItem)); }
+        }
+
+        private byte ActSendDevAdr {
+            get { return RoutingInfo.IsActive ? RoutingInfo.TargetItem.DevAdr : m_GlobalViewItem.DevAdr; }
+        }
+
+        /// <summary>
+        /// A read behind a router goes as KDFWindow's OnRecordSent routes one: a ROUTING record to
+        /// the router whose data carry the module's address and 32 in front of the four size bytes.
+        /// A direct read is left as it is.
+        /// </summary>
+        private void RouteRead(SOLRETEC.SOLRETEC_Record _read) {
+            if (!RoutingInfo.IsActive)
+                return;
+            _read.RecordType = SOLRETEC.SOLRETEC_RecordType.ROUTING;
+            _read.DeviceAddress = ActSendDevAdr;
+            _read.Data = new byte[] { m_GlobalViewItem.DevAdr, 32 }.Concat(_read.Data.Skip(_read.Data.Length - 4)).ToArray();
+        }
+
         /// <summary>
         /// The device commands need the Sio and the pointer list of the last read, and wait while
         /// another operation or a reload runs.

@@ -309,8 +309,8 @@ namespace System4000 {
             };
 
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
-                m_GlobalViewItem.DevAdr, _handler, "CALROVAN - Get_DigiInfo() =>",
-                System4000.ServiceCommands.ServiceCommand.SCMD_GET_ETHR_INFO, new byte[] { _sioNr }, true);
+                ActSendDevAdr, _handler, "CALROVAN - Get_DigiInfo() =>",
+                System4000.ServiceCommands.ServiceCommand.SCMD_GET_ETHR_INFO, new byte[] { _sioNr }, true, m_GlobalViewItem.DevAdr, RoutingInfo.IsActive);
             _solreTecTaskManager.AddTask(_sci);
         }
 
@@ -327,8 +327,8 @@ namespace System4000 {
             };
             System.Diagnostics.Debug.WriteLine("CALROVAN SOLRETEC_START -> ");
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
-                m_GlobalViewItem.DevAdr, _handler, "CALROVAN - InitCom() =>",
-                System4000.ServiceCommands.ServiceCommand.SCMD_IBPSTARTCOMM, new byte[] { _sioNr }, true);
+                ActSendDevAdr, _handler, "CALROVAN - InitCom() =>",
+                System4000.ServiceCommands.ServiceCommand.SCMD_IBPSTARTCOMM, new byte[] { _sioNr }, true, m_GlobalViewItem.DevAdr, RoutingInfo.IsActive);
             _solreTecTaskManager.AddTask(_sci);
         }
 
@@ -345,8 +345,8 @@ namespace System4000 {
             };
             System.Diagnostics.Debug.WriteLine("CALROVAN SOLRETEC_STOPP -> ");
             ServiceCommandInvoker _sci = new ServiceCommandInvoker(
-                m_GlobalViewItem.DevAdr, _handler, "CALROVAN - StopCom() =>",
-                System4000.ServiceCommands.ServiceCommand.SCMD_IBPSTOPPCOMM, new byte[] { _sioNr }, true);
+                ActSendDevAdr, _handler, "CALROVAN - StopCom() =>",
+                System4000.ServiceCommands.ServiceCommand.SCMD_IBPSTOPPCOMM, new byte[] { _sioNr }, true, m_GlobalViewItem.DevAdr, RoutingInfo.IsActive);
             _solreTecTaskManager.AddTask(_sci);
         }
 
@@ -363,7 +363,7 @@ namespace System4000 {
                 if (_reader?.PointerList != null && DigiInfoResult != null) DigiInfoResult.PointerList = _reader.PointerList;
                 _callback?.Invoke(DigiInfoResult?.PointerList != null);
             };
-            PointerListReader _plr = new PointerListReader(m_GlobalViewItem.DevAdr, _handler, true, 13, false, "CALROVAN - Read_SOLRETEC_Record() =>");
+            PointerListReader _plr = new PointerListReader(ActSendDevAdr, _handler, true, RoutingInfo.IsActive ? m_GlobalViewItem.DevAdr : (byte)13, RoutingInfo.IsActive, "CALROVAN - Read_SOLRETEC_Record() =>");
 
             _solreTecTaskManager.AddTask(_plr);
         }
@@ -467,17 +467,19 @@ namespace System4000 {
                                 _callback?.Invoke(_data);
                             };
 
+                            RouteRead(_dataRecord);
                             List<SOLRETEC.SOLRETEC_Record> _dataRecords = new List<SOLRETEC.SOLRETEC_Record>();
                             _dataRecords.Add(_dataRecord);
-                            _solreTecTaskManager.AddTask(new SOLRETECDataSender(m_GlobalViewItem.DevAdr, 6, _dataHandler,
+                            _solreTecTaskManager.AddTask(new SOLRETECDataSender(ActSendDevAdr, 6, _dataHandler,
                                 "CALROVAN - Read_CustomerData() =>", _dataRecords, SOLRETECTask.OperationMode.Release, false, false, 0, false));
                         }
                     }
                 };
 
+                RouteRead(_headerRecord);
                 List<SOLRETEC.SOLRETEC_Record> _headerRecords = new List<SOLRETEC.SOLRETEC_Record>();
                 _headerRecords.Add(_headerRecord);
-                _solreTecTaskManager.AddTask(new SOLRETECDataSender(m_GlobalViewItem.DevAdr, 6, _headerHandler,
+                _solreTecTaskManager.AddTask(new SOLRETECDataSender(ActSendDevAdr, 6, _headerHandler,
                     "CALROVAN - Read_CustomerDataHeader() =>", _headerRecords, SOLRETECTask.OperationMode.Release, false, false, 0, false));
             }
         }

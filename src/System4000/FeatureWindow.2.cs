@@ -14,6 +14,26 @@ namespace System4000
         private byte[] m_FeatureHeader;
 
         /// <summary>
+        /// The router the item sits behind (GlobalViewHelpClass.GetRoutingInfo), as KDFWindow
+        /// addresses it: with routing active the pointer list and the service commands go to the
+        /// router's address and name the item's address (c_devAdr) as the routed one.
+        /// </summary>
+        private GlobalViewHelpClass.RoutingInfo m_routingInfo = new GlobalViewHelpClass.RoutingInfo();
+
+        private byte ActSendDevAdr
+        {
+            get { return this.m_routingInfo.IsActive ? this.m_routingInfo.TargetItem.DevAdr : this.c_devAdr; }
+        }
+
+        /// <summary>
+        /// The features of a view item's device, reached through its router if it sits behind one.
+        /// </summary>
+        public FeatureWindow(GlobalViewItem _item) : this(_item.DevAdr)
+        {
+            this.m_routingInfo = GlobalViewHelpClass.GetRoutingInfo(_item);
+        }
+
+        /// <summary>
         /// The buttons are enabled only while no task of the window runs: the manager's progress
         /// and log tell of each task.
         /// </summary>

@@ -87,7 +87,7 @@ namespace System4000
                 if (Nullable.Equals(result, true))
                 {
                     EventHandler TaskFinishedEvent = this.TaskFinished;
-                    this.m_manager.AddTask(new ServiceCommandInvoker(this.c_devAdr, TaskFinishedEvent, "Feature Upload", ServiceCommand.Upload_SCMD, System.IO.File.ReadAllBytes(ofd.FileName), false));
+                    this.m_manager.AddTask(new ServiceCommandInvoker(this.ActSendDevAdr, TaskFinishedEvent, "Feature Upload", ServiceCommand.Upload_SCMD, System.IO.File.ReadAllBytes(ofd.FileName), false, this.c_devAdr, this.m_routingInfo.IsActive));
                 }
             }
             catch (System.Exception ex)
@@ -140,7 +140,7 @@ namespace System4000
         {
             Log.getInstance().UpdateLog($"DeleteProgData():setComputerAndReaderWidht:{this.c_devAdr}", Log.LogItems.GERÄTEMERKMALE);
             EventHandler TaskFinishedEvent = (sender, e) => { };
-            this.m_manager.AddTask(new PointerListReader(this.c_devAdr, TaskFinishedEvent, false, "Feature Info"));
+            this.m_manager.AddTask(new PointerListReader(this.ActSendDevAdr, TaskFinishedEvent, false, this.c_devAdr, this.m_routingInfo.IsActive, "Feature Info"));
             this.Info = string.Format("{0} {1}", Properties.Language.Anpassen_besonderer_Merkmale, this.c_devAdr);
         }
 

@@ -30,12 +30,25 @@ namespace System4000
         private readonly SOLRETECTaskManager m_manager = new SOLRETECTaskManager();
         private List<SOLRETEC_Record> m_FileRecords;
 
+        /// <summary>
+        /// The router the item sits behind (GlobalViewHelpClass.GetRoutingInfo), as KDFWindow
+        /// addresses it: with routing active every task goes to the router's address and names the
+        /// item's own address as the routed one.
+        /// </summary>
+        private readonly GlobalViewHelpClass.RoutingInfo m_routingInfo;
+
+        private byte ActSendDevAdr
+        {
+            get { return this.m_routingInfo.IsActive ? this.m_routingInfo.TargetItem.DevAdr : this.m_Item.DevAdr; }
+        }
+
         public ObservableCollection<FirmwareVersion> Versions { get; } = new ObservableCollection<FirmwareVersion>();
 
         public FirmwareWindow(GlobalViewItem _item)
         {
             this.InitializeComponent();
             this.m_Item = _item;
+            this.m_routingInfo = GlobalViewHelpClass.GetRoutingInfo(_item);
             this.DataContext = this;
             this.m_manager.m_SOLRETECManagerProgress += this.OnProgress;
             this.ReadDeviceVersion();
@@ -43,7 +56,7 @@ namespace System4000
 
         private void ReadDeviceVersion()
         {
-            this.m_manager.AddTask(new PointerListReader(this.m_Item.DevAdr, this.DeviceVersionRead, false, this.m_Item.DevName));
+            this.m_manager.AddTask(new PointerListReader(this.ActSendDevAdr, this.DeviceVersionRead, false, this.m_Item.DevAdr, this.m_routingInfo.IsActive, this.m_Item.DevName));
         }
 
         private void DeviceVersionRead(object sender, EventArgs e)
@@ -93,16 +106,18 @@ namespace System4000
 
         /// <summary>
         /// The records of the file go to the device; the flash takes its time, so each record may
-        /// take as long as an EEPROM write.
+        /// take as long as an EEPROM write. Behind a router they go to the router: the file must
+        /// then be one SOLRETEC_FirmwareFileBuilder built with routing (ROUTING records that carry
+        /// the item's address), as the records are sent as the file holds them.
         /// </summary>
         private void btUpdate_Click(object sender, RoutedEventArgs e)
         {
             foreach (SOLRETEC_Record record in this.m_FileRecords)
-                record.DeviceAddress = this.m_Item.DevAdr;
+                record.DeviceAddress = this.ActSendDevAdr;
             this.updateButton.IsEnabled = false;
             this.infoBlock.Text = string.Empty;
-            this.m_manager.AddTask(new SOLRETECDataSender(this.m_Item.DevAdr, SOLRETECTask.c_EMEMWaitTime, this.FirmwareWritten, this.Title, this.m_FileRecords,
-                SOLRETECTask.OperationMode.Bootloader, true, true));
+            this.m_manager.AddTask(new SOLRETECDataSender(this.ActSendDevAdr, SOLRETECTask.c_EMEMWaitTime, this.FirmwareWritten, this.Title, this.m_FileRecords,
+                SOLRETECTask.OperationMode.Bootloader, true, true, this.m_Item.DevAdr, this.m_routingInfo.IsActive));
         }
 
         private void FirmwareWritten(object sender, EventArgs e)

@@ -140,7 +140,7 @@ namespace System4000
         private void ConfigFeature_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             if (ExecutedRoutedEventArgsToGlobalViewItem(e, out var gvItem))
-                new FeatureWindow(gvItem.DevAdr) { Owner = DeviceCollection }.ShowDialog();
+                new FeatureWindow(gvItem) { Owner = DeviceCollection }.ShowDialog();
         }
         #endregion
         #region DualConfig
