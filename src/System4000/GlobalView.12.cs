@@ -212,7 +212,7 @@ namespace System4000
         /// </summary>
         private void Documentations_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            DocumentationWindow dw = new DocumentationWindow(new List<string>());
+            DocumentationWindow dw = GUICommandHandling.SetUILanguageForSupportContent(LANGUAGE.GERMANY);
             dw.Owner = this.ParentWindow();
             dw.ShowDialog();
         }
