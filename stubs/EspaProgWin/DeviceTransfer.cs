@@ -9,11 +9,8 @@ namespace EspaProgWin.Transfer
     {
         private static readonly Dictionary<DeviceVersionInfo.HardwareType, byte[]> deviceImages = new Dictionary<DeviceVersionInfo.HardwareType, byte[]>();
 
-        private readonly object owner;
-
         public DeviceTransfer(object owner)
         {
-            this.owner = owner;
         }
 
         public void WriteConfiguration(byte[] configData, string name, DeviceVersionInfo.HardwareType hardwareType)

@@ -6,7 +6,6 @@ namespace EspaProgWin.Transfer
     {
         public enum HardwareType
         {
-            UPC3332
         }
     }
 }

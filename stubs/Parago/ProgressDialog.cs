@@ -1,7 +1,9 @@
 // Stands in for the Parago.Windows WPF progress dialog (ProgressDialog.Execute with ProgressDialogSettings
 // and ProgressDialogResult), which no package registry serves: a modal window with a label and a running
-// progress bar while the operation runs on a worker thread.
+// progress bar while the operation runs on a worker thread; an operation that fails throws its exception
+// to the caller once the dialog has closed.
 using System;
+using System.Runtime.ExceptionServices;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
@@ -10,25 +12,18 @@ namespace Parago.Windows
 {
     public class ProgressDialogSettings
     {
-        public static readonly ProgressDialogSettings WithLabelOnly = new ProgressDialogSettings(false, false);
-        public static readonly ProgressDialogSettings WithSubLabel = new ProgressDialogSettings(true, false);
-        public static readonly ProgressDialogSettings WithSubLabelAndCancel = new ProgressDialogSettings(true, true);
+        public static readonly ProgressDialogSettings WithSubLabel = new ProgressDialogSettings(true);
 
         public bool ShowSubLabel { get; }
-        public bool ShowCancelButton { get; }
 
-        public ProgressDialogSettings(bool showSubLabel, bool showCancelButton)
+        public ProgressDialogSettings(bool showSubLabel)
         {
             ShowSubLabel = showSubLabel;
-            ShowCancelButton = showCancelButton;
         }
     }
 
     public class ProgressDialogResult
     {
-        public bool Cancelled { get; internal set; }
-        public Exception Error { get; internal set; }
-        public bool OperationFailed { get { return Error != null; } }
     }
 
     public static class ProgressDialog
@@ -39,12 +34,12 @@ namespace Parago.Windows
         public static ProgressDialogContext Current { get; private set; }
 
         /// <summary>
-        /// Runs the operation on a worker thread while a modal dialog shows the label; returns when it has ended.
-        /// With the cancel button, cancelling closes the dialog at once and marks the result as cancelled.
+        /// Runs the operation on a worker thread while a modal dialog shows the label; returns when it has ended,
+        /// or throws the exception the operation ended with.
         /// </summary>
         public static ProgressDialogResult Execute(Window owner, string label, Action operation, ProgressDialogSettings settings)
         {
-            ProgressDialogResult result = new ProgressDialogResult();
+            Exception error = null;
             StackPanel panel = new StackPanel { Margin = new Thickness(12) };
             panel.Children.Add(new TextBlock { Text = label, Margin = new Thickness(0, 0, 0, 8) });
             panel.Children.Add(new ProgressBar { IsIndeterminate = true, Height = 16 });
@@ -61,12 +56,6 @@ namespace Parago.Windows
                 WindowStartupLocation = owner != null ? WindowStartupLocation.CenterOwner : WindowStartupLocation.CenterScreen,
                 Owner = owner
             };
-            if (settings != null && settings.ShowCancelButton)
-            {
-                Button cancel = new Button { Content = "Cancel", HorizontalAlignment = HorizontalAlignment.Right, Margin = new Thickness(0, 8, 0, 0), Padding = new Thickness(12, 2, 12, 2) };
-                cancel.Click += (sender, e) => { result.Cancelled = true; dialog.Close(); };
-                panel.Children.Add(cancel);
-            }
             dialog.Loaded += (sender, e) =>
             {
                 Current = new ProgressDialogContext(subLabel);
@@ -74,12 +63,14 @@ namespace Parago.Windows
                 {
                     Current = null;
                     if (task.Exception != null)
-                        result.Error = task.Exception.InnerException;
+                        error = task.Exception.InnerException;
                     dialog.Dispatcher.Invoke(() => { if (dialog.IsVisible) dialog.Close(); });
                 });
             };
             dialog.ShowDialog();
-            return result;
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+            return new ProgressDialogResult();
         }
     }
 

@@ -17,11 +17,6 @@ namespace UPC_Config
             return _value.ToString("R", CultureInfo.InvariantCulture);
         }
 
-        public static int Convert_1_5_0_Integer(this string _value)
-        {
-            return int.Parse(_value, NumberStyles.Integer, CultureInfo.InvariantCulture);
-        }
-
         public static Color Convert_1_5_0_Color(this string _value)
         {
             return (Color)ColorConverter.ConvertFromString(_value);

@@ -108,47 +108,6 @@ namespace System4000.UPC4000.Protocol
             return protocolNames.ToArray();
         }
 
-        /// <summary>
-        /// Fills the table with every protocol that has a data provider; its number is the
-        /// ProtocolTypes value, its name the value's name in upper case (as DeviceNameString gives it).
-        /// </summary>
-        public DefaultProtocolDataSelector()
-        {
-            AddProtocol(ProtocolTypes.FS20, new Fs20DataProvider());
-            AddProtocol(ProtocolTypes.Bosch, new BoschDataProvider());
-            AddProtocol(ProtocolTypes.EDP, new EdpDataProvider());
-            AddProtocol(ProtocolTypes.Expert, new ExpertDataProvider());
-            AddProtocol(ProtocolTypes.Notifier, new NotifierDataProvider());
-            AddProtocol(ProtocolTypes.ICP2, new Icp2DataProvider());
-            AddProtocol(ProtocolTypes.Esser, new EsserDataProvider());
-            AddProtocol(ProtocolTypes.IHD, new IhdDataProvider());
-            AddProtocol(ProtocolTypes.NSC, new NscDataProvider());
-            AddProtocol(ProtocolTypes.DBM, new DbmDataProvider());
-            AddProtocol(ProtocolTypes.Abi, new AbiDataProvider());
-            AddProtocol(ProtocolTypes.Autrosafe4, new Autrosafe4DataProvider());
-            AddProtocol(ProtocolTypes.ComplexGms, new ComplexGmsDataProvider());
-            AddProtocol(ProtocolTypes.Cs1140, new Cs1140DataProvider());
-            AddProtocol(ProtocolTypes.Daitem, new DaitemDataProvider());
-            AddProtocol(ProtocolTypes.EsserDrucker, new EsserDruckerDataProvider());
-            AddProtocol(ProtocolTypes.Ff1016, new Ff1016DataProvider());
-            AddProtocol(ProtocolTypes.Ff1024, new Ff1024DataProvider());
-            AddProtocol(ProtocolTypes.Fp2000, new Fp2000DataProvider());
-            AddProtocol(ProtocolTypes.Hx340, new Hx340DataProvider());
-            AddProtocol(ProtocolTypes.Icx, new IcxDataProvider());
-            AddProtocol(ProtocolTypes.Infobus, new InfobusDataProvider());
-            AddProtocol(ProtocolTypes.Isp, new IspDataProvider());
-            AddProtocol(ProtocolTypes.Mep, new MepDataProvider());
-            AddProtocol(ProtocolTypes.MX2, new Mx2DataProvider());
-            AddProtocol(ProtocolTypes.Previdia, new PrevidiaDataProvider());
-            AddProtocol(ProtocolTypes.SecuriPro, new SecuriProDataProvider());
-            AddProtocol(ProtocolTypes.Sep, new SepDataProvider());
-            AddProtocol(ProtocolTypes.Zetfas, new ZetfasDataProvider());
-        }
-
-        private void AddProtocol(ProtocolTypes _type, IProtocolSpecificDataProvider _provider)
-        {
-            protocols.Add(_type, new protocolDataItem(_type, (byte)_type, _type.ToString().ToUpper(), _provider));
-        }
     }
 
 }
