@@ -6,6 +6,7 @@ using Microsoft.Win32;
 using RestSharp;
 
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
@@ -129,6 +130,82 @@ namespace System4000
                 viewItem.KDFContent.QUAVIDEXAnsteuerbedingungList.Clear();
             }
 
+        }
+
+        /// <summary>
+        /// Writes the LED data sets back into the item's LED and control condition tables, as
+        /// LoadViewDataSets reads them: the rows of one LED text are one LED (its record is kept,
+        /// a text no LED had gets a new one); a fixed row gives a fixed LED with its FBF function,
+        /// event rows give the LED's control conditions, one after the other from its
+        /// DerivatStation, two states each. A condition whose objects a row still names is kept
+        /// as it was. Other hardware keeps the tables LoadViewDataSets emptied.
+        /// </summary>
+        private static void ProcessLedDataSets(GlobalViewItem viewItem, ObservableCollection<DataSet> dataSets)
+        {
+            if (viewItem.TypeIDExtern != GlobalViewItem.ElementType.GMT4000 &&
+                viewItem.TypeIDExtern != GlobalViewItem.ElementType.ABT4000)
+            {
+                return;
+            }
+
+            List<SYLELIA.System4000.QUAVIDEXLed> leds = viewItem.KDFContent.QUAVIDEXLedList.ToList();
+            List<SYLELIA.System4000.QUAVIDEXAnsteuerbedingung> oldConditions = viewItem.KDFContent.QUAVIDEXAnsteuerbedingungList.ToList();
+            viewItem.KDFContent.QUAVIDEXLedList.Clear();
+            viewItem.KDFContent.QUAVIDEXAnsteuerbedingungList.Clear();
+
+            foreach (IGrouping<string, DataSet> rows in dataSets.GroupBy(d => d.Adresse ?? ""))
+            {
+                SYLELIA.System4000.QUAVIDEXLed led = leds.FirstOrDefault(l => l.Text == rows.Key) ?? new SYLELIA.System4000.QUAVIDEXLed { Text = rows.Key };
+                DataSet fixedRow = rows.FirstOrDefault(d => d.DataSetFunction == e_DATASETFUNCTION.FbfFunction);
+                led.IsFixed = fixedRow != null;
+                if (fixedRow != null)
+                {
+                    led.FbfFunctionType = (SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum)(byte)fixedRow.DataSetLedFbfFunction;
+                }
+                else
+                {
+                    // An odd state count read as one row fewer keeps its count while the rows stay.
+                    if ((Convert.ToInt32(led.StateCount) + 1) / 2 != rows.Count())
+                    {
+                        led.StateCount = (2 * rows.Count()).ToString();
+                    }
+                    led.DerivatStation = (viewItem.KDFContent.QUAVIDEXAnsteuerbedingungList.Count + 1).ToString();
+                    foreach (DataSet row in rows)
+                    {
+                        SYLELIA.System4000.QUAVIDEXAnsteuerbedingung condition = oldConditions.FirstOrDefault(c => NamesObjects(c, row));
+                        if (condition != null)
+                        {
+                            oldConditions.Remove(condition);
+                        }
+                        else
+                        {
+                            condition = new SYLELIA.System4000.QUAVIDEXAnsteuerbedingung();
+                            condition.SourceObjects[0].Name = row.ZentaleText ?? "";
+                            condition.SourceObjects[0].ObjectType = row.ZentraleNr_From.ToString();
+                            condition.SourceObjects[0].ObjectNumber = row.GruppeNr_From.ToString();
+                            condition.SourceObjects[0].BitNumber = row.MelderNr_From.ToString();
+                            condition.TargetObjects[0].ObjectType = row.ZentraleNr_To.ToString();
+                            condition.TargetObjects[0].ObjectNumber = row.GruppeNr_To.ToString();
+                            condition.TargetObjects[0].BitNumber = row.MelderNr_To.ToString();
+                        }
+                        viewItem.KDFContent.QUAVIDEXAnsteuerbedingungList.Add(condition);
+                    }
+                }
+                viewItem.KDFContent.QUAVIDEXLedList.Add(led);
+            }
+        }
+
+        /// <summary>
+        /// The condition's first source and target objects are the ones the row names.
+        /// </summary>
+        private static bool NamesObjects(SYLELIA.System4000.QUAVIDEXAnsteuerbedingung condition, DataSet row)
+        {
+            SYLELIA.System4000.ObjektInfo_t source = condition.SourceObjects.First();
+            SYLELIA.System4000.ObjektInfo_t target = condition.TargetObjects.First();
+            return source.Name == (row.ZentaleText ?? "")
+                && source.ObjectType == row.ZentraleNr_From.ToString() && target.ObjectType == row.ZentraleNr_To.ToString()
+                && source.ObjectNumber == row.GruppeNr_From.ToString() && target.ObjectNumber == row.GruppeNr_To.ToString()
+                && source.BitNumber == row.MelderNr_From.ToString() && target.BitNumber == row.MelderNr_To.ToString();
         }
 
         #endregion

@@ -125,13 +125,15 @@ namespace System4000
 
         /// <summary>
         /// Writes the option check boxes into the general settings of the KDF, the keyboard
-        /// data sets into its operation, key and NFC tag tables and the logic table into its
-        /// logic tables, marks the KDF changed and closes the window.
+        /// data sets into its operation, key and NFC tag tables, the LED data sets into its LED
+        /// and control condition tables and the logic table into its logic tables, marks the KDF
+        /// changed and closes the window.
         /// </summary>
         private void CloseWindowOK_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             HerstellerSettings(HerstellerSettingType.UPDATE_VALUES);
             ProcessDataSets(GlobalItem, KeyDataSets);
+            ProcessLedDataSets(GlobalItem, LedDataSets);
             WriteDriverTables();
             WriteIntervals();
             // Rows the logic table holds in its own lists (function import, removed functions)
@@ -404,11 +406,12 @@ namespace System4000
                 InspireImport2 = new System4000.Inspire.InspireImport();
             }
             List<System4000.Inspire.ErrorInfo> errors = new List<System4000.Inspire.ErrorInfo>();
-            // The XML file chosen with the XML button is read by the XML import, the MDB file by the
-            // database import.
-            System4000.Inspire.ControlScope scope = !string.IsNullOrEmpty(DeviceFifthInfoText.Text)
-                ? InspireImport2.XMLImport(DeviceFifthInfoText.Text, new System4000.Inspire.ControlScope(), errors)
-                : InspireImport2.NF3XImport(DeviceFourthInfoText.Text, new System4000.Inspire.ControlScope(), errors);
+            // The scope is the panel of the CIE number; the XML file chosen with the XML button is
+            // read by the XML import, the MDB file by the database import.
+            System4000.Inspire.ControlScope scope = new System4000.Inspire.ControlScope { panelNr = NotifierMappingCieNumber.ToString() };
+            scope = !string.IsNullOrEmpty(DeviceFifthInfoText.Text)
+                ? InspireImport2.XMLImport(DeviceFifthInfoText.Text, scope, errors)
+                : InspireImport2.NF3XImport(DeviceFourthInfoText.Text, scope, errors);
             FillNotifierMappingTable(new List<QUAVIDEXDriverNtfConvTable>(), scope);
         }
 
