@@ -268,6 +268,20 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, _mirrorTest);
             DataClasses_Help.WriteValue(binaryWriter, _mirrorWarning);
             DataClasses_Help.WriteValue(binaryWriter, _label);
+            WriteText(binaryWriter, _func);
+            WriteText(binaryWriter, _taskCircleTime);
+            foreach (LogicParam param in Params())
+            {
+                WriteText(binaryWriter, param.ActAddress);
+                WriteText(binaryWriter, param.DecimalPoint);
+                WriteText(binaryWriter, param.Address);
+                WriteText(binaryWriter, param.Mframe);
+            }
+            WriteText(binaryWriter, _comm);
+            WriteText(binaryWriter, _err);
+            WriteText(binaryWriter, _tcyc);
+            WriteText(binaryWriter, _inLink);
+            WriteText(binaryWriter, _description);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
@@ -298,6 +312,51 @@ namespace SYLELIA.System4000
             _mirrorTest = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             _mirrorWarning = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             _label = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _func = ReadText(br, ref lenght);
+            _taskCircleTime = ReadText(br, ref lenght);
+            foreach (LogicParam param in Params())
+            {
+                param.ActAddress = ReadText(br, ref lenght);
+                param.DecimalPoint = ReadText(br, ref lenght);
+                param.Address = ReadText(br, ref lenght);
+                param.Mframe = ReadText(br, ref lenght);
+            }
+            _comm = ReadText(br, ref lenght);
+            _err = ReadText(br, ref lenght);
+            _tcyc = ReadText(br, ref lenght);
+            _inLink = ReadText(br, ref lenght);
+            _description = ReadText(br, ref lenght);
+        }
+
+        /// <summary>
+        /// Bytes a text of the record takes (Latin-1, filled up with zeros, a longer text cut), so
+        /// that every record of the table has one length.
+        /// </summary>
+        private const int TextLength = 32;
+
+        private static void WriteText(EndianBinaryWriter binaryWriter, string text)
+        {
+            byte[] bytes = new byte[TextLength];
+            byte[] encoded = System.Text.Encoding.Latin1.GetBytes(text ?? "");
+            Array.Copy(encoded, bytes, Math.Min(encoded.Length, TextLength));
+            DataClasses_Help.WriteValue(binaryWriter, bytes);
+        }
+
+        private static string ReadText(EndianBinaryReader br, ref uint lenght)
+        {
+            byte[] bytes = new byte[TextLength];
+            for (int i = 0; i < TextLength; i++)
+                bytes[i] = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            int end = Array.IndexOf(bytes, (byte)0);
+            return System.Text.Encoding.Latin1.GetString(bytes, 0, end < 0 ? TextLength : end);
+        }
+
+        /// <summary>
+        /// The parameter groups in the order the record carries them.
+        /// </summary>
+        private LogicParam[] Params()
+        {
+            return new LogicParam[] { Standin_param, Feedback_param, DP_param, ActValue_param, Intermediate_param, Energ_param };
         }
 
         /// <summary>
