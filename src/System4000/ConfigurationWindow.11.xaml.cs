@@ -22,15 +22,56 @@ namespace System4000
 		    var b = false;
 
 		    // SelectedIndex is zero-based and e_FUNCTIONTYP starts one higher, so tab 0 maps to
-		    // enum value 1 (KEY) and tab 1 to NFC.
+		    // enum value 1; reordering tabs or enum members changes which limit applies.
 		    var tabItem = (GMT4000Window.e_FUNCTIONTYP)SecondDataTabControl.SelectedIndex + 1;
 
+#if GMT_CLOCK_MODEL // the limits of another program's clock data sets (frequency converter, motion detector and light programs, clock names ending in -QUADANOR/-LST, GMT4000 firmware version and DEMO mode); this program's tabs are the key and NFC data sets, which have none of them
+		    if (tabItem == GMT4000Window.e_FUNCTIONTYP.FrequenzumformerProgramm)
+		    {
+			    if (GMT4000Window.Instance.Gmt4000CommunicationMode ==
+			        GMT4000Window.e_GMT4000_COMMUNICATION_MODE.DEMO
+			        || GMT4000Window.Instance.Gmt4000FirmwareVersionMajor >= 2)
+			    {
+				    // Datasets whose UhrenName ends in "-QUADANOR" are motion-detector datasets and are
+				    // excluded here; the check allows a new one while at most one other dataset
+				    // exists.
+				    if (KeyDataSets.Where(x => !x.UhrenName.EndsWith("-QUADANOR")).Count() <= 1)
+				    {
+					    b = true;
+				    }
+			    }
+		    }
+		    else if (tabItem == GMT4000Window.e_FUNCTIONTYP.BewegungsmelderProgramm)
+		    {
+			    // In DEMO mode the firmware version is not checked, so the limits below still
+			    // apply without a connected device.
+			    if (GMT4000Window.Instance.Gmt4000CommunicationMode ==
+			        GMT4000Window.e_GMT4000_COMMUNICATION_MODE.DEMO
+			        || GMT4000Window.Instance.Gmt4000FirmwareVersionMajor >= 11)
+			    {
+				    // Only "-QUADANOR" datasets count toward this limit; with four or fewer present,
+				    // one more may be created.
+				    if (KeyDataSets.Where(x => x.UhrenName.EndsWith("-QUADANOR")).Count() <= 4)
+				    {
+					    b = true;
+				    }
+			    }
+		    }
+		    else if (tabItem == GMT4000Window.e_FUNCTIONTYP.LichtprogrammDatenausgabe)
+		    {
+			    if (KeyDataSets.Where(x => x.UhrenName.EndsWith("-LST")).Count() <= 1)
+			    {
+				    b = true;
+			    }
+		    }
+#else
 		    // The two tabs are the key and the NFC data sets of the item; a new data set of
 		    // either kind may always be created.
 		    if (tabItem == GMT4000Window.e_FUNCTIONTYP.KEY || tabItem == GMT4000Window.e_FUNCTIONTYP.NFC)
 		    {
 			    b = true;
 		    }
+#endif
 
 		    e.CanExecute = b;
 	    }
@@ -176,13 +217,65 @@ namespace System4000
         #region OnCollectionChangedEvent
         private void DataSetList_LED_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
 	    {
-		    // The keyboard entries of this program hold no interval lists and no data set ids, so
-		    // a change of the LED data sets leaves them as they are.
+#if GMT_CLOCK_MODEL // the interval lists and data set ids of another program's clock data sets; this program's keyboard entries hold neither
+		    // Every control entry is disposed before its interval list is cleared, whether or not
+		    // a matching dataset exists.
+		    GmtControlDataList.ForEach(x => x.Dispose());
+
+		    if (LedDataSets.Any())
+		    {
+                // Innerhalb des Foreachblocks darf kein "LedDataSets" verändert werden, sonst gibt es eine Exception!!!
+			    foreach (var ds in LedDataSets)
+			    {
+				    // The id is copied into a local so that the lambda captures this iteration's
+				    // value.
+				    var tmp_dataSetDbId = ds.DatasetDbId;
+				    // Only control entries whose DatasetDbId matches a remaining LED dataset are
+				    // cleared here; entries without a match keep their intervals.
+				    GmtControlDataList
+					    .Where(x => x.DatasetDbId == tmp_dataSetDbId)
+					    .ToList()
+					    .ForEach(y => y.IntervallList.Clear());
+			    }
+		    }
+		    else
+		    {
+			    // With no LED datasets left, every control entry loses its intervals.
+			    GmtControlDataList.ForEach(x => x.IntervallList.Clear());
+		    }
+#endif
 	    }
 
 	    private void DataSetList_KEY_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
 	    {
-		    // As for the LED data sets: the keyboard entries hold no interval lists to rebuild.
+#if GMT_CLOCK_MODEL // as for the LED data sets
+		    Debug.WriteLine("Count: " + KeyDataSets.Where(x => !x.UhrenName.EndsWith("-QUADANOR")).Count());
+		    Debug.WriteLine("Count: " + KeyDataSets.Where(x => x.UhrenName.EndsWith("-QUADANOR")).Count());
+
+		    // This runs on every change to KeyDataSets, including the Add in
+		    // NewOperation_Command_Executed, so new datasets immediately rebuild the matching
+		    // interval lists.
+		    GmtControlDataList.ForEach(x => x.Dispose());
+
+		    if (KeyDataSets.Any())
+		    {
+			    // Innerhalb des Foreachblocks darf kein "KeyDataSets" verändert werden, sonst gibt es eine Exception!!!
+			    foreach (var ds in KeyDataSets)
+			    {
+				    var tmp_dataSetDbId = ds.DatasetDbId;
+				    GmtControlDataList
+					    .Where(x => x.DatasetDbId == tmp_dataSetDbId)
+					    .ToList()
+					    .ForEach(y => y.IntervallList.Reset(Window_editGMT4000.Instance.Categorize(ds)));
+			    }
+			    // Returning here keeps the clear-all below from wiping the lists that were just
+			    // rebuilt.
+			    return;
+		    }
+
+		    // Reached only when KeyDataSets is empty.
+		    GmtControlDataList.ForEach(x => x.IntervallList.Clear());
+#endif
         }
         #endregion
 

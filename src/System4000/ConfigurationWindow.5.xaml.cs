@@ -133,9 +133,12 @@ namespace System4000
                             InstanceHolder086.Call(SingletonHolder0123.Invoke(Settings())[IntConstants.Get(108404)], IntConstants.Get(108408));
                     }
 
-                    // The thirty-seventh option is not stored through the byte array, and this
-                    // program's general record has no field of its own for it, so it is neither
-                    // stored nor loaded.
+#if UPC2_MANUFACTURER_MODEL // the thirty-seventh option is a field of another program's general record; this program's record has none for it
+                    // The thirty-seventh option is not stored through the byte array. It is passed
+                    // as a bool to a separate setter on the record.
+                    QUAVIDEXAllgemein settings = Settings();
+                    DefaultHolder56.Invoke(settings, Matches(CheckBoxStateReader.Invoke(this.DeviceThirtySeventhOptionCheckBox), 108412));
+#endif
                     break;
                 case HerstellerSettingType.INIT_QUADANOR:
                     // This mirrors the priority order of the update branch: the eighth choice is
@@ -168,6 +171,10 @@ namespace System4000
                         new bool?(Cleat.Call(SingletonHolder0123.Invoke(Settings())[IntConstants.Get(108468)], IntConstants.Get(108472))));
                     SingletonHolder0756.Invoke(this.DeviceFortyFirstOptionCheckBox,
                         new bool?(Cleat.Call(SingletonHolder0123.Invoke(Settings())[IntConstants.Get(108476)], IntConstants.Get(108480))));
+#if UPC2_MANUFACTURER_MODEL
+                    SingletonHolder0756.Invoke(this.DeviceThirtySeventhOptionCheckBox,
+                        new bool?(ServiceHolder0812.Invoke(Settings())));
+#endif
                     break;
             }
         }

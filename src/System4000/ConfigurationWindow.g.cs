@@ -196,16 +196,18 @@ namespace System4000 {
         {
             if (MainWindow.UpdateStrings)
             {
-                // The item's IP-bus label is rewritten only by the global view linking code that
-                // is left out of the program, so nothing is relabelled here.
+#if IPBUS_LINK_MODEL // the IP-bus label of another program's coupler items (SetToIPBUSLabel); only the left-out SYLELIA.Prog4000_GlobalView calls it too
+                Helpers.InstanceHolder02411.Invoke(Helpers.SingletonHolder0355.Invoke(this), CoreHelpers.ConstantValues.Get(125052) != 0, CoreHelpers.ConstantValues.Get(125056) != 0);
+#endif
             }
         }
         private void CbUseDigiMe_Unchecked(object sender, global::System.Windows.RoutedEventArgs e)
         {
             if (MainWindow.UpdateStrings)
             {
-                // The item's IP-bus label is rewritten only by the global view linking code that
-                // is left out of the program, so nothing is relabelled here.
+#if IPBUS_LINK_MODEL
+                Helpers.InstanceHolder02411.Invoke(Helpers.SingletonHolder0355.Invoke(this), CoreHelpers.ConstantValues.Get(125060) != 0, CoreHelpers.ConstantValues.Get(125064) != 0);
+#endif
             }
         }
         
