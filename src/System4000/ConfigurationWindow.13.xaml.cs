@@ -98,12 +98,22 @@ namespace System4000
 
                             //NOTE: Daten für die QUAVIDEXLed bzw. FBF-Funktion
                             ledDataSet.Adresse = led.Text;
+                            ledDataSet.FbfDestinationDescription = led.FbfDestinationDescription;
+                            ledDataSet.FbfActivationDescription = led.FbfActivationDescription;
 
                             ApplyControlConditions(controlConditions[conditionIndex], ledDataSet);
+#if QUAVIDEX_CONDITION_MODEL // the multicontroller tuples and manual-switch codes of another program's control conditions
+                            ledDataSet.SelectedQuavidexMulticontrollerTuple = controlConditions[conditionIndex].GetSelectedMulticontrollerTuple();
+#endif
+                            ledDataSet.DestinationDescription = controlConditions[conditionIndex].DestinationDescription;
+                            ledDataSet.ActivationDescription = controlConditions[conditionIndex].ActivationDescription;
                             // First() throws when the condition has no source objects, and the
                             // lines below need at least one target object as well, so every
                             // referenced condition must have both.
                             ledDataSet.ZentaleText = controlConditions[conditionIndex].SourceObjects.First().Name;
+#if QUAVIDEX_CONDITION_MODEL
+                            ledDataSet.IsTriggered = IsTriggerSatisfied(controlConditions[conditionIndex]);
+#endif
                             ledDataSet.ZentraleNr_From = Convert.ToInt32(controlConditions[conditionIndex].SourceObjects.First().ObjectType);
                             ledDataSet.ZentraleNr_To = Convert.ToInt32(controlConditions[conditionIndex].TargetObjects.First().ObjectType);
                             ledDataSet.GruppeNr_From = Convert.ToInt32(controlConditions[conditionIndex].SourceObjects.First().ObjectNumber);
@@ -164,6 +174,8 @@ namespace System4000
                 }
                 else
                 {
+                    led.FbfActivationDescription = rows.First().FbfActivationDescription ?? led.FbfActivationDescription;
+                    led.FbfDestinationDescription = rows.First().FbfDestinationDescription ?? led.FbfDestinationDescription;
                     // An odd state count read as one row fewer keeps its count while the rows stay.
                     if ((Convert.ToInt32(led.StateCount) + 1) / 2 != rows.Count())
                     {
@@ -188,6 +200,8 @@ namespace System4000
                             condition.TargetObjects[0].ObjectNumber = row.GruppeNr_To.ToString();
                             condition.TargetObjects[0].BitNumber = row.MelderNr_To.ToString();
                         }
+                        condition.ActivationDescription = row.ActivationDescription ?? condition.ActivationDescription;
+                        condition.DestinationDescription = row.DestinationDescription ?? condition.DestinationDescription;
                         viewItem.KDFContent.QUAVIDEXAnsteuerbedingungList.Add(condition);
                     }
                 }

@@ -25,8 +25,9 @@ namespace System4000
 
 		/// <summary>
 		/// Checks one condition against a fixed set of object class and control mode pairs and
-		/// writes the matching control condition with setFremdID. The checks run in order, so
-		/// when several pairs match, the last one to call setFremdID decides the stored value.
+		/// writes the matching control condition with setFremdID. Some pairs also apply the
+		/// condition flag. The checks run in order, so when several pairs match, the last one to
+		/// call setFremdID decides the stored value.
 		/// </summary>
 		private static void ApplyControlConditions(QUAVIDEXAnsteuerbedingung condition, DataSet dataSet)
 		{
@@ -35,16 +36,25 @@ namespace System4000
 			if (MatchesCondition(condition, 0, IntConstants.Get(111576)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111584));
+#if QUAVIDEX_CONDITION_MODEL // the condition flag from the manual-switch codes and object classes of another program's control conditions (QUAVIDEXKenner, ApplyConditionFlag in ConfigurationWindow_v2.SwitchDeviceType)
+				ApplyConditionFlag(condition, dataSet);
+#endif
 			}
 
 			if (MatchesCondition(condition, IntConstants.Get(111588), IntConstants.Get(111592)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111600));
+#if QUAVIDEX_CONDITION_MODEL
+				ApplyConditionFlag(condition, dataSet);
+#endif
 			}
 
 			if (MatchesCondition(condition, 0, IntConstants.Get(111604)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111612));
+#if QUAVIDEX_CONDITION_MODEL
+				ApplyConditionFlag(condition, dataSet);
+#endif
 			}
 
 			// From here to the chain's end, at most one branch runs. An earlier pair wins over any
@@ -53,21 +63,36 @@ namespace System4000
 			if (MatchesCondition(condition, 0, IntConstants.Get(111616)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111624));
+#if QUAVIDEX_CONDITION_MODEL
+				ApplyConditionFlag(condition, dataSet);
+#endif
 			}
 			else if (MatchesCondition(condition, IntConstants.Get(111628), IntConstants.Get(111632)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111640));
+#if QUAVIDEX_CONDITION_MODEL
+				ApplyConditionFlag(condition, dataSet);
+#endif
 			}
 			else if (MatchesCondition(condition, IntConstants.Get(111644), IntConstants.Get(111648)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111656));
+#if QUAVIDEX_CONDITION_MODEL
+				ApplyConditionFlag(condition, dataSet);
+#endif
 			}
 			else if (MatchesCondition(condition, IntConstants.Get(111660), IntConstants.Get(111664)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111672));
+#if QUAVIDEX_CONDITION_MODEL
+				ApplyConditionFlag(condition, dataSet);
+#endif
 			}
 			else if (MatchesCondition(condition, IntConstants.Get(111676), IntConstants.Get(111680)))
 			{
+				// In this chain, only the pair before this one, the pair before it and one pair
+				// further down also call ApplyConditionFlag. The other branches set the control
+				// condition and apply no flag.
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111688));
 			}
 			else if (MatchesCondition(condition, IntConstants.Get(111692), IntConstants.Get(111696)))
@@ -109,6 +134,9 @@ namespace System4000
 			else if (MatchesCondition(condition, IntConstants.Get(111836), IntConstants.Get(111840)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111848));
+#if QUAVIDEX_CONDITION_MODEL
+				ApplyConditionFlag(condition, dataSet);
+#endif
 			}
 			else if (MatchesCondition(condition, IntConstants.Get(111852), IntConstants.Get(111856)))
 			{
@@ -156,6 +184,9 @@ namespace System4000
 			if (MatchesCondition(condition, IntConstants.Get(112012), IntConstants.Get(112016)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(112024));
+#if QUAVIDEX_CONDITION_MODEL
+				ApplyConditionFlag(condition, dataSet);
+#endif
 			}
 
 			if (MatchesCondition(condition, IntConstants.Get(112028), IntConstants.Get(112032)))
@@ -176,6 +207,9 @@ namespace System4000
 			if (MatchesCondition(condition, IntConstants.Get(112076), IntConstants.Get(112080)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(112088));
+#if QUAVIDEX_CONDITION_MODEL
+				ApplyConditionFlag(condition, dataSet);
+#endif
 			}
 		}
 	}

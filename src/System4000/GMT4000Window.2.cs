@@ -141,6 +141,17 @@ namespace System4000
             public ObservableCollection<string> AdresseList { get; set; }
             #endregion
 
+            #region Descriptions
+            /// <summary>
+            /// The texts of the LED (FBF activation and destination) and of its control condition
+            /// that a row of the LED data sets carries.
+            /// </summary>
+            public string FbfActivationDescription { get; set; }
+            public string FbfDestinationDescription { get; set; }
+            public string ActivationDescription { get; set; }
+            public string DestinationDescription { get; set; }
+            #endregion
+
             #region ShowAdresseControl
             private bool showAdresseControl;
             public bool ShowAdresseControl
