@@ -34,11 +34,22 @@ namespace System4000
         
         private void cbSimuationRecord_Loaded(object sender, RoutedEventArgs e)
         {
+#if SIMULATION_CANVAS_MODEL
+            // This is a flag test, so it matches any device type mask that includes the VDK
+            // install bit.
+            if ((App.Collector.m_System.deviceType & DeviceTypes.No36_KDF4W_VDK_install) == DeviceTypes.No36_KDF4W_VDK_install)
+            {
+                // AntiRepeat is used directly as the item index, so it has to lie within the combo
+                // box's item range.
+                DeviceNineteenthComboBox.SelectedIndex = App.Collector.m_General.AntiRepeat;
+            }
+#else
             // The record the simulation sends is shown as the chosen one.
             if (m_ActSimulationRecord != null)
             {
                 DeviceNineteenthComboBox.SelectedItem = m_ActSimulationRecord;
             }
+#endif
         }
         private void SystemEventTyp_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {

@@ -216,12 +216,80 @@ namespace System4000 {
             RefreshLogoList();
             RefreshGrafikList();
             RegisterCommandBindings2();
+#if PANEL_LEVEL_MODEL // options 47/48 of another program's panel record (TKDSAllgemein.S)
+            // First() throws if S has no element. The two checkboxes mirror options 47 and 48 of
+            // the first S entry only.
+            DeviceFortySeventhOptionCheckBox.IsChecked = CurrentItem.TKDSAllgemein.S.First().Option47;
+            DeviceFortyEighthOptionCheckBox.IsChecked = CurrentItem.TKDSAllgemein.S.First().Option48;
+#endif
             Init_WELVIREL();
             // The comment field shows the item's comment chunks; an edit writes them back (Comment).
             OnCommentInit();
             GeneralValueTextBox.GetBindingExpression(System.Windows.Controls.TextBox.TextProperty).UpdateTarget();
 
             MainTabControl.SelectedIndex = _selectedTabIndex;
+
+#if PANEL_LEVEL_MODEL // the primary PZ, the panel levels (Zentrale/Gruppe/Melder) and tree paths of another program's panel model
+            // For a primary PZ the general options are hidden, and the second combo box lists
+            // every protocol variant by its string form.
+            if (IsPrimaryPZ)
+            {
+                GeneralOptionsGrid.Visibility = Visibility.Hidden;
+
+                foreach (VarianteProvider ifi in ProtocolProvider.IFIList.Keys)
+                {
+                    GeneralSecondComboBox.Items.Add(ifi.ToString());
+                }
+                // The preselected entry is the first variant accepted by IsVarianteAllowed. First
+                // throws if no variant is allowed.
+                GeneralSecondComboBox.SelectedItem = ProtocolProvider.IFIList.Keys.First(IsVarianteAllowed).ToString();
+
+                // At Zentrale level the variant is shown but cannot be changed.
+                if (CurrentItem.Ebene == Ebene.Zentrale)
+                {
+                    GeneralSecondComboBox.IsEnabled = false;
+                }
+            }
+            else
+            {
+                GeneralOptionsGrid.Visibility = Visibility.Visible;
+            }
+
+
+            // File selection is offered only for the Zentrale, Gruppe and Melder levels. Every
+            // other level collapses the device border.
+            if (CurrentItem.Ebene == Ebene.Zentrale || CurrentItem.Ebene == Ebene.Gruppe || CurrentItem.Ebene == Ebene.Melder)
+            {
+                // Only level-1 items named "Prog4000" are collected.
+                List<GlobalViewItem> globalViewItems = GlobalViewHelpClass.Instance.Items.OfType<GlobalViewItem>().Where(i => i.Name == "Prog4000" && i.Level == 1).OrderBy(i => i.Level).ToList();
+                // Without such an item there is nothing to choose from, so the border is
+                // collapsed.
+                if (globalViewItems.Any())
+                {
+                    DeviceBorder.Visibility = Visibility.Visible;
+                    // The dictionary keys are item levels and the values are tree paths built from
+                    // each level's node and the PZ path key. The combo box shows these pairs.
+                    Dictionary<byte, String> fileList = new Dictionary<byte, String>();
+                    // The current item's own entry is added first. Dictionary.Add throws
+                    // ArgumentException if a level occurs twice. For example, a current item at
+                    // level 1 collides with any collected level-1 item.
+                    fileList.Add(CurrentItem.Level, Helpers.GetTreeData(Helpers.GetNode(CurrentItem.Ebene), ResourceStrings.Get(7548), String.Format(GMT4000_KeyConstants.KEY_PZ_PATH, CurrentItem.Level)));
+                    foreach (GlobalViewItem globalViewItem in globalViewItems)
+                    {
+                        fileList.Add(globalViewItem.Level, Helpers.GetTreeData(Helpers.GetNode(globalViewItem.Ebene), ResourceStrings.Get(7548), String.Format(GMT4000_KeyConstants.KEY_PZ_PATH, globalViewItem.Level)));
+                    }
+                    DeviceSeventeenthComboBox.ItemsSource = fileList;
+                }
+                else
+                {
+                    DeviceBorder.Visibility = Visibility.Collapsed;
+                }
+            }
+            else
+            {
+                DeviceBorder.Visibility = Visibility.Collapsed;
+            }
+#endif
 
             // Loading is done: the manufacturer and communication combo handlers may run now.
             IsAustrianDevice = false;

@@ -182,8 +182,17 @@ namespace System4000
 
         private void cbSimuationRecord_DropDownOpened(object sender, EventArgs e)
         {
+#if SIMULATION_CANVAS_MODEL // the simulation records of another program's logic canvas and device collector
+            if (this.canvasUC.ViewType == GlobalViewType.Simulation)
+            {
+                // The record list is bound only when the canvas shows the simulation view; in
+                // other views the combo box keeps its earlier source.
+                this.DeviceNineteenthComboBox.ItemsSource = this.canvasUC.m_xInputsStackPanel.SimulationRecords;
+            }
+#else
             // The records offered are the KDF inputs of the edited item.
             this.DeviceNineteenthComboBox.ItemsSource = this.CurrentViewItem.KDFContent.TKDIMTInList;
+#endif
         }
     }
 }
