@@ -145,10 +145,11 @@ namespace System4000
         /// <summary>
         /// Writes the LED data sets back into the item's LED and control condition tables, as
         /// LoadViewDataSets reads them: the rows of one LED text are one LED (its record is kept,
-        /// a text no LED had gets a new one); a fixed row gives a fixed LED with its FBF function,
-        /// event rows give the LED's control conditions, one after the other from its
-        /// DerivatStation, two states each. A condition whose objects a row still names is kept
-        /// as it was. Other hardware keeps the tables LoadViewDataSets emptied.
+        /// a text no LED had gets a new one, an LED whose rows were all removed has no states);
+        /// a fixed row gives a fixed LED with its FBF function, event rows give the LED's control
+        /// conditions, one after the other from its DerivatStation, two states each. A condition
+        /// whose objects a row still names is kept as it was. Other hardware keeps the tables
+        /// LoadViewDataSets emptied.
         /// </summary>
         private static void ProcessLedDataSets(GlobalViewItem viewItem, ObservableCollection<DataSet> dataSets)
         {
@@ -163,9 +164,17 @@ namespace System4000
             viewItem.KDFContent.QUAVIDEXLedList.Clear();
             viewItem.KDFContent.QUAVIDEXAnsteuerbedingungList.Clear();
 
-            foreach (IGrouping<string, DataSet> rows in dataSets.GroupBy(d => d.Adresse ?? ""))
+            // Every LED keeps its place (one without rows is left with no states); texts no LED
+            // had follow.
+            List<DataSet> unassigned = dataSets.ToList();
+            foreach (SYLELIA.System4000.QUAVIDEXLed newLed in dataSets.Select(d => d.Adresse ?? "").Distinct().Where(t => !leds.Any(l => l.Text == t)).Select(t => new SYLELIA.System4000.QUAVIDEXLed { Text = t }).ToList())
             {
-                SYLELIA.System4000.QUAVIDEXLed led = leds.FirstOrDefault(l => l.Text == rows.Key) ?? new SYLELIA.System4000.QUAVIDEXLed { Text = rows.Key };
+                leds.Add(newLed);
+            }
+            foreach (SYLELIA.System4000.QUAVIDEXLed led in leds)
+            {
+                List<DataSet> rows = unassigned.Where(d => (d.Adresse ?? "") == led.Text).ToList();
+                unassigned.RemoveAll(rows.Contains);
                 DataSet fixedRow = rows.FirstOrDefault(d => d.DataSetFunction == e_DATASETFUNCTION.FbfFunction);
                 led.IsFixed = fixedRow != null;
                 if (fixedRow != null)
@@ -174,12 +183,12 @@ namespace System4000
                 }
                 else
                 {
-                    led.FbfActivationDescription = rows.First().FbfActivationDescription ?? led.FbfActivationDescription;
-                    led.FbfDestinationDescription = rows.First().FbfDestinationDescription ?? led.FbfDestinationDescription;
+                    led.FbfActivationDescription = rows.FirstOrDefault()?.FbfActivationDescription ?? led.FbfActivationDescription;
+                    led.FbfDestinationDescription = rows.FirstOrDefault()?.FbfDestinationDescription ?? led.FbfDestinationDescription;
                     // An odd state count read as one row fewer keeps its count while the rows stay.
-                    if ((Convert.ToInt32(led.StateCount) + 1) / 2 != rows.Count())
+                    if ((Convert.ToInt32(led.StateCount) + 1) / 2 != rows.Count)
                     {
-                        led.StateCount = (2 * rows.Count()).ToString();
+                        led.StateCount = (2 * rows.Count).ToString();
                     }
                     led.DerivatStation = (viewItem.KDFContent.QUAVIDEXAnsteuerbedingungList.Count + 1).ToString();
                     foreach (DataSet row in rows)
