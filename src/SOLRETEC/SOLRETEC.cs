@@ -266,6 +266,12 @@ namespace SOLRETEC
         /// byte says which (SOLRETEC_CommandType). Code lost: a free one.
         /// </summary>
         NotificationOrAcknowledgementRequired_Typ = 0x10,
+
+        /// <summary>
+        /// A line of the report that the device sends on its own while its report mask
+        /// (SCMD_SET_LOGMASK) is set; the data are its text. Code lost: a free one.
+        /// </summary>
+        REPORT = 0x20,
     }
 
     /// <summary>

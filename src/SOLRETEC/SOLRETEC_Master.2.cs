@@ -19,6 +19,11 @@ namespace SOLRETEC
         private bool m_disposed;
 
         /// <summary>
+        /// A report line (REPORT record) came in from a device, on the receive thread.
+        /// </summary>
+        public static event Action<SOLRETEC_Record> ReportReceived;
+
+        /// <summary>
         /// Returns the master of the connected device, set up with the timeout (ms) and the number
         /// of resends of the coming operation, or null when no device is connected.
         /// </summary>

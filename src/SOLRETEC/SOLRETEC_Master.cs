@@ -224,6 +224,13 @@ namespace SOLRETEC
             SOLRETEC_Record solretec = new SOLRETEC_Record();
             SOLRETEC_RecordBuildResult res = solretec.Build(_incomingData);
 
+            // A report line is no answer: it goes to the report, and the operation keeps waiting.
+            if (res == SOLRETEC_RecordBuildResult.Record_OK && solretec.Type == SOLRETEC_RecordType.REPORT)
+            {
+                ReportReceived?.Invoke(solretec);
+                return;
+            }
+
             // A successfully built reply whose ID is already in m_registerdRetransmitIDs is a
             // re-sent copy and is dropped: the iterator, result and received record stay unchanged
             // and no event fires. Failed builds always pass through, so a broken frame is still

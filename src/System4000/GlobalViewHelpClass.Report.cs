@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
+using System.Text;
 using System.Threading;
+using SOLRETEC;
 
 namespace System4000
 {
@@ -53,6 +55,17 @@ namespace System4000
             m_ReportWorker.DoWork += ReportWorker_DoWork;
             m_ReportWorker.RunWorkerCompleted += OnWorkerCompleted;
             m_ReportWorker.RunWorkerCompleted += (sender, e) => EndReport(EventArgs.Empty);
+            SOLRETEC_Master.ReportReceived += OnReportReceived;
+        }
+
+        /// <summary>
+        /// While the report runs, each report line of the device (its text in code page 1252)
+        /// goes to the report panel and the report file.
+        /// </summary>
+        private void OnReportReceived(SOLRETEC_Record _record)
+        {
+            if (m_ReportWorker.IsBusy && _record.Data != null)
+                UpdateReport(new Report_EventArgs(Encoding.GetEncoding(1252).GetString(_record.Data)));
         }
 
         private void ReportWorker_DoWork(object sender, DoWorkEventArgs e)

@@ -246,6 +246,12 @@ namespace Stubs.SolretecDevice
                     LampTest = new byte[_data.Length - 1];
                     Buffer.BlockCopy(_data, 1, LampTest, 0, LampTest.Length);
                     return null;
+                case System4000.ServiceCommands.ServiceCommand.SCMD_SET_LOGMASK:
+                    if (_data.Length < 5)
+                        return SOLRETEC_NakType.DATA_LENGTH;
+                    ReportMask = BitConverter.ToUInt32(_data, 1);
+                    m_reportTo = _reply.DeviceAddress;
+                    return null;
                 default:
                     return SOLRETEC_NakType.NOT_SUPPORTED;
             }
@@ -270,6 +276,32 @@ namespace Stubs.SolretecDevice
             _reply.Type = SOLRETEC_RecordType.DATA;
             _reply.Data = (byte[])_data.Clone();
             return null;
+        }
+
+        /// <summary>Report mask the program set last (SCMD_SET_LOGMASK, little-endian), 0 before.</summary>
+        public uint ReportMask { get; private set; }
+
+        private byte m_reportTo;
+        private ushort m_reportCounter;
+
+        /// <summary>
+        /// Something happened on the device: while the report mask has its start bit, the device
+        /// sends the line (code page 1252) to whoever set the mask as a REPORT record. Returns
+        /// whether it was sent.
+        /// </summary>
+        public bool Report(string _line)
+        {
+            if ((ReportMask & (uint)System4000.GlobalViewHelpClass.CKeyStates.START) == 0 || m_stream == null)
+                return false;
+            SOLRETEC_Record record = new SOLRETEC_Record();
+            record.DeviceAddress = m_reportTo;
+            record.SourceDevice = Address;
+            record.RecordCounter = ++m_reportCounter;
+            record.Type = SOLRETEC_RecordType.REPORT;
+            record.Data = System.Text.Encoding.GetEncoding(1252).GetBytes(_line);
+            byte[] frame = SOLRETEC_ChannelCodec.EncodeFrame(record.ToByteArray());
+            m_stream.Write(frame, 0, frame.Length);
+            return true;
         }
 
         private SOLRETEC_NakType? Write(uint _address, byte[] _data)
