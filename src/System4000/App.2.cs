@@ -68,6 +68,21 @@ namespace System4000
             SaveConfig4000File();
         }
 
+        /// <summary>
+        /// The language code the start reads from Settings.Default.Language (SearchLanguage) for a
+        /// language of the language box; one the program has no help file for gives the default.
+        /// </summary>
+        public static string GetLanguageSuffix(SYLELIA.System4000.LanguageCodeEnum _language)
+        {
+            string isoCode = _language.ToString().Substring("LANG_".Length).ToLower();
+            foreach (var translation in languageTranslations)
+            {
+                if (translation.Key != LanguageCodeEnum.UNDEF && Languages.GetISOLanguageCode(translation.Key.ToString()) == isoCode)
+                    return translation.Value.Item2;
+            }
+            return languageTranslations[DefaultLanguageCode].Item2;
+        }
+
         private void SetConfigElement(string _name, string _value)
         {
             XElement element = xml.Element(_name);

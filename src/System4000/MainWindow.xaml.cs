@@ -713,6 +713,13 @@ namespace System4000
             e.CanExecute = GlobalView.GetInstance().globalViewHelpClass.btnReportLvlSearck_CurrentState;
         }
 
+        private void reportOptionCheckBox4_Changed(object sender, RoutedEventArgs e)
+        {
+            // The report panel's level search ("Stop at level") is the state the cable
+            // calculation waits for.
+            GlobalView.GetInstance().globalViewHelpClass.btnReportLvlSearck_CurrentState = reportOptionCheckBox4.IsChecked == true;
+        }
+
         private void CalculateCableValues_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             bool? calculateCable = this.cableCalculationRadioButton.IsChecked;
@@ -878,6 +885,9 @@ namespace System4000
                         }
 
                         Console.WriteLine("Language: {0}", msg);
+
+                        // The next start reads the language from the settings.
+                        Properties.Settings.Default.Language = App.GetLanguageSuffix(selectedLng);
 
                         // The setup is saved before the configuration tool starts, so the tool
                         // reads the current settings.
