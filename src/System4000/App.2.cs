@@ -47,16 +47,20 @@ namespace System4000
             Prog4000ConfigFilePath = Prog4000ConfigPath + c_CONFIG_FILENAME;
             Prog4000ConfigFileData = File.Exists(Prog4000ConfigFilePath) ? XDocument.Load(Prog4000ConfigFilePath) : new XDocument(new XElement("Config4000"));
             xDocument = Prog4000ConfigFileData;
+            RecentFileList.GetInstance().Load(xml);
 
             Logging.Log.getInstance().Init();
 
             SetMasterLanguage(SearchLanguage(Settings.Default.Language));
+            // The company's link and logo that the program's info window shows.
+            SetCompanyInformation();
 
             base.OnStartup(e);
         }
 
         /// <summary>
-        /// Writes the flags read in the main window back into Config4000.xml and saves it.
+        /// Writes the flags read in the main window and the recent files back into Config4000.xml
+        /// and saves it.
         /// </summary>
         public static void SaveXmlSetup()
         {
@@ -64,6 +68,7 @@ namespace System4000
             app.SetConfigElement("LastConnectedC30MainWindow", app.IisisProjFileOpened.ToString());
             app.SetConfigElement("Internet", app.IisisProjFileCreated.ToString());
             app.SetConfigElement("LastConnectedC30UserManagmentDialogWindow", app.IisisProjFileCreated2.ToString());
+            RecentFileList.GetInstance().Save(app.xml);
             Settings.Default.Save();
             SaveConfig4000File();
         }

@@ -30,6 +30,10 @@ namespace System4000
         public static List<string> images = new List<string>();
 
         public static string HelpFileFileName;
+        /// <summary>
+        /// The help file of the program's language (HelpFileFileName is the imprint's path).
+        /// </summary>
+        public static string HelpFile;
 
         public static string PCSecurityIdentifier;
         public static string SoftwareVersion;
@@ -322,8 +326,13 @@ namespace System4000
                 languageTranslations.ContainsKey(languageCode) ?
                 languageTranslations[languageCode].Item1 : "HelpFile_DE.pdf";
 
-            // The help window opens this file from the program folder.
-            HelpFileFileName = fileName;
+            // Appends to the current HelpFileFileName, so each call adds another "\Documents\"
+            // segment. It expects the field to hold only the base folder beforehand; when it is
+            // null, Concat treats it as empty.
+            HelpFileFileName = string.Concat(
+                HelpFileFileName, "\\Documents\\", languageLink, "");
+            // The help window opens the help file from the program folder.
+            HelpFile = fileName;
 
             Enum.TryParse("LANG_" + Languages.GetISOLanguageCode(languageGlobalization).ToUpper(), out ProgLanguage);
 

@@ -12,7 +12,7 @@ namespace System4000 {
                 // Plain concatenation, so this relies on BaseDirectory ending with a path
                 // separator.
                 string tfHelpFile = AppDomain.CurrentDomain.BaseDirectory +
-                                    App.HelpFileFileName;
+                                    App.HelpFile;
                 // When the file is missing, the error is only logged and the window still opens
                 // with an empty browser.
                 if ( File.Exists ( tfHelpFile ) ) {

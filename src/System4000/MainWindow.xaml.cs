@@ -229,8 +229,11 @@ namespace System4000
 
         private void MyGlobalView_Loaded(object sender, RoutedEventArgs e)
         {
-            // Load Dialogbox languages: the toolbox items take their texts from the language
-            // resources themselves.
+            // Load Dialogbox languages
+            foreach (GviBoxItem gviLanguageboxItem in GviBoxItemClass.getInstance().gviBoxItemList)
+            {
+                ControlsLibrary_UPC.SetEnumValues(gviLanguageboxItem);
+            }
         }
 
         private void gView_SizeChanged(object sender, SizeChangedEventArgs e)

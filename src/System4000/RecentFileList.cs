@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls.Ribbon;
+using System.Xml.Linq;
 
 namespace System4000
 {
@@ -11,6 +12,7 @@ namespace System4000
     public class RecentFileList
     {
         private const int c_MaxFiles = 10;
+        private const string c_ElementName = "RecentFiles";
 
         private readonly List<string> files = new List<string>();
 
@@ -32,6 +34,25 @@ namespace System4000
         public IEnumerable<string> GetFiles()
         {
             return files.ToList();
+        }
+
+        /// <summary>
+        /// Takes the list from the settings file (Config4000.xml): one File element per file, the
+        /// newest first.
+        /// </summary>
+        public void Load(XElement _config)
+        {
+            files.Clear();
+            files.AddRange(_config.Elements(c_ElementName).Elements("File").Select(file => file.Value).Take(c_MaxFiles));
+        }
+
+        /// <summary>
+        /// Puts the list into the settings file, in place of the one there.
+        /// </summary>
+        public void Save(XElement _config)
+        {
+            _config.Elements(c_ElementName).Remove();
+            _config.Add(new XElement(c_ElementName, files.Select(file => new XElement("File", file))));
         }
     }
 
