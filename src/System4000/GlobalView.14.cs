@@ -49,7 +49,7 @@ namespace System4000
         /// </summary>
         private void LinkInfo_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            foreach (Link l in this.Children.OfType<Link>())
+            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
             {
                 if (l.IsSelect == true)
                 {
@@ -65,12 +65,21 @@ namespace System4000
         }
 
         /// <summary>
-        /// Stays enabled with zero or several links. It is disabled only when the single link is
-        /// not an event link or plays back in Auto mode.
+        /// Stays enabled with zero or several links. In another program's link model (under
+        /// STACKING_VIEW_MODEL) it is disabled when the single link is not an event link or plays
+        /// back in Auto mode; this program's links have neither.
         /// </summary>
         private void LinkInfo_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
             bool isEnabled = true;
+
+#if STACKING_VIEW_MODEL // event links and their playback mode belong to another program's link model
+            if (this.GetDrawingGrid().Children.OfType<Link>().Count() == 1)
+            {
+                if (this.GetDrawingGrid().Children.OfType<Link>().First().IsEvent == false || this.GetDrawingGrid().Children.OfType<Link>().First().LinkMode == Link.PlaybackMode.Auto)
+                    isEnabled = false;
+            }
+#endif
 
             e.CanExecute = isEnabled;
         }
@@ -78,7 +87,7 @@ namespace System4000
 
         private void LinkInfo_Delete_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            foreach (Link l in this.Children.OfType<Link>())
+            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
             {
                 // Hidden keeps the highlight's layout space, unlike the Collapsed state used when
                 // highlighting.
@@ -92,6 +101,18 @@ namespace System4000
         {
             bool isEnabled = true;
 
+#if STACKING_VIEW_MODEL // data links belong to another program's link model
+            // Disabled only when the single link is a data link. With zero or several links it
+            // stays enabled.
+            if (this.GetDrawingGrid().Children.OfType<Link>().Count() == 1)
+            {
+                if (this.GetDrawingGrid().Children.OfType<Link>().First().IsDataLink == true)
+                {
+                    isEnabled = false;
+                }
+            }
+#endif
+
             e.CanExecute = isEnabled;
         }
 
@@ -103,7 +124,7 @@ namespace System4000
 
         private void ConnectionColor_Black_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            foreach (Link l in this.Children.OfType<Link>())
+            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
             {
                 l.ChangeConnectionColors(ConnectionColor.Black());
             }
@@ -115,7 +136,7 @@ namespace System4000
 
         private void ConnectionColor_Yellow_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            foreach (Link l in this.Children.OfType<Link>())
+            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
             {
                 l.ChangeConnectionColors(ConnectionColor.Yellow());
             }
@@ -127,7 +148,7 @@ namespace System4000
 
         private void ConnectionColor_Red_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            foreach (Link l in this.Children.OfType<Link>())
+            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
             {
                 l.ChangeConnectionColors(ConnectionColor.Red());
             }
@@ -139,7 +160,7 @@ namespace System4000
 
         private void ConnectionColor_Blue_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            foreach (Link l in this.Children.OfType<Link>())
+            foreach (Link l in this.GetDrawingGrid().Children.OfType<Link>())
             {
                 l.ChangeConnectionColors(ConnectionColor.Blue());
             }
@@ -153,7 +174,7 @@ namespace System4000
         /// The colour commands recolour every link but are enabled only when exactly one link
         /// exists, so in practice one link changes.
         /// </summary>
-        private void ConnectionColor_Enabled(object sender, CanExecuteRoutedEventArgs e) => e.CanExecute = this.Children.OfType<Link>().Count() == 1;
+        private void ConnectionColor_Enabled(object sender, CanExecuteRoutedEventArgs e) => e.CanExecute = this.GetDrawingGrid().Children.OfType<Link>().Count() == 1;
 
         #endregion
 
@@ -185,13 +206,41 @@ namespace System4000
         {
             bool saveSuccess = true;
 
-            List<GlobalViewItem> items = this.Children.OfType<GlobalViewItem>().ToList();
+#if STACKING_VIEW_MODEL // the numeration stamping of another program's drawing grid
+            // Numeration is reset before the items are ordered and converted, so the saved numbers
+            // follow the current layout.
+            this.ResetNumerationStamping(this.GetDrawingGrid());
+#endif
 
-            List<Link> links = this.Children.OfType<Link>().ToList();
+            List<GlobalViewItem> items = this.GetDrawingGrid().Children.OfType<GlobalViewItem>().ToList();
+
+#if STACKING_VIEW_MODEL // the ordering and conversion to another program's internal view
+            List<GlobalViewItem> result = Find_X_Position(items, true, false);
+#else
+            List<GlobalViewItem> result = items;
+#endif
+
+            List<Link> links = this.GetDrawingGrid().Children.OfType<Link>().ToList();
 
             errorMessage = string.Empty;
+#if STACKING_VIEW_MODEL
+            // Only the conversion result decides the return value. The XML is still built and
+            // returned when the conversion fails, and errorMessage comes from this call.
+            saveSuccess = ConvertTo_Internal_GlobalView(result, out errorMessage);
+#endif
 
-            // Items are serialized in child order.
+            foreach (GlobalViewItem Element in result)
+            {
+                // Link points and coordinates are stored on each item before serialization, so
+                // ItemToXml can read them.
+                GlobalViewItem.SaveLinkPoints(Element);
+                GlobalViewItem.SaveGlobalViewElementCoordinates(Element);
+                // This check runs only in debug builds and expects every item to have saved
+                // coordinates.
+                Debug.Assert(Element.saveCoordinatePoints.Length.ToString() != "0");
+            }
+
+            // Items are serialized in child order, not in the order returned by Find_X_Position.
             XElement elementsElem = BuildItemsElement(items);
 
             XElement linksElem = BuildLinksXml(links);
@@ -231,6 +280,11 @@ namespace System4000
 
             return saveSuccess;
         }
+
+        /// <summary>
+        /// The canvas the items and links are drawn on: the view itself.
+        /// </summary>
+        private GlobalView GetDrawingGrid() => this;
 
         private static bool AreSameGroup(IGroup x, IGroup y)
         {

@@ -82,6 +82,10 @@ namespace System4000 {
 
                     //set attributes
                     v.Attributes.Add( element.Element( "GlobalViewItem_Link_Attributes" ).Value.Convert_1_1_0_List<string>() );
+#if STACKING_VIEW_MODEL // the name label of another program's links
+                    v.ChangeValue(PropertyEdit.NameLength, element.Element("GlobalViewItem_Link_Attributes_NameLength").Value.Convert_1_5_0_Integer());
+                    v.ChangeValue(PropertyEdit.NameOffsetY, element.Element("GlobalViewItem_Link_Attributes_NameOffsetY").Value.Convert_1_5_0_Decimal());
+#endif
                     this.Children.Add( v );   //add
                     GlobalViewEdit.SetParent( v );
                 }
@@ -98,6 +102,8 @@ namespace System4000 {
             new_x = po_y + GlobalViewItem.ORIGIN_RENDER_OFFSET;
             xAttr.Value = new_x.ToStringUPC_1_5_0_Decimal();
 
+            // Serialize only after all items and links exist, so coordinates are final.
+            this.SerializeElement();	//serialize after paste (set correct coords)
             // The clipboard keeps the old ids but gets the shifted origin; each paste still
             // generates new ids.
             Clipboard.SetData( DataFormats.Xaml, data );	//data deserialized new guid
@@ -159,8 +165,8 @@ namespace System4000 {
         }
 
         /// <summary>
-        /// An item from its XML as ItemToXml writes it (types, serial number, group, place and
-        /// size), with the given ID, its place moved by the given offset.
+        /// An item from its XML as ItemToXml writes it (types, serial number, group, place, size and
+        /// link points), with the given ID, its place moved by the given offset.
         /// </summary>
         public static GlobalViewItem DeserializeViewElement(XElement _element, Guid _id, double _offsetX, double _offsetY, DeserializeTyp_Enum _deserializeTyp) {
             GlobalViewItem item = new GlobalViewItem(_id);
@@ -173,7 +179,19 @@ namespace System4000 {
             item.Height = double.Parse((string)_element.Attribute("Height"), System.Globalization.CultureInfo.InvariantCulture);
             Canvas.SetLeft(item, double.Parse((string)_element.Attribute("X"), System.Globalization.CultureInfo.InvariantCulture) + _offsetX);
             Canvas.SetTop(item, double.Parse((string)_element.Attribute("Y"), System.Globalization.CultureInfo.InvariantCulture) + _offsetY);
+            item.saveLinkPoints = ((string)_element.Attribute("LinkPoints") ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             return item;
+        }
+
+        /// <summary>
+        /// Every item of the view stores its present link points and place (SerializeElement runs
+        /// after a paste, once the pasted items and links stand).
+        /// </summary>
+        private void SerializeElement() {
+            foreach (GlobalViewItem item in this.Children.OfType<GlobalViewItem>()) {
+                GlobalViewItem.SaveLinkPoints(item);
+                GlobalViewItem.SaveGlobalViewElementCoordinates(item);
+            }
         }
 
         //Ungroup Event

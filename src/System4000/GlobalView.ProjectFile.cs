@@ -9,8 +9,8 @@ namespace System4000
     public partial class GlobalView
     {
         /// <summary>
-        /// One item of a project file: its ID, types, serial number, group and its place and size
-        /// on the canvas.
+        /// One item of a project file: its ID, types, serial number, group, and the place, size and
+        /// link points saved on it (TryExportView stores them first).
         /// </summary>
         private static XElement ItemToXml(GlobalViewItem _item)
         {
@@ -21,10 +21,11 @@ namespace System4000
                 new XAttribute("SerialNumber", _item.SerialNumber ?? string.Empty),
                 new XAttribute("GroupID", _item.GroupID),
                 new XAttribute("IsGroup", _item.IsGroup),
-                new XAttribute("X", Canvas.GetLeft(_item).ToString(CultureInfo.InvariantCulture)),
-                new XAttribute("Y", Canvas.GetTop(_item).ToString(CultureInfo.InvariantCulture)),
-                new XAttribute("Width", _item.Width.ToString(CultureInfo.InvariantCulture)),
-                new XAttribute("Height", _item.Height.ToString(CultureInfo.InvariantCulture)));
+                new XAttribute("X", _item.saveCoordinatePoints[0].X.ToString(CultureInfo.InvariantCulture)),
+                new XAttribute("Y", _item.saveCoordinatePoints[0].Y.ToString(CultureInfo.InvariantCulture)),
+                new XAttribute("Width", _item.saveCoordinatePoints[1].X.ToString(CultureInfo.InvariantCulture)),
+                new XAttribute("Height", _item.saveCoordinatePoints[1].Y.ToString(CultureInfo.InvariantCulture)),
+                new XAttribute("LinkPoints", string.Join(";", _item.saveLinkPoints)));
         }
 
         /// <summary>
