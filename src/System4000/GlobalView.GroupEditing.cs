@@ -34,7 +34,7 @@ namespace System4000 {
 
             foreach (var e_ in ge) {	//add items
                 Guid oldid = Guid.Empty;
-                oldid = new Guid(e_.Element("ID").Value);
+                oldid = new Guid(e_.Attribute("ID").Value);
                 Guid id = Guid.NewGuid();
 
                 // Each pasted item gets a fresh id, so repeated pastes never clash. A duplicate id
@@ -165,8 +165,10 @@ namespace System4000 {
         }
 
         /// <summary>
-        /// An item from its XML as ItemToXml writes it (types, serial number, group, place, size and
-        /// link points), with the given ID, its place moved by the given offset.
+        /// An item from its XML as ItemToXml writes it (types, serial number, group, address,
+        /// place, size and link points, installation device name, configuration image), with the
+        /// given ID, its place moved by the given offset. A configuration image is read as a KDF
+        /// file is imported; one that does not read leaves the item without KDF.
         /// </summary>
         public static GlobalViewItem DeserializeViewElement(XElement _element, Guid _id, double _offsetX, double _offsetY, DeserializeTyp_Enum _deserializeTyp) {
             GlobalViewItem item = new GlobalViewItem(_id);
@@ -179,7 +181,16 @@ namespace System4000 {
             item.Height = double.Parse((string)_element.Attribute("Height"), System.Globalization.CultureInfo.InvariantCulture);
             Canvas.SetLeft(item, double.Parse((string)_element.Attribute("X"), System.Globalization.CultureInfo.InvariantCulture) + _offsetX);
             Canvas.SetTop(item, double.Parse((string)_element.Attribute("Y"), System.Globalization.CultureInfo.InvariantCulture) + _offsetY);
+            byte devAdr = _element.Attribute("DevAdr") != null ? byte.Parse((string)_element.Attribute("DevAdr"), System.Globalization.CultureInfo.InvariantCulture) : (byte)0;
+            item.DevAdr = devAdr;
+            if (_element.Attribute("DevName") != null)
+                item.Tag = new SOLRETEC.SOLRETEC_Element_InstallationDevice { gbDevAdr = devAdr, ShortName = (string)_element.Attribute("DevName") };
             item.saveLinkPoints = ((string)_element.Attribute("LinkPoints") ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+            if (_element.Attribute("KDF") != null) {
+                SYLELIA.System4000.FixHeaderClass kdf = new SYLELIA.System4000.FixHeaderClass();
+                if (Singletons.HeaderPatcher.GetInstance().Analyze(new SYLELIA.EndianBinaryReader(SYLELIA.EndianBitConverter.Little, new MemoryStream(Convert.FromBase64String((string)_element.Attribute("KDF")), false), false), kdf))
+                    item.KDFContent = kdf;
+            }
             return item;
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Windows;
 using System.Windows.Controls;
 using System.Xml.Linq;
 
@@ -9,8 +10,10 @@ namespace System4000
     public partial class GlobalView
     {
         /// <summary>
-        /// One item of a project file: its ID, types, serial number, group, and the place, size and
-        /// link points saved on it (TryExportView stores them first).
+        /// One item of a project file (and of the clipboard): its ID, types, serial number, group,
+        /// device address, the place and size and the link points saved on it (TryExportView
+        /// stores them first), the name of its installation device and its configuration image
+        /// (the KDF as it is written to the device).
         /// </summary>
         private static XElement ItemToXml(GlobalViewItem _item)
         {
@@ -21,11 +24,16 @@ namespace System4000
                 new XAttribute("SerialNumber", _item.SerialNumber ?? string.Empty),
                 new XAttribute("GroupID", _item.GroupID),
                 new XAttribute("IsGroup", _item.IsGroup),
+                new XAttribute("DevAdr", _item.DevAdr),
                 new XAttribute("X", _item.saveCoordinatePoints[0].X.ToString(CultureInfo.InvariantCulture)),
                 new XAttribute("Y", _item.saveCoordinatePoints[0].Y.ToString(CultureInfo.InvariantCulture)),
                 new XAttribute("Width", _item.saveCoordinatePoints[1].X.ToString(CultureInfo.InvariantCulture)),
                 new XAttribute("Height", _item.saveCoordinatePoints[1].Y.ToString(CultureInfo.InvariantCulture)),
-                new XAttribute("LinkPoints", string.Join(";", _item.saveLinkPoints)));
+                new XAttribute("LinkPoints", string.Join(";", _item.saveLinkPoints)),
+                // DevName reads the name of the item's installation device; without one it shows
+                // the address.
+                _item.Tag is SOLRETEC.SOLRETEC_Element_InstallationDevice device ? new XAttribute("DevName", device.GetShortName() ?? string.Empty) : null,
+                _item.KDFContent != null ? new XAttribute("KDF", Convert.ToBase64String(Singletons.Settings2.GetInstance().Serialize(_item.KDFContent, SYLELIA.EndianBitConverter.Little))) : null);
         }
 
         /// <summary>
@@ -38,7 +46,10 @@ namespace System4000
             XDocument document = XDocument.Load(_fileName);
             // A file changed after it was saved fails its checksum and is not loaded.
             if (VerifyingCheckSum(new XDocument(document)) == VerifyingCheckSum_Enum.FALSE_CHECKSUM)
+            {
+                MessageBox.Show(Properties.Language.Checksummenfehler, Properties.Language.Fehler_beim_öffnen_der_System4000_Projektdatei, MessageBoxButton.OK, MessageBoxImage.Error);
                 return false;
+            }
             XElement saveCanvas = document.Root;
             XElement items = saveCanvas?.Element("GlobalViewItems");
             if (items == null)
