@@ -40,6 +40,7 @@ namespace System4000
         /// </summary>
         private void OnPathGeometryChanged()
         {
+            InvalidateVisual();
             if (pathGeometry == null)
                 return;
 
@@ -61,6 +62,18 @@ namespace System4000
         public void ChangeConnectionColors(Brush _color)
         {
             ColorOfLink = _color;
+            InvalidateVisual();
+        }
+
+        /// <summary>
+        /// The link has no template: it draws its path itself, in its colour, thickness and dash
+        /// pattern.
+        /// </summary>
+        protected override void OnRender(DrawingContext _drawingContext)
+        {
+            base.OnRender(_drawingContext);
+            if (PathGeometry != null)
+                _drawingContext.DrawGeometry(null, new Pen(ColorOfLink, StrokeThicknessAct) { DashStyle = new DashStyle(StrokeDashAct, 0) }, PathGeometry);
         }
 
         /// <summary>

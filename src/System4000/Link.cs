@@ -498,6 +498,10 @@ namespace System4000
             {
                 IsAktivated_Cable = true;
             }
+
+            // Both linkers show that a link hangs at them (Remove_Link hides the mark again).
+            Begin.LinkVisibility = Visibility.Visible;
+            End.LinkVisibility = Visibility.Visible;
             #endregion
 
             #region EventHandler

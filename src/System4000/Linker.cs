@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Input;
 using System.Windows.Media;
 
 namespace System4000
@@ -21,6 +23,30 @@ namespace System4000
         public Linker()
         {
             this.LayoutUpdated += (sender, e) => UpdatePosition();
+            // While it stands in the view the linker is in its item's LinkerList, which the
+            // cable walk, the delete and the checks go through.
+            this.Loaded += (sender, e) =>
+            {
+                GlobalViewItem item = Item;
+                if (item != null && !item.LinkerList.Contains(this))
+                    item.LinkerList.Add(this);
+            };
+            this.Unloaded += (sender, e) => Item?.LinkerList.Remove(this);
+        }
+
+        /// <summary>
+        /// A press on the linker starts a link: the LinkerAdorner draws it to the pointer and
+        /// links the two linkers where it is let go on a linker of another item.
+        /// </summary>
+        protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
+        {
+            base.OnMouseLeftButtonDown(e);
+            GlobalView globalView = GetGlobalView();
+            AdornerLayer adornerLayer = globalView == null ? null : AdornerLayer.GetAdornerLayer(globalView);
+            if (adornerLayer == null)
+                return;
+            adornerLayer.Add(new LinkerAdorner(globalView, this));
+            e.Handled = true;
         }
 
         /// <summary>
