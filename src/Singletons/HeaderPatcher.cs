@@ -201,6 +201,39 @@ namespace Singletons
             }
         }
 
+        /// <summary>
+        /// The length of a configuration image as its start gives it (KDFWindow's download reads
+        /// the image in these steps): the header's fixed part, whose field count gives the length
+        /// of the whole header; with the whole header, true and the image's length, the end of the
+        /// data field that ends last (Adr + FieldNum * Len), as Settings2.Serialize writes them.
+        /// False while _headerData does not hold the whole header: _kdfLength is then the length
+        /// of the header part to read next.
+        /// </summary>
+        internal static bool GetKDFLength(byte[] _headerData, out uint _kdfLength)
+        {
+            int kdfLength = 0;
+            for (int i = IntConstants.Get(81632); i < IntConstants.Get(81640); i += IntConstants.Get(81636)) kdfLength++;
+            int fixedLength = 2 + kdfLength + 7;
+            _kdfLength = (uint)fixedLength;
+            if (_headerData.Length < fixedLength)
+            {
+                return false;
+            }
+            int fieldCount = _headerData[2 + kdfLength + 4];
+            _kdfLength = (uint)(fixedLength + fieldCount * 12 + 4);
+            if (_headerData.Length < _kdfLength)
+            {
+                return false;
+            }
+            for (int f = 0; f < fieldCount; f++)
+            {
+                int at = fixedLength + f * 12;
+                uint end = BitConverter.ToUInt32(_headerData, at + 8) + BitConverter.ToUInt16(_headerData, at + 2) * BitConverter.ToUInt32(_headerData, at + 4);
+                _kdfLength = Math.Max(_kdfLength, end);
+            }
+            return true;
+        }
+
         private static int SumOf(Stream stream, long position, long count)
         {
             stream.Position = position;

@@ -192,9 +192,21 @@ namespace System4000
 			public bool IsUpload;
 
 			/// <summary>
-			/// The pointer list is read. A read first asks for the first six bytes of the
-			/// configuration, whose bytes 4 and 5 give its length (OnRecordSent reads that many);
-			/// an upload writes the image into the KDF area the pointer list names.
+			/// The KDF area the pointer list names (where the upload writes) and its memory; the
+			/// reads of the download go there.
+			/// </summary>
+			public uint KdfAddress;
+			public byte MemorySelector;
+
+			/// <summary>
+			/// Bytes the last read of the download asked for.
+			/// </summary>
+			public int ReadSize;
+
+			/// <summary>
+			/// The pointer list is read. An upload writes the image into the KDF area the pointer
+			/// list names; a read starts there with the fixed part of the header, whose length
+			/// HeaderPatcher.GetKDFLength gives (OnRecordSent goes on from it).
 			/// </summary>
 			internal void OnStart(object sender, EventArgs e)
 			{
@@ -212,7 +224,12 @@ namespace System4000
 					owner.m_manager.AddTask(new SOLRETECDataSender(owner.ActSendDevAdr, 0, this.WriteBlockHandler, "WriteKdf", records, SOLRETECTask.OperationMode.DeviceCentralModeNormal, true, false, owner.m_actDevAdr, owner.m_routingInfo.IsActive));
 					return;
 				}
-				owner.m_manager.AddTask(new SOLRETECDataSender(owner.ActSendDevAdr, 3000, this.RecordSentHandler, "ReadKdfLength", new List<SOLRETEC_Record> { this.ReadRecord(6) }, SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false, owner.m_actDevAdr, owner.m_routingInfo.IsActive));
+				this.KdfAddress = pointerList.KdfWriteAddress;
+				this.MemorySelector = pointerList.MemorySelectorKdfWrite;
+				uint size;
+				HeaderPatcher.GetKDFLength(new byte[0], out size);
+				this.ReadSize = (int)size;
+				owner.m_manager.AddTask(new SOLRETECDataSender(owner.ActSendDevAdr, 3000, this.RecordSentHandler, "ReadKdfLength", new List<SOLRETEC_Record> { this.ReadRecord(size) }, SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false, owner.m_actDevAdr, owner.m_routingInfo.IsActive));
 			}
 
 			/// <summary>
@@ -269,14 +286,15 @@ namespace System4000
 			}
 
 			/// <summary>
-			/// A read of _size bytes from the start of the configuration, built as OnRecordSent
-			/// builds it (routed: device address and 32 in front of the size).
+			/// A read of _size bytes from the start of the configuration in the KDF area, built as
+			/// OnRecordSent builds it (routed: device address and 32 in front of the size).
 			/// </summary>
 			private SOLRETEC_Record ReadRecord(uint _size)
 			{
 				KDFWindow owner = this.Context.Owner;
 				SOLRETEC_Record record = new SOLRETEC_Record();
-				record.Address = 0;
+				record.Address = this.KdfAddress;
+				record.MemorySelector = this.MemorySelector;
 				record.DeviceAddress = owner.ActSendDevAdr;
 				byte[] size = new byte[] { (byte)(_size >> 24), (byte)(_size >> 16), (byte)(_size >> 8), (byte)_size };
 				if (owner.m_routingInfo.IsActive)

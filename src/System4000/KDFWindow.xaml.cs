@@ -341,7 +341,7 @@ namespace System4000
 					{
 						this.ShowMessageAndOutput(Strings.KDFData_TextDeviceOrProtUnsupport, Brushes.Red, true, false);
 					}
-					fixHeaderClass.QUAVIDEXNewObjTextList.CollectionChanged -= fixHeaderClass.TKDIMTInList_CollectionChanged;
+					fixHeaderClass.TKDIMTInList.CollectionChanged -= fixHeaderClass.TKDIMTInList_CollectionChanged;
 				}
 			}
 		}
@@ -731,9 +731,9 @@ namespace System4000
 			internal void OnRecordSent(object sender, EventArgs e)
 			{
 				byte[] data = (sender as SOLRETECTask).ResponseData;
-				// Only a response of exactly six bytes starts a block read. Anything else,
+				// Only a response of the size the read asked for goes on. Anything else,
 				// including null, is ignored silently.
-				if (data == null || data.Length != 6)
+				if (data == null || data.Length != this.ReadSize)
 				{
 					return;
 				}
@@ -744,12 +744,16 @@ namespace System4000
 					owner.ProgressBar.pgr_KdfProgress.Value = 0.0;
 				}
 #endif
-				// Bytes 4 and 5 of the six-byte response give the block size. BitConverter uses
-				// the machine byte order, which is little-endian on the .NET Framework on Windows,
-				// so 0x00 0x02 reads as 512.
-				ushort size = BitConverter.ToUInt16(data, 4);
+				// The start of the header read so far gives the size to read next from the start
+				// of the KDF area (HeaderPatcher.GetKDFLength): the rest of the header, read again
+				// into this handler, or, once the whole header is there, the whole configuration
+				// for OnReadBlock.
+				uint size;
+				bool wholeHeader = HeaderPatcher.GetKDFLength(data, out size);
+				this.ReadSize = (int)size;
 				SOLRETEC_Record solreTec_Record = new SOLRETEC_Record();
-				solreTec_Record.Address = 0;
+				solreTec_Record.Address = this.KdfAddress;
+				solreTec_Record.MemorySelector = this.MemorySelector;
 				solreTec_Record.DeviceAddress = owner.ActSendDevAdr;
 #if SMD_FBF_MODEL // the device description of another program's items
 				solreTec_Record.startCommandRuntimeText = this.Context.SelectedItem.DeviceDescKDF.Text;
@@ -782,7 +786,7 @@ namespace System4000
 				SOLRETECTaskManager manager = owner.m_manager;
 				List<SOLRETEC_Record> list = new List<SOLRETEC_Record>();
 				list.Add(solreTec_Record);
-				manager.AddTask(new SOLRETECDataSender(owner.ActSendDevAdr, 3000, this.ReadBlockHandler, ResourceStrings.Get(236354), list, SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false, owner.m_actDevAdr, owner.m_routingInfo.IsActive));
+				manager.AddTask(new SOLRETECDataSender(owner.ActSendDevAdr, 3000, wholeHeader ? this.ReadBlockHandler : this.RecordSentHandler, ResourceStrings.Get(236354), list, SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false, owner.m_actDevAdr, owner.m_routingInfo.IsActive));
 			}
 		}
 

@@ -203,7 +203,7 @@ namespace Prog4000.Tests
         }
 
         [Fact]
-        public void KdfUpload_LandsAtTheKdfWriteAddress_AndReadsBackAsTheSameTables()
+        public void KdfDownload_GetsBackTheImageTheUploadWroteAtTheKdfWriteAddress()
         {
             const uint kdfAddress = 0x40;
             byte[] pointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
@@ -214,21 +214,23 @@ namespace Prog4000.Tests
             kdf.QUAVIDEXDualList.Add(new QUAVIDEXDual { BusAdr = "5", EncoderUnits = "300" });
             kdf.QUAVIDEXCodeList.Add(new QUAVIDEXCode { CodeWert = "1234" });
 
-            // KDFWindow's upload: the pointer list names the KDF area, the image goes there in write records.
-            PointerListReader reader = Run(end => new PointerListReader(DeviceAddress, end, false, 0, false, "WriteKdf"));
-            byte[] data = Settings2.GetInstance().Serialize(kdf, EndianBitConverter.Little);
-            List<SOLRETEC_Record> records = SOLRETEC_Commands.RamWriteDataCommand(data, reader.PointerList.KdfWriteAddress, DeviceAddress, reader.PointerList.MemorySelectorKdfWrite, 64);
+            // KDFWindow's upload (OnStart): the image goes in write records to the KDF area the pointer list names.
+            SOLRETEC_Pointerlist list = Run(end => new PointerListReader(DeviceAddress, end, false, 0, false, "WriteKdf")).PointerList;
+            byte[] image = Settings2.GetInstance().Serialize(kdf, EndianBitConverter.Little);
+            List<SOLRETEC_Record> records = SOLRETEC_Commands.RamWriteDataCommand(image, list.KdfWriteAddress, DeviceAddress, list.MemorySelectorKdfWrite, 64);
             SOLRETECDataSender write = Run(end => new SOLRETECDataSender(DeviceAddress, 0, end, "WriteKdf", records, SOLRETECTask.OperationMode.DeviceCentralModeNormal, true, false, 0, false));
-            SOLRETECDataSender read = Run(end => new SOLRETECDataSender(DeviceAddress, 3000, end, "ReadKdf", SOLRETEC_Commands.ReadCommand(DeviceAddress, 0, (uint)data.Length, kdfAddress), SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false));
+            // Its download (OnStart, OnRecordSent): from the same area, as long as the header read so far says.
+            uint size;
+            byte[] read = new byte[0];
+            bool whole = false;
+            while (!whole)
+            {
+                whole = HeaderPatcher.GetKDFLength(read, out size);
+                read = Run(end => new SOLRETECDataSender(DeviceAddress, 3000, end, "ReadKdf", SOLRETEC_Commands.ReadCommand(DeviceAddress, list.MemorySelectorKdfWrite, size, list.KdfWriteAddress), SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false)).Response;
+            }
 
             Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, write.Result);
-            Assert.Equal(data, m_device.Image.Skip((int)kdfAddress).Take(data.Length).ToArray());
-            FixHeaderClass back = new FixHeaderClass();
-            foreach (DataFieldClass field in kdf.DataFieldClassList)
-                back.DataFieldClassList.Add(new DataFieldClass { Ident = field.Ident, FieldNum = field.FieldNum, Len = field.Len, Adr = field.Adr });
-            HeaderPatcher.ReadTables(new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(read.Response, false), false), back, 0);
-            Assert.Equal("300", back.QUAVIDEXDualList.Single().EncoderUnits);
-            Assert.Equal("1234", back.QUAVIDEXCodeList.Single().CodeWert);
+            Assert.Equal(image, read);
         }
 
         [Fact]
