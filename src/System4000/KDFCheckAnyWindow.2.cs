@@ -57,7 +57,16 @@ namespace System4000
         }
 
         /// <summary>
-        /// The pointer list of one device: its versions go to the log.
+        /// What the check found for one device: to the log, and as a line of the window's text.
+        /// </summary>
+        private void AddResult(string _result)
+        {
+            UpdateAnalyseLog(_result);
+            InfoString = InfoString.Length == 0 ? _result : InfoString + Environment.NewLine + _result;
+        }
+
+        /// <summary>
+        /// The pointer list of one device: its versions are shown.
         /// </summary>
         private void ReadPointerList(object sender, EventArgs e)
         {
@@ -65,21 +74,21 @@ namespace System4000
             SOLRETEC_Pointerlist pointerList = reader.PointerList;
             if (pointerList == null)
             {
-                UpdateAnalyseLog(reader.m_Description_SOLRETECTask + " " + reader.Result);
+                AddResult(reader.m_Description_SOLRETECTask + " " + reader.Result);
                 return;
             }
-            UpdateAnalyseLog(string.Format("{0} {1}.{2}.{3}.{4} {5}", reader.m_Description_SOLRETECTask, pointerList.SoftwareVersionAA, pointerList.SoftwareVersionBB,
+            AddResult(string.Format("{0} {1}.{2}.{3}.{4} {5}", reader.m_Description_SOLRETECTask, pointerList.SoftwareVersionAA, pointerList.SoftwareVersionBB,
                 pointerList.SoftwareVersionCC, pointerList.SoftwareVersionDD, pointerList.DeviceIdentString));
         }
 
         /// <summary>
-        /// The serial number of one device, the last of its two tasks: the check ends with the
-        /// last device.
+        /// The serial number of one device, the last of its two tasks, is shown: the check ends
+        /// with the last device, the window showing what it found.
         /// </summary>
         private void SerialNumberHandler(object sender, EventArgs e)
         {
             ServiceCommandInvoker invoker = (ServiceCommandInvoker)sender;
-            UpdateAnalyseLog(invoker.InvokerDiscription + " " + (invoker.CmdAnswer == null ? invoker.Result.ToString() : BitConverter.ToString(invoker.CmdAnswer)));
+            AddResult(invoker.InvokerDiscription + " " + (invoker.CmdAnswer == null ? invoker.Result.ToString() : BitConverter.ToString(invoker.CmdAnswer)));
             statsCount--;
             if (statsCount <= 0)
             {
