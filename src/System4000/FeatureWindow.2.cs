@@ -15,8 +15,9 @@ namespace System4000
 
         /// <summary>
         /// The router the item sits behind (GlobalViewHelpClass.GetRoutingInfo), as KDFWindow
-        /// addresses it: with routing active the pointer list and the service commands go to the
-        /// router's address and name the item's address (c_devAdr) as the routed one.
+        /// addresses it: with routing active the pointer list, the upload's service command and the
+        /// download go to the router's address and name the item's address (c_devAdr) as the
+        /// routed one.
         /// </summary>
         private GlobalViewHelpClass.RoutingInfo m_routingInfo = new GlobalViewHelpClass.RoutingInfo();
 

@@ -128,7 +128,7 @@ namespace System4000
                 // The download starts with a header request to device c_SendDeviceID. Records sent
                 // after it are addressed after this header.
                 records.Add(FeatureWindow.GetFeatureHeader_Record(c_SendDeviceID));
-                this.m_manager.AddTask(new SOLRETECDataSender(this.c_devAdr, (int)SOLRETEC.SOLRETEC_CommandType.NotificationOrAcknowledgement_Feature_HeaderData_Command, TaskFinishedEvent, "Feature Download", records, SOLRETECTask.OperationMode.einzeln, false, false));
+                this.m_manager.AddTask(new SOLRETECDataSender(this.ActSendDevAdr, (int)SOLRETEC.SOLRETEC_CommandType.NotificationOrAcknowledgement_Feature_HeaderData_Command, TaskFinishedEvent, "Feature Download", records, SOLRETECTask.OperationMode.einzeln, false, false, this.c_devAdr, this.m_routingInfo.IsActive));
             }
         }
 
