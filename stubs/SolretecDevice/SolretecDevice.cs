@@ -35,7 +35,6 @@ namespace Stubs.SolretecDevice
         public byte[] Voltage { get; set; }
         public byte[] DeviceState { get; set; }
         public byte[] DualAlveTroe { get; set; }
-        public byte[] Features { get; set; }
 
         /// <summary>Data of the last lamp test (its duration), null before one came.</summary>
         public byte[] LampTest { get; private set; }
@@ -69,7 +68,6 @@ namespace Stubs.SolretecDevice
             Voltage = new byte[] { 0x00, 0xF0 };
             DeviceState = new byte[] { 0x01 };
             DualAlveTroe = new byte[141];
-            Features = new byte[] { 0x01, 0x00, 0x02, 0x00 };
             Received = new List<SOLRETEC_Record>();
             Routed = new Dictionary<byte, SolretecDevice>();
             m_codec = new SOLRETEC_ChannelCodec(OnFrame);
@@ -240,8 +238,6 @@ namespace Stubs.SolretecDevice
                     return Answer(_reply, DeviceState);
                 case System4000.ServiceCommands.ServiceCommand.SCMD_GETDUALALVETROE:
                     return Answer(_reply, DualAlveTroe);
-                case System4000.ServiceCommands.ServiceCommand.SCMD_GETFEATURES:
-                    return Answer(_reply, Features);
                 case System4000.ServiceCommands.ServiceCommand.SCMD_LAMPENTEST:
                     LampTest = new byte[_data.Length - 1];
                     Buffer.BlockCopy(_data, 1, LampTest, 0, LampTest.Length);

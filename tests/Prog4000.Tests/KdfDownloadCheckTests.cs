@@ -1,4 +1,3 @@
-using System.IO;
 using Singletons;
 using SYLELIA;
 using SYLELIA.System4000;
@@ -14,7 +13,7 @@ namespace Prog4000.Tests
             // The upload's image (KDFWindow: Settings2.Serialize, little-endian) as the download
             // checks it (CommonClass.CheckQUAVIDEXHeader -> HeaderPatcher.CheckImage). With the
             // number pool's stand-in ids ApplyHeaderFix reads the data fields of a configuration
-            // without tables only, so the records are checked with the header as written.
+            // without tables only (the record checksums: KdfImageTests).
             FixHeaderClass empty = new FixHeaderClass();
             empty.KDF = "K";
             byte[] header = Settings2.GetInstance().Serialize(empty, EndianBitConverter.Little);
@@ -22,14 +21,6 @@ namespace Prog4000.Tests
             header[3] ^= 0x01;
             Assert.False(HeaderPatcher.CheckImage(header));
             Assert.False(HeaderPatcher.CheckImage(new byte[3]));
-
-            FixHeaderClass written = new FixHeaderClass();
-            written.KDF = "K";
-            written.QUAVIDEXCodeList.Add(new QUAVIDEXCode { CodeWert = "1234" });
-            byte[] image = Settings2.GetInstance().Serialize(written, EndianBitConverter.Little);
-            Assert.True(HeaderPatcher.ChecksumsValid(new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(image, false), false), written, 0));
-            image[image.Length - 2] ^= 0x01;
-            Assert.False(HeaderPatcher.ChecksumsValid(new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(image, false), false), written, 0));
         }
     }
 }
