@@ -26,15 +26,15 @@ namespace Controls
         /// </summary>
         public int Addr
         {
-            get { int addr; return Logic != null && int.TryParse(Logic.Label, out addr) ? addr : m_addr; }
-            set { m_addr = value; if (Logic != null) Logic.Label = value.ToString(); }
+            get { int addr; return Logic != null && int.TryParse(Logic.Label, out addr) ? addr : Macro != null ? (ushort)Macro.Addr : m_addr; }
+            set { m_addr = value; if (Logic != null) Logic.Label = value.ToString(); if (Macro != null) Macro.Addr = (nodeAddr)(ushort)value; }
         }
         private int m_addr;
 
         public byte Type
         {
-            get { byte type; return Logic != null && byte.TryParse(Logic.Func, out type) ? type : m_typeCode; }
-            set { m_typeCode = value; if (Logic != null) Logic.Func = value.ToString(); }
+            get { byte type; return Logic != null && byte.TryParse(Logic.Func, out type) ? type : Macro != null ? (byte)Macro.DeviceType : m_typeCode; }
+            set { m_typeCode = value; if (Logic != null) Logic.Func = value.ToString(); if (Macro != null) Macro.DeviceType = (macroEnumWELVIREL)value; }
         }
         private byte m_typeCode;
 

@@ -79,8 +79,17 @@ namespace Controls
                     m_interruptelements.Add(new InterruptElement(input));
                 }
 
+#if LOGIC_BLOCK_MODEL
+                // The counter starts at 91116 and grows by BLOCKSTEP per logic element; the info
+                // box appears only when it equals BLOCKSTART exactly.
+                int section = 91116;
+#endif
                 foreach (var logic in this.m_table)
                 {
+#if LOGIC_BLOCK_MODEL
+                    if (section == eConst.BLOCKSTART) { MessageBox.Show(eConst.BLOCKSTART_INFO); }
+                    section += eConst.BLOCKSTEP;
+#endif
                     // Logic rows are built after all outputs, inputs and interrupts are collected,
                     // because each row receives the complete lists.
                     logic.CreateRowDataViewTable(this.m_table, m_outelements, this.m_inputelements.ToList(), m_interruptelements, listGlobVarElements, liste, null, listFuncAliasNameConnect);

@@ -23,13 +23,25 @@ namespace Controls
                 TKDIMTLogic logic = new TKDIMTLogic();
 
                 int lEleAddr = logEle.Addr;
+#if AIRPUMP_DEVICE_MODEL
+                // The element address is narrowed to ushort before base conversion, so any address
+                // above 65535 wraps instead of failing.
+                logic.Addr = (SYLELIA.System4000.nodeAddr)SPI_Airpump_Device_Class.ConvAdrrToBase((ushort)lEleAddr);
+#else
                 // The element address is narrowed to ushort, the size of the record's label, so any
                 // address above 65535 wraps instead of failing.
                 logic.Label = ((ushort)lEleAddr).ToString();
+#endif
 
                 byte lEleType = logEle.Type;
+#if AIRPUMP_DEVICE_MODEL
+                // The byte type is cast straight to the enum with no range check; a value with no
+                // named member still passes through unchanged.
+                logic.DeviceType = (UPC_WELVIREL_Type)(lEleType);
+#else
                 // The byte type is written as the row's function code with no range check.
                 logic.Func = lEleType.ToString();
+#endif
 
                 // Each flag is the LEDbox value masked with one enum bit, so the field holds
                 // either 0 or that bit's own value, never a plain 1. A test against the field must
@@ -73,7 +85,15 @@ namespace Controls
             {
                 TKDIMTLogicMacro lmacro = new TKDIMTLogicMacro();
 
-                // The macro record has no address or type field: only the LED flags are written.
+                int lEleAddr = logEle.Addr;
+#if AIRPUMP_DEVICE_MODEL
+                lmacro.Addr = (SYLELIA.System4000.nodeAddr)SPI_Airpump_Device_Class.ConvAdrrToBase((ushort)lEleAddr);
+#else
+                lmacro.Addr = (SYLELIA.System4000.nodeAddr)(ushort)lEleAddr;
+#endif
+
+                byte lEleType = logEle.Type;
+                lmacro.DeviceType = (SYLELIA.System4000.macroEnumWELVIREL)(lEleType);
 
                 // Macro flags use the same masking as logic flags, so the same zero-or-bit-value
                 // rule applies to every field below.

@@ -128,12 +128,14 @@ namespace System4000
             {
                 QUAVIDEXDual firstKDD = vList.First().Content as QUAVIDEXDual;
                 float newZmod = loopResistance * (float)GlobalStaticConfigs.T2.Prog4000.Global.Tool.LoopResistanceToKDF.KonstanteKabelwiderstand_in_Ohm;
+                firstKDD.Param.Settings.Set_Zmod_in_Ohm(ref newZmod);
 
                 QUAVIDEXDual firstModulImpetus = vList.First().Content as QUAVIDEXDual;
                 float newIkmax = loopCurrent * (float)GlobalStaticConfigs.T2.Prog4000.Global.Tool.LoopResistanceToKDF.KonstanteKabelwiderstand_in_Ohm;
+                firstModulImpetus.Param.Settings.Set_Ikmax_in_mA(ref newIkmax);
 
-                // This program's KDF records hold no Zmod or Ikmax setting to write the two values
-                // into. The notification is raised once, so views refresh together.
+                // The notification is raised once, after both settings are written, so views
+                // refresh together.
                 UPC.Core.NotifyPropertyChanged.Invoke(Tag);
             }
         }

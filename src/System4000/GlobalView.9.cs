@@ -200,9 +200,34 @@ namespace System4000
                 _globalViewItem.Reset();
             }
 
-            // The selection is cleared first, so the updates below do not act on items that were
-            // just deleted.
+#if CHANNEL_LOOP_MODEL
+            // When the flag is false, channel QUADANOR, MOD and TIM settings keep their earlier values
+            // even though items were removed.
+            if (_updateQUADANORAndMOD)
+            {
+                MainWindow.SetAllQUADANORSettings_ForChannel(true);
+                MainWindow.SetAllMODSettings_ForChannel(true);
+                MainWindow.SetAllTIMSettings_ForChannel(true);
+            }
+#endif
+
+            // The selection is cleared first, so the loop updates below do not act on items that
+            // were just deleted.
             _globalView.Selection.ClearSelection();
+#if CHANNEL_LOOP_MODEL
+            OutgoingLoopsGlobalViewItems();
+            IncomingLoopsRSelectsGlobalViewItems();
+            GlobalViewItem _checkedItem = Get().globalViewHelpClass.Check_InfoItems();
+
+            // QUADANOR items are skipped, so their outgoing loop selections are left as they are.
+            foreach (var globalViewItem_Select in GetGlobalViewItems(Get(), true))
+            {
+                if (globalViewItem_Select.ItemType != GlobalViewItem.Type.QUADANOR)
+                {
+                    globalViewItem_Select.OutgoingLoopsSelectsGlobalViewItems(false, false);
+                }
+            }
+#endif
 
             MainWindow.RefreshGlobalViewItems();
             RemoveLinkInfoItems(GetInstance());

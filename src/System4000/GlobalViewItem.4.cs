@@ -355,8 +355,11 @@ namespace System4000
                     return;
                 }
                 this.sysTextLanguage = value;
-                // The language code goes into the device's configuration (KDF).
-                DeviceLanguage.UpdateLanguageCodeInKDF(this, this.sysTextLanguage);
+                // The language is pushed to the loop device matched by the name built from DevAdr.
+                // If no device matches and null comes back, the next line throws, and by then the
+                // field has already changed.
+                UPC.CONFIG.LoopDevices.LoopDevice loopDevice = UPC.CONFIG.LoopDevices.LoopDevice.GetLoopDeviceByName(GlobalView.item_PrepareStringToShowInListbox(this.DevAdr, false), UPC.CONFIG.UPCConfig.Config.Devices);
+                loopDevice.SetLanguage((int)this.sysTextLanguage);
                 this.OnPropertyChanged("SysTextLanguage");
             }
         }

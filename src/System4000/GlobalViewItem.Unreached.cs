@@ -1,5 +1,5 @@
 // Members of GlobalViewItem that nothing in the program calls and that are written against
-// another object model (obfuscator-made filter closures over proxies whose values are lost,
+// another object model (filter closures over small proxies whose values are lost,
 // an HMI-variant KDF lookup): moved here from GlobalViewItem.9.cs and GlobalViewItem.10.cs so
 // the lead can keep them out of the build (README).
 using Controls;

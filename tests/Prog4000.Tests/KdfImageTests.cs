@@ -15,7 +15,12 @@ namespace Prog4000.Tests
             fixHeader.KDF = "K";
             fixHeader.VersionX = 4;
             fixHeader.VersionY = 2;
-            fixHeader.QUAVIDEXDualList.Add(new QUAVIDEXDual { BusAdr = "7", EncoderUnits = "300", DrumDiametr = "70000" });
+            QUAVIDEXDual dual = new QUAVIDEXDual { BusAdr = "7", EncoderUnits = "300", DrumDiametr = "70000" };
+            // Set as the loop-resistance command sets them (GlobalView.LoopResistanceToKDFCommand_Executed).
+            float zmod = 12.5f, ikmax = 40f;
+            dual.Param.Settings.Set_Zmod_in_Ohm(ref zmod);
+            dual.Param.Settings.Set_Ikmax_in_mA(ref ikmax);
+            fixHeader.QUAVIDEXDualList.Add(dual);
             fixHeader.QUAVIDEXCodeList.Add(new QUAVIDEXCode { CodeWert = "1234" });
             fixHeader.QUAVIDEXCodeList.Add(new QUAVIDEXCode { CodeWert = "4321" });
             return fixHeader;
@@ -44,6 +49,8 @@ namespace Prog4000.Tests
             Assert.Equal("7", read.QUAVIDEXDualList.Single().BusAdr);
             Assert.Equal("300", read.QUAVIDEXDualList.Single().EncoderUnits);
             Assert.Equal("70000", read.QUAVIDEXDualList.Single().DrumDiametr);
+            Assert.Equal(12.5f, read.QUAVIDEXDualList.Single().Zmod_in_Ohm);
+            Assert.Equal(40f, read.QUAVIDEXDualList.Single().Ikmax_in_mA);
             Assert.Equal(new[] { "1234", "4321" }, read.QUAVIDEXCodeList.Select(c => c.CodeWert));
             Assert.Empty(read.QUAVIDEXAllgemeinList);
             Assert.Same(read, read.QUAVIDEXCodeList[0].BasisFixHeaderClass);

@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
 
 namespace SYLELIA.System4000
 {
@@ -19,6 +21,8 @@ namespace SYLELIA.System4000
         private bool _hasRevertedDirection;
         private bool _statistical_pull_type;
         private bool _statistical_siofault;
+        private float _zmod_in_Ohm;
+        private float _ikmax_in_mA;
 
         public string BusAdr
         {
@@ -86,6 +90,52 @@ namespace SYLELIA.System4000
             set { SetValue(ref _statistical_siofault, value, "STATISTICAL_SIOFAULT"); }
         }
 
+        /// <summary>
+        /// The dual's parameter settings: this record holds them (the loop-resistance command
+        /// reaches them as Param.Settings).
+        /// </summary>
+        [XmlIgnore]
+        [Browsable(false)]
+        public QUAVIDEXDual Param
+        {
+            get { return this; }
+        }
+
+        [XmlIgnore]
+        [Browsable(false)]
+        public QUAVIDEXDual Settings
+        {
+            get { return this; }
+        }
+
+        /// <summary>
+        /// The module impedance of the loop, in Ohm.
+        /// </summary>
+        public float Zmod_in_Ohm
+        {
+            get { return _zmod_in_Ohm; }
+            set { SetValue(ref _zmod_in_Ohm, value, "Zmod_in_Ohm"); }
+        }
+
+        /// <summary>
+        /// The maximum short-circuit current of the module, in mA.
+        /// </summary>
+        public float Ikmax_in_mA
+        {
+            get { return _ikmax_in_mA; }
+            set { SetValue(ref _ikmax_in_mA, value, "Ikmax_in_mA"); }
+        }
+
+        public void Set_Zmod_in_Ohm(ref float _value)
+        {
+            Zmod_in_Ohm = _value;
+        }
+
+        public void Set_Ikmax_in_mA(ref float _value)
+        {
+            Ikmax_in_mA = _value;
+        }
+
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, _busAdr);
@@ -99,6 +149,8 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, (Byte)(_hasRevertedDirection ? 1 : 0));
             DataClasses_Help.WriteValue(binaryWriter, (Byte)(_statistical_pull_type ? 1 : 0));
             DataClasses_Help.WriteValue(binaryWriter, (Byte)(_statistical_siofault ? 1 : 0));
+            DataClasses_Help.WriteValue(binaryWriter, _zmod_in_Ohm);
+            DataClasses_Help.WriteValue(binaryWriter, _ikmax_in_mA);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
@@ -114,6 +166,8 @@ namespace SYLELIA.System4000
             _hasRevertedDirection = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
             _statistical_pull_type = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
             _statistical_siofault = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+            _zmod_in_Ohm = DataClasses_Help.ReadValue<float>(br, ref lenght);
+            _ikmax_in_mA = DataClasses_Help.ReadValue<float>(br, ref lenght);
         }
     }
 }

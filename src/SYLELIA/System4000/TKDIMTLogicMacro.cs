@@ -8,6 +8,8 @@ namespace SYLELIA.System4000
     [Serializable]
     public partial class TKDIMTLogicMacro : QuavidexDataBaseClass
     {
+        private UInt16 _addr;
+        private Byte _deviceType;
         private Int32 _tripping;
         private Int32 _masterCircuitBreakerTripped;
         private Int32 _masterCircuitBreakerOn;
@@ -31,6 +33,24 @@ namespace SYLELIA.System4000
         private Int32 _stateFileSystem;
         private Int32 _stateExternalPower;
         private Int32 _stateBufferChargerModul;
+
+        /// <summary>
+        /// Address and type of the macro row. Their values have no names, so the project XML
+        /// leaves them out; the record's bytes carry them.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public nodeAddr Addr
+        {
+            get { return (nodeAddr)_addr; }
+            set { SetValue(ref _addr, (UInt16)value, "Addr"); }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public macroEnumWELVIREL DeviceType
+        {
+            get { return (macroEnumWELVIREL)_deviceType; }
+            set { SetValue(ref _deviceType, (Byte)value, "DeviceType"); }
+        }
 
         public Int32 Tripping
         {
@@ -172,6 +192,8 @@ namespace SYLELIA.System4000
 
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
+            DataClasses_Help.WriteValue(binaryWriter, _addr);
+            DataClasses_Help.WriteValue(binaryWriter, _deviceType);
             DataClasses_Help.WriteValue(binaryWriter, _tripping);
             DataClasses_Help.WriteValue(binaryWriter, _masterCircuitBreakerTripped);
             DataClasses_Help.WriteValue(binaryWriter, _masterCircuitBreakerOn);
@@ -199,6 +221,8 @@ namespace SYLELIA.System4000
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
+            _addr = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _deviceType = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _tripping = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             _masterCircuitBreakerTripped = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             _masterCircuitBreakerOn = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
@@ -223,5 +247,19 @@ namespace SYLELIA.System4000
             _stateExternalPower = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
             _stateBufferChargerModul = DataClasses_Help.ReadValue<Int32>(br, ref lenght);
         }
+    }
+
+    /// <summary>
+    /// A node address (16 bits) as the records hold it.
+    /// </summary>
+    public enum nodeAddr : ushort
+    {
+    }
+
+    /// <summary>
+    /// The type (function code) of a macro row; the names of the codes are not in the sources.
+    /// </summary>
+    public enum macroEnumWELVIREL : byte
+    {
     }
 }

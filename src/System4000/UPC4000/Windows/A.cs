@@ -4,7 +4,7 @@ using System.Windows.Media;
 namespace System4000.UPC4000.Windows
 {
     /// <summary>
-    /// The obfuscator's small proxies that PlaceholderEditWindow calls; each does what its call
+    /// The small proxies that PlaceholderEditWindow calls; each does what its call
     /// shows. The string accessor is the program's string pool (Singletons.ResourceStrings).
     /// </summary>
     internal static class A
