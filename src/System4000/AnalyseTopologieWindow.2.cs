@@ -34,6 +34,14 @@ public partial class AnalyseTopologieWindow
 	}
 
 	/// <summary>
+	/// Whether the supply-voltage (UB) check of an analysis is under way.
+	/// </summary>
+	private static class UB_Status
+	{
+		public static bool IsUBInProgress { get; set; }
+	}
+
+	/// <summary>
 	/// The links and devices of the global view as the analysis marks them.
 	/// </summary>
 	private static class Items

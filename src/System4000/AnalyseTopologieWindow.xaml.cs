@@ -757,6 +757,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		m_SOLRETECTaskManager.CancelAll();
 		m_MaxReadPointerListIndex = 0;
 		m_WaitForLifeListValidTimer.Stop();
+		UB_Status.IsUBInProgress = true;
 		// Earlier analysis results are cleared and all links and devices are reset to their plain
 		// look before new errors are drawn.
 		RootItem.InformationItemList.Clear();
@@ -858,7 +859,9 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 
 	private void btCancel_Click(object sender, RoutedEventArgs e)
 	{
-		// The queue is dropped, so nothing still queued starts after the current task ends.
+		// The running task is cancelled first, then the queue, so nothing still queued starts
+		// after the current task stops.
+		m_SOLRETECTaskManager.CurrentTask.Cancel();
 		m_SOLRETECTaskManager.CancelAll();
 		m_WaitForLifeListValidTimer.Stop();
 		m_WaitAfterLifeListValidTimer.Stop();

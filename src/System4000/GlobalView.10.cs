@@ -14,7 +14,12 @@ namespace System4000
     {
         private void AlignLeft_Executed(object sender, ExecutedRoutedEventArgs e)
         {
+#if ITEM_CLASS_MODEL // item classes (Life4000, SirenAlarm4000, the adapter and box classes) of another program
+            // Life4000 items are excluded, so they neither set the reference nor get moved.
+            var list = Children.OfType<GlobalViewItem>().Where(item => !(item is Life4000));
+#else
             var list = Children.OfType<GlobalViewItem>();
+#endif
             // With zero or one item there is nothing to align.
             if (list.Count() > 1)
             {
@@ -38,7 +43,11 @@ namespace System4000
 
         private void ViewAtRectangle_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
+#if ITEM_CLASS_MODEL // item classes (Life4000, SirenAlarm4000, the adapter and box classes) of another program
+            var inGV = Children.OfType<GlobalViewItem>().Where(item => !(item is Life4000));
+#else
             var inGV = Children.OfType<GlobalViewItem>();
+#endif
             var inGVList = inGV.ToList();
             // Needs at least two items, the same set that alignment works on.
             e.CanExecute = inGVList.Count < 2 ? false : true; 
@@ -111,6 +120,34 @@ namespace System4000
         {
             if (ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem gvi))
             {
+#if ITEM_CLASS_MODEL // item classes (Life4000, SirenAlarm4000, the adapter and box classes) of another program
+                // Exact type checks are used, so subclasses of these types fall through to the
+                // later branches.
+                if (gvi.GetType() == typeof(SirenAlarm4000))
+                {
+                    SirenSetup_Executed(null, null);
+                }
+                else if (gvi.GetType().IsSubclassOf(typeof(VariousPortAdapter4000)))
+                {
+                    if ((gvi.GetType() == typeof(Adapter_IN_Window4000)) && (Convert.ToBoolean(gvi is Adapter_IN_Window4000)))
+                    {
+                        new Adapter_IN_Window(gvi as Adapter_IN_Window4000, Adapter_IN_Window.WindowStatus.Eingang) { Owner = Owner }.ShowDialog();
+                    }
+                    else if ((gvi.GetType() == typeof(Adapter_OUT_Window4000)) && (Convert.ToBoolean(gvi is Adapter_OUT_Window4000)))
+                    {
+                        new Adapter_OUT_Window(gvi as Adapter_OUT_Window4000, Adapter_OUT_Window.WindowStatus.Ausgang) { Owner = Owner }.ShowDialog();
+                    }
+                }
+                else if (gvi.GetType() == typeof(Life4000))
+                {
+                    // For a Life4000 the dialog opens only when its parent is an output adapter;
+                    // otherwise nothing happens.
+                    if ((gvi as Life4000).XParent is Adapter_OUT_Window4000)
+                    {
+                        new Adapter_OUT_Window(gvi as Adapter_OUT_Window4000, Adapter_OUT_Window.WindowStatus.Adapter_Ausgang) { Owner = Owner }.ShowDialog();
+                    }
+                }
+#else
                 // The adapter elements open their adapter window; exact type checks follow, so
                 // subclasses of GlobalViewItem fall through to the error.
                 if (gvi.TypeIDExtern == GlobalViewItem.ElementType.WELVIREL_IN)
@@ -127,6 +164,7 @@ namespace System4000
                     // its routing/pointer list and opens on the first tab.
                     new ConfigurationWindow(gvi, true, 0) { Owner = ParentWindow() }.ShowDialog();
                 }
+#endif
                 else
                 {
                     // Any selected type without a settings dialog is reported as an error.
@@ -165,14 +203,29 @@ namespace System4000
             // its address.
             if (Convert.ToString(e.Parameter) == "ENUS")
             {
+#if ITEM_CLASS_MODEL // item classes (Life4000, SirenAlarm4000, the adapter and box classes) of another program
+                var tmp = new GlobalViewItem();
+                tmp.Dev_type = globalViewHelpClass.m_Connected_Device_Info.Gerätetyp.ToString();
+                tmp.DevUpd = true;
+                tmp.Dev_ID = globalViewHelpClass.m_Connected_Device_Info;
+                tmp.Text = "Firmware-Update";
+                new FirmwareWindow(tmp) { Owner = Owner }.ShowDialog();
+#else
                 var tmp = Children.OfType<GlobalViewItem>().FirstOrDefault(item => globalViewHelpClass.m_Connected_Device_Info != null && item.DevAdr == globalViewHelpClass.m_Connected_Device_Info.DevAdr);
                 if (tmp != null)
                     new FirmwareWindow(tmp) { Owner = ParentWindow() }.ShowDialog();
+#endif
             }
             else if (ExecutedRoutedEventArgsToGlobalViewItem(e, out GlobalViewItem gvi))
             {
+#if ITEM_CLASS_MODEL // item classes (Life4000, SirenAlarm4000, the adapter and box classes) of another program
+                // Items of these types do not reach the firmware dialog; all other selected items
+                // do.
+                if ((gvi.GetType() != typeof(Life4000)) && (gvi.GetType() != typeof(MessageBox4000)) && (gvi.GetType() != typeof(YearEventBox4000)) && (gvi.GetType() != typeof(JahresMonatBox4000)) && (gvi.GetType() != typeof(Hour_MinuteBox4000)) && (gvi.GetType() != typeof(UrlaubsTage4000)) && (gvi.GetType() != typeof(Printer_Info4000)) && (gvi.GetType() != typeof(Printer_Cut4000)) && (gvi.GetType() != typeof(Printer_Forward4000)) && (gvi.GetType() != typeof(EMail_Out4000)) && (gvi.GetType() != typeof(EMail_In4000)) && (gvi.GetType() != typeof(DateTimeParser4000)) && (gvi.GetType() != typeof(Event_Out4000)) && (gvi.GetType() != typeof(Met_Out4000)) && (gvi.GetType() != typeof(YearCollector4000)) && (gvi.GetType() != typeof(Notification4000)))
+#else
                 // Only device items reach the firmware dialog (an empty device has no firmware).
                 if (gvi.GetType() == typeof(GlobalViewItem))
+#endif
                 {
                     new FirmwareWindow(gvi) { Owner = ParentWindow() }.ShowDialog();
                 }

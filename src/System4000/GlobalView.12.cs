@@ -43,11 +43,17 @@ namespace System4000
                 // Get the first element of the list
                 GlobalViewHelpClass.RoutingInfo routinginfo = GetRoutingInfoForItem(listempty.First());
 
+#if UPC_LINKSTATE_MODEL // the UPC link-state wiring, LON node addresses (gitema, Helper4000) and command threads of another program
+                byte iState = (routinginfo == null) ? gitema.g_c_Site_Master : routinginfo.Site_Number;
+
+                m_TaskManager.EAddTask(new SOLRETECForm_it_a_CommandThread<byte>(ServiceCommand.SLCMD_DIAG_DATA_RESET, null, (bool)e.Parameter, gitema.g_c_Master_Lon_Add, iState, (routinginfo == null)));
+#else
                 // Without a routing the command goes straight to the device; with one it goes to
                 // the router, which passes it on to the device's address.
                 byte iState = listempty.First().DevAdr;
 
                 m_TaskManager.AddTask(new ServiceCommandInvoker((routinginfo == null) ? iState : routinginfo.Routing, null, ServiceCommand.SLCMD_DIAG_DATA_RESET.ToString(), ServiceCommand.SLCMD_DIAG_DATA_RESET, null, (bool)e.Parameter, iState, (routinginfo != null)));
+#endif
             }
         }
 
@@ -81,12 +87,62 @@ namespace System4000
                 // Because of special circumstance, we dont call the ServiceCommands-Class
                 // we call the m_TaskManager here
 
+#if UPC_LINKSTATE_MODEL // the UPC link-state wiring, LON node addresses (gitema, Helper4000) and command threads of another program
+                //  UPC-Elements which send status-lamp are sticking to the global view
+                //  We have to check the emptydata Pack to change these elements over to classic items as we want them to
+                //  generate an packet to reset all elements (included the elements which send status-lamp)
+
+                #region DETERMINE 'CLASSIC' ITEMS FROM UPC DETECTION
+                GlobalViewItem[] itemsToClean = selectedGlobalViewItems.Join(selectedGlobalViewItems.SelectMany(item =>
+                                                    {
+                                                        if (item.IsTransformableLocalAddressAccessableSlave() == false)
+                                                        {
+                                                            var partners = item.ReceiveableLinkStatePartners;
+
+                                                            if (partners.Any())
+                                                            {
+                                                                return partners.Where(link => link is GlobalViewLink).Select(link => new { parent = item, partner = link.Partner });
+                                                            }
+                                                        }
+
+                                                        return Enumerable.Empty<dynamic>();
+                                                    }),
+                                                    item => item,
+                                                    linkData => linkData.partner,
+                                                    (item, linkData) => new
+                                                    {
+                                                        item = item,
+                                                        itemToCleanIsPartnerOfAStLaItem = linkData.parent != item
+                                                    })
+                                                    .Select(data => data.item).ToArray();
+                #endregion                             
+                
+                RoutingAddress EmptyAdr = null;
+                RoutingAddress FullAdr = null;
+
+                GlobalViewHelpClass.RoutingInfo emptyRI = GetRoutingInfoForItem(itemsToClean.Where(item_ => item_.NodeID.EmptyAddress), CLASSIC_ITEM_TYPE.BROADCAST, ELEMENT_ORDER.REDUCE_STATION);
+                GlobalViewHelpClass.RoutingInfo fullRI = GetRoutingInfoForItem(itemsToClean);
+
+                if (emptyRI != null)
+                {
+                    EmptyAdr = emptyRI.RoutingAddress1;
+                }
+
+                if (fullRI != null)
+                {
+                    FullAdr = fullRI.RoutingAddress1;
+                }
+
+                byte _ID = (FullAdr == null) ? EmptyAdr.ID : FullAdr.ID;                                                            // Address of the Device
+                m_TaskManager.EAddTask(new SOLRETECForm_it_a_CommandThread<byte>((byte)_ID, new EventHandler(loopReset_OnFinished), "Loopreset", ServiceCommand.SLCMD_DIAG_TOP_SIT_LOID_FCT, new byte[] { 0xA5, 0x00 }));
+#else
                 GlobalViewItem[] itemsToClean = selectedGlobalViewItems.ToArray();
 
                 GlobalViewHelpClass.RoutingInfo fullRI = GetRoutingInfoForItem(itemsToClean.First());
 
                 byte _ID = (fullRI == null) ? itemsToClean.First().DevAdr : fullRI.Routing;                                                            // Address of the Device
                 m_TaskManager.AddTask(new ServiceCommandInvoker((byte)_ID, new EventHandler(loopReset_OnFinished), "Loopreset", ServiceCommand.SLCMD_DIAG_TOP_SIT_LOID_FCT, new byte[] { 0xA5, 0x00 }, false));
+#endif
             }
             #endregion Build Packet
         }
@@ -115,6 +171,19 @@ namespace System4000
         {
             bool canExectue = true;
 
+#if UPC_LINKSTATE_MODEL // the UPC link-state wiring, LON node addresses (gitema, Helper4000) and command threads of another program
+            if (Helper4000.PropUPCCompleteVisibility)
+            {
+                if (Helper4000.PropUPCCompleteConstuctionFinished)
+                {
+                    if (this.Children.OfType<GlobalViewItem>().Count() < MINIMUM_UPCELEMENTS_TO_PROCESS)
+                    {
+                        canExectue = false;
+                    }
+                }
+            }
+
+#endif
             e.CanExecute = canExectue;
         }
 
@@ -135,7 +204,11 @@ namespace System4000
             ExecuteToogleCheckCableLengthMode(false);
 
             // Start wiring-compare
+#if UPC_LINKSTATE_MODEL // the UPC link-state wiring, LON node addresses (gitema, Helper4000) and command threads of another program
+            Helper4000.ePerfomWiringComparison(this);
+#else
             Singletons.VoltageDropCalculator.RunCalculation(false);
+#endif
         }
 
         /// <summary>
@@ -145,6 +218,19 @@ namespace System4000
         {
             bool canExectue = true;
 
+#if UPC_LINKSTATE_MODEL // the UPC link-state wiring, LON node addresses (gitema, Helper4000) and command threads of another program
+            if (Helper4000.PropUPCCompleteVisibility)
+            {
+                if (Helper4000.PropUPCCompleteConstuctionFinished)
+                {
+                    if (this.Children.OfType<GlobalViewItem>().Count() < MINIMUM_UPCELEMENTS_TO_PROCESS)
+                    {
+                        canExectue = false;
+                    }
+                }
+            }
+
+#endif
             e.CanExecute = canExectue;
         }
 
@@ -153,11 +239,82 @@ namespace System4000
         /// </summary>
         private void CheckCableLength_AutomaticWiring_Executed(object sender, ExecutedRoutedEventArgs e)
         {
+#if UPC_LINKSTATE_MODEL // the UPC link-state wiring, LON node addresses (gitema, Helper4000) and command threads of another program
+            List<GlobalViewItem> upcItemInGlobalView = this.Children.OfType<GlobalViewItem>().ToList();
+
+            #region Perfom wiring always when a single llinkstatelink exists            
+            for (int i = 0; i < upcItemInGlobalView.Count(); i ++)
+            {
+                List<Link> currentLinks = new List<Link>();
+
+                if (ExecuteGetLink(upcItemInGlobalView[i], LinkerTypEnum.UPCLinkStateLink, currentLinks))
+                { 
+                    if ((byte)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(currentLinks.First(), "Start"), "NodeID") != gitema.g_c_Master_Lon_Add)
+                    {
+                        if ((byte)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(currentLinks.First(), "Start"), "NodeAddress") != 0 || 
+                            (byte)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(currentLinks.First(), "End"), "NodeAddress") != 0)
+                        {
+                            currentLinks.First().Destroy();
+                            ExecuteNewLink(upcItemInGlobalView[i], currentLinks.First());
+                        }
+                    }
+                }
+            }
+            #endregion
+
+            List<Link> upcLinks = this.Children.OfType<GlobalViewItem>().First().ParentCanvas.Children.OfType<Link>().ToList();
+
+            #region Perfom wiring on no link is selected inbetween the upcelements, look first link for specific pattern and copy it without any changes (line start and endpoint, color)
+            for (int i = 0; i < upcItemInGlobalView.Count() - 1; i += 2)
+            {
+                if (UtilityLinks.GVI_NodesAreConnected(upcItemInGlobalView[i], (LinkerTypEnum)gitema.g_c_Linker_typ_None, upcLinks, false) == false)
+                {
+                    if ((byte)((int)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(upcLinks.First(), "Start"), "NodeAddress") == 0 ? 
+                        Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(upcLinks.First(), "End"), "NodeAddress") : 
+                        Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(upcLinks.First(), "Start"), "NodeAddress")) == gitema.g_c_Master_Lon_Add)
+                    {
+                        Link.CopyLink(upcItemInGlobalView[i], upcItemInGlobalView[i + 1], (LinkerTypEnum)Helper4000.GetPropertyValue(upcLinks.First(), "Line"), (LinkerTypEnum)Helper4000.GetPropertyValue(upcLinks.First(), "EndPoint"), Link.c_DefaultLinkColor);
+                        break;
+                    }
+                    else if ((byte)((int)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(upcLinks.First(), "Start"), "NodeAddress") == 0 ? 
+                          Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(upcLinks.First(), "End"), "NodeAddress") : 
+                          Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(upcLinks.First(), "Start"), "NodeAddress")) == gitema.g_c_FuncMaster_Lon_add)
+                    {
+                        Link.CopyLink(upcItemInGlobalView[i], upcItemInGlobalView[i + 1], (LinkerTypEnum)Helper4000.GetPropertyValue(upcLinks.First(), "Line"), (LinkerTypEnum)Helper4000.GetPropertyValue(upcLinks.First(), "EndPoint"), Link.c_DefaultLinkColor);
+                        break;
+                    }
+                }            
+            }
+            #endregion
+
+            List<Link> onlyClassicLinks = this.Children.OfType<Link>().Where(link => true).OfType<Link>().Where(link => !(link is UPCLinkStateLink)).ToList();
+            List<Link> onlyClassicLinksWithoutNodeads = onlyClassicLinks.Where(link => (byte)((int)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(link, "Start"), "NodeAddress") == 0 ? 0 : 1) + (byte)((int)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(link, "End"), "NodeAddress") == 0 ? 0 : 1) == 2).ToList();
+            #region Last step, set points depending to the standard-master based on the first that found link 
+            for (int i = 0; i < onlyClassicLinksWithoutNodeads.Count(); i++)
+            {
+                Link currentLink = onlyClassicLinksWithoutNodeads[i];
+
+                if ((byte)((int)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(currentLink, "Start"), "NodeAddress") == gitema.g_c_Master_Lon_Add ? gitema.g_c_Master_Lon_Add : (int)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(currentLink, "End"), "NodeAddress") == gitema.g_c_FuncMaster_Lon_add ? 1 : 0) != 0)
+                {
+                    Helper4000.SetPropertyValue(currentLink, gitema.g_c_Start_string, (byte)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(currentLink, "Start"), "NodeAddress"));
+                    Helper4000.SetPropertyValue(currentLink, gitema.g_c_End_string, (byte)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(currentLink, "End"), "NodeAddress"));
+                    Link.CopyLink(this.Children.OfType<GlobalViewItem>().First(), Link.c_DefaultLinkColor, currentLink, (LinkerTypEnum)gitema.g_c_Linker_Typ_Line1, (LinkerTypEnum)gitema.g_c_Linker_Typ_EndPoint1);
+                }
+                else if ((byte)((int)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(currentLink, "Start"), "NodeAddress") == gitema.g_c_FuncMaster_Lon_add ? gitema.g_c_FuncMaster_Lon_add : (int)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(currentLink, "End"), "NodeAddress") == gitema.g_c_Master_Lon_Add ? 1 : 0) != 0)
+                {
+                    Helper4000.SetPropertyValue(currentLink, gitema.g_c_Start_string, (byte)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(currentLink, "End"), "NodeAddress"));
+                    Helper4000.SetPropertyValue(currentLink, gitema.g_c_End_string, (byte)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(currentLink, "Start"), "NodeAddress"));
+                    Link.CopyLink(this.Children.OfType<GlobalViewItem>().First(), Link.c_DefaultLinkColor, currentLink, (LinkerTypEnum)gitema.g_c_Linker_typ_EndPoint1, (LinkerTypEnum)gitema.g_c_Linker_Typ_Line1);
+                }
+            }
+            #endregion
+#else
             // Each link is moved to the nearest free linkers of its two items.
             foreach (Link link in this.Children.OfType<Link>().ToList())
             {
                 link.AutomaticLinkering();
             }
+#endif
         }
 
         /// <summary>

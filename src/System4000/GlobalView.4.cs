@@ -416,6 +416,15 @@ namespace System4000
         // Scrolling im Prog
         private void GlobalView_MouseWheel(object sender, MouseWheelEventArgs e)
         {           
+#if KM_MEASUREMENT_MODEL // the KM84/UB1 measurements, LoadProject tasks and e_CU2021 device of another program
+            // KM84 läuft noch, dann nicht scrollen
+            if ((((byte)Prog4000Final.KM.e_APState.KM84_Running) == ((byte)OwnerOfColorMeasurement.AP_State)))
+            {
+                // Das soll verhindert werden, dass eine Messung läuft im Canvas und dann gescrollt wird
+                return;
+            }
+
+#endif
            // Each wheel notch moves the canvas 10 units by its Top value, regardless of how large
            // Delta is. A Delta of 240 still moves it only 10. Positive Delta moves the canvas
            // down. If Top is unset, GetTop returns NaN and the position stays NaN.
@@ -460,7 +469,11 @@ namespace System4000
             // executable.
             if (IsDeviceConnect)
             {
+#if KM_MEASUREMENT_MODEL // the KM84/UB1 measurements, LoadProject tasks and e_CU2021 device of another program
+                if (!m_TaskManager.Any(p => p.Task==SOLRETECTask.e_Task.LoadProject) && !KMMeasureCommandInvoker.is_UB1_KM_Running) 
+#else
                 if (!m_TaskManager.Tasks.Any()) 
+#endif
                 { 
                     GlobalViewItem.ElementType connectedDevice_Info = this.globalViewHelpClass.m_Connected_Device_Info.ElementTyp;
                    
@@ -473,7 +486,11 @@ namespace System4000
                     // The parameter is compared with the localized button text in
                     // m_TaskManager.Language. If that language differs from the one used for the
                     // button label, this part of the check does not match.
+#if KM_MEASUREMENT_MODEL // the KM84/UB1 measurements, LoadProject tasks and e_CU2021 device of another program
+                    if ((e.Parameter as string) == String_RM.Get("InterfaceProg4000.button_Einlesen", m_TaskManager.Language)  || this.globalViewHelpClass.m_Connected_Device_Info == e_CU_Info.e_CU2021)
+#else
                     if ((e.Parameter as string) == Functions.GetStringResource("InterfaceProg4000.button_Einlesen"))
+#endif
                     {
                         e.CanExecute = false;
                     }

@@ -15,7 +15,40 @@ namespace System4000
         public void GeräteEinlesen_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             MainWindow.ShowTopologie(String.Format(Properties.Language._("Start detection of inspectors in Colorado")) + "...");
+#if DONGLE_MODEL // the prog-out jumper (dongle) check of another program's inspectors
+            // A set prog out jumper does not stop the read; the user is warned and may still
+            // proceed, and the list is read only on a Yes answer.
+            if (ChangeDonglePositionWindow.IsDongleInProgOut(this))
+            {
+                string[] infoText = new string[8];
+                infoText[0] = Language._("Can't read inspectors because");
+                infoText[1] = Language._("beyond 1 or more inspectors");
+                infoText[2] = Language._("the prog out jumper ");
+                infoText[3] = Language._("is set.");
+                infoText[4] = Language._("Please remove the jumper ");
+                infoText[5] = Language._("and try again.");
+                infoText[6] = Language._("If it will not work");
+                infoText[7] = Language._(" remove all prog out jumpers.");
+                // The eight fragments are translated one by one and joined with single spaces, so
+                // fragments 2, 4 and 7 already carry their own edge spaces and yield double spaces
+                // in the text.
+                String info = String.Join(" ", infoText);
+                MessageBoxSystem4000 mb = new MessageBoxSystem4000();
+                mb.ShowRestartText = mb.ShowCancelText = true;
+                mb.ShowInfo(info);
+                mb.ShowYesNoQuestion(String.Format(Language._("Proceed ?")));
+                if (mb.DialogResult == true)
+                {
+                    _deviceCommunication.ReadTopology(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
+                }
+            }
+            else
+            {
+                _deviceCommunication.ReadTopology(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
+            }
+#else
             _deviceCommunication.Start(ServiceCommands.TopologieReadTyp.NewList, DeviceCollection, this);
+#endif
         }
 
         // Auto Config
@@ -96,7 +129,11 @@ namespace System4000
 
             // Only CQ dual items from the selection reach the window; the list may be empty if
             // none of the selected items is of that type.
+#if ITEM_CLASS_MODEL // item classes (Life4000, SirenAlarm4000, the adapter and box classes) of another program
+            var DualErrorCQWindow = new DualErrorCountWindow(selectedItems.Where(x => x is _23doubleGlobalViewItem_CQ).ToList()) { Owner = DeviceCollection };
+#else
             var DualErrorCQWindow = new DualErrorCountWindow(selectedItems.Where(x => x.IsInDualMode).ToList()) { Owner = DeviceCollection };
+#endif
             DualErrorCQWindow.ShowDialog();
         }
         #endregion
@@ -146,10 +183,22 @@ namespace System4000
         #region DualConfig
         public void DualConfig_Executed(object sender, ExecutedRoutedEventArgs e)
         {
+#if PRODUCT_MODEL // the product numbers (e_DIC, e_MODEL) and device states of another program
+            // The window opens only for a selected dual item of one of the six listed models; any
+            // other selection does nothing.
+            if (TryGetSelectedItem(e, out var gvItem)
+                && gvItem.ProductNr == e_DIC.DUAL_Q && (gvItem.ProductSubNr == (byte)e_MODEL.IQ_BASIC
+                                                    || gvItem.ProductSubNr == (byte)e_MODEL.IQ_EASY
+                                                    || gvItem.ProductSubNr == (byte)e_MODEL.IQ_STANDARD
+                                                    || gvItem.ProductSubNr == (byte)e_MODEL.IQ_BASIC_PLUS
+                                                    || gvItem.ProductSubNr == (byte)e_MODEL.IQ_STANDARD_PLUS
+                                                    || gvItem.ProductSubNr == (byte)e_MODEL.IQ_COMFORT))
+#else
             // The window opens only for a selected item in dual mode; any other selection does
             // nothing.
             if (ExecutedRoutedEventArgsToGlobalViewItem(e, out var gvItem)
                 && gvItem.IsInDualMode)
+#endif
             {
 
                 var wnd = new DualConfigWindow(gvItem) { Owner = DeviceCollection };
@@ -167,9 +216,20 @@ namespace System4000
             {
                 if (selectedItems.Any())
                 {
+#if PRODUCT_MODEL // the product numbers (e_DIC, e_MODEL) and device states of another program
+                    if (TryGetSelectedItem(e, out var gvItem))
+                    {
+                        if (gvItem.ProductNr == e_DIC.DUAL_Q && (gvItem.ProductSubNr == (byte)e_MODEL.IQ_BASIC
+                                                                                || gvItem.ProductSubNr == (byte)e_MODEL.IQ_EASY
+                                                                                || gvItem.ProductSubNr == (byte)e_MODEL.IQ_STANDARD
+                                                                                || gvItem.ProductSubNr == (byte)e_MODEL.IQ_BASIC_PLUS
+                                                                                || gvItem.ProductSubNr == (byte)e_MODEL.IQ_STANDARD_PLUS
+                                                                                || gvItem.ProductSubNr == (byte)e_MODEL.IQ_COMFORT))
+#else
                     if (ExecutedRoutedEventArgsToGlobalViewItem(e, out var gvItem))
                     {
                         if (gvItem.IsInDualMode)
+#endif
                         {
                             e.CanExecute = true;
                         }
@@ -190,6 +250,16 @@ namespace System4000
         #region public void FilterConfig_Enabled(object sender, CanExecuteRoutedEventArgs e)
         public void FilterConfig_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
+#if PRODUCT_MODEL // the product numbers (e_DIC, e_MODEL) and device states of another program
+            // Both counts scan the same controls: all FIRE_FIGHTER devices, and those among them
+            // in NORMAL state, so the second count is never larger than the first.
+            var filterCount = this.GetDeviceControlls()
+                .Count(devControll => devControll.ProductNr == e_DIC.FIRE_FIGHTER);
+
+            var gefundeneFilterCount = this.GetDeviceControlls()
+                .Count(devControll => devControll.ProductNr == e_DIC.FIRE_FIGHTER && devControll.DeviceState == e_DEVSTATE.NORMAL);
+
+#else
             // Both counts scan the same controls: all devices with a fire fighter panel (FBF),
             // and those among them whose configuration is read, so the second count is never
             // larger than the first.
@@ -199,6 +269,7 @@ namespace System4000
             var gefundeneFilterCount = this.GetDeviceControlls()
                 .Count(devControll => devControll.IsFBFConnected && devControll.KDFContent != null);
 
+#endif
             e.CanExecute = enableNewFilterPgm(filterCount, gefundeneFilterCount);
         }
         #endregion public void FilterConfig_Enabled(object sender, CanExecuteRoutedEventArgs e)

@@ -102,6 +102,19 @@ namespace System4000
 		}
 
 		/// <summary>
+		/// Breaks the task off (the user cancelled): it ends with OperationCanceled, an operation
+		/// waiting for the device stops waiting, the task manager is told, and the end handler
+		/// given to the constructor is no longer called, so no request chained on it follows.
+		/// </summary>
+		public void Cancel()
+		{
+			m_endEvent = null;
+			this.EndHandlerMessage(SOLRETEC_MasterOperationResult.OperationCanceled);
+			this.SOLRETECTaskCompleted(false);
+			this.m_EvtFinished.Set();
+		}
+
+		/// <summary>
 		/// The end handler given to the constructor, then the task manager.
 		/// </summary>
 		private void RaiseCompleted()
