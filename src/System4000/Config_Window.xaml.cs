@@ -24,11 +24,33 @@ namespace System4000
 		private void LoadRoutingInfo()
 		{
 			routingInfo = GlobalViewHelpClass.GetRoutingInfo(this);
+#if ERRORDEBUG_MODEL // the error-debug callbacks, broadcast routing, control availability and module globals (GModulGlobalVar) of another program's configuration window
+
+			// The error-debug callback is set up only when ErrorDebug reports true for this
+			// routing.
+			if (GModulGlobalVar.Instance.globalViewHelpClass.ErrorDebug(GlobalViewHelpClass.GetRoutingInfo(this)))
+			{
+				bool found;
+				// A negative index means no output matches this routing, and then no error
+				// callback is registered.
+				int index = GModulGlobalVar.Instance.connect_4000.GetOutputIndex(GlobalViewHelpClass.GetRoutingInfo(this).FunctionPath, FormOtherFunc.GetCombineRoutingString(GlobalViewHelpClass.GetRoutingInfo(this)), GlobalViewHelpClass.GetRoutingInfo(this).CaptionMessage, out found);
+				if (index >= 0)
+				{
+					OutputIndex = (byte)index;
+					GCommon.Log.AppLogln(string.Format("{0}{1}ErrorDebug", GModulGlobalVar.Instance.connect_4000.m_Connected_Device_Info.ToString(), FormOtherFunc.GetCombineRoutingString(GlobalViewHelpClass.GetRoutingInfo(this))), Log.LogItems.Trace);
+
+					EventHandler eventHandler = new EventHandler(ErrorManager_SendingError_FriendsCallback);
+					// The callback task is bound to this window's Dispatcher, so the handler is
+					// marshalled onto the UI thread.
+					m_manager.SetErrorCallBack(new ErrorCallBackTask(Dispatcher, eventHandler, true, OutputIndex, routingInfo.BroadCast_Complete, "ErrorDebug"));
+				}
+			}
+#endif
 		}
 
 		private void CloseWindowCancel_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
 		{
-			e.CanExecute = true;
+			e.CanExecute = false;
 		}
 
 		private void CloseWindowCancel_Command_Executed(object sender, ExecutedRoutedEventArgs e)
@@ -38,12 +60,30 @@ namespace System4000
 
 		private void wConfiguration_Loaded(object sender, RoutedEventArgs e)
 		{
+#if ERRORDEBUG_MODEL // the error-debug callbacks, broadcast routing, control availability and module globals (GModulGlobalVar) of another program's configuration window
+			string title;
+			// A completed broadcast shows both the source and the target routing in the title.
+			// Otherwise only the target routing is shown.
+			if (!routingInfo.BroadCast_Complete)
+			{
+				title = string.Format(Properties.Resources.GLOBAL_GLOBAL_CONFIGURATION + " {0} " + Properties.Resources.GLOBAL_TARGETDEVICE_OPEN, FormOtherFunc.GetCombineRoutingString(GlobalViewHelpClass.GetRoutingInfo(this)));
+			}
+			else
+			{
+				title = string.Format(Properties.Resources.GLOBAL_GLOBAL_CONFIGURATION + " {0} " + Properties.Resources.GLOBAL_TARGETDEVICE_OPEN + ",   {1} " + Properties.Resources.GLOBAL_TERMINATED_EVALUATION_URC, FormOtherFunc.GetCombineRoutingString(routingInfo.SourceRoutingInfo), FormOtherFunc.GetCombineRoutingString(GlobalViewHelpClass.GetRoutingInfo(this)));
+			}
+#else
 			string title = string.Format(Properties.Resources.GLOBAL_GLOBAL_CONFIGURATION + " {0} " + Properties.Resources.GLOBAL_TARGETDEVICE_OPEN, FormOtherFunc.GetCombineRoutingString(GlobalViewHelpClass.GetRoutingInfo(this)));
+#endif
 			Title = title;
 
 			// This flag marks the item as in configuration until the Closed handler clears it.
 			CurrentItem.IsConfigOpen = true;
 			OptionRadioButton.IsChecked = true;
+#if ERRORDEBUG_MODEL // the error-debug callbacks, broadcast routing, control availability and module globals (GModulGlobalVar) of another program's configuration window
+
+			UpdateControlAvailability(0);
+#endif
 		}
 
 		private void btDateCopy_Click(object sender, RoutedEventArgs e)
@@ -137,6 +177,10 @@ namespace System4000
 			// released and cleared.
 			GlobalViewHelpClass.CheckIfDeviceConnectEvent -= GlobalViewHelpClass_CheckIfDeviceConnectEvent;
 			GlobalViewHelpClass.ReleaseCheckIfDeviceConnectEvent(GlobalViewHelpClass.GetRoutingInfo(this));
+#if ERRORDEBUG_MODEL // the error-debug callbacks, broadcast routing, control availability and module globals (GModulGlobalVar) of another program's configuration window
+			GlobalViewHelpClass.GetRoutingInfo(this).DeviceEventCheckValue.Clear();
+			GModulGlobalVar.Instance.ResetConnectedDeviceInfo();
+#endif
 			FormOtherFunc.SetWindowOpen(this, false);
 		}
 

@@ -55,9 +55,15 @@ namespace System4000
 
         private void CurrentEventsReadCommand_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
+#if TASK_STATUS_MODEL // another program's busy flag and task manager that keeps finished tasks with their status
+            // Reading is offered only when nothing else is busy and the task manager holds at
+            // least one finished task.
+            e.CanExecute = !GlobalSettings.IsBusy && IBPTM.Any((t) => t.Status == SOLRETECTask.TaskStatus.Finished);
+#else
             // Reading is offered only while no topology scan runs and no task of the window is
             // still running.
             e.CanExecute = !ServiceCommands.SC_Help.In().run && !IBPTM.Tasks.Any((t) => t.TaskDone == false);
+#endif
         }
 
         private void ReadAmem(object sender, EventArgs e)

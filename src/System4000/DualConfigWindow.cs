@@ -49,10 +49,28 @@ public partial class DualConfigWindow : Window
 		// this item is saved, even if the box is checked.
 		if (AllDevicesCheckBox.IsChecked == true && GlobalView.GetInstance().globalViewHelpClass.SelectedItem == m_GlobalViewItem)
 		{
+#if HOIST_DEVICE_MODEL // the hoist, crane, trolley, winch and lift device types and device tree of another program
+			// Every device of these hoist-like types receives the same values from this dialog,
+			// not just devices of this item's own type.
+			foreach (GlobalViewItem item3 in from item in MainWindow.____MainWindow.ObjsDevTree.OfType<GlobalViewItem>()
+				where item.ViewKind == GlobalViewKind.Device
+				where item.DeviceType == DeviceType.Hoist
+					|| item.DeviceType == DeviceType.HoistDual
+					|| item.DeviceType == DeviceType.Crane
+					|| item.DeviceType == DeviceType.CraneDual
+					|| item.DeviceType == DeviceType.Trolley
+					|| item.DeviceType == DeviceType.TrolleyDual
+					|| item.DeviceType == DeviceType.Winch
+					|| item.DeviceType == DeviceType.WinchDual
+					|| item.DeviceType == DeviceType.Travelling
+					|| item.DeviceType == DeviceType.TravellingDual
+					|| item.DeviceType == DeviceType.Lift
+#else
 			// Every device that carries dual parameters in its KDF receives the same values from
 			// this dialog, not just this item.
 			foreach (GlobalViewItem item3 in from item in GlobalView.GetInstance().Children.OfType<GlobalViewItem>()
 				where item.SYLELIASystemType != null && item.SYLELIASystemType.Devices.Count > 0
+#endif
 				select item)
 			{
 				item3.IsGotParams = true;
@@ -167,6 +185,9 @@ public partial class DualConfigWindow : Window
 	private void wDualConfig_Closed(object sender, EventArgs e)
 	{
 		m_GlobalViewItem.IsConfigOpen = false;
+#if DOTNETBROWSER_MODEL // the embedded browser of another program's main window
+		MainWindow.____MainWindow.DotNetBrowserShowState();
+#endif
 	}
 }
 

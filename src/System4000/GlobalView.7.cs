@@ -152,8 +152,13 @@ namespace System4000
 
         public void QuadanorAllocationConfig_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
+#if UPC_HISTORY_MODEL // the UPC library's history dialog, whose content the code does not show
+            UPC.Presentation.HistoryDialogs.HistoryWindow w = new UPC.Presentation.HistoryDialogs.HistoryWindow();
+            // Setting the owner keeps the modal history dialog tied to the window that holds this
+#else
             QuadanorAllocationWindow w = QuadanorAllocationWindow.getInstance();
             // Setting the owner keeps the modal QUADANOR allocation dialog tied to the window that holds this
+#endif
             // canvas.
             w.Owner = Window.GetWindow(this);
 

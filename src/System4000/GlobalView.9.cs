@@ -28,7 +28,11 @@ namespace System4000
             // complete.
             m_SaveAsCompleted = false;
 
+#if UPC_FLASH_MODEL // the UPC flash interface's parameter store of another program
+            string _description = UPCFlashInterface.Read((int)UPCFlashInterface.UPCParameterIndex.XML_NAME);
+#else
             string _description = Properties.Language.Speichern_unter;
+#endif
             // Filter index 1 is used for KIT systems and 2 for every other system type.
             int _filterIndex = App.Prog40000Version == App.Prog40000VersionEnum.SYLELIA ? 1 : 2;
 

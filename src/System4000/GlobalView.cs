@@ -417,6 +417,10 @@ namespace System4000
             ringAmpelDummyItem = dummyItem;
             globalViewScale = Singletons.ServiceHolder075.Invoke();
 
+#if PROXY_SETUP_MODEL // a proxy setup whose proxies (ProxyHolder, InstanceHolder12710) exist nowhere and whose effect the code does not show
+            Singletons.ProxyHolder.Invoke(this, Singletons.InstanceHolder12710.Invoke());
+
+#endif
             // Only the command requery timer starts in the constructor. The resistance, level 4
             // and internet timers are wired up here but left stopped; the resistance and level 4
             // timers also get no interval here.

@@ -733,6 +733,11 @@ namespace System4000
                     IO_ModulesConfig1.FixHeader = kdfContent;
                 }
 
+#if KDF_SERIAL_MODEL // another program's KDF holds the serial number; this program's KDF records hold none (the serial number is read from the device)
+                // Serialnumber ermitteln
+                SerialNumber = SerialNumberHelper.GetSerialNumberAsStringFromKDF(kdfContent);
+
+#endif
                 // Da eine KDF vorhanden ist muss WELVIRELExt 
                 // an dieser stelle einmal sicher eine Referenz haben
                 // bzw sie auf null gesetzt sein.
@@ -745,9 +750,26 @@ namespace System4000
                     
                     // WELVIRELExt is passed on before the logic table rows are rebuilt, so the rows
                     // see the extension that belongs to this KDF.
+#if IO_CONTROLS_MODEL // the calendar, generated controls and external-protocol update of another program's IO-module view
+                    IO_ModulesConfig1.WELVIRELExt = WELVIRELExt;
+                    
+                    IO_ModulesConfig1.CreateInputAndOutputLogigTableRows();
+
+                    IO_ModulesConfig1.UpdateExtProtocol();
+
+                    // The calendar is set up before CreateControls, so the created controls can
+                    // use it. InitializeCreatedControls then places the controls that were just
+                    // generated.
+                    logicTableControl.InitializeCalendar();
+                    logicTableControl.CreateControls();
+
+                    // die generierten UIElement Controls und deren Positionierung im Fenster erzeugen
+                    InitializeCreatedControls();
+#else
                     IO_ModulesConfig1.SetWelvirelExt(WELVIRELExt);
                     
                     IO_ModulesConfig1.RefreshElements(null);
+#endif
                 }
 
                 Info.SetGlobalViewItem(this);

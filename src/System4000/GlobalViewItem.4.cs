@@ -77,9 +77,15 @@ namespace System4000
                 SYLELIA.System4000.QUAVIDEXInfo oldQUAVIDEXInfo = SYLELIA.System4000.QUAVIDEXInfo.Create();
                 oldQUAVIDEXInfo.TextDevName = value;
 
+#if MASTER_ELEMENT_MODEL // another program's SOLRETEC.MasterElement names of master tag types
+                // The tag's type is looked up as a name in SOLRETEC.MasterElement. A match stores the
+                // text in the master collection, otherwise it goes into the PC loop collection.
+                if (Enum.GetName(typeof(SOLRETEC.MasterElement), this.Tag.GetType()) != null)
+#else
                 // The text of the ring master goes into the master collection, any other into the
                 // PC loop collection.
                 if (this.IsDeviceMaster)
+#endif
                 {
                     // Collection.Add is called with DevAdrShow as the key, so the address must
                     // already be set before a name is assigned.

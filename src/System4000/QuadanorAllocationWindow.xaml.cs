@@ -188,6 +188,9 @@ namespace System4000 {
             // Closing also runs when the window is closed without the button, so the instance is
             // cleared here too.
             instance = null; // angelegte Window-Instanz freigeben
+#if HMI_MANAGER_MODEL // another program's HMI window manager
+            HmiManager.getInstance().LeaveLastWindow();
+#endif
         }
     }
 }
