@@ -28,7 +28,11 @@ namespace System4000
             // complete.
             m_SaveAsCompleted = false;
 
+#if UPC_FLASH_MODEL // the UPC flash interface's parameter store of another program
+            string _description = UPCFlashInterface.Read((int)UPCFlashInterface.UPCParameterIndex.XML_NAME);
+#else
             string _description = Properties.Language.Speichern_unter;
+#endif
             // Filter index 1 is used for KIT systems and 2 for every other system type.
             int _filterIndex = App.Prog40000Version == App.Prog40000VersionEnum.SYLELIA ? 1 : 2;
 
@@ -200,9 +204,34 @@ namespace System4000
                 _globalViewItem.Reset();
             }
 
-            // The selection is cleared first, so the updates below do not act on items that were
-            // just deleted.
+#if CHANNEL_LOOP_MODEL
+            // When the flag is false, channel QUADANOR, MOD and TIM settings keep their earlier values
+            // even though items were removed.
+            if (_updateQUADANORAndMOD)
+            {
+                MainWindow.SetAllQUADANORSettings_ForChannel(true);
+                MainWindow.SetAllMODSettings_ForChannel(true);
+                MainWindow.SetAllTIMSettings_ForChannel(true);
+            }
+#endif
+
+            // The selection is cleared first, so the loop updates below do not act on items that
+            // were just deleted.
             _globalView.Selection.ClearSelection();
+#if CHANNEL_LOOP_MODEL
+            OutgoingLoopsGlobalViewItems();
+            IncomingLoopsRSelectsGlobalViewItems();
+            GlobalViewItem _checkedItem = Get().globalViewHelpClass.Check_InfoItems();
+
+            // QUADANOR items are skipped, so their outgoing loop selections are left as they are.
+            foreach (var globalViewItem_Select in GetGlobalViewItems(Get(), true))
+            {
+                if (globalViewItem_Select.ItemType != GlobalViewItem.Type.QUADANOR)
+                {
+                    globalViewItem_Select.OutgoingLoopsSelectsGlobalViewItems(false, false);
+                }
+            }
+#endif
 
             MainWindow.RefreshGlobalViewItems();
             RemoveLinkInfoItems(GetInstance());
