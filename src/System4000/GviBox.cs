@@ -27,5 +27,15 @@ namespace System4000
         {
             return new GviBoxItem();
         }
+
+        /// <summary>
+        /// An item of the box is the element type its GviBoxItem stands for (and shows as its
+        /// content), which a drop on the global view creates.
+        /// </summary>
+        protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
+        {
+            base.PrepareContainerForItemOverride(element, item);
+            ((GviBoxItem)element).m_typ = (GlobalViewItem.ElementType)item;
+        }
     }
 }
