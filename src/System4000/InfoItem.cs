@@ -127,6 +127,10 @@ namespace System4000
             // The analysis' errors; the scan's messages of a device.
             Error = LEVEL3,
             DEVICE_MESSAGE,
+            // The three levels as the information window shows them.
+            WildCard = LEVEL1,
+            Result = LEVEL2,
+            IsEqual = LEVEL3,
         }
         /// <summary>
         /// Members count up from NONE = 0, so TRENNERZU_ERROR = 1 and MERGE_CODE_TABLE = 10.
@@ -173,5 +177,40 @@ namespace System4000
         /// The mark of this entry; null for an entry without one.
         /// </summary>
         public SpecialNumbers? Code { get; set; }
+
+        /// <summary>
+        /// The group of the information window the entry falls in: an error of the analysis is
+        /// an error, any other entry a plain value.
+        /// </summary>
+        public Controller.ChangeState State
+        {
+            get { return Level == LevelState_Enum.Error ? Controller.ChangeState.error : Controller.ChangeState.normal; }
+        }
+
+        /// <summary>
+        /// The information window sorts by the device address and names an entry by its text.
+        /// </summary>
+        public int Order
+        {
+            get { return DevAdr; }
+        }
+
+        public string CrsppId
+        {
+            get { return Text; }
+        }
+
+        /// <summary>
+        /// The entries of an item or a link (its information list).
+        /// </summary>
+        public static System.Collections.ObjectModel.ObservableCollection<InfoItem> GetInfoItems(GlobalViewItem _item)
+        {
+            return _item.InformationItemList;
+        }
+
+        public static System.Collections.ObjectModel.ObservableCollection<InfoItem> GetInfoItems(Link _link)
+        {
+            return _link.InformationItemList;
+        }
     }
 }

@@ -8,7 +8,6 @@ using MessageBox = System.Windows.MessageBox;
 using System4000.ServiceCommands;
 using System4000.Services;
 using System4000;
-using UPCframework4000;
 using System.Windows;
 
 namespace System4000 {

@@ -34,6 +34,7 @@ namespace System4000
       this.CommandBindings.Add( new CommandBinding ( NavigationCommands.BrowseForward, BrowseForward, CanBrowseForward ) );
       this.CommandBindings.Add( new CommandBinding ( NavigationCommands.BrowseBack, BrowseBack, CanBrowseBack ) );
 
+#if GMT_KEYRECORD_MODEL // the key records (KEY, CLAS, PROD, SERIAL, module/line/class counters) and NavigationPage/BackgroundGC of another program
       int nrMelder = _dataSetListKEY.Where(dataItem => dataItem.KEY.Contains(_dataSetItem.KEY) && dataItem.SERIAL_0 == 0xe3 && dataItem.SERIAL_1 == 0xff).Count();
       int nrZentrale = _dataSetListKEY.Where(dataItem => dataItem.KEY == _dataSetItem.KEY && dataItem.SERIAL_0 == 0xe3 && dataItem.SERIAL_1 == 0xff).Count();
 
@@ -65,6 +66,7 @@ namespace System4000
           ThirdTextBlock.Text = Properties.Resources.DetectorLabel;
         }
       }
+#endif
     }
     #endregion Constructor
 
@@ -96,9 +98,11 @@ namespace System4000
 
     private void BrowseForward(object sender, ExecutedRoutedEventArgs e)
     {
+#if GMT_KEYRECORD_MODEL // the time synchronisation check of another program's wizard
       // The flag is cleared before the window closes, so leaving by this path skips the time
       // synchronisation check.
       NavigationPage.CheckTimeSynchronisationNeed = false;
+#endif
 
       // GetWindow returns the window that hosts this page; closing it ends the wizard.
       System.Windows.Window window = System.Windows.Window.GetWindow(this);

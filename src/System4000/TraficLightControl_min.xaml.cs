@@ -16,5 +16,15 @@ namespace System4000 {
 		public TraficLightControl_min() {
 			InitializeComponent();
 		}
+
+		/// <summary>
+		/// The light stands on a link (Link.TraficLightPosition): a double-click shows the link's
+		/// entries (the analysis' messages of the link) in the information window.
+		/// </summary>
+		private void UserControl_MouseDoubleClick(object sender, System.Windows.Input.MouseButtonEventArgs e) {
+			if (DataContext is Link link) {
+				new InformationWindow(link) { Owner = Window.GetWindow(this) }.ShowDialog();
+			}
+		}
 	}
 }
