@@ -32,6 +32,7 @@ namespace System4000
 			m_GlobalViewItem = _globalViewItem;
 			m_WindowStatus = _windowStatus;
 			InitializeComponent();
+			InitializeDeviceBindings();
 		}
 
 		/// <summary>

@@ -44,10 +44,12 @@ namespace System4000
 				}
 			}
 			TKDIMTIn tKDIMTIn = ConfigFileReader.NewWelvirel();
+#if E19KUA_ADAPTER_MODEL // the element, device type, interface and flags of another program's output adapter
 			tKDIMTIn.Element = codesEnumWELVIREL.elem30600f;
 			tKDIMTIn.Device = DeviceType.e19kUA;
 			tKDIMTIn.Interface = eInterface.input;
 			tKDIMTIn.Flags = eInFlags.e30600f;
+#endif
 			// The port and the id are set as strings, after the element, device, interface and
 			// flags are assigned.
 			ConfigFileReader.WelvirelOutPortAdd(tKDIMTIn, num2.ToString());
