@@ -43,13 +43,13 @@ namespace System4000
 
 		/// <summary>
 		/// Outcome as the device reports it: SOLRETECError_OK, the NAK code of the device, or
-		/// SOLRETEC_NoAnswer.
+		/// SOLRETEC_NoAnswer (also while no answer has come).
 		/// </summary>
 		public SOLRETEC_NakType Result
 		{
 			get;
 			private set;
-		} = SOLRETEC_NakType.SOLRETECError_OK;
+		} = SOLRETEC_NakType.SOLRETEC_NoAnswer;
 
 		/// <summary>
 		/// The thread that started the task (the UI thread of a window), on which its end is told.
@@ -190,6 +190,17 @@ namespace System4000
 		{
 			m_NakCode = (e.Result == SOLRETEC_MasterOperationResult.NotAcknowledged && e.ResultData != null && e.ResultData.Length > 0)
 				? (SOLRETEC_NakType)e.ResultData[0] : SOLRETEC_NakType.UNKNOWN;
+		}
+
+		/// <summary>
+		/// The wait for the master ran out without its answer: the operation's handler is taken
+		/// off the master and the task ends as timed out.
+		/// </summary>
+		private void OperationTimedOut(SOLRETEC_OperationFinishedEventHandler _finished)
+		{
+			this.m_solretecMaster.OperationFinished -= _finished;
+			this.EndHandlerMessage(SOLRETEC_MasterOperationResult.Timeout);
+			this.IsRunning_HandlerMessage(false);
 		}
 
 		/// <summary>

@@ -103,7 +103,7 @@ namespace System4000
 		{
 			get;
 			protected set;
-		}
+		} = SOLRETEC_MasterOperationResult.NoResult;
 
 		public int Progress
 		{
@@ -232,7 +232,7 @@ namespace System4000
 				List<SOLRETEC_Record> records = new List<SOLRETEC_Record>();
 				records.Add(record);
 				// The handler is attached before OperationStart, so no answer can come before it.
-				this.m_solretecMaster.OperationFinished += new SOLRETEC_OperationFinishedEventHandler(delegate(SOLRETEC_FinishedEventArgs e) {
+				SOLRETEC_OperationFinishedEventHandler finished = new SOLRETEC_OperationFinishedEventHandler(delegate(SOLRETEC_FinishedEventArgs e) {
 					// An answer with data is the only outcome treated as success here; any other
 					// result ends the task with that result and clears the running flag.
 					if (e.Result == SOLRETEC_MasterOperationResult.Success)
@@ -245,6 +245,7 @@ namespace System4000
 							{
 								pointerList = new SOLRETEC_Pointerlist(e.ResultData);
 								CommData.CommunicationStatistic_LogData(this, e.ResultData);
+								this.EndHandlerMessage(e.Result);
 							}
 							else
 							{
@@ -265,10 +266,14 @@ namespace System4000
 					}
 					this.m_EvtFinished.Set();
 				});
+				this.m_solretecMaster.OperationFinished += finished;
 				this.m_solretecMaster.OperationStart(records);
 				// The wait is bounded, so on timeout the method returns null just as it does on a
-				// failed or rejected answer.
-				this.m_EvtFinished.WaitOne(this.MasterWaitTime + 10000);
+				// failed or rejected answer, and the task ends as timed out.
+				if (!this.m_EvtFinished.WaitOne(this.MasterWaitTime + 10000))
+				{
+					this.OperationTimedOut(finished);
+				}
 			}
 
 			return pointerList;
@@ -370,11 +375,12 @@ namespace System4000
 			if (this.m_solretecMaster != null)
 			{
 				// The handler belongs to this operation; the master drops it when it is finished.
-				this.m_solretecMaster.OperationFinished += new SOLRETEC_OperationFinishedEventHandler(delegate(SOLRETEC_FinishedEventArgs e) {
+				SOLRETEC_OperationFinishedEventHandler finished = new SOLRETEC_OperationFinishedEventHandler(delegate(SOLRETEC_FinishedEventArgs e) {
 					Debug.WriteLine("Responded ServiceCommand");
 					if ((int)e.Result <= SOLRETEC_Master.C_OP_RESULT_OK)
 					{
 						response = e.ResultData;
+						this.EndHandlerMessage(e.Result);
 						Debug.WriteLine("SOLRETEC_OP_Start_Result_OK");
 					}
 					else
@@ -404,10 +410,15 @@ namespace System4000
 					}
 					this.m_EvtFinished.Set();
 				});
+				this.m_solretecMaster.OperationFinished += finished;
 				this.m_solretecMaster.OperationStart(new List<SOLRETEC_Record>() { record });
 				// Every command waits with the long EEPROM margin added, even when the master was
-				// set up with the normal wait time.
-				this.m_EvtFinished.WaitOne(this.MasterWaitTime + c_EMEMWaitTime);
+				// set up with the normal wait time; a command the device does not answer in that
+				// time ends as timed out.
+				if (!this.m_EvtFinished.WaitOne(this.MasterWaitTime + c_EMEMWaitTime))
+				{
+					this.OperationTimedOut(finished);
+				}
 			}
 
 			this.ResponseData = response;

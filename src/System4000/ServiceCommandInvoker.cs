@@ -70,8 +70,9 @@ namespace System4000
             // CommandResult; it may be null or short, which handlers must check.
             CommandResult = InvokeServiceCommand(Command, Data, SepAdr, RoutingEnabled);
 
-            // Completion is always reported as successful here, whatever Invoke returned.
-            SOLRETECTaskCompleted(true);
+            // Completion is reported as the device answered: a NAK, a failure or no answer ends it
+            // as failed.
+            SOLRETECTaskCompleted((int)LastError <= SOLRETEC.SOLRETEC_Master.C_OP_RESULT_OK);
         }
         #endregion
         #endregion
