@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using SYLELIA.HID_Usb;
+using HidSharp;
 using Parago.Windows;
 
 namespace System4000
@@ -85,5 +86,45 @@ namespace System4000
         /// Raised when the program has checked whether PC and device are connected.
         /// </summary>
         public static event EventHandler CheckIfDeviceConnectEvent;
+
+        /// <summary>
+        /// The device last told through CheckIfDeviceConnectEvent.
+        /// </summary>
+        private static SyleliaDevices.DeviceTyp lastHIDDevice = SyleliaDevices.DeviceTyp.NONE;
+
+        static GlobalViewHelpClass()
+        {
+            // HidSharp tells of every device plugged in or pulled; one plugged in before the start
+            // is found by the first check.
+            DeviceList.Local.Changed += DeviceList_Changed;
+            DeviceList_Changed(null, null);
+        }
+
+        /// <summary>
+        /// A device was plugged in or pulled: the check runs on the UI thread, as the windows'
+        /// handlers do.
+        /// </summary>
+        private static void DeviceList_Changed(object sender, DeviceListChangedEventArgs e)
+        {
+            Action check = CheckDeviceConnection;
+            if (Application.Current != null)
+                Application.Current.Dispatcher.BeginInvoke(check);
+            else
+                check();
+        }
+
+        /// <summary>
+        /// Looks up the connected device again (ActHIDDevice opens the master on it or drops it);
+        /// when it came or went, CheckIfDeviceConnectEvent tells the windows, with its info
+        /// (IsConnect false when it went).
+        /// </summary>
+        private static void CheckDeviceConnection()
+        {
+            SyleliaDevices.DeviceTyp device = GetInstance().ActHIDDevice;
+            if (device == lastHIDDevice)
+                return;
+            lastHIDDevice = device;
+            CheckIfDeviceConnectEvent?.Invoke(GetInstance(), Devices.ConnectedDevice.Instance.ActConnectedDevice ?? new Connected_Device_Info());
+        }
     }
 }
