@@ -1,11 +1,13 @@
 // Stands in for a System4000 device on the SOLRETEC protocol (a device is not rebuilt): it reads
 // the records the program's master sends over one end of a StreamPair, acknowledges erase, write
 // and jump into a byte image, returns its pointer list, serves memory reads from the image,
-// answers service commands from the state it holds and NAKs what it does not know. As a router
-// it passes a routed service command on to the device behind it that the record names.
+// answers service commands from the state it holds (a clock it keeps, resets, its ring's live
+// list, the scan's dual-ring telegrams) and NAKs what it does not know. As a router it passes a
+// routed service command on to the device behind it that the record names.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using HeatshrinkDotNet;
 using SOLRETEC;
@@ -214,7 +216,9 @@ namespace Stubs.SolretecDevice
                         // Nothing but zeros behind EGal asks for the routed device's pointer list.
                         if (Array.TrueForAll(command, b => b == 0))
                             return Answer(_reply, routed.PointerList);
-                        return routed.HandleServiceCommand(command, _reply);
+                        SOLRETEC_NakType? result = routed.HandleServiceCommand(command, _reply);
+                        Readdress(routed, data[0]);
+                        return result;
                     }
                 default:
                     return SOLRETEC_NakType.NOT_SUPPORTED;
@@ -246,10 +250,163 @@ namespace Stubs.SolretecDevice
                     LampTest = new byte[_data.Length - 1];
                     Buffer.BlockCopy(_data, 1, LampTest, 0, LampTest.Length);
                     return null;
+                case System4000.ServiceCommands.ServiceCommand.SCMD_SET_TIME:
+                case System4000.ServiceCommands.ServiceCommand.SCMD_GET_TIME:
+                    return HandleTime(_data, _reply);
+                case System4000.ServiceCommands.ServiceCommand.SLCMD_DIAG_DATA_RESET:
+                    Reset();
+                    return null;
+                case System4000.ServiceCommands.ServiceCommand.SLCMD_DIAG_TOP_SIT_LOID_FCT:
+                    Reset();
+                    foreach (SolretecDevice routed in Routed.Values)
+                        routed.Reset();
+                    return null;
+                case System4000.ServiceCommands.ServiceCommand.B3SW_B2232F:
+                    BuildLiveList();
+                    return null;
+                case System4000.ServiceCommands.ServiceCommand.SCMD_DUAL_SEND_RINGMAN:
+                    return HandleDualRing(_data, _reply);
                 default:
                     return SOLRETEC_NakType.NOT_SUPPORTED;
             }
         }
+
+        #region Clock, resets, live list, dual ring
+
+        /// <summary>
+        /// SET_TIME sets the device's clock, GET_TIME reads it: one byte each for second, minute,
+        /// hour, day, month and year after 2000, as the program's system time window sends them.
+        /// The clock runs on from the time set.
+        /// </summary>
+        private SOLRETEC_NakType? HandleTime(byte[] _data, SOLRETEC_Record _reply)
+        {
+            if (_data[0] == (byte)ServiceCommand.SCMD_GET_TIME)
+            {
+                DateTime now = DateTime.Now + m_ClockOffset;
+                return Answer(_reply, new byte[] { (byte)now.Second, (byte)now.Minute, (byte)now.Hour, (byte)now.Day, (byte)now.Month, (byte)(now.Year - 2000) });
+            }
+            if (_data.Length < 7)
+                return SOLRETEC_NakType.DATA_LENGTH;
+            try
+            {
+                m_ClockOffset = new DateTime(2000 + _data[6], _data[5], _data[4], _data[3], _data[2], _data[1]) - DateTime.Now;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return SOLRETEC_NakType.DATA_ERROR;
+            }
+            return null;
+        }
+
+        private TimeSpan m_ClockOffset;
+
+        /// <summary>
+        /// A restart: a lamp test running ends and the live list is gone until the ring is asked
+        /// for it again; memory, address and clock stay.
+        /// </summary>
+        private void Reset()
+        {
+            LampTest = null;
+            DualAlveTroe[LiveListValidByte] &= unchecked((byte)~LiveListValidBit);
+            DualAlveTroe[DevCntIndex] = 0;
+            Array.Clear(DualAlveTroe, LiveListIndex, LiveListLength);
+        }
+
+        /// <summary>
+        /// The live-list request: the dual ring state lists this device and the devices on its
+        /// ring (those behind it) and says the list is valid.
+        /// </summary>
+        private void BuildLiveList()
+        {
+            List<byte> live = new List<byte> { Address };
+            live.AddRange(Routed.Keys.OrderBy(adr => adr));
+            BitConverter.GetBytes(DualAlveTroeKenn).CopyTo(DualAlveTroe, 0);
+            DualAlveTroe[LiveListValidByte] |= LiveListValidBit;
+            DualAlveTroe[DevCntIndex] = (byte)live.Count;
+            Array.Clear(DualAlveTroe, LiveListIndex, LiveListLength);
+            live.CopyTo(DualAlveTroe, LiveListIndex);
+        }
+
+        // DualAlveTroe_t: ulKenn, ulDualState (DSB_LIVELIST_VALID 0x8000), ucDevCnt, two last
+        // devices, flags, then one byte per address of the live list.
+        private const uint DualAlveTroeKenn = 0x7200ADC1;
+        private const int LiveListValidByte = 5;
+        private const byte LiveListValidBit = 0x80;
+        private const int DevCntIndex = 8;
+        private const int LiveListIndex = 12;
+        private const int LiveListLength = 127;
+
+        /// <summary>Voltage the ring switched on at this device (dual-ring SetVoltage), 0 while off.</summary>
+        public uint SupplyVoltage { get; private set; }
+
+        /// <summary>
+        /// A dual-ring telegram of the scan (T_DualRingMan_All: command, SIO, then the ring
+        /// message: direction, M-command, receiver, sender, data size, two ident bytes, 248 data
+        /// bytes), carried out on the ring (this device and those behind it). SetAddress gives the
+        /// device with the serial number in the data (after the two device type bytes) the address
+        /// in the last data byte; SetVoltage switches the supply of the receiver on or off. The
+        /// answer is a telegram of the same layout from that device, with the idents of the
+        /// request and in its first data byte 2 (done) or 1 (no such device).
+        /// </summary>
+        private SOLRETEC_NakType? HandleDualRing(byte[] _data, SOLRETEC_Record _reply)
+        {
+            const int head = 9;
+            if (_data.Length < head || _data.Length < head + _data[6])
+                return SOLRETEC_NakType.DATA_LENGTH;
+            byte[] message = new byte[_data[6]];
+            Buffer.BlockCopy(_data, head, message, 0, message.Length);
+            List<SolretecDevice> ring = new List<SolretecDevice> { this };
+            ring.AddRange(Routed.Values);
+            SolretecDevice done;
+            switch ((e_MCMD)_data[3])
+            {
+                case e_MCMD.MCMD_SETDEVADR:
+                    if (message.Length < 3)
+                        return SOLRETEC_NakType.DATA_LENGTH;
+                    done = ring.Find(device => device.Serial.Length == message.Length - 3
+                        && device.Serial.AsSpan().SequenceEqual(message.AsSpan(2, message.Length - 3)));
+                    if (done != null)
+                    {
+                        byte oldAddress = done.Address;
+                        done.Address = message[message.Length - 1];
+                        if (done != this)
+                            Readdress(done, oldAddress);
+                    }
+                    break;
+                case e_MCMD.CMD_SetVoltage:
+                    if (message.Length < 6)
+                        return SOLRETEC_NakType.DATA_LENGTH;
+                    done = ring.Find(device => device.Address == _data[4]);
+                    if (done != null)
+                        done.SupplyVoltage = message[0] != 0 ? BitConverter.ToUInt32(message, 2) : 0;
+                    break;
+                default:
+                    return SOLRETEC_NakType.NOT_SUPPORTED;
+            }
+            byte[] answer = new byte[head + 248];
+            answer[0] = (byte)ServiceCommand.SCMD_DUAL_RINGMAN_ANSWER;
+            Buffer.BlockCopy(_data, 1, answer, 1, 3);
+            answer[4] = _data[5];
+            answer[5] = (done ?? this).Address;
+            answer[6] = 1;
+            answer[7] = _data[7];
+            answer[8] = _data[8];
+            answer[head] = (byte)(done != null ? 2 : 1);
+            return Answer(_reply, answer);
+        }
+
+        /// <summary>
+        /// A device behind this router that changed its address is reached under the new one.
+        /// </summary>
+        private void Readdress(SolretecDevice _routed, byte _oldAddress)
+        {
+            if (_routed.Address == _oldAddress)
+                return;
+            Routed.Remove(_oldAddress);
+            Routed[_routed.Address] = _routed;
+        }
+
+        #endregion
 
         /// <summary>
         /// The device state is asked at address 128 with the device's address in the last data
