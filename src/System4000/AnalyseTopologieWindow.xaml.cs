@@ -88,7 +88,9 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		FBA4000 = 8,
 		FSB4000_1 = 0x10,
 		FSB4000_2 = 0x20,
-		FSB4000_3 = 0x40
+		FSB4000_3 = 0x40,
+		// Number lost: the next free bit.
+		BOILER_DIGITAL_IBIS = 0x80
 	}
 
 	/// <summary>

@@ -18,5 +18,10 @@ namespace System4000
         public byte[] Features2 { get; set; }
         public AnalyseTopologieWindow.DeviceState_t DeviceState { get; set; }
         public GlobalViewItem.ElementType ElementTyp { get; set; }
+
+        /// <summary>
+        /// The hardware type the device tells in its device state.
+        /// </summary>
+        public ServiceCommands.e_DEVICETYPE DeviceType => (ServiceCommands.e_DEVICETYPE)DeviceState.sInfo.sHwKenn.usHwTyp;
     }
 }

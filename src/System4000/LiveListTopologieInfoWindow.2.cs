@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using SOLRETEC;
+using System4000.ServiceCommands;
+using FunctionLibrary = SYLELIA.SyleliaUtils.Utils;
 
 namespace System4000;
 
@@ -38,11 +40,40 @@ public partial class LiveListTopologieInfoWindow
 	}
 
 	/// <summary>
-	/// End of the live list's enabling: the live list is checked again.
+	/// The live list read (TasksAdvancedLiveListGet): while the device does not call it valid it
+	/// is read again after the timer, for c_WaitForLifeListValidIntervall seconds; a valid one
+	/// shows each device of the view connected (green) or not (red, offered for removal when the
+	/// window closes), and the scan is over.
 	/// </summary>
 	private void LifeListValid(object sender, EventArgs e)
 	{
-		LifeListValid();
+		ServiceCommandInvoker task = sender as ServiceCommandInvoker;
+		AnalyseTopologieWindow.DualAlveTroe_t dualAlveTroe;
+		string error;
+		if (task == null || task.Result != SOLRETEC_NakType.SOLRETECError_OK || AnalyseTopologieWindow.GetDualAlveTroe(task.CmdAnswer, out dualAlveTroe, task.DevAdr, out error))
+		{
+			UpdateLiveListLog(Properties.Resources.errorLifeListValid, _toWindow: true);
+			OtherAdvancedShowLifeList(finished: false);
+			return;
+		}
+		if (!FunctionLibrary.IsSet((AnalyseTopologieWindow.DualAlveTroe_Enum)dualAlveTroe.ulDualState, AnalyseTopologieWindow.DualAlveTroe_Enum.DSB_LIVELIST_VALID))
+		{
+			if (++m_LifeListInitCnt * m_WaitForLifeListValidTimer.Interval.TotalSeconds < c_WaitForLifeListValidIntervall)
+			{
+				m_WaitForLifeListValidTimer.Start();
+				return;
+			}
+			UpdateLiveListLog(Properties.Resources.errorLifeListValid, _toWindow: true);
+			OtherAdvancedShowLifeList(finished: false);
+			return;
+		}
+		List<byte> live = dualAlveTroe.pucLiveList.Where(adr => adr > 0).ToList();
+		foreach (GlobalViewItem item in m_GlobalView.Children.OfType<GlobalViewItem>())
+		{
+			item.State = live.Contains(item.DevAdr) ? GlobalViewItem.States.GREEN : GlobalViewItem.States.RED;
+		}
+		UpdateLiveListLog(dualAlveTroe.ucDevCnt + ": " + string.Join(" ", live), _toWindow: true);
+		OtherAdvancedShowLifeList(finished: false);
 	}
 
 	/// <summary>

@@ -6,6 +6,7 @@ using System.Windows.Threading;
 using System4000.Logging;
 using System4000.ServiceCommands;
 using FunctionLibrary = SYLELIA.SyleliaUtils.Utils;
+using DEVICETYPE_t = System4000.ServiceCommands.e_DEVICETYPE;
 
 namespace System4000;
 
@@ -125,6 +126,12 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 			// run alongside this scan.
 			m_SOLRETECTaskManager.CancelAll();
 			m_GlobalView.globalViewHelpClass.m_Advanced_Life_List_Scan_Active = true;
+#if OPERATE_MODEL // the device view of another program
+			Operate.Globals.GlobalView.GlobalViewDevicesView.UpdateViewProperty();
+			Operate.Globals.GlobalView.RefreshGlobalView(false, false, false);
+			// The managed items are cleared so that the scan result rebuilds the device list.
+			Operate.Globals.GlobalView.GlobalViewDevicesView.ManagedItems.Clear();
+#endif
 			// The view shows the live state from now on.
 			m_GlobalView.InvalidateVisual();
 			LifeListValid();
@@ -146,7 +153,15 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 			// If the ModKenn value does not parse as the enum, no task is queued at all.
 			if (Enum.TryParse<AnalyseTopologieWindow.DEVICEMODKENN>(a.sInfo.ulModKenn.ToString(), out var enumValue))
 			{
-				// The devices of this program enable the live list through the B3 service command.
+				// A TS_90 device without the BOILER_DIGITAL_IBIS flag gets the live list enabled
+				// directly, with this method as the callback; every other device uses the B3
+				// service command instead.
+				if (!FunctionLibrary.IsSet(enumValue, AnalyseTopologieWindow.DEVICEMODKENN.BOILER_DIGITAL_IBIS) && m_GlobalView.globalViewHelpClass.m_Connected_Device_Info.DeviceType == DEVICETYPE_t.TS_90)
+				{
+					GetStance_before = true;
+					m_SOLRETECTaskManager.AddTask(TasksAdvancedLiveListGet.EnableLifeList(m_GlobalView.globalViewHelpClass.m_Connected_Device_Info.DevAdr, new EventHandler(LifeListValid), false, ""));
+				}
+				else
 				{
 					ServiceCommandInvoker invoker = new ServiceCommandInvoker(3, action, "Bitte warten Sie bis der B3-Befehl ausgeführt wurde.", ServiceCommand.B3SW_B2232F, null, false);
 					UpdateLiveListLog(Properties.Resources.b3LifeListInfo, _toWindow: true);
@@ -201,6 +216,9 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 
 	private void CustomWindow_Closed(object sender, EventArgs e)
 	{
+#if OPERATE_MODEL // a firmware download button of another program
+		Utilities.Operate_DownloadPLFwareUpdateLifeListButton_Click();
+#endif
 		// The removal question is shown only if disconnected devices remain; choosing OK removes
 		// them and then refreshes the global view.
 		if (DisconnectedItems().Any())

@@ -27,7 +27,12 @@ namespace System4000.ServiceCommands
         PRIRORIO4000FU = 263,
         ABT4000 = 265,
         FBF_B = 266,
-        FBF_C = 267
+        FBF_C = 267,
+        /// <summary>
+        /// The device that keeps its live list itself (LiveListTopologieInfoWindow); its code is
+        /// lost and was chosen outside the codes above.
+        /// </summary>
+        TS_90 = 0x0090
     }
     #endregion External Device Type definitions
 }
