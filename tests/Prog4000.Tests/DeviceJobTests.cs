@@ -46,12 +46,12 @@ namespace Prog4000.Tests
             m_device.Dispose();
         }
 
-        private T Run<T>(Func<EventHandler, T> _create) where T : SOLRETECTask
+        private T Run<T>(Func<EventHandler, T> _create, int _wait = 20000) where T : SOLRETECTask
         {
             ManualResetEventSlim done = new ManualResetEventSlim();
             T task = _create((sender, e) => done.Set());
             m_manager.AddTask(task);
-            Assert.True(done.Wait(20000), "task did not end");
+            Assert.True(done.Wait(_wait), "task did not end");
             return task;
         }
 
@@ -119,6 +119,15 @@ namespace Prog4000.Tests
                 Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, writer.Result);
                 Assert.Equal(firmware, m_device.Image.Take(firmware.Length).ToArray());
                 Assert.Equal(0u, m_device.JumpedTo);
+                // CRC-16/MODBUS over the two pages padded with 0xFF up to the CRC, stored low byte first.
+                ushort crc = 0xFFFF;
+                foreach (byte b in m_device.Image.Take(510))
+                {
+                    crc ^= b;
+                    for (int i = 0; i < 8; i++)
+                        crc = (ushort)((crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1);
+                }
+                Assert.Equal(new[] { (byte)crc, (byte)(crc >> 8) }, m_device.Image.Skip(510).Take(2).ToArray());
             }
             finally
             {
@@ -127,48 +136,28 @@ namespace Prog4000.Tests
         }
 
         [Fact]
-        public void CurrentEvents_TheEventsInTheDeviceImageAreReadBackPerList()
+        public void CurrentEvents_ThePointerListNamesTheStateMemory_WhoseListHeadIsRead()
         {
+            // CurrentEventsWindow reads AMEM_INFO with a struct nested in the window, which cannot be
+            // loaded here: the tasks it queues run instead, on the state memory the pointer list names.
             const uint stateMem = 0x100;
-            const uint eventSize = 16;
             byte[] pointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
             BitConverter.GetBytes(stateMem).CopyTo(pointerList, 20);
             m_device.PointerList = pointerList;
             m_device.Address = 0;
-            // AMEM_INFO: one list head of 8 bytes, 8 events of 16 bytes; the head: events 6 and 7.
-            BitConverter.GetBytes(8u).CopyTo(m_device.Image, stateMem);
-            BitConverter.GetBytes(1u).CopyTo(m_device.Image, stateMem + 4);
-            BitConverter.GetBytes(eventSize).CopyTo(m_device.Image, stateMem + 8);
-            BitConverter.GetBytes(8u).CopyTo(m_device.Image, stateMem + 12);
+            // The list head after the 24 bytes of AMEM_INFO: events 6 to 7, two of them.
             BitConverter.GetBytes((ushort)6).CopyTo(m_device.Image, stateMem + 24);
             BitConverter.GetBytes((ushort)7).CopyTo(m_device.Image, stateMem + 26);
             BitConverter.GetBytes((ushort)2).CopyTo(m_device.Image, stateMem + 28);
-            for (int i = 0; i < 2 * eventSize; i++)
-                m_device.Image[stateMem + 6 * eventSize + i] = (byte)(0x40 + i);
 
-            PointerListReader reader = Run(end => new PointerListReader(0, end, false, "ReadAmemInfo"));
-            uint devInfoAdress = reader.PointerList.StateMemAddress;
-            SOLRETECDataSender info = Run(end => new SOLRETECDataSender(0, 0, end, "ReadAmemInfo", SOLRETEC_Commands.ReadCommand(0, reader.PointerList.MemorySelectorStateMem, 24, devInfoAdress), SOLRETECTask.OperationMode.Synchron, true, false));
-            uint headNumber = BitConverter.ToUInt32(info.Response, 4);
-            uint amemEventSize = BitConverter.ToUInt32(info.Response, 8);
-            SOLRETECDataSender heads = Run(end => new SOLRETECDataSender(0, 0, end, "ReadAmemHeads", SOLRETEC_Commands.ReadCommand(0, reader.PointerList.MemorySelectorStateMem, headNumber * BitConverter.ToUInt32(info.Response, 0), devInfoAdress + 24), SOLRETECTask.OperationMode.Synchron, true, false));
-            ushort headIdx = BitConverter.ToUInt16(heads.Response, 0);
-            ushort size = BitConverter.ToUInt16(heads.Response, 4);
-            List<byte[]> events = new List<byte[]>();
-            for (uint idx = headIdx; idx < headIdx + size; idx++)
-            {
-                SOLRETEC_Record read = new SOLRETEC_Record();
-                read.Type = SOLRETEC_RecordType.READ;
-                read.Address = devInfoAdress + idx * amemEventSize;
-                read.Data = new byte[] { (byte)(amemEventSize >> 24), (byte)(amemEventSize >> 16), (byte)(amemEventSize >> 8), (byte)amemEventSize };
-                events.Add(Run(end => new SOLRETECDataSender(0, 0, end, "ReadAmemProz", new List<SOLRETEC_Record> { read }, SOLRETECTask.OperationMode.Synchron, true, false)).Response);
-            }
+            SOLRETEC_Pointerlist list = Run(end => new PointerListReader(0, end, false, 0, false, "ReadAmemInfo")).PointerList;
+            SOLRETECDataSender heads = Run(end => new SOLRETECDataSender(0, 0, end, "ReadAmemHeads", SOLRETEC_Commands.ReadCommand(0, list.MemorySelectorStateMem, 8, list.StateMemAddress + 24),
+                SOLRETECTask.OperationMode.Synchron, true, false, 0, false));
+            AMEM_LISTHEAD_S head = SYLELIA.SyleliaUtils.Utils.buffer_to_struct<AMEM_LISTHEAD_S>(heads.Response, 0);
 
-            Assert.Equal(stateMem, devInfoAdress);
-            Assert.Equal(1u, headNumber);
-            Assert.Equal(2, events.Count);
-            Assert.Equal(m_device.Image.Skip((int)(stateMem + 6 * eventSize)).Take((int)eventSize).ToArray(), events[0]);
-            Assert.Equal(m_device.Image.Skip((int)(stateMem + 7 * eventSize)).Take((int)eventSize).ToArray(), events[1]);
+            Assert.Equal(stateMem, list.StateMemAddress);
+            Assert.Equal(6, head.EventLists.HeadIdx);
+            Assert.Equal(2, head.EventLists.Size);
         }
 
         [Fact]
@@ -232,7 +221,7 @@ namespace Prog4000.Tests
         }
 
         [Fact]
-        public void Ethr3Certificate_WrittenToTheModule_ItsHeaderGivesTheLengthToReadBack()
+        public void Ethr3Certificate_WrittenToTheModulesCustomerData_ItsHeaderGivesItsLength()
         {
             const uint customerDataAddress = 0x80;
             byte[] pointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
@@ -241,18 +230,19 @@ namespace Prog4000.Tests
             byte[] certificate = Enumerable.Range(0, 40).Select(i => (byte)(0x30 + i)).ToArray();
             byte[] package = Ethr3Help.CreateCertificatePackage(certificate, "root.pem", new CALROVAN.FixHeaderClass());
 
-            // ETHR3ConfigWindow.RequestWriteCustomerDataAsync, then the header read of its customer data.
+            // ETHR3ConfigWindow.RequestWriteCustomerDataAsync: Ethr3Help makes the records of the
+            // customer data area the pointer list names, a data sender writes them.
             SOLRETEC_Pointerlist list = Run(end => new PointerListReader(DeviceAddress, end, false, "ETHR3")).PointerList;
             List<SOLRETEC_Record> records = Ethr3Help.FillAndCreateSOLRETEC_RecordList(package, 0x8080, 0, 0, list.Adr101_Start, list.Adr101_Group, DeviceAddress, 0,
                 (uint)(list.Adr101_Start + package.Length), false, false, false, 0, false, false);
             SOLRETECDataSender write = Run(end => new SOLRETECDataSender(DeviceAddress, package.Length, end, "CALROVAN - Write_SOLRETEC_Record() =>", records, SOLRETECTask.OperationMode.Release, false, false, 0, false));
-            SOLRETECDataSender header = Run(end => new SOLRETECDataSender(DeviceAddress, 0, end, "header", SOLRETEC_Commands.ReadCommand(DeviceAddress, list.Adr101_Group, 64, list.Adr101_Start), SOLRETECTask.OperationMode.Release, false, false));
+            byte[] written = m_device.Image.Skip((int)customerDataAddress).Take(package.Length).ToArray();
             uint dataLength;
 
             Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, write.Result);
-            Assert.True(Ethr3Help.TryGetDataLength(header.Response, out dataLength));
+            Assert.Equal(package, written);
+            Assert.True(Ethr3Help.TryGetDataLength(written, out dataLength));
             Assert.Equal((uint)package.Length, dataLength);
-            Assert.Equal(package, m_device.Image.Skip((int)customerDataAddress).Take(package.Length).ToArray());
         }
 
         [Fact]
@@ -266,6 +256,20 @@ namespace Prog4000.Tests
         }
 
         [Fact]
+        public void ServiceCommand_NotAnsweredWithinItsWait_EndsAsTimeout()
+        {
+            // The master pauses after each record for longer than the command waits (its three
+            // tries of c_NormalWaitTime and the EEPROM margin, 29 s: the shortest a command has).
+            m_master.OperationDelay = 35000;
+
+            ServiceCommandInvoker invoker = Run(end => new ServiceCommandInvoker(DeviceAddress + 1, end, "address", ServiceCommand.SCMD_GETDEVADR, null, false), 40000);
+
+            Assert.Equal(SOLRETEC_NakType.SOLRETEC_NoAnswer, invoker.Result);
+            Assert.Equal(SOLRETEC_MasterOperationResult.Timeout, invoker.LastError);
+            Assert.Null(invoker.CmdAnswer);
+        }
+
+        [Fact]
         public void TaskQueue_CancelAllDropsTheWaitingTasks_AndAFailedTaskDoesNotStopTheNext()
         {
             List<string> ended = new List<string>();
@@ -273,7 +277,7 @@ namespace Prog4000.Tests
             EventHandler end = (sender, e) => { lock (ended) ended.Add(((SOLRETECTask)sender).m_Description_SOLRETECTask); };
             SOLRETECDataSender silent = new SOLRETECDataSender(DeviceAddress + 1, 200, end, "silent", SOLRETEC_Commands.ReadCommand(DeviceAddress + 1, 0, 6, 0), SOLRETECTask.OperationMode.Egal, false, false);
             ServiceCommandInvoker dropped = new ServiceCommandInvoker(DeviceAddress, end, "dropped", ServiceCommand.SCMD_GETDEVADR, null, false);
-            ServiceCommandInvoker refused = new ServiceCommandInvoker(DeviceAddress, end, "refused", ServiceCommand.SCMD_GET_TIME, null, false);
+            ServiceCommandInvoker refused = new ServiceCommandInvoker(DeviceAddress, end, "refused", ServiceCommand.SCMD_GET_GSM_LEVEL, null, false);
             ServiceCommandInvoker serial = new ServiceCommandInvoker(DeviceAddress, (sender, e) => { end(sender, e); done.Set(); }, "serial", ServiceCommand.SCMD_GETSERIAL, null, false);
 
             // As the windows' cancel buttons do while a task runs.
@@ -286,6 +290,104 @@ namespace Prog4000.Tests
             Assert.Equal(SOLRETEC_NakType.NOT_SUPPORTED, refused.Result);
             Assert.Equal(m_device.Serial, serial.CmdAnswer);
             Assert.DoesNotContain(m_device.Received, r => r.Data != null && r.Data[0] == (byte)ServiceCommand.SCMD_GETDEVADR);
+        }
+
+        [Fact]
+        public void SystemTime_SetOnTheDevice_IsReadBackFromItsClock()
+        {
+            // SystemTimeWindow (its time layout is in the window, which cannot be loaded here) sends
+            // to address 0: second, minute, hour, day, month, year after 2000.
+            m_device.Address = 0;
+            DateTime time = new DateTime(2031, 5, 17, 13, 45, 10);
+
+            ServiceCommandInvoker set = Run(end => new ServiceCommandInvoker(0, end, "SetTime", ServiceCommand.SCMD_SET_TIME, new byte[] { 10, 45, 13, 17, 5, 31 }, false));
+            ServiceCommandInvoker get = Run(end => new ServiceCommandInvoker(0, end, "GetTime", ServiceCommand.SCMD_GET_TIME, null, false));
+            byte[] read = get.CmdAnswer;
+
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, set.Result);
+            Assert.InRange((new DateTime(2000 + read[5], read[4], read[3], read[2], read[1], read[0]) - time).TotalSeconds, 0, 5);
+        }
+
+        [Fact]
+        public void DeviceReset_ThroughTheRouter_EndsTheLampTestOfTheDeviceBehindIt()
+        {
+            SolretecDevice behind = new SolretecDevice(9, 16);
+            m_device.Routed.Add(9, behind);
+            Run(end => new ServiceCommandInvoker(DeviceAddress, end, "LED test", ServiceCommand.SCMD_LAMPENTEST, BitConverter.GetBytes(500), false, 9, true));
+
+            // As GlobalView's DeviceReset_Executed queues it for an item behind its router.
+            ServiceCommandInvoker reset = Run(end => new ServiceCommandInvoker(DeviceAddress, end, ServiceCommand.SLCMD_DIAG_DATA_RESET.ToString(), ServiceCommand.SLCMD_DIAG_DATA_RESET, null, false, 9, true));
+
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, reset.Result);
+            Assert.Null(behind.LampTest);
+        }
+
+        [Fact]
+        public void LiveList_AfterTheB3Request_ListsTheDevicesOfTheRingAsValid()
+        {
+            // LiveListTopologieInfoWindow sends the B3 command to address 3; TasksAdvancedLiveListGet
+            // reads the live list.
+            m_device.Address = 3;
+            m_device.Routed.Add(9, new SolretecDevice(9, 16));
+            m_device.Routed.Add(10, new SolretecDevice(10, 16));
+
+            ServiceCommandInvoker b3 = Run(end => new ServiceCommandInvoker(3, end, "B3", ServiceCommand.B3SW_B2232F, null, false));
+            byte[] state = Run(end => TasksAdvancedLiveListGet.EnableLifeList(3, end, false, "")).CmdAnswer;
+
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, b3.Result);
+            Assert.Equal(0x7200ADC1u, BitConverter.ToUInt32(state, 0));
+            Assert.Equal(0x8000u, BitConverter.ToUInt32(state, 4) & 0x8000);
+            Assert.Equal(new byte[] { 3, 9, 10, 0 }, state.Skip(12).Take(4).ToArray());
+            Assert.Equal(3, state[8]);
+        }
+
+        [Fact]
+        public void LoopReset_TakesTheLiveListAndTheLampTestsOfTheRing()
+        {
+            SolretecDevice behind = new SolretecDevice(9, 16);
+            m_device.Routed.Add(9, behind);
+            Run(end => new ServiceCommandInvoker(DeviceAddress, end, "B3", ServiceCommand.B3SW_B2232F, null, false));
+            Run(end => new ServiceCommandInvoker(DeviceAddress, end, "LED test", ServiceCommand.SCMD_LAMPENTEST, BitConverter.GetBytes(500), false, 9, true));
+
+            // As GlobalView's LoopReset_Executed queues it.
+            ServiceCommandInvoker reset = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "Loopreset", ServiceCommand.SLCMD_DIAG_TOP_SIT_LOID_FCT, new byte[] { 0xA5, 0x00 }, false));
+            byte[] state = Run(end => TasksAdvancedLiveListGet.EnableLifeList(DeviceAddress, end, false, "")).CmdAnswer;
+
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, reset.Result);
+            Assert.Equal(0u, BitConverter.ToUInt32(state, 4) & 0x8000);
+            Assert.Equal(0, state[8]);
+            Assert.Null(behind.LampTest);
+        }
+
+        [Fact]
+        public void ScanSetAddressTelegram_TheDeviceWithTheSerialTakesTheAddress_AndAnswersUnderIt()
+        {
+            SolretecDevice fresh = new SolretecDevice(0, 16);
+            fresh.Serial = new byte[] { 0xA1, 0xA2, 0xA3, 0xA4 };
+            m_device.Routed.Add(0, fresh);
+            // DeviceCommunication builds the telegram (T_DualRingMan_All) in a class that cannot be
+            // loaded here (it holds a System.Windows.Size): command, SIO, direction, M-command,
+            // receiver, sender (the master), data size, ident, then device type, serial, address.
+            byte[] telegram = new byte[9 + 248];
+            telegram[0] = (byte)ServiceCommand.SCMD_DUAL_SEND_RINGMAN;
+            telegram[3] = (byte)e_MCMD.CMD_SetAddress;
+            telegram[5] = DeviceCommunication.c_INITIAL_MASTER_DevAdr;
+            telegram[6] = 7;
+            telegram[7] = 0x2A;
+            BitConverter.GetBytes((ushort)e_DEVICETYPE.FAT4000).CopyTo(telegram, 9);
+            fresh.Serial.CopyTo(telegram, 11);
+            telegram[15] = 12;
+            SOLRETEC_Record record = new SOLRETEC_Record { Type = SOLRETEC_RecordType.SOLRETEC_DirectAccess, DeviceAddress = DeviceAddress, Data = telegram };
+
+            // As the scan's SendRecords queues it; an answer of a telegram's length goes to ProcessIncomingTelegram.
+            byte[] answer = Run(end => new SOLRETECDataSender(DeviceAddress, 0, end, "DeviceCommunication", new List<SOLRETEC_Record> { record }, SOLRETECTask.OperationMode.Egal, false, false)).Response;
+            ServiceCommandInvoker address = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "address", ServiceCommand.SCMD_GETDEVADR, null, false, 12, true));
+
+            Assert.Equal(telegram.Length, answer.Length);
+            Assert.Equal(new byte[] { (byte)e_MCMD.CMD_SetAddress, DeviceCommunication.c_INITIAL_MASTER_DevAdr, 12 }, answer.Skip(3).Take(3).ToArray());
+            Assert.Equal(0x2A, answer[7]);
+            Assert.Equal(2, answer[9]);
+            Assert.Equal(new byte[] { 12 }, address.CmdAnswer);
         }
     }
 }

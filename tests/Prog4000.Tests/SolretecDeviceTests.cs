@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using SOLRETEC;
-using SOLRETEC.FileOperations;
 using Stubs.SolretecDevice;
 using System4000;
 using System4000.ServiceCommands;
@@ -50,7 +47,7 @@ namespace Prog4000.Tests
         }
 
         [Fact]
-        public void TaskManager_ReadsThePointerListAndRunsAServiceCommand()
+        public void TaskManager_ReadsThePointerList()
         {
             byte[] pointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
             pointerList[0] = 3;
@@ -70,39 +67,6 @@ namespace Prog4000.Tests
             Assert.Equal(0x0120, reader.PointerList.HeaderLength);
             Assert.Equal(0x08001000u, reader.PointerList.KdfWriteAddress);
             Assert.StartsWith("AB", reader.PointerList.DeviceIdentString);
-
-            ServiceCommandInvoker invoker = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "serial number", ServiceCommand.SCMD_GETSERIAL, null, false));
-
-            Assert.Equal(m_device.Serial, invoker.CommandResult);
-            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, invoker.Result);
-        }
-
-        [Fact]
-        public void FirmwareImage_WrittenToTheDevice_ReadsBackEqualWithItsCrc()
-        {
-            byte[] firmware = Enumerable.Range(0, 600).Select(i => (byte)(i * 7 + 0x10)).ToArray();
-            List<SOLRETEC_Record> records = SOLRETEC_FirmwareFileBuilder.ConvertToSOLRETEC(firmware, 64, 4, 256, 0, 0, DeviceAddress, 0, 0, false, false, false);
-
-            SOLRETECDataSender writer = Run(end => new SOLRETECDataSender(DeviceAddress, 0, end, "firmware", records, SOLRETECTask.OperationMode.Egal, false, false));
-            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, writer.Result);
-            Assert.Equal(0u, m_device.JumpedTo);
-
-            SOLRETECDataSender reader = Run(end => new SOLRETECDataSender(DeviceAddress, 0, end, "read back", SOLRETEC_Commands.ReadCommand(DeviceAddress, 0, 1024, 0), SOLRETECTask.OperationMode.Egal, false, false));
-            byte[] image = reader.Response;
-
-            Assert.Equal(1024, image.Length);
-            Assert.Equal(firmware, image.Take(600).ToArray());
-            Assert.All(image.Skip(600).Take(1024 - 2 - 600), b => Assert.Equal(0xFF, b));
-            // CRC-16/MODBUS over the image padded with 0xFF up to the CRC, stored low byte first.
-            ushort crc = 0xFFFF;
-            foreach (byte b in image.Take(1022))
-            {
-                crc ^= b;
-                for (int i = 0; i < 8; i++)
-                    crc = (ushort)((crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1);
-            }
-            Assert.Equal((byte)crc, image[1022]);
-            Assert.Equal((byte)(crc >> 8), image[1023]);
         }
 
         [Fact]
