@@ -83,7 +83,8 @@ namespace System4000
 		}
 
 		/// <summary>
-		/// Ends the task: a task that did not succeed without an error of its own ends with Error.
+		/// Ends the task: a task that did not succeed without an error of its own (or without any
+		/// result of the master) ends with Error.
 		/// Calls the end handler given to the constructor, then the task manager, on the thread
 		/// that started the task.
 		/// </summary>
@@ -91,7 +92,7 @@ namespace System4000
 		{
 			if (this.TaskDone)
 				return;
-			if (!_success && (int)this.LastError <= SOLRETEC_Master.C_OP_RESULT_OK)
+			if (!_success && ((int)this.LastError <= SOLRETEC_Master.C_OP_RESULT_OK || this.LastError == SOLRETEC_MasterOperationResult.NoResult))
 				this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_ERROR);
 			this.IsRunning_HandlerMessage(false);
 			this.TaskDone = true;
