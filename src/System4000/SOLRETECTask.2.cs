@@ -43,13 +43,13 @@ namespace System4000
 
 		/// <summary>
 		/// Outcome as the device reports it: SOLRETECError_OK, the NAK code of the device, or
-		/// SOLRETEC_NoAnswer.
+		/// SOLRETEC_NoAnswer (also while no answer has come).
 		/// </summary>
 		public SOLRETEC_NakType Result
 		{
 			get;
 			private set;
-		} = SOLRETEC_NakType.SOLRETECError_OK;
+		} = SOLRETEC_NakType.SOLRETEC_NoAnswer;
 
 		/// <summary>
 		/// The thread that started the task (the UI thread of a window), on which its end is told.
@@ -83,7 +83,8 @@ namespace System4000
 		}
 
 		/// <summary>
-		/// Ends the task: a task that did not succeed without an error of its own ends with Error.
+		/// Ends the task: a task that did not succeed without an error of its own (or without any
+		/// result of the master) ends with Error.
 		/// Calls the end handler given to the constructor, then the task manager, on the thread
 		/// that started the task.
 		/// </summary>
@@ -91,7 +92,7 @@ namespace System4000
 		{
 			if (this.TaskDone)
 				return;
-			if (!_success && (int)this.LastError <= SOLRETEC_Master.C_OP_RESULT_OK)
+			if (!_success && ((int)this.LastError <= SOLRETEC_Master.C_OP_RESULT_OK || this.LastError == SOLRETEC_MasterOperationResult.NoResult))
 				this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_ERROR);
 			this.IsRunning_HandlerMessage(false);
 			this.TaskDone = true;
@@ -203,6 +204,17 @@ namespace System4000
 		{
 			m_NakCode = (e.Result == SOLRETEC_MasterOperationResult.NotAcknowledged && e.ResultData != null && e.ResultData.Length > 0)
 				? (SOLRETEC_NakType)e.ResultData[0] : SOLRETEC_NakType.UNKNOWN;
+		}
+
+		/// <summary>
+		/// The wait for the master ran out without its answer: the operation's handler is taken
+		/// off the master and the task ends as timed out.
+		/// </summary>
+		private void OperationTimedOut(SOLRETEC_OperationFinishedEventHandler _finished)
+		{
+			this.m_solretecMaster.OperationFinished -= _finished;
+			this.EndHandlerMessage(SOLRETEC_MasterOperationResult.Timeout);
+			this.IsRunning_HandlerMessage(false);
 		}
 
 		/// <summary>
