@@ -452,6 +452,7 @@ namespace System4000
             // and MainWindow.SizeOfGlobalViewContainerChanged keep this instance reachable as long
             // as those events live, unless the handlers are removed.
             GlobalViewHelpClass.CheckIfDeviceConnectEvent += new EventHandler(GlobalViewHelpClass_CheckIfDeviceConnectEvent);
+            GlobalViewHelpClass.WatchDevices();
             MainWindow.SizeOfGlobalViewContainerChanged += new EventHandler(MainWindow_SizeOfGlobalViewContainerChanged);
 
             this.MouseWheel += new MouseWheelEventHandler(GlobalView_MouseWheel);

@@ -92,10 +92,12 @@ namespace System4000
         /// </summary>
         private static SyleliaDevices.DeviceTyp lastHIDDevice = SyleliaDevices.DeviceTyp.NONE;
 
-        static GlobalViewHelpClass()
+        /// <summary>
+        /// Watches the USB devices from the start of the main view on: HidSharp tells of every
+        /// device plugged in or pulled; one plugged in before the start is found by the first check.
+        /// </summary>
+        internal static void WatchDevices()
         {
-            // HidSharp tells of every device plugged in or pulled; one plugged in before the start
-            // is found by the first check.
             DeviceList.Local.Changed += DeviceList_Changed;
             DeviceList_Changed(null, null);
         }
