@@ -116,7 +116,7 @@ namespace System4000 {
         //group edit
         private void Group_Executed( object sender, ExecutedRoutedEventArgs e ) {
             List<GlobalViewItem> selectedElements =
-                this.Children
+                this.Selection.SelectedItems
                     .OfType<GlobalViewItem>()
                     .Where(Item => (Item.Visibility == Visibility.Visible)).ToList();
 
@@ -156,7 +156,7 @@ namespace System4000 {
 
         private void Group_Enabled( object sender, CanExecuteRoutedEventArgs e ) {
             int selectedElements =
-                this.Children
+                this.Selection.SelectedItems
                     .OfType<GlobalViewItem>()
                     .Where(Item => (Item.Visibility == Visibility.Visible)).Count();
 
@@ -208,7 +208,7 @@ namespace System4000 {
         //Ungroup Event
         private void Ungroup_Executed( object sender, ExecutedRoutedEventArgs e ) {
             GlobalViewItem[] gl =
-                        this.Children
+                        this.Selection.SelectedItems
                             .OfType<GlobalViewItem>()
                             .Where(Item => (Item.Visibility == Visibility.Visible) && Item.IsGroup).ToArray();
             foreach (var iControl in gl) {
