@@ -94,7 +94,11 @@ namespace System4000
             {
                 // A failure here is logged with the device address and shown in Info.
                 Log.getInstance().UpdateLog($"UploadFeatureFile_Executed exception | {ex.Message} | {ex.InnerException}", Log.LogItems.GERÄTEMERKMALE);
+#if TASK_STATUS_MODEL // another program's fixed status text after a failed task
+                this.Info = Globals.PicturQuestions();
+#else
                 this.Info = ex.Message;
+#endif
             }
         }
         
@@ -141,7 +145,7 @@ namespace System4000
             Log.getInstance().UpdateLog($"DeleteProgData():setComputerAndReaderWidht:{this.c_devAdr}", Log.LogItems.GERÄTEMERKMALE);
             EventHandler TaskFinishedEvent = (sender, e) => { };
             this.m_manager.AddTask(new PointerListReader(this.ActSendDevAdr, TaskFinishedEvent, false, this.c_devAdr, this.m_routingInfo.IsActive, "Feature Info"));
-            this.Info = string.Format("{0} {1}", Properties.Language.Anpassen_besonderer_Merkmale, this.c_devAdr);
+            this.Info = string.Format(Globals.FeatureInfoText, this.c_devAdr);
         }
 
         public static SOLRETEC.SOLRETEC_Record GetFeatureHeader_Record(byte _sendDeviceID)

@@ -9,5 +9,10 @@ namespace System4000
         public static bool IsExtendedMode { get; set; }
 
         public static int UserLevel { get; set; }
+
+        /// <summary>
+        /// The feature window's text for its device ({0}: the device address).
+        /// </summary>
+        public static string FeatureInfoText => Properties.Language.Anpassen_besonderer_Merkmale + " {0}";
     }
 }

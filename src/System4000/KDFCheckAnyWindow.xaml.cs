@@ -74,6 +74,10 @@ namespace System4000
             FinishButton.Visibility = Visibility.Visible;
             CancelButton.Visibility = Visibility.Hidden;
             AnalyseProgressBar.IsIndeterminate = false;
+#if TASK_STATUS_MODEL // another program's operation mode and its status line
+            Operation.Mode.UpdateLastInfo(false);
+            Operation.Mode.UpdateStatusPercent();
+#endif
             if (!_closeWindow)
                 return;
             Close();

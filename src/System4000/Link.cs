@@ -416,6 +416,10 @@ namespace System4000
 
             this.LinkCheckCableLengthVisibilityUpdate();
 
+#if STACKING_VIEW_MODEL // another program's link error analysis, held by each drawing grid
+            // The global view is passed to the error analysis each time a link loads.
+            this.globalView.internLinkErrorAnalysisClass.AddGlobalView(this.globalView);
+#endif
             #endregion
         }
 

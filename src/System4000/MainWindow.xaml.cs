@@ -120,6 +120,9 @@ namespace System4000
             {
                 detailViewExpander.IsEnabled = false;
                 SetDetailViewUB(globalView);
+#if DOCKPANEL_MODEL // the icon of another program's detail dock panel
+                SwitchIcon();
+#endif
             }
             else
             {
