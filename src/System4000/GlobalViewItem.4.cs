@@ -54,8 +54,8 @@ namespace System4000
                 if ((this.Tag != null) && (this.Tag.GetType() == (typeof(SOLRETEC.SOLRETEC_Element_InstallationDevice))))
                 {
                     string devName = GlobalView.item_ChangedStringToDefaultString(((SOLRETEC.SOLRETEC_Element_InstallationDevice)this.Tag).GetShortName(), true);
-                    // The getter writes the name back through the setter, so each read adds a text
-                    // entry to a collection under the key DevAdrShow and raises DevName again.
+                    // The getter writes the name back through the setter, so the item's name is kept
+                    // as its text under the key DevAdrShow.
                     this.DevName = devName;
                     return devName;
                 }
@@ -69,6 +69,12 @@ namespace System4000
                 // An empty name or a missing Tag is ignored without notifying. The Tag check also
                 // guards the GetType call further down.
                 if (value == "" || this.Tag == null)
+                {
+                    return;
+                }
+                // The getter hands its name back on every read: a name already held is not stored
+                // and announced again (a binding on DevName would read it again without end).
+                if (value == devName)
                 {
                     return;
                 }
@@ -692,8 +698,17 @@ namespace System4000
         /// <summary>
         /// The texts of the devices, keyed by the shown address: ring master and PC loop.
         /// </summary>
-        public static Dictionary<string, SYLELIA.System4000.QUAVIDEXInfo> Config_Master_TextCollection = new Dictionary<string, SYLELIA.System4000.QUAVIDEXInfo>();
-        public static Dictionary<string, SYLELIA.System4000.QUAVIDEXInfo> Config_PCLoop_TextCollection = new Dictionary<string, SYLELIA.System4000.QUAVIDEXInfo>();
+        public static TextCollection Config_Master_TextCollection = new TextCollection();
+        public static TextCollection Config_PCLoop_TextCollection = new TextCollection();
+
+        /// <summary>
+        /// Texts by shown address: DevName stores an item's text under it, and a later Add under
+        /// an address already held (a new name, another item at that address) replaces the text.
+        /// </summary>
+        public class TextCollection : Dictionary<string, SYLELIA.System4000.QUAVIDEXInfo>
+        {
+            public new void Add(string _devAdrShow, SYLELIA.System4000.QUAVIDEXInfo _info) => this[_devAdrShow] = _info;
+        }
 
         /// <summary>
         /// Fill of an item's rectangle; PC loops are drawn apart from the devices.
