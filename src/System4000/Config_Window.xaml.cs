@@ -184,6 +184,15 @@ namespace System4000
 			FormOtherFunc.SetWindowOpen(this, false);
 		}
 
+		/// <summary>
+		/// Marks the window's item as having its configuration open; the Closed handler takes the
+		/// mark off again (FormOtherFunc.SetWindowOpen).
+		/// </summary>
+		internal void Add(ConfigurationWindow window)
+		{
+			FormOtherFunc.SetWindowOpen(window, true);
+		}
+
 		public bool FilterABT4000_Nfc_DataSet(object item)
 		{
 			GMT4000Window.DataSet dataSet = (GMT4000Window.DataSet)item;

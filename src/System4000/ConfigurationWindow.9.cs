@@ -106,7 +106,7 @@ namespace System4000
                 // visible.
                 DeviceImage.Source = LogoFunction.BitmapToImageSource(LogoFunction.BuildBitmapPair(LogoFunction.BytesToBitmap(_logoData))[1]);
                 DeviceEighthInfoTextAlt.Visibility = Visibility.Hidden;
-                if (GlobalViewHelpClass.GetHerstellerList().Any())
+                if (CurrentProjekt != null)
                 {
                     // The protocols of every manufacturer are offered.
                     var _projectProviderMix = from _prov in GlobalViewHelpClass.GetHerstellerList() select _prov;

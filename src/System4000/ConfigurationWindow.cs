@@ -71,7 +71,7 @@ namespace System4000 {
             // This is a static event, so it keeps a reference to this window for as long as the
             // handler stays attached.
             GlobalViewHelpClass.CheckIfDeviceConnectEvent += GlobalViewHelpClass_CheckIfDeviceConnectEvent;
-            CurrentItem.IsConfigOpen = true;
+            OwnerWindow.Add(this);
             IsOutputChanged = false;
             // Befehle zuweisen
             CommandBindings.Add(new CommandBinding(CloseWindowOK_Command, CloseWindowOK_Command_Executed, CloseWindowOK_Command_Enabled));
@@ -235,14 +235,18 @@ namespace System4000 {
             if (IsPrimaryPZ)
             {
                 GeneralOptionsGrid.Visibility = Visibility.Hidden;
+#endif
 
-                foreach (VarianteProvider ifi in ProtocolProvider.IFIList.Keys)
+                // The manufacturer combo box lists the manufacturers (variants) of the
+                // manufacturer catalogue.
+                foreach (VarianteProvider ifi in GlobalViewHelpClass.GetHerstellerList().Keys)
                 {
                     GeneralSecondComboBox.Items.Add(ifi.ToString());
                 }
-                // The preselected entry is the first variant accepted by IsVarianteAllowed. First
-                // throws if no variant is allowed.
-                GeneralSecondComboBox.SelectedItem = ProtocolProvider.IFIList.Keys.First(IsVarianteAllowed).ToString();
+                // The preselected entry is the first variant accepted by IsVarianteAllowed; none
+                // while the catalogue holds no allowed variant.
+                GeneralSecondComboBox.SelectedItem = GlobalViewHelpClass.GetHerstellerList().Keys.FirstOrDefault(IsVarianteAllowed)?.ToString();
+#if PANEL_LEVEL_MODEL
 
                 // At Zentrale level the variant is shown but cannot be changed.
                 if (CurrentItem.Ebene == Ebene.Zentrale)
