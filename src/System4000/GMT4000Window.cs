@@ -185,4 +185,13 @@ namespace System4000
                 && (_edited.FunctionTyp != e_FUNCTIONTYP.NFC || _dataSet.NFCGroup == _edited.NFCGroup);
         }
     }
+
+    /// <summary>
+    /// The wizard pages' own step to the next page. The window's Forward and Back
+    /// (NavigationCommands) move through the journal, and the pages keep those disabled.
+    /// </summary>
+    public static class CustomCommands
+    {
+        public static readonly System.Windows.Input.RoutedUICommand Forward = new System.Windows.Input.RoutedUICommand(nameof(Forward), nameof(Forward), typeof(CustomCommands));
+    }
 }

@@ -22,13 +22,16 @@ namespace System4000
             this.Loaded += new RoutedEventHandler(NavigationPage_Loaded);
             this.CommandBindings.Add(new CommandBinding(NavigationCommands.BrowseForward, BrowseForward, CanBrowseForward));
             this.CommandBindings.Add(new CommandBinding(NavigationCommands.BrowseBack, BrowseBack, CanBrowseBack));
+            // The page's own step (its >> button) goes on to the next page.
+            this.CommandBindings.Add(new CommandBinding(CustomCommands.Forward, BrowseForward));
         }
 
         // Returns a flag that indicates whether the Browse Back or Browse Forward command can be executed.
         void CanBrowseForward(object sender, CanExecuteRoutedEventArgs e)
         {
-            // Forward leads on to the next page; Back stays disabled.
-            e.CanExecute = true;
+            // Forward is disabled as well as Back, so neither navigation command can be executed
+            // from this page.
+            e.CanExecute = false;
         }
         void CanBrowseBack(object sender, CanExecuteRoutedEventArgs e)
         {

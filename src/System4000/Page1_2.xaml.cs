@@ -33,7 +33,7 @@ namespace System4000
 
 			this.Loaded += NavigationPage_Loaded;
 
-			CommandBindings.Add(new CommandBinding(NavigationCommands.BrowseForward, BrowseForward, CanBrowseForward));
+			CommandBindings.Add(new CommandBinding(CustomCommands.Forward, BrowseForward, CanBrowseForward));
 			this.CommandBindings.Add(new CommandBinding(NavigationCommands.BrowseBack, BrowseBack, CanBrowseBack));
 
 
