@@ -33,8 +33,13 @@ namespace System4000
             // the new ones, for controller and other hardware alike.
             dataSets.Clear();
 
+#if QUAVIDEX_CONDITION_MODEL // the hardware types (QUAVIDEX5, multicontroller) of another program's control-condition items
+            if (viewItem.SelectedHardwareType == e_HARDWARETYPE.QUAVIDEX5 ||
+                viewItem.SelectedHardwareType == e_HARDWARETYPE.QuavidexMulticontroller)
+#else
             if (viewItem.TypeIDExtern == GlobalViewItem.ElementType.GMT4000 ||
                 viewItem.TypeIDExtern == GlobalViewItem.ElementType.ABT4000)
+#endif
             {
                 ObservableCollection<SYLELIA.System4000.QUAVIDEXLed> leds = viewItem.KDFContent.QUAVIDEXLedList;
 

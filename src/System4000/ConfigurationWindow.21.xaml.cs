@@ -112,9 +112,15 @@ namespace System4000
 
             if (gcviList.Any())
             {
+#if GMT_CLOCK_MODEL // the device number of another program's key items (nrDevice)
+                // A single iOFAM key whose nrDevice is 1 counts as a direct switch. Only its own
+                // nr is added, exactly once.
+                if ((gcviList.Count() == 1) && gcviList.First().nrDevice == 1)
+#else
                 // A single iOFAM key counts as a direct switch. Only its own device address is
                 // added, exactly once.
                 if (gcviList.Count() == 1)
+#endif
                 {
                     _deviceIdList.Add(gcviList.First().DevAdr);                        //Taste wird direkt geschaltet, DeviceID ermitteln und einmalig einfügen
                 }

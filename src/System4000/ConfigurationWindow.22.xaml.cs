@@ -116,7 +116,11 @@ namespace System4000
             var act = DateTime.Now;
             int n = 1, ioNO = 250;
             TKDIMTInterrupt tki = new TKDIMTInterrupt();
+#if WELVIREL_CONFIG_MODEL // the antirepeat station of another program's interrupt records (RectStations)
+            tki.station = (byte)RectStations.Antirepeat;
+#else
             tki.station = GlobalItem.WelvirelDevAdr;
+#endif
             tki.time = act.ToString("DHHmmss");
 
             TKDIMTInterrupt tkI = tki;
@@ -161,7 +165,11 @@ namespace System4000
         {
             int n = 1, ioNO = 250;
             TKDIMTInterrupt tki = new TKDIMTInterrupt();
+#if WELVIREL_CONFIG_MODEL
+            tki.station = (byte)RectStations.Antirepeat;
+#else
             tki.station = GlobalItem.WelvirelDevAdr;
+#endif
             tki.DateTimeValid = true;
             TKDIMTInterrupt tkin = tki;
             for (int addr = 100; addr < ushort.MaxValue; addr += 200)
@@ -228,14 +236,21 @@ namespace System4000
 
         private void AddProgrammedFunctions_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
+#if WELVIREL_CONFIG_MODEL // the KDF4W image version of another program's ELOPTS tables
+            // The command is enabled only for device types at or after KDF4W3 in enum order.
+            e.CanExecute = m_CurEloptsType >= eKDF4WIM.KDF4W3;
+#else
             // The command is enabled once the item has its configuration image.
             e.CanExecute = GlobalItem != null && GlobalItem.KDFContent != null;
+#endif
         }
         private void AddProgrammedFunctions_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             TKDIMTFuncAlias tkimfnc = new TKDIMTFuncAlias();
 
-            tkimfnc.ValueFunctionType = (byte)eMakroValueType.Logic;
+#if WELVIREL_CONFIG_MODEL // another program's macro value type Direkt2Byte, whose number is not known here
+            tkimfnc.ValueFunctionType = (byte)eMakroValueType.Direkt2Byte;
+#endif
             tkimfnc.ByLink = (byte)eMakroValueType.eMakroValueType_MaxValue;
             tkimfnc.MakroOP1 = (byte)eMakroValueType.eMakroValueType_MaxValue;
             tkimfnc.MakroOP2 = (byte)eMakroValueType.eMakroValueType_MaxValue;

@@ -22,16 +22,29 @@ namespace System4000
         {
             var items = this.DeviceSixteenthDataGrid.SelectedItems.Cast<TKDIMTFuncAlias>().ToList();
 
+#if WELVIREL_CONFIG_MODEL // the configuration list of another program's device description, which holds the function records with their type and record (conf_type, eFAType, record, ListOfWELVIREL, rootFuncAlias)
+            // Enabled when one to 1160 rows are selected; the comparison with rootFuncAlias is a
+            // reference test on the freshly built list, so it holds only if rootFuncAlias is that
+            // same list object.
+            if (items.Count != 0 && items.Count <= 1160 || items == rootFuncAlias)
+#else
             // Enabled when one to 1160 rows are selected.
             if (items.Count != 0 && items.Count <= 1160)
+#endif
             {
                 e.CanExecute = true;
             }
             else
             {
+#if WELVIREL_CONFIG_MODEL
+                // With no usable selection, the command is enabled only when a row past index 0 is
+                // selected and an WELVIREL entry in devdes has a source equal to that row index.
+                e.CanExecute = DeviceSixteenthDataGrid.SelectedIndex > 0 && TaldavoMain.devdes.ListOfWELVIREL.FirstOrDefault(im => im.source == DeviceSixteenthDataGrid.SelectedIndex) != null;
+#else
                 // With no usable selection, the command is enabled only when a row past index 0 is
                 // selected and a function of the item has a source equal to that row index.
                 e.CanExecute = DeviceSixteenthDataGrid.SelectedIndex > 0 && GlobalItem.KDFContent.TKDIMTFuncAliasList.FirstOrDefault(im => im.source == DeviceSixteenthDataGrid.SelectedIndex) != null;
+#endif
             }
         }
 
@@ -58,8 +71,18 @@ namespace System4000
             {
                 foreach (TKDIMTFuncAlias item in items)
                 {
+#if WELVIREL_CONFIG_MODEL
+                    // A Description alias removes its linked record first, then the alias itself;
+                    // other types remove only the alias.
+                    if (item.conf_type == eFAType.Description)
+                    {
+                        LogicTable.m_devdes.ListOfConfiguration.Remove(item.record);
+                    }
+                    LogicTable.m_devdes.ListOfConfiguration.Remove(item);
+#else
                     // The logic rows of the function go first, then the function itself.
                     GlobalItem.LogicTableControl.userDeleteFunction(item);
+#endif
                 }
             }
         }
@@ -77,19 +100,35 @@ namespace System4000
 
         private void AddLogicRecord_Up_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
+#if WELVIREL_CONFIG_MODEL
+            // FirstOrDefault returns null when no Program entry exists, so reading .value then
+            // throws; this needs at least one Program record in the configuration.
+            e.CanExecute = LogicTable.m_devdes.ListOfConfiguration.Count > 1257 && !TaldavoMain.CanChangeLogicTableState(this) && SelectedFuncAlias.index != 0 && LogicTable.m_devdes.ListOfConfiguration.IndexOf(SelectedFuncAlias.record) > LogicTable.m_devdes.ListOfConfiguration.Where(x => x.conf_type == eFAType.Program).FirstOrDefault().value && LogicTable.m_devdes.ListOfConfiguration.IndexOf(SelectedFuncAlias.record) > 3;
+#else
             // The selected function moves up within the item's functions; not while the
             // simulation has the table in its debug state.
             e.CanExecute = LogicTable.m_devdes != null && !TaldavoMain.CanChangeLogicTableState(this) && SelectedFuncAlias != null && GlobalItem.KDFContent.TKDIMTFuncAliasList.IndexOf(SelectedFuncAlias) > 0;
+#endif
         }
 
         private void AddLogicRecord_Down_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
+#if WELVIREL_CONFIG_MODEL
+            // Moving down needs the record above the last position and more than one slot past the
+            // Program entry's value, so the record can never move up to the Program boundary.
+            e.CanExecute = LogicTable.m_devdes.ListOfConfiguration.Count > 1257 && !TaldavoMain.CanChangeLogicTableState(this) && SelectedFuncAlias.index != 0 && LogicTable.m_devdes.ListOfConfiguration.IndexOf(SelectedFuncAlias.record) < LogicTable.m_devdes.ListOfConfiguration.Count - 1 && LogicTable.m_devdes.ListOfConfiguration.IndexOf(SelectedFuncAlias.record) > LogicTable.m_devdes.ListOfConfiguration.Where(x => x.conf_type == eFAType.Program).FirstOrDefault().value + 1;
+#else
             // Moving down needs a function above the last position.
             e.CanExecute = LogicTable.m_devdes != null && !TaldavoMain.CanChangeLogicTableState(this) && SelectedFuncAlias != null && GlobalItem.KDFContent.TKDIMTFuncAliasList.IndexOf(SelectedFuncAlias) >= 0 && GlobalItem.KDFContent.TKDIMTFuncAliasList.IndexOf(SelectedFuncAlias) < GlobalItem.KDFContent.TKDIMTFuncAliasList.Count - 1;
+#endif
         }
         private void RemoveLogicRecord_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
+#if WELVIREL_CONFIG_MODEL
+            e.CanExecute = LogicTable.m_devdes.ListOfConfiguration.Count > 1257 && !TaldavoMain.CanChangeLogicTableState(this) && SelectedFuncAlias.source == 1;
+#else
             e.CanExecute = LogicTable.m_devdes != null && !TaldavoMain.CanChangeLogicTableState(this) && SelectedFuncAlias != null && SelectedFuncAlias.source == 1;
+#endif
         }
         private void CheckLogicRecords_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
@@ -189,11 +228,19 @@ namespace System4000
         }
         private void SendWELVIRELSimulationRecord_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
+#if SIMULATION_CANVAS_MODEL // the trigger events Id0, R1 and Delete and the records of another program's simulation canvas
+            // The trigger events built from m_dId0 are sent first, and then the simulation record
+            // with R1.
+            SendTraggeredEvents(TaldavoMain.ChechBoxStateToETriggereEvent(this.m_dId0, eTriggerEvent.Id0));
+
+            SendSimulation(this.m_dId0, eTriggerEvent.R1);
+#else
             // The telegram of the chosen record is sent first, and then the simulation record
             // as coming.
             SendTraggeredEvents(TaldavoMain.ChechBoxStateToETriggereEvent(this.m_ActSimulationRecord, eTriggerEvent.TriggerEventExternal));
 
             SendSimulation(this.m_ActSimulationRecord, eTriggerEvent.kommend);
+#endif
         }
         private void DeleteWELVIRELSimulationRecord_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -201,9 +248,15 @@ namespace System4000
 
             foreach (SimulationAdapter value in items)
             {
+#if SIMULATION_CANVAS_MODEL
+                // The Delete event goes to the device before the adapter leaves m_TestingData, so
+                // the record is still readable when it is sent.
+                SendTraggeredEvents(TaldavoMain.ChechBoxStateToETriggereEvent(value.records, eTriggerEvent.Delete));
+#else
                 // The going event goes to the device before the adapter leaves the simulation list,
                 // so the record is still readable when it is sent.
                 SendTraggeredEvents(TaldavoMain.ChechBoxStateToETriggereEvent(value.WelvirelIn, eTriggerEvent.gehend));
+#endif
 
                 this.m_SimulationAdapterList.Remove(value);
             }
@@ -241,9 +294,14 @@ namespace System4000
         }
         private void AddKDFIMTIn_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
+#if WELVIREL_CONFIG_MODEL
+            // The same count threshold of 1257 gates the up, down and remove logic commands.
+            e.CanExecute = LogicTable.m_devdes.ListOfConfiguration.Count > 1257;
+#else
             // Inputs can be added once the device description of the logic is loaded, as for the
             // up, down and remove logic commands.
             e.CanExecute = LogicTable.m_devdes != null;
+#endif
         }
 
 

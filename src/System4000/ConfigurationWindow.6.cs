@@ -64,6 +64,53 @@ namespace System4000 {
             WelvirelLegendView.Filter = LegendFilter;
         }
         
+#if WELVIREL_CONFIG_MODEL // the QUAVIDEX object model of another program (eObjectType, kdf.welvirelItemsIn, quavidex, QUAVIDEXConfigurationWindow); nothing calls it
+        /// <summary>
+        /// Sorts the WELVIREL input table of a QUAVIDEX object by device type, device index and bit position
+        /// and moves the mappings of the entries that change their position
+        /// </summary>
+        /// <param name="_globalViewItem"></param>
+        public static void SortWELVIRELInList(GlobalViewItem _globalViewItem)
+        {
+            if (_globalViewItem.eObjectType == SYLELIA.System4000.eObjectType.QUAVIDEX)
+            {
+                // ToList takes a snapshot, so the Move calls below do not disturb this loop.
+                // Orderby is stable, so entries with equal keys keep their current relative order.
+                List<SYLELIA.System4000.TKDIMTIn> orderedList = (from _dgLine in _globalViewItem.kdf.welvirelItemsIn
+                                  orderby _dgLine.deviceType, _dgLine.iDeviceIndex, _dgLine.iDB, _dgLine.stBiSt,
+                                  _dgLine.eType
+
+                                  select _dgLine).ToList();
+                
+                foreach (var _dgLine in orderedList)
+                {
+                    
+                    // IndexOf matches the first equal entry, so the same instance listed twice
+                    // would resolve to its first position.
+                    int ndx = _globalViewItem.kdf.welvirelItemsIn.IndexOf(_dgLine);
+                    int newNdx = orderedList.IndexOf(_dgLine);
+                    if (ndx != newNdx)
+                    {
+                        int direction = 0;
+                        if (newNdx > ndx)
+                        {
+                            direction = 1;
+                            // The mappings are updated before the Move, while ndx is still the
+                            // entry's old position.
+                            QUAVIDEXConfigurationWindow.ChangeQUAVIDEXMapping(_globalViewItem.quavidex, newNdx, direction, SYLELIA.System4000.eObjectType.QUAVIDEX, ndx);
+                        }
+                        else
+                        {
+                            direction = -1;
+                            QUAVIDEXConfigurationWindow.ChangeQUAVIDEXMapping(_globalViewItem.quavidex, newNdx, direction, SYLELIA.System4000.eObjectType.QUAVIDEX, ndx);
+                        }
+                        _globalViewItem.kdf.welvirelItemsIn.Move(ndx, newNdx);
+                    }
+                }
+            }
+        }
+#endif
+
         /// <summary>
         /// The 17-byte simulation record of an input (SimulationAdapter builds it).
         /// </summary>

@@ -54,6 +54,10 @@ namespace System4000
                 ConfigGroupBox.DataContext = selectedDevice;
                 DeviceSeventyFirstGrid.DataContext = selectedDevice;
                 DeviceSeventyFirstGridAlt.DataContext = selectedDevice;
+#if UPC2_MANUFACTURER_MODEL // the communication type and translation table setup of another program's manufacturer model (HerstellerType, cb_Herstellertyp)
+                cb_Kommunikationstype(HerstellerType);
+                Uebersetzungstabelle_befuellen(cb_Herstellertyp.SelectedItem);
+#endif
                 // The protocol (communication type) list follows the manufacturer combo boxes,
                 // whose handlers run once loading is done; the translation tables are filled below.
                 foreach (QUAVIDEXDriverQuadanorTable quadanorTabel in GlobalItem.KDFContent.QUAVIDEXDriverQuadanorTableList)

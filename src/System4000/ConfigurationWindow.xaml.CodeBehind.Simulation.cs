@@ -15,6 +15,55 @@ namespace System4000
 {
     public partial class ConfigurationWindow : Window, INotifyPropertyChanged
     {
+#if SIMULATION_CANVAS_MODEL // the logic canvas of another program (canvasUC, m_SimulationCanvas, GlobalViewType); nothing calls it
+        /// <summary>
+        /// Rebuilds the three interval lists of a simulation view from the collected adapters and
+        /// then empties the source collections, so calling it twice leaves the view lists empty the
+        /// second time. Items of any other view type are left untouched and their inputs are not
+        /// cleared.
+        /// </summary>
+        private static void DistributeIntervals(GlobalViewItem item, ObservableCollection<IntervallAdapter> consistAdrIntervalls, ObservableCollection<IntervallAdapter> optionsSelectionIntervalls, ObservableCollection<IntervallAdapter> interruptIntervalls)
+        {
+            if (item.ViewType == GlobalViewType.Simulation)
+            {
+                // The view lists are cleared first so entries from an earlier distribution are not
+                // kept next to the new ones.
+                item.m_SimulationCanvas.TimeIntervalls.Clear();
+                item.m_SimulationCanvas.OptionIntervalls.Clear();
+                item.m_SimulationCanvas.InterruptIntervalls.Clear();
+
+                var sortedConsistAdrIntervalls = new ObservableCollection<IntervallAdapter>(consistAdrIntervalls.OrderBy(y => y.UInt32Offset).ToList());
+
+                var sortedOptionsSelectionIntervalls = new ObservableCollection<IntervallAdapter>(optionsSelectionIntervalls.OrderBy(y => y.UInt32Offset).ToList());
+
+                // Interrupt intervals are ordered by ShortOffset, while the other two kinds are
+                // ordered by UInt32Offset.
+                var sortedInterruptIntervalls = new ObservableCollection<IntervallAdapter>(interruptIntervalls.OrderBy(y => y.ShortOffset).ToList());
+
+
+                foreach (var temp in sortedConsistAdrIntervalls)
+                {
+                    item.m_SimulationCanvas.TimeIntervalls.Add(temp.TimeIntervall);
+                }
+
+                foreach (var temp in sortedOptionsSelectionIntervalls)
+                {
+                    item.m_SimulationCanvas.OptionIntervalls.Add(temp.OptionIntervall);
+                }
+
+                foreach (var temp in sortedInterruptIntervalls)
+                {
+                    item.m_SimulationCanvas.InterruptIntervalls.Add(temp.InterruptIntervall);
+                }
+
+                // The inputs are emptied only after their contents have been copied into the view.
+                consistAdrIntervalls.Clear();
+                optionsSelectionIntervalls.Clear();
+                interruptIntervalls.Clear();
+            }
+        }
+#endif
+
         public ObservableCollection<object> m_DebugResults { get => ObjectItems; set => ObjectItems = value; }
 
         public ICollectionView m_TimeInterruptCollectionView { get => FirstListView; set => FirstListView = value; }
@@ -44,6 +93,26 @@ namespace System4000
                 OnPropertyChanged(nameof(IsSimulationRun));
             }
         }
+
+#if SIMULATION_CANVAS_MODEL // the logic canvas of another program (canvasUC, m_SimulationCanvas, GlobalViewType); nothing calls it
+        private List<InputElement> simInputList { get => InputElements; set => InputElements = value; }
+
+        public List<InputElement> SimInputList
+        {
+            get
+            {
+                return this.simInputList;
+            }
+            set
+            {
+                // The assigned value is ignored; the setter always rebuilds the list from the
+                // input panel, keeping only InputElement children that the delegate cache accepts.
+                this.simInputList = (from d in (this.canvasUC.m_xInputsStackPanel.Children).OfType<InputElement>() where DelegateCache.Instance.IsInputElementMatch(d) select d).ToList<InputElement>();
+                this.OnPropertyChanged("SimInputList");
+            }
+        }
+#endif
+
 
         public bool IsBreakpointsRun
         {
@@ -158,6 +227,66 @@ namespace System4000
         {
             CloseSimulation();
         }
+
+#if SIMULATION_CANVAS_MODEL // the logic canvas of another program (canvasUC, m_SimulationCanvas, GlobalViewType); nothing calls it
+        private void SendLogicElements(bool v)
+        {
+            var enteredvalues = (this.canvasUC.m_xInputsStackPanel.Children).OfType<LogicElement>().ToList();
+
+            if(enteredvalues.Any())
+            {
+                // Only every eighth logic element is sent; with 20 elements the indices 0, 8 and
+                // 16 go out.
+                for(int i=0;i< enteredvalues.Count; i= i+8)
+                {
+                    var enteredvalue = enteredvalues[i]; 
+
+                    List<byte> bytestoSend = new List<byte>();
+                    bytestoSend.Add((byte)Constants.IntervallType.consistAdr);
+                    // The index is cast to byte, so it wraps once there are more than 255
+                    // elements.
+                    bytestoSend.Add((byte)i);
+                    // The value is truncated to 16 bits and reversed, so on a little-endian host
+                    // it goes out high byte first.
+                    bytestoSend.AddRange(BitConverter.GetBytes((ushort)enteredvalue.Value).Reverse());
+                              
+                    // The total element count is also sent as one byte and wraps above 255.
+                    bytestoSend.Add((byte)enteredvalues.Count);
+                    if (enteredvalue.IsChecked)
+                    {
+                        bytestoSend.Add((byte)Constants.IMTIO_VALUES.value1);
+                    }
+                    else
+                    {
+                        bytestoSend.Add((byte)Constants.IMTIO_VALUES.value0);
+                    }
+
+                    // Sent whole to the client's default remote host.
+                    int s = ConfigUdpClient.Send(bytestoSend.ToArray(), bytestoSend.Count);
+                }
+            }
+            else
+            {
+                // With no logic elements present, the fixed stop packet is sent only when v is
+                // true; otherwise nothing is sent.
+                if(v)
+                {
+                    byte[] bytes = new byte[]
+                    {
+                         (byte)Constants.IntervallType.consistAdr,
+                        (byte)0,
+                        (byte)0,
+                        (byte)0,
+                        (byte)32,
+                        (byte)22,
+                        (byte)Constants.IMTIO_VALUES.stop
+                    };
+
+                    int s = ConfigUdpClient.Send(bytes.ToArray(), bytes.Length);
+                }
+            }
+        }
+#endif
 
         private void m_SimulationResultWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {

@@ -30,13 +30,23 @@ namespace System4000
         #region Helpers
         private void NewTDERow_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
+#if PANEL_LEVEL_MODEL // the level of the active view item in another program's panel model (Loop.Instance.GlobalViewInit)
+            // The add and refresh commands are enabled only when the active view item's level is
+            // not 0.
+            e.CanExecute = Loop.Instance.GlobalViewInit.Getlvl(Loop.Instance.GlobalViewInit.ActiveViewItem) != 0;
+#else
             // The add and refresh commands are enabled while the edited item holds a
             // configuration image, where the rows go.
             e.CanExecute = GlobalItem != null && GlobalItem.KDFContent != null;
+#endif
         }
         private void ChachTDE_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
+#if PANEL_LEVEL_MODEL
+            e.CanExecute = Loop.Instance.GlobalViewInit.Getlvl(Loop.Instance.GlobalViewInit.ActiveViewItem) != 0;
+#else
             e.CanExecute = GlobalItem != null && GlobalItem.KDFContent != null;
+#endif
         }
 
 
@@ -127,13 +137,37 @@ namespace System4000
 
         private void SelectAdaptersForView()
         {
+#if PANEL_LEVEL_MODEL // the view options (options 47/48) and device rows of another program's panels (Configuration.Panels, SrulDevice)
+            // ShowZentrNr picks which rows get removed. When it is set, every adapter whose
+            // SrulIndex differs from C4000_200 is removed; when it is clear, only the C4000_200
+            // adapters are removed. Only the first panel's view options are read.
+            IEnumerable<AdapterTDE> ate = Configuration.Panels[0].ViewOptions.ShowZentrNr
+                    ? AdapterTdeList.Where(x => x.SrulIndex != SrulDevice.C4000_200.Index)
+                    : AdapterTdeList.Where(x => x.SrulIndex == SrulDevice.C4000_200.Index);
+
+            // The query is lazy and reads AdapterTdeList while the loop removes entries by key
+            // from Configuration.Panels.Adapters. If those two are the same collection, the
+            // removal changes it during enumeration.
+            using (IEnumerator<AdapterTDE> ie = ate.GetEnumerator())
+            {
+                while (ie.MoveNext())
+                {
+                    AdapterTDE ap = ie.Current;
+                    Configuration.Panels.Adapters.Remove(ap.Key);
+                }
+            }
+#else
             // The object text rows carry no device of their own in this program, so the rows
             // are not split by device: the grid reads its rows again.
             adapterGrid.Items.Refresh();
+#endif
         }
         #region Checked-Event-Handler
         private void cbShowZentrNr_Checked(object sender, RoutedEventArgs e)
         {
+#if PANEL_LEVEL_MODEL
+            Configuration.Panels[0].ViewOptions.ShowZentrNr = true;
+#endif
             IEnumerable<AdapterTDE> at1 = adapterGrid.Items.OfType<AdapterTDE>();
             // With fewer than two rows the first row is added again through AddTDE. First() throws
             // if the grid holds no AdapterTDE at all, so this branch relies on at least one row
@@ -146,6 +180,9 @@ namespace System4000
 
         private void cbShowZentrNr_Unchecked(object sender, RoutedEventArgs e)
         {
+#if PANEL_LEVEL_MODEL
+            Configuration.Panels[0].ViewOptions.ShowZentrNr = false;
+#endif
             IEnumerable<AdapterTDE> at1 = adapterGrid.Items.OfType<AdapterTDE>();
             if (adapterGrid.Items.Count < 2)
             {
@@ -160,7 +197,11 @@ namespace System4000
 
         private void cbShowVornullen_Checked(object sender, RoutedEventArgs e)
         {
+#if PANEL_LEVEL_MODEL
+            Configuration.Panels[0].ViewOptions.ShowVornullen = true;
+#else
             Singletons.ValidationRules.Invoke(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First(), true);
+#endif
             IEnumerable<AdapterTDE> at1 = adapterGrid.Items.OfType<AdapterTDE>();
             if (adapterGrid.Items.Count < 2)
             {

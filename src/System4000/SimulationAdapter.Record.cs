@@ -19,7 +19,11 @@ namespace System4000
         public static byte[] GetWELVIRELSimulationRecord(SYLELIA.System4000.TKDIMTIn _simulationRecord, SYLELIA.System4000.eTriggerEvent _triggerEvent)
         {
             List<byte> bsrec = new List<byte>();
+#if SIMULATION_CANVAS_MODEL // the trigger event WELVIRELEvent of another program's simulation canvas
+            uint objType = ((_triggerEvent == SYLELIA.System4000.eTriggerEvent.WELVIRELEvent) ? (uint)300 : (uint)80);
+#else
             uint objType = ((_triggerEvent == SYLELIA.System4000.eTriggerEvent.TriggerEventExternal) ? (uint)300 : (uint)80);
+#endif
 
 
             // Reverse turns the little-endian output of BitConverter into big-endian. For example,
