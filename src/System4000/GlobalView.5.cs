@@ -149,8 +149,8 @@ namespace System4000
 
         /// <summary>
         /// The new address of the selected device (the addresses of the other devices are taken)
-        /// goes to the device (SCMD_SETDEVADR: new address, dual mode) and, once the device has
-        /// taken it, to the item.
+        /// goes to the device (SCMD_SETDEVADR: new address, dual mode; through its router where it
+        /// has one) and, once the device has taken it, to the item.
         /// </summary>
         private void ChangeDevAdr_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -168,7 +168,9 @@ namespace System4000
                     return;
                 gvItem.DevAdr = newDevAdr;
             };
-            m_TaskManager.AddTask(new ServiceCommandInvoker(gvItem.DevAdr, finished, "ChangeDevAdr", ServiceCommands.ServiceCommand.SCMD_SETDEVADR, data, false));
+            // A device behind a router is addressed through it, as the LED test does.
+            GlobalViewHelpClass.RoutingInfo ri = GlobalViewHelpClass.GetRoutingInfo(gvItem);
+            m_TaskManager.AddTask(new ServiceCommandInvoker(ri == null ? gvItem.DevAdr : ri.Routing, finished, "ChangeDevAdr", ServiceCommands.ServiceCommand.SCMD_SETDEVADR, data, false, gvItem.DevAdr, ri != null));
         }
 
         /// <summary>

@@ -16,6 +16,13 @@ namespace System4000
         public List<object> Tmp { get; set; }
         public byte SepAdr { get; private set; }
         public bool RoutingEnabled { get; private set; }
+        /// <summary>
+        /// The master's result of the command: an answer the device acknowledged reads as Success.
+        /// </summary>
+        public SOLRETEC.SOLRETEC_MasterOperationResult DispatchResults
+        {
+            get { return (int)LastError <= SOLRETEC.SOLRETEC_Master.C_OP_RESULT_OK ? SOLRETEC.SOLRETEC_MasterOperationResult.Success : LastError; }
+        }
         #endregion
         #region Constructors
         public ServiceCommandInvoker(

@@ -196,11 +196,12 @@ namespace System4000
         }
 
         /// <summary>
-        /// The master and stream of the device held go when it is gone (ids null: whatever is held).
+        /// The master and stream of the device held go when it is gone (ids null: whatever is held);
+        /// another device held that is still plugged in stays.
         /// </summary>
         private static void CloseMaster(string _productId, string _vendorId)
         {
-            if (HidStreamHolder.HidStream == null || (_productId != null && !IsHeldDevice(_productId, _vendorId)))
+            if (HidStreamHolder.HidStream == null || (_productId != null && !IsHeldDevice(_productId, _vendorId) && HID_Stream.IsAttached(HidStreamHolder.HidStream.DeviceId)))
             {
                 return;
             }

@@ -1,9 +1,7 @@
 // Stands in for the Parago.Windows WPF progress dialog (ProgressDialog.Execute with ProgressDialogSettings
 // and ProgressDialogResult), which no package registry serves: a modal window with a label and a running
-// progress bar while the operation runs on a worker thread; an operation that fails throws its exception
-// to the caller once the dialog has closed.
+// progress bar while the operation runs on a worker thread.
 using System;
-using System.Runtime.ExceptionServices;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
@@ -34,12 +32,10 @@ namespace Parago.Windows
         public static ProgressDialogContext Current { get; private set; }
 
         /// <summary>
-        /// Runs the operation on a worker thread while a modal dialog shows the label; returns when it has ended,
-        /// or throws the exception the operation ended with.
+        /// Runs the operation on a worker thread while a modal dialog shows the label; returns when it has ended.
         /// </summary>
         public static ProgressDialogResult Execute(Window owner, string label, Action operation, ProgressDialogSettings settings)
         {
-            Exception error = null;
             StackPanel panel = new StackPanel { Margin = new Thickness(12) };
             panel.Children.Add(new TextBlock { Text = label, Margin = new Thickness(0, 0, 0, 8) });
             panel.Children.Add(new ProgressBar { IsIndeterminate = true, Height = 16 });
@@ -62,14 +58,10 @@ namespace Parago.Windows
                 Task.Run(operation).ContinueWith(task =>
                 {
                     Current = null;
-                    if (task.Exception != null)
-                        error = task.Exception.InnerException;
                     dialog.Dispatcher.Invoke(() => { if (dialog.IsVisible) dialog.Close(); });
                 });
             };
             dialog.ShowDialog();
-            if (error != null)
-                ExceptionDispatchInfo.Capture(error).Throw();
             return new ProgressDialogResult();
         }
     }

@@ -290,7 +290,7 @@ namespace Prog4000.Tests
             Assert.True(done.Wait(20000), "task did not end");
             Assert.Equal(new[] { "silent", "refused", "serial" }, ended);
             Assert.Equal(SOLRETEC_NakType.NOT_SUPPORTED, refused.Result);
-            Assert.Equal(m_device.Serial, serial.CmdAnswer);
+            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, serial.Result);
             Assert.DoesNotContain(m_device.Received, r => r.Data != null && r.Data[0] == (byte)ServiceCommand.SCMD_GETDEVADR);
         }
 

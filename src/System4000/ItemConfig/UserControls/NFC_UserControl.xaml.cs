@@ -353,7 +353,7 @@ namespace System4000.ItemConfig.UserControls
                 var sci = s as ServiceCommandInvoker;
                 // The received bytes are parsed only when the device accepted the command.
                 // Otherwise the caller receives null.
-                bool deviceAcceptedCommand = sci != null && sci.LastError == SOLRETEC_MasterOperationResult.Success;
+                bool deviceAcceptedCommand = sci != null && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
 
                 // Only parse the received array if the device accepted the command as valid.
                 if (deviceAcceptedCommand)
@@ -396,11 +396,11 @@ namespace System4000.ItemConfig.UserControls
             EventHandler deviceCallback = (s, e) =>
             {
                 // Ensure that the SOLRETEC request was accepted by the device.
-                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.LastError == SOLRETEC_MasterOperationResult.Success;
+                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
 
                 if (!deviceAcceptedCommand)
                 {
-                    AddEthr3ReportLine($"Device did not accept the NFC read tags request: {(s as ServiceCommandInvoker)?.LastError}", false);
+                    AddEthr3ReportLine($"Device did not accept the NFC read tags request: {(s as ServiceCommandInvoker)?.DispatchResults}", false);
                     callback?.Invoke(false); // Failure
                     return;
                 }
@@ -492,7 +492,7 @@ namespace System4000.ItemConfig.UserControls
             EventHandler deviceCallback = (s, e) =>
             {
                 // Ensure that the SOLRETEC request was accepted by the device.
-                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.LastError == SOLRETEC_MasterOperationResult.Success;
+                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
                 bool actionSuccessful = deviceAcceptedCommand;
 
                 if (actionSuccessful)
@@ -648,7 +648,7 @@ namespace System4000.ItemConfig.UserControls
             EventHandler deviceCallback = (s, e) =>
             {
                 // Ensure that the SOLRETEC request was accepted by the device.
-                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.LastError == SOLRETEC_MasterOperationResult.Success;
+                var deviceAcceptedCommand = s is ServiceCommandInvoker sci && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success;
                 bool actionSuccessful = deviceAcceptedCommand;
 
                 if (actionSuccessful)
@@ -796,13 +796,13 @@ namespace System4000.ItemConfig.UserControls
             EventHandler addCallback = (s, e) =>
             {
                 var sci = s as ServiceCommandInvoker;
-                if (sci != null && sci.LastError == SOLRETEC_MasterOperationResult.Success)
+                if (sci != null && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success)
                 {
                     AddEthr3ReportLine("Added to groups: " + string.Join(", ", addedGroups), true);
                 }
                 else
                 {
-                    AddEthr3ReportLine(string.Format("Device did not accept adding the groups: {0}", sci?.LastError), false);
+                    AddEthr3ReportLine(string.Format("Device did not accept adding the groups: {0}", sci?.DispatchResults), false);
                     actionSuccessful = false;
                 }
                 finish();
@@ -814,13 +814,13 @@ namespace System4000.ItemConfig.UserControls
             EventHandler removeCallback = (s, e) =>
             {
                 var sci = s as ServiceCommandInvoker;
-                if (sci != null && sci.LastError == SOLRETEC_MasterOperationResult.Success)
+                if (sci != null && sci.DispatchResults == SOLRETEC_MasterOperationResult.Success)
                 {
                     AddEthr3ReportLine("Removed from groups: " + string.Join(", ", removedGroups), true);
                 }
                 else
                 {
-                    AddEthr3ReportLine(string.Format("Device did not accept removing the groups: {0}", sci?.LastError), false);
+                    AddEthr3ReportLine(string.Format("Device did not accept removing the groups: {0}", sci?.DispatchResults), false);
                     actionSuccessful = false;
                 }
 
