@@ -106,9 +106,11 @@ namespace System4000
             // keys exist, it stays empty.
             _deviceIdList.Clear(); //zu berücksichtigende DeviceIDs löschen
 
-            // The items of the global view of the main window.
+            // The items of the global view of the main window. The first commit's iOFAM key item
+            // (Taste_IOFAM) is the ABT4000 here, the item whose keyboard BuildControlLists gives
+            // the interval grids.
             var localGviList = GlobalView.GetInstance().Children.OfType<GlobalViewItem>();           //GVI Liste holen
-            var gcviList = localGviList.Where(_gvi => _gvi.TypeIDExtern == GlobalViewItem.ElementType.Taste_IOFAM);            //Tasten IOFAM holen
+            var gcviList = localGviList.Where(_gvi => _gvi.TypeIDExtern == GlobalViewItem.ElementType.ABT4000);            //Tasten IOFAM holen
 
             if (gcviList.Any())
             {
@@ -154,9 +156,10 @@ namespace System4000
         /// <param name="_zentralenIntervall">Liste für Zentralenintervalle</param>
         private static void AddIntervalAdapters(GlobalViewItem _gvi, ObservableCollection<IntervallAdapter> _gruppenIntervall, ObservableCollection<IntervallAdapter> _steuerGruppenIntervall, ObservableCollection<IntervallAdapter> _zentralenIntervall)
         {
-            // Element types other than GMT4000 panels leave all three lists untouched, including
-            // any previous contents. The intervals are the tables of the panel's KDF.
-            if (_gvi.TypeIDExtern == GlobalViewItem.ElementType.GMT4000)
+            // Element types other than iOFAM keys (Taste_IOFAM of the first commit, the ABT4000
+            // here) leave all three lists untouched, including any previous contents. The
+            // intervals are the tables of the item's KDF.
+            if (_gvi.TypeIDExtern == GlobalViewItem.ElementType.ABT4000)
             {
                 #region Gruppenintervalle setzen
                 // All three lists are cleared before any are filled, so they always reflect only

@@ -161,13 +161,13 @@ namespace System4000
         }
 
         /// <summary>
-        /// The interval rows of a GMT4000 (AddIntervalAdapters loads them, the new/remove commands
+        /// The interval rows of an ABT4000 (AddIntervalAdapters loads them, the new/remove commands
         /// add and take out rows) replace the item's group, control group and central unit
         /// interval tables.
         /// </summary>
         private void WriteIntervals()
         {
-            if (GlobalItem.TypeIDExtern != GlobalViewItem.ElementType.GMT4000 || GruppenIntervallAdapterList == null)
+            if (GlobalItem.TypeIDExtern != GlobalViewItem.ElementType.ABT4000 || GruppenIntervallAdapterList == null)
             {
                 return;
             }
