@@ -75,12 +75,11 @@ namespace Singletons {
     }
     
     /// <summary>
-    /// Reads the listed files into one row each; the text dialog editor's rows are object texts
-    /// (QUAVIDEXObjText.ReadTextFiles).
+    /// Reads the listed files into one row each (QUAVIDEXObjText.CreateExportList).
     /// </summary>
     internal sealed class InstanceHolder366 {
         
-        internal static List<QUAVIDEXObjText> Call(List<string> fileNames, GlobalViewItem item, ConfigurationWindow.ExportTyp typ) { return QUAVIDEXObjText.ReadTextFiles(fileNames, typ == ConfigurationWindow.ExportTyp.TEXT_DIALOG_EDITOR); }
+        internal static List<QUAVIDEXObjText> Call(List<string> fileNames, GlobalViewItem item, ConfigurationWindow.ExportTyp typ) { return QUAVIDEXObjText.CreateExportList(fileNames, item, typ); }
     }
 }
 

@@ -76,7 +76,7 @@ namespace System4000
                 var elementNames = Window.TwelfthOptionListBoxAlt.Items.Cast<object>()
                     .Select(element => element.ToString())
                     .ToList();
-                ExportTexts = QUAVIDEXObjText.ReadTextFiles(elementNames, true);
+                ExportTexts = QUAVIDEXObjText.CreateExportList(elementNames, Window.SelectedGlobalViewItem, ExportTyp.TEXT_DIALOG_EDITOR);
             }
         }
 
