@@ -84,20 +84,20 @@ namespace System4000 {
         }
 
         /// <summary>
-        /// The linker of the given name: it stands in the template of the item's LinkerDecorator
-        /// part. The item's template is applied first, so an item just added (pasted or loaded)
+        /// The linker of the given name: it stands in the template of the item's part of the same
+        /// name. The item's template is applied first, so an item just added (pasted or loaded)
         /// has its linkers.
         /// </summary>
         public Linker GetLinker(Guid _itemID, string _linkerName, GlobalViewItem _item) {
             _item.ApplyTemplate();
-            Control control = _item.Template.FindName("LinkerDecorator", _item) as Control;
+            Control control = _item.Template.FindName(_linkerName, _item) as Control;
             control.ApplyTemplate();
             return control.Template.FindName(_linkerName, control) as Linker;
         }
         public Linker GetLinker(Guid _itemID, string _linkerName) {
             GlobalViewItem item = (from itm in this.Children.OfType<GlobalViewItem>() where itm.ID.Equals(_itemID) select itm).FirstOrDefault();
             item.ApplyTemplate();
-            Control control = item.Template.FindName("LinkerDecorator", item) as Control;
+            Control control = item.Template.FindName(_linkerName, item) as Control;
             control.ApplyTemplate();
             return control.Template.FindName(_linkerName, control) as Linker;
         }

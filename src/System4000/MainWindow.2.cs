@@ -52,7 +52,8 @@ namespace System4000
                 (GlobalView.StartStopReport, StartStopReport_Executed, null),
                 (StartSaveReport, StartSaveReport_Executed, null),
                 (BreakSaveReport, BreakSaveReport_Executed, BreakSaveReport_Enabled),
-                (StopSaveReport, StopSaveReport_Executed, null),
+                // Stop closes the report file that Start opened.
+                (StopSaveReport, StopSaveReport_Executed, (sender, e) => e.CanExecute = FCriptic != null),
                 (ClearReport, ClearReport_Executed, ClearReport_Enabled),
                 (MarkAllReport, MarkAllReport_Executed, MarkAllReport_Enabled),
                 (CopyReport, CopyReport_Executed, CopyReport_Enabled),
@@ -115,7 +116,10 @@ namespace System4000
             // splitter.
             if (GlobalViewHeightBeforeCollapsion.Value > 0)
                 globalViewGrid.RowDefinitions[0].Height = GlobalViewHeightBeforeCollapsion;
-            toolBoxSplitter.Visibility = Visibility.Visible;
+            // The expander starts expanded: the splitter, declared after it, is not made yet then
+            // and starts visible.
+            if (toolBoxSplitter != null)
+                toolBoxSplitter.Visibility = Visibility.Visible;
         }
 
         private void dgDetailView_CableLenght_SelectionChanged(object sender, SelectionChangedEventArgs e)
