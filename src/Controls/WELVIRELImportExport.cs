@@ -116,23 +116,34 @@ namespace Controls
                     distancemax = Convert.ToInt32(l.m_listtext[(int)eColumn.distancemax]),
                     targetdistance = Convert.ToInt32(l.m_listtext[(int)eColumn.targetdistance]),
                     cleansing = l.m_listtext[(int)eColumn.cleansing] == null ? "" : l.m_listtext[(int)eColumn.cleansing],
+#if WELVIREL_CONFIG_MODEL // the text enums of another program's input files (eInterfaceAlt, codesWELVIRELMode, ActionEOL, ActionInterfaceEndcheck, eLogic) and the logic combination of its inputs
+                    interfaceendcheck_alt = (int)Old.Helper.GetEnumValueFromString<eInterfaceAlt>(l.m_listtext[(int)eColumn.interface_ret]),
+#else
                     interfaceendcheck_alt = (int)Old.Helper.GetEnumValueFromString<eInterface>(l.m_listtext[(int)eColumn.interface_ret]),
+#endif
                     devicetype = (SYLELIA.System4000.DeviceType)Convert.ToUInt16(Old.Helper.GetEnumValueFromString<SYLELIA.System4000.DeviceType>(l.m_listtext[(int)eColumn.devicetype])),
+#if WELVIREL_CONFIG_MODEL
+                    mode = (codesEnumWELVIREL)(int)Old.Helper.GetEnumValueFromString<codesWELVIRELMode>(l.m_listtext[(int)eColumn.mode]),
+                    inFlags = (eInFlags)(l.m_listtext[(int)eColumn.eol] == null ? (ushort)eInFlags.getInputGroupState2 : (ushort)Old.Helper.GetEnumValueFromString<ActionEOL>(l.m_listtext[(int)eColumn.eol])),
+                    interfaceendcheck_alt2 = l.m_listtext[(int)eColumn.interface_ret] == null ? eInterface.undefined : (eInterface)(int)Old.Helper.GetEnumValueFromString<ActionInterfaceEndcheck>(l.m_listtext[(int)eColumn.interface_ret]),
+                    logicCombination = l.m_listtext[(int)eColumn.bind] == null ? eLogic.and : (eLogic)(int)Old.Helper.GetEnumValueFromString<eLogic>(l.m_listtext[(int)eColumn.bind])
+#else
                     mode = (codesEnumWELVIREL)(int)Old.Helper.GetEnumValueFromString<codesEnumWELVIREL>(l.m_listtext[(int)eColumn.mode]),
                     inFlags = (eInFlags)(l.m_listtext[(int)eColumn.eol] == null ? (ushort)eInFlags.NONE : (ushort)Old.Helper.GetEnumValueFromString<eInFlags>(l.m_listtext[(int)eColumn.eol])),
                     interfaceendcheck_alt2 = l.m_listtext[(int)eColumn.interface_ret] == null ? eInterface.eInterface_MaxValue : (eInterface)(int)Old.Helper.GetEnumValueFromString<eInterface>(l.m_listtext[(int)eColumn.interface_ret])
+#endif
                 };
 
-                // The element is not kept here; the list is rebuilt from the table inputs afterwards,
+                // The element is not kept here; the list is rebuilt from IterateInputs afterwards,
                 // so the constructor is what attaches the new input to the view item.
                 InputElement l_input = new InputElement(m_globalviewitem, WELVIRELParser.ToCallerIn(l_tkdin));
             }
 
             // The order matters: indices are resorted over the current list, the collection is
-            // then replaced from the table inputs, sorted by index, given back its collapsed flags,
+            // then replaced from IterateInputs, sorted by index, given back its collapsed flags,
             // and only then reloaded.
             WELVIRELIndex.ResortInputIndex(m_globalviewitem, m_globalviewitem.LogicTableControl.m_inputelements.ToList());
-            m_globalviewitem.LogicTableControl.m_inputelements = new ObservableCollection<InputElement>(m_globalviewitem.LogicTableControl.m_inputelements.ToList());
+            m_globalviewitem.LogicTableControl.m_inputelements = new ObservableCollection<InputElement>(m_globalviewitem.IterateInputs.ToList());
             WELVIRELIndex.InputListResortByIndex(m_globalviewitem.LogicTableControl.m_inputelements);
             WELVIRELIndex.InputApplyCollapsedStatus(collabsed, m_globalviewitem.LogicTableControl.m_inputelements);
             WELVIRELIndex.WELVIRELReload(m_globalviewitem);
