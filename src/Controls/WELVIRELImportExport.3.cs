@@ -89,9 +89,9 @@ namespace Controls
                                 {
                                     tkdin = new TKDIMTIn();
                                     tkdin.Devicelabel = "";
-                                    tkdin.Code = codesEnumWELVIREL.eing_WELVIREL;
+                                    tkdin.Code = codesEnumWELVIREL.E;
                                     tkdin.Name = "";
-                                    tkdin.Type = DeviceType.DEV_IN;
+                                    tkdin.Type = DeviceType.D_50;
                                     tkdin.DeviceName = "DA";
                                     tkdin.Address = "";
                                     tkdin.BitAddress = "";
@@ -117,7 +117,7 @@ namespace Controls
                             // The third argument is true here and false for outputs. The same
                             // interface column is resolved in two different ways.
                             interfaceindex = GetInterfaceIndex(InputLine[r.InterfaceIndex], m_globalviewitem.LogicTableControl.m_interfaceDict, true, 0);
-                            tkdin.Interface = (eInterface)interfaceindex;
+                            tkdin.Interface = m_globalviewitem.GetInterface(interfaceindex);
                             // Converting the pin to a number and back trims text such as a leading
                             // zero. Example: "07" becomes "7".
                             tkdin.Pin = Convert.ToInt32(InputLine[r.PinIndex]).ToString();
@@ -137,7 +137,7 @@ namespace Controls
                                     tkdout.Devicelabel = "";
                                     tkdout.DeviceName = "DA";
                                     tkdout.Address = "";
-                                    tkdout.Flags = eOutFlags.LOESCHEND;
+                                    tkdout.Flags = eOutFlags.NORMAL;
                                     new_out = WelviRelFunces.CreateWELVIRELOutput(tkdout);
                                     list_out.Add(new_out);
                                 }
@@ -148,7 +148,7 @@ namespace Controls
                             // is converted to a number first.
                             tkdout.Number = InputLine[r.OutputNumberIndex];
                             interfaceindex = GetInterfaceIndex(InputLine[r.InterfaceIndex], m_globalviewitem.LogicTableControl.m_interfaceDict, false, 0);
-                            tkdout.Interface = (eInterface)interfaceindex;
+                            tkdout.Interface = m_globalviewitem.GetInterface(interfaceindex);
                             tkdout.Devicelabel = InputLine[r.DevicelabelIndex];
                             tkdout.DeviceName = InputLine[r.DeviceNameIndex];
                             tkdout.Address = InputLine[r.OutputPta2Index];

@@ -1054,6 +1054,14 @@ namespace SYLELIA.System4000
         [BrowsableAttribute(false)]
         code_anzahl_WELVIREL = 109,
         
+        /// <summary>
+        /// The code of the blank inputs the function import fills a pin gap with. Its number is
+        /// lost; 153 has no codesEnum counterpart, and a file or KDF that holds it reads back as E.
+        /// </summary>
+        [DisplayStringAttribute("E")]
+        [BrowsableAttribute(false)]
+        E = 153,
+        
         [DisplayStringAttribute("any_code_WELVIREL")]
         any_code_WELVIREL = 254,
         

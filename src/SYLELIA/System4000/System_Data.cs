@@ -713,7 +713,16 @@ namespace SYLELIA.System4000
         EspaX_12xOut = 287,
         EspaX_Signal_3Feld = 288,
         EspaX_Signal_3Feld_Extended = 289,
-        EspaX_Signal_Prioliste = 290
+        EspaX_Signal_Prioliste = 290,
+
+        /// <summary>
+        /// The device type of the blank inputs the function import fills a pin gap with. Its
+        /// number is lost; 291 is free and lies above DEV_NULL, the lowest type, which an undeclared
+        /// value reads back as.
+        /// </summary>
+        [Browsable(false)]
+        [DisplayString("D_50")]
+        D_50 = 291
     }
 
     /// <summary>

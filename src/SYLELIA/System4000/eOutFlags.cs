@@ -14,5 +14,12 @@ namespace SYLELIA.System4000
         /// </summary>
         [DisplayString(nameof(SPEICHERND))]             SPEICHERND  =   0,          // Ich nehme diesen Wert als Abbruch fuer die Tabelle!
         [DisplayString(nameof(LOESCHEND))]              LOESCHEND   =   1,
+
+        /// <summary>
+        /// The flag of the blank outputs the function import fills a number gap with. Its number
+        /// is lost; 2 is free, so a file or KDF that holds it reads back as NORMAL.
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        [DisplayString(nameof(NORMAL))]                 NORMAL      =   2,
     }
 }
