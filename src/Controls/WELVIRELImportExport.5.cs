@@ -58,6 +58,18 @@ namespace Controls
                     foreach (SYLELIA.System4000.TKDIMTFuncAlias source in sources)
                     {
                         string _direction = "";
+#if WELVIREL_CONFIG_MODEL // the switch and measured-value aliases of another program and their VDE type id
+                        // Only switch and measurement aliases get a direction; any other alias
+                        // writes an empty direction field.
+                        if (_funcalias == SYLELIA.System4000.TKDIMTFuncAlias.FaSchalter)
+                        {
+                            _direction = "Source";
+                        }
+                        else if (_funcalias == SYLELIA.System4000.TKDIMTFuncAlias.FaMesswert)
+                        {
+                            _direction = "Extern";
+                        }
+#else
                         // Only input (switch) and output (measurement) aliases get a direction; any
                         // other alias writes an empty direction field.
                         if (_funcalias.eMakroValueType == SYLELIA.System4000.eMakroValueType.Input)
@@ -68,13 +80,18 @@ namespace Controls
                         {
                             _direction = "Extern";
                         }
+#endif
                         string[] texte = new string[10];
                         texte[0] = "D2EX:";
                         texte[1] = DateTime.Now.ToString(); // Datum
                         texte[2] = _direction; //Source/Extern
                         texte[3] = source.ToString();
                         texte[4] = DateTime.Now.ToString(); // Datum
+#if WELVIREL_CONFIG_MODEL
+                        texte[5] = source.cSayVDETypId();
+#else
                         texte[5] = source.eMakroValueType.ToString();
+#endif
 
                         // The header fields are joined with no separator, and slots 6 to 9 stay
                         // null, which Concat treats as empty.
@@ -84,7 +101,7 @@ namespace Controls
                         file.Flush();
                     }
 
-                    for (int i = 0; i < m_globalviewitem.LogicTableControl.m_inputelements.Count; i++)
+                    for (int i = 0; i < m_globalviewitem.analogcount; i++)
                     {
                         // The filter does not depend on i, so every analog element is written
                         // whenever at least one analog logic is selected, not only the selected
@@ -92,7 +109,7 @@ namespace Controls
                         List<LogicElement> analogs = selectedlogics.Where(e => e.m_type == System4000.GlobalViewItem.ElementType.Analog).ToList();
                         if (analogs.Count > 0)
                         {
-                            exporttext = m_globalviewitem.LogicTableControl.m_inputelements[i].ToString(); // Name des Analogelements
+                            exporttext = m_globalviewitem.GetAnalogByIndex(i).ToString(); // Name des Analogelements
                             file.WriteLine(exporttext);
                             file.Flush();
                         }
