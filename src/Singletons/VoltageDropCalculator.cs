@@ -171,7 +171,11 @@ namespace Singletons
             foreach (var item in dgram.Children.OfType<GlobalViewItem>())
             {
                 int kind = (int)item.TypeIDExtern;
+#if LOADFLOW_GRID_MODEL // the HV/MV power of another program's load-flow items, which orders the supply items and picks those the start voltage and supply currents go to
+                if ((kind == IntConstants.GetInt(102652) && item.HV_MV_Power != IntConstants.GetInt(102656))
+#else
                 if ((kind == IntConstants.GetInt(102652) && item.DevAdr != IntConstants.GetInt(102656))
+#endif
                     || kind == IntConstants.GetInt(102660) || kind == IntConstants.GetInt(102664)
                     || kind == IntConstants.GetInt(102668) || kind == IntConstants.GetInt(102672)
                     || kind == IntConstants.GetInt(102676) || kind == IntConstants.GetInt(102680)
@@ -208,7 +212,11 @@ namespace Singletons
                                                         || (int)item.TypeIDExtern == IntConstants.GetInt(185904) || (int)item.TypeIDExtern == IntConstants.GetInt(185908)
                                                         || (int)item.TypeIDExtern == IntConstants.GetInt(185912) || (int)item.TypeIDExtern == IntConstants.GetInt(185916)
                                                         || (int)item.TypeIDExtern == IntConstants.GetInt(185920) || (int)item.TypeIDExtern == IntConstants.GetInt(185924))
+#if LOADFLOW_GRID_MODEL
+                                                        orderby item.HV_MV_Power ascending
+#else
                                                         orderby item.DevAdr ascending
+#endif
                                                         select item).ToList();
             dgram.IsCheckCableLength_UB2 = false;
             // The start voltage is read from the text of the lowest-ordered source item after a
@@ -266,6 +274,34 @@ namespace Singletons
                     value = Math.Round(deviceList3[i].ComputeFactor((Load)IntConstants.GetInt(102840)), IntConstants.GetInt(102844));
                     deviceList[i].CableLengtCurrent_UB2_LAMPTEST = value.ToString();
                 }
+#if LOADFLOW_GRID_MODEL
+                // Each First() throws if no source item has the required HV_MV_Power value, so
+                // every one of these items must exist in the diagram.
+                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185932)).First().VoltageText1 = startVoltage.ToString();
+                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185936)).First().VoltageText2 = startVoltage.ToString();
+                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185940)).First().VoltageText3 = startVoltage.ToString();
+                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185944)).First().BackVoltageText1 = startVoltage.ToString();
+                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185948)).First().BackVoltageText2 = startVoltage.ToString();
+                firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185952)).First().BackVoltageText3 = startVoltage.ToString();
+                GlobalViewItem motorItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185956)).First();
+                value = Math.Round(actLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102852), IntConstants.GetInt(102856), IntConstants.GetInt(102860) != 0), IntConstants.GetInt(102864));
+                motorItem.CurrentText1 = value.ToString();
+                GlobalViewItem transformerItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185960)).First();
+                value = Math.Round(actLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102868), IntConstants.GetInt(102872), IntConstants.GetInt(102876) != 0), IntConstants.GetInt(102880));
+                transformerItem.CurrentText2 = value.ToString();
+                GlobalViewItem meterItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185964)).First();
+                value = Math.Round(actLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102884), IntConstants.GetInt(102888), IntConstants.GetInt(102892) != 0), IntConstants.GetInt(102896));
+                meterItem.CurrentText3 = value.ToString();
+                GlobalViewItem sensorItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185968)).First();
+                value = Math.Round(backwardLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102900), IntConstants.GetInt(102904), IntConstants.GetInt(102908) != 0), IntConstants.GetInt(102912));
+                sensorItem.BackCurrentText1 = value.ToString();
+                GlobalViewItem relayItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185972)).First();
+                value = Math.Round(backwardLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102916), IntConstants.GetInt(102920), IntConstants.GetInt(102924) != 0), IntConstants.GetInt(102928));
+                relayItem.BackCurrentText2 = value.ToString();
+                GlobalViewItem breakerItem = firstItemCollection.Where(item => item.HV_MV_Power == IntConstants.GetInt(185976)).First();
+                value = Math.Round(backwardLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102932), IntConstants.GetInt(102936), IntConstants.GetInt(102940) != 0), IntConstants.GetInt(102944));
+                breakerItem.BackCurrentText3 = value.ToString();
+#else
                 // Each First() throws if no source item has the required device address, so
                 // every one of these items must exist in the diagram.
                 firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185932)).First().CableLengtVoltage_UB1_QUIESCENT = startVoltage.ToString();
@@ -292,6 +328,7 @@ namespace Singletons
                 GlobalViewItem breakerItem = firstItemCollection.Where(item => item.DevAdr == IntConstants.GetInt(185976)).First();
                 value = Math.Round(backwardLoadflow.ComputeVoltageDrop((Load)IntConstants.GetInt(102932), IntConstants.GetInt(102936), IntConstants.GetInt(102940) != 0), IntConstants.GetInt(102944));
                 breakerItem.CableLengtCurrent_UB2_LAMPTEST = value.ToString();
+#endif
             }
             // Raised once after all texts are written, so the view refreshes with the forward and
             // backward values together.
