@@ -37,6 +37,11 @@ namespace System4000
 
         public static string PCSecurityIdentifier;
         public static string SoftwareVersion;
+        /// <summary>
+        /// The format the program shows times in (a project file's save time). Its value is lost:
+        /// null gives the current culture's general date and time.
+        /// </summary>
+        public static string DateTimeDisplay;
         public static bool UpdateFinished;
         public static double GviBoxWidth;
 

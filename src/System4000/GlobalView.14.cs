@@ -249,10 +249,14 @@ namespace System4000
             //creating the information element object
             XElement info = new XElement("Info");
 
-            // Local time, formatted with the current culture.
-            string time = DateTime.Now.ToString();
+            // Local time, formatted with the application's display format.
+            string time = DateTime.Now.ToString(App.DateTimeDisplay);
 
+#if EMPLOYEE_LOGON_MODEL // the logged-on employee of another program's element analyzer
+            XElement savedBy = new XElement("SavedBy", App.ElementAnalyzer.LoggedOnEMPNumber);
+#else
             XElement savedBy = new XElement("SavedBy", Environment.UserName);
+#endif
 
             XElement softwareVersion = new XElement("SoftwareVersion", App.SoftwareVersion);
 
