@@ -27,9 +27,10 @@ namespace System4000 {
         }
 
         private static XElement BuildLinksXml(IEnumerable<Link> links) {
-            // Each link is kept as its two ends: the item, the name of the linker in the item's
-            // template (GetLinker finds it again) and the margin at each end.
-            XElement xLinks = new XElement(XNamespace.None.GetName("Links"), links.Select(x => new XElement(XNamespace.None.GetName("Link"),
+            // Each link is kept with its place on the canvas and as its two ends: the item, the
+            // name of the linker in the item's template (GetLinker finds it again) and the margin
+            // at each end.
+            XElement xLinks = new XElement(XNamespace.None.GetName("Links"), links.Select(x => new XElement(XNamespace.None.GetName("Link"), new XAttribute(XNamespace.None.GetName("X"), x.X != null ? x.X.Value : 0), new XAttribute(XNamespace.None.GetName("Y"), x.Y != null ? x.Y.Value : 0),
                 new XAttribute(XNamespace.None.GetName("ID"), x.ID),
                 new XAttribute(XNamespace.None.GetName("Begin"), x.Begin.Item != null ? x.Begin.Item.ID : Guid.Empty),
                 new XAttribute(XNamespace.None.GetName("BeginLinker"), x.Begin.Name),

@@ -187,6 +187,20 @@ namespace System4000
             set { id = value; }
         }
 
+        /// <summary>
+        /// Der Platz der Verbindung auf der Ansicht (Canvas.Left/Top), null solange sie keinen hat:
+        /// ihr Pfad liegt in den Koordinaten der Ansicht.
+        /// </summary>
+        public double? X
+        {
+            get { double left = Canvas.GetLeft(this); return double.IsNaN(left) ? (double?)null : left; }
+        }
+
+        public double? Y
+        {
+            get { double top = Canvas.GetTop(this); return double.IsNaN(top) ? (double?)null : top; }
+        }
+
         private Linker beginLinker;
 
         /// <summary>
