@@ -205,7 +205,11 @@ namespace System4000
         #region New
         private void New_Executed(object sender, ExecutedRoutedEventArgs e)
         {
+#if DOCKPANEL_MODEL // the dock panels, CST helper, themes and config records of another program's main window
+            if (((MainWindow.MainDockPanel)App.Current.MainWindow).CSTHelper.ProceedToScan())
+#else
             if (MainWindow.AskForCloseProjekt())
+#endif
             {
                 // The canvas is cleared only after ProceedToScan agrees; otherwise the current
                 // project stays unchanged.
@@ -252,9 +256,14 @@ namespace System4000
                     if (MainWindow.openFile == null)
                     {
                         string InitialDirectory = App.LastFolder;
-                        // The dialog filter depends on the program version: ".gv" for SYLELIA,
+                        // The dialog filter depends on the program version: ".gv" below Version_5,
                         // ".gv5" otherwise.
+#if UPC_FLASH_MODEL // the program version another program keeps in App.Prog40000Version
+                        var ext = App.Prog40000Version < CstVersions.Version_5 ? ".gv" : ".gv5";
+#else
+                        // Here ".gv" for the SYLELIA edition.
                         var ext = App.Prog40000Version == App.Prog40000VersionEnum.SYLELIA ? ".gv" : ".gv5";
+#endif
                         OpenFileDialog ofd = new OpenFileDialog();
                         ofd.InitialDirectory = InitialDirectory;
                         ofd.Filter = ext + "|*" + ext;

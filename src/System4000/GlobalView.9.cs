@@ -17,7 +17,12 @@ namespace System4000
         {
             // Open is available only once a system type has been chosen, meaning the version is
             // not default.
-            e.CanExecute = Enum.IsDefined(App.Prog40000Version);
+#if UPC_FLASH_MODEL // the system type another program keeps in App.Prog40000Version
+            e.CanExecute = App.Prog40000Version != default;
+#else
+            // This program chooses no system type (its Prog40000Version is the edition).
+            e.CanExecute = true;
+#endif
         }
 
         private void Save_Enabled(object sender, CanExecuteRoutedEventArgs e) => e.CanExecute = !string.IsNullOrEmpty(m_SavePath) == true;
@@ -34,7 +39,12 @@ namespace System4000
             string _description = Properties.Language.Speichern_unter;
 #endif
             // Filter index 1 is used for KIT systems and 2 for every other system type.
+#if UPC_FLASH_MODEL // the system type another program keeps in App.Prog40000Version
+            int _filterIndex = App.Prog40000Version == UPCFlashInterface.SystemType.KIT ? 1 : 2;
+#else
+            // Here .gv for the SYLELIA edition.
             int _filterIndex = App.Prog40000Version == App.Prog40000VersionEnum.SYLELIA ? 1 : 2;
+#endif
 
             SaveFileDialog _dialog = new SaveFileDialog
             {
@@ -78,12 +88,20 @@ namespace System4000
 
         private static void SaveAs_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = Enum.IsDefined(App.Prog40000Version);
+#if UPC_FLASH_MODEL // the system type another program keeps in App.Prog40000Version
+            e.CanExecute = App.Prog40000Version != default;
+#else
+            e.CanExecute = true;
+#endif
         }
 
         private void SaveKeyBinding_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = Enum.IsDefined(App.Prog40000Version);
+#if UPC_FLASH_MODEL // the system type another program keeps in App.Prog40000Version
+            e.CanExecute = App.Prog40000Version != default;
+#else
+            e.CanExecute = true;
+#endif
         }
 
         private void SaveKeyBinding_Command_Executed(object sender, ExecutedRoutedEventArgs e)
@@ -123,7 +141,11 @@ namespace System4000
         {
             if (GetGlobalViewItems(this, true).Count > default(int))
             {
-                e.CanExecute = Enum.IsDefined(App.Prog40000Version);
+#if UPC_FLASH_MODEL // the system type another program keeps in App.Prog40000Version
+                e.CanExecute = App.Prog40000Version != default;
+#else
+                e.CanExecute = true;
+#endif
             }
         }
 
