@@ -64,7 +64,12 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 		m_DebugActive = false;
 		GetStance_before = false;
 		m_InfoString = "";
+#if OPERATE_MODEL // the window localizer of another program
+		LocalizeStatic.LocalizeTranslator(this);
+		LocalizeStatic.LocalizeCustomWindow(this, this);
+#else
 		InitializeComponent();
+#endif
 		DispatcherTimer timer = new DispatcherTimer();
 		timer.Interval = new TimeSpan(0, 0, 0, 0, 250);
 		m_WaitForLifeListValidTimer = timer;

@@ -49,7 +49,11 @@ namespace System4000 {
 			bCanceled = true;
 			// The window is shown modeless (the scan runs on), so it has no DialogResult; the
 			// device is told to stop and the scan ends when the window is closed.
+#if DOCKPANEL_MODEL // the config records of another program's main window
+			((Config)MainWindow.getInstance().CfgCollection[Config.KeyConfigCaller]).bBreakRequested = true;
+#else
 			m_DeviceCommunication.ServiceModeEndeAndCancel(true, false, true);
+#endif
 			Close();
 		}
 

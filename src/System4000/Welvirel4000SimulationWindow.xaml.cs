@@ -200,7 +200,11 @@ namespace System4000
         {
 
             // The final argument is always false for simulation triggers.
+#if SIMULATION_CANVAS_MODEL // the data index another program's task manager sends a trigger with
+            this.m_manager.AddTask(ServiceCommand.IMTT_MSIMU_TRIGGER, (short)e_DataIndex.SimulationTrigger, _inData, false);
+#else
             this.m_manager.AddTask(new ServiceCommandInvoker(this.m_GlobalViewItem.DevAdr, null, ServiceCommand.IMTT_MSIMU_TRIGGER.ToString(), ServiceCommand.IMTT_MSIMU_TRIGGER, _inData, false));
+#endif
         }
 
         #endregion

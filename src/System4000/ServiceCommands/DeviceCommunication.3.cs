@@ -26,7 +26,11 @@ namespace System4000.ServiceCommands
             if (SC_Help.In().actGVI_IDX < SC_Help.In().GviList.Count)
             {
                 var gvi = SC_Help.In().GviList[SC_Help.In().actGVI_IDX].ViewItem;
+#if UCONFIG_SCAN_MODEL // another program's per-element-type table of device params and lamp control settings
+                if(UConfig.GetDeviceParamsOrLRCO(SingletonHolder962.Invoke(gvi)) || UConfig.GVI_ContainsLampControlSettings(SingletonHolder962.Invoke(gvi)))                {   //get device params
+#else
                 if(gvi.IsDevice)                {   //get device params
+#endif
                     DeviceCommunication_Message(ErrorFactory.Call(StaticHolder1402.Call(), InstanceHolder08913.Invoke(gvi)), IntConstants.Get(174180) != 0);
                     ExecuteCommand((ServiceCommand)(byte)IntConstants.Get(174184), InstanceHolder08913.Invoke(gvi), null, ObjectHolder.Value);
                 }
