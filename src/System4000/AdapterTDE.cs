@@ -116,10 +116,10 @@ namespace System4000
                     }
                 }
 
-                // An unreadable type is set in place to "no type chosen" before it is returned.
+                // An unreadable type is repaired in place to Text_Locale before it is returned.
                 SYLELIA.System4000.TObjekt tObjekt = First(m_ogjText);
-                tObjekt.Typ = ((int)QUAVIDEXObjText_TypEnum.QUAVIDEXObjText_Typ_UNKNOWN).ToString();
-                return QUAVIDEXObjText_TypEnum.QUAVIDEXObjText_Typ_UNKNOWN;
+                tObjekt.Typ = ((int)QUAVIDEXObjText_TypEnum.Text_Locale).ToString();
+                return QUAVIDEXObjText_TypEnum.Text_Locale;
             }
 
             set

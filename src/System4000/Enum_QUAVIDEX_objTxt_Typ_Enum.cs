@@ -50,6 +50,12 @@ namespace System4000
         /// No type chosen yet (a new filter row); 0 is the enum's default and no type code.
         /// </summary>
         [DisplayString("QUAVIDEXObjText_Typ_UNKNOWN"), System.ComponentModel.Browsable(false)] QUAVIDEXObjText_Typ_UNKNOWN = 0,
+
+        /// <summary>
+        /// The type an unreadable text type is repaired to (AdapterTDE). Its number is lost: 1 is
+        /// no other type's, so the type written reads back.
+        /// </summary>
+        [DisplayString("Text_Locale"), System.ComponentModel.Browsable(false)] Text_Locale = 1,
     }
 
     /// <summary>
