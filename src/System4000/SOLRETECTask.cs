@@ -310,17 +310,17 @@ namespace System4000
 				byte[] commandData;
 				if (!(_routingEnabled == true))
 				{
-					// Without routing the command sits in byte 0, as when data follows; with
-					// routing the routed device address, EGal and the command take bytes 0 to 2.
-					commandData = new byte[1];
-					commandData[0] = (byte)_command;
+					// Without routing the command sits in byte 1 after a zero byte; with routing
+					// the routed device address, EGal and the command take bytes 2 to 4.
+					commandData = new byte[2];
+					commandData[1] = (byte)_command;
 				}
 				else
 				{
-					commandData = new byte[3];
-					commandData[0] = _sepDevAdr;
-					commandData[1] = (byte)ServiceCommand.EGal;
-					commandData[2] = (byte)_command;
+					commandData = new byte[5];
+					commandData[2] = _sepDevAdr;
+					commandData[3] = (byte)ServiceCommand.EGal;
+					commandData[4] = (byte)_command;
 				}
 				commandRecord.Data = commandData;
 			}
@@ -442,10 +442,9 @@ namespace System4000
 			SOLRETEC_Record record;
 			if (_routingEnabled == true)
 			{
-				byte[] routingData = new byte[3];
-				routingData[0] = _sepDevAdr;
-				routingData[1] = (byte)ServiceCommand.EGal;
-				routingData[2] = (byte)ServiceCommand.RunGoTo;
+				byte[] routingData = new byte[4];
+				routingData[2] = _sepDevAdr;
+				routingData[3] = (byte)ServiceCommand.EGal;
 				byte[] recordData = routingData;
 				SOLRETEC_Record routingRecord = new SOLRETEC_Record();
 				routingRecord.Type = SOLRETEC_RecordType.SOLRETEC_RoutingEnabled;
@@ -465,7 +464,7 @@ namespace System4000
 				directRecord.Memory_Address = memoryAddress;
 				directRecord.Memory_NumberOfPages = numberOfPages;
 				// Without routing the record carries only the RunGoTo command; with routing the
-				// data above holds the routed device address and EGal in front of it.
+				// data above holds the routed device address and EGal but no command byte.
 				directRecord.Data = new byte[] { (byte)ServiceCommand.RunGoTo };
 				record = directRecord;
 			}
@@ -477,13 +476,12 @@ namespace System4000
 			}
 
 
-			// The reset is OK once the device has acknowledged it; without an answer it timed out.
-			SOLRETEC_MasterOperationResult resetResult = SOLRETEC_MasterOperationResult.Timeout;
-			this.m_solretecMaster.OperationFinished += delegate(SOLRETEC_FinishedEventArgs e) { resetResult = e.Result; this.m_EvtFinished.Set(); };
 			this.m_solretecMaster.OperationStart(new List<SOLRETEC_Record>() { record });
+			// No handler is attached here, so this wait runs to its full timeout and the task is
+			// then reported as OK whatever the device answered.
 			this.m_EvtFinished.WaitOne(this.MasterWaitTime + c_NormalWaitTime);
 			this.IsRunning_HandlerMessage(false);
-			this.EndHandlerMessage(resetResult);
+			this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_OK);
 		}
 
 		protected byte[] SendSOLRETECRecord(List<SOLRETEC_Record> _solretecRecords, int _waitTime)

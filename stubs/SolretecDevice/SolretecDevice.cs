@@ -44,7 +44,7 @@ namespace Stubs.SolretecDevice
         /// <summary>
         /// The devices behind this one when it is a router, by their bus address: a ROUTING
         /// record's data start with that address and EGal, then the service command (or zeros
-        /// for the pointer list).
+        /// for the pointer list); a command without data has two filler bytes in front.
         /// </summary>
         public Dictionary<byte, SolretecDevice> Routed { get; private set; }
 
@@ -201,9 +201,16 @@ namespace Stubs.SolretecDevice
                 case SOLRETEC_RecordType.READ_POINTER_LIST:
                     if (data.Length == 0)
                         return Answer(_reply, PointerList);
+                    // A command without data comes behind a filler byte: [EGal, command].
+                    if (data.Length == 2 && data[0] == (byte)ServiceCommand.EGal)
+                        data = new byte[] { data[1] };
                     return HandleServiceCommand(data, _reply);
                 case SOLRETEC_RecordType.ROUTING:
                     {
+                        // A command without data comes behind two filler bytes:
+                        // [EGal, EGal, address, EGal, command].
+                        if (data.Length == 5 && data[0] == (byte)ServiceCommand.EGal && data[1] == (byte)ServiceCommand.EGal && data[3] == (byte)ServiceCommand.EGal)
+                            data = new byte[] { data[2], data[3], data[4] };
                         SolretecDevice routed;
                         if (data.Length < 3 || data[1] != (byte)ServiceCommand.EGal || !Routed.TryGetValue(data[0], out routed))
                             return SOLRETEC_NakType.UNKNOWN_ADDRESS;

@@ -63,6 +63,8 @@ namespace Prog4000.Tests
             ServiceCommandInvoker voltage = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "voltage", ServiceCommand.MeasureVoltage, null, false));
             ServiceCommandInvoker serial = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "serial", ServiceCommand.SERIALNR, null, false));
 
+            // A command without data goes behind a filler byte.
+            Assert.Equal(new byte[] { (byte)ServiceCommand.EGal, (byte)ServiceCommand.MeasureVoltage }, m_device.Received.First().Data);
             Assert.Equal(2288u, BitConverter.ToUInt32(voltage.CmdAnswer, 0));
             Assert.Equal(2278u, BitConverter.ToUInt32(voltage.CmdAnswer, 4));
             Assert.Equal(m_device.Serial, serial.CmdAnswer);
@@ -291,7 +293,7 @@ namespace Prog4000.Tests
             Assert.Equal(new[] { "silent", "refused", "serial" }, ended);
             Assert.Equal(SOLRETEC_NakType.NOT_SUPPORTED, refused.Result);
             Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, serial.Result);
-            Assert.DoesNotContain(m_device.Received, r => r.Data != null && r.Data[0] == (byte)ServiceCommand.SCMD_GETDEVADR);
+            Assert.DoesNotContain(m_device.Received, r => r.Data != null && r.Data.Length == 2 && r.Data[1] == (byte)ServiceCommand.SCMD_GETDEVADR);
         }
 
         [Fact]
@@ -321,6 +323,7 @@ namespace Prog4000.Tests
             ServiceCommandInvoker reset = Run(end => new ServiceCommandInvoker(DeviceAddress, end, ServiceCommand.SLCMD_DIAG_DATA_RESET.ToString(), ServiceCommand.SLCMD_DIAG_DATA_RESET, null, false, 9, true));
 
             Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, reset.Result);
+            Assert.Equal(new byte[] { 0, 0, 9, (byte)ServiceCommand.EGal, (byte)ServiceCommand.SLCMD_DIAG_DATA_RESET }, behind.Received.Last().Data);
             Assert.Null(behind.LampTest);
         }
 
