@@ -155,7 +155,7 @@ namespace System4000
         {
             // The breakpoint at the initially selected row is removed before stepping, so the
             // device does not stop on it again.
-            RemoveBPAction(GlobalItem.LogicTableControl, DeviceSixteenthDataGrid.SelectedIndex);
+            RemoveBPAction(GlobalItem.LogicTableControl, _dataGrid_InitialSelectedIndex);
             // Debug packets are 10 bytes: dispatch code in byte 0, debug command in byte 1, and
             // the rest zero by array default.
             byte[] msg = new byte[10];
@@ -167,7 +167,7 @@ namespace System4000
         }
         private void NextLineBreakpoint_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            RemoveBPAction(GlobalItem.LogicTableControl, DeviceSixteenthDataGrid.SelectedIndex);
+            RemoveBPAction(GlobalItem.LogicTableControl, _dataGrid_InitialSelectedIndex);
             byte[] msg = new byte[10];
 
             msg[0] = (byte)eUDPDispatchCodes.Debug;

@@ -102,6 +102,52 @@ namespace System4000
             HerstellerSettings(HerstellerSettingType.VISIBILITY);
         }
 
+        /// <summary>
+        /// A device without repercussion on the QUADANOR reports no system fault to it either:
+        /// checking the option clears the system-fault option (cbSysStörungToQUADANOR). Only
+        /// Checked is wired, so clearing it leaves the other option as it is; the stored options
+        /// the window loads (under the load guard IsAustrianDevice) stay as they are.
+        /// </summary>
+        private void cbKeineRückwirkungAufZentrale_Checked(object sender, RoutedEventArgs e)
+        {
+            if (IsAustrianDevice)
+            {
+                return;
+            }
+            FirstCheckBox.IsChecked = false;
+        }
+
+        /// <summary>
+        /// The switching time of the PRAENITEO display (its label, value and unit after the idle
+        /// screen choice) counts only while the display switches between its events.
+        /// </summary>
+        private void cobPraeniteoMode_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            bool switches = ((ComboBox)sender).SelectedValue is PraeniteoMode mode && mode == PraeniteoMode.PRAENITEO_SWITCHES_EVENTS;
+            DeviceFifthLabel.IsEnabled = switches;
+            DeviceFifthNumeric.IsEnabled = switches;
+            DeviceSixthLabel.IsEnabled = switches;
+        }
+
+        /// <summary>
+        /// The two radio buttons filter the columns of the KDF input grid: the first (checked
+        /// when the window loads) shows every column, the second only the columns that hold a
+        /// value in some row. Checked also fires while the XAML loads, before the grid exists.
+        /// </summary>
+        private void RbDataGridColumFilter_OnChecked(object sender, RoutedEventArgs e)
+        {
+            if (DeviceEighteenthDataGrid == null)
+            {
+                return;
+            }
+            bool onlyFilled = sender == TwentySixthChoiceRadioButton;
+            foreach (DataGridColumn column in DeviceEighteenthDataGrid.Columns)
+            {
+                bool filled = DeviceEighteenthDataGrid.Items.OfType<object>().Any(row => !string.IsNullOrEmpty(row.GetType().GetProperty(column.SortMemberPath ?? "")?.GetValue(row)?.ToString()));
+                column.Visibility = !onlyFilled || filled ? Visibility.Visible : Visibility.Collapsed;
+            }
+        }
+
         #endregion
 
         #region Programmed functions
@@ -400,6 +446,12 @@ namespace System4000
         #region WELVIREL logic breakpoints
 
         /// <summary>
+        /// The logic row the breakpoint was set on (-1: none); the step commands take it off
+        /// there.
+        /// </summary>
+        private int _dataGrid_InitialSelectedIndex = -1;
+
+        /// <summary>
         /// A double-click on a logic row sets a breakpoint there; stepping on takes it off again
         /// (RemoveBPAction).
         /// </summary>
@@ -409,6 +461,7 @@ namespace System4000
             if (index >= 0 && index < GlobalItem.LogicTableControl.m_table.Count)
             {
                 GlobalItem.LogicTableControl.m_table[index].IsDebugging = true;
+                _dataGrid_InitialSelectedIndex = index;
             }
         }
 
