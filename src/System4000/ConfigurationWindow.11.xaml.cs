@@ -78,7 +78,7 @@ namespace System4000
 
 	    private void NewOperation_Command_Executed(object sender, ExecutedRoutedEventArgs e)
 	    {
-		    var result = Window_newUhr.Show(GMT4000Window.e_DATASETTYP.Operation,
+		    var result = Window_newUhr.Show(GMT4000Window.e_DATASETTYP.Uhr,
 			    KeyDataSets,
 			    this,
 			    SecondDataTabControl.SelectedIndex + 1);

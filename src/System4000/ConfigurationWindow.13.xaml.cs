@@ -59,27 +59,27 @@ namespace System4000
                         dataSet.Adresse = led.Text;
                         dataSet.FunctionTyp = e_FUNCTIONTYP.NONE;
 
-                        // Takes the function byte of the LED record as the data set's LED function.
-                        // A value with no case leaves DataSetLedFbfFunction at NONE.
+                        // Maps the LED's own blink enum onto the grid's enum by name. A value with
+                        // no case leaves DataSetLedFbfFunction at whatever the DataSet constructor set.
                         switch (led.FbfFunctionType)
                         {
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.On_n:
-                                dataSet.DataSetLedFbfFunction = (SYLELIA.System4000.FbfFunctionLedEnum)(byte)led.FbfFunctionType;
+                                dataSet.DataSetLedFbfFunction = SYLELIA.System4000.FbfFunctionLedEnum.On_n;
                                 break;
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.Flickering:
-                                dataSet.DataSetLedFbfFunction = (SYLELIA.System4000.FbfFunctionLedEnum)(byte)led.FbfFunctionType;
+                                dataSet.DataSetLedFbfFunction = SYLELIA.System4000.FbfFunctionLedEnum.Flickering;
                                 break;
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.Flashing:
-                                dataSet.DataSetLedFbfFunction = (SYLELIA.System4000.FbfFunctionLedEnum)(byte)led.FbfFunctionType;
+                                dataSet.DataSetLedFbfFunction = SYLELIA.System4000.FbfFunctionLedEnum.Flashing;
                                 break;
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.FlashingAndFlickering:
-                                dataSet.DataSetLedFbfFunction = (SYLELIA.System4000.FbfFunctionLedEnum)(byte)led.FbfFunctionType;
+                                dataSet.DataSetLedFbfFunction = SYLELIA.System4000.FbfFunctionLedEnum.FlashingAndFlickering;
                                 break;
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.Prewarning:
-                                dataSet.DataSetLedFbfFunction = (SYLELIA.System4000.FbfFunctionLedEnum)(byte)led.FbfFunctionType;
+                                dataSet.DataSetLedFbfFunction = SYLELIA.System4000.FbfFunctionLedEnum.Prewarning;
                                 break;
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.PrewarningTime:
-                                dataSet.DataSetLedFbfFunction = (SYLELIA.System4000.FbfFunctionLedEnum)(byte)led.FbfFunctionType;
+                                dataSet.DataSetLedFbfFunction = SYLELIA.System4000.FbfFunctionLedEnum.PrewarningTime;
                                 break;
                         }
 
@@ -182,9 +182,13 @@ namespace System4000
                 unassigned.RemoveAll(rows.Contains);
                 DataSet fixedRow = rows.FirstOrDefault(d => d.DataSetFunction == e_DATASETFUNCTION.FbfFunction);
                 led.IsFixed = fixedRow != null;
+                // The light functions go back by name, as LoadViewDataSets takes them; another
+                // function (a fault function of the wizard) is kept as its number.
                 if (fixedRow != null)
                 {
-                    led.FbfFunctionType = (SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum)(byte)fixedRow.DataSetLedFbfFunction;
+                    led.FbfFunctionType = Enum.TryParse(fixedRow.DataSetLedFbfFunction.ToString(), out SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum function)
+                        ? function
+                        : (SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum)(byte)fixedRow.DataSetLedFbfFunction;
                 }
                 else
                 {

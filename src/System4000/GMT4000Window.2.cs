@@ -724,6 +724,24 @@ namespace System4000
                 this.DataSetKeyFbfFunction = _keyFunction;
                 this.DataSetFunction = e_DATASETFUNCTION.FbfFunction;
             }
+
+            /// <summary>
+            /// The Digi clique mode of Page1_1_1: on, the LED data set chosen in the wizard is
+            /// taken into the list when the window closes (ElementToList).
+            /// </summary>
+            public void SaveDigiClique(bool _digiClique)
+            {
+                this.ElementToList = _digiClique;
+            }
+
+            /// <summary>
+            /// Leaves the function menu of Page1_2_1: with true the chosen key function is kept and
+            /// the data set taken into the list when the window closes (ElementToList).
+            /// </summary>
+            public void ExitFunctionMenu(bool _keepFunction)
+            {
+                this.ElementToList = _keepFunction;
+            }
             #endregion
 
             #region Views of the configuration window
@@ -773,6 +791,7 @@ namespace System4000
             Operation = 0,
             ControlCondition = 1,
             CONTROL_STELLUNG = ControlCondition,
+            Uhr = Operation,
         }
         public enum e_FUNCTIONTYP
         {

@@ -38,33 +38,33 @@ namespace System4000
             // Save the fault function of the selected radio button
             if (RadioLed1.IsChecked == true)
             {
-                // With no radio button checked no fault function is saved, but the data set is
-                // still taken into the list and the window still closes.
-                DataSetItem_Forwad.SaveFaultFunction(FbfFunctionLedEnum.LED_LOEAUSGEL);
+                // With no radio button checked no fault function is saved, but the Digi clique
+                // switch is still saved and the window still closes.
+                DataSetItem_Forwad.SaveFaultFunction(FbfFunctionLedEnum.FAULT_FUNCTION_MODULETYPE_0);
             }
             else if (RadioLed2.IsChecked == true)
             {
-                DataSetItem_Forwad.SaveFaultFunction(FbfFunctionLedEnum.LED_UEAUSGEL);
+                DataSetItem_Forwad.SaveFaultFunction(FbfFunctionLedEnum.FAULT_FUNCTION_MODULETYPE_1);
             }
             else if (RadioLed3.IsChecked == true)
             {
-                DataSetItem_Forwad.SaveFaultFunction(FbfFunctionLedEnum.LED_BFSAB);
+                DataSetItem_Forwad.SaveFaultFunction(FbfFunctionLedEnum.FAULT_FUNCTION_MODULETYPE_2);
             }
             else if (RadioLed4.IsChecked == true)
             {
-                DataSetItem_Forwad.SaveFaultFunction(FbfFunctionLedEnum.LED_UEAB);
+                DataSetItem_Forwad.SaveFaultFunction(FbfFunctionLedEnum.FAULT_FUNCTION_MODULETYPE_3);
             }
             else if (RadioLed5.IsChecked == true)
             {
-                DataSetItem_Forwad.SaveFaultFunction(FbfFunctionLedEnum.LED_AKUSTIKAB);
+                DataSetItem_Forwad.SaveFaultFunction(FbfFunctionLedEnum.FAULT_FUNCTION_MODULETYPE_4);
             }
             else if (RadioLed6.IsChecked == true)
             {
-                DataSetItem_Forwad.SaveFaultFunction(FbfFunctionLedEnum.LED_FEUER);
+                DataSetItem_Forwad.SaveFaultFunction(FbfFunctionLedEnum.FAULT_FUNCTION_MODULETYPE_5);
             }
 
-            // The data set is taken into the list
-            DataSetItem_Forwad.ElementToList = true;
+            // Switch the Digi clique mode on
+            DataSetItem_Forwad.SaveDigiClique(true);
             // Assumes the page is the direct content of a Window; a page hosted in a Frame has a
             // non-Window parent and this cast throws.
             Window parentWindow = (Window)this.Parent;

@@ -50,9 +50,9 @@ namespace System4000
             else if (FunctionKeyRadio5.IsChecked == true)
                 DataSetItem_Forwad.ForwardFBFunction(FbfFunctionKeyEnum.KEY_UEPRUEFEN);
 
-            // The choice is recorded and the data set taken into the list before the window
-            // closes, so the item is updated first.
-            DataSetItem_Forwad.ElementToList = true;
+            // The choice is recorded and the function menu exited before the window closes, so the
+            // item is updated first.
+            DataSetItem_Forwad.ExitFunctionMenu(true);
             win = Window.GetWindow(this);
             win.Close();
         }

@@ -194,6 +194,35 @@ namespace SYLELIA.System4000
         [Browsable(false)]
         [DisplayString("LED_INPUT2")]
         LED_INPUT2 = 11,
+        /// <summary>
+        /// The light function of a fixed LED (its LED record's FbfFunctionType, by name) and the
+        /// fault function chosen for an LED in the GMT4000 wizard (Page1_1_1); their numbers are
+        /// lost (README).
+        /// </summary>
+        [DisplayString("On_n")]
+        On_n = 12,
+        [DisplayString("Flickering")]
+        Flickering = 13,
+        [DisplayString("Flashing")]
+        Flashing = 14,
+        [DisplayString("FlashingAndFlickering")]
+        FlashingAndFlickering = 15,
+        [DisplayString("Prewarning")]
+        Prewarning = 16,
+        [DisplayString("PrewarningTime")]
+        PrewarningTime = 17,
+        [DisplayString("FAULT_FUNCTION_MODULETYPE_0")]
+        FAULT_FUNCTION_MODULETYPE_0 = 18,
+        [DisplayString("FAULT_FUNCTION_MODULETYPE_1")]
+        FAULT_FUNCTION_MODULETYPE_1 = 19,
+        [DisplayString("FAULT_FUNCTION_MODULETYPE_2")]
+        FAULT_FUNCTION_MODULETYPE_2 = 20,
+        [DisplayString("FAULT_FUNCTION_MODULETYPE_3")]
+        FAULT_FUNCTION_MODULETYPE_3 = 21,
+        [DisplayString("FAULT_FUNCTION_MODULETYPE_4")]
+        FAULT_FUNCTION_MODULETYPE_4 = 22,
+        [DisplayString("FAULT_FUNCTION_MODULETYPE_5")]
+        FAULT_FUNCTION_MODULETYPE_5 = 23,
 
         /// <summary>
         /// 255 is the byte maximum. Every LED value has to stay below it.
