@@ -112,7 +112,7 @@ namespace System4000
 
 		private void btNameCopy_Click(object sender, RoutedEventArgs e)
 		{
-			string text = Environment.UserName + " ";
+			string text = GlobalViewHelpClass.GetRoutingInfo(this).UserName + " ";
 			// The caret lands after the inserted user name; an empty name still inserts the single
 			// space.
 			int caretIndex = GeneralValueTextBox.CaretIndex + text.Length;

@@ -63,15 +63,15 @@ namespace System4000
             IsAustrianDevice = true;
             System.Diagnostics.Trace.TraceInformation("cobHerstellerQUADANOR_SelectionChanged Start");
 
-            // The manufacturer of the item's stored protocol model decides the branch; First()
-            // throws if gDictProtokollHersteller holds no such entry.
-            var group = gDictProtokollHersteller.Where(x => x.Key.Modell == konfigData_ExternInterface.ModellProtokoll);
+            // The manufacturer paired with model UPC_R4000 decides the branch; First() throws if
+            // gDictProtokollHersteller holds no such entry.
+            var group = gDictProtokollHersteller.Where(x => x.Key.Modell == eModell.UPC_R4000.ToString());
             var item = group.First();
             var selectedHerstellerModelQUADANOR = item.Key.Hersteller;
 
             if (selectedHerstellerModelQUADANOR == cobHerstellerQUADANOR.Text)
             {
-                // Choosing the stored manufacturer again restores the stored external-interface
+                // Choosing the UPC_R4000 manufacturer restores the stored external-interface
                 // settings only when the interface status allows it; otherwise the selection is
                 // pushed back.
                 if (clsInterfaceStatusModel.GetInterfaceExtern_Status())
@@ -155,7 +155,7 @@ namespace System4000
 
             String selectedHersteller = GeneralSecondComboBox.Text;
 
-            var group = gDictProtokollHersteller.Where(x => x.Key.Modell == konfigData_ExternInterface.ModellProtokoll);
+            var group = gDictProtokollHersteller.Where(x => x.Key.Modell == eModell.UPC_R4000.ToString());
             var item = group.First();
             var selectedHerstellerModel = item.Key.Hersteller;
 
@@ -517,5 +517,14 @@ namespace System4000
             OnPropertyChanged(nameof(Extern_BAFF));
         }
         #endregion
+    }
+
+    /// <summary>
+    /// Models of the manufacturer list (VarianteProvider.ModelName) the manufacturer handlers
+    /// look up by name.
+    /// </summary>
+    public enum eModell
+    {
+        UPC_R4000
     }
 }

@@ -123,9 +123,24 @@ namespace System4000 {
             SimulationAdapter _nSimulationObject= new SimulationAdapter();
             _nSimulationObject.WelvirelIn = _simulationRecord;
             _nSimulationObject.TriggerEvent = triggerEvent;
-            // The record is listed and sent to the simulated logic as its 17 bytes.
-            m_SimulationAdapterList.Add(_nSimulationObject);
-            byte[] record = GetWELVIRELSimulationRecord(_simulationRecord, triggerEvent);
+            m_quavidexCommonWindow.setSimulationRecord(_nSimulationObject);
+        }
+
+        /// <summary>
+        /// The window that lists the simulation records and sends them: this one.
+        /// </summary>
+        private ConfigurationWindow m_quavidexCommonWindow
+        {
+            get { return this; }
+        }
+
+        /// <summary>
+        /// The record is listed and sent to the simulated logic as its 17 bytes.
+        /// </summary>
+        private void setSimulationRecord(SimulationAdapter _simulationObject)
+        {
+            m_SimulationAdapterList.Add(_simulationObject);
+            byte[] record = GetWELVIRELSimulationRecord(_simulationObject.WelvirelIn, _simulationObject.TriggerEvent);
             ConfigUdpClient.Send(record, record.Length);
         }
         

@@ -40,9 +40,10 @@ namespace System4000
                         if ((this.DriverQuadanorTableList.Any() ? 1 : 0) == Helpers.IntConstants.Get(108512))
                         {
                             var c = this.DriverQuadanorTableList;
-                            // The new entry keeps the default values of its fields until the user
-                            // edits them through BottomGrid.
+                            // The new entry gets only its Typ set. All other fields keep their
+                            // default values until the user edits them through BottomGrid.
                             var entry = new QUAVIDEXDriverQuadanorTable();
+                            entry.Typ = ConstBasicValues.INIT_TYPE_V2;
                             c.Add(entry);
                         }
 

@@ -38,6 +38,11 @@ namespace System4000
             /// Adresse, an die ein gerouteter Auftrag geht (die des Routers)
             /// </summary>
             public byte Routing => TargetItem.DevAdr;
+
+            /// <summary>
+            /// Name des Anwenders, der das Gerät über diesen Weg konfiguriert (Windows-Anmeldung)
+            /// </summary>
+            public string UserName => System.Environment.UserName;
         }
 
         /// <summary>

@@ -18,6 +18,12 @@ namespace System4000
         public string ViewName { get; set; }
 
         /// <summary>
+        /// The variant's devices are only read, not configured: their protocols are not offered
+        /// (false unless the manufacturer catalogue says so).
+        /// </summary>
+        public bool DeviceReadOnly { get; set; }
+
+        /// <summary>
         /// The view name is what a list or combo box shows.
         /// </summary>
         public override string ToString()

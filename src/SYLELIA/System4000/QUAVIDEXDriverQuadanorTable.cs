@@ -35,4 +35,15 @@ namespace SYLELIA.System4000
             _typ = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
         }
     }
+
+    /// <summary>
+    /// Start values of new records.
+    /// </summary>
+    public static class ConstBasicValues
+    {
+        /// <summary>
+        /// The type a new QUADANOR driver row gets (the first commit holds no number; see README).
+        /// </summary>
+        public const Byte INIT_TYPE_V2 = 2;
+    }
 }
