@@ -129,9 +129,16 @@ namespace System4000
                 else
                 {
                     #region DeviceIDs aller Tasten der Gruppen ermitteln
+#if GMT_CLOCK_MODEL // the key record and cyclic-interval check of another program's key items (quavidexTaste)
+                    // Keys without a quavidexTaste are skipped before checkForCyclicInterval is called,
+                    // which avoids dereferencing null. Only keys that pass the check contribute an
+                    // ID.
+                    var selectedGviList = gcviList.Where(_gvi => (_gvi.quavidexTaste != null) && _gvi.quavidexTaste.checkForCyclicInterval(_gvi)); //selektierte Tasten holen, welche betroffen sind (Gruppenschaltung)
+#else
                     // Only keys whose image holds key records take part in the group switching and
                     // contribute an ID.
                     var selectedGviList = gcviList.Where(_gvi => (_gvi.KDFContent != null) && _gvi.KDFContent.QUAVIDEXTasteList.Any()); //selektierte Tasten holen, welche betroffen sind (Gruppenschaltung)
+#endif
 
                     foreach (var item in selectedGviList)
                     {

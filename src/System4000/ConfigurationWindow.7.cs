@@ -31,15 +31,30 @@ namespace System4000
         private void LoadDevices()
         {
             var allSIOs = GlobalItem.KDFContent.QUAVIDEXSioList;
+#if SYLELIA_ADAPTER_MODEL // the module of another program's serial interfaces (SC_Module, MOD_000005_Aux) and its adapter's parity and speed in bps (µSIO_Parität, µGeschwindigkeitBps)
+            // Only serial interfaces whose module is not QUAVIDEX_SIO_Disp count; if none remain the
+            // window switches to standalone mode.
+            List<QUAVIDEXSio> sios = allSIOs.Where(s => s.SC_Module != MOD_000005_Aux.QUAVIDEX_SIO_Disp).ToList();
+#else
             // Only serial interfaces in use (a protocol set) count; if none remain the window
             // switches to standalone mode.
             List<QUAVIDEXSio> sios = allSIOs.Where(s => s.ProtType != QUAVIDEXSio.QUAVIDEXSio_ProtTypeEnum.PROT_UNUSED).ToList();
+#endif
             if (sios.Any())
             {
                 DeviceOneHundredThirdGrid.Visibility = Visibility.Visible;
                 DeviceSixthGroupBox.Visibility = Visibility.Visible;
                 selectedDevice = sios.First();
                 AdapterQUAVIDEXSio sio = new AdapterQUAVIDEXSio(selectedDevice);
+#if SYLELIA_ADAPTER_MODEL
+                var parit = sio.µSIO_Parität;
+                // With even or odd parity the speed is forced to 9600 bps through the adapter
+                // before any controls are bound to it.
+                if (parit == SioParitaet.Even || parit == SioParitaet.Odd)
+                {
+                    sio.µGeschwindigkeitBps = 9600;
+                }
+#else
                 var parit = selectedDevice.Com1Paritaet;
                 // With even or odd parity the speed is forced to 9600 bps before any controls are
                 // bound to the interface. The serial record keeps only a one-byte code, so the rate
@@ -48,6 +63,7 @@ namespace System4000
                 {
                     GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().SIObaud = 9600;
                 }
+#endif
                 // First() throws if AllQUAVIDEXAllgemein is empty, so at least one entry is required
                 // whenever a serial interface exists.
                 DeviceThirdPanelAlt.DataContext = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First();

@@ -24,7 +24,12 @@ namespace System4000
         private void NewGrafikLogoFileSaveAll_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             //Set Logo für betroffene GVI
+#if UPC_PROJECT_MODEL // another program's project of grouped items (Program.UPCConfig.CurrentProject, isInGroup)
+            IEnumerable<GlobalViewItem> _availGVIs = from _GVI in Program.UPCConfig.CurrentProject.Select<GlobalViewItem>() where _GVI.isInGroup(1, 0) select _GVI;
+#else
+            // The items of the same kind as the edited one take the logo.
             IEnumerable<GlobalViewItem> _availGVIs = from _GVI in GlobalView.GetGlobalViewItems(GlobalView.GetInstance(), false) where _GVI.TypeIDExtern == GlobalItem.TypeIDExtern select _GVI;
+#endif
 
             foreach (var _gvi in _availGVIs)
             {
@@ -108,8 +113,9 @@ namespace System4000
                 DeviceEighthInfoTextAlt.Visibility = Visibility.Hidden;
                 if (CurrentProjekt != null)
                 {
-                    // The protocols of every manufacturer are offered.
-                    var _projectProviderMix = from _prov in GlobalViewHelpClass.GetHerstellerList() select _prov;
+                    // Read-only devices are left out, so their protocol variants never appear in
+                    // the combo box.
+                    var _projectProviderMix = from _prov in GlobalViewHelpClass.GetHerstellerList() where !_prov.Key.DeviceReadOnly select _prov;
                     List<string> _projectAvailableProtocolVariants = new List<string>();
                     foreach (var _supportMix in _projectProviderMix) _projectAvailableProtocolVariants.AddRange(from _prt in _supportMix.Value select _prt.ToString());
 

@@ -295,7 +295,12 @@ namespace System4000
 
         private void ApplyDebugStateToLogic(bool debug)
         {
+#if SIMULATION_CANVAS_MODEL // the logic elements of another program's logic canvas (canvasUC)
+            foreach (LogicElement element in this.canvasUC.m_xInputsStackPanel.Children.OfType<LogicElement>())
+#else
+            // The rows of the item's logic table.
             foreach (LogicElement element in GlobalItem.LogicTableControl.m_table)
+#endif
             {
                 element.IsDebugging = debug;
             }
