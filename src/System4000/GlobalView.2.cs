@@ -20,9 +20,11 @@ namespace System4000
         /// </summary>
         static GlobalView()
         {
+#if TIMER_SPANS_HMS // a second setting of the two spans, which GlobalView.cs sets from ticks
             // The three values are hours, minutes and seconds.
             InvalidateRequerySuggestedTimeSpan = new TimeSpan(IntConstants.GetInt(137076), IntConstants.GetInt(137080), IntConstants.GetInt(137084));
             InternetConnectionTimeSpan = new TimeSpan(IntConstants.GetInt(137088), IntConstants.GetInt(137092), IntConstants.GetInt(137096));
+#endif
             c_CableLengtVoltage_Start = ResourceStrings.Get(80701);
 
             // RoutedCommand フィールドの初期化
