@@ -35,7 +35,7 @@ namespace System4000
                     // 10, every member shifts by -30.
                     foreach (GlobalViewItem j in GlobalViewHelpClass.Childs_of_Group((IGroup)i))
                     {
-                        Canvas.SetLeft(j, Canvas.GetLeft(j) + du);
+                        j.SetGlobalViewItemLocation(new Point(Canvas.GetLeft(j) + du, Canvas.GetTop(j)));
                     }
                 }
             }

@@ -17,9 +17,7 @@ namespace System4000
 
             GlobalViewItem item = new GlobalViewItem();
             item.TypeIDExtern = boxItem.GetGlobalViewItemTyp();
-            Point position = e.GetPosition(this);
-            Canvas.SetLeft(item, position.X);
-            Canvas.SetTop(item, position.Y);
+            item.SetGlobalViewItemLocation(e.GetPosition(this));
             Children.Add(item);
             e.Handled = true;
         }

@@ -145,8 +145,7 @@ namespace System4000 {
             group.IsGroup = true;
             group.Width = _groupElements.Max(item => Canvas.GetLeft(item) + item.ActualWidth) - left;
             group.Height = _groupElements.Max(item => Canvas.GetTop(item) + item.ActualHeight) - top;
-            Canvas.SetLeft(group, left);
-            Canvas.SetTop(group, top);
+            group.SetGlobalViewItemLocation(new Point(left, top));
             foreach (GlobalViewItem item in _groupElements) {
                 item.GroupID = group.ID;
                 item.GroupElementTyp = GlobalViewItem.ElementGroupType.Child;
@@ -179,8 +178,8 @@ namespace System4000 {
             item.IsGroup = (bool?)_element.Attribute("IsGroup") ?? false;
             item.Width = double.Parse((string)_element.Attribute("Width"), System.Globalization.CultureInfo.InvariantCulture);
             item.Height = double.Parse((string)_element.Attribute("Height"), System.Globalization.CultureInfo.InvariantCulture);
-            Canvas.SetLeft(item, double.Parse((string)_element.Attribute("X"), System.Globalization.CultureInfo.InvariantCulture) + _offsetX);
-            Canvas.SetTop(item, double.Parse((string)_element.Attribute("Y"), System.Globalization.CultureInfo.InvariantCulture) + _offsetY);
+            item.SetGlobalViewItemLocation(new Point(double.Parse((string)_element.Attribute("X"), System.Globalization.CultureInfo.InvariantCulture) + _offsetX,
+                double.Parse((string)_element.Attribute("Y"), System.Globalization.CultureInfo.InvariantCulture) + _offsetY));
             byte devAdr = _element.Attribute("DevAdr") != null ? byte.Parse((string)_element.Attribute("DevAdr"), System.Globalization.CultureInfo.InvariantCulture) : (byte)0;
             item.DevAdr = devAdr;
             if (_element.Attribute("DevName") != null)
