@@ -54,5 +54,18 @@ namespace Singletons
             // Handled on every move, pressed or not.
             e.Handled = true;
         }
+
+        /// <summary>
+        /// Letting go selects the items the whole rectangle meets, gives up the capture and takes
+        /// the adorner off the view's adorner layer.
+        /// </summary>
+        protected override void OnMouseUp(MouseButtonEventArgs e)
+        {
+            UpdateSelection();
+            if (this.IsMouseCaptured == true)
+                this.ReleaseMouseCapture();
+            AdornerLayer.GetAdornerLayer(view)?.Remove(this);
+            e.Handled = true;
+        }
     }
 }

@@ -2,7 +2,10 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
+using System.Windows.Documents;
 using System.Windows.Input;
+using System.Windows.Media;
+using Singletons;
 
 namespace System4000
 {
@@ -86,6 +89,41 @@ namespace System4000
         public void ElementSelect_Remove(ISelect _item)
         {
             _item.IsSelect = false;
+        }
+
+        /// <summary>
+        /// The item the last press in the view fell on, null on the empty view. An item's context
+        /// menu opens on the item pressed, so a command from that menu works on it.
+        /// </summary>
+        private GlobalViewItem pressedItem;
+
+        /// <summary>
+        /// A press on an item, left or right, selects that item alone (with Ctrl it is added to
+        /// the selection); a left press on the empty view clears the selection and puts a rubber
+        /// band (SelectionAdorner) at the press point, which selects the items it meets until the
+        /// button is let go.
+        /// </summary>
+        protected override void OnPreviewMouseDown(MouseButtonEventArgs e)
+        {
+            base.OnPreviewMouseDown(e);
+            pressedItem = Children.OfType<GlobalViewItem>().FirstOrDefault(item => e.OriginalSource is Visual source && item.IsAncestorOf(source));
+            if (pressedItem != null)
+            {
+                if ((Keyboard.Modifiers & ModifierKeys.Control) == 0)
+                    Selection.ClearSelection();
+                ElementSelect_Add(pressedItem);
+            }
+            else if (e.ChangedButton == MouseButton.Left && e.OriginalSource == this)
+            {
+                Selection.ClearSelection();
+                AdornerLayer adornerLayer = AdornerLayer.GetAdornerLayer(this);
+                if (adornerLayer == null)
+                    return;
+                SelectionAdorner selectionAdorner = new SelectionAdorner(this, e.GetPosition(this));
+                adornerLayer.Add(selectionAdorner);
+                // The rubber band takes the mouse until the button is let go, also outside the view.
+                selectionAdorner.CaptureMouse();
+            }
         }
     }
 }
