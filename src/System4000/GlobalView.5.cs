@@ -291,12 +291,12 @@ namespace System4000
         private Window DeviceCollection => ParentWindow();
 
         /// <summary>
-        /// Whether the mouse is over the item: a command given from an item's menu works on that
-        /// item.
+        /// Whether the mouse is over the item or the last press fell on it: a command given from an
+        /// item's menu works on that item (the open menu takes the mouse off the item).
         /// </summary>
         private bool MouseOverItem(GlobalViewItem _item)
         {
-            return _item.IsMouseOver;
+            return _item.IsMouseOver || _item == pressedItem;
         }
 
         /// <summary>
