@@ -150,7 +150,9 @@ namespace System4000 {
                 item.GroupID = group.ID;
                 item.GroupElementTyp = GlobalViewItem.ElementGroupType.Child;
             }
-            _globalView.Children.Add(group);
+            // The group lies beneath everything on the view, so its white area does not cover its
+            // members and their menus and linkers stay reachable.
+            _globalView.Children.Insert(0, group);
         }
 
         private void Group_Enabled( object sender, CanExecuteRoutedEventArgs e ) {
