@@ -31,5 +31,25 @@ namespace SYLELIA.System4000
 
         [System.ComponentModel.Browsable(false)]
         public ObjektInfo_t[] TargetObjects { get; set; } = new ObjektInfo_t[] { new ObjektInfo_t() };
+
+        /// <summary>
+        /// The record holds its one source and one target object (the ones the keyboard data set
+        /// conversions fill).
+        /// </summary>
+        protected override void ExportFields(EndianBinaryWriter binaryWriter)
+        {
+            WriteText(binaryWriter, _destinationDescription);
+            WriteText(binaryWriter, _activationDescription);
+            WriteObjektInfo(binaryWriter, SourceObjects[0]);
+            WriteObjektInfo(binaryWriter, TargetObjects[0]);
+        }
+
+        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
+        {
+            _destinationDescription = ReadText(br, ref lenght);
+            _activationDescription = ReadText(br, ref lenght);
+            SourceObjects = new ObjektInfo_t[] { ReadObjektInfo(br, ref lenght) };
+            TargetObjects = new ObjektInfo_t[] { ReadObjektInfo(br, ref lenght) };
+        }
     }
 }

@@ -38,5 +38,25 @@ namespace SYLELIA.System4000
 
         [System.ComponentModel.Browsable(false)]
         public ObjektInfo_t[] TargetObjects { get; set; } = new ObjektInfo_t[] { new ObjektInfo_t() };
+
+        /// <summary>
+        /// The record holds its one source and one target object (the ones the keyboard data set
+        /// conversions fill).
+        /// </summary>
+        protected override void ExportFields(EndianBinaryWriter binaryWriter)
+        {
+            DataClasses_Help.WriteValue(binaryWriter, (UInt16)_deviceType);
+            WriteText(binaryWriter, _text);
+            WriteObjektInfo(binaryWriter, SourceObjects[0]);
+            WriteObjektInfo(binaryWriter, TargetObjects[0]);
+        }
+
+        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
+        {
+            _deviceType = (DeviceType)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            _text = ReadText(br, ref lenght);
+            SourceObjects = new ObjektInfo_t[] { ReadObjektInfo(br, ref lenght) };
+            TargetObjects = new ObjektInfo_t[] { ReadObjektInfo(br, ref lenght) };
+        }
     }
 }

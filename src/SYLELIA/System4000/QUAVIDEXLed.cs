@@ -72,6 +72,16 @@ namespace SYLELIA.System4000
             set { SetValue(ref _fbfFunctionType, value, "FbfFunctionType"); }
         }
 
+        /// <summary>
+        /// The stored function number, also one the enum does not name (a fault function of the
+        /// GMT4000 wizard, which FbfFunctionType shows as its lowest value).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public Byte FbfFunctionNumber
+        {
+            get { return (Byte)_fbfFunctionType; }
+        }
+
         public string DerivatStation
         {
             get { return _derivatStation.ToString(); }
@@ -109,6 +119,9 @@ namespace SYLELIA.System4000
             DataClasses_Help.WriteValue(binaryWriter, (Byte)_fbfFunctionType);
             DataClasses_Help.WriteValue(binaryWriter, _derivatStation);
             DataClasses_Help.WriteValue(binaryWriter, _stateCount);
+            WriteText(binaryWriter, _text);
+            WriteText(binaryWriter, _fbfActivationDescription);
+            WriteText(binaryWriter, _fbfDestinationDescription);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
@@ -118,6 +131,9 @@ namespace SYLELIA.System4000
             _fbfFunctionType = (QUAVIDEXLed_FbfFunctionEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _derivatStation = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
             _stateCount = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _text = ReadText(br, ref lenght);
+            _fbfActivationDescription = ReadText(br, ref lenght);
+            _fbfDestinationDescription = ReadText(br, ref lenght);
         }
     }
 }

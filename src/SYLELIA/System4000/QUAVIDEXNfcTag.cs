@@ -58,5 +58,27 @@ namespace SYLELIA.System4000
             get { return _fbfFunctionType; }
             set { SetValue(ref _fbfFunctionType, value, "FbfFunctionType"); }
         }
+
+        protected override void ExportFields(EndianBinaryWriter binaryWriter)
+        {
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)_fbfFunctionType);
+            WriteText(binaryWriter, _tagId);
+            DataClasses_Help.WriteValue(binaryWriter, _derivatStation);
+            DataClasses_Help.WriteValue(binaryWriter, _stateCount);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_isFixed ? 1 : 0));
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_isSpecialFunction ? 1 : 0));
+            DataClasses_Help.WriteValue(binaryWriter, _specialFunctionNumber);
+        }
+
+        protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
+        {
+            _fbfFunctionType = (QUAVIDEXNfcTag_FbfFunctionEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _tagId = ReadText(br, ref lenght);
+            _derivatStation = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _stateCount = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _isFixed = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+            _isSpecialFunction = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+            _specialFunctionNumber = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+        }
     }
 }

@@ -82,11 +82,39 @@ namespace SYLELIA.System4000
         protected override void ExportFields(EndianBinaryWriter binaryWriter)
         {
             DataClasses_Help.WriteValue(binaryWriter, (Byte)m_tastenID);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)_fbfFunctionType);
+            DataClasses_Help.WriteValue(binaryWriter, _derivatStation);
+            DataClasses_Help.WriteValue(binaryWriter, _stateCount);
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(Vibrate ? 1 : 0));
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_isFixed ? 1 : 0));
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_isUsed ? 1 : 0));
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_isFunctionEnabled ? 1 : 0));
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_releaseByPinCode ? 1 : 0));
+            DataClasses_Help.WriteValue(binaryWriter, (Byte)(_releaseByNfc ? 1 : 0));
+            WriteText(binaryWriter, _releaseCode);
+            WriteText(binaryWriter, _nfcGroup);
+            DataClasses_Help.WriteValue(binaryWriter, _derivatStationOn);
+            DataClasses_Help.WriteValue(binaryWriter, _stateCountOn);
+            DataClasses_Help.WriteValue(binaryWriter, _specialFunctionNumber);
         }
 
         protected override void ImportFields(EndianBinaryReader br, ref uint lenght)
         {
             m_tastenID = (QUAVIDEXTaste_TastenIDEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _fbfFunctionType = (QUAVIDEXTaste_FbfFunctionEnum)DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _derivatStation = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _stateCount = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            Vibrate = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+            _isFixed = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+            _isUsed = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+            _isFunctionEnabled = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+            _releaseByPinCode = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+            _releaseByNfc = DataClasses_Help.ReadValue<Byte>(br, ref lenght) != 0;
+            _releaseCode = ReadText(br, ref lenght);
+            _nfcGroup = ReadText(br, ref lenght);
+            _derivatStationOn = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _stateCountOn = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            _specialFunctionNumber = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
         }
     }
 }

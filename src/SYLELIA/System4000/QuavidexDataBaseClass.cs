@@ -96,5 +96,60 @@ namespace SYLELIA.System4000
             TextChanged = true;
             NotifyPropertyChanged(propertyName);
         }
+
+        /// <summary>
+        /// Bytes a text of the record takes (Latin-1, filled up with zeros, a longer text cut), so
+        /// that every record of the table has one length.
+        /// </summary>
+        private const int TextLength = 32;
+
+        protected static void WriteText(EndianBinaryWriter binaryWriter, string text)
+        {
+            byte[] bytes = new byte[TextLength];
+            byte[] encoded = System.Text.Encoding.Latin1.GetBytes(text ?? "");
+            Array.Copy(encoded, bytes, Math.Min(encoded.Length, TextLength));
+            DataClasses_Help.WriteValue(binaryWriter, bytes);
+        }
+
+        protected static string ReadText(EndianBinaryReader br, ref uint lenght)
+        {
+            byte[] bytes = new byte[TextLength];
+            for (int i = 0; i < TextLength; i++)
+                bytes[i] = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            int end = Array.IndexOf(bytes, (byte)0);
+            return System.Text.Encoding.Latin1.GetString(bytes, 0, end < 0 ? TextLength : end);
+        }
+
+        /// <summary>
+        /// An object of an operation or control condition: its image fields, its name as a text,
+        /// then object type, object number and bit number.
+        /// </summary>
+        protected static void WriteObjektInfo(EndianBinaryWriter binaryWriter, ObjektInfo_t info)
+        {
+            DataClasses_Help.WriteValue(binaryWriter, info.size);
+            DataClasses_Help.WriteValue(binaryWriter, info.objektFoundId);
+            DataClasses_Help.WriteValue(binaryWriter, (UInt16)info.deviceType);
+            DataClasses_Help.WriteValue(binaryWriter, info.compare);
+            DataClasses_Help.WriteValue(binaryWriter, info.value);
+            WriteText(binaryWriter, info.Name);
+            DataClasses_Help.WriteValue(binaryWriter, Convert.ToUInt16(info.ObjectType));
+            DataClasses_Help.WriteValue(binaryWriter, Convert.ToUInt16(info.ObjectNumber));
+            DataClasses_Help.WriteValue(binaryWriter, Convert.ToUInt16(info.BitNumber));
+        }
+
+        protected static ObjektInfo_t ReadObjektInfo(EndianBinaryReader br, ref uint lenght)
+        {
+            ObjektInfo_t info = new ObjektInfo_t();
+            info.size = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            info.objektFoundId = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            info.deviceType = (DeviceType)DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            info.compare = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
+            info.value = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
+            info.Name = ReadText(br, ref lenght);
+            info.ObjectType = DataClasses_Help.ReadValue<UInt16>(br, ref lenght).ToString();
+            info.ObjectNumber = DataClasses_Help.ReadValue<UInt16>(br, ref lenght).ToString();
+            info.BitNumber = DataClasses_Help.ReadValue<UInt16>(br, ref lenght).ToString();
+            return info;
+        }
     }
 }

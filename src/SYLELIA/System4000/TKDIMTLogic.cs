@@ -329,29 +329,6 @@ namespace SYLELIA.System4000
         }
 
         /// <summary>
-        /// Bytes a text of the record takes (Latin-1, filled up with zeros, a longer text cut), so
-        /// that every record of the table has one length.
-        /// </summary>
-        private const int TextLength = 32;
-
-        private static void WriteText(EndianBinaryWriter binaryWriter, string text)
-        {
-            byte[] bytes = new byte[TextLength];
-            byte[] encoded = System.Text.Encoding.Latin1.GetBytes(text ?? "");
-            Array.Copy(encoded, bytes, Math.Min(encoded.Length, TextLength));
-            DataClasses_Help.WriteValue(binaryWriter, bytes);
-        }
-
-        private static string ReadText(EndianBinaryReader br, ref uint lenght)
-        {
-            byte[] bytes = new byte[TextLength];
-            for (int i = 0; i < TextLength; i++)
-                bytes[i] = DataClasses_Help.ReadValue<Byte>(br, ref lenght);
-            int end = Array.IndexOf(bytes, (byte)0);
-            return System.Text.Encoding.Latin1.GetString(bytes, 0, end < 0 ? TextLength : end);
-        }
-
-        /// <summary>
         /// The parameter groups in the order the record carries them.
         /// </summary>
         private LogicParam[] Params()
