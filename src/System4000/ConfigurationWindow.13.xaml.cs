@@ -59,8 +59,8 @@ namespace System4000
                         dataSet.Adresse = led.Text;
                         dataSet.FunctionTyp = e_FUNCTIONTYP.NONE;
 
-                        // Maps the LED's own blink enum onto the grid's enum by name. A value with
-                        // no case leaves DataSetLedFbfFunction at whatever the DataSet constructor set.
+                        // Maps the LED's own blink enum onto the grid's enum by name. A number the
+                        // blink enum does not name (a fault function of the wizard) is kept as it is.
                         switch (led.FbfFunctionType)
                         {
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.On_n:
@@ -81,6 +81,10 @@ namespace System4000
                             case SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum.PrewarningTime:
                                 dataSet.DataSetLedFbfFunction = SYLELIA.System4000.FbfFunctionLedEnum.PrewarningTime;
                                 break;
+                        }
+                        if (!Enum.IsDefined(typeof(SYLELIA.System4000.QUAVIDEXLed.QUAVIDEXLed_FbfFunctionEnum), led.FbfFunctionNumber))
+                        {
+                            dataSet.DataSetLedFbfFunction = (SYLELIA.System4000.FbfFunctionLedEnum)led.FbfFunctionNumber;
                         }
 
                         dataSets.Add(dataSet);
