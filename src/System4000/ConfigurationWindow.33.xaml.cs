@@ -377,17 +377,142 @@ namespace System4000
         private bool displaying_elements;
 
         /// <summary>
-        /// One key data set per key of the item's image, numbered by the key.
+        /// The keyboard data sets of the item's image, the mirror of what OK (ProcessDataSets)
+        /// writes back into the operation, key and NFC tag tables: a key or tag with operations
+        /// gives one event data set per operation (its operations lie in the operation table from
+        /// its 1-based DerivatStation on, as an LED's control conditions do), another one data set
+        /// of its fixed function or of its special function. Each data set carries the members
+        /// ProcessDataSets reads: key or tag, kind, key number or tag id, release, function number
+        /// and the operation's device type, text and objects.
         /// </summary>
         private static void LoadKeyViewDataSets(GlobalViewItem viewItem, ObservableCollection<GMT4000Window.DataSet> dataSets)
         {
             dataSets.Clear();
+            List<QUAVIDEXBedienung> operations = viewItem.KDFContent.QUAVIDEXBedienungList.ToList();
+            // The functions ProcessDataSets gives a key or tag for the five fixed functions.
+            int[] keyFunctions = { CoreHelpers.ConstantValues.Get(111000), CoreHelpers.ConstantValues.Get(111004), CoreHelpers.ConstantValues.Get(111008), CoreHelpers.ConstantValues.Get(111012), CoreHelpers.ConstantValues.Get(111016) };
+            int[] tagFunctions = { CoreHelpers.ConstantValues.Get(111124), CoreHelpers.ConstantValues.Get(111128), CoreHelpers.ConstantValues.Get(111132), CoreHelpers.ConstantValues.Get(111136), CoreHelpers.ConstantValues.Get(111140) };
             foreach (QUAVIDEXTaste taste in viewItem.KDFContent.QUAVIDEXTasteList)
             {
-                GMT4000Window.DataSet dataSet = new GMT4000Window.DataSet(viewItem.TypeIDExtern);
-                dataSet.IsKeyFunction = true;
-                dataSet.Number = (byte)taste.tastenID;
-                dataSets.Add(dataSet);
+                Func<int, GMT4000Window.DataSet> keyDataSet = kind =>
+                {
+                    GMT4000Window.DataSet dataSet = NewKeyDataSet(viewItem, IntConstants.Value(186440), kind);
+                    dataSet.Number = (byte)taste.tastenID;
+                    // Only the release by PIN code and NFC writes an NFC group.
+                    if (!string.IsNullOrEmpty(taste.NfcGroup))
+                    {
+                        dataSet.OperationRelease = (int)GMT4000Window.e_OERATIONRELEASE.PINCODE_NFC;
+                        dataSet.PinCode = taste.ReleaseCode;
+                        dataSet.Value = Convert.ToByte(taste.NfcGroup);
+                    }
+                    else if (taste.ReleaseByPinCode)
+                    {
+                        dataSet.OperationRelease = (int)GMT4000Window.e_OERATIONRELEASE.PINCODE;
+                        dataSet.PinCode = taste.ReleaseCode;
+                    }
+                    else if (taste.ReleaseByNfc)
+                    {
+                        dataSet.OperationRelease = (int)GMT4000Window.e_OERATIONRELEASE.NFC;
+                        dataSet.Value = Convert.ToByte(taste.ReleaseCode);
+                    }
+                    return dataSet;
+                };
+                int function = Array.FindIndex(keyFunctions, f => (QUAVIDEXTaste.QUAVIDEXTaste_FbfFunctionEnum)f == taste.FbfFunctionType);
+                if (Convert.ToInt32(taste.StateCount) > 0)
+                {
+                    // The key's operations, switched on as its function is, then the ones it runs
+                    // while its function is switched on.
+                    foreach (GMT4000Window.DataSet dataSet in OperationDataSets(operations, taste.DerivatStation, taste.StateCount, () => keyDataSet(CoreHelpers.ConstantValues.Get(110724)), taste.IsFunctionEnabled))
+                    {
+                        dataSets.Add(dataSet);
+                    }
+                    foreach (GMT4000Window.DataSet dataSet in OperationDataSets(operations, taste.DerivatStationOn, taste.StateCountOn, () => keyDataSet(CoreHelpers.ConstantValues.Get(110724)), true))
+                    {
+                        dataSets.Add(dataSet);
+                    }
+                }
+                else if (function >= 0)
+                {
+                    GMT4000Window.DataSet dataSet = keyDataSet(CoreHelpers.ConstantValues.Get(110916));
+                    dataSet.DataSetKeyFbfFunction = (FbfFunctionKeyEnum)(function + CoreHelpers.ConstantValues.Get(110996));
+                    dataSets.Add(dataSet);
+                }
+                else
+                {
+                    GMT4000Window.DataSet dataSet = keyDataSet(CoreHelpers.ConstantValues.Get(111020));
+                    dataSet.IsDataSetFunctionEnable = taste.IsFunctionEnabled;
+                    dataSet.ID = Convert.ToInt32(taste.SpecialFunctionNumber);
+                    dataSets.Add(dataSet);
+                }
+            }
+            foreach (QUAVIDEXNfcTag tag in viewItem.KDFContent.QUAVIDEXNfcTagList)
+            {
+                Func<int, GMT4000Window.DataSet> tagDataSet = kind =>
+                {
+                    GMT4000Window.DataSet dataSet = NewKeyDataSet(viewItem, IntConstants.Value(186444), kind);
+                    dataSet.Value = Convert.ToByte(tag.TagId);
+                    return dataSet;
+                };
+                if (Convert.ToInt32(tag.StateCount) > 0)
+                {
+                    // A tag counts its switched-off operations.
+                    foreach (GMT4000Window.DataSet dataSet in OperationDataSets(operations, tag.DerivatStation, tag.StateCount, () => tagDataSet(CoreHelpers.ConstantValues.Get(111092)), false))
+                    {
+                        dataSets.Add(dataSet);
+                    }
+                }
+                else if (tag.IsSpecialFunction)
+                {
+                    GMT4000Window.DataSet dataSet = tagDataSet(CoreHelpers.ConstantValues.Get(111144));
+                    dataSet.ID = Convert.ToInt32(tag.SpecialFunctionNumber);
+                    dataSets.Add(dataSet);
+                }
+                else
+                {
+                    GMT4000Window.DataSet dataSet = tagDataSet(CoreHelpers.ConstantValues.Get(111112));
+                    int function = Array.FindIndex(tagFunctions, f => (QUAVIDEXNfcTag.QUAVIDEXNfcTag_FbfFunctionEnum)f == tag.FbfFunctionType);
+                    if (function >= 0)
+                    {
+                        dataSet.DataSetKeyFbfFunction = (FbfFunctionKeyEnum)(function + CoreHelpers.ConstantValues.Get(111120));
+                    }
+                    dataSets.Add(dataSet);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A data set of a key or NFC tag (functionTyp, as ProcessDataSets tells them apart) of
+        /// the given kind.
+        /// </summary>
+        private static GMT4000Window.DataSet NewKeyDataSet(GlobalViewItem viewItem, int functionTyp, int kind)
+        {
+            GMT4000Window.DataSet dataSet = new GMT4000Window.DataSet(viewItem.TypeIDExtern);
+            dataSet.FunctionTyp = (GMT4000Window.e_FUNCTIONTYP)functionTyp;
+            dataSet.DataSetFunction = (GMT4000Window.e_DATASETFUNCTION)kind;
+            return dataSet;
+        }
+
+        /// <summary>
+        /// The operations of a key or tag (its 1-based position in the operation table and their
+        /// number), each as an event data set whose members ProcessDataSets builds the operation
+        /// from, with the function check box as given.
+        /// </summary>
+        private static IEnumerable<GMT4000Window.DataSet> OperationDataSets(List<QUAVIDEXBedienung> operations, string derivatStation, string stateCount, Func<GMT4000Window.DataSet> newDataSet, bool functionEnabled)
+        {
+            foreach (QUAVIDEXBedienung operation in operations.Skip(Convert.ToInt32(derivatStation) - 1).Take(Convert.ToInt32(stateCount)))
+            {
+                GMT4000Window.DataSet dataSet = newDataSet();
+                dataSet.IsDataSetFunctionEnable = functionEnabled;
+                dataSet.DeviceTyp = operation.DeviceType;
+                dataSet.Adresse = operation.Text;
+                dataSet.ZentaleText = operation.SourceObjects.First().Name;
+                dataSet.ZentraleNr_From = Convert.ToInt32(operation.SourceObjects.First().ObjectType);
+                dataSet.ZentraleNr_To = Convert.ToInt32(operation.TargetObjects.First().ObjectType);
+                dataSet.GruppeNr_From = Convert.ToInt32(operation.SourceObjects.First().ObjectNumber);
+                dataSet.GruppeNr_To = Convert.ToInt32(operation.TargetObjects.First().ObjectNumber);
+                dataSet.MelderNr_From = Convert.ToInt32(operation.SourceObjects.First().BitNumber);
+                dataSet.MelderNr_To = Convert.ToInt32(operation.TargetObjects.First().BitNumber);
+                yield return dataSet;
             }
         }
 
