@@ -18,27 +18,23 @@ namespace System4000
 			{
 				case HerstellerSettingType.VISIBILITY:
 					HeaderGrid.Visibility = Visibility.Visible;
-#if UPC2_MANUFACTURER_MODEL // another program's manufacturer model: Helper.Translate/UPC2.xml, Project, the manufacturer ids and option bits (QuavidexAllgemeinListEintrag, QuavidexAllgemeinNokiaLabyItem, NokiaLaby) and QUAVIDEXAllgemein.Data are not in this program
+#if UPC2_MANUFACTURER_MODEL // another program's manufacturer model: the UPC2 text (Helper.Translate, UPC2.xml) and Project.IsUPC2Available are not in this program
 					DeviceThirdInfoText.Text = Helper.Translate("System","UPC2.xml");
 #endif
 					DetailPanel.Visibility = Visibility.Visible;
 					break;
 
 				case HerstellerSettingType.UPDATE_VALUES:
-#if UPC2_MANUFACTURER_MODEL
 					byte[] data = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data;
 					// IsChecked is a nullable bool; an indeterminate (null) state counts as
 					// unchecked and writes ID_STANDARD.
 					data[QuavidexAllgemeinListEintrag.Hersteller] = (QuadanorEnabledBox.IsChecked == true) && (QuadanorEnabledBox.IsChecked is true)
 																? QuavidexAllgemeinListEintrag.ID_TALNODOR
 																: QuavidexAllgemeinListEintrag.ID_STANDARD;
-#endif
 					break;
 
 				case HerstellerSettingType.INIT_QUADANOR:
-#if UPC2_MANUFACTURER_MODEL
 					QuadanorEnabledBox.IsChecked = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] == QuavidexAllgemeinListEintrag.ID_TALNODOR;
-#endif
 					break;
 			}
 		}
@@ -53,22 +49,18 @@ namespace System4000
 					break;
 
 				case HerstellerSettingType.UPDATE_VALUES:
-#if UPC2_MANUFACTURER_MODEL
 					byte[] data = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data;
 					// Only the Alt bit changes here; the other bits of the manufacturer byte keep
 					// their current value.
 					data[QuavidexAllgemeinListEintrag.Hersteller] = (AltCheckBox.IsChecked == true) && (AltCheckBox.IsChecked is true)
 																	? NokiaLaby.SetBit(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Alt)
 																	: NokiaLaby.ClearBit(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Alt);
-#endif
 					break;
 
 				case HerstellerSettingType.INIT_QUADANOR:
-#if UPC2_MANUFACTURER_MODEL
 					// Reads back the same Alt bit that UPDATE_VALUES writes, so the checkbox
 					// reflects the stored byte.
 					AltCheckBox.IsChecked = NokiaLaby.IsNac(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Alt);
-#endif
 					break;
 			}
 		}
@@ -113,7 +105,6 @@ namespace System4000
 					break;
 
 				case HerstellerSettingType.UPDATE_VALUES:
-#if UPC2_MANUFACTURER_MODEL
 					// Byte 0 of the first general-configuration entry holds both the manufacturer
 					// ID and the option bits; the list must be non-empty or First() throws.
 					byte[] data = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data;
@@ -140,17 +131,14 @@ namespace System4000
 					{
 						GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] = NokiaLaby.ClearBit(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Developmentmode);
 					}
-#endif
 					break;
 
 				case HerstellerSettingType.INIT_QUADANOR:
-#if UPC2_MANUFACTURER_MODEL
 					// QuadanorEnabledBox is only checked when the byte equals ID_TALNODOR exactly, so
 					// any set option bit makes this comparison false.
 					QuadanorEnabledBox.IsChecked = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] == QuavidexAllgemeinListEintrag.ID_TALNODOR;
 					DeviceThirtiethOptionCheckBox.IsChecked = NokiaLaby.IsNac(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.DeactivateBaseline);
 					DeviceThirtyFirstOptionCheckBox.IsChecked = NokiaLaby.IsNac(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Developmentmode);
-#endif
 					break;
 			}
 		}
