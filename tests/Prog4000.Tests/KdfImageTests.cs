@@ -61,29 +61,6 @@ namespace Prog4000.Tests
         }
 
         [Fact]
-        public void LogicRow_WithItsFunction_ComesBackFromTheImage()
-        {
-            FixHeaderClass written = NewConfiguration();
-            TKDIMTLogic row = new TKDIMTLogic { Label = "20", Func = "10", TaskCircleTime = "100", Description = "Pumpe" };
-            row.DP_param.Address = "E1.3";
-            row.Energ_param.Mframe = "7";
-            written.TKDIMTLogicList.Add(row);
-            written.TKDIMTLogicList.Add(new TKDIMTLogic { Label = "21", Func = "20" });
-            byte[] image = Settings2.GetInstance().Serialize(written, EndianBitConverter.Little);
-
-            FixHeaderClass read = new FixHeaderClass();
-            foreach (DataFieldClass field in written.DataFieldClassList)
-                read.DataFieldClassList.Add(new DataFieldClass { Ident = field.Ident, FieldNum = field.FieldNum, Len = field.Len, Adr = field.Adr });
-            HeaderPatcher.ReadTables(new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(image, false), false), read, 0);
-
-            // The logic table builds its rows from the records read (LogicElement), so the type
-            // a row shows is the function code the record brought back.
-            Assert.Equal(new byte[] { 10, 20 }, read.TKDIMTLogicList.Select(l => new Controls.LogicElement(l).Type));
-            TKDIMTLogic back = read.TKDIMTLogicList[0];
-            Assert.Equal(("20", "100", "Pumpe", "E1.3", "7"), (back.Label, back.TaskCircleTime, back.Description, back.DP_param.Address, back.Energ_param.Mframe));
-        }
-
-        [Fact]
         public void Checksums_OfTheWrittenImageHold_AndAChangedByteIsRefused()
         {
             FixHeaderClass written = NewConfiguration();

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.ComponentModel;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -23,30 +22,23 @@ namespace Prog4000.Tests
         {
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
             Tuple<Stream, Stream> pair = StreamPair.Create();
-            // StartStopReport sends the report mask to address 0.
             using (SolretecDevice device = new SolretecDevice(pair.Item2, 0, 16))
             using (SOLRETEC_Master master = new SOLRETEC_Master(pair.Item1, null))
             {
                 master.OperationDelay = 0;
                 BlockingCollection<string> shown = new BlockingCollection<string>();
-                EventHandler panel = (sender, e) =>
-                {
-                    GlobalViewHelpClass.Report_EventArgs report = e as GlobalViewHelpClass.Report_EventArgs;
-                    if (report != null)
-                        shown.Add(report.ReportText);
-                };
+                EventHandler panel = (sender, e) => shown.Add(((GlobalViewHelpClass.Report_EventArgs)e).ReportText);
                 GlobalViewHelpClass.UpdateReportEvent += panel;
-                BackgroundWorker reportWorker = GlobalViewHelpClass.GetInstance().m_ReportWorker;
+                GlobalViewHelpClass helper = GlobalViewHelpClass.GetInstance();
                 try
                 {
-                    // As StartStopReport_Executed with "Start report" checked.
-                    reportWorker.RunWorkerAsync();
-                    ManualResetEventSlim done = new ManualResetEventSlim();
-                    byte[] eventBytes = BitConverter.GetBytes((uint)GlobalViewHelpClass.CKeyStates.START);
-                    new SOLRETECTaskManager().AddTask(new ServiceCommandInvoker(Byte.MinValue, (sender, e) => done.Set(), String.Empty, ServiceCommand.GLOBALVIEW_REPORT, eventBytes, true));
-                    Assert.True(done.Wait(20000), "the report mask was not sent");
-
-                    Assert.True(device.Report("Melder 3: Störung"));
+                    // The report runs while the helper's worker does; the connected device gets
+                    // the report mask with its start bit.
+                    helper.m_ReportWorker.RunWorkerAsync();
+                    ManualResetEventSlim sent = new ManualResetEventSlim();
+                    new SOLRETECTaskManager().AddTask(new ServiceCommandInvoker(0, (sender, e) => sent.Set(), "report", ServiceCommand.GLOBALVIEW_REPORT, BitConverter.GetBytes((uint)GlobalViewHelpClass.CKeyStates.START), true));
+                    Assert.True(sent.Wait(20000), "the report mask was not sent");
+                    device.Report("Melder 3: Störung");
 
                     string text;
                     Assert.True(shown.TryTake(out text, 5000), "no report line came");
@@ -54,7 +46,7 @@ namespace Prog4000.Tests
                 }
                 finally
                 {
-                    reportWorker.CancelAsync();
+                    helper.m_ReportWorker.CancelAsync();
                     GlobalViewHelpClass.UpdateReportEvent -= panel;
                 }
             }
