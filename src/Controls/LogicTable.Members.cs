@@ -279,31 +279,5 @@ namespace Controls
                 entry.Table = this;
             }
         }
-
-        /// <summary>
-        /// Writes the item's connections into the connect table of the loaded KDF
-        /// (ConnectEntryKDF).
-        /// </summary>
-        public List<ConnectEntry> GenerateKDFEntrysFromConnectEntrys(List<ConnectEntry> _Entrys)
-        {
-            return new ConnectEntryKDF(fixHeader).GenerateKDFEntrysFromConnectEntrys(_Entrys);
-        }
-
-        /// <summary>
-        /// The connections the connect table of the loaded KDF holds (ConnectEntryKDF), each
-        /// bound to this table.
-        /// </summary>
-        public List<ConnectEntry> GenerateConnectEntrysFromKDF()
-        {
-            List<ConnectEntry> connectEntries = new ConnectEntryKDF(fixHeader).GenerateConnectEntrysFromKDF();
-
-            // Translation runs on the finished list, after all inputs and outputs have been
-            // attached.
-            TranslateTable(connectEntries);
-
-            bool isAllNull = connectEntries.All(item => item == null);
-
-            return connectEntries;
-        }
     }
 }

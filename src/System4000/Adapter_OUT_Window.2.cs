@@ -166,7 +166,7 @@ namespace System4000
 
 			/// <summary>
 			/// An interrupt input of one of the matched interrupts (an interrupt input finds its
-			/// interrupt by the detector number, ConnectEntryKDF).
+			/// interrupt by the detector number, LogicTable.GenerateConnectEntrysFromKDF).
 			/// </summary>
 			internal bool IsMatchingInput(TKDIMTIn _welvirelIn)
 			{
@@ -347,7 +347,7 @@ namespace System4000
 		{
 			if (m_ConnectionsChanged)
 			{
-				new ConnectEntryKDF(m_GlobalViewItem.TKDIMT).GenerateKDFEntrysFromConnectEntrys(m_GlobalViewItem.WELVIREL4000ConnectEntryList);
+				m_GlobalViewItem.LogicTableControl.GenerateKDFEntrysFromConnectEntrys(m_GlobalViewItem.WELVIREL4000ConnectEntryList);
 				m_GlobalViewItem.KDFContent.IsModified = true;
 			}
 		}

@@ -73,7 +73,7 @@ namespace SYLELIA.System4000
         {
             /// <summary>
             /// A plain input; new records start as one, so only an input read as Interrupt
-            /// looks for its interrupt record (ConnectEntryKDF.GenerateConnectEntrysFromKDF).
+            /// looks for its interrupt record (LogicTable.GenerateConnectEntrysFromKDF).
             /// </summary>
             Input,
             Interrupt

@@ -2,12 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using SYLELIA.System4000;
 using System4000;
 
 namespace Controls
 {
-    public partial class ConnectEntryKDF
+    public partial class LogicTable : UserControl
     {
         /// <summary>
         /// Builds one ConnectEntry per logic group in fixHeader.ConnectEntries, attaching the Logic
@@ -154,6 +155,12 @@ namespace Controls
                     connectEntries[iCount].Outputs.Add(kdatD);
                 }
             }
+
+            // Translation runs on the finished list, after all inputs and outputs have been
+            // attached.
+            TranslateTable(connectEntries);
+
+            bool isAllNull = connectEntries.All(item => item == null);
 
             return connectEntries;
         }

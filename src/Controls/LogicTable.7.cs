@@ -5,20 +5,8 @@ using SYLELIA.System4000;
 
 namespace Controls
 {
-    /// <summary>
-    /// The connections of a logic table (ConnectEntry) in the connect table of its KDF
-    /// (TKDIMTConnectEntryList): written by GenerateKDFEntrysFromConnectEntrys, read back by
-    /// GenerateConnectEntrysFromKDF. LogicTable calls both with the KDF it was loaded from.
-    /// </summary>
-    public partial class ConnectEntryKDF
+    public partial class LogicTable
     {
-        private readonly FixHeaderClass fixHeader;
-
-        public ConnectEntryKDF(FixHeaderClass _fixHeader)
-        {
-            fixHeader = _fixHeader;
-        }
-
         #region Checker/Add objects
 
 
