@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Controls;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Linq;
 using SYLELIA.System4000;
 
 namespace System4000
@@ -450,64 +448,11 @@ namespace System4000
         }
 
         /// <summary>
-        /// What keeps the rule from being taken under _regelname among _regeln (the rules of the
-        /// tree), or null: an empty name, a name that another rule or a sub-rule of any rule already
-        /// has, or neither a recipient nor a group while ESPA messages are not blocked. Only the
-        /// first fault is told, so a missing name hides a duplicate name or missing recipients.
-        /// </summary>
-        public string CheckRegel(IEnumerable<Regel> _regeln, string _regelname, bool _hatEmpfänger)
-        {
-            if (String.IsNullOrWhiteSpace(_regelname))
-            {
-                return "Das Feld Regelname dürfen nicht leer sein!";
-            }
-            else if (_regeln.Any(regel => regel.Regelname == _regelname
-            && regel != this))
-            {
-                return "Der angezeigte Regelname darf nicht doppelt vorkommen!";
-            }
-            else
-            {
-                // Sub-rules are checked separately because the top-level scan only looks at the
-                // list itself. A name that matches any sub-rule of any rule is rejected.
-                foreach (var regel in _regeln)
-                {
-                    if (regel.UnterRegeln.Any(unterRegel => unterRegel.Regelname == _regelname
-                    && unterRegel != this))
-                    {
-                        return "Der angezeigte Regelname darf nicht doppelt vorkommen!";
-                    }
-                }
-
-                // Recipients are required only when Espa messages are not blocked for this rule.
-                // Either one single recipient or one single group is enough, and an empty
-                // selection is accepted only while blocking is on.
-                if (!this.BlockEspaMessage
-                && !_hatEmpfänger)
-                {
-                    return "Um Nachrichten an einem oder mehrere Empfänger zu senden, müssen diese in der Regel hinterlegt werden!";
-                }
-            }
-            return null;
-        }
-
-        /// <summary>
         /// Tells the views that show the rule to read all of it again.
         /// </summary>
         public void uiAktualisieren()
         {
             this.OnPropertyChanged(string.Empty);
-        }
-    }
-
-    public static class RegelTextRuleExtensions
-    {
-        /// <summary>
-        /// Writes the helper's text rule into the rule.
-        /// </summary>
-        public static void SyncNeuRuleMitTextRuleHelper(this Welrerix.UPC4000.Support.TextRuleHelper _helper, Regel _regel)
-        {
-            _regel.TextRule = _helper.TextRule;
         }
     }
 

@@ -385,11 +385,38 @@ namespace System4000.UPC4000.Windows
             m_aktuellesUPCIstKompatibel = true;
             lblErrorMessage.Content = "";
 
-            string fehler = m_Regel.CheckRegel(mainLevel.RegelAll_Collection.First().Regel_Collection, tbRegelname.Text,
-                m_SelectedEmpänger.Any() || m_SelectedEmpängerGruppe.Any());
-            if (fehler != null)
+            if (String.IsNullOrWhiteSpace(tbRegelname.Text))
             {
-                m_errorMessageToShow(fehler);
+                m_errorMessageToShow("Das Feld Regelname dürfen nicht leer sein!");
+            }
+            else if (mainLevel.RegelAll_Collection.First().Regel_Collection.Any(regel => regel.Regelname == tbRegelname.Text
+            && regel != m_Regel))
+            {
+                m_errorMessageToShow("Der angezeigte Regelname darf nicht doppelt vorkommen!");
+            }
+            else
+            {
+                // Sub-rules are checked separately because the top-level scan only looks at the
+                // list itself. A name that matches any sub-rule of any rule is rejected, and the
+                // method returns at once so no later message replaces this one.
+                foreach (var regel in mainLevel.RegelAll_Collection.First().Regel_Collection)
+                {
+                    if (regel.UnterRegeln.Any(unterRegel => unterRegel.Regelname == tbRegelname.Text
+                    && unterRegel != m_Regel))
+                    {
+                        m_errorMessageToShow("Der angezeigte Regelname darf nicht doppelt vorkommen!");
+                        return;
+                    }
+                }
+
+                // Recipients are required only when Espa messages are not blocked for this rule.
+                // Either one single recipient or one single group is enough, and an empty
+                // selection is accepted only while blocking is on.
+                if (!m_Regel.BlockEspaMessage
+                && !m_SelectedEmpänger.Any() && !m_SelectedEmpängerGruppe.Any())
+                {
+                    m_errorMessageToShow("Um Nachrichten an einem oder mehrere Empfänger zu senden, müssen diese in der Regel hinterlegt werden!");
+                }
             }
         }
 

@@ -75,6 +75,14 @@ namespace Welrerix.UPC4000.Support
 		}
 
 		/// <summary>
+		/// Writes the helper's text rule into the rule.
+		/// </summary>
+		public void SyncNeuRuleMitTextRuleHelper(System4000.Regel _regel)
+		{
+			_regel.TextRule = this.textRule;
+		}
+
+		/// <summary>
 		/// The dictionary is copied, so later SetInfoText calls on the clone leave the original
 		/// untouched; the strings themselves are immutable.
 		/// </summary>
