@@ -14,17 +14,9 @@ namespace Controls
         /// </summary>
         public static CheckResult GeneralCheckJump(LogicElement _element)
         {
-            return GeneralCheckJump(_element, LogicTable.m_devdes);
-        }
-
-        /// <summary>
-        /// Die Sprungpruefung gegen die Funktionen der Geraetebeschreibung _devdes.
-        /// </summary>
-        public static CheckResult GeneralCheckJump(LogicElement _element, DeviceDescription _devdes)
-        {
-            if (_element == null || _devdes == null || _devdes.ListOfFunctions == null)
+            if (_element == null || LogicTable.m_devdes == null || LogicTable.m_devdes.ListOfFunctions == null)
                 return null;
-            DeviceDescription.FunctionDescription function = _devdes.ListOfFunctions.FirstOrDefault(f => f.ID == _element.FunctionCodeNumber);
+            DeviceDescription.FunctionDescription function = LogicTable.m_devdes.ListOfFunctions.FirstOrDefault(f => f.ID == _element.FunctionCodeNumber);
             if (function == null || !function.isjump || function.InputType == null)
                 return null;
             object[] parameters = { _element.Param1, _element.Param2, _element.Param3, _element.Param4, _element.Param5, _element.Param6, _element.Param7, _element.Param8 };
