@@ -16,6 +16,7 @@ using Microsoft.Win32;
 using System4000.Devices;
 using static System4000.Devices.ConnectedDevice;
 using System4000.ServiceCommands;
+using QUAVIDEXString = CALROVAN.QUAVIDEXString;
 
 namespace System4000 {
     public partial class ETHR3ConfigWindow : Window, System.ComponentModel.INotifyPropertyChanged {
@@ -605,7 +606,41 @@ namespace System4000 {
         private byte[] CreateCertificateData(byte[] certificateData, string filePath, CALROVAN.FixHeaderClass fixHeader) {
             AddEthr3ReportLine(Lang.resString("KdfApp_M1-StartAddBootloaderInfoToFirmware"));
 
-            return Ethr3Help.CreateCertificatePackage(certificateData, filePath, fixHeader);
+            StringBuilder sb = new StringBuilder();
+            // The name block is a newline, then the full file path, then another newline.
+            // NameOffset records where the path starts inside that block. This is the length after
+            // the first newline, which is always 1.
+            _ = sb.Append((char)10);
+
+            int _sbLength = sb.Length;
+
+            _ = sb.Append(filePath);
+            _ = sb.Append((char)10);
+
+            QUAVIDEXTls _tls = new QUAVIDEXTls();
+            // DataLength and NameOffset are stored as decimal text, not as binary numbers.
+            int _dataLength = certificateData.Length;
+            _tls.DataLength = _dataLength.ToString();
+            _tls.NameOffset = _sbLength.ToString();
+            _tls.BasisFixHeaderClass = fixHeader;
+
+            QUAVIDEXBinary _tkdb = new QUAVIDEXBinary();
+            _tkdb.Data = certificateData;
+            _tkdb.BasisFixHeaderClass = fixHeader;
+
+            QUAVIDEXString _tksb = new QUAVIDEXString();
+            _tksb.Strings = Encoding.ASCII.GetBytes(sb.ToString());
+            _tksb.BasisFixHeaderClass = fixHeader;
+
+            // The TLS entry, the binary data and the string block are all added to the same fixed
+            // header. The data length is recalculated only after all three have been added, so the
+            // header size covers every block.
+            fixHeader.QUAVIDEXTlsList.Add(_tls);
+            fixHeader.QUAVIDEXBinaryList.Add(_tkdb);
+            fixHeader.QUAVIDEXStringList.Add(_tksb);
+            fixHeader.CalculateDataLen();
+
+            return QUAVIDEXSerializer.Instance.Serialize(fixHeader, Encoding.UTF8);
         }
 
         /// <summary>
