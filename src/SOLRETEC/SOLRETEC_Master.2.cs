@@ -227,8 +227,8 @@ namespace SOLRETEC
         #endregion
 
         /// <summary>
-        /// Stops the operation running and the reading of the stream; the stream itself belongs
-        /// to whoever opened it.
+        /// Stops the operation running and the reading of the stream; the stream itself is left
+        /// open.
         /// </summary>
         protected virtual void Dispose(bool _disposing)
         {

@@ -6,7 +6,7 @@ namespace Singletons
     internal sealed class DoubleArrayHolder
     {
         /// <summary>
-        /// Null until assigned; its length is set by whoever creates it.
+        /// Null until assigned; its length is set where it is created.
         /// </summary>
         internal static double[] Values;
     }

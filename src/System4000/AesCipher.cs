@@ -8,8 +8,7 @@ namespace System4000
     public static class AesCipher
     {
         /// <summary>
-        /// The passphrase of the logo files is not part of the sources; it stays empty until whoever
-        /// has it sets it.
+        /// The passphrase of the logo files: null until set.
         /// </summary>
         public static string Passphrase { get; set; }
 

@@ -12,8 +12,8 @@ namespace System4000
         public static bool DisplayAllItems { get; set; }
 
         /// <summary>
-        /// The backgrounds of the three levels of the information window. The first commit does
-        /// not hold their colours: they stay null (no background) until set.
+        /// The backgrounds of the three levels of the information window: null (no background)
+        /// until set.
         /// </summary>
         public static Brush TvBrush_Wildcard { get; set; }
 

@@ -106,9 +106,8 @@ namespace System4000
             // keys exist, it stays empty.
             _deviceIdList.Clear(); //zu berücksichtigende DeviceIDs löschen
 
-            // The items of the global view of the main window. The first commit's iOFAM key item
-            // (Taste_IOFAM) is the ABT4000 here, the item whose keyboard BuildControlLists gives
-            // the interval grids.
+            // The items of the global view of the main window. The iOFAM key items are the
+            // ABT4000 items, whose keyboard BuildControlLists gives the interval grids.
             var localGviList = GlobalView.GetInstance().Children.OfType<GlobalViewItem>();           //GVI Liste holen
             var gcviList = localGviList.Where(_gvi => _gvi.TypeIDExtern == GlobalViewItem.ElementType.ABT4000);            //Tasten IOFAM holen
 
@@ -163,9 +162,8 @@ namespace System4000
         /// <param name="_zentralenIntervall">Liste für Zentralenintervalle</param>
         private static void AddIntervalAdapters(GlobalViewItem _gvi, ObservableCollection<IntervallAdapter> _gruppenIntervall, ObservableCollection<IntervallAdapter> _steuerGruppenIntervall, ObservableCollection<IntervallAdapter> _zentralenIntervall)
         {
-            // Element types other than iOFAM keys (Taste_IOFAM of the first commit, the ABT4000
-            // here) leave all three lists untouched, including any previous contents. The
-            // intervals are the tables of the item's KDF.
+            // Element types other than iOFAM keys (the ABT4000) leave all three lists untouched,
+            // including any previous contents. The intervals are the tables of the item's KDF.
             if (_gvi.TypeIDExtern == GlobalViewItem.ElementType.ABT4000)
             {
                 #region Gruppenintervalle setzen

@@ -16,7 +16,7 @@ namespace System4000
     /// Members of GlobalViewHelpClass that nothing in the program calls and that are written
     /// against another program's model (link walkers over Linker/Link members, device parents by
     /// module addresses, the QUAVIDEX text generation, SEP and application-module data, rule
-    /// headers). Kept here, out of the build, as the first commit has them.
+    /// headers). Kept here, out of the build.
     /// </summary>
     public partial class GlobalViewHelpClass
     {

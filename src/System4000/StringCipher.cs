@@ -6,8 +6,7 @@ namespace System4000
     public static class StringCipher
     {
         /// <summary>
-        /// The passphrase the program uses is not part of the sources; it stays empty until whoever
-        /// has it sets it.
+        /// The passphrase the program uses: null until set.
         /// </summary>
         public static string Passphrase { get; set; }
 

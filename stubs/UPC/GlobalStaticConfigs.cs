@@ -1,6 +1,5 @@
 // Stands in for the static configuration of the UPC library (outside code that no package
-// registry serves). The library's configured values are not part of the sources: each value
-// stays 0 until whoever has them sets them.
+// registry serves). Each value is 0 until set.
 namespace UPC
 {
     public static class GlobalStaticConfigs

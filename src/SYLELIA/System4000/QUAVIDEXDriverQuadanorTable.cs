@@ -42,7 +42,7 @@ namespace SYLELIA.System4000
     public static class ConstBasicValues
     {
         /// <summary>
-        /// The type a new QUADANOR driver row gets (the first commit holds no number; see README).
+        /// The type a new QUADANOR driver row gets.
         /// </summary>
         public const Byte INIT_TYPE_V2 = 2;
     }

@@ -52,7 +52,7 @@ namespace System4000.ServiceCommands
         }
 
         /// <summary>
-        /// The one-shot wait (set by whoever starts generateItemTimer) is over: on with the next
+        /// The one-shot wait (set where generateItemTimer is started) is over: on with the next
         /// item.
         /// </summary>
         private void WaitTimerReset_Tick(object sender, EventArgs e)

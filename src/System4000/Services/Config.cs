@@ -2,7 +2,7 @@ namespace System4000.Services
 {
     /// <summary>
     /// Timing of the startup progress (OpenInfoWindow): how long the start takes and how far each
-    /// update moves the bar. The first commit does not hold the values; they stay 0 until set.
+    /// update moves the bar; 0 until set.
     /// </summary>
     public static class Config
     {

@@ -16,7 +16,7 @@ namespace System4000.View
 	/// Members of ViewHelper that nothing in the program calls and that are written against
 	/// another program's model (view elements deserialized from XML, SEP slave configuration,
 	/// WELVIREL process data, DC project code generation, the PROC view). Kept here, out of the
-	/// build, as the first commit has them.
+	/// build.
 	/// </summary>
 	public partial class ViewHelper
 	{
