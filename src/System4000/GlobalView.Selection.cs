@@ -119,7 +119,8 @@ namespace System4000
                 AdornerLayer adornerLayer = AdornerLayer.GetAdornerLayer(this);
                 if (adornerLayer == null)
                     return;
-                SelectionAdorner selectionAdorner = new SelectionAdorner(this, e.GetPosition(this));
+                selectionBandStartPoint = e.GetPosition(this);
+                SelectionAdorner selectionAdorner = new SelectionAdorner(this, selectionBandStartPoint.Value);
                 adornerLayer.Add(selectionAdorner);
                 // The rubber band takes the mouse until the button is let go, also outside the view.
                 selectionAdorner.CaptureMouse();

@@ -1,7 +1,6 @@
 // Members of GlobalViewItem that nothing in the program calls and that are written against
 // another object model (filter closures over small proxies whose values are lost,
-// an HMI-variant KDF lookup): moved here from GlobalViewItem.9.cs and GlobalViewItem.10.cs so
-// the lead can keep them out of the build (README).
+// an HMI-variant KDF lookup); kept out of the build.
 using Controls;
 using SYLELIA.System4000;
 using System;

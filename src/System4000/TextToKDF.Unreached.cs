@@ -1,6 +1,6 @@
 // Members of TextToKDF that nothing in the program calls and that are written against another
 // object model (default tables QUAVIDEXDefaults, DevDescHelper, TypeControl with IXM/PB logic
-// elements): moved here from TextToKDF.cs so the lead can keep them out of the build (README).
+// elements); kept out of the build.
 using SYLELIA.System4000;
 using Microsoft.Win32;
 using Singletons;

@@ -39,12 +39,7 @@ namespace Prog4000.Tests
             FixHeaderClass written = NewConfiguration();
             byte[] image = Settings2.GetInstance().Serialize(written, Converter(big));
 
-            // The data fields as the header gives them (Analyze reads them with ApplyHeaderFix,
-            // whose field-count bounds come from the number pool), then the tables they name.
-            FixHeaderClass read = new FixHeaderClass();
-            foreach (DataFieldClass field in written.DataFieldClassList)
-                read.DataFieldClassList.Add(new DataFieldClass { Ident = field.Ident, FieldNum = field.FieldNum, Len = field.Len, Adr = field.Adr });
-            HeaderPatcher.ReadTables(new EndianBinaryReader(Converter(big), new MemoryStream(image, false), false), read, 0);
+            FixHeaderClass read = ReadTables(written, image, Converter(big));
 
             Assert.Equal("7", read.QUAVIDEXDualList.Single().BusAdr);
             Assert.Equal("300", read.QUAVIDEXDualList.Single().EncoderUnits);
@@ -90,7 +85,7 @@ namespace Prog4000.Tests
                 StateCount = "1", IsFixed = true, IsSpecialFunction = true, SpecialFunctionNumber = "8" });
             byte[] image = Settings2.GetInstance().Serialize(written, EndianBitConverter.Little);
 
-            FixHeaderClass read = ReadTables(written, image);
+            FixHeaderClass read = ReadTables(written, image, EndianBitConverter.Little);
 
             QUAVIDEXLed fixedLed = read.QUAVIDEXLedList[0], led = read.QUAVIDEXLedList[1];
             Assert.Equal((QUAVIDEXLed.QUAVIDEXLed_LedIDEnum.QUAVIDEXLed_LedIDEnum_L1, true, (byte)FbfFunctionLedEnum.FAULT_FUNCTION_MODULETYPE_2, "Störung"),
@@ -116,12 +111,12 @@ namespace Prog4000.Tests
         /// The tables of an image as the header's data fields name them (Analyze reads the data
         /// fields with ApplyHeaderFix, whose field-count bounds come from the number pool).
         /// </summary>
-        private static FixHeaderClass ReadTables(FixHeaderClass written, byte[] image)
+        private static FixHeaderClass ReadTables(FixHeaderClass written, byte[] image, EndianBitConverter converter)
         {
             FixHeaderClass read = new FixHeaderClass();
             foreach (DataFieldClass field in written.DataFieldClassList)
                 read.DataFieldClassList.Add(new DataFieldClass { Ident = field.Ident, FieldNum = field.FieldNum, Len = field.Len, Adr = field.Adr });
-            HeaderPatcher.ReadTables(new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(image, false), false), read, 0);
+            HeaderPatcher.ReadTables(new EndianBinaryReader(converter, new MemoryStream(image, false), false), read, 0);
             return read;
         }
 

@@ -196,8 +196,7 @@ namespace SYLELIA.System4000
         LED_INPUT2 = 11,
         /// <summary>
         /// The light function of a fixed LED (its LED record's FbfFunctionType, by name) and the
-        /// fault function chosen for an LED in the GMT4000 wizard (Page1_1_1); their numbers are
-        /// lost (README).
+        /// fault function chosen for an LED in the GMT4000 wizard (Page1_1_1), numbered from 12.
         /// </summary>
         [DisplayString("On_n")]
         On_n = 12,
