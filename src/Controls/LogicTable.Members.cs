@@ -204,11 +204,13 @@ namespace Controls
         }
 
         /// <summary>
-        /// The configuration the table was loaded from (set through FixHeader).
+        /// The configuration the table was loaded from (set through FixHeader), or the one its
+        /// connections are written into; setting it loads nothing.
         /// </summary>
         internal FixHeaderClass FixHeaderContent
         {
             get { return fixHeader; }
+            set { fixHeader = value; }
         }
 
         /// <summary>

@@ -21,6 +21,8 @@ namespace System4000
 			// Connections changed here go back into the connect table of the item's KDF.
 			if (m_ConnectionsChanged)
 			{
+				// The item's logic table writes them into the item's KDF, also when it was not loaded from it.
+				m_GlobalViewItem.LogicTableControl.FixHeaderContent = m_GlobalViewItem.TKDIMT;
 				m_GlobalViewItem.LogicTableControl.GenerateKDFEntrysFromConnectEntrys(m_GlobalViewItem.WELVIREL4000ConnectEntryList);
 				m_GlobalViewItem.KDFContent.IsModified = true;
 			}

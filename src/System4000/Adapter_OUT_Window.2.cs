@@ -347,6 +347,8 @@ namespace System4000
 		{
 			if (m_ConnectionsChanged)
 			{
+				// The item's logic table writes them into the item's KDF, also when it was not loaded from it.
+				m_GlobalViewItem.LogicTableControl.FixHeaderContent = m_GlobalViewItem.TKDIMT;
 				m_GlobalViewItem.LogicTableControl.GenerateKDFEntrysFromConnectEntrys(m_GlobalViewItem.WELVIREL4000ConnectEntryList);
 				m_GlobalViewItem.KDFContent.IsModified = true;
 			}
