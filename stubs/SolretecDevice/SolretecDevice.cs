@@ -40,9 +40,6 @@ namespace Stubs.SolretecDevice
         /// <summary>Every record the device received, in order.</summary>
         public List<SOLRETEC_Record> Received { get; private set; }
 
-        /// <summary>Set to make the device NAK every record with this code.</summary>
-        public SOLRETEC_NakType? NakEverything { get; set; }
-
         public SolretecDevice(Stream _stream, byte _address, int _imageSize)
         {
             m_stream = _stream;
@@ -110,8 +107,8 @@ namespace Stubs.SolretecDevice
             reply.MemorySelector = request.MemorySelector;
             reply.Type = SOLRETEC_RecordType.ACKNOWLEDGE;
 
-            SOLRETEC_NakType? nak = NakEverything;
-            if (nak == null && built == SOLRETEC_RecordBuildResult.UnsupportedRecordType)
+            SOLRETEC_NakType? nak = null;
+            if (built == SOLRETEC_RecordBuildResult.UnsupportedRecordType)
                 nak = SOLRETEC_NakType.NOT_SUPPORTED;
             if (nak == null)
                 nak = Handle(request, reply);

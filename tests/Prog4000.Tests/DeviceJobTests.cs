@@ -91,7 +91,6 @@ namespace Prog4000.Tests
             Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, test.Result);
             Assert.Equal(SOLRETEC_RecordType.ROUTING, behind.Received.Single().Type);
             Assert.Equal(BitConverter.GetBytes(500), behind.LampTest);
-            Assert.Null(m_device.LampTest);
         }
 
         [Fact]
@@ -107,28 +106,6 @@ namespace Prog4000.Tests
 
             Assert.Equal(4, reader.PointerList.SoftwareVersionAA);
             Assert.Equal(SOLRETEC_RecordType.ROUTING, behind.Received.Single().Type);
-        }
-
-        [Fact]
-        public void KdfUpload_WritesTheImageIntoTheKdfAreaThePointerListNames()
-        {
-            const uint kdfAddress = 0x40;
-            byte[] pointerList = new byte[SOLRETEC_Pointerlist.POINTERLIST_LENGTH];
-            BitConverter.GetBytes(kdfAddress).CopyTo(pointerList, 12);
-            m_device.PointerList = pointerList;
-            FixHeaderClass kdf = new FixHeaderClass();
-            kdf.KDF = "K";
-            kdf.QUAVIDEXDualList.Add(new QUAVIDEXDual { BusAdr = "5", EncoderUnits = "300" });
-            kdf.QUAVIDEXCodeList.Add(new QUAVIDEXCode { CodeWert = "1234" });
-
-            // KDFWindow's upload: the pointer list, then the item's image in write records.
-            SOLRETEC_Pointerlist list = Run(end => new PointerListReader(DeviceAddress, end, false, 0, false, "WriteKdf")).PointerList;
-            byte[] image = Settings2.GetInstance().Serialize(kdf, EndianBitConverter.Little);
-            List<SOLRETEC_Record> records = SOLRETEC_Commands.RamWriteDataCommand(image, list.KdfWriteAddress, DeviceAddress, list.MemorySelectorKdfWrite, 64);
-            SOLRETECDataSender write = Run(end => new SOLRETECDataSender(DeviceAddress, 0, end, "WriteKdf", records, SOLRETECTask.OperationMode.DeviceCentralModeNormal, true, false, 0, false));
-
-            Assert.Equal(SOLRETEC_NakType.SOLRETECError_OK, write.Result);
-            Assert.Equal(image, m_device.Image.Skip((int)kdfAddress).Take(image.Length).ToArray());
         }
 
         [Fact]

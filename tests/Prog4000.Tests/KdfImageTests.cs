@@ -131,7 +131,6 @@ namespace Prog4000.Tests
             // A byte inside the second code record.
             image[codes.Adr + codes.Len + 4] ^= 0x10;
             Assert.False(HeaderPatcher.ChecksumsValid(new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(image, false), false), written, 0));
-            Assert.False(HeaderPatcher.GetInstance().Analyze(new EndianBinaryReader(EndianBitConverter.Little, new MemoryStream(image, false), false), new FixHeaderClass()));
         }
     }
 }

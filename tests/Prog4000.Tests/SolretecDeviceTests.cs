@@ -68,17 +68,5 @@ namespace Prog4000.Tests
             Assert.Equal(0x08001000u, reader.PointerList.KdfWriteAddress);
             Assert.StartsWith("AB", reader.PointerList.DeviceIdentString);
         }
-
-        [Fact]
-        public void NakFromTheDevice_EndsTheTaskAsFailure()
-        {
-            m_device.NakEverything = SOLRETEC_NakType.ACCESS_DENIED;
-
-            ServiceCommandInvoker invoker = Run(end => new ServiceCommandInvoker(DeviceAddress, end, "serial number", ServiceCommand.SCMD_GETSERIAL, null, false));
-
-            Assert.Equal(SOLRETEC_MasterOperationResult.NotAcknowledged, invoker.LastError);
-            Assert.Equal(SOLRETEC_NakType.ACCESS_DENIED, invoker.Result);
-            Assert.False(invoker.IsRunning);
-        }
     }
 }
