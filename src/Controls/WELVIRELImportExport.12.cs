@@ -181,7 +181,7 @@ namespace Controls
             return input;
         }
     
-        // moved from WELVIRELImportExport.13.cs: ExportConnectEntrys above is its only caller
+        // ExportConnectEntrys above is its only caller.
         public ConnectEntry CopySingleEntry(ConnectEntry _Input, bool convert = true)
         {
             // The settings are copied; the inputs and outputs are handled one by one below.

@@ -171,7 +171,7 @@ namespace Controls
             }
         }
     
-        // moved from WELVIRELImportExport.5.cs: only the connection builders of this file and .8 call it
+        // Only the connection builders of this file and .8 call it.
         private SYLELIA.System4000.TKDIMTOut BuildOutput(int _bit, int _busid, int _board, List<OutputElement> _outputs, int logicid, List<Tuple<int, int, int, int>> _profile, SYLELIA.System4000.eDeviceTyp _type)
         {
             SYLELIA.System4000.TKDIMTOut output = new SYLELIA.System4000.TKDIMTOut();

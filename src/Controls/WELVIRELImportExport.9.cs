@@ -191,7 +191,7 @@ namespace Controls
             return MergedConnections;
         }
     
-        // moved from WELVIRELImportExport.13.cs: nothing calls it
+        // Nothing calls it.
         private void ValidateInputElements()
         {
             // Only inputs flagged as variable are taken from the WELVIREL input list.

@@ -7,8 +7,7 @@ namespace System4000
     /// <summary>
     /// Methods of ConfigurationWindow that nothing calls, written against another program's model
     /// (module types and key ids of a data set, an Excel test workbook, Dnsm protocol lists of the
-    /// image, modem options per external protocol), moved here from ConfigurationWindow.21, .25, .28
-    /// and .30 to be left out of the build.
+    /// image, modem options per external protocol); left out of the build.
     /// </summary>
     public partial class ConfigurationWindow : Window
     {

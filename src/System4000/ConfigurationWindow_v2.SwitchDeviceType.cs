@@ -101,7 +101,7 @@ namespace System4000
             internal bool IsMessageFilterAboveMax(MessageFilterAdapter filter) => (uint)SingletonHolder0111.Get(filter) > (uint)IntConstants.Value(186588);
         }
 
-        // Stood in ConfigurationWindow.12.xaml.cs: no element of the window attaches them, and the
+        // No element of the window attaches them, and the
         // interval adapter has no SetIntervallOnLostFocus.
         /// <summary>
         /// Every adapter in the group list gets the entered interval, not just one, whenever this

@@ -13,8 +13,7 @@ namespace System4000
     /// Predicates and closures of GlobalView that nothing in the program calls or creates, built
     /// on proxies whose targets are lost (link and view-element XML, window checks, dual and
     /// TKDIM records, the loop resistance reply sequence), and CreateItemXml (an item's XML with
-    /// icon and XmlHelper members of another program). Kept here, out of the build, as the first
-    /// commit has them.
+    /// icon and XmlHelper members of another program); kept out of the build.
     /// </summary>
     public partial class GlobalView
     {

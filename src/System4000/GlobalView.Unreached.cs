@@ -12,9 +12,8 @@ namespace System4000
 {
     /// <summary>
     /// Pieces of the view that nothing in the program reaches and that are written against a model
-    /// this program does not have, moved here from the files named below: the ring layout
-    /// (StartDesignRingRectangle and its column helpers, from GlobalView.2 and GlobalView.3; ViewShutter,
-    /// ViewTab, UserView, VCFBItem) and IsStatusLEDToogleButtonChecked (from GlobalView.4; bound by
+    /// this program does not have: the ring layout (StartDesignRingRectangle and its column helpers;
+    /// ViewShutter, ViewTab, UserView, VCFBItem) and IsStatusLEDToogleButtonChecked (bound by
     /// nothing; link temperature and FAS values, static link pens).
     /// </summary>
     public partial class GlobalView : Canvas, INotifyPropertyChanged

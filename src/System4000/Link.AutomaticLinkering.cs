@@ -7,7 +7,7 @@ using System.Windows.Controls;
 namespace System4000
 {
     /// <summary>
-    /// AutomaticLinkering, moved out of Link.cs; the automatic wiring of the cable check
+    /// AutomaticLinkering; the automatic wiring of the cable check
     /// (GlobalView.12) calls it. The item template holds no InformationHandle part and nothing gives
     /// a linker its hardware, so it finds no linker to move an end to.
     /// </summary>

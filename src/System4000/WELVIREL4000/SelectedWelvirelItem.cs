@@ -20,8 +20,7 @@ namespace System4000.WELVIREL4000
 
 // Methods of WELVIRELRootExt that nothing in the program calls, written against another hardware
 // model (a local interface with processor definitions, interface numbers on the IO records, a
-// nine-argument IMTHWConfIOExt). Moved here unchanged from WELVIRELRootExt.cs, as this file stays
-// out of the build.
+// nine-argument IMTHWConfIOExt); this file stays out of the build.
 namespace System4000
 {
     public partial class WELVIRELRootExt : INotifyPropertyChanged
