@@ -5,8 +5,8 @@ namespace Singletons {
     internal sealed class DefaultHolder007 {
         
         /// <summary>
-        /// A settings record of the protocol with its default settings block.
+        /// A settings record holding the default settings block of the protocol.
         /// </summary>
-        internal static QUAVIDEXAppKonfig Call(ExtProtEnum protocol) { return new QUAVIDEXAppKonfig(protocol); }
+        internal static QUAVIDEXAppKonfig Call(ExtProtEnum protocol) { return System4000.ConfigurationWindow.GetAppKonfig(protocol); }
     }
 }
