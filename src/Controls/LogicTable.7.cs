@@ -8,8 +8,97 @@ namespace Controls
     public partial class LogicTable
     {
         #region Checker/Add objects
+#if OUTPUT_SEQUENCE_MODEL
+
+        /// <summary>
+        /// Returns Outputelement and adds it if necessary
+        /// </summary>
+        /// <param name="_output"></param>
+        /// <param name="_create"></param>
+        /// <returns>Outputelement</returns>
+        public OutputElement checkOutputandAddifNeccessary(OutputElement _output, bool _create = false)
+        {
+            List<OutputElement> _tmp_output = new List<OutputElement>();
+            // Returns null when no output elements exist, even if _create is set.
+            if (m_outelements == null) return null;
+            {
+                // Matching uses Equals, so several elements may match; only the first match is
+                // ever returned.
+                _tmp_output = m_outelements.Where(arg => arg.Equals(_output)).ToList();
+                if (_tmp_output.Count == 0)
+                {
+                    if (_create)
+                    {//erstelle element
+                        List<Tuple<eDeviceTyp, List<eDeviceTyp>, byte>> m_ListofConfiguration = new List<Tuple<eDeviceTyp, List<eDeviceTyp>, byte>>();
+                        m_ListofConfiguration.Add(new Tuple<eDeviceTyp, List<eDeviceTyp>, byte>(eDeviceTyp.Output_Devices, new List<eDeviceTyp>(), m_globalviewitem.miDeviceCount));
+
+                        m_globalviewitem.devdes.SetConfiguration(_output.Generate_TKDIMT().miDesType, m_ListofConfiguration);
+                    }
+                    SYLELIA.System4000.TKDIMTOut tmp = _output.Generate_TKDIMT();
+                    // The id is the current object count offset by 2000.
+                    int id = fixHeader.m_Generate_TKDIM.Count + 2000;
+                    tmp.mio_Values.Add(ref id);
+                    fixHeader.m_Generate_TKDIM.Add(_output.Generate_TKDIMT());
+                    GenerateInputElements(_output.Generate_TKDIMT());
+                    return m_outelements[m_outelements.Count - 1];
+                }
+                else if (_tmp_output.Count == 1)
+                {
+                    return _tmp_output[0];
+                }
+                else
+                {
+                    return _tmp_output[0];
+                }
+            }
+        }
 
 
+        /// <summary>
+        /// Collects the step ids per element index and checks the inputs of the used functions.
+        /// </summary>
+        /// <param name="_miStepID"></param>
+        /// <param name="miCheckIdx"></param>
+        /// <param name="clustersizes"></param>
+        private void TraverseConnections(int _miStepID, int miCheckIdx, Dictionary<int, List<int>> clustersizes)
+        {
+            // Element indexes below 6 are never traversed.
+            if (miCheckIdx < 6) { return; }
+
+            // Every fourth logic element from miCheckIdx onward belongs to the same cluster, for
+            // example 6, 10, 14.
+            for (int i = miCheckIdx; i < m_tmpSequence.m_logicelement.Count; i += 4)
+            {
+                // Each index gets its list on first use, so step ids accumulate across calls that
+                // share the dictionary.
+                if (clustersizes.Count(el=> el.Key == i) == 0) {
+                    clustersizes.Add(i, new List<int>());
+                }
+                clustersizes[i].Add(_miStepID);
+                // Traversal stops once a cluster holds more step ids than the value of the first
+                // cpu configuration entry.
+                if (clustersizes[i].Count > m_devdes.ListOfConfiguration.FirstOrDefault(arg => arg.cpu).value) { return; }
+                // Stops at the first function whose name equals the first step id of the cluster
+                // and is a system function. If no function has that name, FirstOrDefault yields
+                // null and this line throws.
+                if (m_devdes.ListOfFunctions.Where(_fc =>_fc.strName == clustersizes[i][0].ToString()).FirstOrDefault().isSystemfunction) { return; }
+                SYLELIA.System4000.eDeviceTyp[] forErrorDevs = { SYLELIA.System4000.eDeviceTyp.Mainboard, SYLELIA.System4000.eDeviceTyp.Safety_Mainboard,  SYLELIA.System4000.eDeviceTyp.EasyAccess, SYLELIA.System4000.eDeviceTyp.EasyAccess_Safety,
+                     SYLELIA.System4000.eDeviceTyp.eDriveController, SYLELIA.System4000.eDeviceTyp.Device_2000 };
+                int l = m_tmpSequence.m_logicelement[i].mi_funcidx;
+                for (int f = 0; f < m_devdes.ListOfFunctions[l].InputType.Length; f++)
+                {
+                    // Inputs of these device types are skipped and never passed to the error
+                    // check.
+                    if (forErrorDevs.Contains(m_devdes.ListOfFunctions[l].InputType[f])) continue;
+                    bobject_Type2FunctionError(m_devdes.ListOfFunctions[l].InputType[f], m_tmpSequence, _miStepID,clustersizes[i], m_devdes.ListOfFunctions[l]);
+
+
+                }
+
+            }
+
+        }
+#endif
         #endregion
         #region KDF List
         /// <summary>

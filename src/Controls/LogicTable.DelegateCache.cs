@@ -220,10 +220,8 @@ namespace Controls
         }
     
 
-        // Methods nothing in the program calls, written against another object model (network rungs,
-        // node addresses, JSON input parameters, another output, interrupt and out-test model); moved
-        // here unchanged from LogicTable.4/.5/.6/.7/.9/.10/.11, as this file stays out of the build.
-        // from LogicTable.10.cs
+        // LogicTable methods that nothing in the program calls, written against another object model
+        // (network rungs, node addresses, JSON input parameters, another interrupt and out-test model).
 	public int NewFunctionInsert(eTableIndexMacro _tableindex)
 	{
 		int _inputPos;
@@ -263,7 +261,6 @@ namespace Controls
 		return _inputPos;
 	}
 
-        // from LogicTable.11.cs
 		public List<InputElement> getInputListFiltered()
 		{
 			List<InputElement> list = new List<InputElement>();
@@ -286,7 +283,6 @@ namespace Controls
 			return list;
 		}
 
-        // from LogicTable.4.cs
 		/// <summary>
 		/// Deletes selected "OR" or "Bistable Relay Output" from the corresponding TKDIMTOut stack in the input lines
 		/// </summary>
@@ -389,7 +385,6 @@ namespace Controls
 			}
 		}
 
-        // from LogicTable.6.cs
         public List<LogicElement> getBreakpointList()
         {
             var breakpoints = m_table.Where(tmp => tmp.Type == SYLELIA.System4000.TKDIMT.FUNC || tmp.Type == SYLELIA.System4000.TKDIMT.GATE).ToList();
@@ -397,7 +392,6 @@ namespace Controls
             return breakpoints;
         }
 
-        // from LogicTable.6.cs
         /// <summary>
         /// updates the address of eingaenge
         /// </summary>
@@ -418,7 +412,6 @@ namespace Controls
                 }
         }
 
-        // from LogicTable.6.cs
         public InterruptElement checkInterruptandAddifNeccessary(InterruptElement _interrupt)
         {
             var la = new List<InterruptElement>();
@@ -447,97 +440,6 @@ namespace Controls
             }
         }
 
-        // from LogicTable.7.cs
-        /// <summary>
-        /// Returns Outputelement and adds it if necessary
-        /// </summary>
-        /// <param name="_output"></param>
-        /// <param name="_create"></param>
-        /// <returns>Outputelement</returns>
-        public OutputElement checkOutputandAddifNeccessary(OutputElement _output, bool _create = false)
-        {
-            List<OutputElement> _tmp_output = new List<OutputElement>();
-            // Returns null when no output elements exist, even if _create is set.
-            if (m_outelements == null) return null;
-            {
-                // Matching uses Equals, so several elements may match; only the first match is
-                // ever returned.
-                _tmp_output = m_outelements.Where(arg => arg.Equals(_output)).ToList();
-                if (_tmp_output.Count == 0)
-                {
-                    if (_create)
-                    {//erstelle element
-                        List<Tuple<eDeviceTyp, List<eDeviceTyp>, byte>> m_ListofConfiguration = new List<Tuple<eDeviceTyp, List<eDeviceTyp>, byte>>();
-                        m_ListofConfiguration.Add(new Tuple<eDeviceTyp, List<eDeviceTyp>, byte>(eDeviceTyp.Output_Devices, new List<eDeviceTyp>(), m_globalviewitem.miDeviceCount));
-
-                        m_globalviewitem.devdes.SetConfiguration(_output.Generate_TKDIMT().miDesType, m_ListofConfiguration);
-                    }
-                    SYLELIA.System4000.TKDIMTOut tmp = _output.Generate_TKDIMT();
-                    // The id is the current object count offset by 2000.
-                    int id = fixHeader.TKDIMTOutList.Count + 2000;
-                    tmp.mio_Values.Add(ref id);
-                    fixHeader.TKDIMTOutList.Add(_output.Generate_TKDIMT());
-                    GenerateInputElements(_output.Generate_TKDIMT());
-                    return m_outelements[m_outelements.Count - 1];
-                }
-                else if (_tmp_output.Count == 1)
-                {
-                    return _tmp_output[0];
-                }
-                else
-                {
-                    return _tmp_output[0];
-                }
-            }
-        }
-
-        // from LogicTable.7.cs
-        /// <summary>
-        /// Collects the step ids per element index and checks the inputs of the used functions.
-        /// </summary>
-        /// <param name="_miStepID"></param>
-        /// <param name="miCheckIdx"></param>
-        /// <param name="clustersizes"></param>
-        private void TraverseConnections(int _miStepID, int miCheckIdx, Dictionary<int, List<int>> clustersizes)
-        {
-            // Element indexes below 6 are never traversed.
-            if (miCheckIdx < 6) { return; }
-
-            // Every fourth logic element from miCheckIdx onward belongs to the same cluster, for
-            // example 6, 10, 14.
-            for (int i = miCheckIdx; i < m_tmpSequence.m_logicelement.Count; i += 4)
-            {
-                // Each index gets its list on first use, so step ids accumulate across calls that
-                // share the dictionary.
-                if (clustersizes.Count(el=> el.Key == i) == 0) {
-                    clustersizes.Add(i, new List<int>());
-                }
-                clustersizes[i].Add(_miStepID);
-                // Traversal stops once a cluster holds more step ids than the value of the first
-                // cpu configuration entry.
-                if (clustersizes[i].Count > m_devdes.ListOfConfiguration.FirstOrDefault(arg => arg.cpu).value) { return; }
-                // Stops at the first function whose name equals the first step id of the cluster
-                // and is a system function. If no function has that name, FirstOrDefault yields
-                // null and this line throws.
-                if (m_devdes.ListOfFunctions.Where(_fc =>_fc.name == clustersizes[i][0].ToString()).FirstOrDefault().isSystemfunction) { return; }
-                SYLELIA.System4000.eDeviceTyp[] forErrorDevs = { SYLELIA.System4000.eDeviceTyp.Mainboard, SYLELIA.System4000.eDeviceTyp.Safety_Mainboard,  SYLELIA.System4000.eDeviceTyp.EasyAccess, SYLELIA.System4000.eDeviceTyp.EasyAccess_Safety,
-                     SYLELIA.System4000.eDeviceTyp.eDriveController, SYLELIA.System4000.eDeviceTyp.Device_2000 };
-                int l = m_tmpSequence.m_logicelement[i].mi_funcidx;
-                for (int f = 0; f < m_devdes.ListOfFunctions[l].InputType.Count; f++)
-                {
-                    // Inputs of these device types are skipped and never passed to the error
-                    // check.
-                    if (forErrorDevs.Contains(m_devdes.ListOfFunctions[l].InputType[f])) continue;
-                    bobject_Type2FunctionError(m_devdes.ListOfFunctions[l].InputType[f], m_tmpSequence, _miStepID,clustersizes[i], m_devdes.ListOfFunctions[l]);
-
-
-                }
-
-            }
-
-        }
-
-        // from LogicTable.9.cs
         /// <summary>
         /// TestFunction fpr linetest TKDIMTAlias
         /// </summary>
@@ -636,7 +538,6 @@ namespace Controls
             }
         }
 
-        // from LogicTable.9.cs
         /// <summary>
         /// как верхняя номер порта разъема
         /// показывать только что не использованны
@@ -666,7 +567,6 @@ namespace Controls
             return retVal;
         }
     
-        // from LogicTable.9.cs
         /// <summary>
         /// only remove in this system module from element
         /// </summary>
@@ -746,7 +646,6 @@ namespace Controls
             return outTestConfigs;
         }
 
-        // from LogicTable.5.cs
         /// <summary>
         /// Builds one connection entry per pairing of outputs with inputs and, unless woMSGBox is
         /// set, asks the user to confirm before the hierarchy view is updated. It returns the
