@@ -18,7 +18,7 @@ namespace CALROVAN
 	{
 		public int iInternNumberOfInstance;
 		/// <summary>
-		/// Fixed record size in bytes, including the checksum. Import needs more than this value to
+		/// Fixed record size in bytes, including the checksum. Import needs at least this value to
 		/// read anything.
 		/// </summary>
 		public const int LENGHT = 52;
@@ -604,11 +604,11 @@ namespace CALROVAN
 
 		/// <summary>
 		/// lenght is the number of bytes left in the record, and ReadValue counts it down. If
-		/// lenght is 52 or less, nothing is read and all fields keep their values.
+		/// lenght is less than 52, nothing is read and all fields keep their values.
 		/// </summary>
 		public void Import(EndianBinaryReader br, ref uint lenght)
 		{
-			if (lenght > 52)
+			if (lenght >= 52)
 			{
 				_ident = DataClasses_Help.ReadValue<ushort>(br, ref lenght);
 				_fieldNum = DataClasses_Help.ReadValue<ushort>(br, ref lenght);
