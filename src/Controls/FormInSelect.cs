@@ -565,6 +565,9 @@ namespace Controls
                     // Empty on purpose, so that OK always takes the typed text for this type.
                     m_itemlist = new List<object>();
                     break;
+                case SelectionType.MacroInput:
+                    m_itemlist = new List<object>();
+                    break;
                 case SelectionType.Interface:
                     // Only the names are listed, so the selected element is a string, not the
                     // description object.
