@@ -38,7 +38,7 @@ namespace Controls
                     // The id is the current object count offset by 2000.
                     int id = fixHeader.m_Generate_TKDIM.Count + 2000;
                     tmp.mio_Values.Add(ref id);
-                    fixHeader.m_Generate_TKDIM.Add(_output.Generate_TKDIMT());
+                    fixHeader.m_Generate_TKDIM.Add(tmp);
                     GenerateInputElements(_output.Generate_TKDIMT());
                     return m_outelements[m_outelements.Count - 1];
                 }
@@ -80,8 +80,8 @@ namespace Controls
                 if (clustersizes[i].Count > m_devdes.ListOfConfiguration.FirstOrDefault(arg => arg.cpu).value) { return; }
                 // Stops at the first function whose name equals the first step id of the cluster
                 // and is a system function. If no function has that name, FirstOrDefault yields
-                // null and this line throws.
-                if (m_devdes.ListOfFunctions.Where(_fc =>_fc.strName == clustersizes[i][0].ToString()).FirstOrDefault().isSystemfunction) { return; }
+                // null and traversal continues.
+                if (m_devdes.ListOfFunctions.Where(_fc =>_fc.strName == clustersizes[i][0].ToString()).FirstOrDefault()?.isSystemfunction == true) { return; }
                 SYLELIA.System4000.eDeviceTyp[] forErrorDevs = { SYLELIA.System4000.eDeviceTyp.Mainboard, SYLELIA.System4000.eDeviceTyp.Safety_Mainboard,  SYLELIA.System4000.eDeviceTyp.EasyAccess, SYLELIA.System4000.eDeviceTyp.EasyAccess_Safety,
                      SYLELIA.System4000.eDeviceTyp.eDriveController, SYLELIA.System4000.eDeviceTyp.Device_2000 };
                 int l = m_tmpSequence.m_logicelement[i].mi_funcidx;
