@@ -125,7 +125,9 @@ namespace Controls
                 ObservableCollection<LogicElement> newShowTable = value;
                 // The setter copies the items into the existing collection rather than replacing
                 // it, so anything bound to ShowTable keeps the same instance; a null value throws,
-                // and a set before any get throws because the backing field is still null.
+                // and a set before any get creates the collection first.
+                if (showTableItems == null)
+                    showTableItems = new ObservableCollection<LogicElement>();
                 showTableItems.Clear();
 
                 foreach (var item in newShowTable)
