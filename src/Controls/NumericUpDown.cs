@@ -329,7 +329,7 @@ namespace Controls
 
             // Update the textbox
             if (this.InputType == NumberInputTypes.Integer)
-                InputBox.Text = aux.ToString().PadLeft(Digits, '0');
+                InputBox.Text = aux < 0 ? "-" + (-aux).ToString().PadLeft(Math.Max(0, Digits - 1), '0') : aux.ToString().PadLeft(Digits, '0');
             else
                 InputBox.Text = aux.ToString(string.Format("F{0}", Digits));
         }
@@ -362,9 +362,9 @@ namespace Controls
             // already formatted. For example, "2.5" with Increment 0.25 and Digits 2 becomes
             // "2.75".
             if (InputType == NumberInputTypes.Integer)
-                InputBox.Text = Math.Min(double.Parse(Value.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture) + Increment, MaxValue).ToString();
+                InputBox.Text = Math.Min(ParseValueOrZero() + Increment, MaxValue).ToString();
             else
-                Value = Math.Min(double.Parse(Value.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture) + Increment, MaxValue).ToString(string.Format("F{0}", Digits));
+                Value = Math.Min(ParseValueOrZero() + Increment, MaxValue).ToString(string.Format("F{0}", Digits));
         }
 
         private void DoDecrement()
@@ -375,9 +375,17 @@ namespace Controls
             // The result never goes below MinValue. For example, 3 with MinValue 0 and Increment 5
             // gives 0.
             if (InputType == NumberInputTypes.Integer)
-                InputBox.Text = Math.Max(double.Parse(Value.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture) - Increment, MinValue).ToString();
+                InputBox.Text = Math.Max(ParseValueOrZero() - Increment, MinValue).ToString();
             else
-                Value = Math.Max(double.Parse(Value.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture) - Increment, MinValue).ToString(string.Format("F{0}", Digits));
+                Value = Math.Max(ParseValueOrZero() - Increment, MinValue).ToString(string.Format("F{0}", Digits));
+        }
+
+        private double ParseValueOrZero()
+        {
+            double result;
+            if (double.TryParse(Value.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out result))
+                return result;
+            return 0;
         }
     }
 }
