@@ -33,12 +33,12 @@ namespace Controls
                         // num is a running total of block IDs, and num2 is the total before the
                         // current block.
                         num += Conversions.ToInteger(Strings.Trim(list[j].ID));
-                        if (num < Conversions.ToInteger(outele.Settings.StatsType) - 1)
+                        if (num > Conversions.ToInteger(outele.Settings.StatsType) - 1)
                         {
                             int pos = j + 1;
                             btmp = string.Concat(btmp, pos.ToString(), " ");
-                            // Example: IDs "4","4" and StatsType "6": at j=0, num=4 < 5, so it
-                            // writes "1 5".
+                            // Example: IDs "4","4" and StatsType "6": at j=1, num=8 > 5, so it
+                            // writes "2 1".
                             slng = Conversions.ToInteger(outele.Settings.StatsType) - 1 - num2;
                             btmp = btmp + slng.ToString();
                             break;
