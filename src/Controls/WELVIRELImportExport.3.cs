@@ -81,11 +81,12 @@ namespace Controls
                             break;
                         case "DA":
                             // Placeholders are inserted only when the pin is exactly 20 above the
-                            // previous one; any other gap is left as is. Example: last 0, pin 20
-                            // gives blank inputs for pins 0, 2, 4 through 18.
+                            // previous one; any other gap is left as is. Example: with no input
+                            // row before, pin 20 gives blank inputs for pins 0, 2, 4 through 18;
+                            // after pin 20, pin 40 gives blank inputs for pins 22 through 38.
                             if (Convert.ToInt32(InputLine[r.PinIndex]) - last_inputnr == 20)
                             {
-                                for (int q = last_inputnr; q < Convert.ToInt32(InputLine[r.PinIndex]) - last_inputnr; q = q + 2)
+                                for (int q = list_in.Count == 0 ? last_inputnr : last_inputnr + 2; q < Convert.ToInt32(InputLine[r.PinIndex]); q = q + 2)
                                 {
                                     tkdin = new TKDIMTIn();
                                     tkdin.Devicelabel = "";
@@ -129,7 +130,7 @@ namespace Controls
                             // gives blank outputs 1 to 5, then the row's own output 6.
                             if (Convert.ToInt32(InputLine[r.OutputNumberIndex]) - last_outputnr == 6)
                             {
-                                for (int w = last_outputnr; w < Convert.ToInt32(InputLine[r.OutputNumberIndex]) - last_outputnr - 1; w = w + 1)
+                                for (int w = last_outputnr; w < Convert.ToInt32(InputLine[r.OutputNumberIndex]) - 1; w = w + 1)
                                 {
                                     tkdout = new TKDIMTOut();
                                     tkdout.Number = (w + 1).ToString();
@@ -161,7 +162,7 @@ namespace Controls
                             // functions labelled 1, 3, 5 through 19, then label 20 from the row.
                             if (Convert.ToInt32(InputLine[r.LabelIndex]) - last_logicnr == 20)
                             {
-                                for (int i = last_logicnr; i < Convert.ToInt32(InputLine[r.LabelIndex]) - last_logicnr - 1; i = i + 2)
+                                for (int i = last_logicnr; i < Convert.ToInt32(InputLine[r.LabelIndex]) - 1; i = i + 2)
                                 {
                                     tkdlog = new TKDIMTLogic();
                                     tkdlog.Label = (i + 1).ToString();
