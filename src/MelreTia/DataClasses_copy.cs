@@ -72,7 +72,7 @@ namespace MelreTia
                             // In this mode one byte of the budget always stays unused: a budget of
                             // 1 already returns default, and the field is only filled while at
                             // least two bytes remain.
-                            if (lenght - 1 > 0)
+                            if (lenght > 1)
                             {
                                 Marshal.WriteByte(differSize, lenght >= br.BaseStream.Length ? (byte)0 : bigEndianReverseBytes.ElementAt(i));
 
@@ -109,7 +109,7 @@ namespace MelreTia
                         }
                         else
                         {
-                            if (lenght - 1 > 0)
+                            if (lenght > 1)
                             {
                                 Marshal.WriteByte(differSize, lenght >= br.BaseStream.Length ? (byte)0 : br.ReadByte());
 
