@@ -215,112 +215,107 @@ namespace MelreTia
         #endregion
         #region Update FieldNums
         /// <summary>
-        /// Restarts field numbering for each list. The loop index advances by a fixed step per
-        /// list, not by one, so only the entries at index 0, step, 2*step and so on are visited.
-        /// The starting address is that index plus a fixed offset. For example, the rule list uses
-        /// step 0x18 and offset 0x4: index 0 starts at 4, index 24 starts at 28. A list with 24 or
-        /// fewer entries only updates its first entry. Each element may advance TmpAdr through the
+        /// Restarts field numbering for each list. Every entry is visited; its number is its index
+        /// plus a fixed offset per list. For example, the rule list uses offset 0x4: index 0 gets 4,
+        /// index 1 gets 5. Each element may advance TmpAdr through the
         /// ref parameter, but the value is reset for every element.
         /// </summary>
         public void UpdateAllFieldNums()
         {
             int TmpAdr;
-            // Step 0x18, offset 0x4.
-            for (int i = 0; i < QUAVIDEXEspaRegelList.Count; i += 0x18)
+            // Offset 0x4.
+            for (int i = 0; i < QUAVIDEXEspaRegelList.Count; i++)
             {
                 QUAVIDEXEspaRegel Element = QUAVIDEXEspaRegelList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            // The exception list uses step 0x1C with offset 0x8, unlike the other lists, which use
-            // offset 0x4.
-            for (int i = 0; i < QUAVIDEXEspaAusnahmeList.Count; i += 0x1C)
+            // The exception list uses offset 0x8, unlike the other lists, which use offset 0x4.
+            for (int i = 0; i < QUAVIDEXEspaAusnahmeList.Count; i++)
             {
                 QUAVIDEXEspaAusnahme Element = QUAVIDEXEspaAusnahmeList[i];
                 TmpAdr = i + 0x8;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            // Pager, pager group, output, value, configuration and general lists step by 0x8;
-            // relation, trigger and assignment lists step by 0x4.
-            for (int i = 0; i < QUAVIDEXEspaPagerList.Count; i += 0x8)
+            for (int i = 0; i < QUAVIDEXEspaPagerList.Count; i++)
             {
                 QUAVIDEXEspaPager Element = QUAVIDEXEspaPagerList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            for (int i = 0; i < QUAVIDEXEspaPagerGrpList.Count; i += 0x8)
+            for (int i = 0; i < QUAVIDEXEspaPagerGrpList.Count; i++)
             {
                 QUAVIDEXEspaPagerGrp Element = QUAVIDEXEspaPagerGrpList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            for (int i = 0; i < QUAVIDEXPagerRelation_NList.Count; i += 0x4)
+            for (int i = 0; i < QUAVIDEXPagerRelation_NList.Count; i++)
             {
                 QUAVIDEXPagerRelation_N Element = QUAVIDEXPagerRelation_NList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            for (int i = 0; i < QUAVIDEXPagerRelation_BList.Count; i += 0x4)
+            for (int i = 0; i < QUAVIDEXPagerRelation_BList.Count; i++)
             {
                 QUAVIDEXPagerRelation_B Element = QUAVIDEXPagerRelation_BList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            for (int i = 0; i < QUAVIDEXTextTriggerList.Count; i += 0x4)
+            for (int i = 0; i < QUAVIDEXTextTriggerList.Count; i++)
             {
                 QUAVIDEXTextTrigger Element = QUAVIDEXTextTriggerList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            for (int i = 0; i < QUAVIDEXTriggerRelation_QList.Count; i += 0x4)
+            for (int i = 0; i < QUAVIDEXTriggerRelation_QList.Count; i++)
             {
                 QUAVIDEXTriggerRelation_Q Element = QUAVIDEXTriggerRelation_QList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            for (int i = 0; i < QUAVIDEXTriggerRelation_WList.Count; i += 0x4)
+            for (int i = 0; i < QUAVIDEXTriggerRelation_WList.Count; i++)
             {
                 QUAVIDEXTriggerRelation_W Element = QUAVIDEXTriggerRelation_WList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            for (int i = 0; i < QUAVIDEXSettingsRelation_bList.Count; i += 0x4)
+            for (int i = 0; i < QUAVIDEXSettingsRelation_bList.Count; i++)
             {
                 QUAVIDEXSettingsRelation_b Element = QUAVIDEXSettingsRelation_bList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            for (int i = 0; i < QUAVIDEXSettingsRelation_dList.Count; i += 0x4)
+            for (int i = 0; i < QUAVIDEXSettingsRelation_dList.Count; i++)
             {
                 QUAVIDEXSettingsRelation_d Element = QUAVIDEXSettingsRelation_dList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            for (int i = 0; i < QUAVIDEXPagerGrpZuPagerList.Count; i += 0x4)
+            for (int i = 0; i < QUAVIDEXPagerGrpZuPagerList.Count; i++)
             {
                 QUAVIDEXPagerGrpZuPager Element = QUAVIDEXPagerGrpZuPagerList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            for (int i = 0; i < QUAVIDEXOutputSettings_NewList.Count; i += 0x8)
+            for (int i = 0; i < QUAVIDEXOutputSettings_NewList.Count; i++)
             {
                 QUAVIDEXOutputSettings_New Element = QUAVIDEXOutputSettings_NewList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            for (int i = 0; i < QUAVIDEXValueContainerList.Count; i += 0x8)
+            for (int i = 0; i < QUAVIDEXValueContainerList.Count; i++)
             {
                 QUAVIDEXValueContainer Element = QUAVIDEXValueContainerList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            for (int i = 0; i < QUAVIDEXEspaKonfigList.Count; i += 0x8)
+            for (int i = 0; i < QUAVIDEXEspaKonfigList.Count; i++)
             {
                 QUAVIDEXEspaKonfig Element = QUAVIDEXEspaKonfigList[i];
                 TmpAdr = i + 0x4;
                 Element.UpdateFieldNum(ref TmpAdr);
             }
-            for (int i = 0; i < QUAVIDEXAllgemeinList.Count; i += 0x8)
+            for (int i = 0; i < QUAVIDEXAllgemeinList.Count; i++)
             {
                 QUAVIDEXAllgemein Element = QUAVIDEXAllgemeinList[i];
                 TmpAdr = i + 0x4;
