@@ -291,9 +291,9 @@ namespace SOLRETEC.FileOperations
 
                         _solretec_record.RecordType = SOLRETEC_RecordType.eBank_Config;
                         // The checksum record targets the last two bytes of the erased area: start
-                        // 0x8000 with 2 x 1024-byte pages gives 0x87FE. The CRC is stored low byte
-                        // first.
-                        _solretec_record.RecordAdress = _flashStart + (_eraseFlashPageCount * _flashSize - 2);
+                        // 0x8000 with 2 x 1024-byte pages gives 0x87FE. Without -pc or -ps it
+                        // directly follows the image. The CRC is stored low byte first.
+                        _solretec_record.RecordAdress = _flashStart + ((_eraseFlashPageCount * _flashSize == 0) ? (uint)_dataBuffer.Length : (_eraseFlashPageCount * _flashSize - 2));
                         byte[] data = new byte[2];
                         data[0] = (byte)(0xFF & _crc16);
                         data[1] = (byte)(0xFF & _crc16 >> 8);
