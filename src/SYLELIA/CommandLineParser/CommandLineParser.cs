@@ -14,7 +14,7 @@ namespace SYLELIA.CommandLineParser
             // ["", "a"]; a plain word gives one piece.
             var r = new Regex("^-{1,2}|^/|=|:", RegexOptions.IgnoreCase);
             string[] parts;
-            bool first = true;
+            bool first = false;
             int i = 0;
             cmdParameter.InitializeParams();
             foreach (var str in args)
