@@ -160,7 +160,7 @@ namespace SYLELIA.SyleliaUtils
         {
             compare_predicate<T> pred = delegate(T val)
                                         {
-                                            return val.CompareTo(_item);
+                                            return _item.CompareTo(val);
                                         };
             return binary_search(_list, 0, _list.Count - 1, out _found, pred);
         }
@@ -263,7 +263,7 @@ namespace SYLELIA.SyleliaUtils
         {
             compare_predicate<T> pred = delegate(T val)
                                         {
-                                            return val.CompareTo(_item);
+                                            return _item.CompareTo(val);
                                         };
             return binary_search(_list, 0, _list.Length - 1, out _found, pred);
         }
@@ -392,7 +392,7 @@ namespace SYLELIA.SyleliaUtils
         {
             // Non-generic IList accepts any object, so this overload goes through the object-based
             // copy.
-            list_set(_dst, (ICollection)_src);
+            list_set(_dst, (ICollection)new List<T>(_src));
         }
         
         public static void list_set<T>(IList<T> _dst, ICollection _src)
@@ -418,12 +418,12 @@ namespace SYLELIA.SyleliaUtils
                     continue;
                 }
 
-                if (!(i < _count))
+                if (!(i - _offset < _count))
                 {
                     break;
                 }
 
-                retval[i] = item;
+                retval[i - _offset] = item;
                 ++i;
             }
             return retval;
@@ -446,8 +446,15 @@ namespace SYLELIA.SyleliaUtils
         {
             T[] retval = new T[_count];
             int i = 0;
+            int skipped = 0;
             foreach (T item in _src)
             {
+                if (skipped < _offset)
+                {
+                    ++skipped;
+                    continue;
+                }
+
                 if (!(i < _count))
                 {
                     break;
@@ -479,8 +486,15 @@ namespace SYLELIA.SyleliaUtils
         {
             object[] retval = new object[_count];
             int i = 0;
+            int skipped = 0;
             foreach (object item in _src)
             {
+                if (skipped < _offset)
+                {
+                    ++skipped;
+                    continue;
+                }
+
                 if (!(i < _count))
                 {
                     break;
@@ -515,7 +529,7 @@ namespace SYLELIA.SyleliaUtils
                     continue;
                 }
 
-                if (!(i < _count))
+                if (!(i - _offset < _count))
                 {
                     break;
                 }
@@ -685,7 +699,7 @@ namespace SYLELIA.SyleliaUtils
                 TValue val;
                 if (m_items.TryGetValue(item.Key, out val))
                 {
-                    return val.Equals(item.Value);
+                    return EqualityComparer<TValue>.Default.Equals(val, item.Value);
                 }
                 return false;
             }
@@ -728,7 +742,7 @@ namespace SYLELIA.SyleliaUtils
             public bool Remove(KeyValuePair<TKey, TValue> item)
             {
                 TValue val;
-                if (m_items.TryGetValue(item.Key, out val))
+                if (m_items.TryGetValue(item.Key, out val) && EqualityComparer<TValue>.Default.Equals(val, item.Value))
                 {
                     return m_items.Remove(item.Key);
                 }
