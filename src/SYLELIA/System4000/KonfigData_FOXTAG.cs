@@ -250,6 +250,8 @@ namespace SYLELIA.System4000
 			_ifaceKonfig = new ExtProtIfaceKonfig_t[2];
 			unknownBytes = new System.Collections.Generic.List<byte>();
 			urlPath_Value = "";
+			bearerToken_Value = "";
+			installationNumber_Value = "";
 			// The dictionary is static, so every new instance replaces it for all instances and
 			// for the static min/max lookups.
 			minMaxMemberDictionary = new Dictionary<MemberKey, MemberMetaData>();
