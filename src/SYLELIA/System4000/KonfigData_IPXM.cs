@@ -338,9 +338,9 @@ namespace SYLELIA.System4000
         /// <param name="lenght">the remaining bytes you can read</param>
         public void Import(EndianBinaryReader br, ref UInt32 lenght)
         {
-            // Import reads only when more than LENGHT bytes remain; with exactly LENGHT or fewer,
+            // Import reads only when at least LENGHT bytes remain; with fewer,
             // nothing is read and all fields keep their previous values.
-            if (lenght > LENGHT)
+            if (lenght >= LENGHT)
             {
                 for (int ifaceKonfig = 0; ifaceKonfig < _ifaceKonfig.Length; ifaceKonfig++)
                 {
