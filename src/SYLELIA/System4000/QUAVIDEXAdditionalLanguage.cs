@@ -182,11 +182,10 @@ namespace SYLELIA.System4000
             }
             set
             {
-                // The value is parsed as decimal, even though the getter shows hex "X4". Text such
-                // as "00FF" is read as 255, and hex digits like "A" throw a FormatException.
-                if (Convert.ToUInt16(value) != _fieldNum)
+                // The value is parsed as hex, matching the "X4" format of the getter.
+                if (Convert.ToUInt16(value, 16) != _fieldNum)
                 {
-                    _fieldNum = Convert.ToUInt16(value);
+                    _fieldNum = Convert.ToUInt16(value, 16);
                     UpdateCheckSum();
                     NotifyPropertyChanged("FieldNum");
                 }
@@ -469,13 +468,13 @@ namespace SYLELIA.System4000
         }
 
         /// <summary>
-        /// Reads one entry only when more than 12 bytes remain; otherwise nothing is read and every
+        /// Reads one entry only when at least 12 bytes remain; otherwise nothing is read and every
         /// field keeps its value. The fixed fields take 11 bytes and the checksum 1, so a count of
-        /// exactly 12 after the fixed fields means only the checksum is left.
+        /// exactly 1 after the fixed fields means only the checksum is left.
         /// </summary>
         public void Import(EndianBinaryReader br, ref uint lenght)
         {
-            if (lenght > 12)
+            if (lenght >= 12)
             {
                 _ident = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
                 _fieldNum = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
@@ -489,12 +488,12 @@ namespace SYLELIA.System4000
 
                 // Any surplus before the checksum is kept in unknownBytes, so Export can write it
                 // back. For example, with 15 bytes remaining on entry, 11 fixed bytes leave 4, so
-                // one extra byte is stored before the checksum is read.
-                if (lenght != 12)
+                // three extra bytes are stored before the checksum is read.
+                if (lenght != 1)
                 {
-                    // Loops until exactly 12 remain; this relies on ReadValue lowering lenght by
+                    // Loops while more than 1 remains; this relies on ReadValue lowering lenght by
                     // the size it reads, one per byte here.
-                    while (lenght != 12)
+                    while (lenght > 1)
                     {
                         unknownBytes.Add(DataClasses_Help.ReadValue<Byte>(br,
                                                                           ref lenght));
