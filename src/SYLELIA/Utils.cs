@@ -211,9 +211,9 @@ namespace Sylelia
     {
       compare_predicate<T> comp = delegate (T l2)
       {
-        // A positive result moves the search toward higher indices. So with CompareTo the search
-        // only finds items when the list is ordered descending.
-        return l2.CompareTo(_item);
+        // A positive result moves the search toward higher indices. So comparing _item against
+        // each element finds items when the list is ordered ascending.
+        return _item.CompareTo(l2);
       };
 
       return binary_search<T>(_list, 0, _list.Count - 1, out _found, comp);
@@ -237,7 +237,7 @@ namespace Sylelia
     {
       compare_predicate<T> comp = delegate (T l2)
       {
-        return l2.CompareTo(_item);
+        return _item.CompareTo(l2);
       };
 
       return binary_search<T>(_list, 0, _list.Length - 1, out _found, comp);
@@ -346,7 +346,7 @@ namespace Sylelia
     // overwrite direct list with collection
     public static void list_set<T>(IList _dst, ICollection<T> _src)
     {
-      list_set(_dst, (ICollection)_src);
+      list_set(_dst, (ICollection)new List<T>(_src));
     }
 
     // overwrite generic list with collection
@@ -366,13 +366,13 @@ namespace Sylelia
       int i = 0;
       foreach (var obj in _src)
       {
-        ++i;
         if (i >= _offset)
         {
-          if (i >= _count)
+          if (i - _offset >= _count)
             break;
-          ret[i] = obj;
+          ret[i - _offset] = obj;
         }
+        ++i;
       }
 
       return ret;
@@ -398,9 +398,12 @@ namespace Sylelia
       // default(T).
       T[] ret = new T[_count];
       int i = 0;
+      int skipped = 0;
       // Every element must be castable to T, or the foreach cast throws InvalidCastException.
       foreach (T item in _src)
       {
+        if (skipped++ < _offset)
+          continue;
         if (i >= _count)
           break;
         ret[i++] = item;
@@ -427,8 +430,11 @@ namespace Sylelia
     {
       var ret = new object[_count];
       int i = 0;
+      int skipped = 0;
       foreach (var obj in _src)
       {
+        if (skipped++ < _offset)
+          continue;
         if (i >= _count)
           break;
         ret[i++] = obj;
@@ -458,13 +464,13 @@ namespace Sylelia
       int i = 0;
       foreach (T obj in _src)
       {
-        ++i;
         if (i >= _offset)
         {
-          if (i >= _count)
+          if (i - _offset >= _count)
             break;
           lst.Add(obj);
         }
+        ++i;
       }
       return lst.ToArray();
     }
