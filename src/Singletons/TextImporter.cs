@@ -27,7 +27,8 @@ namespace Singletons
             FileStream fs = File.Open(_filename, FileMode.Open, FileAccess.Read, FileShare.Read);
             var elements = new System.Collections.Generic.List<ElementText>();
 
-            StreamReader sr = new StreamReader(fs, System.Text.Encoding.ASCII);
+            using (StreamReader sr = new StreamReader(fs, System.Text.Encoding.ASCII))
+            {
 
 
             string line;
@@ -45,7 +46,7 @@ namespace Singletons
                 // A data line needs at least six fields; indexes 3, 4 and 5 hold zone, detector
                 // and text.
                 var values = line.Split(new char[] { ',' });
-                if (values.Length > 1)
+                if (values.Length > 5)
                 {
                     uint zone, detector;
                     // Lines whose zone or detector field is not an unsigned number are skipped
@@ -73,6 +74,7 @@ namespace Singletons
             }
 
             return elements;
+            }
         }
         #endregion
 
