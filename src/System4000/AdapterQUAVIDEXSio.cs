@@ -80,7 +80,11 @@ namespace System4000
                         break;
                     case QUAVIDEXSio_ModulEnum_VDS.LINK1: 
                         sio.m_SioID = SIO.QUAVIDEXSio_SioIdEnum.Link1;
-                        sio.IsSubnet = ModulID != (int)QUAVIDEXSio_ModulEnum_VDS.LINK1;
+                        sio.IsSubnet = false;
+                        break;
+                    case QUAVIDEXSio_ModulEnum_VDS.LINK1SN:
+                        sio.m_SioID = SIO.QUAVIDEXSio_SioIdEnum.Link1;
+                        sio.IsSubnet = true;
                         break;
                     default:
                         break;
