@@ -30,7 +30,7 @@ namespace System4000 {
         protected override void OnMouseMove(MouseEventArgs e) {
             if (e.LeftButton == MouseButtonState.Pressed) {
                 if (IsMouseCaptured == false) {
-                    var t = IsMouseCaptureWithin;
+                    CaptureMouse();
                 }
                 // This must run before BuildLinkGeometry, which reads TargetLinker for the end
                 // orientation.
