@@ -872,6 +872,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 		cancelButton.Visibility = Visibility.Hidden;
 		progressBar.IsIndeterminate = false;
 		InfoString = MyResources.GetString("AnalyseCanceled");
+		GlobalView.GetInstance().IsAnalyseRunning = false;
 	}
 
 	private void solretecTaskManager_m_SOLRETECManagerLog(object sender, EventArgs e)
