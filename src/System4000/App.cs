@@ -176,10 +176,9 @@ namespace System4000
 
             languageTranslations.Add(
                 LanguageCodeEnum.NL, ("HelpFile_NL.pdf", "NL"));
-            // The SE entry pairs its help file with the suffix "FI", so SearchLanguage("SE") finds
-            // nothing and falls back to English, while "FI" maps to SE.
+            // The SE entry pairs its help file with the suffix "SE".
             languageTranslations.Add(
-                LanguageCodeEnum.SE, ("HelpFile_SE.pdf", "FI"));
+                LanguageCodeEnum.SE, ("HelpFile_SE.pdf", "SE"));
             languageTranslations.Add(
                 LanguageCodeEnum.DK, ("HelpFile_DK.pdf", "DK"));
             languageTranslations.Add(
