@@ -199,8 +199,8 @@ namespace System4000
         {
             Singletons.InstanceHolder11515.Call(Singletons.SingletonHolder0355.Call(this));
             // The upper bound is read again on each pass because entries are removed inside the
-            // loop. After a removal the index still goes up, so the item that moves into the freed
-            // position is not checked in this pass.
+            // loop. After a removal the index is stepped back, so the item that moves into the freed
+            // position is checked on the next pass.
             for (int i = Singletons.IntConstants.Value(116844); i < Singletons.InstanceHolder13017.Invoke(Singletons.StaticHolder0594.Invoke(this.FileListBox)); i += Singletons.IntConstants.Value(116856))
             {
                 if ((Singletons.InvoiceBuilder.Call(Singletons.InstanceHolder12217.Invoke(Singletons.SingletonHolder0083.Invoke(Singletons.StaticHolder0594.Invoke(this.FileListBox), i))) ? 1 : 0) == Singletons.IntConstants.Value(116848))
@@ -211,6 +211,7 @@ namespace System4000
                     Singletons.FilterHolder3.Invoke(messageBoxSystem, Singletons.ErrorFactory.Call(Singletons.ConverterHolder.Call(), Singletons.SingletonHolder0083.Invoke(Singletons.StaticHolder0594.Invoke(this.FileListBox), i)));
                     Singletons.SharedInstanceHolder60.Invoke(messageBoxSystem);
                     Singletons.RegistryOmicronFive.Invoke(Singletons.StaticHolder0594.Invoke(this.FileListBox), Singletons.SingletonHolder0083.Invoke(Singletons.StaticHolder0594.Invoke(this.FileListBox), i));
+                    i -= Singletons.IntConstants.Value(116856);
                 }
             }
             // The import runs only if some files are still listed after unreadable ones are
