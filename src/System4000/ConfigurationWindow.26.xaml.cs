@@ -87,13 +87,13 @@ namespace System4000
 
                     cobHerstellerQUADANOR.IsEnabled = konfigData_ExternInterface.chkEnableTestFunction;
 
-                    if (ListSioClass.Id_Selected_FromList(cobHerstellerQUADANOR) > 0)
+                    if (ListSioClass.Id_Selected_FromList(cobComPortExtern) > 0)
                     {
                         selectedDevice = null;
                     }
                     // The result of SerialPortSetSelected always replaces selectedDevice, so the
                     // null assignment above changes nothing it leaves behind.
-                    selectedDevice = SerialPortSetSelected(cobHerstellerQUADANOR);
+                    selectedDevice = SerialPortSetSelected(cobComPortExtern);
 
                     System.Diagnostics.Trace.TraceInformation("cobHerstellerQUADANOR_SelectionChanged D");
 
@@ -170,11 +170,10 @@ namespace System4000
                     cobComPortExtern.Text = konfigData_ExternInterface.ComPort;
  
                     cobBaudRateExtern.Text = konfigData_ExternInterface.Baudrate;
-                    // Pairs each baud-rate entry with its position, but index.First() always takes
-                    // the first entry, so Id_Selected_Baudrate_FromList is 0 whenever the list is
-                    // non-empty; First() throws on an empty list.
-                    var index = cobBaudRateExtern.ItemsSource.Cast<object>().Select((entry, position) => new { entry, position }).ToList();
-                    Id_Selected_Baudrate_FromList = index.First().position;
+                    // Pairs each baud-rate entry with its position and records the position of the
+                    // stored baud rate; 0 is used when the stored rate is not in the list.
+                    var index = cobBaudRateExtern.Items.Cast<object>().Select((entry, position) => new { entry, position }).ToList();
+                    Id_Selected_Baudrate_FromList = index.FirstOrDefault(x => x.entry != null && x.entry.ToString() == konfigData_ExternInterface.Baudrate)?.position ?? 0;
 
 
                     chkEspaControlGroupBoxGetSelectedProtokoll();
