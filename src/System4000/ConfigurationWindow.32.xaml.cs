@@ -51,14 +51,14 @@ namespace System4000
       }
 
       /// <summary>
-      /// The selection handler also shows the first entry rather than the selected one. The button
-      /// is only switched by whether the grid has any entries.
+      /// The selection handler shows the selected entry, or the first one while none is selected.
+      /// The button is only switched by whether the grid has any entries.
       /// </summary>
       private void dgTextDialogEditor_SelectionChanged(object sender, SelectionChangedEventArgs e)
       {
          if (adapterGrid.Items.Count > 0)
          {
-            ShowAdapterDetails(adapterGrid.Items.OfType<AdapterTDE>().First());
+            ShowAdapterDetails(adapterGrid.SelectedItem as AdapterTDE ?? adapterGrid.Items.OfType<AdapterTDE>().First());
             SixteenthButton.IsEnabled = ConstantValues.Get(121232) != 0;
          }
          else
