@@ -57,14 +57,13 @@ namespace System4000
                 m_adapterCTElist.Add(item);
             }
             status = IntConstants.Get(123668) != 0;
-            // Both grids come from CollectionViewSource.GetDefaultView on the same list, which
-            // hands back one shared view. AdapterCTEView and AdapterCTEView2 are therefore the
-            // same object.
+            // The first grid uses the default view of the list. The second grid gets a view of its
+            // own, so AdapterCTEView and AdapterCTEView2 are separate objects.
             AdapterCTEView = CollectionViewSource.GetDefaultView(m_adapterCTElist);
             CteDataGrid.ItemsSource = AdapterCTEView;
-            // Because the view is shared, the filter set through AdapterCTEView2 replaces the one
-            // set through AdapterCTEView, and both grids show only what FilterAdapterCTE2 keeps.
-            AdapterCTEView2 = CollectionViewSource.GetDefaultView(m_adapterCTElist);
+            // Because the views are separate, each grid keeps its own filter: FilterAdapterCTE for
+            // the first and FilterAdapterCTE2 for the second.
+            AdapterCTEView2 = new ListCollectionView(m_adapterCTElist);
             CteDataGrid2.ItemsSource = AdapterCTEView2;
             // The selection is set before any filter is attached, so Items.Count still counts
             // every adapter entry.
@@ -530,7 +529,7 @@ namespace System4000
         }
 
         /// <summary>
-        /// Rows of the second code grid, which shares the view with the first.
+        /// Rows of the second code grid, which has a view of its own.
         /// </summary>
         private bool FilterAdapterCTE2(object item)
         {
