@@ -74,10 +74,9 @@ namespace System4000
                 }
                 else
                 {
-                    // Header and title are swapped here compared with the PNG branch, so the
-                    // filter gets "Als Png speichern..." as its mask text.
-                    headerText = "Als Png speichern...";
-                    titleText = "Png Dateien|*.png";
+                    // Header and title match the PNG branch; only the flag differs.
+                    headerText = "Png Dateien|*.png";
+                    titleText = "Als Png speichern...";
                     jpeg_flag = false;
                 }
                 fd.Filter = LanguageHelper.GetTranslation(LanguageHelper.TranslationToken.AllFilesFileMaskFileDescription) + "|*.*|" + headerText;
@@ -87,7 +86,8 @@ namespace System4000
                 {
                     byte[] logoData = System.IO.File.ReadAllBytes(fd.FileName);
                     SaveFileDialog sfd = new SaveFileDialog();
-                    sfd.Filter = LanguageHelper.GetTranslation(LanguageHelper.TranslationToken.AllFilesFileMaskFileDescription) + "|*.*|" + titleText;
+                    sfd.Filter = LanguageHelper.GetTranslation(LanguageHelper.TranslationToken.AllFilesFileMaskFileDescription) + "|*.*|" + headerText;
+                    sfd.Title = titleText;
 
                     sfd.CheckPathExists = true;
                     bool? outputPath = sfd.ShowDialog();
