@@ -274,12 +274,16 @@ namespace System4000 {
                     // The dictionary keys are item levels and the values are tree paths built from
                     // each level's node and the PZ path key. The combo box shows these pairs.
                     Dictionary<byte, String> fileList = new Dictionary<byte, String>();
-                    // The current item's own entry is added first. Dictionary.Add throws
-                    // ArgumentException if a level occurs twice. For example, a current item at
-                    // level 1 collides with any collected level-1 item.
+                    // The current item's own entry is added first. A level that occurs again
+                    // keeps its first entry. For example, a current item at level 1 keeps its
+                    // own entry over any collected level-1 item.
                     fileList.Add(CurrentItem.Level, Helpers.GetTreeData(Helpers.GetNode(CurrentItem.Ebene), ResourceStrings.Get(7548), String.Format(GMT4000_KeyConstants.KEY_PZ_PATH, CurrentItem.Level)));
                     foreach (GlobalViewItem globalViewItem in globalViewItems)
                     {
+                        if (fileList.ContainsKey(globalViewItem.Level))
+                        {
+                            continue;
+                        }
                         fileList.Add(globalViewItem.Level, Helpers.GetTreeData(Helpers.GetNode(globalViewItem.Ebene), ResourceStrings.Get(7548), String.Format(GMT4000_KeyConstants.KEY_PZ_PATH, globalViewItem.Level)));
                     }
                     DeviceSeventeenthComboBox.ItemsSource = fileList;
