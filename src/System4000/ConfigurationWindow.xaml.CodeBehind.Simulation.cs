@@ -213,6 +213,8 @@ namespace System4000
                                     this.UpdateSimulationVariablenAdapter(debugResult);
                                 }));
                             }
+
+                            completeMessageBuffer = "";
                         }
                     }
                 }
