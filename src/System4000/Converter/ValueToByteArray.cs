@@ -36,7 +36,7 @@ namespace System4000.Converter
             // bound before the first edit.
             byte[] Retval = (byte[])SourceValue;
 
-            UInt16 Num = (UInt16)value;
+            UInt16 Num = global::System.Convert.ToUInt16(value, culture);
             // High byte goes first. Example: 0x1234 gives 0x12 at 0x10 and 0x34 at 0x11.
             byte high = (byte)(Num >> 8);
             byte low = (byte)(Num & 0xff);
