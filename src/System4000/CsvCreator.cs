@@ -58,8 +58,8 @@ namespace System4000
             // themselves.
             csvConfig.Encoding = System.Text.Encoding.GetEncoding(20127);
             csvConfig.Delimiter = Constants.TabNew;
-            // An existing file is extended rather than replaced, and the header row below is still
-            // written on every call.
+            // An existing file is extended rather than replaced, and the header row below is only
+            // written when the file is new.
             bool append = File.Exists(_fileName);           
 
 
@@ -68,16 +68,17 @@ namespace System4000
             {
                 // For this one path, the header comes from Event_tClass members, while the rows
                 // still follow csvFieldMap.
-                if(_fileName == cIpLog.npath)
+                if(!append && _fileName == cIpLog.npath)
                     csv.WriteHeader<Event_tClass>();
-                else
+                else if(!append)
                 {
                     foreach (string name in _headers)
                     {
                         csv.WriteField(name);
                     }
                 }
-                csv.NextRecord();
+                if(!append)
+                    csv.NextRecord();
                 foreach (var r in _records)
                 {
                     foreach (var map in csvFieldMap)
