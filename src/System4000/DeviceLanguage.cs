@@ -73,9 +73,10 @@ namespace System4000
                     // file must follow the order of LanguageCodeEnum values.
                     SysTextClass SysText = new SysTextClass((SYLELIA.System4000.LanguageCodeEnum)(byte)_language);
                     int _TextOffset = 0;
-                    // Every line, including the header row, becomes an entry, so each line's first
-                    // field must be numeric or Convert.ToInt32 throws and the whole import aborts.
-                    IEnumerator<string[]> enumerator = _SplittedStartPath.Select(delegate (string line)
+                    // A first row whose code field is not a number is a header and is skipped; every
+                    // other line becomes an entry, so its first field must be numeric or
+                    // Convert.ToInt32 throws and the whole import aborts.
+                    IEnumerator<string[]> enumerator = _SplittedStartPath.Skip(int.TryParse(_FileName.Split(_charSeperators)[0], out _) ? 0 : 1).Select(delegate (string line)
                     {
                         char[] separator = new char[1] { '\t' };
                         return line.Split(separator);
