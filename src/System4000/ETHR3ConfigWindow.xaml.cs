@@ -237,9 +237,10 @@ namespace System4000 {
         public void RequestDigiInfoAsync(SOLRETECTaskManager _solreTecTaskManager, byte _sioNr, Action<DigiInfoResultClass> _callback) {
             EventHandler _handler = (sender, e) => {
                 ServiceCommandInvoker _ci = sender as ServiceCommandInvoker;
-                // The result is filled into the object that is current when the reply arrives.
+                // The result is filled into the object that is current when the reply arrives, or
+                // into a new one when none is current.
                 // LoadDigiInfo creates a fresh one just before sending the request.
-                DigiInfoResultClass _dir = DigiInfoResult;
+                DigiInfoResultClass _dir = DigiInfoResult ?? new DigiInfoResultClass();
                 byte[] _bi = _ci != null ? _ci.Response : null;
                 if (_bi != null && _ci.Result == SOLRETEC.SOLRETEC_NakType.SOLRETECError_OK) {
                     // A reply of exactly six bytes is read as a NAK: byte 1 holds the reason.
@@ -852,7 +853,15 @@ namespace System4000 {
                             });
                         } else {
                             AddEthr3ReportLine(Lang.resString("KdfApp_M1-FlashFailed"), false);
-                            IsBusy = false;
+                            RequestStopSolretecCommAsync(idManager, (byte)(int)m_Sio.SioNr, _stopped => {
+                                if (_stopped) {
+                                    AddEthr3ReportLine(Lang.resString("KdfApp_M1-SolretecCommStopped"));
+                                } else {
+                                    AddEthr3ReportLine(Lang.resString("KdfApp_M1-SolretecCommStopFailed"), false);
+                                }
+                                IsBusy = false;
+                                _ = Dispatcher.BeginInvoke(new Action(HideProgress));
+                            });
                         }
                     });
                 } else {
