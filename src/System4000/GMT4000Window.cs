@@ -99,8 +99,8 @@ namespace System4000
                     }
                 }
 
-                // This runs only if cancellation is still requested after the loop above.
-                if (e.Cancel == true)
+                // This runs only if no conflicting entry was found in the loop above.
+                if (this.DataSetItem_Forwad.ElementToList)
                 {
                     if (this.DataSetItem_Forwad.FunctionTyp == e_FUNCTIONTYP.KEY)
                     {
