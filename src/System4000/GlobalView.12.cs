@@ -262,12 +262,13 @@ namespace System4000
             }
             #endregion
 
-            List<Link> upcLinks = this.Children.OfType<GlobalViewItem>().First().ParentCanvas.Children.OfType<Link>().ToList();
+            GlobalViewItem firstUpcItem = this.Children.OfType<GlobalViewItem>().FirstOrDefault();
+            List<Link> upcLinks = (firstUpcItem == null) ? new List<Link>() : firstUpcItem.ParentCanvas.Children.OfType<Link>().ToList();
 
             #region Perfom wiring on no link is selected inbetween the upcelements, look first link for specific pattern and copy it without any changes (line start and endpoint, color)
             for (int i = 0; i < upcItemInGlobalView.Count() - 1; i += 2)
             {
-                if (UtilityLinks.GVI_NodesAreConnected(upcItemInGlobalView[i], (LinkerTypEnum)gitema.g_c_Linker_typ_None, upcLinks, false) == false)
+                if (upcLinks.Any() && UtilityLinks.GVI_NodesAreConnected(upcItemInGlobalView[i], (LinkerTypEnum)gitema.g_c_Linker_typ_None, upcLinks, false) == false)
                 {
                     if ((byte)((int)Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(upcLinks.First(), "Start"), "NodeAddress") == 0 ? 
                         Helper4000.GetPropertyValue(Helper4000.GetPropertyValue(upcLinks.First(), "End"), "NodeAddress") : 
