@@ -183,8 +183,8 @@ namespace System4000
                     // and Op6 are on and dPa stays false.
                     if (this.Children.OfType<GlobalViewItem>().Count(c => c.IsGVIho1) < 1)
                     {
-                        GlobalViewItem ob = this.Children.OfType<GlobalViewItem>().First(w => w.IsGVIpa);
-                        if (ob.ButtonSize.Equals(0))
+                        GlobalViewItem ob = this.Children.OfType<GlobalViewItem>().FirstOrDefault(w => w.IsGVIpa);
+                        if (ob != null && ob.ButtonSize.Equals(0))
                         {
                             dPa = true;
                         }
