@@ -46,9 +46,9 @@ namespace System4000
         /// <param name="_kdfUpdate">True, wenn die Verbindungen und die Linien neu aufgebaut werden sollen.</param>
         public static void RemoveIMTPROCTypStatusAndLink(bool _kdfUpdate)
         {
-            // Only items whose m_fup2 is STATUS are collected here; the loop below then narrows
-            // this same list by m_fup2 == DUAL_BUS.
-            List<GlobalViewItem> statusItems = GLOBAL_VIEW.GVI.Children.OfType<GlobalViewItem>().Where(_z => _z.m_fup2 == FAM_FUP2TYP.STATUS).ToList();
+            // Only items whose m_fup2 is DUAL_BUS are collected here; the loop below filters by
+            // the same value again, so it visits all of them.
+            List<GlobalViewItem> statusItems = GLOBAL_VIEW.GVI.Children.OfType<GlobalViewItem>().Where(_z => _z.m_fup2 == FAM_FUP2TYP.DUAL_BUS).ToList();
             foreach (GlobalViewItem gvi in statusItems.Where(_z => _z.m_fup2 == FAM_FUP2TYP.DUAL_BUS))
             {
                 // The B-type Sio entries decide which path is taken. If there are none, every
