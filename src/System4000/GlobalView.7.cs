@@ -127,12 +127,14 @@ namespace System4000
             if (vList.Any())
             {
                 QUAVIDEXDual firstKDD = vList.First().Content as QUAVIDEXDual;
-                float newZmod = loopResistance * (float)GlobalStaticConfigs.T2.Prog4000.Global.Tool.LoopResistanceToKDF.KonstanteKabelwiderstand_in_Ohm;
-                firstKDD.Param.Settings.Set_Zmod_in_Ohm(ref newZmod);
+                float newZmod = raus;
+                if (firstKDD != null)
+                    firstKDD.Param.Settings.Set_Zmod_in_Ohm(ref newZmod);
 
                 QUAVIDEXDual firstModulImpetus = vList.First().Content as QUAVIDEXDual;
-                float newIkmax = loopCurrent * (float)GlobalStaticConfigs.T2.Prog4000.Global.Tool.LoopResistanceToKDF.KonstanteKabelwiderstand_in_Ohm;
-                firstModulImpetus.Param.Settings.Set_Ikmax_in_mA(ref newIkmax);
+                float newIkmax = raus2;
+                if (firstModulImpetus != null)
+                    firstModulImpetus.Param.Settings.Set_Ikmax_in_mA(ref newIkmax);
 
                 // The notification is raised once, after both settings are written, so views
                 // refresh together.
