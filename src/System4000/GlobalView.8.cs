@@ -323,6 +323,7 @@ namespace System4000
             }
             catch (Exception e1)
             {
+                MainWindow.openFile = null;
                 // Any failure is shown to the user and logged, together with the dialog result and
                 // the full exception text.
                 var ee = MessageBox.Show(e1.Message);
