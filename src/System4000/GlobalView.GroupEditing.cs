@@ -213,6 +213,9 @@ namespace System4000 {
                             .OfType<GlobalViewItem>()
                             .Where(Item => (Item.Visibility == Visibility.Visible) && Item.IsGroup).ToArray();
             foreach (var iControl in gl) {
+                if (iControl.TypeIDIntern != GlobalViewItem.ElementGroupType.GroupElement) {
+                    continue;
+                }
                 foreach (GlobalViewItem iControlEl in
                         this.Children
                             .OfType<GlobalViewItem>()
