@@ -144,7 +144,7 @@ namespace System4000
                         // Each ASCII byte of the builder text is copied into the UInt16 array, so
                         // two characters share one element.
                         byte[] strId = Encoding.ASCII.GetBytes(stringsSb.ToString());
-                        UInt16[] xArrNewZ = new UInt16[strId.Length / Convert.ToInt32(Globals.TWO)];
+                        UInt16[] xArrNewZ = new UInt16[(strId.Length + 1) / Convert.ToInt32(Globals.TWO)];
                         Buffer.BlockCopy(strId, Globals.NULL, xArrNewZ, Globals.NULL, strId.Length);
 
                         // A setting above one keeps the first entry's strings from index myInt
@@ -179,7 +179,7 @@ namespace System4000
                             filescollection!.Add(filetohandle);
                         }
                     }
-                    globalList.QUAVIDEXStringList.CollectionChanged -= globalList.QUAVIDEXAllTextStringsList_CollectionChanged;
+                    globalList.QUAVIDEXAllTextStringsList.CollectionChanged -= globalList.QUAVIDEXAllTextStringsList_CollectionChanged;
                 }
             }
             else
