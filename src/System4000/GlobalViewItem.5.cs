@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media;
 using DragCanvas = System.Windows.Controls.Canvas;
 
 namespace System4000 {
@@ -190,11 +189,10 @@ namespace System4000 {
         public static ControlTemplate GetLinkerDecoratorTemplate(UIElement element)
         {
             UIElement c = new UIElement();
-            // The template is read from the element's first visual child, not from the element.
-            // With null or no children it is read from a fresh UIElement, which yields the
-            // property's default value. If the first child is not a UIElement, c becomes null and
-            // GetValue throws.
-            if (element != null && VisualTreeHelper.GetChildrenCount(element) > 0) c = VisualTreeHelper.GetChild(element, 0) as UIElement;
+            // The template is read from the element itself.
+            // With null it is read from a fresh UIElement, which yields the
+            // property's default value.
+            if (element != null) c = element;
             return (ControlTemplate)c.GetValue(GlobalViewItem.LinkerDecoratorTemplate);
         }
 
@@ -205,8 +203,7 @@ namespace System4000 {
         /// <param name="value">ControlTemplate to attach</param>
         public static void SetLinkerDecoratorTemplate(UIElement element, ControlTemplate value)
         {
-            // The setter writes on the element itself while the getter reads from its first child,
-            // so a value set here is not the one the getter returns.
+            // The setter writes on the element itself, which is where the getter reads from.
             element.SetValue(GlobalViewItem.LinkerDecoratorTemplate, value);
         }
 
