@@ -22,6 +22,12 @@ namespace System4000
         {
             //Registers each item instance in the shared item list.
             GviBoxItemClass.getInstance().gviBoxItemList.Add(this);
+            Loaded += (s, e) =>
+            {
+                if (!GviBoxItemClass.getInstance().gviBoxItemList.Contains(this))
+                    GviBoxItemClass.getInstance().gviBoxItemList.Add(this);
+            };
+            Unloaded += (s, e) => GviBoxItemClass.getInstance().gviBoxItemList.Remove(this);
         }
         public GlobalViewItem.ElementType GetGlobalViewItemTyp()
         {
