@@ -19,8 +19,11 @@ namespace System4000
 			// one.
 			this.aborted = IntConstants.cf8e46887a7e6958970ce6eaf52ab5ffa(141556) != 0;
 			FileStream _input = SharedHolder0702.c9dc57f1eada42d8ddc24cb384e491d28(_filename, (FileMode)IntConstants.cf8e46887a7e6958970ce6eaf52ab5ffa(141560), (FileAccess)IntConstants.cf8e46887a7e6958970ce6eaf52ab5ffa(141564), (FileShare)IntConstants.cf8e46887a7e6958970ce6eaf52ab5ffa(141568));
+			BinaryReader br = null;
+			try
+			{
 			List<ElementText> list = StaticHolder0673.c9dc57f1eada42d8ddc24cb384e491d28();
-			BinaryReader br = BinaryReaderFactory.c9dc57f1eada42d8ddc24cb384e491d28(_input);
+			br = BinaryReaderFactory.c9dc57f1eada42d8ddc24cb384e491d28(_input);
 			PrcRecordDecoder decoder = new PrcRecordDecoder();
 			long num = IntConstants.cf8e46887a7e6958970ce6eaf52ab5ffa(141572);
 			// The loop ends when the stream runs out (flag) or Abort has been called.
@@ -66,6 +69,15 @@ namespace System4000
 				}
 			}
 			return list;
+			}
+			finally
+			{
+				if (br != null)
+				{
+					br.Dispose();
+				}
+				_input.Dispose();
+			}
 		}
 
 		/// <summary>
