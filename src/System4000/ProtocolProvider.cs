@@ -31,7 +31,7 @@ namespace System4000
       // If any checked argument is null or empty, nothing is assigned. All properties then keep
       // their defaults (null, or 0 for EspaEingabeProtokoll), and no exception is thrown. Callers
       // must therefore check FixHeaderClass_* and Nummer for null.
-      if (_protocol == null || _protocol == string.Empty || _nummer == null || _nummer == string.Empty || _defaultKDFData_PRIRORIO == null || _defaultKDFData_FAT == null || _defaultKDFData_WELVIREL == null || _defaultKDFData_FBF_OE == null || _defaultKDFData_FDA == null || _defaultKDFData_GMT == null)
+      if (_protocol == null || _protocol == string.Empty || _nummer == null || _nummer == string.Empty || _defaultKDFData_PRIRORIO == null || _defaultKDFData_FAT == null || _defaultKDFData_WELVIREL == null || _defaultKDFData_FBF_OE == null || _defaultKDFData_ABT == null || _defaultKDFData_FDA == null || _defaultKDFData_GMT == null || _defaultKDFData_UPC == null)
       {
       }
       else
@@ -44,7 +44,7 @@ namespace System4000
         Nummer = _nummer;
         // GetFileName strips any directory part. For example, "logos\abc.bmp" becomes "abc.bmp".
         LogoName_WithExtension = Path.GetFileName(_defaultKDFData_PRIRORIO.logoFileName);
-        LogoName_WithoutExtension = _defaultKDFData_PRIRORIO.logoFileName;
+        LogoName_WithoutExtension = Path.GetFileNameWithoutExtension(_defaultKDFData_PRIRORIO.logoFileName);
 
         DefaultFixHeaderClass_PRIRORIO = _defaultKDFData_PRIRORIO.defaultKDFData;
         DefaultFixHeaderClass_FAT = _defaultKDFData_FAT.defaultKDFData;
