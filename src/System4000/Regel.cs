@@ -137,7 +137,7 @@ namespace System4000
                     if (value.Length > 255) { throw new Exception(); }
 
                     //Wird das Wert im Von-Textbox(Panel) größer als Bis-Wert, dann wird der Von-Wert als Bis-Wert eingesetzt.
-                    if (value.Length > this._Panel_To.Length)
+                    if (value.Length > this._Panel_To.Length || (value.Length == this._Panel_To.Length && string.CompareOrdinal(value, this._Panel_To) > 0))
                     {
                         // To is adjusted before From is stored, so the nested Panel_To setter
                         // still compares against the previous From.
@@ -171,7 +171,7 @@ namespace System4000
                     if (value.Length > 255) { throw new Exception(); }
 
                     //Wird das Wert im Bis-Textbox(Panel) kleiner als Von-Wert, dann wird der Bis-Wert als Von-Wert eingesetzt.
-                    if (value.Length < this._Panel_From.Length)
+                    if (value.Length < this._Panel_From.Length || (value.Length == this._Panel_From.Length && string.CompareOrdinal(value, this._Panel_From) < 0))
                     {
                         // Here From is adjusted before To is stored, so the nested Panel_From
                         // setter still sees the previous To.
@@ -205,7 +205,7 @@ namespace System4000
                     if (value.Length > 255) { throw new Exception(); }
 
                     //Wird das Wert im Von-Textbox(Zone) größer als Bis-Wert, dann wird der Von-Wert als Bis-Wert eingesetzt.
-                    if (value.Length > this._Zone_To.Length)
+                    if (value.Length > this._Zone_To.Length || (value.Length == this._Zone_To.Length && string.CompareOrdinal(value, this._Zone_To) > 0))
                     {
                         // Zone_To is updated before Zone_From is stored, in the same order as for
                         // the panel pair.
@@ -239,7 +239,7 @@ namespace System4000
                     if (value.Length > 255) { throw new Exception(); }
 
                     //Wird das Wert im Bis-Textbox(Zone) kleiner als Von-Wert, dann wird der Bis-Wert als Von-Wert eingesetzt.
-                    if (value.Length < this._Zone_From.Length)
+                    if (value.Length < this._Zone_From.Length || (value.Length == this._Zone_From.Length && string.CompareOrdinal(value, this._Zone_From) < 0))
                     {
                         // Zone_From is updated before Zone_To is stored, so the nested setter
                         // compares against the old To.
@@ -272,7 +272,7 @@ namespace System4000
                     if (value.Length > 255) { throw new Exception(); }
 
                     //Wird das Wert im Von-Textbox(Detector) größer als Bis-Wert, dann wird der Von-Wert als Bis-Wert eingesetzt.
-                    if (value.Length > this._Detector_To.Length)
+                    if (value.Length > this._Detector_To.Length || (value.Length == this._Detector_To.Length && string.CompareOrdinal(value, this._Detector_To) > 0))
                     {
                         // Detector_To is updated before Detector_From is stored, in the same order
                         // as the other pairs.
@@ -306,7 +306,7 @@ namespace System4000
                     if (value.Length > 255) { throw new Exception(); }
 
                     //Wird das Wert im Bis-Textbox(Detector) kleiner als Von-Wert, dann wird der Bis-Wert als Von-Wert eingesetzt.
-                    if (value.Length < this._Detector_From.Length)
+                    if (value.Length < this._Detector_From.Length || (value.Length == this._Detector_From.Length && string.CompareOrdinal(value, this._Detector_From) < 0))
                     {
                         // Detector_From is updated before Detector_To is stored, so the nested
                         // setter compares against the old To.
