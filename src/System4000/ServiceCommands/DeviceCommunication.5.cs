@@ -118,14 +118,13 @@ namespace System4000.ServiceCommands {
                                 liste2 = FilterLinkers(item2, LinkerTypEnum.Open);
                             }
 
-                            // When open linkers exist, the list is filtered again from the second
-                            // item, so both ends may end up taken from the second item's open
-                            // linkers.
+                            // When open linkers exist, the list is filtered again from the first
+                            // item, so this end is taken from the first item's open linkers.
                             liste1 = FilterLinkers(item1, LinkerTypEnum.Open);
 
                             if (liste1.Any()) //wenn dieses element eine FBF hat dann Anschluss bestücken
                             {
-                                liste1 = FilterLinkers(item2, LinkerTypEnum.Open);
+                                liste1 = FilterLinkers(item1, LinkerTypEnum.Open);
                             }
 
                         }
