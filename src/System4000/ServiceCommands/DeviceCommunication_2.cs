@@ -46,15 +46,15 @@ namespace System4000.ServiceCommands {
 
                     if (item.ViewItem.IsThreePhase) {
                         // A phase is flagged when it differs from voltage1 by more than 5 V or
-                        // reads below 234 V, e.g. 230.0 against 236.0. Phase 3 is checked only if
-                        // phase 2 passed, so one message at most.
-                        if ((voltage1 > voltage2 + 5) || (voltage1 < voltage2 - 5) || (voltage2 < 234)) {
+                        // reads below Global.OPERATE_VOLTAGE, e.g. 230.0 against 236.0. Phase 3 is
+                        // checked only if phase 2 passed, so one message at most.
+                        if ((voltage1 > voltage2 + 5) || (voltage1 < voltage2 - 5) || (voltage2 < Global.OPERATE_VOLTAGE)) {
                             string s = String.Format("Voltage1 {0} l1{2} l2{3}  it seems that phase #{2} has no Voltage ", voltage1, voltage2, item.ViewItem.Name, item.ViewItem.DevAdr, 182.0);
 
                             DeviceCommunication_Message(s, true);
                             item.ViewItem.AddToInformationItemList(new InfoItem(s, LevelState_Enum.DEVICE_MESSAGE, InfoElement_Enum.DEVICE_MESSAGE, CodeType_Enum.MISC_CODE));
                         }
-                        else if (voltage1 > voltage3 + 5 || voltage1 < voltage3 - 5 || voltage3 < 234) {
+                        else if (voltage1 > voltage3 + 5 || voltage1 < voltage3 - 5 || voltage3 < Global.OPERATE_VOLTAGE) {
                             string s = String.Format("Voltage1 {0} l1{2} l3{3}  it seems that phase #{2} has no Voltage ", voltage1, voltage3, item.ViewItem.Name, item.ViewItem.DevAdr, 182.0);
 
                             DeviceCommunication_Message(s, true);
