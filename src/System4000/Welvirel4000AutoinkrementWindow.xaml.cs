@@ -13,10 +13,10 @@ namespace System4000 {
             CANCEL
         };
         /// <summary>
-        /// Starts at OK, the first enum member, so closing the window without either button leaves
-        /// the result at OK.
+        /// Starts at CANCEL, so closing the window without either button leaves
+        /// the result at CANCEL.
         /// </summary>
-        private ResultValue_Enum _ResultValueEnum;
+        private ResultValue_Enum _ResultValueEnum = ResultValue_Enum.CANCEL;
 
 
         /// <summary>
