@@ -18,6 +18,7 @@ namespace System4000_CableLength
             set { _Length = value;
                 NotifyPropertyChanged(nameof(Length));
                 NotifyPropertyChanged(nameof(Length_Show));
+                NotifyPropertyChanged(nameof(Resistance_Show));
             }
         }
 
@@ -47,6 +48,7 @@ namespace System4000_CableLength
                 _Diameter = value;
                 NotifyPropertyChanged(nameof(Diameter));
                 NotifyPropertyChanged(nameof(Diameter_Show));
+                NotifyPropertyChanged(nameof(Resistance_Show));
             }
         }
 
