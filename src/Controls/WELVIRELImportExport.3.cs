@@ -50,8 +50,7 @@ namespace Controls
 
                 // The file is read with the default encoding of StreamReader, which detects a byte
                 // order mark and otherwise assumes UTF-8.
-                StreamReader sr = new StreamReader(text);
-
+                using (StreamReader sr = new StreamReader(text))
                 while (!sr.EndOfStream)
                 {
                     CsvRecord r = new CsvRecord();
