@@ -437,9 +437,9 @@ namespace CALROVAN
 
         public void Import(EndianBinaryReader br, ref uint lenght)
         {
-            // A record is read only when more than 12 bytes remain. Otherwise every field keeps
+            // A record is read only when at least 12 bytes remain. Otherwise every field keeps
             // its constructor value.
-            if (lenght > (uint)LENGHT)
+            if (lenght >= (uint)LENGHT)
             {
                 _ident = DataClasses_Help.ReadValue<ushort>(br, ref lenght);
 				_fieldNum = DataClasses_Help.ReadValue<ushort>(br, ref lenght);
