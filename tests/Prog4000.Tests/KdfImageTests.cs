@@ -121,6 +121,21 @@ namespace Prog4000.Tests
         }
 
         [Fact]
+        public void AdditionalLanguage_OfExactRecordLength_ComesBackFromTheImage()
+        {
+            FixHeaderClass written = NewConfiguration();
+            // The field number as the grid shows and takes it: four hex digits.
+            written.KDFAdditionalLanguages.Add(new QUAVIDEXAdditionalLanguage { LanguageCode = LanguageCodeEnum.LANG_FR, FieldNum = "0010" });
+            byte[] image = Settings2.GetInstance().Serialize(written, EndianBitConverter.Little);
+
+            FixHeaderClass read = ReadTables(written, image, EndianBitConverter.Little);
+
+            QUAVIDEXAdditionalLanguage language = read.KDFAdditionalLanguages.Single();
+            Assert.Equal((LanguageCodeEnum.LANG_FR, "0010"), (language.LanguageCode, language.FieldNum));
+            Assert.Empty(language.unknownBytes);
+        }
+
+        [Fact]
         public void Checksums_OfTheWrittenImageHold_AndAChangedByteIsRefused()
         {
             FixHeaderClass written = NewConfiguration();
