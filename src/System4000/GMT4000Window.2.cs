@@ -226,7 +226,7 @@ namespace System4000
             public byte Number
             {
                 // Number raises no change notification, so bindings do not see later changes.
-                get { return (byte)number; }
+                get { return number; }
                 set
                 {
                     number = value;
