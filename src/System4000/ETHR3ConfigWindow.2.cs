@@ -72,7 +72,7 @@ namespace System4000 {
                 DigiInfoResult.HasKdf = false;
             }
             UpdateDigiInfoView();
-            RequestStopSolretecCommAsync(idManager, (byte)(int)m_Sio.SioNr, OnReadInfoStopSolretecComm);
+            RequestStopSolretecCommAsync(idManager, m_Sio.SioNr, OnReadInfoStopSolretecComm);
         }
 
         /// <summary>
