@@ -184,9 +184,9 @@ namespace System4000
                     // This compares strings, so "05" and "5" count as different and go through the
                     // checks below.
                     if (value == this.VonGruppe) return;
-                    // Values above 16 are rejected. Convert throws for negative or non-numeric
+                    // Values above VarEnde are rejected. Convert throws for negative or non-numeric
                     // text before this comparison runs.
-                    if (Convert.ToUInt32(value) > 16) throw new ArgumentException();
+                    if (Convert.ToUInt32(value) > VarEnde) throw new ArgumentException();
                     // Keeps the interval ordered by raising the upper bound. For example, setting
                     // Von to "5" while Bis is "3" makes both "5".
                     if (Convert.ToInt32(value) > Convert.ToInt32(this.BisGruppe))
