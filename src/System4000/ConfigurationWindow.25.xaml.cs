@@ -210,7 +210,7 @@ namespace System4000
             List<MessageFilterAdapter> list = DeviceFourteenthDataGrid.SelectedItems.OfType<MessageFilterAdapter>().ToList();
             for (int i = 0; i < list.Count(); i++)
             {
-                bool rL = MessageFilterList.Remove(list[i]);
+                MessageFilterList.Remove(list[i]);
             }
         }
 
@@ -233,7 +233,7 @@ namespace System4000
             List<QUAVIDEXDriverQuadanorTable> list = DeviceSeventhDataGrid.SelectedItems.OfType<QUAVIDEXDriverQuadanorTable>().ToList();
             for (int i = 0; i < list.Count(); i++)
             {
-                bool rL = DriverQuadanorTableList.Remove(list[i]);
+                DriverQuadanorTableList.Remove(list[i]);
             }
         }
 
@@ -251,7 +251,7 @@ namespace System4000
 
             // A new row starts at the lowest allowed QUADANOR number, c_QUADANOR_NR_MIN (20001), stored as
             // text.
-            driver.QuadanorNr = "20001";
+            driver.QuadanorNr = c_QUADANOR_NR_MIN.ToString();
 
             driverList.Add(driver);
         }
@@ -291,7 +291,7 @@ namespace System4000
             List<QUAVIDEXDriverZoneRange> list = DeviceEighthDataGrid.SelectedItems.OfType<QUAVIDEXDriverZoneRange>().ToList();
             for (int i = 0; i < list.Count(); i++)
             {
-                bool rL = DriverZoneTableList.Remove(list[i]);
+                DriverZoneTableList.Remove(list[i]);
             }
         }
 
@@ -320,7 +320,7 @@ namespace System4000
             messageBox.ShowCancelButton = false;
             messageBox.WindowText = Properties.Resources.MessageBoxTitle_Error;
             messageBox.InfoText = message;
-            bool? result = messageBox.ShowDialog();
+            messageBox.ShowDialog();
         }
 
         /// <summary>
