@@ -16,7 +16,7 @@ namespace System4000
         public bool NotifierConvTabView_Vip_Filter(object item)
         {
             QUAVIDEXDriverNtfConvTable spec = (QUAVIDEXDriverNtfConvTable)item;
-            return ((UInt16)(spec.µNtf_conv_typ[1]) == 0x4100);
+            return spec.µNtf_conv_typ[1] == 0x4100;
         }
 
         public bool NotifierConvTabView_Device_Filter(object item)
@@ -25,7 +25,7 @@ namespace System4000
             // Exact complement of the Vip filter: an entry whose second conversion type word is
             // 0x4100 goes to the priority view, every other entry to the device view, so each
             // entry shows in exactly one grid.
-            return ((((UInt16)(spec.µNtf_conv_typ[1]) == 0x4100) ? 1 : 0) == 0);
+            return spec.µNtf_conv_typ[1] != 0x4100;
         }
 
         private void LoadDevices()
@@ -131,9 +131,9 @@ namespace System4000
 
                 // Enum values 5 and 6 are left out of the parity choices. If the current parity is
                 // one of them, IndexOf returns -1 and the box shows no selection.
-                var depre = Enum.GetValues(typeof(SioParitaet)).Cast<SioParitaet>().Where(t => !((int)t == 5 || (int)t == 6)).ToList();
-                QuadanorParityBox.ItemsSource = depre;
-                QuadanorParityBox.SelectedIndex = depre.IndexOf(selectedDevice.Com1Paritaet);
+                var parities = Enum.GetValues(typeof(SioParitaet)).Cast<SioParitaet>().Where(t => !((int)t == 5 || (int)t == 6)).ToList();
+                QuadanorParityBox.ItemsSource = parities;
+                QuadanorParityBox.SelectedIndex = parities.IndexOf(selectedDevice.Com1Paritaet);
             }
             else
             {
