@@ -107,8 +107,8 @@ namespace System4000
                                 // no new key follows.
                                 InstanceHolder12611.Invoke(EraserTool.Invoke(InstanceHolder0609.Invoke(item)), operation);
                                 dispatch.KeyId = TasteIndexReader.Call(scope.Data);
-                                // matchingTastes is deferred over the collection that receives new
-                                // keys at line 144 or 201. Any is evaluated before the add, so a
+                                // matchingTastes is deferred over the collection that receives the
+                                // new keys below. Any is evaluated before the add, so a
                                 // key added for this data set is not seen by its own check. It is
                                 // seen by later data sets with the same key id.
                                 IEnumerable<QUAVIDEXTaste> matchingTastes = DrawerHolder.Invoke(InstanceHolder0609.Invoke(item)).Where(dispatch.MatchesKey);
@@ -180,7 +180,7 @@ namespace System4000
                                                     break;
                                             }
                                             // The key position is keyIndex plus a fixed offset,
-                                            // taken before keyIndex advances at line 205.
+                                            // taken before keyIndex advances below.
                                             number = keyIndex + CoreHelpers.ConstantValues.Get(110820);
                                             ServiceHolder123.Invoke(taste, InstanceHolder1247.Call(ref number));
                                             // Count walks the whole sorted list for every key that
@@ -241,13 +241,13 @@ namespace System4000
                                             number = keyIndex + CoreHelpers.ConstantValues.Get(110904);
                                             ServiceHolder123.Invoke(taste, InstanceHolder1247.Call(ref number));
                                             // This branch counts with a different predicate from
-                                            // the flagged branch at line 142. The two kinds of key
+                                            // the flagged branch above. The two kinds of key
                                             // can hold different counters for the same data.
                                             number = keyDataSets.Count(scope.IsSnapshotActive);
                                             StaticHolder78.Invoke(taste, InstanceHolder1247.Call(ref number));
                                             // The second position is keyIndex plus an offset taken
                                             // from the new key's own value plus a fixed offset. It
-                                            // must run after that value is set at line 155, or the
+                                            // must run after that value is set above, or the
                                             // offset would be read from a default.
                                             number = keyIndex + IndexOffsetCalculator.Call(JournalPool.Invoke(taste)) + CoreHelpers.ConstantValues.Get(110908);
                                             StaticHolder0466.Invoke(taste, InstanceHolder1247.Call(ref number));
@@ -454,7 +454,7 @@ namespace System4000
                                 // NFC data set, whether or not a tag is created afterwards.
                                 InstanceHolder12611.Invoke(EraserTool.Invoke(InstanceHolder0609.Invoke(item)), operation);
                                 // matchingTags is deferred over the tag collection that receives
-                                // the new tag at line 378. A later data set for the same tag
+                                // the new tag below. A later data set for the same tag
                                 // therefore sees this one.
                                 IEnumerable<QUAVIDEXNfcTag> matchingTags = SingletonHolder232.Invoke(InstanceHolder0609.Invoke(item)).Where(state.MatchesNfcTag);
                                 // Compared with a configured constant like the key checks, so the
