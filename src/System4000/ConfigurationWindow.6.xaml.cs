@@ -39,12 +39,11 @@ namespace System4000
                         // throws on an empty table.
                         if ((this.DriverQuadanorTableList.Any() ? 1 : 0) == Helpers.IntConstants.Get(108512))
                         {
-                            var c = this.DriverQuadanorTableList;
                             // The new entry gets only its Typ set. All other fields keep their
                             // default values until the user edits them through BottomGrid.
                             var entry = new QUAVIDEXDriverQuadanorTable();
                             entry.Typ = ConstBasicValues.INIT_TYPE_V2;
-                            c.Add(entry);
+                            this.DriverQuadanorTableList.Add(entry);
                         }
 
                         // BottomGrid binds to the first table entry. When several entries exist,
