@@ -123,20 +123,14 @@ namespace System4000
 #endif
             tki.time = act.ToString("DHHmmss");
 
-            TKDIMTInterrupt tkI = tki;
             // The id is the current time of day as a number, for example 14:05:09 gives 140509.
             // Two adds within the same second get the same id.
-            tkI.id = int.Parse(act.ToString("HHmmss"));
-            TKDIMTInterrupt tkI1 = tki;
-            tkI1.ccs = int.Parse(act.ToString("mm"));
-            TKDIMTInterrupt tkI2 = tki;
-            tkI2.sectorID = int.Parse(act.ToString("HH"));
-            TKDIMTInterrupt tkI3 = tki;
+            tki.id = int.Parse(act.ToString("HHmmss"));
+            tki.ccs = int.Parse(act.ToString("mm"));
+            tki.sectorID = int.Parse(act.ToString("HH"));
             // For example the 3rd at minute 05, second 09 gives "030509", which parses to 30509.
-            tkI3.time_in_min = int.Parse(act.ToString("ddmmss"));
-            TKDIMTInterrupt tkI4 = tki;
-            tkI4.DateTimeValid = true;
-            TKDIMTInterrupt tkin = tki;
+            tki.time_in_min = int.Parse(act.ToString("ddmmss"));
+            tki.DateTimeValid = true;
             for (int addr = 100; addr < ushort.MaxValue; addr += 200)
             {
                 // Each pass looks at a 200-wide address window starting at 100, 300, 500 and so
@@ -153,8 +147,8 @@ namespace System4000
             // The interrupt and the matching input entry below get the same address and ObjectNo,
             // so they stay paired.
             tki.address = n;
-            tkin.ObjectNo = ioNO;
-            GlobalItem.KDFContent.TKDIMTInterruptList.Add(tkin);
+            tki.ObjectNo = ioNO;
+            GlobalItem.KDFContent.TKDIMTInterruptList.Add(tki);
             TKDIMTIn welvirelIn = new TKDIMTIn();
             welvirelIn.ObjectNo = ioNO;
             welvirelIn.address = n;
@@ -171,7 +165,6 @@ namespace System4000
             tki.station = GlobalItem.WelvirelDevAdr;
 #endif
             tki.DateTimeValid = true;
-            TKDIMTInterrupt tkin = tki;
             for (int addr = 100; addr < ushort.MaxValue; addr += 200)
             {
                 var quer = GlobalItem.KDFContent.TKDIMTInList.Where(x => x.address >= addr && x.address <= addr + 200).ToList();
@@ -179,8 +172,8 @@ namespace System4000
                 if (ioNO != 0) { n = addr; break; }
             }
             tki.address = n;
-            tkin.ObjectNo = ioNO;
-            GlobalItem.KDFContent.TKDIMTInterruptList.Add(tkin);
+            tki.ObjectNo = ioNO;
+            GlobalItem.KDFContent.TKDIMTInterruptList.Add(tki);
             TKDIMTIn welvirelIn = new TKDIMTIn();
             welvirelIn.ObjectNo = ioNO;
             welvirelIn.address = n;
@@ -263,18 +256,14 @@ namespace System4000
             tkimfnc.Undefine = (byte)eMakroValueType.eMakroValueType_MaxValue;
 
 
-            TKDIMTFuncAlias tKDIMTFuncAlias = tkimfnc;
-
-            NewFuncAliasWindow newFuncAliasWindow = new NewFuncAliasWindow(tKDIMTFuncAlias, this);
+            NewFuncAliasWindow newFuncAliasWindow = new NewFuncAliasWindow(tkimfnc, this);
             newFuncAliasWindow.Owner = this;
             newFuncAliasWindow.Application = true;
-            NewFuncAliasWindow newFuncAliasWindow1 = newFuncAliasWindow;
-            bool? nullable = newFuncAliasWindow1.ShowDialog();
             // The dialog returns null, false or true, and only true adds the result.
-            if ((nullable.GetValueOrDefault() == true ? true : false) & nullable.HasValue)
+            if (newFuncAliasWindow.ShowDialog() == true)
             {
                 int index = DeviceSixteenthDataGrid.SelectedIndex;
-                TKDIMTFuncAlias madjustment = newFuncAliasWindow1.MakroAdjustments;
+                TKDIMTFuncAlias madjustment = newFuncAliasWindow.MakroAdjustments;
 
                 GlobalItem.KDFContent.TKDIMTFuncAliasList.Add(madjustment);
                 // This puts back the selection index read before the add, so the grid keeps the
