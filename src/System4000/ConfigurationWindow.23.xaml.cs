@@ -134,7 +134,7 @@ namespace System4000
         {
             // Enabled exactly when CanChangeLogicTableState returns true, which is the reverse of
             // the condition used by the add and remove handlers.
-            e.CanExecute = (TaldavoMain.CanChangeLogicTableState(this) ? 1 : 0) == 1;
+            e.CanExecute = TaldavoMain.CanChangeLogicTableState(this);
         }
 
         private void CheckLogicRecords_Command_Executed(object sender, ExecutedRoutedEventArgs e)
@@ -163,7 +163,7 @@ namespace System4000
             msg[0] = (byte)eUDPDispatchCodes.Debug;
             msg[1] = (byte)eDebugCommand.ExecuteNextLine;
 
-            int sentSize = UDPSendHelper.SendMessage(ConfigUdpClient, msg.ToArray(), 0);
+            UDPSendHelper.SendMessage(ConfigUdpClient, msg, 0);
         }
         private void NextLineBreakpoint_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -178,7 +178,7 @@ namespace System4000
             msg[5] = (byte)0x00;
             msg[6] = (byte)0x00;
 
-            int sentSize = UDPSendHelper.SendMessage(ConfigUdpClient, msg.ToArray(), 0);
+            UDPSendHelper.SendMessage(ConfigUdpClient, msg, 0);
         }
         private void NextLinePause_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -212,7 +212,7 @@ namespace System4000
                 TaldavoMain.DebugStateEnabled(this, false);
             }
 
-            int sentSize = UDPSendHelper.SendMessage(ConfigUdpClient, msg.ToArray(), 0);
+            UDPSendHelper.SendMessage(ConfigUdpClient, msg, 0);
         }
         private void m_SimulationDebugWorker_Disposed(object sender, EventArgs e)
         {
