@@ -111,7 +111,7 @@ namespace System4000
 		    var itemList = FourthDataGrid.SelectedItems.OfType<GMT4000Window.DataSet>().ToList();
 		    for (var i = 0; i < itemList.Count(); i += 1)
 		    {
-			    var removed = LedDataSets.Remove(itemList[i]);
+			    LedDataSets.Remove(itemList[i]);
 		    }
 	    }
         #endregion
