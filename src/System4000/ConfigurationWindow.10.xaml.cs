@@ -354,7 +354,7 @@ namespace System4000
             {
                 // Each selected row is removed from the assignment lists of every data set in
                 // KeyDataSets; the returned flag is not used.
-                bool br = GenericMethod.RemoveZuordListeRowFromAllDataSet(KeyDataSets, ds[i]);
+                GenericMethod.RemoveZuordListeRowFromAllDataSet(KeyDataSets, ds[i]);
             }
         }
 
