@@ -25,14 +25,14 @@ namespace System4000
                     // A fresh copy is built each time so removing NONE does not alter the
                     // dictionary returned by the converter.
                     Dictionary<SioParitaet, string> AvailablePCCOM1Extern = new Dictionary<SioParitaet, string>(DataConverter.GetSioParitaetEnumTranslated());
-                    Boolean MarkWarning = AvailablePCCOM1Extern.Remove(SioParitaet.SIOPARITY_NONE);
+                    AvailablePCCOM1Extern.Remove(SioParitaet.SIOPARITY_NONE);
                     // Clearing ItemsSource first makes the box drop its old items before the new
                     // dictionary is bound.
                     CobParitaetExtern.ItemsSource = null;
                     CobParitaetExtern.ItemsSource = AvailablePCCOM1Extern;
                     // The stored parity is looked up in the trimmed list; if it is NONE it is
                     // absent, IndexOf gives -1 and the box is left with no selection.
-                    int selectedIndex = AvailablePCCOM1Extern.Keys.ToList().IndexOf((SioParitaet)SioConfig.Com1Paritaet);
+                    int selectedIndex = AvailablePCCOM1Extern.Keys.ToList().IndexOf(SioConfig.Com1Paritaet);
                     CobParitaetExtern.SelectedIndex = selectedIndex;
                 }
             }
@@ -44,7 +44,7 @@ namespace System4000
                     Dictionary<SioParitaet, string> AvailablePCExtern = new Dictionary<SioParitaet, string>(DataConverter.GetSioParitaetEnumTranslated());
                     CobParitaetExtern.ItemsSource = null;
                     CobParitaetExtern.ItemsSource = AvailablePCExtern;
-                    int selectedIndex = AvailablePCExtern.Keys.ToList().IndexOf((SioParitaet)SioConfig.Com1Paritaet);
+                    int selectedIndex = AvailablePCExtern.Keys.ToList().IndexOf(SioConfig.Com1Paritaet);
                     CobParitaetExtern.SelectedIndex = selectedIndex;
                 }
             }
@@ -77,13 +77,13 @@ namespace System4000
                 if (SioParitaetDictCOM1.ContainsKey(SioParitaet.SIOPARITY_NONE))
                 {
                     Dictionary<SioParitaet, string> AvailablePCCOM1 = new Dictionary<SioParitaet, string>(DataConverter.GetSioParitaetEnumTranslated());
-                    Boolean MarkWarning = AvailablePCCOM1.Remove(SioParitaet.SIOPARITY_NONE);
+                    AvailablePCCOM1.Remove(SioParitaet.SIOPARITY_NONE);
                     QuadanorParityBox.ItemsSource = null;
                     QuadanorParityBox.ItemsSource = AvailablePCCOM1;
                     // The index comes from the device's stored parity, not the previous selection,
                     // so a choice not yet written to the device is dropped when the list is
                     // rebuilt.
-                    int selectedIndex = AvailablePCCOM1.Keys.ToList().IndexOf((SioParitaet)selectedDevice.Com1Paritaet);
+                    int selectedIndex = AvailablePCCOM1.Keys.ToList().IndexOf(selectedDevice.Com1Paritaet);
                     QuadanorParityBox.SelectedIndex = selectedIndex;
                 }
             }
@@ -95,7 +95,7 @@ namespace System4000
                     Dictionary<SioParitaet, string> AvailablePC = new Dictionary<SioParitaet, string>(DataConverter.GetSioParitaetEnumTranslated());
                     QuadanorParityBox.ItemsSource = null;
                     QuadanorParityBox.ItemsSource = AvailablePC;
-                    int selectedIndex = AvailablePC.Keys.ToList().IndexOf((SioParitaet)selectedDevice.Com1Paritaet);
+                    int selectedIndex = AvailablePC.Keys.ToList().IndexOf(selectedDevice.Com1Paritaet);
                     QuadanorParityBox.SelectedIndex = selectedIndex;
                 }
             }
