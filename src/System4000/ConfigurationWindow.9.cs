@@ -82,7 +82,7 @@ namespace System4000
                 fd.Filter = LanguageHelper.GetTranslation(LanguageHelper.TranslationToken.AllFilesFileMaskFileDescription) + "|*.*|" + headerText;
 
                 bool? result = fd.ShowDialog();
-                if (result == true && result != null)
+                if (result == true)
                 {
                     byte[] logoData = System.IO.File.ReadAllBytes(fd.FileName);
                     SaveFileDialog sfd = new SaveFileDialog();
@@ -91,7 +91,7 @@ namespace System4000
 
                     sfd.CheckPathExists = true;
                     bool? outputPath = sfd.ShowDialog();
-                    if (outputPath == true && outputPath != null)
+                    if (outputPath == true)
                         if (jpeg_flag) { System.IO.File.WriteAllBytes(sfd.FileName, AesCipher.Encrypt(logoData)); }
                         else { System.IO.File.WriteAllBytes(sfd.FileName, AesCipher.Decrypt(logoData)); }
 
@@ -140,7 +140,6 @@ namespace System4000
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBoxResult msgSendConfigResult = System.Windows.MessageBoxResult.None;
                 // German UI gets a graphic-format message, every other language a generic
                 // logo-state message. The result is discarded.
                 _ = (App.ProgLanguage == SYLELIA.System4000.LanguageCodeEnum.LANG_DE) ? System.Windows.MessageBox.Show("Fehlerhaftes Grafik-Format", "Fehler", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK) : System.Windows.MessageBox.Show("Error Reading Logo State", "Error", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK);
