@@ -53,12 +53,11 @@ namespace System4000
             Singletons.InstanceHolder0986.Invoke(item, (eInFlags)Singletons.IntConstants.Value(116744));
             Singletons.IdleSentinel.Invoke(item, Singletons.InstanceHolder1247.Call(ref num2));
             Singletons.ReaderHolder.Invoke(item, Singletons.InstanceHolder1247.Call(ref num));
-            TKDIMTIn t = item;
-            Controls.InputElement element = Singletons.InstanceHolder0182.Call(t);
+            Controls.InputElement element = Singletons.InstanceHolder0182.Call(item);
             // The element is stored with an empty label. The matching data grid row is then
             // selected so the new entry is in view.
             element = Singletons.StaticHolder22.Invoke(Singletons.StaticHolder0112.Invoke(Singletons.SingletonHolder0355.Call(this)), element, "", Singletons.IntConstants.Value(116748) != 0);
-            int index = Singletons.Layouts.Invoke(Singletons.StaticHolder0594.Invoke(this.DeviceEighteenthDataGrid), t);
+            int index = Singletons.Layouts.Invoke(Singletons.StaticHolder0594.Invoke(this.DeviceEighteenthDataGrid), item);
             Singletons.InletHolder.Call(this.DeviceEighteenthDataGrid, index);
         }
         private void DeleteKDFIMTIn_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
