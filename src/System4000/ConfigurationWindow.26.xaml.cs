@@ -30,11 +30,11 @@ namespace System4000
 
         public bool ShowExternInterface
         {
-            get { return IsPrinterChanged; }
+            get { return showExternInterface; }
             set
             {
-                if (IsPrinterChanged == value) return;
-                IsPrinterChanged = value;
+                if (showExternInterface == value) return;
+                showExternInterface = value;
                 OnPropertyChanged("ShowExternInterface");
             }
         }
@@ -43,7 +43,7 @@ namespace System4000
         {
             get
             {
-                return IsIcp2Changed;
+                return showEspaBasicGroupBox;
             }
         }
 
@@ -496,11 +496,11 @@ namespace System4000
         /// </summary>
         private void chkEspaControlGroupBoxGetSelectedProtokoll()
         {
-            IsIcp2Changed = m_SioExtern != null && (m_SioExtern.__NAME == ExtProtEnum.EXTPROTNR_ESPA.ToString() || m_SioExtern.__NAME == ExtProtEnum.EXTPROTNR_ESPA_X.ToString() || m_SioExtern.__NAME == ExtProtEnum.EXTPROTNR_ESPA_PROF.ToString());
+            showEspaBasicGroupBox = m_SioExtern != null && (m_SioExtern.__NAME == ExtProtEnum.EXTPROTNR_ESPA.ToString() || m_SioExtern.__NAME == ExtProtEnum.EXTPROTNR_ESPA_X.ToString() || m_SioExtern.__NAME == ExtProtEnum.EXTPROTNR_ESPA_PROF.ToString());
             OnPropertyChanged(nameof(Show_EspaBasic_GroupBox));
             // ESPA X and ESPA professional are set up in the ESPA view: it is hosted in the ESPA
             // settings and the device configuration is written right after it.
-            if (IsIcp2Changed && m_SioExtern.__NAME != ExtProtEnum.EXTPROTNR_ESPA.ToString())
+            if (showEspaBasicGroupBox && m_SioExtern.__NAME != ExtProtEnum.EXTPROTNR_ESPA.ToString())
             {
                 EspaControl = CreateMainView();
                 DeviceWindowsFormsHost.Child = EspaControl;

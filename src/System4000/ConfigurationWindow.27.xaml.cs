@@ -22,32 +22,32 @@ namespace System4000
         #region Properties
         public bool Show_EspaProf_GroupBox
         {
-            get { return IsSepChanged; }
+            get { return showEspaProfGroupBox; }
             set
             {
                 // The equality guard stops repeated PropertyChanged events when a binding writes
                 // back the same value.
-                if (IsSepChanged == value) { return; }
-                IsSepChanged = value;
+                if (showEspaProfGroupBox == value) { return; }
+                showEspaProfGroupBox = value;
                 OnPropertyChanged("Show_EspaProf_GroupBox");
             }
         }
 
         public bool Show_Printer_GroupBox
         {
-            get { return IsPraeniteoChanged; }
+            get { return showPrinterGroupBox; }
             set
             {
                 // This returns before any loading when the value does not change. Setting the same
                 // value twice never reloads the device or resets defaults.
-                if (IsPraeniteoChanged == value) { return; }
+                if (showPrinterGroupBox == value) { return; }
                 // Every initDefault value comes from IntConstants rather than a literal. Its
                 // result in each branch depends entirely on those table entries.
                 bool initDefault = IntConstants.Get(118280) != 0;
-                IsPraeniteoChanged = value;
+                showPrinterGroupBox = value;
                 // Data is loaded only when the panel is being shown. Hiding it just raises the
                 // notification and leaves the stored collection as it is.
-                if (IsPraeniteoChanged)
+                if (showPrinterGroupBox)
                 {
                     if (IsOutputChanged)
                     {
@@ -106,13 +106,13 @@ namespace System4000
 
         public bool Show_ICP2_GroupBox
         {
-            get { return IsBaffChanged; }
+            get { return showIcp2GroupBox; }
             set
             {
-                if (IsBaffChanged == value) { return; }
+                if (showIcp2GroupBox == value) { return; }
                 bool initDefault = IntConstants.Get(118308) != 0;
-                IsBaffChanged = value;
-                if (IsBaffChanged)
+                showIcp2GroupBox = value;
+                if (showIcp2GroupBox)
                 {
                     if (IsOutputChanged)
                     {
@@ -155,14 +155,14 @@ namespace System4000
 
         public bool Show_SEP_GroupBox
         {
-            get { return IsEspaChanged; }
+            get { return showSepGroupBox; }
             set
             {
-                if (IsEspaChanged == value) { return; }
+                if (showSepGroupBox == value) { return; }
                 bool initDefault = IntConstants.Get(118336) != 0;
-                IsEspaChanged = value;
+                showSepGroupBox = value;
 
-                if (IsEspaChanged)
+                if (showSepGroupBox)
                 {
                     if (IsOutputChanged)
                     {
@@ -202,15 +202,15 @@ namespace System4000
 
         public bool Show_PRAENITEO_GroupBox
         {
-            get { return IsSioChanged; }
+            get { return showPraeniteoGroupBox; }
             set
             {
-                if (IsSioChanged == value) { return; }
+                if (showPraeniteoGroupBox == value) { return; }
                 bool initDefault = IntConstants.Get(118364) != 0;
-                IsSioChanged = value;
+                showPraeniteoGroupBox = value;
                     // This follows the same steps as the other panel setters, even though the
                     // indentation differs.
-                    if (IsSioChanged)
+                    if (showPraeniteoGroupBox)
                     {
                     if (IsOutputChanged)
                     {
@@ -250,13 +250,13 @@ namespace System4000
 
         public bool Show_BAFF_GroupBox
         {
-            get { return IsDeviceChanged; }
+            get { return showBaffGroupBox; }
             set
             {
-                if (IsDeviceChanged == value) { return; }
+                if (showBaffGroupBox == value) { return; }
                 bool initDefault = IntConstants.Get(118392) != 0;
-                IsDeviceChanged = value;
-                if (IsDeviceChanged)
+                showBaffGroupBox = value;
+                if (showBaffGroupBox)
                 {
                     if (IsOutputChanged)
                     {

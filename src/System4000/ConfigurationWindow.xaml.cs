@@ -238,24 +238,24 @@ namespace System4000
 		private SYLELIA.System4000.KonfigData_ESPA EspaConfig;
 
 		/// <summary>
-		/// Each of these flags tracks a single configuration block, so a save can write only the
-		/// blocks whose flag is set.
+		/// Backing flags of ShowExternInterface and the Show_*_GroupBox properties: whether each
+		/// settings panel of the external interface is shown.
 		/// </summary>
-		private bool IsPrinterChanged;
+		private bool showExternInterface;
 
-		private bool IsIcp2Changed;
+		private bool showEspaBasicGroupBox;
 
-		private bool IsSepChanged;
+		private bool showEspaProfGroupBox;
 
-		private bool IsPraeniteoChanged;
+		private bool showPrinterGroupBox;
 
-		private bool IsBaffChanged;
+		private bool showIcp2GroupBox;
 
-		private bool IsEspaChanged;
+		private bool showSepGroupBox;
 
-		private bool IsSioChanged;
+		private bool showPraeniteoGroupBox;
 
-		private bool IsDeviceChanged;
+		private bool showBaffGroupBox;
 
 		public EspaProgWin.UserControls.MainView EspaMainView { get; set; }
 
