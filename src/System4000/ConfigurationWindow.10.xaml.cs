@@ -211,15 +211,15 @@ namespace System4000
         {
             get
             {
-                return LedText2;
+                return keyTabText;
             }
             set
             {
                 // Raising no event for an unchanged value avoids needless refreshes of the bound
                 // tab header.
-                if (this.LedText2 == value)
+                if (this.keyTabText == value)
                     return;
-                this.LedText2 = value;
+                this.keyTabText = value;
                 OnPropertyChanged("KeyTabText");
             }
         }
@@ -228,13 +228,13 @@ namespace System4000
         {
             get
             {
-                return KeyText2;
+                return nfcTabText;
             }
             set
             {
-                if (this.KeyText2 == value)
+                if (this.nfcTabText == value)
                     return;
-                this.KeyText2 = value;
+                this.nfcTabText = value;
                 OnPropertyChanged("NfcTabText");
             }
         }
@@ -243,13 +243,13 @@ namespace System4000
         {
             get
             {
-                return ZoneText;
+                return gruppenIntervallTabText;
             }
             set
             {
-                if (this.ZoneText == value)
+                if (this.gruppenIntervallTabText == value)
                     return;
-                this.ZoneText = value;
+                this.gruppenIntervallTabText = value;
                 OnPropertyChanged("GruppenIntervallTabText");
             }
         }
@@ -257,13 +257,13 @@ namespace System4000
         {
             get
             {
-                return MessageText;
+                return steuergruppenIntervalleTabText;
             }
             set
             {
-                if (this.MessageText == value)
+                if (this.steuergruppenIntervalleTabText == value)
                     return;
-                this.MessageText = value;
+                this.steuergruppenIntervalleTabText = value;
                 OnPropertyChanged("SteuergruppenIntervalleTabText");
             }
         }
@@ -272,13 +272,13 @@ namespace System4000
         {
             get
             {
-                return StatusText;
+                return zentralenIntervalleTabText;
             }
             set
             {
-                if (this.StatusText == value)
+                if (this.zentralenIntervalleTabText == value)
                     return;
-                this.StatusText = value;
+                this.zentralenIntervalleTabText = value;
                 OnPropertyChanged("ZentralenIntervalleTabText");
             }
         }

@@ -83,15 +83,15 @@ namespace System4000
 
 		public GMT4000Window.DataSet SelectedDataSet { get; set; }
 
-		private string LedText2;
+		private string keyTabText;
 
-		private string KeyText2;
+		private string nfcTabText;
 
-		private string ZoneText;
+		private string gruppenIntervallTabText;
 
-		private string MessageText;
+		private string steuergruppenIntervalleTabText;
 
-		private string StatusText;
+		private string zentralenIntervalleTabText;
 
 		/// <summary>
 		/// The three interval collections are separate instances, so a change in one is not
