@@ -16,7 +16,7 @@ namespace System4000
     public partial class GlobalView : Canvas, INotifyPropertyChanged
     {
         /// <summary>
-        /// 静的コンストラクタ: RoutedCommand フィールドの初期化 + 静的フィールド初期化
+        /// Static constructor: creates the routed commands and sets the static fields.
         /// </summary>
         static GlobalView()
         {
@@ -27,7 +27,7 @@ namespace System4000
 #endif
             c_CableLengtVoltage_Start = ResourceStrings.Get(80701);
 
-            // RoutedCommand フィールドの初期化
+            // The routed commands
             ChangeDevAdr = new RoutedCommand();
             Save = new RoutedCommand();
             SaveAs = new RoutedCommand();
@@ -113,7 +113,7 @@ namespace System4000
             ObdabexVariantWriteFeatCommand = new RoutedCommand();
             DiagnosticDataCommand = new RoutedCommand();
 
-            // フラグ/起動時フィールド (level4_Plus 他)
+            // Flags and start-up fields (level4_Plus and others)
             level4_Plus = IntConstants.GetInt(137100) != 0;
             // Lock objects are created once per type, so every instance shares the same lock.
             checkInternetConnectionLock = new object();
