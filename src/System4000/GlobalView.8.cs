@@ -95,7 +95,7 @@ namespace System4000
                 {
                     var SCMD = new ServiceCommandInvoker(nAdr, null, Singletons.ResourceStrings.GetString(77759)
                         , ServiceCommand.SCMD_LAMPENTEST
-                        , BitConverter.GetBytes(10 * 50), 0 != 0
+                        , BitConverter.GetBytes(10 * 50), false
                         , testGVI.DevAdr, ri != null);
                     m_TaskManager.AddTask(SCMD);
 
@@ -133,7 +133,7 @@ namespace System4000
                     var SCMD = new ServiceCommandInvoker(nAdr, null, CommonHelpersFunc.GetString(77759)
                          , (ServiceCommand)SCMD_CMD.cLED1
                          , BitConverter.GetBytes(BitConverter.ToUInt16(ldLst.ToArray(), 0))
-                         , 0 != 0
+                         , false
                          , ri != null, ri != null && ri.Locality == RoutingLocationType.Local);
                     TaskManagerHelpers.AddSCMD(m_TaskManager, SCMD);
 
@@ -198,7 +198,7 @@ namespace System4000
         }
         private static void Close_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = (true);
+            e.CanExecute = true;
         }
         #endregion
 
