@@ -25,7 +25,7 @@ namespace System4000
 #endif
         }
 
-        private void Save_Enabled(object sender, CanExecuteRoutedEventArgs e) => e.CanExecute = !string.IsNullOrEmpty(m_SavePath) == true;
+        private void Save_Enabled(object sender, CanExecuteRoutedEventArgs e) => e.CanExecute = !string.IsNullOrEmpty(m_SavePath);
 
         private void SaveAs_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -75,13 +75,13 @@ namespace System4000
                     }
                     else
                     {
-                        MessageBoxResult _result = MessageBox.Show($"{ _description}\n{_message}");
+                        MessageBox.Show($"{ _description}\n{_message}");
                     }
 
                 }
                 catch (Exception _e)
                 {
-                    MessageBoxResult _result = MessageBox.Show(_e.Message, _e.Source, MessageBoxButton.OK, MessageBoxImage.Error);
+                    MessageBox.Show(_e.Message, _e.Source, MessageBoxButton.OK, MessageBoxImage.Error);
                 }
             }
         }
@@ -130,7 +130,7 @@ namespace System4000
         private void Print_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
             // Printing needs at least one child on the canvas, whether an item or a link.
-            e.CanExecute = Children.Count > default(int);
+            e.CanExecute = Children.Count > 0;
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace System4000
         /// </summary>
         private void PrintConfig_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            if (GetGlobalViewItems(this, true).Count > default(int))
+            if (GetGlobalViewItems(this, true).Count > 0)
             {
 #if UPC_FLASH_MODEL // the system type another program keeps in App.Prog40000Version
                 e.CanExecute = App.Prog40000Version != default;
@@ -177,9 +177,8 @@ namespace System4000
                 _globalView.Children.Remove(_link);
             }
 
-            for (int _index = default; _index < _globalViewItems.Count; _index++)
+            for (int _index = 0; _index < _globalViewItems.Count; _index++)
             {
-                Control _control;
                 GlobalViewItem _globalViewItem = _globalViewItems.ElementAt(_index);
                 // The list is copied with ToList so that entries can be removed from InfoItems
                 // while this snapshot is iterated.
@@ -187,16 +186,14 @@ namespace System4000
 
                 foreach (InfoItem _item in _infoItems)
                 {
-                    bool _bool = _globalViewItem.InformationItemList.Remove(_item);
+                    _globalViewItem.InformationItemList.Remove(_item);
                 }
-
-                _control = _globalViewItem;
 
                 List<Linker> _linkers = new List<Linker>();
 
                 // Collects every linker reachable from this item's control, so links not passed in
                 // by the caller are removed as well.
-                _globalView.TryGetLinkerChain(_control, _linkers);
+                _globalView.TryGetLinkerChain(_globalViewItem, _linkers);
                 List<Link> _links2 = _linkers.SelectMany((Linker _linker) => _linker.LinkList).ToList();
 
                 // All links in the chain are detached first and only then taken off the canvas, in
