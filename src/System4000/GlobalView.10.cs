@@ -50,14 +50,13 @@ namespace System4000
 #endif
             var inGVList = inGV.ToList();
             // Needs at least two items, the same set that alignment works on.
-            e.CanExecute = inGVList.Count < 2 ? false : true; 
+            e.CanExecute = inGVList.Count >= 2;
         }
 
         private void ViewAtRectangle_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             Canvas.SetTop(this, 0.0);
-            GlobalView view = this;
-            Canvas.SetTop(view, Canvas.GetTop(view) + ((MainWindow)Application.Current.MainWindow).ribbon.ActualHeight);
+            Canvas.SetTop(this, Canvas.GetTop(this) + ((MainWindow)Application.Current.MainWindow).ribbon.ActualHeight);
         }
         private void SpezialMenueCommand_Executed(object sender, ExecutedRoutedEventArgs e)
         {
