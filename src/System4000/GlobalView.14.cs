@@ -27,7 +27,7 @@ namespace System4000
         {
             if (this.m_ViewHelper != null)
 
-                e.CanExecute = this.m_ViewHelper.ActView.IsRoot == false ? true : false;
+                e.CanExecute = this.m_ViewHelper.ActView.IsRoot == false;
 
             else
                 e.CanExecute = false;
@@ -190,14 +190,7 @@ namespace System4000
         {
             // RenderSize holds the size from the last layout pass and is zero before the view is
             // first rendered.
-            Size actualSize = this.RenderSize;
-
-            double width = actualSize.Width;
-
-
-            actualSize = this.RenderSize;
-
-            return new Size(width, actualSize.Height);
+            return new Size(RenderSize.Width, RenderSize.Height);
         }
 
         #region Gets
