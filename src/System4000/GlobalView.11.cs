@@ -34,8 +34,7 @@ namespace System4000
                     // canvas. Window.GetWindow returns null if the canvas is not yet in a window.
                     kdfWindow.Owner = Window.GetWindow(this);
 
-                    KDFWindow dialog = kdfWindow;
-                    bool? result = dialog.ShowDialog();
+                    kdfWindow.ShowDialog();
 
                     InstanceHolder1366.SetState(item, ConstantValues.GetInt(129124) != 0);
                 }
@@ -73,8 +72,7 @@ namespace System4000
                         KDFWindow kdfWindow = new KDFWindow(item, (KDFWindow.LoadAutomaticState)ConstantValues.GetInt(129188), ConstantValues.GetInt(129192));
                         kdfWindow.Owner = Window.GetWindow(this);
 
-                        KDFWindow dialog = kdfWindow;
-                        bool? result = dialog.ShowDialog();
+                        kdfWindow.ShowDialog();
 
                         // Only this branch applies the probe result to the view after the dialog
                         // closes. The loop-resistance branch does not.
@@ -185,11 +183,10 @@ namespace System4000
                 FilterHolder3.SetContent(dialog, SingletonHolder1016.GetContent());
                 SingletonHolder632.SetMessage(dialog, MessageTextSource.GetMessage());
 
-                MessageBoxSystem4000 messageBoxSystem = dialog;
-                bool? result = messageBoxSystem.ShowDialog();
+                dialog.ShowDialog();
 
                 // Any other result leaves the view unchanged.
-                if ((int)DialogResultAccessor.GetResult(messageBoxSystem) == ConstantValues.GetInt(129408))
+                if ((int)DialogResultAccessor.GetResult(dialog) == ConstantValues.GetInt(129408))
                 {
                     RegistryHolder.Apply(SingletonHolder1253.GetView(), ConstantValues.GetInt(129412) != 0, ConstantValues.GetInt(129416) != 0);
                 }
@@ -217,11 +214,10 @@ namespace System4000
 
         void KDFCheckAny_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            var cc = new KDFCheckAnyWindow();
-            cc.Owner = Window.GetWindow(this);
-            KDFCheckAnyWindow b = cc;
+            var checkWindow = new KDFCheckAnyWindow();
+            checkWindow.Owner = Window.GetWindow(this);
             // This dialog is modal, so the handler returns only after the window closes.
-            bool? result = b.ShowDialog();
+            checkWindow.ShowDialog();
         }
 
         void KDFCheckTexts_Enabled(object sender, CanExecuteRoutedEventArgs e)
