@@ -141,7 +141,7 @@ namespace System4000
                 GlobalViewHelpClass.RoutingInfo fullRI = GetRoutingInfoForItem(itemsToClean.First());
 
                 byte _ID = (fullRI == null) ? itemsToClean.First().DevAdr : fullRI.Routing;                                                            // Address of the Device
-                m_TaskManager.AddTask(new ServiceCommandInvoker((byte)_ID, new EventHandler(loopReset_OnFinished), "Loopreset", ServiceCommand.SLCMD_DIAG_TOP_SIT_LOID_FCT, new byte[] { 0xA5, 0x00 }, false));
+                m_TaskManager.AddTask(new ServiceCommandInvoker(_ID, new EventHandler(loopReset_OnFinished), "Loopreset", ServiceCommand.SLCMD_DIAG_TOP_SIT_LOID_FCT, new byte[] { 0xA5, 0x00 }, false));
 #endif
             }
             #endregion Build Packet
