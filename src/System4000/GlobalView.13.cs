@@ -224,20 +224,17 @@ namespace System4000
 		
 		private void ExcelImportWELVIREL4000_Enabled(object sender, CanExecuteRoutedEventArgs e)
 		{
-			bool ue = true;
-			e.CanExecute = ue;
+			e.CanExecute = true;
 		}
 		
 		private void WELVIREL4ImortWELVIREL4000_Enabled(object sender, CanExecuteRoutedEventArgs e)
 		{
-			bool ue = true;
-			e.CanExecute = ue;
+			e.CanExecute = true;
 		}
 
 		private void SimulationWELVIREL4000_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-			bool ue = true;
-            e.CanExecute = ue;
+			e.CanExecute = true;
         }
 		private void SimulationWELVIREL4000_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
@@ -248,8 +245,7 @@ namespace System4000
 		}
 		private void DeleteInterconnectionsWELVIREL4000_Enabled(object sender, CanExecuteRoutedEventArgs e)
 		{
-			bool ue = true;
-			e.CanExecute = ue;
+			e.CanExecute = true;
 		}
 
 		private void CpuInWELVIREL4000_Executed(object sender, ExecutedRoutedEventArgs e)
