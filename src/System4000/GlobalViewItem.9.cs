@@ -62,10 +62,9 @@ namespace System4000
         #endregion
 
         /// <summary>
-        /// Returns true only when other is this same instance, since (a != b) == true == false
-        /// negates the inequality.
+        /// Returns true only when other is this same instance.
         /// </summary>
-        private bool IsGroupedWith(GlobalViewItem other) => (object)other != (object)this == true == false;
+        private bool IsGroupedWith(GlobalViewItem other) => (object)other == (object)this;
         /// <summary>
         /// Variants match by model name, not by reference; DataContext must be a VarianteProvider or the
         /// cast throws.
@@ -77,7 +76,7 @@ namespace System4000
         /// A null other gives false; otherwise true only when both items share the same DataContext
         /// reference.
         /// </summary>
-        private bool IsSiblingOf(GlobalViewItem other) => other != null ? other.DataContext == this.DataContext != false : false != false;
+        private bool IsSiblingOf(GlobalViewItem other) => other != null && other.DataContext == this.DataContext;
         private bool IsVariantSelected(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.ModelName == ((VarianteProvider)this.DataContext).ModelName;
         private bool IsVariantLinked(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.ModelName == ((VarianteProvider)this.DataContext).ModelName;
         private bool IsVariantAvailable(KeyValuePair<VarianteProvider, List<ProtocolProvider>> entry) => entry.Key.ModelName == ((VarianteProvider)this.DataContext).ModelName;
