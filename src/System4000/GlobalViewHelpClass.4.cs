@@ -237,7 +237,7 @@ namespace System4000
             List<GlobalViewItem> globalViewItems = GlobalView.GetInstance().Children.OfType<GlobalViewItem>().Where(item => item.DevAdr.Equals(_devAdr)).ToList<GlobalViewItem>();
 
             // Returns null both when no item has this address and when several share it.
-            return ((globalViewItems.Count == 1) == true) ? globalViewItems.First<GlobalViewItem>() : null;
+            return globalViewItems.Count == 1 ? globalViewItems.First<GlobalViewItem>() : null;
         }
 
 
