@@ -164,7 +164,7 @@ namespace System4000
             // canvas.
             w.Owner = Window.GetWindow(this);
 
-            bool? result = w.ShowDialog();
+            w.ShowDialog();
         }
 
         private void Prog4000Info_Enabled(object sender, System.Windows.Input.CanExecuteRoutedEventArgs e)
@@ -180,7 +180,7 @@ namespace System4000
             // canvas.
             w.Owner = Window.GetWindow(this);
 
-            bool? result = w.ShowDialog();
+            w.ShowDialog();
         }
 
         private void LEDTesting_Enabled(object sender, CanExecuteRoutedEventArgs e)
