@@ -392,15 +392,15 @@ namespace System4000
             // per start. The timer must be started again elsewhere for another check.
             RingResistanceUpdate_Timer.Stop();
             var globalViewItems = this.Children.OfType<GlobalViewItem>();
-            List<GlobalViewItem> globalViewItems2 = globalViewItems.Where(item => item.IsInDualMode).ToList();           
+            List<GlobalViewItem> dualRingItems = globalViewItems.Where(item => item.IsInDualMode).ToList();           
             // With no item on the dual ring, no service task is
             // created. The timer stays stopped.
-            if (globalViewItems2.Any())
+            if (dualRingItems.Any())
             {
                 // Only the device connected to the first matching item receives the check. The
                 // other matches are not used here.
                 var serviceCommandInvoker  = new ServiceCommandInvoker(
-                                                            globalViewItems2.First().DevAdr,
+                                                            dualRingItems.First().DevAdr,
                                                              null,
                                                             "RingCableLength",
                                                              ServiceCommand.SERVICE_CHECK_RING_CABLE_LENGTH, 
