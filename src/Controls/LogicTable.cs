@@ -183,7 +183,7 @@ namespace Controls
             {
                 // Only header definitions whose table ident is 4 take part in the macro selection
                 // list.
-                if (((byte)Tints.Invoke(ServiceHolder110.Invoke(fixHeader), ai)._tableIdent) == 4)
+                if (((byte)Tints.Invoke(ServiceHolder110.Invoke(fixHeader), ai)._tableIdent) == TABLEIDENT_MACRO)
                 {
                     if (Tints.Invoke(ServiceHolder110.Invoke(fixHeader), ai)._JumpLogic > jumpIndex)
                         aliasList.Add(((TKDIMTFuncAlias)Tints.Invoke(ServiceHolder110.Invoke(fixHeader), ai)));
