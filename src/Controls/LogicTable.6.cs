@@ -189,45 +189,44 @@ namespace Controls
             });
             return _inputElements;
         }
-        public string GetDisplayStringValue(string a)
+        public string GetDisplayStringValue(string text)
         {
             string result;
             // A single-character string yields an empty result just like null.
-            if (a == null || a.Length == 1)                
+            if (text == null || text.Length == 1)                
             {
                 result = string.Empty;
             }
-            else if (a.StartsWith("#"))
+            else if (text.StartsWith("#"))
             {
                 // Keys starting with "#" are looked up in the mmi4000 resources of the executing
                 // assembly; GetString returns null when the key is absent.
                 ResourceManager resourceManager = new ResourceManager("SYLELIA.System4000.mmi4000", Assembly.GetExecutingAssembly());
-                result = resourceManager.GetString(a);
+                result = resourceManager.GetString(text);
             }
             else
             {
-                result = a;
+                result = text;
             }
             return result;
         }
 
         public SYLELIA.System4000.eInterface getInterfaceEnum(int _in)
         {
-            int num = _in;
-            switch (num)
+            switch (_in)
             {
                 // Maps the interface codes 246 to 251; any other code gives eInterface_MaxValue (not set).
-                case 250:
+                case (int)eInterface.eUie:
                     return eInterface.eUie;                    
-                case 249:
+                case (int)eInterface.ePc:
                     return eInterface.ePc;                    
-                case 248:
+                case (int)eInterface.ePmra:
                     return eInterface.ePmra;                    
-                case 247:
+                case (int)eInterface.eLm:
                     return eInterface.eLm;                    
-                case 246:
+                case (int)eInterface.eCil:
                     return eInterface.eCil;                    
-                case 251:
+                case (int)eInterface.eIB3:
                     return eInterface.eIB3;                    
             }
             return eInterface.eInterface_MaxValue;
