@@ -114,18 +114,18 @@ namespace Controls
             // come first, then constant-output entries; each entry is written once.
             int ObjectCounter = 2000;
             List<ConnectEntry> Ret = new List<ConnectEntry>();
-            List<ConnectEntry> _ConstInputs = _Entrys.Where(arg => arg.Output?.type != eObjectType.Constant).ToList();
-            List<ConnectEntry> _ConstOutputs = _Entrys.Where(arg => arg.Output?.type == eObjectType.Constant).ToList();
+            List<ConnectEntry> _inputConnected = _Entrys.Where(arg => arg.Output?.type != eObjectType.Constant).ToList();
+            List<ConnectEntry> _constantOutputs = _Entrys.Where(arg => arg.Output?.type == eObjectType.Constant).ToList();
             // The current KDF list is rebuilt from scratch on every call.
             fixHeader.TKDIMTConnectEntryList.Clear();
 
-            foreach (ConnectEntry t in _ConstInputs)
+            foreach (ConnectEntry t in _inputConnected)
             {
                 Ret.Add(t);
                 ObjectCounter++;
                 WriteEntryTKDIMTConnectEntryList(t, true, ObjectCounter);
             }
-            foreach (ConnectEntry t in _ConstOutputs)
+            foreach (ConnectEntry t in _constantOutputs)
             {
                 Ret.Add(t);
                 ObjectCounter++;
