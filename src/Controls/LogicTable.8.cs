@@ -160,8 +160,6 @@ namespace Controls
             // attached.
             TranslateTable(connectEntries);
 
-            bool isAllNull = connectEntries.All(item => item == null);
-
             return connectEntries;
         }
     }
