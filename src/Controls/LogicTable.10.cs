@@ -52,7 +52,6 @@ public partial class LogicTable : UserControl
 
 	public List<TKDIMTFuncAlias> getUpdateAliasse(LogicElement _logele, eTableIndexMacro _tableindex, List<TKDIMTFuncAlias> _aliasList)
 	{
-		List<TKDIMTFuncAlias> _returnalias = new List<TKDIMTFuncAlias>();
 		TKDIMTFuncAlias _appendAlias = getFuncAliasForTableLine(_logele, _aliasList, _tableindex);
 
 		var _toUpdate = (from a in _aliasList where a.TableIndex == _tableindex orderby (int)a.FunctionAliasNumber select a).ToList();
@@ -62,9 +61,7 @@ public partial class LogicTable : UserControl
 		// nothing is dropped.
 		_toUpdate.RemoveRange(0, _toUpdate.IndexOf(_appendAlias) + 1);
 
-		_returnalias = _toUpdate;
-
-		return _returnalias;
+		return _toUpdate;
 	}
 
 	/// <summary>
@@ -99,7 +96,7 @@ public partial class LogicTable : UserControl
 		}
 
 		// The alias itself is removed only after all of its rows are gone.
-		bool _retremove = fixHeader.TKDIMTFuncAliasList.Remove(_funcalias);
+		fixHeader.TKDIMTFuncAliasList.Remove(_funcalias);
 	}
 
 	/// <summary>
