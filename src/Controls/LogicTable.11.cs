@@ -36,9 +36,9 @@ namespace Controls
 		{
 			for (int i = 0; i < _outTable.Count; i++)
 			{
-				TKDIMTOut elemement = _outTable[i].Element;
-				int adress = i + 1;
-				elemement.Address = adress.ToString();
+				TKDIMTOut element = _outTable[i].Element;
+				int address = i + 1;
+				element.Address = address.ToString();
 			}
 		}
 
@@ -96,7 +96,7 @@ namespace Controls
 				{
 					item3.UpdateElement_DecIDXChildren(_logele);
 				}
-				bool bRet = obsCollection.Remove(_logele);
+				obsCollection.Remove(_logele);
 				OutputTable_Update(obsCollection);
 			}
 		}
