@@ -60,8 +60,7 @@ namespace Controls
                         }, CheckResult.ResultType.InVisible));
                         continue;
                     }
-                    DeviceDescription.FunctionDescription FunctionDescription = new DeviceDescription.FunctionDescription();
-                    FunctionDescription = m_devdes.ListOfFunctions.Where(item => item.ID == dest[dest.Count - 1].FunctionCodeNumber).FirstOrDefault();
+                    DeviceDescription.FunctionDescription FunctionDescription = m_devdes.ListOfFunctions.Where(item => item.ID == dest[dest.Count - 1].FunctionCodeNumber).FirstOrDefault();
                     if (FunctionDescription != null)
                     {
                         // The alias is flagged when its last target is neither a jump nor an
@@ -121,11 +120,10 @@ namespace Controls
                         }, CheckResult.ResultType.InVisible));
                         }
                     }
-                    DeviceDescription.RulersDescription FunctionDescription2 = new DeviceDescription.RulersDescription();
-                    FunctionDescription2 = m_devdes.ListOfRules.Where(item => item.name == "InCollection").FirstOrDefault();
+                    DeviceDescription.RulersDescription rule = m_devdes.ListOfRules.Where(item => item.name == "InCollection").FirstOrDefault();
                     // The InCollection rule limits input targets to one, but only while the rule
                     // is active. Two input targets produce one report, not one per extra target.
-                    if (FunctionDescription2.active == true)
+                    if (rule.active == true)
                     {
                         if (DestinationIn.Count > 1)
                         {
@@ -138,9 +136,9 @@ namespace Controls
                             }, CheckResult.ResultType.HasMoreDestination));
                         }
                     }
-                    FunctionDescription2 = m_devdes.ListOfRules.Where(item => item.name == "OutCollection").FirstOrDefault();
+                    rule = m_devdes.ListOfRules.Where(item => item.name == "OutCollection").FirstOrDefault();
                     // Same limit for output targets under the OutCollection rule.
-                    if (FunctionDescription2.active == true)
+                    if (rule.active == true)
                     {
                         if (DestinationOut.Count > 1)
                         {
@@ -173,8 +171,8 @@ namespace Controls
                         if (itemstocheck1.Count() > 1)
                         {
                             // IndexOf gives -1 when no checked element has that alias name. That
-                            // -1 then becomes the base for the key probe below and for the index
-                            // at 187.
+                            // -1 then becomes the base for the key probe below and for the table
+                            // index of the forgotten-target report.
                             int itemstocheckindex1 = m_table.IndexOf(m_table.Where(item => item.AliasName == itemstocheck1.FirstOrDefault().AliasName).FirstOrDefault());
                             int itemstocheckindexjump1 = m_table.IndexOf(m_table.Where(item => item.AliasName == itemstocheck1.LastOrDefault().AliasName).FirstOrDefault());
                             List<KeyValuePair<int, List<int>>> resultslist = dic1.Where(item => item.Key == itemstocheckindex1).ToList();
