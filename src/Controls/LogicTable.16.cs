@@ -57,9 +57,7 @@ namespace Controls
             /// </summary>
             internal void Connect()
             {
-                List<ConnectEntry> data = new List<ConnectEntry>();
-
-                data = Filter.Table.m_globalviewitem.WELVIREL4000ConnectEntryList.ToList();
+                List<ConnectEntry> data = Filter.Table.m_globalviewitem.WELVIREL4000ConnectEntryList.ToList();
 
                 // Counts the connection entries whose Targets include this input's port; a port
                 // listed twice in one entry still counts that entry once.
