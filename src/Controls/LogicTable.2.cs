@@ -49,7 +49,7 @@ namespace Controls
                 // Only macro entries with a subtype above zero become macro configurations and
                 // alias connections for the logic rows.
                 var listMacros = fixHeader.TKDIMTFuncAliasList.Where(mem => mem.TableIndex == eTableIndexMacro.tablemacro && (byte)mem.eMakroValueType > 0).ToList();
-                var liste = listMacros.Select(mem => new MacroKonfig(mem)).ToList();
+                var macroConfigs = listMacros.Select(mem => new MacroKonfig(mem)).ToList();
 
                 var listPredefinedMacros = fixHeader.TKDIMTFuncAliasList.Where(mem => mem.TableIndex == eTableIndexMacro.tablemacro && (byte)mem.eMakroValueType > 0).ToList();
                 var listFuncAliasNameConnect = listPredefinedMacros.Select(alias => new FuncAliasNameConnect(alias)).ToList();
@@ -92,7 +92,7 @@ namespace Controls
 #endif
                     // Logic rows are built after all outputs, inputs and interrupts are collected,
                     // because each row receives the complete lists.
-                    logic.CreateRowDataViewTable(this.m_table, m_outelements, this.m_inputelements.ToList(), m_interruptelements, listGlobVarElements, liste, null, listFuncAliasNameConnect);
+                    logic.CreateRowDataViewTable(this.m_table, m_outelements, this.m_inputelements.ToList(), m_interruptelements, listGlobVarElements, macroConfigs, null, listFuncAliasNameConnect);
                 }
 
                 functionMacroParameters = new Dictionary<TKDIMTFuncAlias, List<MacroParameter>>();
@@ -111,7 +111,7 @@ namespace Controls
                     // subtype 1 or 2 macros filled above.
                     TKDIMTFuncAlias alias = this.getFuncAliasForTableLine(logic, fixHeader.TKDIMTFuncAliasList.ToList(), eTableIndexMacro.tablemacro);
 
-                    logic.CreateRowDataViewTable(this.m_tableMacro, null, null, null, listGlobVarElements, liste, functionMacroParameters[alias], null);
+                    logic.CreateRowDataViewTable(this.m_tableMacro, null, null, null, listGlobVarElements, macroConfigs, functionMacroParameters[alias], null);
                 }
 
                 this.CreateRowsLogicTable(this.m_table);
