@@ -60,8 +60,8 @@ namespace Controls
 
 
             // Captured before any alias is added, so it counts only the logic entries that existed
-            // before the import. The offset at line 84 and the filter at line 132 both depend on
-            // this count.
+            // before the import. The renumbering of the new aliases and the check of the jump
+            // parameters below both depend on this count.
             var basecounter = m_globalviewitem.m_globalviewitem.globalviewitem.GetLogicTableElements().Count;
             // The offset comes from the first alias only, so the list must be non-empty and its
             // first entry must hold the lowest imported number. An empty list throws here, and a
@@ -98,8 +98,8 @@ namespace Controls
                 var newindex = Convert.ToInt32(funcalias.iValue1) + basecounter - freshedcounter;
                 newalias.iValue1 = newindex.ToString();
 
-                // The alias goes into ForrediActiveTables as well, because line 126 builds the
-                // rename map from that collection.
+                // The alias goes into ForrediActiveTables as well, because the rename map below is
+                // built from that collection.
                 m_globalviewitem.ForrediActiveTables.Add(newalias);
                 m_globalviewitem.Add(newalias);
 
