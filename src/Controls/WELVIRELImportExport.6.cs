@@ -19,9 +19,9 @@ namespace Controls
             // Entries are merged before reordering, and the connection list is built from the
             // reordered result that is returned.
             List<ConnectEntry> filteredList = MergeConnectEntries(welvirel);
-            List<ConnectEntry> huongFilter_lst = ReorderEntries(filteredList);
-            this.BuildConnectionList(huongFilter_lst);
-            return huongFilter_lst;
+            List<ConnectEntry> reorderedEntries = ReorderEntries(filteredList);
+            this.BuildConnectionList(reorderedEntries);
+            return reorderedEntries;
         }
 
         private void ExecuteImport(List<ConnectEntry> lstConnect, List<CFGEvent> lstCFG, int doi, List<TKDIMTIn> listWELVIREL, List<TKDIMTIn> cfgQUAVIDEXItems, List<TKDIMTOut> inputFunc, ref bool isProcessExport, int outputFunc)
