@@ -25,8 +25,8 @@ namespace Controls
             List<InputConnection> _CSVhelper = new List<InputConnection>();
             List<SYLELIA.System4000.TKDIMTIn> _QUAVIDEX = new List<SYLELIA.System4000.TKDIMTIn>();
             int _InputIndex = 0;
-            int _InputMax = 0;
-            int _SortIndex = 1;
+            int _OutputMax = 0;
+            int _OutputCount = 1;
 
             // Entries are copied through AppendNameToList so the classification below does not
             // change the caller's list.
@@ -102,7 +102,7 @@ namespace Controls
                     _CSVhelper.Add(new InputConnection());
                     // The counter restarts per input and counts its outputs across every entry
                     // that selects it, giving the column count of that row.
-                    _SortIndex = 0;
+                    _OutputCount = 0;
                     _CSVhelper.Last().OutputList = new List<OutputElement>();
 
                     _CSVhelper.Last().Input = _quavidex;
@@ -123,14 +123,14 @@ namespace Controls
                         foreach (SYLELIA.System4000.TKDIMTOut _out in _el.Outputs)
                         {
                             _CSVhelper.Last().OutputList.Add(new OutputElement(_out));
-                            _SortIndex += 1;
+                            _OutputCount += 1;
                         }
                     }
                     // Tracks the largest output count, e.g. rows with 2, 5 and 3 outputs give 5
                     // header output columns.
-                    if (_SortIndex > _InputMax)
+                    if (_OutputCount > _OutputMax)
                     {
-                        _InputMax = _SortIndex;
+                        _OutputMax = _OutputCount;
                     }
                 }
             }
@@ -147,7 +147,7 @@ namespace Controls
             // line 1
             _locstr = Messages.LocStr_Messages[51387];
 
-            int _max = _InputMax;
+            int _max = _OutputMax;
             for (int _i = 0; _i < _max; _i++)
             {
                 _locstr = _locstr + Messages.LocStr_Messages[51398];
