@@ -12,10 +12,9 @@ namespace Controls
         public void WELVIRELExportCsvFunction(SYLELIA.System4000.TKDIMTFuncAlias _funcalias)
         {
             var path = "";
-            var dialog = new Microsoft.Win32.SaveFileDialog();
+            var saveFileDialog = new Microsoft.Win32.SaveFileDialog();
 
-            dialog.Title = "Exportpfad wählen";
-            Microsoft.Win32.SaveFileDialog saveFileDialog = dialog;
+            saveFileDialog.Title = "Exportpfad wählen";
 
             var result = saveFileDialog.ShowDialog();
 
