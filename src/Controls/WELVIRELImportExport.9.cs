@@ -183,7 +183,7 @@ namespace Controls
                     // einsortieren
                     MergedConnections.Add(sortedConnections[0]);
 
-                    bool ret4 = sortedConnections.Remove(sortedConnections[0]);
+                    sortedConnections.Remove(sortedConnections[0]);
                 }
             }
 
