@@ -8,7 +8,7 @@ namespace System4000
 {
     /// <summary>
     /// AutomaticLinkering; the automatic wiring of the cable check
-    /// (GlobalView.12) calls it. The item template holds no InformationHandle part and nothing gives
+    /// (GlobalView.ServiceCommandButtons.cs) calls it. The item template holds no InformationHandle part and nothing gives
     /// a linker its hardware, so it finds no linker to move an end to.
     /// </summary>
     public partial class Link

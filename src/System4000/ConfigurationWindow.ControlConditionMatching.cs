@@ -36,7 +36,7 @@ namespace System4000
 			if (MatchesCondition(condition, 0, IntConstants.Get(111576)))
 			{
 				dataSet.setFremdID((ControlConditionEnum)IntConstants.Get(111584));
-#if QUAVIDEX_CONDITION_MODEL // the condition flag from the manual-switch codes and object classes of another program's control conditions (QUAVIDEXKenner, ApplyConditionFlag in ConfigurationWindow.5)
+#if QUAVIDEX_CONDITION_MODEL // the condition flag from the manual-switch codes and object classes of another program's control conditions (QUAVIDEXKenner, ApplyConditionFlag in ConfigurationWindow.ConditionFlag.cs)
 				ApplyConditionFlag(condition, dataSet);
 #endif
 			}
