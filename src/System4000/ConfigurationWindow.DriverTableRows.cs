@@ -33,56 +33,56 @@ namespace System4000
 
         #region Get-/Set-Properties
         /// <summary>
-        /// The getter and setter are backed by IsConnected; the change event is raised only when
+        /// Backed by showQuadanorInterface; the change event is raised only when
         /// the value really changes.
         /// </summary>
         public bool ShowQuadanorInterface
         {
             get
             {
-                return IsConnected;
+                return showQuadanorInterface;
             }
             set
             {
-                if (IsConnected != value)
+                if (showQuadanorInterface != value)
                 {
-                    IsConnected = value;
+                    showQuadanorInterface = value;
                     OnPropertyChanged("ShowQuadanorInterface");
                 }
             }
         }
         /// <summary>
-        /// Backed by IsListening; the change event is raised only when the value really changes.
+        /// Backed by showModbusInterface; the change event is raised only when the value really changes.
         /// </summary>
         public bool ShowModbusInterface
         {
             get
             {
-                return IsListening;
+                return showModbusInterface;
             }
             set
             {
-                if (IsListening != value)
+                if (showModbusInterface != value)
                 {
-                    IsListening = value;
+                    showModbusInterface = value;
                     OnPropertyChanged("ShowModbusInterface");
                 }
             }
         }
         /// <summary>
-        /// Backed by ZoneNumber, so the CIE number is held in a single byte (0-255).
+        /// Backed by notifierMappingCieNumber, so the CIE number is held in a single byte (0-255).
         /// </summary>
         public byte NotifierMappingCieNumber
         {
             get
             {
-                return ZoneNumber;
+                return notifierMappingCieNumber;
             }
             set
             {
-                if (ZoneNumber != value)
+                if (notifierMappingCieNumber != value)
                 {
-                    ZoneNumber = value;
+                    notifierMappingCieNumber = value;
                     OnPropertyChanged("NotifierMappingCieNumber");
                 }
             }

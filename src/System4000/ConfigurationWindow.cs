@@ -30,9 +30,9 @@ namespace System4000 {
             KeyDataSets = new ObservableCollection<GMT4000Window.DataSet>();
             GmtControlDataList = new List<GMT4000_Control_Data>();
             SelectedFuncAlias = new TKDIMTFuncAlias();
-            IsConnected = false;
-            IsListening = false;
-            ZoneNumber = 0;
+            showQuadanorInterface = false;
+            showModbusInterface = false;
+            notifierMappingCieNumber = 0;
             IsAustrianDevice = true;
             ObjectTextZentrale = Properties.Resources.ObjectTextZentrale;
             ObjectTextGruppe = Properties.Resources.ObjectTextGruppe;

@@ -181,15 +181,15 @@ namespace System4000
 
 		public ObservableCollection<MessageFilterAdapter> MessageFilterAdapters { get; set; }
 
-		private bool IsConnected;
+		private bool showQuadanorInterface;
 
-		private bool IsListening;
+		private bool showModbusInterface;
 
 		/// <summary>
-		/// The zone number is a byte, so values run from 0 to 255. Arithmetic on it in a wider type
+		/// The CIE number is a byte, so values run from 0 to 255. Arithmetic on it in a wider type
 		/// must be range-checked before it is stored back.
 		/// </summary>
-		private byte ZoneNumber;
+		private byte notifierMappingCieNumber;
 
 		public ObservableCollection<SYLELIA.System4000.QUAVIDEXDriverQuadanorTable> QuadanorTables { get; set; }
 
