@@ -324,23 +324,23 @@ namespace System4000
         }
 
         /// <summary>
-        /// The getter and setter use the backing field AmountText. The guard uses string equality,
+        /// The getter and setter use the backing field progressColor. The guard uses string equality,
         /// so assigning an equal string raises no event.
         /// </summary>
         public string ProgressColor
         {
             get
             {
-                return AmountText;
+                return progressColor;
             }
 
             set
             {
-                if (AmountText == value)
+                if (progressColor == value)
                 {
                     return;
                 }
-                AmountText = value;
+                progressColor = value;
                 OnPropertyChanged();
                 
             }
@@ -348,13 +348,13 @@ namespace System4000
 
         /// <summary>
         /// This property is read-only and raises no PropertyChanged of its own. Bindings see a new
-        /// value only if AmountValue is changed elsewhere and a notification is raised there.
+        /// value only if progressValue is changed elsewhere and a notification is raised there.
         /// </summary>
         public decimal ProgressValue
         {
             get
             {
-                return AmountValue;
+                return progressValue;
             }
         }
 
@@ -362,18 +362,18 @@ namespace System4000
         {
             get
             {
-                return FirstLabelText;
+                return progressText;
             }
 
             set
             {
                 // A null value and an unchanged string are both compared by value, so neither
                 // raises an event when it matches the current text.
-                if (FirstLabelText == value)
+                if (progressText == value)
                 {
                     return;
                 }
-                FirstLabelText = value;
+                progressText = value;
                 OnPropertyChanged();
 
             }
@@ -383,18 +383,18 @@ namespace System4000
         {
             get
             {
-                return SecondLabelText;
+                return errorText;
             }
 
             set
             {
                 // This uses the same guard as ProgressText. The event fires only when the error
                 // text actually changes.
-                if (SecondLabelText == value)
+                if (errorText == value)
                 {
                     return;
                 }
-                SecondLabelText = value;
+                errorText = value;
                 OnPropertyChanged();
             }
         }

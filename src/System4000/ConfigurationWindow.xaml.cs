@@ -261,13 +261,13 @@ namespace System4000
 
 		private ESPA_SONDERVERSION EspaVersion;
 
-		private string AmountText;
+		private string progressColor;
 
-		private decimal AmountValue;
+		private decimal progressValue;
 
-		private string FirstLabelText;
+		private string progressText;
 
-		private string SecondLabelText;
+		private string errorText;
 
 		private bool IsErrorVisible;
 
