@@ -162,10 +162,10 @@ public partial class ConfigurationWindow : Window, System.ComponentModel.INotify
 
         public string Text
         {
-            get { return Window.TextWaitValue; }
+            get { return Window.comment; }
             set
             {
-                Window.TextWaitValue = value;
+                Window.comment = value;
                 Window.OnPropertyChanged(Singletons.ResourceStrings.Get(56232));
             }
         }

@@ -211,13 +211,13 @@ namespace System4000
       {
          get
          {
-            return IsTextWaitChanged;
+            return isFAT4000;
          }
          set
          {
-            if (IsTextWaitChanged != value)
+            if (isFAT4000 != value)
             {
-               IsTextWaitChanged = value;
+               isFAT4000 = value;
                OnPropertyChanged(ResourceStrings.Get(72763));
             }
          }
@@ -227,16 +227,16 @@ namespace System4000
       {
          get
          {
-            return TextWaitValue;
+            return comment;
          }
          // The new text is passed on before the change notification, so bindings that react to the
          // notification see the value already applied.
          set
          {
-            if (!(TextWaitValue == value))
+            if (!(comment == value))
             {
-               TextWaitValue = value;
-               RapidsHolder.Call(this, TextWaitValue);
+               comment = value;
+               RapidsHolder.Call(this, comment);
                OnPropertyChanged(ResourceStrings.Get(56232));
             }
          }
@@ -246,13 +246,13 @@ namespace System4000
       {
          get
          {
-            return IsMsgPauseChanged;
+            return noFreeUnusedBrowsableCodes;
          }
          set
          {
-            if (IsMsgPauseChanged != value)
+            if (noFreeUnusedBrowsableCodes != value)
             {
-               IsMsgPauseChanged = value;
+               noFreeUnusedBrowsableCodes = value;
                OnPropertyChanged(ResourceStrings.Get(72782));
             }
          }
@@ -262,13 +262,13 @@ namespace System4000
       {
          get
          {
-            return IsSenderAddrChanged;
+            return output1_ShowLogicControl;
          }
          set
          {
-            if (value != IsSenderAddrChanged)
+            if (value != output1_ShowLogicControl)
             {
-               IsSenderAddrChanged = value;
+               output1_ShowLogicControl = value;
                OnPropertyChanged(ResourceStrings.Get(72835));
             }
          }
@@ -278,13 +278,13 @@ namespace System4000
       {
          get
          {
-            return IsReceiverAddrChanged;
+            return output1_ShowInversControl;
          }
          set
          {
-            if (value != IsReceiverAddrChanged)
+            if (value != output1_ShowInversControl)
             {
-               IsReceiverAddrChanged = value;
+               output1_ShowInversControl = value;
                OnPropertyChanged(ResourceStrings.Get(72884));
             }
          }
@@ -294,13 +294,13 @@ namespace System4000
       {
          get
          {
-            return IsComTimeoutChanged;
+            return output2_ShowLogicControl;
          }
          set
          {
-            if (value != IsComTimeoutChanged)
+            if (value != output2_ShowLogicControl)
             {
-               IsComTimeoutChanged = value;
+               output2_ShowLogicControl = value;
                OnPropertyChanged(ResourceStrings.Get(72935));
             }
          }
@@ -310,13 +310,13 @@ namespace System4000
       {
          get
          {
-            return IsFlagOneChanged;
+            return output2_ShowInversControl;
          }
          set
          {
-            if (value != IsFlagOneChanged)
+            if (value != output2_ShowInversControl)
             {
-               IsFlagOneChanged = value;
+               output2_ShowInversControl = value;
                OnPropertyChanged(ResourceStrings.Get(72984));
             }
          }
@@ -326,13 +326,13 @@ namespace System4000
       {
          get
          {
-            return IsFlagTwoChanged;
+            return output3_ShowLogicControl;
          }
          set
          {
-            if (value != IsFlagTwoChanged)
+            if (value != output3_ShowLogicControl)
             {
-               IsFlagTwoChanged = value;
+               output3_ShowLogicControl = value;
                OnPropertyChanged(ResourceStrings.Get(73035));
             }
          }
@@ -342,13 +342,13 @@ namespace System4000
       {
          get
          {
-            return IsFlagThreeChanged;
+            return output3_ShowInversControl;
          }
          set
          {
-            if (value != IsFlagThreeChanged)
+            if (value != output3_ShowInversControl)
             {
-               IsFlagThreeChanged = value;
+               output3_ShowInversControl = value;
                OnPropertyChanged(ResourceStrings.Get(73084));
             }
          }
@@ -358,13 +358,13 @@ namespace System4000
       {
          get
          {
-            return ConfigStatusText;
+            return windowErrorText;
          }
          set
          {
-            if (!(value == ConfigStatusText))
+            if (!(value == windowErrorText))
             {
-               ConfigStatusText = value;
+               windowErrorText = value;
                OnPropertyChanged(ResourceStrings.Get(73135));
             }
          }

@@ -37,7 +37,7 @@ namespace System4000 {
             ObjectTextZentrale = Properties.Resources.ObjectTextZentrale;
             ObjectTextGruppe = Properties.Resources.ObjectTextGruppe;
             ObjectTextMelder = Properties.Resources.ObjectTextMelder;
-            TextWaitValue = "";
+            comment = "";
             CurrentItem = _item;
             CodesEnumDisplayer = new EnumDisplayer(typeof(codesEnum));
             EbeneDisplayer = new EnumDisplayer(typeof(Ebene));

@@ -418,28 +418,28 @@ namespace System4000
 		public const uint c_AdapterQUAVIDEXAppKonfig_ComTimeout_Default = 120u;
 
 		/// <summary>
-		/// These flags are tracked per field, so each setting has its own changed marker rather
-		/// than one flag shared by all of them.
+		/// Backing fields of IsFAT4000, Comment, NoFreeUnusedBrowsableCodes, the six
+		/// Output*_Show*Control flags and WindowErrorText.
 		/// </summary>
-		private bool IsTextWaitChanged;
+		private bool isFAT4000;
 
-		private string TextWaitValue;
+		private string comment;
 
-		private bool IsMsgPauseChanged;
+		private bool noFreeUnusedBrowsableCodes;
 
-		private bool IsSenderAddrChanged;
+		private bool output1_ShowLogicControl;
 
-		private bool IsReceiverAddrChanged;
+		private bool output1_ShowInversControl;
 
-		private bool IsComTimeoutChanged;
+		private bool output2_ShowLogicControl;
 
-		private bool IsFlagOneChanged;
+		private bool output2_ShowInversControl;
 
-		private bool IsFlagTwoChanged;
+		private bool output3_ShowLogicControl;
 
-		private bool IsFlagThreeChanged;
+		private bool output3_ShowInversControl;
 
-		private string ConfigStatusText;
+		private string windowErrorText;
 
 		private PropertyChangedEventHandler PropertyChangedHandler;
 
