@@ -52,15 +52,15 @@ namespace System4000
         #region Events
 
         /// <summary>
-        /// Guarded by IsAustrianDevice so that selection changes raised while this handler rewrites
+        /// Guarded by suppressChangeHandlers: selection changes raised while this handler rewrites
         /// combo boxes (including the deferred SelectedIndex = 1 below) return at once instead of
         /// re-entering. The flag is cleared only at the end, so an exception here leaves both
         /// manufacturer handlers ignoring every later change.
         /// </summary>
         private void cobHerstellerQUADANOR_SelectionChanged(Object sender, SelectionChangedEventArgs e)
         {
-            if (IsAustrianDevice) return;
-            IsAustrianDevice = true;
+            if (suppressChangeHandlers) return;
+            suppressChangeHandlers = true;
             System.Diagnostics.Trace.TraceInformation("cobHerstellerQUADANOR_SelectionChanged Start");
 
             // The manufacturer paired with model UPC_R4000 decides the branch; First() throws if
@@ -139,18 +139,18 @@ namespace System4000
             }
             System.Diagnostics.Trace.TraceInformation("cobHerstellerQUADANOR_SelectionChanged End");
 
-            IsAustrianDevice = false;
+            suppressChangeHandlers = false;
         }
 
         /// <summary>
         /// Same flow as cobHerstellerQUADANOR_SelectionChanged, driven by GeneralSecondComboBox, and
         /// also restores COM port, baud rate and the ESPA/BAFF group boxes. Shares the
-        /// IsAustrianDevice guard, so the two handlers cannot run inside each other.
+        /// suppressChangeHandlers guard, so the two handlers cannot run inside each other.
         /// </summary>
         private void cobHersteller_SelectionChanged(Object sender, SelectionChangedEventArgs e)
         {
-            if (IsAustrianDevice) return;
-            IsAustrianDevice = true;
+            if (suppressChangeHandlers) return;
+            suppressChangeHandlers = true;
             System.Diagnostics.Trace.TraceInformation("cobHersteller_SelectionChanged Start");
 
             String selectedHersteller = GeneralSecondComboBox.Text;
@@ -223,7 +223,7 @@ namespace System4000
             }
 
             System.Diagnostics.Trace.TraceInformation("cobHersteller_SelectionChanged End");
-            IsAustrianDevice = false;
+            suppressChangeHandlers = false;
         }
         private void cbSysStörungToQUADANOR_Checked(object sender, RoutedEventArgs e)
         {

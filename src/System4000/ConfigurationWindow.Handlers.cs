@@ -106,11 +106,11 @@ namespace System4000
         /// A device without repercussion on the QUADANOR reports no system fault to it either:
         /// checking the option clears the system-fault option (cbSysStörungToQUADANOR). Only
         /// Checked is wired, so clearing it leaves the other option as it is; the stored options
-        /// the window loads (under the load guard IsAustrianDevice) stay as they are.
+        /// the window loads (under the load guard suppressChangeHandlers) stay as they are.
         /// </summary>
         private void cbKeineRückwirkungAufZentrale_Checked(object sender, RoutedEventArgs e)
         {
-            if (IsAustrianDevice)
+            if (suppressChangeHandlers)
             {
                 return;
             }
@@ -547,7 +547,7 @@ namespace System4000
         /// </summary>
         private void cobProtocolQUADANOR_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (IsAustrianDevice || DeviceTenthComboBox.SelectedItem == null)
+            if (suppressChangeHandlers || DeviceTenthComboBox.SelectedItem == null)
             {
                 return;
             }

@@ -33,7 +33,7 @@ namespace System4000 {
             showQuadanorInterface = false;
             showModbusInterface = false;
             notifierMappingCieNumber = 0;
-            IsAustrianDevice = true;
+            suppressChangeHandlers = true;
             ObjectTextZentrale = Properties.Resources.ObjectTextZentrale;
             ObjectTextGruppe = Properties.Resources.ObjectTextGruppe;
             ObjectTextMelder = Properties.Resources.ObjectTextMelder;
@@ -300,7 +300,7 @@ namespace System4000 {
 #endif
 
             // Loading is done: the manufacturer and communication combo handlers may run now.
-            IsAustrianDevice = false;
+            suppressChangeHandlers = false;
         }
     }
 }

@@ -211,7 +211,7 @@ namespace System4000
 
 		public ICollectionView DeviceTypeView { get; set; }
 
-		private bool IsAustrianDevice;
+		private bool suppressChangeHandlers;
 
 		public Dictionary<string, int> EventCodeIndex { get; set; }
 
