@@ -52,11 +52,11 @@ namespace System4000
         {
             get
             {
-                return SyncLock;
+                return selectedTreeViewItem;
             }
             set
             {
-                SyncLock = value;
+                selectedTreeViewItem = value;
             }
         }
 

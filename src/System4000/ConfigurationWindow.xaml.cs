@@ -61,11 +61,9 @@ namespace System4000
 		public MainLevel MainLevelOwner { get; set; }
 
 		/// <summary>
-		/// Code that locks on this object only excludes other code that takes the same lock.
-		/// Reassigning the property while a lock is held splits callers across two different lock
-		/// objects.
+		/// Backing field of SelectedTreeViewItem.
 		/// </summary>
-		public object SyncLock { get; set; }
+		private object selectedTreeViewItem;
 
 		private ObservableCollection<GMT4000Window.DataSet> LedDataSets;
 
@@ -153,7 +151,7 @@ namespace System4000
 
 		/// <summary>
 		/// Two background workers run independently of each other, so shared state touched by both
-		/// needs SyncLock or dispatching to the UI thread.
+		/// needs a lock or dispatching to the UI thread.
 		/// </summary>
 		private BackgroundWorker PrimaryWorker;
 
