@@ -195,12 +195,12 @@ namespace System4000
                 // If no configuration exists give a message with a hint and after this open an empty project.
                 else
                 {
-                    MessageBoxResult msgResult = MessageBox.Show(Level4Window.MissingSetUpHint1
+                    MessageBox.Show(Level4Window.MissingSetUpHint1
                     , Level4Window.MsgBoxTitle
                     , MessageBoxButton.OK, MessageBoxImage.Information, MessageBoxResult.OK, MessageBoxOptions.None);
-                    app.IisisProjFileOpened = msgResult == MessageBoxResult.OK ? true : true;
-                    app.IisisProjFileCreated = msgResult == MessageBoxResult.OK ? false : false;
-                    app.IisisProjFileCreated2 = msgResult == MessageBoxResult.OK ? false : false;
+                    app.IisisProjFileOpened = true;
+                    app.IisisProjFileCreated = false;
+                    app.IisisProjFileCreated2 = false;
                 }
             }
         }
