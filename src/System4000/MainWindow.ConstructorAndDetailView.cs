@@ -53,7 +53,7 @@ namespace System4000
                 (StartSaveReport, StartSaveReport_Executed, null),
                 (BreakSaveReport, BreakSaveReport_Executed, BreakSaveReport_Enabled),
                 // Stop closes the report file that Start opened.
-                (StopSaveReport, StopSaveReport_Executed, (sender, e) => e.CanExecute = FCriptic != null),
+                (StopSaveReport, StopSaveReport_Executed, (sender, e) => e.CanExecute = reportFileWriter != null),
                 (ClearReport, ClearReport_Executed, ClearReport_Enabled),
                 (MarkAllReport, MarkAllReport_Executed, MarkAllReport_Enabled),
                 (CopyReport, CopyReport_Executed, CopyReport_Enabled),
@@ -207,10 +207,10 @@ namespace System4000
             reportTextBox.ScrollToEnd();
 
             // While a report file is being written each report line goes into it as well.
-            if (CanRunReport && FCriptic != null)
+            if (CanRunReport && reportFileWriter != null)
             {
-                FCriptic.WriteLine(_reportArgs.ReportText);
-                FCriptic.Flush();
+                reportFileWriter.WriteLine(_reportArgs.ReportText);
+                reportFileWriter.Flush();
             }
         }
     }

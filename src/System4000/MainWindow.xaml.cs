@@ -26,7 +26,7 @@ namespace System4000
     {
         private bool CanRunReport;
         private bool CanSaveReport;
-        private StreamWriter FCriptic;
+        private StreamWriter reportFileWriter;
         private StringBuilder sbLine;
 
         public ObservableCollection<RecentFileName> m_RecentFileCollection { get; set; }
@@ -616,7 +616,7 @@ namespace System4000
                     // The append argument is CanSaveReport, which is always true in this branch.
                     // An existing file of the chosen name is appended to, not overwritten.
                     // Encoding.Default is the system ANSI code page.
-                    FCriptic = new StreamWriter(Savedialog.FileNames[0], CanSaveReport, Encoding.Default);
+                    reportFileWriter = new StreamWriter(Savedialog.FileNames[0], CanSaveReport, Encoding.Default);
                     CanRunReport = true;
                     saveProgressBar.Visibility = Visibility.Visible;
                 }
@@ -664,7 +664,7 @@ namespace System4000
             saveProgressBar.Visibility = Visibility.Hidden;
             CanSaveReport = false;
             ReportProgressbarColor = (SolidColorBrush)new BrushConverter().ConvertFromString("#FF06B025");
-            FCriptic.Close();
+            reportFileWriter.Close();
         }
 
         private void ClearReport_Enabled(object sender, CanExecuteRoutedEventArgs e)
