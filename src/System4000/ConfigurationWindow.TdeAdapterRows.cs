@@ -14,14 +14,14 @@ namespace System4000
         #region Properties
         public bool PreviewOtherDevice
         {
-            get { return IsOptionOneChecked; }
+            get { return previewOtherDevice; }
             set
             {
                 // The change is raised only when the value really differs, so setting the same
                 // value again sends no notification.
-                if (IsOptionOneChecked != value)
+                if (previewOtherDevice != value)
                 {
-                    IsOptionOneChecked = value;
+                    previewOtherDevice = value;
                     OnPropertyChanged("PreviewOtherDevice");
                 }
             }

@@ -276,7 +276,7 @@ namespace System4000
 
 		private MouseButtonState MouseButtonState;
 
-		private bool IsOptionOneChecked;
+		private bool previewOtherDevice;
 
 		private bool IsOptionTwoChecked;
 
