@@ -30,14 +30,14 @@ namespace System4000 {
             KeyDataSets = new ObservableCollection<GMT4000Window.DataSet>();
             GmtControlDataList = new List<GMT4000_Control_Data>();
             SelectedFuncAlias = new TKDIMTFuncAlias();
-            IsConnected = false;
-            IsListening = false;
-            ZoneNumber = 0;
-            IsAustrianDevice = true;
+            showQuadanorInterface = false;
+            showModbusInterface = false;
+            notifierMappingCieNumber = 0;
+            suppressChangeHandlers = true;
             ObjectTextZentrale = Properties.Resources.ObjectTextZentrale;
             ObjectTextGruppe = Properties.Resources.ObjectTextGruppe;
             ObjectTextMelder = Properties.Resources.ObjectTextMelder;
-            TextWaitValue = "";
+            comment = "";
             CurrentItem = _item;
             CodesEnumDisplayer = new EnumDisplayer(typeof(codesEnum));
             EbeneDisplayer = new EnumDisplayer(typeof(Ebene));
@@ -300,7 +300,7 @@ namespace System4000 {
 #endif
 
             // Loading is done: the manufacturer and communication combo handlers may run now.
-            IsAustrianDevice = false;
+            suppressChangeHandlers = false;
         }
     }
 }

@@ -61,11 +61,9 @@ namespace System4000
 		public MainLevel MainLevelOwner { get; set; }
 
 		/// <summary>
-		/// Code that locks on this object only excludes other code that takes the same lock.
-		/// Reassigning the property while a lock is held splits callers across two different lock
-		/// objects.
+		/// Backing field of SelectedTreeViewItem.
 		/// </summary>
-		public object SyncLock { get; set; }
+		private object selectedTreeViewItem;
 
 		private ObservableCollection<GMT4000Window.DataSet> LedDataSets;
 
@@ -153,7 +151,7 @@ namespace System4000
 
 		/// <summary>
 		/// Two background workers run independently of each other, so shared state touched by both
-		/// needs SyncLock or dispatching to the UI thread.
+		/// needs a lock or dispatching to the UI thread.
 		/// </summary>
 		private BackgroundWorker PrimaryWorker;
 
@@ -181,15 +179,15 @@ namespace System4000
 
 		public ObservableCollection<MessageFilterAdapter> MessageFilterAdapters { get; set; }
 
-		private bool IsConnected;
+		private bool showQuadanorInterface;
 
-		private bool IsListening;
+		private bool showModbusInterface;
 
 		/// <summary>
-		/// The zone number is a byte, so values run from 0 to 255. Arithmetic on it in a wider type
+		/// The CIE number is a byte, so values run from 0 to 255. Arithmetic on it in a wider type
 		/// must be range-checked before it is stored back.
 		/// </summary>
-		private byte ZoneNumber;
+		private byte notifierMappingCieNumber;
 
 		public ObservableCollection<SYLELIA.System4000.QUAVIDEXDriverQuadanorTable> QuadanorTables { get; set; }
 
@@ -211,7 +209,7 @@ namespace System4000
 
 		public ICollectionView DeviceTypeView { get; set; }
 
-		private bool IsAustrianDevice;
+		private bool suppressChangeHandlers;
 
 		public Dictionary<string, int> EventCodeIndex { get; set; }
 
@@ -261,13 +259,13 @@ namespace System4000
 
 		private ESPA_SONDERVERSION EspaVersion;
 
-		private string AmountText;
+		private string progressColor;
 
-		private decimal AmountValue;
+		private decimal progressValue;
 
-		private string FirstLabelText;
+		private string progressText;
 
-		private string SecondLabelText;
+		private string errorText;
 
 		private bool IsErrorVisible;
 
@@ -278,7 +276,7 @@ namespace System4000
 
 		private MouseButtonState MouseButtonState;
 
-		private bool IsOptionOneChecked;
+		private bool previewOtherDevice;
 
 		private bool IsOptionTwoChecked;
 
@@ -418,28 +416,28 @@ namespace System4000
 		public const uint c_AdapterQUAVIDEXAppKonfig_ComTimeout_Default = 120u;
 
 		/// <summary>
-		/// These flags are tracked per field, so each setting has its own changed marker rather
-		/// than one flag shared by all of them.
+		/// Backing fields of IsFAT4000, Comment, NoFreeUnusedBrowsableCodes, the six
+		/// Output*_Show*Control flags and WindowErrorText.
 		/// </summary>
-		private bool IsTextWaitChanged;
+		private bool isFAT4000;
 
-		private string TextWaitValue;
+		private string comment;
 
-		private bool IsMsgPauseChanged;
+		private bool noFreeUnusedBrowsableCodes;
 
-		private bool IsSenderAddrChanged;
+		private bool output1_ShowLogicControl;
 
-		private bool IsReceiverAddrChanged;
+		private bool output1_ShowInversControl;
 
-		private bool IsComTimeoutChanged;
+		private bool output2_ShowLogicControl;
 
-		private bool IsFlagOneChanged;
+		private bool output2_ShowInversControl;
 
-		private bool IsFlagTwoChanged;
+		private bool output3_ShowLogicControl;
 
-		private bool IsFlagThreeChanged;
+		private bool output3_ShowInversControl;
 
-		private string ConfigStatusText;
+		private string windowErrorText;
 
 		private PropertyChangedEventHandler PropertyChangedHandler;
 

@@ -26,7 +26,7 @@ namespace System4000
     {
         private bool CanRunReport;
         private bool CanSaveReport;
-        private StreamWriter FCriptic;
+        private StreamWriter reportFileWriter;
         private StringBuilder sbLine;
 
         public ObservableCollection<RecentFileName> m_RecentFileCollection { get; set; }
@@ -195,12 +195,12 @@ namespace System4000
                 // If no configuration exists give a message with a hint and after this open an empty project.
                 else
                 {
-                    MessageBoxResult msgResult = MessageBox.Show(Level4Window.MissingSetUpHint1
+                    MessageBox.Show(Level4Window.MissingSetUpHint1
                     , Level4Window.MsgBoxTitle
                     , MessageBoxButton.OK, MessageBoxImage.Information, MessageBoxResult.OK, MessageBoxOptions.None);
-                    app.IisisProjFileOpened = msgResult == MessageBoxResult.OK ? true : true;
-                    app.IisisProjFileCreated = msgResult == MessageBoxResult.OK ? false : false;
-                    app.IisisProjFileCreated2 = msgResult == MessageBoxResult.OK ? false : false;
+                    app.IisisProjFileOpened = true;
+                    app.IisisProjFileCreated = false;
+                    app.IisisProjFileCreated2 = false;
                 }
             }
         }
@@ -616,7 +616,7 @@ namespace System4000
                     // The append argument is CanSaveReport, which is always true in this branch.
                     // An existing file of the chosen name is appended to, not overwritten.
                     // Encoding.Default is the system ANSI code page.
-                    FCriptic = new StreamWriter(Savedialog.FileNames[0], CanSaveReport, Encoding.Default);
+                    reportFileWriter = new StreamWriter(Savedialog.FileNames[0], CanSaveReport, Encoding.Default);
                     CanRunReport = true;
                     saveProgressBar.Visibility = Visibility.Visible;
                 }
@@ -664,7 +664,7 @@ namespace System4000
             saveProgressBar.Visibility = Visibility.Hidden;
             CanSaveReport = false;
             ReportProgressbarColor = (SolidColorBrush)new BrushConverter().ConvertFromString("#FF06B025");
-            FCriptic.Close();
+            reportFileWriter.Close();
         }
 
         private void ClearReport_Enabled(object sender, CanExecuteRoutedEventArgs e)
