@@ -18,7 +18,7 @@ namespace Controls
             internal bool MatchesTableIndex(SYLELIA.System4000.TKDIMTFuncAlias alias) => alias._tableIdent == MacroKind;
         }
 
-        private sealed class FunctionIdFilter3
+        private sealed class IndexedFunctionIdFilter
         {
             public ObservableCollection<LogicElement> Elements;
             public int Index;

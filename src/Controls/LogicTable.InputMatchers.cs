@@ -8,7 +8,7 @@ namespace Controls
 {
     public partial class LogicTable : UserControl
     {
-        private sealed class FunctionIdFilter2
+        private sealed class FunctionIdFilter
         {
             /// <summary>
             /// Must be set before MatchesFunctionId is used; the default of zero matches only
@@ -16,7 +16,7 @@ namespace Controls
             /// </summary>
             public byte
 FunctionId;
-            public FunctionIdFilter2()
+            public FunctionIdFilter()
             {
             }
 
@@ -31,7 +31,7 @@ FunctionId;
             }
         }
 
-        private sealed class InputComparer2
+        private sealed class ReferenceInputMatcher
         {
             /// <summary>
             /// Every HasSame method compares one field of the element with the same field of this
@@ -39,7 +39,7 @@ FunctionId;
             /// </summary>
             public TKDIMTIn
 Reference;
-            public InputComparer2()
+            public ReferenceInputMatcher()
             {
             }
 
@@ -142,8 +142,8 @@ Reference));
         {
             /// <summary>
             /// Must be assigned before any Matches method runs; the method names do not line up
-            /// with the fields in InputComparer2, so MatchesName here reads what HasSameSymbol
-            /// reads there.
+            /// with the fields in ReferenceInputMatcher, so MatchesName here reads what
+            /// HasSameSymbol reads there.
             /// </summary>
             public TKDIMTIn
 Expected;

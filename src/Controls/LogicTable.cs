@@ -152,7 +152,7 @@ namespace Controls
         /// </summary>
         private int BuildMacroLogic(object finvccvalue, object tvalidlogic, object cmprgtmaxvalue, object cmprgtmask, object cmprgtminvalue, object cmprgtphysiomax, object cmprgtphysiomin, object cmprgtvisibilitylogic, byte logicDest, int index)
         {
-            var functionFilter = new FunctionIdFilter2();
+            var functionFilter = new FunctionIdFilter();
             functionFilter.FunctionId = logicDest;
 
             var elementMerge = new LogicElement(IntConstants.Get(91048) != 0);
