@@ -19,7 +19,7 @@ namespace Controls
         {
             // The context object carries the interrupt and the filter predicates used by the
             // queries below, so it must be filled before those queries run.
-            ImportContext data = new ImportContext();
+            InterruptContext data = new InterruptContext();
             data.Owner = this;
             // Both values are seeded before the slot search. If no free slot is found, these seeds
             // are what get written to the interrupt and to the input.

@@ -6,7 +6,7 @@ namespace Controls
 {
     public partial class WELVIRELImportExport
     {
-        private sealed partial class ImportContext3
+        private sealed partial class ConfigExportContext
         {
             internal void LoadOutputElements()
             {
@@ -133,7 +133,7 @@ namespace Controls
         private sealed class ConfigApplier
         {
             public SYLELIA.System4000.TKDIMTConf Config;
-            public WELVIRELImportExport.ImportContext3 Context;
+            public WELVIRELImportExport.ConfigExportContext Context;
 
             internal void ApplyConfiguration()
             {
@@ -159,7 +159,7 @@ namespace Controls
         private sealed class CodeSetter
         {
             public SYLELIA.System4000.QUAVIDEXCode Code;
-            public WELVIRELImportExport.ImportContext3 Context;
+            public WELVIRELImportExport.ConfigExportContext Context;
 
             internal void SetCode()
             {
@@ -220,7 +220,7 @@ namespace Controls
         private sealed class TextMatcher
         {
             public int Index;
-            public WELVIRELImportExport.ImportContext3 Context;
+            public WELVIRELImportExport.ConfigExportContext Context;
 
             /// <summary>
             /// Compares the entry's number with the text number of the event at Index in CfgEvents;
@@ -259,7 +259,7 @@ namespace Controls
         /// Holds an interrupt, the list it belongs to and the owning instance for use by bound
         /// delegates.
         /// </summary>
-        private sealed class ImportContext2
+        private sealed class InterruptContext
         {
             public SYLELIA.System4000.TKDIMTInterrupt Interrupt;
             public List<SYLELIA.System4000.TKDIMTInterrupt> Interrupts;

@@ -10,7 +10,7 @@ namespace Controls
         /// State shared by the steps of one configuration export: the device, the CFG events and
         /// the lists the three passes append to.
         /// </summary>
-        private sealed partial class ImportContext3
+        private sealed partial class ConfigExportContext
         {
             public WELVIRELImportExport Owner;
             public eDeviceTyp DeviceKind;
