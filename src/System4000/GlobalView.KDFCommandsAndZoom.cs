@@ -222,7 +222,7 @@ namespace System4000
 
         void KDFCheckTexts_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            List<GlobalViewItem> list = InstanceHolder0517.GetViewChildren(this).OfType<GlobalViewItem>().Where(DelegateCache.Instance.IsItemKindExcluded3).ToList();
+            List<GlobalViewItem> list = InstanceHolder0517.GetViewChildren(this).OfType<GlobalViewItem>().Where(DelegateCache.Instance.HasNoKDFContent).ToList();
             // The filtered count is compared with a threshold, and the result is mapped to 0 or 1
             // before the comparison.
             e.CanExecute = (list.Count < ConstantValues.GetInt(129520) ? 1 : 0) == ConstantValues.GetInt(129524);
@@ -340,7 +340,7 @@ namespace System4000
             /// <summary>
             /// An item without a KDF has no texts to check.
             /// </summary>
-            internal bool IsItemKindExcluded3(GlobalViewItem item)
+            internal bool HasNoKDFContent(GlobalViewItem item)
             {
                 return item.KDFContent == null;
             }
