@@ -13,16 +13,16 @@ namespace System4000
 	public partial class GlobalViewItem : ContentControl, ISelect, IGroup, INotifyPropertyChanged
 	{
 		/// <summary>
-		/// Delegates to the static IsElementType_Protocol2 so instance and type-only checks share
-		/// one rule.
+		/// Delegates to the static IsElementType_Protocol_Function so instance and type-only
+		/// checks share one rule.
 		/// </summary>
-		public bool IsElementType_Protocol => IsElementType_Protocol2(TypeIDExtern);
+		public bool IsElementType_Protocol => IsElementType_Protocol_Function(TypeIDExtern);
 
 		/// <summary>
 		/// Static so callers holding only an ElementType can test it without a GlobalViewItem; the
 		/// result is exactly IsSpecialElementType.
 		/// </summary>
-		public static bool IsElementType_Protocol2(ElementType _type)
+		public static bool IsElementType_Protocol_Function(ElementType _type)
 		{
 			return IsSpecialElementType(_type);
 		}
@@ -58,7 +58,7 @@ namespace System4000
 		/// </summary>
 		public static bool IsElementType_PRIRORIO_Function(ElementType _type) => _type == ElementType.WELVIREL7000_I6 || _type == ElementType.WELVIREL7000_PT;
 
-		public bool IsElementType_IRAS => IsElementType_IRAS2(TypeIDExtern);
+		public bool IsElementType_IRAS => IsElementType_IRAS_Function(TypeIDExtern);
 
 		public bool IsElementType_Knoten => (TypeIDExtern == ElementType.UPC_Knoten);
 

@@ -409,7 +409,7 @@ namespace System4000
 
 		public bool IsElementType_SHP2000 => TypeIDExtern == ElementType.Device_SHP2000;
 
-		public static bool IsElementType_IRAS2(ElementType _type) => _type == ElementType.IRAS;
+		public static bool IsElementType_IRAS_Function(ElementType _type) => _type == ElementType.IRAS;
 
 		/// <summary>
 		/// Selection state under the name the KDF window reads.
