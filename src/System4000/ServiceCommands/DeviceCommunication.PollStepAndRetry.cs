@@ -13,7 +13,7 @@ namespace System4000.ServiceCommands
         /// Tag. It registers the device, then moves the address state machine one step: None leads
         /// to MeasureVoltage, and MeasureVoltage leads to SetAddress or SetVoltage.
         /// </summary>
-        private void OnPollTimerTick2(object sender, EventArgs e)
+        private void OnGenerateViewItemTimerTick(object sender, EventArgs e)
         {
             // The view-item timer is stopped first, so no new item is generated while this tick is
             // still working on the current one.

@@ -153,7 +153,7 @@ namespace System4000.ServiceCommands
             // before starting it.
             generateItemTimer.Tick += WaitTimerReset_Tick;
             generateViewItemTimer = new DispatcherTimer(DispatcherPriority.Normal);
-            generateViewItemTimer.Tick += OnPollTimerTick2;
+            generateViewItemTimer.Tick += OnGenerateViewItemTimerTick;
             generateViewItemTimer.Interval = WAIT_AFTER_GENERATE_NEW_GLOBALVIEWITEM;
             pollTimer = new DispatcherTimer(DispatcherPriority.Normal);
             pollTimer.Tick += OnPollTimerTick;
