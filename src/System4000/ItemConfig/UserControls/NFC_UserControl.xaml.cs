@@ -866,15 +866,15 @@ namespace System4000.ItemConfig.UserControls
         #region UI Commands
 
         public void EditNFC_Text_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
-            => e.CanExecute = (OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished) == true ? true : false;
+            => e.CanExecute = OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished;
         public void EditNFC_Groups_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
-            => e.CanExecute = (OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished) == true ? true : false;
+            => e.CanExecute = OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished;
         public void RemoveNFC_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
-            => e.CanExecute = (OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished) == true ? true : false;
+            => e.CanExecute = OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished;
 
         public void PollNFC_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = (OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished) == true ? true : false;
+            e.CanExecute = OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished;
         }
 
         public void PollNFC_Command_Executed(object sender, ExecutedRoutedEventArgs e)
@@ -887,12 +887,12 @@ namespace System4000.ItemConfig.UserControls
 
         public void AssignNFC_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = (OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished) == true ? true : false;
+            e.CanExecute = OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished;
         }
 
         public void DeleteAllNFC_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            bool hasRequiredState = (OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished) == true ? true : false;
+            bool hasRequiredState = OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished;
             // A missing table counts as -1, so the command is disabled both when there is no table
             // and when the table is empty.
             bool hasTags = (NfcInfoResult?.NfcTable?.Count ?? -1) > 0;
@@ -913,7 +913,7 @@ namespace System4000.ItemConfig.UserControls
 
         private void ReadNFC_Table_Command_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = (OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished) == true ? true : false;
+            e.CanExecute = OwnerWindow?.ConnectionState == ConfigurationWindow.ConnectionStateEnum.ConnectionFinished;
         }
 
         private void ReadNFC_Table_Command_Executed(object sender, ExecutedRoutedEventArgs e)
