@@ -23,14 +23,14 @@ public class StringToVisibilityConverter : IValueConverter
         // example a Type object for string; a null value counts as not matching.
         var isValueAString = (value != null ? value.ToString() : string.Empty) == typeof(string).FullName;
 
-        if (this.IsReversed == true)
+        if (this.IsReversed)
         {
             // Reversal swaps the result, so a matching value collapses and every other value,
             // including null, becomes visible.
-            isValueAString = isValueAString == true ? false : true;
+            isValueAString = !isValueAString;
         }
 
-        return (Visibility)(isValueAString ? (byte)Visibility.Visible : (byte)Visibility.Collapsed);
+        return isValueAString ? Visibility.Visible : Visibility.Collapsed;
     }
 
     public object ConvertBack(object value, global::System.Type targetType, object parameter, CultureInfo culture)
