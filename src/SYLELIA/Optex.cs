@@ -23,7 +23,7 @@ namespace Sylelia {
 				// The waiter count only rises if state is unchanged since the exchange; otherwise
 				// the loop retries.
 				if( compareExchange( ref state, temp, temp + Interrupt ) ) {
-					bool ok = semaphore.WaitOne();
+					semaphore.WaitOne();
 				}
 			}
 		}
@@ -35,7 +35,7 @@ namespace Sylelia {
 			// by another thread in between is taken up again.
 			while( ( changes & ~Lock ) != None ) {
 				if( compareExchange( ref state, changes, changes - Interrupt, out changes ) ) {
-					int ok = semaphore.Release();
+					semaphore.Release();
 					break;
 				}
 			}
