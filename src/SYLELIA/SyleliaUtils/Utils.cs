@@ -1237,20 +1237,20 @@ namespace SYLELIA.SyleliaUtils
                 // preceded by a separator.
                 if (i != target)
                 {
-                    StringBuilder sb = retval.AppendFormat(_elementFormat, _array[i]);
+                    retval.AppendFormat(_elementFormat, _array[i]);
                     i += inc;
                 }
                 while (i != target)
                 {
-                    StringBuilder sep = retval.Append(_separator);
-                    StringBuilder sb = retval.AppendFormat(_elementFormat, _array[i]);
+                    retval.Append(_separator);
+                    retval.AppendFormat(_elementFormat, _array[i]);
                     i += inc;
                 }
                 // The trailing separator is added only for a non-empty array, so an empty array
                 // always yields an empty string.
                 if (!_suppressLastSeparator)
                 {
-                    StringBuilder sep = retval.Append(_separator);
+                    retval.Append(_separator);
                 }
             }
             return retval.ToString();
