@@ -80,7 +80,7 @@ namespace SOLRETEC
             while (m_SerialStream.CanSeek && m_SerialStream.Position < m_SerialStream.Length)
             {
                 // The byte value is ignored; reading only advances past it.
-                byte buffer = (byte)m_SerialStream.ReadByte();
+                m_SerialStream.ReadByte();
             }
 
             // Initialize properties
