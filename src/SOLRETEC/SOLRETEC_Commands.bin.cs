@@ -61,7 +61,6 @@ namespace SOLRETEC
         {
             var records = new List<SOLRETEC_Record>();
             uint currentAdress = _address;
-            uint TargetAdress = (uint)(_address + _data.Length);
             // Pages are rounded up, so a partial last page is still erased: 1000 bytes over
             // 256-byte pages gives 4. Empty data gives 0, and no per-page erase records are
             // emitted.
@@ -76,7 +75,7 @@ namespace SOLRETEC
             recE.MemorySelector = _memorySelector;
             recE.Type = SOLRETEC_RecordType.SOLRETEC_RecordType_MEM_EraseFlashPages;
             recE.Address = currentAdress;
-            recE.RecordCounter = (ushort)(ctr++);
+            recE.RecordCounter = ctr++;
             records.Add((SOLRETEC_Record)recE.Copy());
 
             recE.Type = SOLRETEC_RecordType.SOLRETEC_RecordType_MEM_EraseFlashPages;
@@ -86,7 +85,7 @@ namespace SOLRETEC
                 // records already in the list. Pages are addressed from the start address, e.g.
                 // 1000 bytes with 256-byte pages gives pages at +0, +256, +512 and +768.
                 recE.Address = (uint)(currentAdress + i * _flashPageSize);
-                recE.RecordCounter = (ushort)(ctr++);
+                recE.RecordCounter = ctr++;
                 records.Add((SOLRETEC_Record)recE.Copy());
             }
 
@@ -95,12 +94,12 @@ namespace SOLRETEC
             for (int i = 0; i < numpages; i++)
             {
                 recE.Address = (uint)(currentAdress + i * _flashPageSize);
-                recE.RecordCounter = (ushort)(ctr++);
+                recE.RecordCounter = ctr++;
                 records.Add((SOLRETEC_Record)recE.Copy());
             }
             // The counter is stored in recE before the upload, so the data records keep numbering
             // after the erase records.
-            recE.RecordCounter = (ushort)(ctr++);
+            recE.RecordCounter = ctr++;
 
             // The helper takes recE by ref and advances its RecordCounter.
             records.AddRange(FileOperations.SOLRETEC_FirmwareFileBuilder.ConvertToSOLRETEC(_data, _address, ref recE, (ushort)_blocksize, false, false, 0, _compressed));
@@ -109,7 +108,7 @@ namespace SOLRETEC
             // record.
             ctr = recE.RecordCounter;
             recE.Type = SOLRETEC_RecordType.SOLRETEC_RecordType_MEM_EraseFlashPages;
-            recE.RecordCounter = (ushort)(ctr++);
+            recE.RecordCounter = ctr++;
             // A closing erase-type record ends the sequence. RecordCounter is a ushort and wraps
             // after 65535.
             records.Add((SOLRETEC_Record)recE.Copy());
@@ -130,17 +129,17 @@ namespace SOLRETEC
             recE.MemorySelector = _memorySelector;
             recE.Type = SOLRETEC_RecordType.SOLRETEC_RecordType_MEM_Write;
             recE.Address = currentAdress;
-            recE.RecordCounter = (ushort)(ctr++);
+            recE.RecordCounter = ctr++;
             records.Add((SOLRETEC_Record)recE.Copy());
             // Counter 0 is the opening write record, and data records start at 1.
-            recE.RecordCounter = (ushort)(ctr++);
+            recE.RecordCounter = ctr++;
 
             records.AddRange(FileOperations.SOLRETEC_FirmwareFileBuilder.ConvertToSOLRETEC(_data, _address, ref recE, (ushort)_blocksize, false, false, 0, _compressed));
 
             // The counter is taken from recE as the upload helper left it.
             ctr = recE.RecordCounter;
             recE.Type = SOLRETEC_RecordType.SOLRETEC_RecordType_MEM_Write;
-            recE.RecordCounter = (ushort)(ctr++);
+            recE.RecordCounter = ctr++;
             records.Add((SOLRETEC_Record)recE.Copy());
 
             return records;
