@@ -16,14 +16,14 @@ namespace System4000.UPC4000.Protocol.Settings
 
 		public void SetValueFromBoolean(bool _boolValue)
 		{
-			Value = _boolValue == true ? "1" : "0";
+			Value = _boolValue ? "1" : "0";
 		}
 
 		public int ValueToInt()
 		{
 			int retVal = 0;
 			// On parse failure TryParse sets retVal to 0, so non-numeric text reads as 0.
-			bool bRet = int.TryParse(Value, out retVal);
+			int.TryParse(Value, out retVal);
 			return retVal;
 		}
 	}
