@@ -67,7 +67,7 @@ namespace System4000.UPC4000.Windows
 			// before any typing.
 			CheckForDuplicatedZeitnehmerNrAndDuplicatedNames();
 
-			bool tt = tbNameDesEmpfängers.Focus();
+			tbNameDesEmpfängers.Focus();
 		}
 
 		private void AllTb_TextChanged(object sender, TextChangedEventArgs e)

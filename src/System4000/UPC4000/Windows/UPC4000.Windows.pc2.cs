@@ -109,7 +109,7 @@ namespace System4000.UPC4000.Windows {
         
         private void cwNewEmpfängerGruppeWindow_Loaded(object sender, System.Windows.RoutedEventArgs e) {
             this.FilterCollections();
-            bool focus = this.AllTb.Focus();
+            this.AllTb.Focus();
         }
         
         private void AllTb_TextChanged(object sender, System.Windows.Controls.TextChangedEventArgs e) {

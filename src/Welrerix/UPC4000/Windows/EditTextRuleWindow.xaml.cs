@@ -186,7 +186,7 @@ namespace Welrerix.UPC4000.Windows {
 
     private void wEditTextRule_Loaded(object sender, RoutedEventArgs e) {
 
-      var x = tbTextRule.Focus();
+      tbTextRule.Focus();
     }
 
     private void tbTextRule_TextChanged(object sender, TextChangedEventArgs e) {
