@@ -52,7 +52,7 @@ namespace System4000
                 // created.
                 if (_gviList.Count > 1 && i < _gviList.Count - 1)
                 {
-                    Section section1 = document.AddSection();
+                    document.AddSection();
                 }
             }
 
@@ -103,7 +103,7 @@ namespace System4000
 
             // Uses the ISO 8601 week of the current date at render time, for example 31 December
             // 2024 gives week 1.
-            FormattedText kw = paragraph1.AddFormattedText(string.Format(CultureInfo.InvariantCulture, "KW: {0}", ISOWeek.GetWeekOfYear(DateTime.Now)), TextFormat.Bold);
+            paragraph1.AddFormattedText(string.Format(CultureInfo.InvariantCulture, "KW: {0}", ISOWeek.GetWeekOfYear(DateTime.Now)), TextFormat.Bold);
             paragraph1.AddLineBreak();
 
             // A MigraDoc paragraph can belong to only one parent, so the even-page header gets a
@@ -128,7 +128,7 @@ namespace System4000
                 {
                     case LogoModeEnum.KEINLOGO:
 
-                        Text tkeinlogo1 = paragraph0.AddText(LogoFunction.VersionHeader + "    " + LogoFunction.Logo_und_Hinweis + "    " + LogoFunction.Konfigurator_Version + " " + LogoFunction.Konfigurator_Datum);
+                        paragraph0.AddText(LogoFunction.VersionHeader + "    " + LogoFunction.Logo_und_Hinweis + "    " + LogoFunction.Konfigurator_Version + " " + LogoFunction.Konfigurator_Datum);
                         break;
 
                     case LogoModeEnum.GRAFIKLOGO:
@@ -179,11 +179,11 @@ namespace System4000
 
                         QUAVIDEXObjText textlogo = LogoFunction.GetTextlogo(_gvi);
 
-                        Text ttextlogo1 = paragraph0.AddText(LogoFunction.VersionHeader + "    " + LogoFunction.Logo_und_Hinweis + "    " + LogoFunction.Konfigurator_Version + " " + LogoFunction.Konfigurator_Datum);
+                        paragraph0.AddText(LogoFunction.VersionHeader + "    " + LogoFunction.Logo_und_Hinweis + "    " + LogoFunction.Konfigurator_Version + " " + LogoFunction.Konfigurator_Datum);
                         paragraph0.AddLineBreak();
-                        Text ttextlogo2 = paragraph0.AddText(LogoFunction.Versionblock + "    " + LogoFunction.Logoblock + "    " + LogoFunction.Zeitstempelblock + " " + LogoFunction.CreateTimeStamp());
+                        paragraph0.AddText(LogoFunction.Versionblock + "    " + LogoFunction.Logoblock + "    " + LogoFunction.Zeitstempelblock + " " + LogoFunction.CreateTimeStamp());
                         paragraph0.AddLineBreak();
-                        Text ttextlogo3 = paragraph0.AddText(LogoFunction.AngebotsnummerBlock + " " + textlogo.TextlogoAngebot);
+                        paragraph0.AddText(LogoFunction.AngebotsnummerBlock + " " + textlogo.TextlogoAngebot);
                         break;
 
                     default:
