@@ -59,9 +59,9 @@ namespace System4000
         {
             // Upload is enabled only when GlobalView.GetInstance() exists, no task in m_manager is
             // unfinished and PC and device are connected. If GlobalView.GetInstance() is null, the
-            // condition is true, so "== false" fails and the command stays disabled. CanExecute
-            // defaults to false, so every other path also leaves it disabled.
-            if ((GlobalView.GetInstance().IsNotNull() ? this.m_manager.Tasks.Any(x => x.TaskDone == false) : true) == false)
+            // command stays disabled. CanExecute defaults to false, so every other path also
+            // leaves it disabled.
+            if (GlobalView.GetInstance().IsNotNull() && !this.m_manager.Tasks.Any(x => x.TaskDone == false))
             {
                 if (GlobalView.GetInstance().globalViewHelpClass.PcAndDeviceAreConnect)
                 {
@@ -106,7 +106,7 @@ namespace System4000
         {
             // Same rule as for upload. Both commands become available only together, when the
             // device is idle and connected.
-            if ((GlobalView.GetInstance().IsNotNull() ? this.m_manager.Tasks.Any(x=>x.TaskDone == false) : true ) == false)
+            if (GlobalView.GetInstance().IsNotNull() && !this.m_manager.Tasks.Any(x => x.TaskDone == false))
             {
                 if (GlobalView.GetInstance().globalViewHelpClass.PcAndDeviceAreConnect)
                 {
