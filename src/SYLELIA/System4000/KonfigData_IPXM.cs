@@ -476,13 +476,13 @@ namespace SYLELIA.System4000
                     case "TlnCount":
                         // TlnCount is a byte, so this range check against 0..255 always passes
                         // here.
-                        if (Convert.ToInt64(TlnCount) < 0 ? true : Convert.ToInt64(TlnCount) > 255)
+                        if (Convert.ToInt64(TlnCount) < 0 || Convert.ToInt64(TlnCount) > 255)
                             return Utilities.ReplacePlaceholders(Messages.value_must_in_the_value_space, TlnCount);
                         break;
                     case "ReserveByte_1":
                         // The reserve byte must be zero; any other imported value produces the
                         // must-be-zero message.
-                        if (Convert.ToInt64(ReserveByte_1) < 0 ? true : Convert.ToInt64(ReserveByte_1) > 0)
+                        if (Convert.ToInt64(ReserveByte_1) < 0 || Convert.ToInt64(ReserveByte_1) > 0)
                             return Utilities.ReplacePlaceholders(Messages.value_must_be_zero, ReserveByte_1);
                         break;
                 }
