@@ -308,7 +308,7 @@ namespace System4000
 				// record that is sent.
 				SOLRETEC_Record commandRecord = record;
 				byte[] commandData;
-				if (!(_routingEnabled == true))
+				if (!_routingEnabled)
 				{
 					// Without routing the command sits in byte 1 after a zero byte; with routing
 					// the routed device address, EGal and the command take bytes 2 to 4.
@@ -337,7 +337,7 @@ namespace System4000
 				else
 				{
 					List<byte> commandData;
-					if (!(_routingEnabled == true))
+					if (!_routingEnabled)
 					{
 						commandData = new List<byte>();
 						commandData.Add((byte)_command);
@@ -500,7 +500,7 @@ namespace System4000
 			this.m_solretecMaster.OperationFinished += new SOLRETEC_OperationFinishedEventHandler(delegate(SOLRETEC_FinishedEventArgs e) {
 				// Any result above the OK code counts as failure and clears the running flag; the
 				// result is reported through the end handler either way.
-				if ((int)e.Result > (int)SOLRETEC_Master.C_OP_RESULT_OK)
+				if ((int)e.Result > SOLRETEC_Master.C_OP_RESULT_OK)
 				{
 					this.IsRunning_HandlerMessage(false);
 				}
@@ -516,7 +516,7 @@ namespace System4000
 			// Waits as long as the master may take for all records; a master that never raises
 			// OperationFinished ends the task as timed out.
 			Stopwatch waited = Stopwatch.StartNew();
-			while ((completed == false))
+			while (!completed)
 			{
 				if (waited.ElapsedMilliseconds > (long)this.MasterWaitTime * (_solretecRecords.Count + 1))
 				{
@@ -549,7 +549,7 @@ namespace System4000
 
 		private void OnOperationFinished(SOLRETEC_FinishedEventArgs e)
 		{
-			if ((int)e.Result > (int)SOLRETEC_Master.C_OP_RESULT_OK)
+			if ((int)e.Result > SOLRETEC_Master.C_OP_RESULT_OK)
 			{
 				this.EndHandlerMessage(e.Result);
 				this.IsRunning_HandlerMessage(false);
