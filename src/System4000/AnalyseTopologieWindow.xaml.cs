@@ -578,12 +578,11 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 			if (FunctionLibrary.IsSet(result, QUADANORState_Enum.QUADANOR_DUAL))
 			{
 				string dualText = string.Format(MyResources.GetString("strInfo_DualNutzung_Detail"), _item.DevAdr, _item.Name);
-				GlobalViewItem rootItem = RootItem;
 				// The dual use notice is tagged with the device address, so the root log entry can
 				// be traced back to this panel.
 				InfoItem infoItem = new InfoItem(dualText, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, QUADANORState_Enum.QUADANOR_DUAL);
 				infoItem.DeviceId = _item.DevAdr;
-				rootItem.AddToInformationItemList(infoItem);
+				RootItem.AddToInformationItemList(infoItem);
 				UpdateAnalyseLog(text.PadRight(c_LogDistance) + MyResources.GetString("strStateError"));
 				_item.AddToInformationItemList(new InfoItem(text, InfoItem.LevelState_Enum.Error, InfoItem.InfoElement_Enum.Analyse, InfoItem.CodeType_Enum.QUADANOR));
 				_item.IsInDualMode = true;
