@@ -386,7 +386,6 @@ namespace System4000
 		/// </summary>
 		public void ServiceCyclically_Timer_Tick(object sender, EventArgs e)
 		{
-			SOLRETECTaskManager taskManager = m_TaskManager;
 			byte devAdr = ActSendDevAdr;
 			string stCommand = "ReadStatus";
 			ServiceCommands.ServiceCommand command = ServiceCommands.ServiceCommand.SCMD_READ_STATE;
@@ -395,7 +394,7 @@ namespace System4000
 			array[0] = 32;
 			// ActSendDevAdr picks the target, while the raw actSendDevAdr field is passed as well,
 			// so a routed task carries both the gateway and the end device address.
-			taskManager.AddTask(new ServiceCommandInvoker(devAdr, null, stCommand, command, array, false, actSendDevAdr, routingInfo.IsActive));
+			m_TaskManager.AddTask(new ServiceCommandInvoker(devAdr, null, stCommand, command, array, false, actSendDevAdr, routingInfo.IsActive));
 		}
 
 		private void FillDynamicList()
