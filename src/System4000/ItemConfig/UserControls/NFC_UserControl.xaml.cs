@@ -1093,11 +1093,10 @@ namespace System4000.ItemConfig.UserControls
             // Store the whole line as a log item for WPF binding
             report.Text = line;
             report.BackgroundColor = lineBackgroundColor;
-            ReportItem reportLine = report;
 
             // Add to the report collection and bring it into view
-            ReportItems.Add(reportLine);
-            lbReport.ScrollIntoView(reportLine);
+            ReportItems.Add(report);
+            lbReport.ScrollIntoView(report);
         }
 
         public void AddEthr3ReportHeader(string headerText)
@@ -1108,11 +1107,9 @@ namespace System4000.ItemConfig.UserControls
             report.Text = string.Format(System4000.Properties.Resources.ReportHeaderFormat, headerText);
             report.BackgroundColor = Brushes.LightGoldenrodYellow;
 
-            ReportItem reportLine = report;
-
             // Add to the report collection and bring it into view
-            ReportItems.Add(reportLine);
-            lbReport.ScrollIntoView(reportLine);
+            ReportItems.Add(report);
+            lbReport.ScrollIntoView(report);
         }
 
         /// <summary>
