@@ -289,12 +289,11 @@ namespace System4000
 				OpenFileDialog openFileDialog = new OpenFileDialog();
 				openFileDialog.Title = Strings.KDFImportTitle;
 				openFileDialog.Filter = Strings.KDFFileFilter + ResourceStrings.Get(139396);
-				OpenFileDialog openFileDialog2 = openFileDialog;
-				bool? flag2 = openFileDialog2.ShowDialog();
+				bool? flag2 = openFileDialog.ShowDialog();
 				if (flag2.GetValueOrDefault())
 				{
 					// Only the first selected file is read, and it is read whole into memory.
-					FileStream fileStream = File.Open(openFileDialog2.FileNames[0], FileMode.Open, FileAccess.Read);
+					FileStream fileStream = File.Open(openFileDialog.FileNames[0], FileMode.Open, FileAccess.Read);
 					byte[] bufferData = new byte[fileStream.Length];
 					int count = fileStream.Read(bufferData, 0, bufferData.Length);
 					fileStream.Close();
@@ -460,17 +459,16 @@ namespace System4000
 		{
 			this.CloseButton.Visibility = Enable;
 			this.CancelButton.Visibility = Disable;
-			Button cancelAllButton = this.CancelAllButton;
 			// "Cancel all" is offered only during a running transfer, when more than one item is
 			// being processed.
 			bool flag = this.Numberofgvis > 1 && this.CancelButton.Visibility == Visibility.Visible;
 			if (flag)
 			{
-				cancelAllButton.Visibility = Visibility.Visible;
+				this.CancelAllButton.Visibility = Visibility.Visible;
 			}
 			else
 			{
-				cancelAllButton.Visibility = Visibility.Hidden;
+				this.CancelAllButton.Visibility = Visibility.Hidden;
 			}
 		}
 
@@ -783,10 +781,9 @@ namespace System4000
 					array2[3] = (byte)size;
 					solreTec_Record.solretec_data = array2;
 				}
-				SOLRETECTaskManager manager = owner.m_manager;
 				List<SOLRETEC_Record> list = new List<SOLRETEC_Record>();
 				list.Add(solreTec_Record);
-				manager.AddTask(new SOLRETECDataSender(owner.ActSendDevAdr, 3000, wholeHeader ? this.ReadBlockHandler : this.RecordSentHandler, ResourceStrings.Get(236354), list, SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false, owner.m_actDevAdr, owner.m_routingInfo.IsActive));
+				owner.m_manager.AddTask(new SOLRETECDataSender(owner.ActSendDevAdr, 3000, wholeHeader ? this.ReadBlockHandler : this.RecordSentHandler, ResourceStrings.Get(236354), list, SOLRETECTask.OperationMode.DeviceCentralModeNormal, false, false, owner.m_actDevAdr, owner.m_routingInfo.IsActive));
 			}
 		}
 
