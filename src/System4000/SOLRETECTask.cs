@@ -304,9 +304,6 @@ namespace System4000
 
 			if (_data == null)
 			{
-				// This is the same record object, so setting its data also sets the data of the
-				// record that is sent.
-				SOLRETEC_Record commandRecord = record;
 				byte[] commandData;
 				if (!_routingEnabled)
 				{
@@ -322,7 +319,7 @@ namespace System4000
 					commandData[3] = (byte)ServiceCommand.EGal;
 					commandData[4] = (byte)_command;
 				}
-				commandRecord.Data = commandData;
+				record.Data = commandData;
 			}
 			else
 			{
