@@ -228,14 +228,13 @@ public partial class LiveListTopologieInfoWindow : Window, INotifyPropertyChange
 		// them and then refreshes the global view.
 		if (DisconnectedItems().Any())
 		{
-			MessageBoxSystem4000 x = new MessageBoxSystem4000();
-			x.ShowCancelButton = true;
-			x.ShowOkButton = true;
-			x.MessageText = Properties.Resources.connectionErrorRemoveDevices;
-			x.OkButtonText = Properties.Resources.removeDevice;
-			MessageBoxSystem4000 mbM = x;
-			mbM.ShowDialog();
-			if (mbM.Result == MessageBoxResult.OK)
+			MessageBoxSystem4000 messageBox = new MessageBoxSystem4000();
+			messageBox.ShowCancelButton = true;
+			messageBox.ShowOkButton = true;
+			messageBox.MessageText = Properties.Resources.connectionErrorRemoveDevices;
+			messageBox.OkButtonText = Properties.Resources.removeDevice;
+			messageBox.ShowDialog();
+			if (messageBox.Result == MessageBoxResult.OK)
 			{
 				RemoveDisconnectedDevices();
 			}
