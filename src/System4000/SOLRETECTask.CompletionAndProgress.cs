@@ -77,7 +77,7 @@ namespace System4000
 			catch (Exception ex)
 			{
 				this.LogHandlerMessage(ex.Message, ErrorLevel.Level3, m_DevAdr);
-				this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_ERROR);
+				this.EndHandlerMessage(SOLRETEC_MasterOperationResult.Error);
 				this.SOLRETECTaskCompleted(false);
 			}
 		}
@@ -93,7 +93,7 @@ namespace System4000
 			if (this.TaskDone)
 				return;
 			if (!_success && ((int)this.LastError <= SOLRETEC_Master.C_OP_RESULT_OK || this.LastError == SOLRETEC_MasterOperationResult.NoResult))
-				this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_ERROR);
+				this.EndHandlerMessage(SOLRETEC_MasterOperationResult.Error);
 			this.IsRunning_HandlerMessage(false);
 			this.TaskDone = true;
 			if (m_StartContext != null)

@@ -174,7 +174,7 @@ namespace System4000
 			if (m_solretecMaster == null)
 			{
 				LogHandlerMessage(string.Format(Functions.GetStringResource("SOLRETEC_MasterRegError"), m_DevAdr), ErrorLevel.Level3, m_DevAdr);
-				this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_ERROR);
+				this.EndHandlerMessage(SOLRETEC_MasterOperationResult.Error);
 				this.IsRunning_HandlerMessage(false);
 			}
 			else
@@ -249,7 +249,7 @@ namespace System4000
 							}
 							else
 							{
-								this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_ERROR);
+								this.EndHandlerMessage(SOLRETEC_MasterOperationResult.Error);
 								this.IsRunning_HandlerMessage(false);
 							}
 						}
@@ -392,7 +392,7 @@ namespace System4000
 						if (_command == ServiceCommand.RunGoTo || _command == ServiceCommand.Reset || _command == ServiceCommand.RunBootloader || _command == ServiceCommand.RunApplication)
 						{
 							response = null;
-							this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_OK);
+							this.EndHandlerMessage(SOLRETEC_MasterOperationResult.Acknowledged);
 						}
 						else
 						{
@@ -478,7 +478,7 @@ namespace System4000
 			// then reported as OK whatever the device answered.
 			this.m_EvtFinished.WaitOne(this.MasterWaitTime + c_NormalWaitTime);
 			this.IsRunning_HandlerMessage(false);
-			this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_OK);
+			this.EndHandlerMessage(SOLRETEC_MasterOperationResult.Acknowledged);
 		}
 
 		protected byte[] SendSOLRETECRecord(List<SOLRETEC_Record> _solretecRecords, int _waitTime)
