@@ -76,7 +76,7 @@ namespace CALROVAN
                 // The byte added is the kept-byte count of the first such entry.
                 if (Kollektive1.Count() > 4)
                 {
-                    int anzahl = (int)Kollektive1.First().Bytes.Count();
+                    int anzahl = Kollektive1.First().Bytes.Count();
                     foreach (Collective item in Kollektive2)
                     {
                         item.Bytes.Add((byte)anzahl);
