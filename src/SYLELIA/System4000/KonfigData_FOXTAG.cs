@@ -211,7 +211,7 @@ namespace SYLELIA.System4000
 			int c = 0;
 			for (int i = 0; i < binwriter.BaseStream.Length; i++)
 			{
-				c = c + (int)binwriter.BaseStream.ReadByte();
+				c = c + binwriter.BaseStream.ReadByte();
 			}
 			// Writes the two's-complement of the low byte of the byte sum, so all exported bytes
 			// plus this byte add up to 0 mod 256. Example: sum 0x1234 gives low byte 0x34 and a
