@@ -15,7 +15,7 @@ namespace System4000.Converter
 
         public object SourceValue
         {
-            get { return (object)GetValue(SourceValueProperty); }
+            get { return GetValue(SourceValueProperty); }
             set { SetValue(SourceValueProperty, value); }
         }
 
