@@ -286,7 +286,7 @@ namespace CALROVAN
 		{
 			List<int> list = new List<int>();
 			list.Add(_data.Count());
-			int num = 12 + list.Sum() - 2;
+			int num = LENGHT + list.Sum() - 2;
 			return num + unknownBytes.Count;
 		}
 

@@ -513,7 +513,7 @@ namespace CALROVAN
 		/// </summary>
 		public int GetLenght()
 		{
-			return 52 + unknownBytes.Count;
+			return LENGHT + unknownBytes.Count;
 		}
 
 		public ushort GetIdent()
@@ -608,7 +608,7 @@ namespace CALROVAN
 		/// </summary>
 		public void Import(EndianBinaryReader br, ref uint lenght)
 		{
-			if (lenght >= 52)
+			if (lenght >= LENGHT)
 			{
 				_ident = DataClasses_Help.ReadValue<ushort>(br, ref lenght);
 				_fieldNum = DataClasses_Help.ReadValue<ushort>(br, ref lenght);

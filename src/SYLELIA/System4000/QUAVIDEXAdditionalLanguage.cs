@@ -381,7 +381,7 @@ namespace SYLELIA.System4000
         /// </summary>
         public int GetLenght()
         {
-            return 12 + unknownBytes.Count;
+            return LENGHT + unknownBytes.Count;
         }
 
         public UInt16 GetIdent()
@@ -474,7 +474,7 @@ namespace SYLELIA.System4000
         /// </summary>
         public void Import(EndianBinaryReader br, ref uint lenght)
         {
-            if (lenght >= 12)
+            if (lenght >= LENGHT)
             {
                 _ident = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
                 _fieldNum = DataClasses_Help.ReadValue<UInt16>(br, ref lenght);
