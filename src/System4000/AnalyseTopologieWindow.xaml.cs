@@ -296,7 +296,7 @@ public partial class AnalyseTopologieWindow : Window, INotifyPropertyChanged
 	{
 		// Scratch buffer of 4 * 127 + 1 = 509 bytes, sized as four bytes per possible device
 		// address plus one.
-		m_PL = new byte[4 * 127 + 1];
+		m_PL = new byte[4 * c_MAX_DEVICES + 1];
 		m_Info = "";
 		InitializeComponent();
 		DataContext = this;
