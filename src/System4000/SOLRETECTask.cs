@@ -174,7 +174,7 @@ namespace System4000
 			if (m_solretecMaster == null)
 			{
 				LogHandlerMessage(string.Format(Functions.GetStringResource("SOLRETEC_MasterRegError"), m_DevAdr), ErrorLevel.Level3, m_DevAdr);
-				this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_ERROR);
+				this.EndHandlerMessage(SOLRETEC_MasterOperationResult.Error);
 				this.IsRunning_HandlerMessage(false);
 			}
 			else
@@ -249,7 +249,7 @@ namespace System4000
 							}
 							else
 							{
-								this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_ERROR);
+								this.EndHandlerMessage(SOLRETEC_MasterOperationResult.Error);
 								this.IsRunning_HandlerMessage(false);
 							}
 						}
@@ -304,11 +304,8 @@ namespace System4000
 
 			if (_data == null)
 			{
-				// This is the same record object, so setting its data also sets the data of the
-				// record that is sent.
-				SOLRETEC_Record commandRecord = record;
 				byte[] commandData;
-				if (!(_routingEnabled == true))
+				if (!_routingEnabled)
 				{
 					// Without routing the command sits in byte 1 after a zero byte; with routing
 					// the routed device address, EGal and the command take bytes 2 to 4.
@@ -322,7 +319,7 @@ namespace System4000
 					commandData[3] = (byte)ServiceCommand.EGal;
 					commandData[4] = (byte)_command;
 				}
-				commandRecord.Data = commandData;
+				record.Data = commandData;
 			}
 			else
 			{
@@ -337,7 +334,7 @@ namespace System4000
 				else
 				{
 					List<byte> commandData;
-					if (!(_routingEnabled == true))
+					if (!_routingEnabled)
 					{
 						commandData = new List<byte>();
 						commandData.Add((byte)_command);
@@ -395,7 +392,7 @@ namespace System4000
 						if (_command == ServiceCommand.RunGoTo || _command == ServiceCommand.Reset || _command == ServiceCommand.RunBootloader || _command == ServiceCommand.RunApplication)
 						{
 							response = null;
-							this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_OK);
+							this.EndHandlerMessage(SOLRETEC_MasterOperationResult.Acknowledged);
 						}
 						else
 						{
@@ -481,7 +478,7 @@ namespace System4000
 			// then reported as OK whatever the device answered.
 			this.m_EvtFinished.WaitOne(this.MasterWaitTime + c_NormalWaitTime);
 			this.IsRunning_HandlerMessage(false);
-			this.EndHandlerMessage((SOLRETEC_MasterOperationResult)SOLRETEC_Master.C_OP_RESULT_OK);
+			this.EndHandlerMessage(SOLRETEC_MasterOperationResult.Acknowledged);
 		}
 
 		protected byte[] SendSOLRETECRecord(List<SOLRETEC_Record> _solretecRecords, int _waitTime)
@@ -500,7 +497,7 @@ namespace System4000
 			this.m_solretecMaster.OperationFinished += new SOLRETEC_OperationFinishedEventHandler(delegate(SOLRETEC_FinishedEventArgs e) {
 				// Any result above the OK code counts as failure and clears the running flag; the
 				// result is reported through the end handler either way.
-				if ((int)e.Result > (int)SOLRETEC_Master.C_OP_RESULT_OK)
+				if ((int)e.Result > SOLRETEC_Master.C_OP_RESULT_OK)
 				{
 					this.IsRunning_HandlerMessage(false);
 				}
@@ -516,7 +513,7 @@ namespace System4000
 			// Waits as long as the master may take for all records; a master that never raises
 			// OperationFinished ends the task as timed out.
 			Stopwatch waited = Stopwatch.StartNew();
-			while ((completed == false))
+			while (!completed)
 			{
 				if (waited.ElapsedMilliseconds > (long)this.MasterWaitTime * (_solretecRecords.Count + 1))
 				{
@@ -549,7 +546,7 @@ namespace System4000
 
 		private void OnOperationFinished(SOLRETEC_FinishedEventArgs e)
 		{
-			if ((int)e.Result > (int)SOLRETEC_Master.C_OP_RESULT_OK)
+			if ((int)e.Result > SOLRETEC_Master.C_OP_RESULT_OK)
 			{
 				this.EndHandlerMessage(e.Result);
 				this.IsRunning_HandlerMessage(false);
