@@ -68,7 +68,7 @@ namespace System4000 {
         /// updated and communication is stopped.
         /// </summary>
         private void OnCustomerDataRead(byte[] _customerData) {
-            if (_customerData == null) {
+            if (_customerData == null && DigiInfoResult != null) {
                 DigiInfoResult.HasKdf = false;
             }
             UpdateDigiInfoView();

@@ -414,20 +414,21 @@ namespace System4000 {
         public void RequestReadCustomerDataAsync(SOLRETECTaskManager _solreTecTaskManager, Action<byte[]> _callback) {
             // The customer data area length comes from the pointer list. Zero, or no pointer list
             // at all, means there is no customer data: the callback then gets null and the device
-            // is never asked.
-            ushort _len = (ushort)(DigiInfoResult.PointerList == null ? 0 : DigiInfoResult.PointerList.Adr101_Length);
+            // is never asked. A result cleared by a disconnect counts as one without a pointer list.
+            DigiInfoResultClass _dir = DigiInfoResult ?? new DigiInfoResultClass();
+            ushort _len = (ushort)(_dir.PointerList == null ? 0 : _dir.PointerList.Adr101_Length);
 
             if (_len == 0) {
-                DigiInfoResult.HasKdf = false;
+                _dir.HasKdf = false;
                 _callback?.Invoke(null);
             } else {
-                DigiInfoResult.HasKdf = true;
+                _dir.HasKdf = true;
 
                 SOLRETEC.SOLRETEC_Record _headerRecord = new SOLRETEC.SOLRETEC_Record();
                 _headerRecord.DeviceId = SubDeviceID;
                 _headerRecord.ProductionNr = m_GlobalViewItem.DevAdr;
-                _headerRecord.Address = DigiInfoResult.PointerList.Adr101_Start;
-                _headerRecord.GroupPointer = DigiInfoResult.PointerList.Adr101_Group;
+                _headerRecord.Address = _dir.PointerList.Adr101_Start;
+                _headerRecord.GroupPointer = _dir.PointerList.Adr101_Group;
                 _headerRecord.RecordType = SOLRETEC.SOLRETEC_RecordType.Read;
                 // The request payload is six bytes: two zero bytes, then the length as a 4-byte
                 // big-endian value. _len is a ushort, so the two shifts by 24 and 16 always give
@@ -441,12 +442,12 @@ namespace System4000 {
                     SOLRETECDataSender _solretec_recv = sender as SOLRETECDataSender;
                     byte[] _res = _solretec_recv != null ? _solretec_recv.Response : null;
                     if (_res == null || _res.Length < _len) {
-                        DigiInfoResult.HasKdf = false;
+                        _dir.HasKdf = false;
                         _callback?.Invoke(null);
                     } else {
                         uint _dataLen;
                         if (!Ethr3Help.TryGetDataLength(_res, out _dataLen) || _dataLen < _len) {
-                            DigiInfoResult.HasKdf = false;
+                            _dir.HasKdf = false;
                             _callback?.Invoke(null);
                         } else {
                             // The second read covers the same start address. It uses the length
@@ -455,8 +456,8 @@ namespace System4000 {
                             SOLRETEC.SOLRETEC_Record _dataRecord = new SOLRETEC.SOLRETEC_Record();
                             _dataRecord.DeviceId = SubDeviceID;
                             _dataRecord.ProductionNr = m_GlobalViewItem.DevAdr;
-                            _dataRecord.Address = DigiInfoResult.PointerList.Adr101_Start;
-                            _dataRecord.GroupPointer = DigiInfoResult.PointerList.Adr101_Group;
+                            _dataRecord.Address = _dir.PointerList.Adr101_Start;
+                            _dataRecord.GroupPointer = _dir.PointerList.Adr101_Group;
                             _dataRecord.RecordType = SOLRETEC.SOLRETEC_RecordType.Read;
                             // This uses the same six-byte layout as the header request, but the
                             // length is a uint here, so all four length bytes can be non-zero. For
@@ -785,8 +786,8 @@ namespace System4000 {
             } else {
                 AddEthr3ReportLine(Lang.resString("KdfApp_M1-SolretecCommStopFailed"), false);
             }
-            // This reads DigiInfoResult, which is reset to null on disconnect.
-            if (DigiInfoResult.IsCalrovan) {
+            // DigiInfoResult is reset to null on disconnect; then no module is reported.
+            if (DigiInfoResult != null && DigiInfoResult.IsCalrovan) {
                 AddEthr3ReportLine(Lang.resString("KdfApp_M1-Ethr3Detected"));
             }
             _ = Dispatcher.BeginInvoke(new Action(HideProgress));
