@@ -956,7 +956,14 @@ namespace System4000 {
                             });
                         } else {
                             AddEthr3ReportLine(Lang.resString("KdfApp_M1-CaCertificateFLashNotOk"), false);
-                            _ = Dispatcher.BeginInvoke(new Action(HideProgress));
+                            RequestStopSolretecCommAsync(idManager, (byte)(int)m_Sio.SioNr, _stopped => {
+                                if (_stopped) {
+                                    AddEthr3ReportLine(Lang.resString("KdfApp_M1-SolretecCommStopped"));
+                                } else {
+                                    AddEthr3ReportLine(Lang.resString("KdfApp_M1-SolretecCommStopFailed"), false);
+                                }
+                                _ = Dispatcher.BeginInvoke(new Action(HideProgress));
+                            });
                         }
                     });
                 } else {
