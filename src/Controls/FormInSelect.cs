@@ -567,6 +567,7 @@ namespace Controls
                     break;
                 case SelectionType.MacroInput:
                     m_itemlist = new List<object>();
+                    m_itemlist.AddRange(m_MacroParameters.Where(item => item.paramType == MacroParameter.ParamType.MacroInput));
                     break;
                 case SelectionType.Interface:
                     // Only the names are listed, so the selected element is a string, not the
