@@ -160,6 +160,8 @@ namespace Controls
             // attached.
             TranslateTable(connectEntries);
 
+            bool isAllNull = connectEntries.All(item => item == null);
+
             return connectEntries;
         }
     }
