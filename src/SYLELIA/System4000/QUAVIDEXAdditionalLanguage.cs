@@ -589,25 +589,29 @@ namespace SYLELIA.System4000
                         }
                         break;
                     case "FieldNum":
-                        if (Convert.ToUInt16(FieldNum, 16) > 65535)
+                        if (((UInt16)(Convert.ToUInt16(FieldNum, 16)) < 0 ? 0 : ((UInt16)(Convert.ToUInt16(FieldNum, 16)) > 65535 ? 65535 : (UInt16)(Convert.ToUInt16(FieldNum, 16))))
+                            > 65535)
                         {
                             return string.Format(Prog4000_LocRM.Resource1.ErrorMessageOutOfRange, FieldNum);
                         }
                         break;
                     case "SysTextStartIdx":
-                        if (Convert.ToUInt16(SysTextStartIdx, 16) > 65535)
+                        if (((UInt16)(Convert.ToUInt16(SysTextStartIdx, 16)) < 0 ? 0 : ((UInt16)(Convert.ToUInt16(SysTextStartIdx, 16)) > 65535 ? 65535 : (UInt16)(Convert.ToUInt16(SysTextStartIdx, 16))))
+                            > 65535)
                         {
                             return string.Format(Prog4000_LocRM.Resource1.ErrorMessageOutOfRange, SysTextStartIdx);
                         }
                         break;
                     case "SysTextNum":
-                        if (Convert.ToUInt16(SysTextNum, 16) > 65535)
+                        if (((UInt16)(Convert.ToUInt16(SysTextNum, 16)) < 0 ? 0 : ((UInt16)(Convert.ToUInt16(SysTextNum, 16)) > 65535 ? 65535 : (UInt16)(Convert.ToUInt16(SysTextNum, 16))))
+                            > 65535)
                         {
                             return string.Format(Prog4000_LocRM.Resource1.ErrorMessageOutOfRange, SysTextNum);
                         }
                         break;
                     case "CheckSum":
-                        if (Convert.ToByte(CheckSum, 16) > 255)
+                        if (((Byte)(Convert.ToByte(CheckSum, 16)) < 0 ? 0 : ((Byte)(Convert.ToByte(CheckSum, 16)) > 255 ? 255 : (Byte)(Convert.ToByte(CheckSum, 16))))
+                            > 255)
                         {
                             return string.Format(Prog4000_LocRM.Resource1.ErrorMessageOutOfRange, CheckSum);
                         }
