@@ -123,7 +123,7 @@ namespace System4000
             }
         }
 
-        // Default settings of a serial interface by protocol (ConfigurationWindow_054c...): nothing calls it,
+        // Default settings of a serial interface by protocol (ConfigurationWindow.GsmProgressAndProtocolCodes.cs): nothing calls it,
         // and the flag that guards its current limit (InstanceHolder10115) is known nowhere in this program.
         /// <summary>
         /// Fills a serial-interface record with default settings chosen by its protocol type and,

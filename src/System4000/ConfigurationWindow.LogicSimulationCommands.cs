@@ -163,7 +163,7 @@ namespace System4000
             msg[0] = (byte)eUDPDispatchCodes.Debug;
             msg[1] = (byte)eDebugCommand.ExecuteNextLine;
 
-            UDPSendHelper.SendMessage(ConfigUdpClient, msg, 0);
+            UDPSendHelper.SendMessage(ConfigUdpClient, msg.ToArray(), 0);
         }
         private void NextLineBreakpoint_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -178,7 +178,7 @@ namespace System4000
             msg[5] = (byte)0x00;
             msg[6] = (byte)0x00;
 
-            UDPSendHelper.SendMessage(ConfigUdpClient, msg, 0);
+            UDPSendHelper.SendMessage(ConfigUdpClient, msg.ToArray(), 0);
         }
         private void NextLinePause_Command_Executed(object sender, ExecutedRoutedEventArgs e)
         {
@@ -212,7 +212,7 @@ namespace System4000
                 TaldavoMain.DebugStateEnabled(this, false);
             }
 
-            UDPSendHelper.SendMessage(ConfigUdpClient, msg, 0);
+            UDPSendHelper.SendMessage(ConfigUdpClient, msg.ToArray(), 0);
         }
         private void m_SimulationDebugWorker_Disposed(object sender, EventArgs e)
         {
