@@ -9,24 +9,24 @@ namespace System4000
     public partial class ConfigurationWindow : Window, INotifyPropertyChanged, IComponentConnector, IStyleConnector
     {
         /// <summary>
-        /// Backed by IsErrorVisible, so this property and that field always change together.
+        /// Backed by showGsmProgressBar, so this property and that field always change together.
         /// </summary>
         public bool ShowGsmProgressBar
         {
             get
             {
-                return this.IsErrorVisible;
+                return this.showGsmProgressBar;
             }
             set
             {
                 // Skipping equal values keeps PropertyChanged from firing when nothing changed.
-                if (this.IsErrorVisible == value)
+                if (this.showGsmProgressBar == value)
                 {
                     return;
                 }
-                this.IsErrorVisible = value;
+                this.showGsmProgressBar = value;
                 // Raises the change under this property's own name; bindings that watch
-                // IsErrorVisible are not notified from here.
+                // showGsmProgressBar are not notified from here.
                 this.OnPropertyChanged("ShowGsmProgressBar");
             }
         }

@@ -494,42 +494,42 @@ namespace System4000
       /// </summary>
       private void NudTDEZentrale_PreviewTextInput(object sender, TextCompositionEventArgs e)
       {
-         IsOptionTwoChecked = ConstantValues.Get(121244) != 0;
+         tdeZentraleChanged = ConstantValues.Get(121244) != 0;
       }
 
       private void NudTDEGruppe_PreviewTextInput(object sender, TextCompositionEventArgs e)
       {
-         IsOptionThreeChecked = ConstantValues.Get(121272) != 0;
+         tdeGruppeChanged = ConstantValues.Get(121272) != 0;
       }
 
       private void NudTDEMelder_PreviewTextInput(object sender, TextCompositionEventArgs e)
       {
-         IsOptionFourChecked = ConstantValues.Get(121300) != 0;
+         tdeMelderChanged = ConstantValues.Get(121300) != 0;
       }
 
       private void NudTDEBereich_PreviewTextInput(object sender, TextCompositionEventArgs e)
       {
-         IsOptionFiveChecked = ConstantValues.Get(121328) != 0;
+         tdeBereichChanged = ConstantValues.Get(121328) != 0;
       }
 
       private void TbTDETextLine1_left_PreviewTextInput(object sender, TextCompositionEventArgs e)
       {
-         IsOptionSixChecked = ConstantValues.Get(121356) != 0;
+         tdeTextLine1LeftChanged = ConstantValues.Get(121356) != 0;
       }
 
       private void TbTDETextLine1_right_PreviewTextInput(object sender, TextCompositionEventArgs e)
       {
-         IsOptionSevenChecked = ConstantValues.Get(121376) != 0;
+         tdeTextLine1RightChanged = ConstantValues.Get(121376) != 0;
       }
 
       private void TbLine2_PreviewTextInput(object sender, TextCompositionEventArgs e)
       {
-         IsOptionEightChecked = ConstantValues.Get(121396) != 0;
+         tdeLine2Changed = ConstantValues.Get(121396) != 0;
       }
 
       private void TbLine3_PreviewTextInput(object sender, TextCompositionEventArgs e)
       {
-         IsOptionNineChecked = ConstantValues.Get(121416) != 0;
+         tdeLine3Changed = ConstantValues.Get(121416) != 0;
       }
 
       /// <summary>

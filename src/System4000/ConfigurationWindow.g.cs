@@ -177,13 +177,13 @@ namespace System4000 {
         
         public bool IsConfigRelais {
             get {
-                return this.IsCheckedListChanged;
+                return this.isConfigRelais;
             }
             set {
-                if ((value == this.IsCheckedListChanged)) {
+                if ((value == this.isConfigRelais)) {
                     return;
                 }
-                this.IsCheckedListChanged = value;
+                this.isConfigRelais = value;
                 this.OnPropertyChanged(Helpers.ResourceStrings.Get(74149));
             }
         }

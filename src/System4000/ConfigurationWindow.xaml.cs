@@ -267,7 +267,7 @@ namespace System4000
 
 		private string errorText;
 
-		private bool IsErrorVisible;
+		private bool showGsmProgressBar;
 
 		/// <summary>
 		/// This static dictionary is shared by every window, like the other enum dictionaries.
@@ -278,21 +278,21 @@ namespace System4000
 
 		private bool previewOtherDevice;
 
-		private bool IsOptionTwoChecked;
+		private bool tdeZentraleChanged;
 
-		private bool IsOptionThreeChecked;
+		private bool tdeGruppeChanged;
 
-		private bool IsOptionFourChecked;
+		private bool tdeMelderChanged;
 
-		private bool IsOptionFiveChecked;
+		private bool tdeBereichChanged;
 
-		private bool IsOptionSixChecked;
+		private bool tdeTextLine1LeftChanged;
 
-		private bool IsOptionSevenChecked;
+		private bool tdeTextLine1RightChanged;
 
-		private bool IsOptionEightChecked;
+		private bool tdeLine2Changed;
 
-		private bool IsOptionNineChecked;
+		private bool tdeLine3Changed;
 
 		public GlobalViewItem GlobalItem { get; set; }
 
@@ -470,6 +470,6 @@ namespace System4000
 
 		private ObservableCollection<ConfigurationWindow.CheckedListItem> SixthCheckedItems;
 
-		private bool IsCheckedListChanged;
+		private bool isConfigRelais;
 	}
 }
