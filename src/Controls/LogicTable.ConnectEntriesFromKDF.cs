@@ -149,8 +149,12 @@ namespace Controls
                     DataConverter.ByteArrayToStructure(tkDaten, fixHeader);
                     TKDIMTOut kdatD;
                     kdatD = tkDaten;
-                    // Out records use the same User1 offset as inputs, but the index is not
-                    // range-checked here.
+                    // Out records use the same User1 offset as inputs; values outside Outs are
+                    // skipped rather than allowed to throw.
+                    if ((connectEntry.iConnInfo - (int)TKDIMTConnectEntry.LogicConnect_e.User1) >= fixHeader.TKDIMTOutList.Count() || (connectEntry.iConnInfo - (int)TKDIMTConnectEntry.LogicConnect_e.User1) < 0)
+                    {
+                        continue;
+                    }
                     kdatD = fixHeader.TKDIMTOutList[connectEntry.iConnInfo - (int)TKDIMTConnectEntry.LogicConnect_e.User1];
                     connectEntries[iCount].Outputs.Add(kdatD);
                 }
