@@ -192,8 +192,8 @@ namespace Controls
         public string GetDisplayStringValue(string text)
         {
             string result;
-            // A single-character string yields an empty result just like null.
-            if (text == null || text.Length == 1)                
+            // An empty string yields an empty result just like null.
+            if (text == null || text.Length == 0)                
             {
                 result = string.Empty;
             }
