@@ -170,9 +170,8 @@ namespace Controls
                         // the global nor the forgotten-target report.
                         if (itemstocheck1.Count() > 1)
                         {
-                            // IndexOf gives -1 when no checked element has that alias name. That
-                            // -1 then becomes the base for the key probe below and for the table
-                            // index of the forgotten-target report.
+                            // The group's elements come from m_table, so the first one found with
+                            // each alias is always there: the index is never -1.
                             int itemstocheckindex1 = m_table.IndexOf(m_table.Where(item => item.AliasName == itemstocheck1.FirstOrDefault().AliasName).FirstOrDefault());
                             int itemstocheckindexjump1 = m_table.IndexOf(m_table.Where(item => item.AliasName == itemstocheck1.LastOrDefault().AliasName).FirstOrDefault());
                             List<KeyValuePair<int, List<int>>> resultslist = dic1.Where(item => item.Key == itemstocheckindex1).ToList();
