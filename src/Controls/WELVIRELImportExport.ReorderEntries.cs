@@ -85,9 +85,9 @@ namespace Controls
                                 entryIndex = sortedConnections.IndexOf(cn);
 
                                 // Takes over the first input of the other entry with the same
-                                // output; that entry is then dropped, so only cn remains for this
-                                // output.
-                                sortedConnections[entryIndex].Inputs.Add(ListHasMuchOutputs[0].Inputs.ElementAt(0));
+                                // output, if it has one; that entry is then dropped, so only cn
+                                // remains for this output.
+                                sortedConnections[entryIndex].Inputs.AddRange(ListHasMuchOutputs[0].Inputs.Take(1));
 
                                 _ = sortedConnections.Remove(ListHasMuchOutputs[0]);
 
