@@ -137,8 +137,16 @@ namespace Controls
                     else if(f.InputType.ElementAt(i) == "FuncAliasName_Output")
                     {
                         // Output alias parameters are matched by the imported Label to the paired
-                        // existing output.
+                        // existing output, which is written back to the entry's parameters.
                         param[i] = outoutputelementpairs.Where(o => o.Item1.Label == (string)param[i]).FirstOrDefault().Item2;
+                        le.Param1 = param[0];
+                        le.Param2 = param[1];
+                        le.Param3 = param[2];
+                        le.Param4 = param[3];
+                        le.Param5 = param[4];
+                        le.Param6 = param[5];
+                        le.Param7 = param[6];
+                        le.Param8 = param[7];
                     }
                 }
 
