@@ -51,11 +51,11 @@ namespace Controls
                             welvirel_param_out,
                             new List<SYLELIA.System4000.TKDIMTIn>() { new TKDIMTIn(ie.m_Id, ie.i_Ausgang.iDInformation) },
                             null,
-                            (int)ref_CEE.CEE_INPUT_OUTPUT,
+                            (int)ref_CEE.CEE_EINGBE_NICHT_VERR,
                             false,
                             outputFunktion,
                             false,
-                            (int)ref_CEE.CEE_EINGBE_NICHT_VERR,
+                            (int)ref_CEE.CEE_INPUT_OUTPUT,
                             false,
                             null));
                     }
