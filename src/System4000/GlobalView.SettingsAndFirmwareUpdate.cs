@@ -143,7 +143,7 @@ namespace System4000
                     // otherwise nothing happens.
                     if ((gvi as Life4000).XParent is Adapter_OUT_Window4000)
                     {
-                        new Adapter_OUT_Window(gvi as Adapter_OUT_Window4000, Adapter_OUT_Window.WindowStatus.Adapter_Ausgang) { Owner = Owner }.ShowDialog();
+                        new Adapter_OUT_Window((gvi as Life4000).XParent as Adapter_OUT_Window4000, Adapter_OUT_Window.WindowStatus.Adapter_Ausgang) { Owner = Owner }.ShowDialog();
                     }
                 }
 #else
