@@ -86,7 +86,7 @@ namespace System4000
 #if MASTER_ELEMENT_MODEL // another program's SOLRETEC.MasterElement names of master tag types
                 // The tag's type is looked up as a name in SOLRETEC.MasterElement. A match stores the
                 // text in the master collection, otherwise it goes into the PC loop collection.
-                if (Enum.GetName(typeof(SOLRETEC.MasterElement), this.Tag.GetType()) != null)
+                if (Enum.IsDefined(typeof(SOLRETEC.MasterElement), this.Tag.GetType().Name))
 #else
                 // The text of the ring master goes into the master collection, any other into the
                 // PC loop collection.
