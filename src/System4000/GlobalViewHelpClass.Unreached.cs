@@ -408,10 +408,19 @@ namespace System4000
             // SingleOrDefault yields null when no VisuAS9004 window is open, and it throws if more
             // than one is open.
             Window window = (Application.Current.Windows.OfType<Window>() as IEnumerable<Window>).SingleOrDefault<Window>((Func<Window, bool>)(w => w is DynamicViewHelpClass.VisuAS9004));
-            // Only the first item in _gvis that is not a GlobalEmptyDevice is processed; the
-            // others are not passed on. If the list has no such item, First throws inside the
-            // dialog action, and the result then reports failure.
-            var result = Parago.Windows.ProgressDialog.Execute(window, "Generating QUAVIDEX-File...", (Action)(() => GlobalViewHelpClass.UpdateQUAVIDEXString(_gvis[_gvis.IndexOf(_gvis.Where<GlobalViewItem>((Func<GlobalViewItem, bool>)(i => !(i is GlobalEmptyDevice))).First<GlobalViewItem>())], _updateTextChangeState, false)), ProgressDialogSettings.WithSubLabel);
+            // Every item in _gvis that is not a GlobalEmptyDevice is processed, from the first
+            // such item on. If the list has no such item, First throws inside the dialog action,
+            // and the result then reports failure.
+            var result = Parago.Windows.ProgressDialog.Execute(window, "Generating QUAVIDEX-File...", (Action)(() =>
+            {
+                for (int n = _gvis.IndexOf(_gvis.Where<GlobalViewItem>((Func<GlobalViewItem, bool>)(i => !(i is GlobalEmptyDevice))).First<GlobalViewItem>()); n < _gvis.Count; n++)
+                {
+                    if (!(_gvis[n] is GlobalEmptyDevice))
+                    {
+                        GlobalViewHelpClass.UpdateQUAVIDEXString(_gvis[n], _updateTextChangeState, false);
+                    }
+                }
+            }), ProgressDialogSettings.WithSubLabel);
             // A cancellation is checked before a failure, so a cancelled run reports the text for
             // cancelling even if the work also failed.
             if (result.Cancelled)
