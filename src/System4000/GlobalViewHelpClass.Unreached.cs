@@ -171,12 +171,12 @@ namespace System4000
                 // holds plain objects.
                 _itemList.AddRange(collectedLinks);
                 // Same choice of link end as in CollectReachableItems. The walk only goes on while
-                // the neighbour's address equals the end item's address; any other neighbour ends
-                // the scan.
+                // the neighbour's address differs from the end item's address; reaching the end
+                // item ends the scan.
                 if ((object)collectedLinks.First().GetLinker() == (object)_startItem)
                 {
                     if (collectedLinks.First().GetCorrespondingLink()
-                        .GetLinker().getFirstAdress() == _enditem.getFirstAdress())
+                        .GetLinker().getFirstAdress() != _enditem.getFirstAdress())
                     {
                         _itemList.Add(collectedLinks.First().GetCorrespondingLink().GetLinker());
                         _startItem = (GlobalViewItem)(collectedLinks.First()
@@ -190,7 +190,7 @@ namespace System4000
                 else
                 {
                     if (collectedLinks.First().GetLinker()
-                        .getFirstAdress() == _enditem.getFirstAdress())
+                        .getFirstAdress() != _enditem.getFirstAdress())
                     {
                         _itemList.Add(collectedLinks.First().GetLinker());
                         _startItem = (GlobalViewItem)(collectedLinks.First().GetLinker());
