@@ -122,11 +122,9 @@ namespace System4000
                             for (int i = IntConstants.GetInt(125812); i < peds.Count; i += IntConstants.GetInt(125832))
                             {
                                 y += (i == 0) ? IntConstants.GetInt(125820) : IntConstants.GetInt(125816);
-                                // The parent's Y is added on every pass, not once. Each item's y
-                                // therefore includes the parent offset again, on top of the
-                                // accumulated step.
-                                y += (int)SharedHolder0432.Apply(holder.Item).Y;
-                                ItemPositionSetter.Apply(peds[i], new Point(SharedHolder0432.Apply(holder.Item).X - IntConstants.GetDouble(125824), y));
+                                // The parent's Y is added to each item's position but not to the
+                                // accumulated step, so it counts once per item.
+                                ItemPositionSetter.Apply(peds[i], new Point(SharedHolder0432.Apply(holder.Item).X - IntConstants.GetDouble(125824), y + (int)SharedHolder0432.Apply(holder.Item).Y));
                             }
                         }
                     }
