@@ -175,7 +175,7 @@ namespace System4000
 			{
 				nrProSeite[0] = compCount;
 			}
-			else if (compCount > 1)
+			else if (compCount < 0)
 			{
 				nrProSeite[3] = 1;
 			}
