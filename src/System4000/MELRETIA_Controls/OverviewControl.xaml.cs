@@ -231,8 +231,8 @@ namespace System4000.MELRETIA_Controls
         public IEnumerable<DataGridRow> GetDataGridRows(DataGrid grid)
         {
             // ContainerFromIndex returns null for rows whose container has not been generated, for
-            // example rows scrolled out of view under virtualization. Callers may therefore
-            // receive null entries.
+            // example rows scrolled out of view under virtualization. Callers therefore skip
+            // null entries.
             for (int i = 0; i < grid.Items.Count; i++)
             {
                 DataGridRow value = (DataGridRow)grid.ItemContainerGenerator.ContainerFromIndex(i);
@@ -314,7 +314,9 @@ namespace System4000.MELRETIA_Controls
                 // for every index.
                 for (int index = 0; index < rows.Count(); index++)
                 {
-                    rows.ElementAt(index).Tag = selectedItemAsEmpfängerAll.Empfänger_Collection[index];
+                    DataGridRow row = rows.ElementAt(index);
+                    if (row != null)
+                        row.Tag = selectedItemAsEmpfängerAll.Empfänger_Collection[index];
                 }
             }
             else if (selectedItemAsEmpfängerGruppeAll != null)
@@ -322,7 +324,9 @@ namespace System4000.MELRETIA_Controls
                 IEnumerable<DataGridRow> rows2 = GetDataGridRows(ContentDataGrid);
                 for (int index = 0; index < rows2.Count(); index++)
                 {
-                    rows2.ElementAt(index).Tag = selectedItemAsEmpfängerGruppeAll.EmpfängerGruppe_Collection[index];
+                    DataGridRow row = rows2.ElementAt(index);
+                    if (row != null)
+                        row.Tag = selectedItemAsEmpfängerGruppeAll.EmpfängerGruppe_Collection[index];
                 }
             }
             else if (selectedItemAsRegelAll != null)
@@ -330,7 +334,9 @@ namespace System4000.MELRETIA_Controls
                 IEnumerable<DataGridRow> rows3 = GetDataGridRows(ContentDataGrid);
                 for (int i = 0; i < rows3.Count(); i++)
                 {
-                    rows3.ElementAt(i).Tag = selectedItemAsRegelAll.Regel_Collection[i];
+                    DataGridRow row = rows3.ElementAt(i);
+                    if (row != null)
+                        row.Tag = selectedItemAsRegelAll.Regel_Collection[i];
                 }
             }
             // The first row is preselected so the toolbar commands have a target as soon as the
@@ -349,7 +355,7 @@ namespace System4000.MELRETIA_Controls
         {
             foreach (DataGridRow row in GetDataGridRows(ContentDataGrid))
             {
-                if (!row.IsSelected)
+                if (row == null || !row.IsSelected)
                 {
                     continue;
                 }
