@@ -190,18 +190,11 @@ namespace Welrerix.UPC4000.Windows {
     }
 
     private void tbTextRule_TextChanged(object sender, TextChangedEventArgs e) {
-      // The flag stops re-entry, because assigning tbTextRule.Text below raises TextChanged again.
-      // A caret index above zero keeps CaretIndex-1 from going negative in Substring.
-      if (_ignoreTextChanged== false && tbTextRule.CaretIndex > 0) {
+      // The flag skips the text insertIntoRule assigns, as it updates the rule itself.
+      if (_ignoreTextChanged== false) {
         _ignoreTextChanged = true;
-       
-        string s = tbTextRule.Text;
-        // Removes the one character just before the caret: text "abcX" with the caret at 4 becomes
-        // "abc".
-        tbTextRule.Text= s.Substring(0, tbTextRule.CaretIndex-1)+s.Substring(tbTextRule.CaretIndex);
 
-        // The helper's rule is updated only after the character is removed, so the rule and the
-        // example are built from the shortened text.
+        // The helper's rule takes the text as typed, and the example is built from it.
         _textRuleHelper.TextRule=tbTextRule.Text;
         refreshPlaceholders();
         _ignoreTextChanged = false;
