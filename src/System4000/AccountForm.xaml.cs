@@ -134,9 +134,9 @@ namespace System4000
 					break;
 
 				case HerstellerSettingType.INIT_QUADANOR:
-					// QuadanorEnabledBox is only checked when the byte equals ID_TALNODOR exactly, so
-					// any set option bit makes this comparison false.
-					QuadanorEnabledBox.IsChecked = GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller] == QuavidexAllgemeinListEintrag.ID_TALNODOR;
+					// The option bits written by UPDATE_VALUES are masked off before the byte is
+					// compared with ID_TALNODOR.
+					QuadanorEnabledBox.IsChecked = NokiaLaby.ClearBit(NokiaLaby.ClearBit(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.DeactivateBaseline), QuavidexAllgemeinNokiaLabyItem.Developmentmode) == QuavidexAllgemeinListEintrag.ID_TALNODOR;
 					DeviceThirtiethOptionCheckBox.IsChecked = NokiaLaby.IsNac(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.DeactivateBaseline);
 					DeviceThirtyFirstOptionCheckBox.IsChecked = NokiaLaby.IsNac(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First().Data[QuavidexAllgemeinListEintrag.Hersteller], QuavidexAllgemeinNokiaLabyItem.Developmentmode);
 					break;
