@@ -440,8 +440,12 @@ namespace System4000
          // existing texts are kept.
          if (nullable.GetValueOrDefault() == expected & nullable.HasValue)
          {
-            // RemoveAll runs on a copy made by ToList; the result is discarded.
-            _ = ((IEnumerable<QUAVIDEXObjText>)SingletonHolder1134.Invoke(InstanceHolder0609.Invoke(SingletonHolder0355.Call(this)))).ToList().RemoveAll(DelegateCache.Instance.IsObjTextMatch2);
+            // The matching texts are found on a copy made by ToList and removed from the item's
+            // own text collection.
+            foreach (QUAVIDEXObjText objText in ((IEnumerable<QUAVIDEXObjText>)SingletonHolder1134.Invoke(InstanceHolder0609.Invoke(SingletonHolder0355.Call(this)))).ToList().FindAll(DelegateCache.Instance.IsObjTextMatch2))
+            {
+               SingletonHolder1134.Invoke(InstanceHolder0609.Invoke(SingletonHolder0355.Call(this))).Remove(objText);
+            }
             AdapterTdeList.Clear();
          }
          // The result list is created fresh before the background job starts, so it is never null
