@@ -20,11 +20,11 @@ namespace System4000.UPC4000.Protocol
 
         public override List<InputSettingsDefinition> GetSupportedInputSettings()
         {
-            // Base settings come first and the DBM ones are appended in this order, loop, then
-            // multiple query, each with the DBM restriction as hint.
+            // Base settings come first; both DBM entries are built with IDPLoopSetting and the
+            // same 20000 and 1 arguments, differing only in their texts.
             var defaultInputSettingsList = base.GetSupportedInputSettings();
             defaultInputSettingsList.Add(IDPLoopSetting(20000, 1, Strings.IDP_StdLoopSettings, Strings.DBM_IdpLoopSettingsRestricted));
-            defaultInputSettingsList.Add(MultipleQuery(Strings.MultipleQuerySettings, Strings.DBM_MultipleQuerySettingsRestricted));
+            defaultInputSettingsList.Add(IDPLoopSetting(20000, 1, Strings.MultipleQuerySettings, Strings.DBM_MultipleQuerySettingsRestricted));
             return defaultInputSettingsList;
         }
     }
