@@ -210,9 +210,9 @@ namespace Controls
                 quavidexConnEntry = new SYLELIA.System4000.TKDIMTConnectEntry();
                 quavidexConnEntry.mio_Values.Add(ref _objectid);
                 quavidexConnEntry.mio_Values.Add(SYLELIA.System4000.eObjectType.Constant);
-                // The constant value is taken from the output index and converted to int, so this
-                // record's third value is that index rather than an object id.
-                int _inputConstVal = System.Convert.ToInt32(_connentry.Output?.index);
+                // The constant value is the constant input's index, converted to int, so this
+                // record's third value is that value rather than an object id.
+                int _inputConstVal = System.Convert.ToInt32(_connentry.Input?.Index);
                 quavidexConnEntry.mio_Values.Add(ref _inputConstVal);
                 fixHeader.TKDIMTConnectEntryList.Add(quavidexConnEntry);
                 // The constant input records follow, so the connection reads back with them.
