@@ -159,7 +159,7 @@ namespace Controls
 
         private void AddSelectedElementsFirst(bool[] cFAS)
         {
-            for (int i = (int)eRibbonTypen.eRT_maxQUADANOR + 1; i < (int)eRibbonTypen.eRT_maxFAS; i += (int)eRibbonTypen.eRT_maxFAS)
+            for (int i = (int)eRibbonTypen.eRT_maxQUADANOR + 1; i < (int)eRibbonTypen.eRT_maxFAS; i++)
             {
                 if (cFAS[i]) QueueKnotUpdate(System4000.GlobalViewItem.ElementType.FAS, System4000.GlobalViewItem.KnotenTypEnum.eKN_maxKNOTEN);
             }
