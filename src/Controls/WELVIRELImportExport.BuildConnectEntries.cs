@@ -280,6 +280,8 @@ namespace Controls
                     Ignored_QUAVIDEX_WELVIREL_Out.Add((SYLELIA.System4000.TKDIMTOut)tkdinOutEntry);
                 }
             }
+            // The gathered inputs and outputs are handed back as one entry that holds them all.
+            DC_OR20_NG20_Outputs.Add(new ConnectEntry() { Inputs = Ignored_QUAVIDEX_WELVIREL_In, Outputs = Ignored_QUAVIDEX_WELVIREL_Out });
             return DC_OR20_NG20_Outputs;
         }
     }
