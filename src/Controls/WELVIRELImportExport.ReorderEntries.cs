@@ -65,8 +65,9 @@ namespace Controls
                     // Verbindungen mit demselben Eingang
                     List<ConnectEntry> ListHasMuchtInputs = sortedConnections.Where(matcher.MatchesLeftValue).ToList();
 
-                    // Verbindungen mit demselben Ausgang
-                    List<ConnectEntry> ListHasMuchOutputs = sortedConnections.Where(matcher.MatchesRightValue).ToList();
+                    // Verbindungen mit demselben Ausgang; disabled or locked ones pass through
+                    // unchanged and are not merged.
+                    List<ConnectEntry> ListHasMuchOutputs = sortedConnections.Where(matcher.MatchesRightValue).Where(x => !x.IsDisabled && !x.IsLocked).ToList();
 
                     // logic Outputs ermitteln
                     bool HasLogicOutput = ListHasMuchOutputs.Count == Inputs.Count && Inputs.Count > 0;
