@@ -232,7 +232,10 @@ namespace Singletons
             if (cableList.Any())
             {
                 VoltageDropCalculator actLoadflow = new VoltageDropCalculator(startVoltage, deviceList3, cableList);
-                actLoadflow.EvaluateAllLoads(IntConstants.GetInt(102728) != 0);
+                // A load case that is not valid marks the UB1 title as failed; the backward walk
+                // below marks UB2 the same way.
+                if (actLoadflow.EvaluateAllLoads(IntConstants.GetInt(102728) != 0).Values.Any(status => status != CheckStatus.Valid))
+                    GlobalView.GetInstance().CheckCableLength_InfoColor_UB1 = GlobalView.c_BOARDERCOLOR_OF_ERROR_GVI;
                 double value;
                 for (int i = 0; i < deviceList3.Count; i++)
                 {
@@ -258,7 +261,8 @@ namespace Singletons
                 CollectConnectedItems(firstItemCollection.First(), deviceList, linkslist, (LinkerTypEnum)IntConstants.GetInt(102788));
                 calculateCablesAndDevices(deviceList, deviceList3, linkslist, cableList);
                 VoltageDropCalculator backwardLoadflow = new VoltageDropCalculator(startVoltage, deviceList3, cableList);
-                backwardLoadflow.EvaluateAllLoads(IntConstants.GetInt(102792) != 0);
+                if (backwardLoadflow.EvaluateAllLoads(IntConstants.GetInt(102792) != 0).Values.Any(status => status != CheckStatus.Valid))
+                    GlobalView.GetInstance().CheckCableLength_InfoColor_UB2 = GlobalView.c_BOARDERCOLOR_OF_ERROR_GVI;
                 for (int i = 0; i < deviceList3.Count; i++)
                 {
                     value = Math.Round(deviceList3[i].GetLoad((Load)IntConstants.GetInt(102800)), IntConstants.GetInt(102804));
