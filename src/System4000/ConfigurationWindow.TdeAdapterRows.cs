@@ -169,10 +169,9 @@ namespace System4000
             Configuration.Panels[0].ViewOptions.ShowZentrNr = true;
 #endif
             IEnumerable<AdapterTDE> at1 = adapterGrid.Items.OfType<AdapterTDE>();
-            // With fewer than two rows the first row is added again through AddTDE. First() throws
-            // if the grid holds no AdapterTDE at all, so this branch relies on at least one row
-            // being present.
-            if (adapterGrid.Items.Count < 2)
+            // With one row that row is added again through AddTDE; an empty grid gets a default
+            // row, as with two or more rows.
+            if (adapterGrid.Items.Count < 2 && at1.Any())
                 AddTDE(at1.First());
             else
                 AddDefaultAdapter();
@@ -184,7 +183,7 @@ namespace System4000
             Configuration.Panels[0].ViewOptions.ShowZentrNr = false;
 #endif
             IEnumerable<AdapterTDE> at1 = adapterGrid.Items.OfType<AdapterTDE>();
-            if (adapterGrid.Items.Count < 2)
+            if (adapterGrid.Items.Count < 2 && at1.Any())
             {
                 // This value is changed before the first row is added again, so the row is added
                 // after the new value is in place.
@@ -203,7 +202,7 @@ namespace System4000
             Singletons.ValidationRules.Invoke(GlobalItem.KDFContent.QUAVIDEXAllgemeinList.First(), true);
 #endif
             IEnumerable<AdapterTDE> at1 = adapterGrid.Items.OfType<AdapterTDE>();
-            if (adapterGrid.Items.Count < 2)
+            if (adapterGrid.Items.Count < 2 && at1.Any())
             {
                 AddTDE(at1.First());
             }
