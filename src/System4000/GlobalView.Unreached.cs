@@ -185,8 +185,9 @@ namespace System4000
 			}
 			else if (compCount == 0)
 			{
-				nrProSeite[1] = 1;
-				nrProSeite[3] = 1;
+				// No component: no side gets a slot.
+				nrProSeite[1] = 0;
+				nrProSeite[3] = 0;
 			}
 			else
 			{
