@@ -219,9 +219,10 @@ namespace System4000
 			{
 				case 1:
 					if (nrProSeite[1] > nrProSeite[3]
-						&& (nrProSeite[1] <= 2 || nrProSeite[1] > 3))
+						&& (nrProSeite[1] == 2 || nrProSeite[1] > 3))
 					{
-						// Integer arithmetic that truncates, e.g. 4 items give 2 * COMP_DIST / 3.
+						// Integer arithmetic that truncates, e.g. 4 items give 2 * COMP_DIST / 3. A
+						// single item keeps COMP_DIST, as its divisor would be 0.
 						result = (nrProSeite[1] - 2) * COMP_DIST / (nrProSeite[1] - 1);
 					}
 					break;
