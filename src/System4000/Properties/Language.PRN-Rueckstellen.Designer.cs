@@ -582,7 +582,7 @@ namespace System4000.Properties {
         /// </summary>
         public static string Rückmeldung_Taste_Akustik_Ab_verwenden {
             get {
-                return ResourceManager.GetString("Rückmeldung &quot;Taste Akustik Ab&quot; verwenden", resourceCulture);
+                return ResourceManager.GetString("Rückmeldung \"Taste Akustik Ab\" verwenden", resourceCulture);
             }
         }
         
@@ -591,7 +591,7 @@ namespace System4000.Properties {
         /// </summary>
         public static string Rücksetzen_freigeben {
             get {
-                return ResourceManager.GetString("Rücksetzen &amp;freigeben", resourceCulture);
+                return ResourceManager.GetString("Rücksetzen freigeben", resourceCulture);
             }
         }
         
