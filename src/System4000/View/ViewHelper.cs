@@ -100,13 +100,15 @@ namespace System4000.View
 				}
 				else
 				{
+					// The empty canvas is remembered in the view being left, before the parent
+					// becomes active, so the parent keeps its own items and connections.
+					RememberViewItems();
 					var oldItem = ActView;
 					ActView = ActView.GetParent();
 					oldItem.Remove();
 					// The ActView setter has already raised this event; it is raised again after
 					// the child node has been removed.
 					PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ActView"));
-					RememberViewItems();
 				}
 				ActView.Data.GlobalViewItems.ToList().ForEach(d => GlobalView.GetInstance().Children.Add(d));
 				ActView.Data.Connections.ToList().ForEach(d => GlobalView.GetInstance().Children.Add(d));
