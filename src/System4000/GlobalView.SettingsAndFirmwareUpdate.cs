@@ -111,8 +111,9 @@ namespace System4000
         }
         private void SpezialMenueCommand_Enabled(object sender, CanExecuteRoutedEventArgs e)
         {
-            // The special menu is available only while level-4 functions are on.
-            e.CanExecute = level4_On;
+            // The special menu switches the level-4 functions on and off, so it is available in
+            // both states.
+            e.CanExecute = true;
         }
         //
         private void Settings_Executed(object sender, ExecutedRoutedEventArgs e)
