@@ -150,10 +150,9 @@ namespace System4000
                         // A setting above one keeps the first entry's strings from index myInt
                         // onward and appends the new text after them. For example, with 10
                         // existing elements and myInt 4, the 6 remaining elements come first and
-                        // the new array follows.
-                        if (myInt > Globals._1)
+                        // the new array follows. An empty list gets a new entry, as below.
+                        if (myInt > Globals._1 && globalList.QUAVIDEXAllTextStringsList.Any())
                         {
-                            // First() throws if the list is empty at this point.
                             UInt16[] xArrHeader = globalList.QUAVIDEXAllTextStringsList.First()!.QUAVIDEXStrings.Skip(myInt).ToArray()!;
                             UInt16[] xArrBytes = new ushort[xArrHeader!.Length + xArrNewZ!.Length];
                             Buffer.BlockCopy(xArrHeader, Globals.NULL, xArrBytes, Globals.NULL, xArrHeader!.Length * sizeof(ushort));
