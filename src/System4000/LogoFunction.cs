@@ -114,16 +114,15 @@ namespace System4000
         {
             Bitmap[] scale = new Bitmap[2];
             scale[0] = bitmap.Clone() as Bitmap;
-            // The second bitmap is twice the size, but only one pixel at each doubled position is
-            // filled, so the rest stays at the new bitmap's initial contents.
+            // The second bitmap is twice the size: each source pixel fills a 2 x 2 block of it.
             scale[1] = new Bitmap(bitmap.Width * 2, bitmap.Height * 2);
             Bitmap[] result = scale;
             Graphics g = Graphics.FromImage(result[1]);
             Brush brushBlack = new SolidBrush(Color.Black);
             Brush brushGray = new SolidBrush(Color.LightGray);
-            for (int h = 0; h < bitmap.Width; h += 2)
+            for (int h = 0; h < bitmap.Width; h++)
             {
-                for (int v = 0; v < bitmap.Height; v += 2)
+                for (int v = 0; v < bitmap.Height; v++)
                 {
                     Color color = bitmap.GetPixel(h, v);
                     // The comparison is on the signed ARGB integer: every opaque colour is
@@ -132,12 +131,12 @@ namespace System4000
                     if (color.ToArgb() < Color.White.ToArgb() - 1)
                     {
                         color = Color.Black;
-                        g.FillRectangle(brushBlack, h * 2, v * 2, 1, 1);
+                        g.FillRectangle(brushBlack, h * 2, v * 2, 2, 2);
                     }
                     else
                     {
                         color = Color.LightGray;
-                        g.FillRectangle(brushGray, h * 2, v * 2, 1, 1);
+                        g.FillRectangle(brushGray, h * 2, v * 2, 2, 2);
                     }
                     result[0].SetPixel(h, v, color);
                 }
