@@ -125,10 +125,9 @@ namespace System4000
                 for (int v = 0; v < bitmap.Height; v++)
                 {
                     Color color = bitmap.GetPixel(h, v);
-                    // The comparison is on the signed ARGB integer: every opaque colour is
-                    // negative, and only pure white and the colour one below it fall on the light
-                    // grey side.
-                    if (color.ToArgb() < Color.White.ToArgb() - 1)
+                    // Opaque black is a set pixel, as BitmapToBytes reads it; any other colour,
+                    // such as the light grey background of BytesToBitmap, is an unset one.
+                    if (color.ToArgb() == Color.Black.ToArgb())
                     {
                         color = Color.Black;
                         g.FillRectangle(brushBlack, h * 2, v * 2, 2, 2);
