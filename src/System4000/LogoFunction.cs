@@ -219,12 +219,17 @@ namespace System4000
         internal static ImageSource LoadLogoImageSource(string path)
         {
             Bitmap bitmap = LogoFunction.BytesToBitmap(File.ReadAllBytes(path));
+            // A file that is no logo image gives no bitmap and so no image.
+            if (bitmap == null)
+                return null;
             return Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(), IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
         }
 
         internal static ImageSource BytesToImageSource(byte[] data)
         {
             Bitmap bitmap = LogoFunction.BytesToBitmap(data);
+            if (bitmap == null)
+                return null;
             return Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(), IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
         }
 
