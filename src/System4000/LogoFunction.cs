@@ -278,17 +278,20 @@ namespace System4000
         }
         public static Bitmap BitmapSourceToBitmap3(BitmapSource srs)
         {
+            // Any source format is first converted to 32-bit BGRA, the memory layout of
+            // Format32bppArgb below.
+            srs = new FormatConvertedBitmap(srs, PixelFormats.Bgra32, null, 0);
             int width = srs.PixelWidth;
             int height = srs.PixelHeight;
-            // The stride is the width times whole bytes per pixel, rounded up; for example a
-            // 32-bit source 128 pixels wide gives 128 * 4 = 512 bytes.
+            // The stride is the width times whole bytes per pixel; for example a source 128
+            // pixels wide gives 128 * 4 = 512 bytes.
             int stride = width * ((srs.Format.BitsPerPixel + 7) / 8);
             IntPtr intPtr = IntPtr.Zero;
             try
             {
                 intPtr = Marshal.AllocHGlobal(height * stride);
                 srs.CopyPixels(new Int32Rect(0, 0, width, height), intPtr, height * stride, stride);
-                using (var btm = new System.Drawing.Bitmap(width, height, stride, System.Drawing.Imaging.PixelFormat.Format1bppIndexed, intPtr))
+                using (var btm = new System.Drawing.Bitmap(width, height, stride, System.Drawing.Imaging.PixelFormat.Format32bppArgb, intPtr))
                 {
                     // The copy is made while the unmanaged buffer is still allocated, because btm
                     // only wraps that memory and the finally block frees it.
