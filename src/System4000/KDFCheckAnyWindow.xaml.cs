@@ -101,6 +101,8 @@ namespace System4000
 
         private void CustomWindow_Closing(object sender, CancelEventArgs e)
         {
+            // Tasks still running are stopped with the window, as the cancel button stops them.
+            solreTecTaskManager.CancelAll();
             // Detaches from the manager's log event so that later log messages no longer reach a
             // closed window.
             solreTecTaskManager.m_SOLRETECManagerLog -= solretecTaskManager_m_SOLRETECManagerLog;
