@@ -972,6 +972,9 @@ namespace System4000.ItemConfig.UserControls
             {
                 // NOTE: If there are multiple tags in the same group, ONLY delete the nfc tags that have the selected group.
                 int selectedGroupIndex = HasMultipleGroupsWithMultipleTags ? SelectedGroupToDelete : AvailableNfcGroups[0];
+                // Group numbers start at one: with no group selected (0) nothing is deleted.
+                if (selectedGroupIndex < 1)
+                    return;
                 var result = MessageBox.Show(string.Format("You are about to delete all NFC tags in group #{0}. This requires rebooting the device. Do you wish to proceed?", selectedGroupIndex), "Warning", MessageBoxButton.OKCancel, MessageBoxImage.Warning);
 
                 if (result == MessageBoxResult.OK)
