@@ -439,9 +439,12 @@ namespace System4000
 			SOLRETEC_Record record;
 			if (_routingEnabled == true)
 			{
-				byte[] routingData = new byte[4];
+				// Routed as a service command: the routed device address, EGal and the command
+				// take bytes 2 to 4.
+				byte[] routingData = new byte[5];
 				routingData[2] = _sepDevAdr;
 				routingData[3] = (byte)ServiceCommand.EGal;
+				routingData[4] = (byte)ServiceCommand.RunGoTo;
 				byte[] recordData = routingData;
 				SOLRETEC_Record routingRecord = new SOLRETEC_Record();
 				routingRecord.Type = SOLRETEC_RecordType.SOLRETEC_RoutingEnabled;
@@ -461,7 +464,7 @@ namespace System4000
 				directRecord.Memory_Address = memoryAddress;
 				directRecord.Memory_NumberOfPages = numberOfPages;
 				// Without routing the record carries only the RunGoTo command; with routing the
-				// data above holds the routed device address and EGal but no command byte.
+				// data above carries it behind the routed device address and EGal.
 				directRecord.Data = new byte[] { (byte)ServiceCommand.RunGoTo };
 				record = directRecord;
 			}
