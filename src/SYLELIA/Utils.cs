@@ -492,10 +492,9 @@ namespace Sylelia
 
     public static object[] snapshot(IEnumerable _src)
     {
-      // The cast only succeeds when the source already implements IEnumerable<object>, such as a
-      // sequence of reference types through covariance. A value-type sequence like int[] throws
-      // InvalidCastException.
-      return snapshot<object>((IEnumerable<object>)_src);
+      // Each element is taken as an object, so any collection, also a non-generic one or a
+      // sequence of value types, gives its snapshot.
+      return snapshot<object>(_src.Cast<object>());
     }
 
     public static T[] snapshot<T>(IEnumerator<T> _src)

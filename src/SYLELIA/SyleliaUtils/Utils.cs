@@ -556,12 +556,12 @@ namespace SYLELIA.SyleliaUtils
         }
         
         /// <summary>
-        /// The source must also implement IEnumerable&lt;object&gt;, otherwise the cast throws
-        /// InvalidCastException. A generic enumerable of value types does not qualify.
+        /// Each element is taken as an object, so any collection, also a non-generic one or a
+        /// sequence of value types, gives its snapshot.
         /// </summary>
         public static object[] snapshot(IEnumerable _src)
         {
-            return snapshot<object>((IEnumerable<object>)_src);
+            return snapshot<object>(System.Linq.Enumerable.Cast<object>(_src));
         }
         
         /// <summary>
